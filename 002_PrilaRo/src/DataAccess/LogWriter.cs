@@ -1,0 +1,20 @@
+using System;
+using System.Data.SqlClient;
+
+namespace DataAccess
+{
+    public class LogWriter
+    {
+
+        public LogWriter()
+        {
+        }
+
+        public string GetBlank(String pValue)
+        {
+            return "";
+        }
+
+    }
+
+}

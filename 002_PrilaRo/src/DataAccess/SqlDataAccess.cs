@@ -1,0 +1,291 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Text;
+
+using App.Data;
+using DataAccess2;
+using Models2;
+
+namespace DataAccess
+{
+    public class SqlDataAccess
+    {
+        private string[] ValueStr;
+        private ConfigurationRecord ua;
+        private ReplyDataAccess dll = new ReplyDataAccess();
+        private readonly LevelState level = LevelState.High;
+
+        public readonly int Timeout = 0;
+
+        public SqlDataAccess(string[] ValStr)
+        {
+            this.ValueStr = ValStr;
+        }
+        public SqlDataAccess(ConfigurationRecord ua)
+        {
+            this.ua = ua;
+        }
+        public SqlDataAccess(string[] ValStr, ConfigurationRecord ua)
+        {
+            this.ValueStr = ValStr;
+            this.ua = ua;
+        }
+        public SqlDataAccess()
+        {
+        }
+        static SqlDataAccess()
+        {
+        }
+
+        public string GetConnectionString()
+        {
+             return dll.ExecuteDefaultQuery();
+        }
+
+        /// <summary>
+        /// 按步长调整排序字段
+        /// </summary>
+        public void ExecuteCommand(string Id, int Step, string Filter)
+        {
+            if (level == LevelState.High)
+            {
+                QueryBuilder.ExecuteCommand(
+                    TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzAFIAZQBwAGwAeQAgAG4AcgA="),
+                    TextCodec.DecodeBase64(""),
+                    Id,
+                    TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="),
+                    Step,
+                    Filter);
+            }
+            else
+            {
+                QueryBuilder.ExecuteCommand(
+                    TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzAFIAZQBwAGwAeQAgAG4AcgA="),
+                    TextCodec.DecodeBase64(""),
+                    Id,
+                    TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="),
+                    -Step,
+                    Filter);
+            }
+        }
+
+        public void ExecuteCommand(string Id, int Step, DetailRow Row)
+        {
+            SqlCommandContext ctx = CreateContext(Row);
+            if (level == LevelState.High)
+            {
+                QueryBuilder.ExecuteCommand(
+                    TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzAFIAZQBwAGwAeQAgAG4AcgA="),
+                    TextCodec.DecodeBase64(""),
+                    Id,
+                    TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="),
+                    Step,
+                    ctx.Filter,
+                    ctx.Parameters);
+            }
+            else
+            {
+                QueryBuilder.ExecuteCommand(
+                    TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzAFIAZQBwAGwAeQAgAG4AcgA="),
+                    TextCodec.DecodeBase64(""),
+                    Id,
+                    TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="),
+                    -Step,
+                    ctx.Filter,
+                    ctx.Parameters);
+            }
+        }
+
+        public string ExecuteScalar(DetailRow Row)
+        {
+            string message = dll.CheckReplyUniqueness(Row);
+            if (!string.IsNullOrEmpty(message))
+                return message;
+
+            SqlConnection conn = SqlHelper.CreateConnection();
+            conn.Open();
+            try
+            {
+                return dll.SaveReplyOnConnection(conn, Row);
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+            finally
+            {
+                conn.Close();
+            }
+        }
+
+        public string ExecuteInTransaction(DetailRow Row)
+        {
+            string message = dll.CheckReplyUniquenessExcludingSelf(Row);
+            if (!string.IsNullOrEmpty(message))
+                return message;
+
+            SqlConnection conn = SqlHelper.CreateConnection();
+            conn.Open();
+            SqlTransaction tran = conn.BeginTransaction();
+            try
+            {
+                string result = dll.InsertReplyInTransaction(tran, Row);
+                if (Row.OriginalId != Row.Id && string.IsNullOrEmpty(result))
+                {
+                    result = dll.DeleteReplyInTransaction(tran, Row.OriginalId, Row.Id);
+                }
+                if (!string.IsNullOrEmpty(result))
+                    tran.Rollback();
+                else
+                    tran.Commit();
+                return result;
+            }
+            catch (Exception ex)
+            {
+                tran.Rollback();
+                return ex.Message;
+            }
+            finally
+            {
+                conn.Close();
+            }
+        }
+
+        public string BuildQuery(string Id)
+        {
+            return dll.SaveReplyAndCommit(Id);
+        }
+
+        /// <summary>
+        /// 批量处理逗点分隔的编号
+        /// </summary>
+        public string ExecuteBatch(string Ids, string State)
+        {
+            if (string.IsNullOrEmpty(State))
+                return TextCodec.DecodeBase64("");
+
+            string[] idList = Ids.Split(new char[] { ',' });
+            int count = idList.Length;
+            using (SqlConnection conn = SqlHelper.CreateConnection())
+            {
+                StringBuilder errors = new StringBuilder();
+                conn.Open();
+                SqlTransaction tran = conn.BeginTransaction();
+                try
+                {
+                    for (int i = 0; i < count; i++)
+                    {
+                        string message;
+                        if (State == TextCodec.DecodeBase64("OQA5AA=="))
+                        {
+                            message = dll.SaveReplyAndCommit(idList[i]);
+                            if (!string.IsNullOrEmpty(message))
+                            {
+                                tran.Rollback();
+                                return message;
+                            }
+                        }
+                        else
+                        {
+                            message = dll.ShiftReplySortOrder(tran, idList[i], State);
+                        }
+                        if (!string.IsNullOrEmpty(message))
+                        {
+                            errors.AppendLine(string.Concat(TextCodec.DecodeBase64("cGVuYw=="), idList[i], TextCodec.DecodeBase64(""), message));
+                        }
+                    }
+                    tran.Commit();
+                }
+                catch
+                {
+                    tran.Rollback();
+                }
+                if (errors.Length != 0)
+                    errors.Insert(0, TextCodec.DecodeBase64(""));
+                return errors.ToString();
+            }
+        }
+
+        public DetailRow CreateRequest(string Id)
+        {
+            return dll.GetReplyById(Id);
+        }
+
+        public string ExecuteNonQuery(DetailRow Row)
+        {
+            SqlCommandContext ctx = CreateContext(Row);
+            return dll.ExecuteFilteredQuery(ctx.Filter, ctx.Parameters);
+        }
+
+        /// <summary>
+        /// 得到分页显示的数据集
+        /// </summary>
+        public DataSet QueryDataSet(DetailRow Row, int CurrPage, int PageSize)
+        {
+            SqlCommandContext ctx = CreateContext(Row);
+            return dll.FillReplyPage(
+                TextCodec.DecodeBase64(""),
+                TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzAFIAZQBwAGwAeQAgAG4AcgA="),
+                ctx.Filter,
+                ctx.Parameters,
+                CurrPage,
+                PageSize,
+                TextCodec.DecodeBase64(""),
+                level);
+        }
+
+        public DataSet QueryDataSet(DetailRow Row, int CurrPage, int PageSize, string OrderStr, LevelState State)
+        {
+            SqlCommandContext ctx = CreateContext(Row);
+            return dll.FillReplyPage(
+                TextCodec.DecodeBase64(""),
+                TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzAFIAZQBwAGwAeQAgAG4AcgA="),
+                ctx.Filter,
+                ctx.Parameters,
+                CurrPage,
+                PageSize,
+                OrderStr,
+                State);
+        }
+
+        public DataSet QueryDataSet(DetailRow Row)
+        {
+            SqlCommandContext ctx = CreateContext(Row);
+            return dll.FillReplyFiltered(
+                TextCodec.DecodeBase64(""),
+                TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzAFIAZQBwAGwAeQAgAG4AcgA="),
+                ctx.Filter,
+                ctx.Parameters);
+        }
+
+        public DataSet QueryById(string Id)
+        {
+            SqlParameter[] paras = { new SqlParameter(TextCodec.DecodeBase64("QABOAGUAdwBzAFIAZQBwAGwAeQBJAEQA"), Id) };
+            return dll.FillReplyFiltered(
+                TextCodec.DecodeBase64(""),
+                TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzAFIAZQBwAGwAeQAgAG4AcgA="),
+                TextCodec.DecodeBase64("bgByAC4ATgBlAHcAcwBSAGUAcABsAHkASQBEACAAPQBAAE4AZQB3AHMAUgBlAHAAbAB5AEkARAA="),
+                paras);
+        }
+
+        public DataSet QueryByFilter(DetailRow Row, int CurrPage, int PageSize, string OrderStr)
+        {
+            SqlCommandContext ctx = CreateContext(Row);
+            return dll.FillReplyPageAsText(
+                TextCodec.DecodeBase64(""),
+                TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzAFIAZQBwAGwAeQAgAG4AcgA="),
+                ctx.Filter,
+                ctx.Parameters,
+                CurrPage,
+                PageSize,
+                OrderStr);
+        }
+
+        private SqlCommandContext CreateContext(DetailRow Row)
+        {
+            SqlCommandContext ctx = new SqlCommandContext();
+            return ctx;
+        }
+    }
+}

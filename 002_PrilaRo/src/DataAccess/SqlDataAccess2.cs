@@ -1,0 +1,271 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using Models2;
+using App.Data;
+using DataAccess2;
+
+namespace DataAccess
+{
+    /// <summary>
+    /// 数据库常规操作
+    /// </summary>
+    public class SqlDataAccess2
+    {
+        private string[] _parameters;
+        private ConfigurationRecord _model;
+        private TeachTypeUserRepository _exec = new TeachTypeUserRepository();
+
+        private readonly LevelState _userType = LevelState.High;
+
+        public readonly int RetryCount = 0;
+
+        #region 构造函数
+        /// <summary>
+        /// 数据库常规操作
+        /// </summary>
+        /// <param name="Parameters"></param>
+        public SqlDataAccess2(string[] Parameters)
+        {
+            _parameters = Parameters;
+        }
+
+        /// <summary>
+        /// 数据库常规操作
+        /// </summary>
+        /// <param name="Model"></param>
+        public SqlDataAccess2(ConfigurationRecord Model)
+        {
+            _model = Model;
+        }
+
+        /// <summary>
+        /// 数据库常规操作
+        /// </summary>
+        /// <param name="Parameters"></param>
+        /// <param name="Model"></param>
+        public SqlDataAccess2(string[] Parameters, ConfigurationRecord Model)
+        {
+            _parameters = Parameters;
+            _model = Model;
+        }
+
+        /// <summary>
+        /// 数据库常规操作
+        /// </summary>
+        public SqlDataAccess2()
+        {
+        }
+        #endregion
+
+        public string GetSchemaName()
+        {
+            return _exec.ExecuteEmptyScalar();
+        }
+
+        #region 增删改
+        /// <summary>
+        /// 添加操作日志
+        /// </summary>
+        /// <param name="operAction">执行操作</param>
+        /// <param name="sortNum">SortNum字段的值</param>
+        /// <param name="operResult">操作结果</param>
+        public void ExecuteCommand(string operAction, int sortNum, string operResult)
+        {
+            if (_userType != LevelState.High)
+            {
+                QueryBuilder.AddOperLog(
+                    TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), TextCodec.DecodeBase64("SQBEAA=="), operAction, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -sortNum, operResult);
+            }
+            else
+            {
+                QueryBuilder.AddOperLog(
+                    TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), TextCodec.DecodeBase64("SQBEAA=="), operAction, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), sortNum, operResult);
+            }
+        }
+
+        /// <summary>
+        /// 添加操作日志
+        /// </summary>
+        /// <param name="operAction">执行操作</param>
+        /// <param name="sortNum">SortNum字段的值</param>
+        /// <param name="personnel">用户或管理员</param>
+        public void ExecuteCommand(string operAction, int sortNum, TextQuad personnel)
+        {
+            SqlCommandContext context = BuildCommandContext(personnel);
+            if (_userType != LevelState.High)
+            {
+                QueryBuilder.AddOperLog(
+                    TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), TextCodec.DecodeBase64("SQBEAA=="), operAction, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -sortNum, context.CommandText, context.Parameters);
+            }
+            else
+            {
+                QueryBuilder.AddOperLog(
+                    TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), TextCodec.DecodeBase64("SQBEAA=="), operAction, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), sortNum, context.CommandText, context.Parameters);
+            }
+        }
+
+        /// <summary>
+        /// 增加记录
+        /// </summary>
+        /// <param name="personnel">用户或管理员</param>
+        public string ExecuteWithErrorMessage(TextQuad personnel)
+        {
+            string _result = _exec.ValidateIdUnique(personnel);
+            if (!string.IsNullOrEmpty(_result)) return _result;
+
+            if (string.IsNullOrEmpty(personnel.SchoolID)) personnel.SchoolID = _model.SchoolID;
+
+            SqlConnection conn = SqlHelper.CreateConnection();
+            conn.Open();
+            try
+            {
+                return _exec.InsertTeachTypeUser(conn, personnel);
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+            finally
+            {
+                conn.Close();
+            }
+        }
+
+        /// <summary>
+        /// 修改记录
+        /// </summary>
+        /// <param name="personnel">用户或管理员</param>
+        public string ExecuteInTransaction(TextQuad personnel)
+        {
+            string _result = _exec.ValidateUniqueUserTeachType(personnel);
+            if (!string.IsNullOrEmpty(_result)) return _result;
+
+            if (string.IsNullOrEmpty(personnel.SchoolID)) personnel.SchoolID = _model.SchoolID;
+
+            SqlConnection conn = SqlHelper.CreateConnection();
+            conn.Open();
+            SqlTransaction trans = conn.BeginTransaction();
+            try
+            {
+                _result = _exec.UpdateTeachTypeUser(trans, personnel);
+                if (personnel.UserID != personnel.OldUserID && string.IsNullOrEmpty(_result))
+                    _result = _exec.RemoveUserTeachTypes(trans, personnel.UserID, personnel.OldUserID);
+
+                if (string.IsNullOrEmpty(_result))
+                    trans.Commit();
+                else
+                    trans.Rollback();
+
+                return _result;
+            }
+            catch (Exception ex)
+            {
+                trans.Rollback();
+                return ex.Message;
+            }
+            finally
+            {
+                conn.Close();
+            }
+        }
+
+        /// <summary>
+        /// 删除记录
+        /// </summary>
+        /// <param name="id">记录ID</param>
+        public string LookupText(string id)
+        {
+            string _result = _exec.DeleteByIdInTransaction(id);
+            return _result;
+        }
+        #endregion
+
+        #region 查询公共方法
+        /// <summary>
+        /// 根据ID获取记录
+        /// </summary>
+        /// <param name="id">记录ID</param>
+        public TextQuad CreateRequest(string id)
+        {
+            return _exec.GetTeachTypeUserById(id);
+        }
+
+        /// <summary>
+        /// 根据查询条件返回记数
+        /// </summary>
+        /// <param name="personnel">用户或管理员</param>
+        public string ExecuteScalar(TextQuad personnel)
+        {
+            SqlCommandContext context = BuildCommandContext(personnel);
+            return _exec.CountTeachTypeUsers(context.CommandText, context.Parameters);
+        }
+
+        /// <summary>
+        /// 通过对象，获取用户或管理员列表
+        /// </summary>
+        /// <param name="personnel">用户或管理员</param>
+        /// <param name="startRecord">起始记录数</param>
+        /// <param name="maxiNum">最多记录数</param>
+        public DataSet QueryDataSet(TextQuad personnel, int startRecord, int maxiNum)
+        {
+            SqlCommandContext context = BuildCommandContext(personnel);
+            return _exec.QueryDataSet("", TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), context.CommandText, context.Parameters, startRecord, maxiNum, TextCodec.DecodeBase64("SQBEAA=="), _userType);
+        }
+
+        /// <summary>
+        /// 通过对象，获取用户或管理员列表
+        /// </summary>
+        /// <param name="personnel">用户或管理员</param>
+        /// <param name="startRecord">起始记录数</param>
+        /// <param name="maxiNum">最多记录数</param>
+        /// <param name="orderBy">排序字段</param>
+        /// <param name="level">级别</param>
+        public DataSet QueryDataSet(TextQuad personnel, int startRecord, int maxiNum, string orderBy, LevelState level)
+        {
+            SqlCommandContext context = BuildCommandContext(personnel);
+            return _exec.QueryDataSet("", TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), context.CommandText, context.Parameters, startRecord, maxiNum, orderBy, level);
+        }
+
+        /// <summary>
+        /// 通过对象，获取用户或管理员列表
+        /// </summary>
+        /// <param name="personnel">用户或管理员</param>
+        public DataSet QueryDataSet(TextQuad personnel)
+        {
+            SqlCommandContext context = BuildCommandContext(personnel);
+            return _exec.QueryDataSet("", TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), context.CommandText, context.Parameters);
+        }
+
+        /// <summary>
+        /// 根据ID获取列表
+        /// </summary>
+        /// <param name="id">记录ID</param>
+        public DataSet QueryByKey(string id)
+        {
+            SqlParameter[] parameters = new SqlParameter[1];
+            parameters[0] = new SqlParameter(TextCodec.DecodeBase64("QABJAEQA"), (object)id);
+            return _exec.QueryDataSet("", TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), TextCodec.DecodeBase64("cgB0AGUALgBJAEQAIAA9AEAASQBEAA=="), parameters);
+        }
+
+        /// <summary>
+        /// 通过对象，分页获取用户或管理员列表
+        /// </summary>
+        /// <param name="personnel">用户或管理员</param>
+        /// <param name="startRecord">起始记录数</param>
+        /// <param name="maxiNum">最多记录数</param>
+        /// <param name="orderBy">排序字段</param>
+        public DataSet QueryPage(TextQuad personnel, int startRecord, int maxiNum, string orderBy)
+        {
+            SqlCommandContext context = BuildCommandContext(personnel);
+            return _exec.QueryPagedDataSet("", TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), context.CommandText, context.Parameters, startRecord, maxiNum, orderBy);
+        }
+        #endregion
+
+        private SqlCommandContext BuildCommandContext(TextQuad personnel)
+        {
+            SqlCommandContext context = new SqlCommandContext();
+            return context;
+        }
+    }
+}

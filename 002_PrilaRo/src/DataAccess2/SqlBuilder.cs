@@ -1,0 +1,16 @@
+namespace DataAccess2 {
+    public partial class SqlBuilder {
+        public string ExecuteProcedure(Models3.UserInfo userInfo) {
+            System.Data.SqlClient.SqlConnection connection = DataLayer.SqlHelper.CreateConnection();
+            try {
+                connection.Open();
+                string result = UpdateUserProfile(connection, userInfo);
+                return result;
+            } catch (System.Exception ex) {
+                return ex.Message;
+            } finally {
+                connection.Close();
+            }
+        }
+    }
+}

@@ -1,0 +1,337 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace ExamMarking
+{
+    /// <summary>
+    /// 「教材目录树」的业务类。
+    /// </summary>
+	public partial class RecordGateway
+	{
+		//字段
+        private string[] parameters;
+        private Models.UserContext userContext;
+
+		//调用SQL类
+        private UserDataAccess.SqlDataAccess2 dataAccess = new UserDataAccess.SqlDataAccess2();
+
+        //字段
+        private readonly App.Data2.Level level = App.Data2.Level.High;
+
+		// 结点范围。
+        public readonly int Marker = 0;  // 0-表示全部结点
+
+        #region 构造函数
+
+		public RecordGateway(string[] parameters)
+        {
+            this.parameters = parameters;
+        }
+
+
+		public RecordGateway(Models.UserContext userContext)
+		{
+			this.userContext = userContext;
+		}
+
+		public RecordGateway(string[] parameters, Models.UserContext userContext)
+        {
+            this.parameters = parameters;
+            this.userContext = userContext;
+        }
+
+
+        // 空构造函数
+        public RecordGateway()
+		{
+		}
+        #endregion 构造函数
+
+        #region 新增
+
+		public string GetConnectionString()
+		{
+            return dataAccess.GetConnectionString();
+		}
+
+        /// <summary>
+        /// 调整教材目录结点的排序号。
+        /// </summary>
+        public void Execute(string teachListId, int sortNum, string condition)
+        {
+            if (level == App.Data2.Level.High)
+            {
+				App.Data2.QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA="), StringUtil.FromBase64Text("VABlAGEAYwBoAEwAaQBzAHQASQBEAA=="), teachListId, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), sortNum, condition);
+            }
+            else
+            {
+                App.Data2.QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA="), StringUtil.FromBase64Text("VABlAGEAYwBoAEwAaQBzAHQASQBEAA=="), teachListId, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -sortNum, condition);
+            }
+        }
+
+
+        
+        /// <summary>
+        /// 调整教材目录结点的排序号。
+        /// </summary>
+		public void Execute(string teachListId, int sortNum, Models.QueryRequest12 request)
+        {
+            App.Data2.CommandSpec spec = BuildCommandSpec(request);
+            if (level == App.Data2.Level.High)
+            {
+				App.Data2.QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA="), StringUtil.FromBase64Text("VABlAGEAYwBoAEwAaQBzAHQASQBEAA=="), teachListId, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), sortNum, spec.WhereClause, spec.Parameters);
+            }
+            else
+            {
+                App.Data2.QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA="), StringUtil.FromBase64Text("VABlAGEAYwBoAEwAaQBzAHQASQBEAA=="), teachListId, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -sortNum, spec.WhereClause, spec.Parameters);
+            }
+        }
+
+        #endregion
+
+        #region Insert
+
+
+		/// <summary>
+		/// 添加新的教材目录结点
+		/// </summary>
+		/// <param name="request">数据包</param>
+		/// <returns>保存结果或错误信息。</returns>
+		public string SaveRecord(Models.QueryRequest12 request)
+		{
+            //检查表名，有错误信息则直接返回
+            string tableCheck = dataAccess.CheckTableName(request);
+            if (!string.IsNullOrEmpty(tableCheck))
+            {
+                return tableCheck;
+            }
+
+			if(string.IsNullOrEmpty(request.ItemId)) 
+					request.ItemId = dataAccess.NextId();
+			if(string.IsNullOrEmpty(request.OwnerCode))
+					request.OwnerCode = this.userContext.OwnerCode;
+
+            System.Data.SqlClient.SqlConnection SqlConn = App.Data2.SqlHelper.CreateConnection();
+			SqlConn.Open();
+            try
+            {
+                string result = dataAccess.SaveRecord(SqlConn, request);
+				return result;
+                
+            }
+            catch (System.Exception e)
+            {
+                return e.Message;
+            }
+            finally
+            {     
+                SqlConn.Close();
+            }
+		}
+
+
+        /// <summary>
+        /// 在事务中向目录表中添加一个新的结点。
+        /// </summary>
+        /// <param name="request">目录数据包</param>
+        /// <returns>保存结果或错误信息</returns>
+		public string SaveInTransaction(Models.QueryRequest12 request)
+		{
+            //检查表名
+			string sheetCheck = dataAccess.CheckSheet(request);
+			if(!string.IsNullOrEmpty(sheetCheck))
+                return sheetCheck;
+
+				if(string.IsNullOrEmpty(request.OwnerCode))//没有该属性则自动填充
+					request.OwnerCode = this.userContext.OwnerCode;
+            
+			System.Data.SqlClient.SqlConnection SqlConn = App.Data2.SqlHelper.CreateConnection();
+			SqlConn.Open();
+            System.Data.SqlClient.SqlTransaction SqlTran = SqlConn.BeginTransaction();//事务
+			try
+			{
+				string res = dataAccess.SaveInTransaction(SqlTran, request);
+
+                bool skipHeader = request.SourceTable == request.TargetTable || !string.IsNullOrEmpty(res);
+                if (!skipHeader)
+				{
+					//添加数据表头
+					res = dataAccess.AddTableHeader(SqlTran, request.SourceTable, request.TargetTable);
+                }
+                if (string.IsNullOrEmpty(res))
+                    SqlTran.Commit();
+				else
+                    SqlTran.Rollback();
+				return res;
+			}
+			catch(System.Exception e){
+				SqlTran.Rollback();
+                return e.Message;
+			}
+			finally
+			{
+			    SqlConn.Close();
+			}
+		}
+
+
+
+        #endregion
+
+        #region Query
+
+        /// <summary>
+        /// 根据编号查找文本。
+        /// </summary>
+        /// <param name="id">编号。</param>
+        public string LookupText(string id)
+        {
+            string text = dataAccess.LookupText(id);
+            return text;
+        }
+
+        /// <summary>
+        /// 根据目录的编号，查找目录信息。
+        /// </summary>
+        /// <param name="id">目录编号。</param>
+        /// <returns>目录结点的信息。</returns>
+        public Models.QueryRequest12 LoadRecord(string id)
+        {
+            return dataAccess.LoadRecord(id);
+        }
+
+        /// <summary>
+        /// 按数据包的条件查询单个值。
+        /// </summary>
+        public string GetScalar(Models.QueryRequest12 request)
+        {
+            App.Data2.CommandSpec spec = BuildCommandSpec(request);
+            return dataAccess.GetScalar(spec.WhereClause, spec.Parameters);
+        }
+
+		/// <summary>
+		/// 分页查询教材
+		/// </summary>
+		/// <param name="request">数据包</param>
+		/// <param name="page">当前页数</param>
+		/// <param name="pageSize">每页的数量</param>
+		/// <returns>DataSet数据集</returns>
+        public System.Data.DataSet Query(Models.QueryRequest12 request, int page, int pageSize)
+		{
+            string fields = StringUtil.FromBase64Text("dABsAC4AVABlAGEAYwBoAEwAaQBzAHQASQBEACwAdABsAC4AVABlAGEAYwBoAFQAeQBwAGUASQBEACwAdAB0AC4AVABlAGEAYwBoAFQAeQBwAGUATgBhAG0AZQAsAHQAbAAuAFQAZQBhAGMAaABOAGEAbQBlACwAdABsAC4AUABhAGcAZQBDAG8AdQBuAHQALAB0AGwALgBXAG8AcgBkAEMAbwB1AG4AdAAsAHQAbAAuAFYAaQBlAHcAQwBvAHUAbgB0ACwAdABsAC4AUABhAGcAZQBJAG0AYQBnAGUA");
+            string from = StringUtil.FromBase64Text("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAFQAZQBhAGMAaABUAHkAcABlACAAdAB0ACAAbwBuACAAdABsAC4AVABlAGEAYwBoAFQAeQBwAGUASQBEAD0AdAB0AC4AVABlAGEAYwBoAFQAeQBwAGUASQBEAA==");
+			App.Data2.CommandSpec spec = BuildCommandSpec(request);//得到SQL语句
+            return dataAccess.Query(fields, from, spec.WhereClause, spec.Parameters, page, pageSize, StringUtil.FromBase64Text("dABsAC4AcwBvAHIAdABOAHUAbQA="), level);
+		}
+
+
+		/// <summary>
+		/// 分页查询教材
+		/// </summary>
+		/// <param name="request">数据包</param>
+		/// <param name="page">当前页数</param>
+		/// <param name="pageSize">每页的数量</param>
+		/// <param name="orderBy">排序</param>
+		/// <param name="queryLevel">查询级别</param>
+		/// <returns>DataSet数据集</returns>
+		public System.Data.DataSet Query(Models.QueryRequest12 request, int page, int pageSize, string orderBy, App.Data2.Level queryLevel)
+		{
+            string fields = StringUtil.FromBase64Text("dABsAC4AVABlAGEAYwBoAEwAaQBzAHQASQBEACwAdABsAC4AVABlAGEAYwBoAFQAeQBwAGUASQBEACwAdAB0AC4AVABlAGEAYwBoAFQAeQBwAGUATgBhAG0AZQAsAHQAbAAuAFQAZQBhAGMAaABOAGEAbQBlACwAdABsAC4AUABhAGcAZQBDAG8AdQBuAHQALAB0AGwALgBXAG8AcgBkAEMAbwB1AG4AdAA=");
+            string from = StringUtil.FromBase64Text("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAFQAZQBhAGMAaABUAHkAcABlACAAdAB0ACAAbwBuACAAdABsAC4AVABlAGEAYwBoAFQAeQBwAGUASQBEAD0AdAB0AC4AVABlAGEAYwBoAFQAeQBwAGUASQBEAA==");
+
+			App.Data2.CommandSpec spec = BuildCommandSpec(request);
+
+            return dataAccess.Query(fields, from, spec.WhereClause, spec.Parameters, page, pageSize, orderBy, queryLevel);
+		}
+
+        /// <summary>
+        /// 按数据包的条件查询教材。
+        /// </summary>
+        /// <param name="request">数据包。</param>
+        /// <returns>DataSet数据集</returns>
+        public System.Data.DataSet Query(Models.QueryRequest12 request)
+        {
+            string fields = StringUtil.FromBase64Text("dABsAC4AVABlAGEAYwBoAEwAaQBzAHQASQBEACwAdABsAC4AVABlAGEAYwBoAFQAeQBwAGUASQBEACwAdAB0AC4AVABlAGEAYwBoAFQAeQBwAGUATgBhAG0AZQAsAHQAbAAuAFQAZQBhAGMAaABOAGEAbQBlACwAdABsAC4AUABhAGcAZQBDAG8AdQBuAHQALAB0AGwALgBXAG8AcgBkAEMAbwB1AG4AdAA=");
+            string from = StringUtil.FromBase64Text("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAFQAZQBhAGMAaABUAHkAcABlACAAdAB0ACAAbwBuACAAdABsAC4AVABlAGEAYwBoAFQAeQBwAGUASQBEAD0AdAB0AC4AVABlAGEAYwBoAFQAeQBwAGUASQBEAA==");
+            App.Data2.CommandSpec spec = BuildCommandSpec(request);
+            return dataAccess.Query(fields, from, spec.WhereClause, spec.Parameters);
+        }
+        #endregion
+
+        /// <summary>
+        /// 根据教材编号查询教材
+        /// </summary>	
+        public System.Data.DataSet QueryById(string teachListId)
+        {
+            string fields = StringUtil.FromBase64Text("dABsAC4AVABlAGEAYwBoAEwAaQBzAHQASQBEACwAdABsAC4AVABlAGEAYwBoAFQAeQBwAGUASQBEACwAdAB0AC4AVABlAGEAYwBoAFQAeQBwAGUATgBhAG0AZQAsAHQAbAAuAFQAZQBhAGMAaABOAGEAbQBlACwAdABsAC4AUABhAGcAZQBDAG8AdQBuAHQALAB0AGwALgBXAG8AcgBkAEMAbwB1AG4AdAA=");
+            string from = StringUtil.FromBase64Text("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAFQAZQBhAGMAaABUAHkAcABlACAAdAB0ACAAbwBuACAAdABsAC4AVABlAGEAYwBoAFQAeQBwAGUASQBEAD0AdAB0AC4AVABlAGEAYwBoAFQAeQBwAGUASQBEAA==");
+            string where = StringUtil.FromBase64Text("dABsAC4AVABlAGEAYwBoAEwAaQBzAHQASQBEACAAPQBAAFQAZQBhAGMAaABMAGkAcwB0AEkARAA=");
+            SqlParameter[] sqlParameters = new SqlParameter[1];
+            sqlParameters[0] = new SqlParameter(StringUtil.FromBase64Text("QABUAGUAYQBjAGgATABpAHMAdABJAEQA"), (object)teachListId);
+            return dataAccess.Query(fields, from, where, sqlParameters);
+        }
+
+
+        /// <summary>
+		/// 分页查询教材。
+		/// </summary>
+		/// <param name="request">数据包</param>
+		/// <param name="page">当前页数</param>
+		/// <param name="pageSize">每页的数量</param>
+		/// <param name="orderBy">排序</param>
+		/// <returns>DataSet数据集</returns>
+        public System.Data.DataSet QueryPaged(Models.QueryRequest12 request, int page, int pageSize,string orderBy)
+		{
+            string fields = StringUtil.FromBase64Text("dABsAC4AVABlAGEAYwBoAEwAaQBzAHQASQBEACwAdABsAC4AVABlAGEAYwBoAFQAeQBwAGUASQBEACwAdAB0AC4AVABlAGEAYwBoAFQAeQBwAGUATgBhAG0AZQAsAHQAbAAuAFQAZQBhAGMAaABOAGEAbQBlACwAdABsAC4AUABhAGcAZQBDAG8AdQBuAHQALAB0AGwALgBXAG8AcgBkAEMAbwB1AG4AdAA=");
+            string from = StringUtil.FromBase64Text("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAFQAZQBhAGMAaABUAHkAcABlACAAdAB0ACAAbwBuACAAdABsAC4AVABlAGEAYwBoAFQAeQBwAGUASQBEAD0AdAB0AC4AVABlAGEAYwBoAFQAeQBwAGUASQBEAA==");
+
+			App.Data2.CommandSpec spec = BuildCommandSpec(request);
+
+            System.Data.DataSet ds = dataAccess.QueryPaged(fields, from, spec.WhereClause, spec.Parameters, page, pageSize, orderBy);
+
+            return ds;
+		}
+
+
+        /// <summary>
+        /// 根据内容编号递归拼出所属结点的名称路径。
+        /// </summary>
+        /// <param name="contentId">内容编号。</param>
+        /// <returns>名称路径。</returns>
+        private string BuildPath(string contentId)
+		{
+            long parsedId;
+            if (!long.TryParse(contentId, out parsedId))
+                return "";
+
+            System.Data.SqlClient.SqlDataReader dr = null;
+			
+			try
+			{
+                string connectionString = App.Data2.SqlHelper.GetConnectionString();//连接语句
+                int commandType = 1;//语句类型
+                string SqlStr = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIAB0AGMALgBTAE4AUABfAFQAZQBhAGMAaABDAG8AbgB0AGUAbgB0AEkARAAsAHQAYwAuAFQAZQBhAGMAaABOAGEAbQBlACAAZgByAG8AbQAgAFMATgBQAF8AVABlAGEAYwBoAEMAbwBuAHQAZQBuAHQAIAB0AGMAIAB3AGgAZQByAGUAIAAgAHQAYwAuAFQAZQBhAGMAaABDAG8AbgB0AGUAbgB0AEkARAAgAD0AIAA=") + parsedId.ToString();
+				dr = App.Data2.SqlHelper.ExecuteReader(connectionString, (CommandType)commandType, SqlStr);
+
+				if(dr.Read())
+				{
+                    if (dr["SNP_TeachContentID"].ToString() == StringUtil.FromBase64Text("MAA="))
+                    {
+                        return dr[StringUtil.FromBase64Text("VABlAGEAYwBoAE4AYQBtAGUA")].ToString();
+                    }
+					string f2 = BuildPath(dr[""].ToString());
+                    string f3 = StringUtil.FromBase64Text("JgBuAGIAcwBwADsAPgA+ACYAbgBiAHMAcAA7AA==");
+                    return f2 + f3 + dr[StringUtil.FromBase64Text("VABlAGEAYwBoAE4AYQBtAGUA")].ToString();
+				}
+			}
+			catch(System.Exception){
+			}
+			finally
+			{
+				if(dr!=null) dr.Close();
+			}
+            return "";
+		}
+    }//end class
+}

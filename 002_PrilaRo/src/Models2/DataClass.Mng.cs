@@ -1,0 +1,843 @@
+using System.Web.Security;
+using System.Web;
+using System.Data.SqlClient;
+using System.Xml.XPath;
+
+namespace Models2
+{
+/// <summary>
+/// Mutable holder of four text fields. The parameterless constructor leaves every field null.
+/// </summary>
+public class FourPartRecord
+{	private string key;
+	private string id;
+	private string name;
+	private string code;
+
+	public FourPartRecord()
+	{
+	}
+
+	/// <summary>
+	/// Code is the second argument and Name the third. Key stays null until assigned.
+	/// </summary>
+	public FourPartRecord(
+		string id,
+		string code,
+		string name)
+	{
+		this.id = id;
+		this.code = code;
+		this.name = name;
+	}
+
+
+	public string Name
+	{
+		get
+		{
+			return name;
+		}
+		set
+		{
+			name = value;
+		}
+	}
+
+	public string Code
+	{
+		get
+		{
+			return code;
+		}
+		set
+		{
+			code = value;
+		}
+	}
+	public string Key
+	{
+		get
+		{
+			return key;
+		}
+		set
+		{
+			key = value;
+		}
+	}
+
+	public string Id
+	{
+		get
+		{
+			return id;
+		}
+		set
+		{
+			id = value;
+		}
+	}
+}
+
+
+/// <summary>
+/// Mutable holder of four text fields. The parameterless constructor leaves every field null.
+/// </summary>
+public class FourPartRecordAlt
+{
+	private string key;
+	private string itemId;
+	private string remark;
+	private string itemName;
+
+	public FourPartRecordAlt()
+	{
+	}
+
+	/// <summary>
+	/// ItemName comes before Remark here. Key stays null until assigned.
+	/// </summary>
+	public FourPartRecordAlt(
+		string itemId,
+		string itemName,
+		string remark)
+	{
+		this.itemId = itemId;
+		this.itemName = itemName;
+		this.remark = remark;
+	}
+
+	public string Remark
+	{
+		get
+		{
+			return remark;
+		}
+		set
+		{
+			remark = value;
+		}
+	}
+
+	public string ItemName
+	{
+		get
+		{
+			return itemName;
+		}
+		set
+		{
+			itemName = value;
+		}
+	}
+
+	public string ItemId
+	{
+		get
+		{
+			return itemId;
+		}
+		set
+		{
+			itemId = value;
+		}
+	}
+
+	public string Key
+	{
+		get
+		{
+			return key;
+		}
+		set
+		{
+			key = value;
+		}
+	}
+}
+
+/// <summary>
+/// Mutable holder of six text fields. The parameterless constructor leaves every field null.
+/// </summary>
+public class SixPartRecord
+{
+	private string key;
+	private string recordId;
+	private string content;
+	private string title;
+	private string category;
+	private string extra;
+
+	public SixPartRecord()
+	{
+	}
+
+	/// <summary>
+	/// Title comes before Content here. Key and Extra stay null until assigned.
+	/// </summary>
+	public SixPartRecord(
+		string recordId,
+		string title,
+		string content,
+		string category)
+	{
+		this.recordId = recordId;
+		this.title = title;
+		this.content = content;
+		this.category = category;
+	}
+
+	public string Content
+	{
+		get
+		{
+			return content;
+		}
+		set
+		{
+			content = value;
+		}
+	}
+
+	public string Extra
+	{
+		get
+		{
+			return extra;
+		}
+		set
+		{
+			extra = value;
+		}
+	}
+
+	public string Title
+	{
+		get
+		{
+			return title;
+		}
+		set
+		{
+			title = value;
+		}
+	}
+
+	public string Category
+	{
+		get
+		{
+			return category;
+		}
+		set
+		{
+			category = value;
+		}
+	}
+
+	public string RecordId
+	{
+		get
+		{
+			return recordId;
+		}
+		set
+		{
+			recordId = value;
+		}
+	}
+
+	public string Key
+	{
+		get
+		{
+			return key;
+		}
+		set
+		{
+			key = value;
+		}
+	}
+}
+
+/// <summary>
+/// Mutable holder of eight text fields. Score is kept as text, so no numeric range is enforced.
+/// </summary>
+public class EightPartRecord
+{
+	private string key, entryId,
+		description, title,
+		kind, status,
+		score, note;
+
+	public EightPartRecord()
+	{
+	}
+
+	/// <summary>
+	/// Title comes before Description here. Key and Note stay null until assigned.
+	/// </summary>
+	public EightPartRecord(
+		string entryId,
+		string title,
+		string description,
+		string kind,
+		string status,
+		string score)
+	{
+		this.entryId = entryId;
+		this.title = title;
+		this.description = description;
+		this.kind = kind;
+		this.status = status;
+		this.score = score;
+	}
+
+	public string Description
+	{
+		get
+		{
+			return description;
+		}
+		set
+		{
+			description = value;
+		}
+	}
+
+	public string Title
+	{
+		get
+		{
+			return title;
+		}
+		set
+		{
+			title = value;
+		}
+	}
+
+	public string EntryId
+	{
+		get
+		{
+			return entryId;
+		}
+		set
+		{
+			entryId = value;
+		}
+	}
+
+	public string Kind
+	{
+		get
+		{
+			return kind;
+		}
+		set
+		{
+			kind = value;
+		}
+	}
+
+	public string Status
+	{
+		get
+		{
+			return status;
+		}
+		set
+		{
+			status = value;
+		}
+	}
+
+
+	public string Score
+	{
+		get
+		{
+			return score;
+		}
+		set
+		{
+			score = value;
+		}
+	}
+
+
+	public string Note
+	{
+		get
+		{
+			return note;
+		}
+		set
+		{
+			note = value;
+		}
+	}
+	public string Key
+	{
+		get
+		{
+			return key;
+		}
+		set
+		{
+			key = value;
+		}
+	}
+}
+
+/// <summary>
+/// Holds fifteen text fields. Prefix is stored separately so ShortCode can strip it from Code.
+/// </summary>
+public class FifteenPartRecord
+{
+	private string key;
+	private string code;
+	private string prefix;
+	private string caption;
+	private string level;
+	private string category;
+	private string score;
+	private string detail;
+	private string options;
+	private string analysis;
+	private string source;
+	private string tag;
+	private string memo;
+	private string remark;
+	private string flag;
+
+	public FifteenPartRecord()
+	{
+	}
+
+	/// <summary>
+	/// Caption comes before Prefix here, unlike the field order. Key and Flag stay null until set
+	/// through their properties.
+	/// </summary>
+	public FifteenPartRecord(
+		string code,
+		string caption,
+		string prefix,
+		string level,
+		string category,
+		string score,
+		string detail,
+		string options,
+		string analysis,
+		string source,
+		string tag,
+		string memo,
+		string remark)
+	{
+		this.code = code;
+		this.caption = caption;
+		this.prefix = prefix;
+		this.level = level;
+		this.category = category;
+		this.score = score;
+		this.detail = detail;
+		this.options = options;
+		this.analysis = analysis;
+		this.source = source;
+		this.tag = tag;
+		this.memo = memo;
+		this.remark = remark;
+	}
+
+	/// <summary>
+	/// Read-only view of Code with the first Prefix.Length characters dropped. It never checks that
+	/// Code actually begins with Prefix.
+	/// </summary>
+	public string ShortCode
+	{
+		get
+		{
+			// Codes of two characters or fewer are returned whole and Prefix is not read. Longer
+			// codes need Prefix non-null and no longer than Code, or Substring throws.
+			if (code.Length > 2)
+			{
+				// Code "AB123" with Prefix "AB" gives Substring(2, 3), which is "123".
+				return code.Substring(prefix.Length, code.Length - prefix.Length);
+			}
+			else
+			{
+				return code;
+			}
+		}
+	}
+
+	public string Code
+	{
+		get
+		{
+			return code;
+		}
+		set
+		{
+			code = value;
+		}
+	}
+
+	public string Key
+	{
+		get
+		{
+			return key;
+		}
+		set
+		{
+			key = value;
+		}
+	}
+
+	public string Caption
+	{
+		get
+		{
+			return caption;
+		}
+		set
+		{
+			caption = value;
+		}
+	}
+
+	public string Prefix
+	{
+		get
+		{
+			return prefix;
+		}
+		set
+		{
+			prefix = value;
+		}
+	}
+
+	public string Level
+	{
+		get
+		{
+			return level;
+		}
+		set
+		{
+			level = value;
+		}
+	}
+
+
+	public string Category
+	{
+		get
+		{
+			return category;
+		}
+		set
+		{
+			category = value;
+		}
+	}
+
+	public string Score
+	{
+		get
+		{
+			return score;
+		}
+		set
+		{
+			score = value;
+		}
+	}
+
+	public string Detail
+	{
+		get
+		{
+			return detail;
+		}
+		set
+		{
+			detail = value;
+		}
+	}
+
+	public string Options
+	{
+		get
+		{
+			return options;
+		}
+		set
+		{
+			options = value;
+		}
+	}
+
+	public string Analysis
+	{
+		get
+		{
+			return analysis;
+		}
+		set
+		{
+			analysis = value;
+		}
+	}
+
+	public string Source
+	{
+		get
+		{
+			return source;
+		}
+		set
+		{
+			source = value;
+		}
+	}
+
+	public string Tag
+	{
+		get
+		{
+			return tag;
+		}
+		set
+		{
+			tag = value;
+		}
+	}
+
+	public string Memo
+	{
+		get
+		{
+			return memo;
+		}
+		set
+		{
+			memo = value;
+		}
+	}
+
+	public string Remark
+	{
+		get
+		{
+			return remark;
+		}
+		set
+		{
+			remark = value;
+		}
+	}
+
+	public string Flag
+	{
+		get
+		{
+			return flag;
+		}
+		set
+		{
+			flag = value;
+		}
+	}
+
+}
+
+/// <summary>
+/// Mutable holder of twelve text fields. The parameterless constructor leaves every field null.
+/// </summary>
+public class TwelvePartRecord
+{
+	private string key;
+	private string name;
+	private string caption;
+	private string number;
+	private string group;
+	private string detail;
+	private string points;
+	private string order;
+	private string state;
+	private string remark;
+	private string label;
+	private string memo;
+
+	public TwelvePartRecord()
+	{
+	}
+
+	/// <summary>
+	/// Positional order is name, number, caption, which differs from the field order. Key, Label
+	/// and Memo stay null until set.
+	/// </summary>
+	public TwelvePartRecord(
+		string name,
+		string number,
+		string caption,
+		string group,
+		string detail,
+		string points,
+		string order,
+		string state,
+		string remark)
+	{
+		this.name = name;
+		this.number = number;
+		this.caption = caption;
+		this.group = group;
+		this.detail = detail;
+		this.points = points;
+		this.order = order;
+		this.state = state;
+		this.remark = remark;
+	}
+
+	public string Name
+	{
+		get
+		{
+			return name;
+		}
+		set
+		{
+			name = value;
+		}
+	}
+
+	public string Key
+	{
+		get
+		{
+			return key;
+		}
+		set
+		{
+			key = value;
+		}
+	}
+	public string Number
+	{
+		get
+		{
+			return number;
+		}
+		set
+		{
+			number = value;
+		}
+	}
+	public string Caption
+	{
+		get
+		{
+			return caption;
+		}
+		set
+		{
+			caption = value;
+		}
+	}
+
+	public string Group
+	{
+		get
+		{
+			return group;
+		}
+		set
+		{
+			group = value;
+		}
+	}
+	public string Detail
+	{
+		get
+		{
+			return detail;
+		}
+		set
+		{
+			detail = value;
+		}
+	}
+	public string Points
+	{
+		get
+		{
+			return points;
+		}
+		set
+		{
+			points = value;
+		}
+	}
+
+	public string Order
+	{
+		get
+		{
+			return order;
+		}
+		set
+		{
+			order = value;
+		}
+	}
+	public string State
+	{
+		get
+		{
+			return state;
+		}
+		set
+		{
+			state = value;
+		}
+	}
+	public string Remark
+	{
+		get
+		{
+			return remark;
+		}
+		set
+		{
+			remark = value;
+		}
+	}
+	public string Label
+	{
+		get
+		{
+			return label;
+		}
+		set
+		{
+			label = value;
+		}
+	}
+	public string Memo
+	{
+		get
+		{
+			return memo;
+		}
+		set
+		{
+			memo = value;
+		}
+	}
+}
+}

@@ -1,0 +1,157 @@
+using System.Web;
+using System.Web.SessionState;
+
+namespace Models2
+{
+	/// <summary>
+	/// Fourteen text values with plain get/set access; Slot2WithoutPrefix is the only derived
+	/// member.
+	/// </summary>
+	public class FourteenSlotRecord
+	{
+		private string slot1;
+		private string slot2;
+		private string slot3;
+		private string slot4;
+		private string slot5;
+		private string slot6;
+		private string slot7;
+		private string slot8;
+		private string slot9;
+		private string slot10;
+		private string slot11;
+		private string slot12;
+		private string slot13;
+		private string slot14;
+	
+		public string Slot1
+		{
+			get {return this.slot1;}
+			set {this.slot1=value;}
+		}
+	
+		public string Slot2
+		{
+			get {return this.slot2;}
+			set {this.slot2=value;}
+		}
+	
+		public string Slot3
+		{
+			get {return this.slot3;}
+			set {this.slot3=value;}
+		}
+	
+		public string Slot4
+		{
+			get {return this.slot4;}
+			set {this.slot4=value;}
+		}
+	
+		public string Slot5
+		{
+			get {return this.slot5;}
+			set {this.slot5=value;}
+		}
+	
+		public string Slot6
+		{
+			get {return this.slot6;}
+			set {this.slot6=value;}
+		}
+	
+		public string Slot7
+		{
+			get {return this.slot7;}
+			set {this.slot7=value;}
+		}
+	
+		public string Slot8
+		{
+			get {return this.slot8;}
+			set {this.slot8=value;}
+		}
+	
+		public string Slot9
+		{
+			get {return this.slot9;}
+			set {this.slot9=value;}
+		}
+	
+		public string Slot10
+		{
+			get {return this.slot10;}
+			set {this.slot10=value;}
+		}
+	
+		public string Slot11
+		{
+			get {return this.slot11;}
+			set {this.slot11=value;}
+		}
+	
+		public string Slot12
+		{
+			get {return this.slot12;}
+			set {this.slot12=value;}
+		}
+	
+		public string Slot13
+		{
+			get {return this.slot13;}
+			set {this.slot13=value;}
+		}
+	
+		public string Slot14
+		{
+			get {return this.slot14;}
+			set {this.slot14=value;}
+		}
+	
+		/// <summary>
+		/// Drops as many leading characters of slot2 as slot5 has, without checking that slot2
+		/// starts with slot5. Example: slot2 "AB123" and slot5 "AB" give "123".
+		/// </summary>
+		public string Slot2WithoutPrefix
+		{
+			get
+			{
+				// Two characters or fewer return slot2 unchanged. A null slot2 throws here; past
+				// this check, a null slot5 or one longer than slot2 throws.
+				if(this.slot2.Length > 2)
+				{
+					return this.slot2.Substring(this.slot5.Length,(this.slot2.Length - this.slot5.Length));
+				}
+				else
+				{
+					return this.slot2;
+				}
+			}
+		}
+	
+		public FourteenSlotRecord()
+		{
+		}
+	
+		/// <summary>
+		/// slot3 and slot6 are not taken here and stay null.
+		/// </summary>
+		public FourteenSlotRecord(string slot1,string slot2,string slot4,string slot5,string slot7,
+			string slot8,string slot9,string slot10,string slot11,string slot12,string slot13,
+			string slot14)
+		{
+			this.slot1=slot1;
+			this.slot2=slot2;
+			this.slot4=slot4;
+			this.slot5=slot5;
+			this.slot7=slot7;
+			this.slot8=slot8;
+			this.slot9=slot9;
+			this.slot10=slot10;
+			this.slot11=slot11;
+			this.slot12=slot12;
+			this.slot13=slot13;
+			this.slot14=slot14;
+		}
+	}
+}

@@ -1,0 +1,246 @@
+using System;
+using System.Collections.Specialized;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Data;
+using System.Data.SqlClient;
+using PrilaRo.BLL;
+using PrilaRo.Model;
+using System.Configuration;
+using CommUI;
+using App.Data2;
+using App.MarkupPages;
+using Models;
+
+namespace PrilaRo.Web.Log
+{
+    public class UserOperator : SessionCheckPage
+    {
+        protected HtmlForm form1;
+        protected Literal ltrAdd;
+        protected HiddenField hdfUserOperatorIDHide;
+        protected Panel validatorSummary;
+        protected Panel plList;
+        protected TextBox edtUserCodeSearch;
+        protected CommUI.UnionSelect usModuleIDSearch;
+        protected Button btnSearch;
+        protected GridView gvUserOperatorList;
+        protected DropDownList ddlBatchAction;
+        protected Button btnExecute;
+        protected Pager Pager1;
+        protected Literal operatorMsg;
+
+        protected void PageLoad(object sender, EventArgs e)
+        {
+            NameValueCollection query = Request.QueryString;
+            string action = query[StringUtil.FromBase64Text("")];
+            if (IsPostBack)
+            {
+                return;
+            }
+            if (action != StringUtil.FromBase64Text("YQBkAGQA"))
+            {
+                BindList();
+            }
+            else if (!x95a9c9b7c7403bbf(StringUtil.FromBase64Text("NwAwADAAMgA=")))
+            {
+                xa2775a0e5064eef2(StringUtil.FromBase64Text(""));
+            }
+        }
+
+        protected void SaveOperator(object sender, EventArgs e)
+        {
+            UserOperatorModel model = new UserOperatorModel();
+            bool isEdit = false;
+            if (!String.IsNullOrEmpty(model.UserOperatorIDHide))
+            {
+                isEdit = true;
+            }
+            if (!checkVariable(isEdit))
+            {
+                return;
+            }
+            string[] connectionInfo = x969f0a77700cd983();
+            UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("")];
+            UserOperatorBLL bll = new UserOperatorBLL(connectionInfo, user);
+            string message = null;
+            string permission = isEdit ? StringUtil.FromBase64Text("NwAwADAAMwA=") : StringUtil.FromBase64Text("NwAwADAAMgA=");
+            if (!x95a9c9b7c7403bbf(permission))
+            {
+                xa2775a0e5064eef2(StringUtil.FromBase64Text(""));
+                return;
+            }
+            bool succeeded = String.IsNullOrEmpty(message) || PasswordHasher.x20cfc521944513f8(message);
+            if (!succeeded)
+            {
+                xa2775a0e5064eef2(message);
+                return;
+            }
+            BindList();
+        }
+
+        private void BindList()
+        {
+            if (!x95a9c9b7c7403bbf(StringUtil.FromBase64Text("NwAwADAAMQA=")))
+            {
+                xa2775a0e5064eef2(StringUtil.FromBase64Text(""));
+                return;
+            }
+            ShowPanel(plList);
+            ClientScriptManager clientScript = ClientScript;
+            clientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), xbd42e02cbcd933d5(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
+            string[] connectionInfo = x969f0a77700cd983();
+            string sessionKey = ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("");
+            UserContext user = (UserContext)Session[sessionKey];
+            UserOperatorBLL bll = new UserOperatorBLL(connectionInfo, user);
+            using (SqlConnection conn = SqlHelper.xc2f01cb70e7380c2())
+            {
+                usModuleIDSearch.Sql = JobQueries.x3be09486db95d64f;
+                usModuleIDSearch.LoadData(conn);
+            }
+            UserOperatorModel where = BuildSearchModel();
+            Pager1.RecordCount = int.Parse(bll.GetCountByWhere(where));
+            DataSet ds = null;
+            try
+            {
+                ds = bll.GetListByWhere(where, Pager1.CurrentPageIndex, Pager1.PageSize);
+            }
+            catch (Exception ex)
+            {
+                xa2775a0e5064eef2(StringUtil.FromBase64Text("") + ex.Message);
+                return;
+            }
+            gvUserOperatorList.DataSource = ds.Tables[0];
+            gvUserOperatorList.DataBind();
+        }
+
+        protected void GridRowBound(object sender, GridViewRowEventArgs e)
+        {
+            if (e.Row.RowType == DataControlRowType.DataRow)
+            {
+                if (!x95a9c9b7c7403bbf(StringUtil.FromBase64Text("NwAwADAANAA=")))
+                {
+                    x088dea1b7e56f3ec((LinkButton)e.Row.FindControl(StringUtil.FromBase64Text("")));
+                }
+            }
+            x49187dc2a25d83d9(ref e);
+        }
+
+        protected void ExecuteBatch(object sender, EventArgs e)
+        {
+            NameValueCollection form = Request.Form;
+            string ids = form[StringUtil.FromBase64Text("YwBoAGsAVQBzAGUAcgBPAHAAZQByAGEAdABvAHIASQBEAA==")];
+            if (String.IsNullOrEmpty(ids))
+            {
+                return;
+            }
+            string action = ddlBatchAction.SelectedValue;
+            if (String.IsNullOrEmpty(action))
+            {
+                return;
+            }
+            string permission;
+            if (action == StringUtil.FromBase64Text("MQA="))
+            {
+                permission = StringUtil.FromBase64Text("NwAwADAANwA=");
+            }
+            else if (action == StringUtil.FromBase64Text("LQAxAA=="))
+            {
+                permission = StringUtil.FromBase64Text("NwAwADAAOAA=");
+            }
+            else if (action == StringUtil.FromBase64Text("MgA="))
+            {
+                permission = StringUtil.FromBase64Text("NwAwADEAMAA=");
+            }
+            else if (action == StringUtil.FromBase64Text("LQAyAA=="))
+            {
+                permission = StringUtil.FromBase64Text("NwAwADAAOQA=");
+            }
+            else if (action == StringUtil.FromBase64Text("OQA5AA=="))
+            {
+                permission = StringUtil.FromBase64Text("NwAwADAANAA=");
+            }
+            else
+            {
+                permission = StringUtil.FromBase64Text("MAA=");
+            }
+            if (!x95a9c9b7c7403bbf(permission))
+            {
+                xa2775a0e5064eef2(StringUtil.FromBase64Text(""));
+                return;
+            }
+            string[] connectionInfo = x969f0a77700cd983();
+            string sessionKey = string.Concat(ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")], StringUtil.FromBase64Text(""));
+            UserContext user = (UserContext)Session[sessionKey];
+            UserOperatorBLL bll = new UserOperatorBLL(connectionInfo, user);
+            string result = bll.updateState(ids, action);
+            if (!String.IsNullOrEmpty(result))
+            {
+                operatorMsg.Text = xf83495008ac3803b(result);
+            }
+            BindList();
+        }
+
+        protected void SearchClick(object sender, EventArgs e)
+        {
+            Pager1.CurrentPageIndex = 1;
+            BindList();
+        }
+
+        protected void HideList(object sender, CommandEventArgs e)
+        {
+            plList.Visible = false;
+            if (!x95a9c9b7c7403bbf(StringUtil.FromBase64Text("NwAwADAAMwA=")))
+            {
+                xa2775a0e5064eef2(StringUtil.FromBase64Text(""));
+            }
+        }
+
+        protected void DeleteOperator(object sender, CommandEventArgs e)
+        {
+            if (!x95a9c9b7c7403bbf(StringUtil.FromBase64Text("NwAwADAANAA=")))
+            {
+                xa2775a0e5064eef2(StringUtil.FromBase64Text(""));
+                return;
+            }
+            string[] connectionInfo = x969f0a77700cd983();
+            UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("")];
+            UserOperatorBLL bll = new UserOperatorBLL(connectionInfo, user);
+            string result = bll.DeleteByID(e.CommandArgument.ToString());
+            if (!String.IsNullOrEmpty(result))
+            {
+                xa2775a0e5064eef2(result);
+                return;
+            }
+            BindList();
+        }
+
+        protected void PageIndexChanged(object sender, PageChangedEventArgs e)
+        {
+            Pager1.CurrentPageIndex = e.NewPageIndex;
+            BindList();
+        }
+
+        private void ShowPanel(Panel p)
+        {
+            plList.Visible = false;
+            p.Visible = true;
+        }
+
+        private UserOperatorModel BuildSearchModel()
+        {
+            UserOperatorModel model = new UserOperatorModel();
+            model.UserCode = edtUserCodeSearch.Text;
+            model.ModuleID = usModuleIDSearch.Value;
+            return model;
+        }
+
+        public bool checkVariable(bool value)
+        {
+            return true;
+        }
+    }
+}
