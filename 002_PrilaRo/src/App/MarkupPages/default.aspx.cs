@@ -5,7 +5,7 @@ using App.Data2;
 namespace App.MarkupPages
 {
     public class SessionCheckPage : ValidationPage {
-        protected void page_PreInit(object sender, EventArgs e) {
+        protected void Page_PreInit(object sender, EventArgs e) {
             var constr = Application[StringUtil.FromBase64Text("UwBuAEUAeABhAG0A")];
             if (constr == null || constr.ToString() != Session.SessionID) {
                 Session.Clear();
