@@ -228,5 +228,618 @@ namespace Models2
             get { return field28; }
             set { field28 = value; }
         }
+
+        // The values that the pages and the data access read and write by these names.
+        private string _QuestionBankID;
+        public string QuestionBankID
+        {
+            get
+            {
+                return this._QuestionBankID;
+            }
+            set
+            {
+                this._QuestionBankID = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as QuestionBankID: callers spell the name both ways.
+        /// </summary>
+        public string QuestionBankId
+        {
+            get
+            {
+                return this.QuestionBankID;
+            }
+            set
+            {
+                this.QuestionBankID = value;
+            }
+        }
+
+        private string _OldQuestionBankID;
+        public string OldQuestionBankID
+        {
+            get
+            {
+                return this._OldQuestionBankID;
+            }
+            set
+            {
+                this._OldQuestionBankID = value;
+            }
+        }
+
+        private string _QuestionTypeId;
+        public string QuestionTypeId
+        {
+            get
+            {
+                return this._QuestionTypeId;
+            }
+            set
+            {
+                this._QuestionTypeId = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as QuestionTypeId: callers spell the name both ways.
+        /// </summary>
+        public string QuestionTypeID
+        {
+            get
+            {
+                return this.QuestionTypeId;
+            }
+            set
+            {
+                this.QuestionTypeId = value;
+            }
+        }
+
+        private string _UserId;
+        public string UserId
+        {
+            get
+            {
+                return this._UserId;
+            }
+            set
+            {
+                this._UserId = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as UserId: callers spell the name both ways.
+        /// </summary>
+        public string UserID
+        {
+            get
+            {
+                return this.UserId;
+            }
+            set
+            {
+                this.UserId = value;
+            }
+        }
+
+        private string _StateId;
+        public string StateId
+        {
+            get
+            {
+                return this._StateId;
+            }
+            set
+            {
+                this._StateId = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as StateId: callers spell the name both ways.
+        /// </summary>
+        public string StateID
+        {
+            get
+            {
+                return this.StateId;
+            }
+            set
+            {
+                this.StateId = value;
+            }
+        }
+
+        private string _KnowledgeId;
+        public string KnowledgeId
+        {
+            get
+            {
+                return this._KnowledgeId;
+            }
+            set
+            {
+                this._KnowledgeId = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as KnowledgeId: callers spell the name both ways.
+        /// </summary>
+        public string KnowledgeID
+        {
+            get
+            {
+                return this.KnowledgeId;
+            }
+            set
+            {
+                this.KnowledgeId = value;
+            }
+        }
+
+        private string _DifficultyId;
+        public string DifficultyId
+        {
+            get
+            {
+                return this._DifficultyId;
+            }
+            set
+            {
+                this._DifficultyId = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as DifficultyId: callers spell the name both ways.
+        /// </summary>
+        public string DifficultyID
+        {
+            get
+            {
+                return this.DifficultyId;
+            }
+            set
+            {
+                this.DifficultyId = value;
+            }
+        }
+
+        private string _SubjectId;
+        public string SubjectId
+        {
+            get
+            {
+                return this._SubjectId;
+            }
+            set
+            {
+                this._SubjectId = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as SubjectId: callers spell the name both ways.
+        /// </summary>
+        public string SubjectID
+        {
+            get
+            {
+                return this.SubjectId;
+            }
+            set
+            {
+                this.SubjectId = value;
+            }
+        }
+
+        private string _QuestionPre;
+        public string QuestionPre
+        {
+            get
+            {
+                return this._QuestionPre;
+            }
+            set
+            {
+                this._QuestionPre = value;
+            }
+        }
+
+        private string _QuestionContent;
+        public string QuestionContent
+        {
+            get
+            {
+                return this._QuestionContent;
+            }
+            set
+            {
+                this._QuestionContent = value;
+            }
+        }
+
+        private string _AnswerOptions;
+        public string AnswerOptions
+        {
+            get
+            {
+                return this._AnswerOptions;
+            }
+            set
+            {
+                this._AnswerOptions = value;
+            }
+        }
+
+        private string _CorrectAnswer;
+        public string CorrectAnswer
+        {
+            get
+            {
+                return this._CorrectAnswer;
+            }
+            set
+            {
+                this._CorrectAnswer = value;
+            }
+        }
+
+        private string _AnswerScores;
+        public string AnswerScores
+        {
+            get
+            {
+                return this._AnswerScores;
+            }
+            set
+            {
+                this._AnswerScores = value;
+            }
+        }
+
+        private string _OptionOrdered;
+        public string OptionOrdered
+        {
+            get
+            {
+                return this._OptionOrdered;
+            }
+            set
+            {
+                this._OptionOrdered = value;
+            }
+        }
+
+        private string _AnswerMemo;
+        public string AnswerMemo
+        {
+            get
+            {
+                return this._AnswerMemo;
+            }
+            set
+            {
+                this._AnswerMemo = value;
+            }
+        }
+
+        private string _IsShare;
+        public string IsShare
+        {
+            get
+            {
+                return this._IsShare;
+            }
+            set
+            {
+                this._IsShare = value;
+            }
+        }
+
+        private string _AttendFile;
+        public string AttendFile
+        {
+            get
+            {
+                return this._AttendFile;
+            }
+            set
+            {
+                this._AttendFile = value;
+            }
+        }
+
+        private string _Extra18;
+        public string Extra18
+        {
+            get
+            {
+                return this._Extra18;
+            }
+            set
+            {
+                this._Extra18 = value;
+            }
+        }
+
+        private string _Extra13;
+        public string Extra13
+        {
+            get
+            {
+                return this._Extra13;
+            }
+            set
+            {
+                this._Extra13 = value;
+            }
+        }
+
+        private string _Extra14;
+        public string Extra14
+        {
+            get
+            {
+                return this._Extra14;
+            }
+            set
+            {
+                this._Extra14 = value;
+            }
+        }
+
+        private string _CorrectCount;
+        public string CorrectCount
+        {
+            get
+            {
+                return this._CorrectCount;
+            }
+            set
+            {
+                this._CorrectCount = value;
+            }
+        }
+
+        private string _Extra15;
+        public string Extra15
+        {
+            get
+            {
+                return this._Extra15;
+            }
+            set
+            {
+                this._Extra15 = value;
+            }
+        }
+
+        private string _Extra16;
+        public string Extra16
+        {
+            get
+            {
+                return this._Extra16;
+            }
+            set
+            {
+                this._Extra16 = value;
+            }
+        }
+
+        private string _QuestionScore;
+        public string QuestionScore
+        {
+            get
+            {
+                return this._QuestionScore;
+            }
+            set
+            {
+                this._QuestionScore = value;
+            }
+        }
+
+        private string _Extra3;
+        public string Extra3
+        {
+            get
+            {
+                return this._Extra3;
+            }
+            set
+            {
+                this._Extra3 = value;
+            }
+        }
+
+        private string _Extra17;
+        public string Extra17
+        {
+            get
+            {
+                return this._Extra17;
+            }
+            set
+            {
+                this._Extra17 = value;
+            }
+        }
+
+        private string _BelongQuestionBankId;
+        public string BelongQuestionBankId
+        {
+            get
+            {
+                return this._BelongQuestionBankId;
+            }
+            set
+            {
+                this._BelongQuestionBankId = value;
+            }
+        }
+
+        private string _ReferenceId;
+        public string ReferenceId
+        {
+            get
+            {
+                return this._ReferenceId;
+            }
+            set
+            {
+                this._ReferenceId = value;
+            }
+        }
+
+        private string _OriginalReferenceId;
+        public string OriginalReferenceId
+        {
+            get
+            {
+                return this._OriginalReferenceId;
+            }
+            set
+            {
+                this._OriginalReferenceId = value;
+            }
+        }
+
+        private string _Condition;
+        public string Condition
+        {
+            get
+            {
+                return this._Condition;
+            }
+            set
+            {
+                this._Condition = value;
+            }
+        }
+
+        private string _BankTypes;
+        public string BankTypes
+        {
+            get
+            {
+                return this._BankTypes;
+            }
+            set
+            {
+                this._BankTypes = value;
+            }
+        }
+
+        private string _SortNum;
+        public string SortNum
+        {
+            get
+            {
+                return this._SortNum;
+            }
+            set
+            {
+                this._SortNum = value;
+            }
+        }
+
+        private string _VideoFile;
+        public string VideoFile
+        {
+            get
+            {
+                return this._VideoFile;
+            }
+            set
+            {
+                this._VideoFile = value;
+            }
+        }
+
+        private string _VideoReadNum;
+        public string VideoReadNum
+        {
+            get
+            {
+                return this._VideoReadNum;
+            }
+            set
+            {
+                this._VideoReadNum = value;
+            }
+        }
+
+        private string _SelectCount;
+        public string SelectCount
+        {
+            get
+            {
+                return this._SelectCount;
+            }
+            set
+            {
+                this._SelectCount = value;
+            }
+        }
+
+        private string _NeedCheck;
+        public string NeedCheck
+        {
+            get
+            {
+                return this._NeedCheck;
+            }
+            set
+            {
+                this._NeedCheck = value;
+            }
+        }
+
+        private string _BankType;
+        public string BankType
+        {
+            get
+            {
+                return this._BankType;
+            }
+            set
+            {
+                this._BankType = value;
+            }
+        }
+
+        private string _CustomProperties;
+        public string CustomProperties
+        {
+            get
+            {
+                return this._CustomProperties;
+            }
+            set
+            {
+                this._CustomProperties = value;
+            }
+        }
+
+        private string _QuestionBankIdHide;
+        public string QuestionBankIdHide
+        {
+            get
+            {
+                return this._QuestionBankIdHide;
+            }
+            set
+            {
+                this._QuestionBankIdHide = value;
+            }
+        }
     }
 }

@@ -164,5 +164,151 @@ namespace Models2
 		}
 
 		#endregion
+
+		// The values that the pages and the data access read and write by these names.
+		private string _SubjectID;
+		public string SubjectID
+		{
+			get
+			{
+				return this._SubjectID;
+			}
+			set
+			{
+				this._SubjectID = value;
+			}
+		}
+
+		/// <summary>
+		/// The same value as SubjectID: callers spell the name both ways.
+		/// </summary>
+		public string SubjectId
+		{
+			get
+			{
+				return this.SubjectID;
+			}
+			set
+			{
+				this.SubjectID = value;
+			}
+		}
+
+		private string _DifficultyID;
+		public string DifficultyID
+		{
+			get
+			{
+				return this._DifficultyID;
+			}
+			set
+			{
+				this._DifficultyID = value;
+			}
+		}
+
+		private string _QuestionCount;
+		public string QuestionCount
+		{
+			get
+			{
+				return this._QuestionCount;
+			}
+			set
+			{
+				this._QuestionCount = value;
+			}
+		}
+
+		private string _PassCount;
+		public string PassCount
+		{
+			get
+			{
+				return this._PassCount;
+			}
+			set
+			{
+				this._PassCount = value;
+			}
+		}
+
+		private string _RaceTimeCount;
+		public string RaceTimeCount
+		{
+			get
+			{
+				return this._RaceTimeCount;
+			}
+			set
+			{
+				this._RaceTimeCount = value;
+			}
+		}
+
+		private string _RaceGetScore;
+		public string RaceGetScore
+		{
+			get
+			{
+				return this._RaceGetScore;
+			}
+			set
+			{
+				this._RaceGetScore = value;
+			}
+		}
+
+		private string _CanRaceCount;
+		public string CanRaceCount
+		{
+			get
+			{
+				return this._CanRaceCount;
+			}
+			set
+			{
+				this._CanRaceCount = value;
+			}
+		}
+
+		private string _CostNetMoney;
+		public string CostNetMoney
+		{
+			get
+			{
+				return this._CostNetMoney;
+			}
+			set
+			{
+				this._CostNetMoney = value;
+			}
+		}
+
+		private string _RaceSetIDHide;
+		public string RaceSetIDHide
+		{
+			get
+			{
+				return this._RaceSetIDHide;
+			}
+			set
+			{
+				this._RaceSetIDHide = value;
+			}
+		}
+
+		private string _RaceSetID;
+		public string RaceSetID
+		{
+			get
+			{
+				return this._RaceSetID;
+			}
+			set
+			{
+				this._RaceSetID = value;
+			}
+		}
 	}
 }

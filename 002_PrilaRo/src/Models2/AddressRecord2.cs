@@ -101,6 +101,243 @@ namespace Models2
             get { return this.value10; }
             set { this.value10 = value; }
         }
+
+        // The values that the pages and the data access read and write by these names.
+        private string _ExamUserID;
+        public string ExamUserID
+        {
+            get
+            {
+                return this._ExamUserID;
+            }
+            set
+            {
+                this._ExamUserID = value;
+            }
+        }
+
+        private string _Content;
+        public string Content
+        {
+            get
+            {
+                return this._Content;
+            }
+            set
+            {
+                this._Content = value;
+            }
+        }
+
+        private string _TimeCount;
+        public string TimeCount
+        {
+            get
+            {
+                return this._TimeCount;
+            }
+            set
+            {
+                this._TimeCount = value;
+            }
+        }
+
+        private string _TotalCount;
+        public string TotalCount
+        {
+            get
+            {
+                return this._TotalCount;
+            }
+            set
+            {
+                this._TotalCount = value;
+            }
+        }
+
+        private string _TypedBankID;
+        public string TypedBankID
+        {
+            get
+            {
+                return this._TypedBankID;
+            }
+            set
+            {
+                this._TypedBankID = value;
+            }
+        }
+
+        private string _Operator;
+        public string Operator
+        {
+            get
+            {
+                return this._Operator;
+            }
+            set
+            {
+                this._Operator = value;
+            }
+        }
+
+        private string _UpdateTime;
+        public string UpdateTime
+        {
+            get
+            {
+                return this._UpdateTime;
+            }
+            set
+            {
+                this._UpdateTime = value;
+            }
+        }
+
+        private string _OldBankTypeId;
+        public string OldBankTypeId
+        {
+            get
+            {
+                return this._OldBankTypeId;
+            }
+            set
+            {
+                this._OldBankTypeId = value;
+            }
+        }
+
+        private string _BankTypeID;
+        public string BankTypeID
+        {
+            get
+            {
+                return this._BankTypeID;
+            }
+            set
+            {
+                this._BankTypeID = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as BankTypeID: callers spell the name both ways.
+        /// </summary>
+        public string BankTypeId
+        {
+            get
+            {
+                return this.BankTypeID;
+            }
+            set
+            {
+                this.BankTypeID = value;
+            }
+        }
+
+        private string _BankTypeIds;
+        public string BankTypeIds
+        {
+            get
+            {
+                return this._BankTypeIds;
+            }
+            set
+            {
+                this._BankTypeIds = value;
+            }
+        }
+
+        private string _WordCount;
+        public string WordCount
+        {
+            get
+            {
+                return this._WordCount;
+            }
+            set
+            {
+                this._WordCount = value;
+            }
+        }
+
+        private string _WordCountEnd;
+        public string WordCountEnd
+        {
+            get
+            {
+                return this._WordCountEnd;
+            }
+            set
+            {
+                this._WordCountEnd = value;
+            }
+        }
+
+        private string _TypedBankIDHide;
+        public string TypedBankIDHide
+        {
+            get
+            {
+                return this._TypedBankIDHide;
+            }
+            set
+            {
+                this._TypedBankIDHide = value;
+            }
+        }
+
+        private string _WordCount2;
+        public string WordCount2
+        {
+            get
+            {
+                return this._WordCount2;
+            }
+            set
+            {
+                this._WordCount2 = value;
+            }
+        }
+
+        private string _UserID;
+        public string UserID
+        {
+            get
+            {
+                return this._UserID;
+            }
+            set
+            {
+                this._UserID = value;
+            }
+        }
+
+        private string _EditTime;
+        public string EditTime
+        {
+            get
+            {
+                return this._EditTime;
+            }
+            set
+            {
+                this._EditTime = value;
+            }
+        }
+
+        private string _InTime;
+        public string InTime
+        {
+            get
+            {
+                return this._InTime;
+            }
+            set
+            {
+                this._InTime = value;
+            }
+        }
     }
 
 }

@@ -51,5 +51,71 @@ namespace Models2
             get { return link; }
         }
 
+
+        // The values that the pages and the data access read and write by these names.
+        private string _DifficultyID;
+        public string DifficultyID
+        {
+            get
+            {
+                return this._DifficultyID;
+            }
+            set
+            {
+                this._DifficultyID = value;
+            }
+        }
+
+        private string _DifficultyIDHide;
+        public string DifficultyIDHide
+        {
+            get
+            {
+                return this._DifficultyIDHide;
+            }
+            set
+            {
+                this._DifficultyIDHide = value;
+            }
+        }
+
+        private string _DifficultyName;
+        public string DifficultyName
+        {
+            get
+            {
+                return this._DifficultyName;
+            }
+            set
+            {
+                this._DifficultyName = value;
+            }
+        }
+
+        private string _Id;
+        public string Id
+        {
+            get
+            {
+                return this._Id;
+            }
+            set
+            {
+                this._Id = value;
+            }
+        }
+
+        private string _Name;
+        public string Name
+        {
+            get
+            {
+                return this._Name;
+            }
+            set
+            {
+                this._Name = value;
+            }
+        }
     }
 }

@@ -120,5 +120,32 @@ namespace Models2
             this._Field06 = field06;
             this._Field07 = field07;
         }
+
+        // The values that the pages and the data access read and write by these names.
+        private string _Name;
+        public string Name
+        {
+            get
+            {
+                return this._Name;
+            }
+            set
+            {
+                this._Name = value;
+            }
+        }
+
+        private string _Value;
+        public string Value
+        {
+            get
+            {
+                return this._Value;
+            }
+            set
+            {
+                this._Value = value;
+            }
+        }
     }
 }

@@ -383,5 +383,506 @@ namespace Models2
         /// Backs RandomString. Neither constructor sets it, so it is null until assigned.
         /// </summary>
         private string randomString;
+
+        // The values that the pages and the data access read and write by these names.
+        private string _UserScore;
+        public string UserScore
+        {
+            get
+            {
+                return this._UserScore;
+            }
+            set
+            {
+                this._UserScore = value;
+            }
+        }
+
+        private string _UserID;
+        public string UserID
+        {
+            get
+            {
+                return this._UserID;
+            }
+            set
+            {
+                this._UserID = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as UserID: callers spell the name both ways.
+        /// </summary>
+        public string UserId
+        {
+            get
+            {
+                return this.UserID;
+            }
+            set
+            {
+                this.UserID = value;
+            }
+        }
+
+        private string _SubmitTime;
+        public string SubmitTime
+        {
+            get
+            {
+                return this._SubmitTime;
+            }
+            set
+            {
+                this._SubmitTime = value;
+            }
+        }
+
+        private string _ExamStateID;
+        public string ExamStateID
+        {
+            get
+            {
+                return this._ExamStateID;
+            }
+            set
+            {
+                this._ExamStateID = value;
+            }
+        }
+
+        private string _PaperName;
+        public string PaperName
+        {
+            get
+            {
+                return this._PaperName;
+            }
+            set
+            {
+                this._PaperName = value;
+            }
+        }
+
+        private string _StartTime;
+        public string StartTime
+        {
+            get
+            {
+                return this._StartTime;
+            }
+            set
+            {
+                this._StartTime = value;
+            }
+        }
+
+        private string _StartTimeEnd;
+        public string StartTimeEnd
+        {
+            get
+            {
+                return this._StartTimeEnd;
+            }
+            set
+            {
+                this._StartTimeEnd = value;
+            }
+        }
+
+        private string _ScoreEnd;
+        public string ScoreEnd
+        {
+            get
+            {
+                return this._ScoreEnd;
+            }
+            set
+            {
+                this._ScoreEnd = value;
+            }
+        }
+
+        private string _StrWhere;
+        public string StrWhere
+        {
+            get
+            {
+                return this._StrWhere;
+            }
+            set
+            {
+                this._StrWhere = value;
+            }
+        }
+
+        private string _PaperID;
+        public string PaperID
+        {
+            get
+            {
+                return this._PaperID;
+            }
+            set
+            {
+                this._PaperID = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as PaperID: callers spell the name both ways.
+        /// </summary>
+        public string PaperId
+        {
+            get
+            {
+                return this.PaperID;
+            }
+            set
+            {
+                this.PaperID = value;
+            }
+        }
+
+        private string _Message;
+        public string Message
+        {
+            get
+            {
+                return this._Message;
+            }
+            set
+            {
+                this._Message = value;
+            }
+        }
+
+        private string _IsStopped;
+        public string IsStopped
+        {
+            get
+            {
+                return this._IsStopped;
+            }
+            set
+            {
+                this._IsStopped = value;
+            }
+        }
+
+        private string _ExamID;
+        public string ExamID
+        {
+            get
+            {
+                return this._ExamID;
+            }
+            set
+            {
+                this._ExamID = value;
+            }
+        }
+
+        private string _IsStart;
+        public string IsStart
+        {
+            get
+            {
+                return this._IsStart;
+            }
+            set
+            {
+                this._IsStart = value;
+            }
+        }
+
+        private string _IsRestart;
+        public string IsRestart
+        {
+            get
+            {
+                return this._IsRestart;
+            }
+            set
+            {
+                this._IsRestart = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as IsRestart: callers spell the name both ways.
+        /// </summary>
+        public string IsReStart
+        {
+            get
+            {
+                return this.IsRestart;
+            }
+            set
+            {
+                this.IsRestart = value;
+            }
+        }
+
+        private string _ReStartCount;
+        public string ReStartCount
+        {
+            get
+            {
+                return this._ReStartCount;
+            }
+            set
+            {
+                this._ReStartCount = value;
+            }
+        }
+
+        private string _ExamCount;
+        public string ExamCount
+        {
+            get
+            {
+                return this._ExamCount;
+            }
+            set
+            {
+                this._ExamCount = value;
+            }
+        }
+
+        private string _MaxExamCount;
+        public string MaxExamCount
+        {
+            get
+            {
+                return this._MaxExamCount;
+            }
+            set
+            {
+                this._MaxExamCount = value;
+            }
+        }
+
+        private string _IsSubmit;
+        public string IsSubmit
+        {
+            get
+            {
+                return this._IsSubmit;
+            }
+            set
+            {
+                this._IsSubmit = value;
+            }
+        }
+
+        private ClientSettings _Exam;
+        public ClientSettings Exam
+        {
+            get
+            {
+                return this._Exam;
+            }
+            set
+            {
+                this._Exam = value;
+            }
+        }
+
+        private string _ExamNote;
+        public string ExamNote
+        {
+            get
+            {
+                return this._ExamNote;
+            }
+            set
+            {
+                this._ExamNote = value;
+            }
+        }
+
+        private string _CompanyCode;
+        public string CompanyCode
+        {
+            get
+            {
+                return this._CompanyCode;
+            }
+            set
+            {
+                this._CompanyCode = value;
+            }
+        }
+
+        private string _StatusFlag;
+        public string StatusFlag
+        {
+            get
+            {
+                return this._StatusFlag;
+            }
+            set
+            {
+                this._StatusFlag = value;
+            }
+        }
+
+        private string _SubmitState;
+        public string SubmitState
+        {
+            get
+            {
+                return this._SubmitState;
+            }
+            set
+            {
+                this._SubmitState = value;
+            }
+        }
+
+        private string _MarkState;
+        public string MarkState
+        {
+            get
+            {
+                return this._MarkState;
+            }
+            set
+            {
+                this._MarkState = value;
+            }
+        }
+
+        private string _ExamUserPaperID;
+        public string ExamUserPaperID
+        {
+            get
+            {
+                return this._ExamUserPaperID;
+            }
+            set
+            {
+                this._ExamUserPaperID = value;
+            }
+        }
+
+        private string _PaperListID;
+        public string PaperListID
+        {
+            get
+            {
+                return this._PaperListID;
+            }
+            set
+            {
+                this._PaperListID = value;
+            }
+        }
+
+        private string _LastSubmitTime;
+        public string LastSubmitTime
+        {
+            get
+            {
+                return this._LastSubmitTime;
+            }
+            set
+            {
+                this._LastSubmitTime = value;
+            }
+        }
+
+        private string _ExamTimeLength;
+        public string ExamTimeLength
+        {
+            get
+            {
+                return this._ExamTimeLength;
+            }
+            set
+            {
+                this._ExamTimeLength = value;
+            }
+        }
+
+        private string _Score;
+        public string Score
+        {
+            get
+            {
+                return this._Score;
+            }
+            set
+            {
+                this._Score = value;
+            }
+        }
+
+        private string _LastLoginIP;
+        public string LastLoginIP
+        {
+            get
+            {
+                return this._LastLoginIP;
+            }
+            set
+            {
+                this._LastLoginIP = value;
+            }
+        }
+
+        private string _ExamUserIDHide;
+        public string ExamUserIDHide
+        {
+            get
+            {
+                return this._ExamUserIDHide;
+            }
+            set
+            {
+                this._ExamUserIDHide = value;
+            }
+        }
+
+        private string _ExamUserID;
+        public string ExamUserID
+        {
+            get
+            {
+                return this._ExamUserID;
+            }
+            set
+            {
+                this._ExamUserID = value;
+            }
+        }
+
+        private string _TimeLength;
+        public string TimeLength
+        {
+            get
+            {
+                return this._TimeLength;
+            }
+            set
+            {
+                this._TimeLength = value;
+            }
+        }
+
+        private string _ScoreLevelName;
+        public string ScoreLevelName
+        {
+            get
+            {
+                return this._ScoreLevelName;
+            }
+            set
+            {
+                this._ScoreLevelName = value;
+            }
+        }
     }
 }

@@ -479,6 +479,787 @@ namespace Models2
             get { return option29; }
         }
 
+
+        // The values that the pages and the data access read and write by these names.
+        private string _PaperListID;
+        public string PaperListID
+        {
+            get
+            {
+                return this._PaperListID;
+            }
+            set
+            {
+                this._PaperListID = value;
+            }
+        }
+
+        private string _OldPaperListID;
+        public string OldPaperListID
+        {
+            get
+            {
+                return this._OldPaperListID;
+            }
+            set
+            {
+                this._OldPaperListID = value;
+            }
+        }
+
+        private string _UserID;
+        public string UserID
+        {
+            get
+            {
+                return this._UserID;
+            }
+            set
+            {
+                this._UserID = value;
+            }
+        }
+
+        private string _DifficultyID;
+        public string DifficultyID
+        {
+            get
+            {
+                return this._DifficultyID;
+            }
+            set
+            {
+                this._DifficultyID = value;
+            }
+        }
+
+        private string _StateID;
+        public string StateID
+        {
+            get
+            {
+                return this._StateID;
+            }
+            set
+            {
+                this._StateID = value;
+            }
+        }
+
+        private string _Extra22;
+        public string Extra22
+        {
+            get
+            {
+                return this._Extra22;
+            }
+            set
+            {
+                this._Extra22 = value;
+            }
+        }
+
+        private string _LearnTaskID;
+        public string LearnTaskID
+        {
+            get
+            {
+                return this._LearnTaskID;
+            }
+            set
+            {
+                this._LearnTaskID = value;
+            }
+        }
+
+        private string _SubjectNames;
+        public string SubjectNames
+        {
+            get
+            {
+                return this._SubjectNames;
+            }
+            set
+            {
+                this._SubjectNames = value;
+            }
+        }
+
+        private string _PaperName;
+        public string PaperName
+        {
+            get
+            {
+                return this._PaperName;
+            }
+            set
+            {
+                this._PaperName = value;
+            }
+        }
+
+        private string _GetBankMethod;
+        public string GetBankMethod
+        {
+            get
+            {
+                return this._GetBankMethod;
+            }
+            set
+            {
+                this._GetBankMethod = value;
+            }
+        }
+
+        private string _GetOrder;
+        public string GetOrder
+        {
+            get
+            {
+                return this._GetOrder;
+            }
+            set
+            {
+                this._GetOrder = value;
+            }
+        }
+
+        private string _Subjects;
+        public string Subjects
+        {
+            get
+            {
+                return this._Subjects;
+            }
+            set
+            {
+                this._Subjects = value;
+            }
+        }
+
+        private string _Knowledges;
+        public string Knowledges
+        {
+            get
+            {
+                return this._Knowledges;
+            }
+            set
+            {
+                this._Knowledges = value;
+            }
+        }
+
+        private string _CustomQuestions;
+        public string CustomQuestions
+        {
+            get
+            {
+                return this._CustomQuestions;
+            }
+            set
+            {
+                this._CustomQuestions = value;
+            }
+        }
+
+        private string _Extra20;
+        public string Extra20
+        {
+            get
+            {
+                return this._Extra20;
+            }
+            set
+            {
+                this._Extra20 = value;
+            }
+        }
+
+        private string _Extra21;
+        public string Extra21
+        {
+            get
+            {
+                return this._Extra21;
+            }
+            set
+            {
+                this._Extra21 = value;
+            }
+        }
+
+        private string _PaperScore;
+        public string PaperScore
+        {
+            get
+            {
+                return this._PaperScore;
+            }
+            set
+            {
+                this._PaperScore = value;
+            }
+        }
+
+        private string _QuestionTypes;
+        public string QuestionTypes
+        {
+            get
+            {
+                return this._QuestionTypes;
+            }
+            set
+            {
+                this._QuestionTypes = value;
+            }
+        }
+
+        private string _QuestionNum;
+        public string QuestionNum
+        {
+            get
+            {
+                return this._QuestionNum;
+            }
+            set
+            {
+                this._QuestionNum = value;
+            }
+        }
+
+        private string _TypeScores;
+        public string TypeScores
+        {
+            get
+            {
+                return this._TypeScores;
+            }
+            set
+            {
+                this._TypeScores = value;
+            }
+        }
+
+        private string _TypeMemos;
+        public string TypeMemos
+        {
+            get
+            {
+                return this._TypeMemos;
+            }
+            set
+            {
+                this._TypeMemos = value;
+            }
+        }
+
+        private string _EnableCustomScores;
+        public string EnableCustomScores
+        {
+            get
+            {
+                return this._EnableCustomScores;
+            }
+            set
+            {
+                this._EnableCustomScores = value;
+            }
+        }
+
+        private string _TimeLength;
+        public string TimeLength
+        {
+            get
+            {
+                return this._TimeLength;
+            }
+            set
+            {
+                this._TimeLength = value;
+            }
+        }
+
+        private string _Extra23;
+        public string Extra23
+        {
+            get
+            {
+                return this._Extra23;
+            }
+            set
+            {
+                this._Extra23 = value;
+            }
+        }
+
+        private string _PeriodStart;
+        public string PeriodStart
+        {
+            get
+            {
+                return this._PeriodStart;
+            }
+            set
+            {
+                this._PeriodStart = value;
+            }
+        }
+
+        private string _PeriodEnd;
+        public string PeriodEnd
+        {
+            get
+            {
+                return this._PeriodEnd;
+            }
+            set
+            {
+                this._PeriodEnd = value;
+            }
+        }
+
+        private string _CheckUserID;
+        public string CheckUserID
+        {
+            get
+            {
+                return this._CheckUserID;
+            }
+            set
+            {
+                this._CheckUserID = value;
+            }
+        }
+
+        private string _Extra19;
+        public string Extra19
+        {
+            get
+            {
+                return this._Extra19;
+            }
+            set
+            {
+                this._Extra19 = value;
+            }
+        }
+
+        private string _IsChecked;
+        public string IsChecked
+        {
+            get
+            {
+                return this._IsChecked;
+            }
+            set
+            {
+                this._IsChecked = value;
+            }
+        }
+
+        private string _LateRegAdd;
+        public string LateRegAdd
+        {
+            get
+            {
+                return this._LateRegAdd;
+            }
+            set
+            {
+                this._LateRegAdd = value;
+            }
+        }
+
+        private string _DisplayMode;
+        public string DisplayMode
+        {
+            get
+            {
+                return this._DisplayMode;
+            }
+            set
+            {
+                this._DisplayMode = value;
+            }
+        }
+
+        private string _GenerateNow;
+        public string GenerateNow
+        {
+            get
+            {
+                return this._GenerateNow;
+            }
+            set
+            {
+                this._GenerateNow = value;
+            }
+        }
+
+        private string _SortRule;
+        public string SortRule
+        {
+            get
+            {
+                return this._SortRule;
+            }
+            set
+            {
+                this._SortRule = value;
+            }
+        }
+
+        private string _ExamUsers;
+        public string ExamUsers
+        {
+            get
+            {
+                return this._ExamUsers;
+            }
+            set
+            {
+                this._ExamUsers = value;
+            }
+        }
+
+        private string _MaxExamCount;
+        public string MaxExamCount
+        {
+            get
+            {
+                return this._MaxExamCount;
+            }
+            set
+            {
+                this._MaxExamCount = value;
+            }
+        }
+
+        private string _SelectShare;
+        public string SelectShare
+        {
+            get
+            {
+                return this._SelectShare;
+            }
+            set
+            {
+                this._SelectShare = value;
+            }
+        }
+
+        private string _InTime;
+        public string InTime
+        {
+            get
+            {
+                return this._InTime;
+            }
+            set
+            {
+                this._InTime = value;
+            }
+        }
+
+        private string _ExamInform;
+        public string ExamInform
+        {
+            get
+            {
+                return this._ExamInform;
+            }
+            set
+            {
+                this._ExamInform = value;
+            }
+        }
+
+        private string _WrongScores;
+        public string WrongScores
+        {
+            get
+            {
+                return this._WrongScores;
+            }
+            set
+            {
+                this._WrongScores = value;
+            }
+        }
+
+        private string _EmptyScores;
+        public string EmptyScores
+        {
+            get
+            {
+                return this._EmptyScores;
+            }
+            set
+            {
+                this._EmptyScores = value;
+            }
+        }
+
+        private string _ComputerMarks;
+        public string ComputerMarks
+        {
+            get
+            {
+                return this._ComputerMarks;
+            }
+            set
+            {
+                this._ComputerMarks = value;
+            }
+        }
+
+        private string _ScoreRules;
+        public string ScoreRules
+        {
+            get
+            {
+                return this._ScoreRules;
+            }
+            set
+            {
+                this._ScoreRules = value;
+            }
+        }
+
+        private string _EnableIPRules;
+        public string EnableIPRules
+        {
+            get
+            {
+                return this._EnableIPRules;
+            }
+            set
+            {
+                this._EnableIPRules = value;
+            }
+        }
+
+        private string _ForbidIP;
+        public string ForbidIP
+        {
+            get
+            {
+                return this._ForbidIP;
+            }
+            set
+            {
+                this._ForbidIP = value;
+            }
+        }
+
+        private string _PaperMemoPre;
+        public string PaperMemoPre
+        {
+            get
+            {
+                return this._PaperMemoPre;
+            }
+            set
+            {
+                this._PaperMemoPre = value;
+            }
+        }
+
+        private string _Extra24;
+        public string Extra24
+        {
+            get
+            {
+                return this._Extra24;
+            }
+            set
+            {
+                this._Extra24 = value;
+            }
+        }
+
+        private string _IsOpen;
+        public string IsOpen
+        {
+            get
+            {
+                return this._IsOpen;
+            }
+            set
+            {
+                this._IsOpen = value;
+            }
+        }
+
+        private string _IsLocked;
+        public string IsLocked
+        {
+            get
+            {
+                return this._IsLocked;
+            }
+            set
+            {
+                this._IsLocked = value;
+            }
+        }
+
+        private string _StartTime;
+        public string StartTime
+        {
+            get
+            {
+                return this._StartTime;
+            }
+            set
+            {
+                this._StartTime = value;
+            }
+        }
+
+        private string _EndTime;
+        public string EndTime
+        {
+            get
+            {
+                return this._EndTime;
+            }
+            set
+            {
+                this._EndTime = value;
+            }
+        }
+
+        private string _IsLimitIP;
+        public string IsLimitIP
+        {
+            get
+            {
+                return this._IsLimitIP;
+            }
+            set
+            {
+                this._IsLimitIP = value;
+            }
+        }
+
+        private string _StartIP;
+        public string StartIP
+        {
+            get
+            {
+                return this._StartIP;
+            }
+            set
+            {
+                this._StartIP = value;
+            }
+        }
+
+        private string _EndIP;
+        public string EndIP
+        {
+            get
+            {
+                return this._EndIP;
+            }
+            set
+            {
+                this._EndIP = value;
+            }
+        }
+
+        private string _ExamTypeID;
+        public string ExamTypeID
+        {
+            get
+            {
+                return this._ExamTypeID;
+            }
+            set
+            {
+                this._ExamTypeID = value;
+            }
+        }
+
+        private string _AllowReStartCount;
+        public string AllowReStartCount
+        {
+            get
+            {
+                return this._AllowReStartCount;
+            }
+            set
+            {
+                this._AllowReStartCount = value;
+            }
+        }
+
+        private string _Price;
+        public string Price
+        {
+            get
+            {
+                return this._Price;
+            }
+            set
+            {
+                this._Price = value;
+            }
+        }
+
+        private string _ExamID;
+        public string ExamID
+        {
+            get
+            {
+                return this._ExamID;
+            }
+            set
+            {
+                this._ExamID = value;
+            }
+        }
+
+        private string _ExamName;
+        public string ExamName
+        {
+            get
+            {
+                return this._ExamName;
+            }
+            set
+            {
+                this._ExamName = value;
+            }
+        }
+
+        private string _ExamNote;
+        public string ExamNote
+        {
+            get
+            {
+                return this._ExamNote;
+            }
+            set
+            {
+                this._ExamNote = value;
+            }
+        }
+
+        private string _QuestionTypeIds;
+        public string QuestionTypeIds
+        {
+            get
+            {
+                return this._QuestionTypeIds;
+            }
+            set
+            {
+                this._QuestionTypeIds = value;
+            }
+        }
     }
 
 }

@@ -75,5 +75,32 @@ namespace Models2
             get { return this.institutionId; }
             set { this.institutionId = value; }
         }
+
+        // The values that the pages and the data access read and write by these names.
+        private string _OriginalKey;
+        public string OriginalKey
+        {
+            get
+            {
+                return this._OriginalKey;
+            }
+            set
+            {
+                this._OriginalKey = value;
+            }
+        }
+
+        private string _NewKey;
+        public string NewKey
+        {
+            get
+            {
+                return this._NewKey;
+            }
+            set
+            {
+                this._NewKey = value;
+            }
+        }
     }
 }

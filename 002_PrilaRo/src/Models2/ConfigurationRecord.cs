@@ -7,7 +7,7 @@ namespace Models2
         /// or converts its input, so null, empty or duplicate strings are kept exactly as assigned,
         /// and reading returns them unchanged.
         /// </summary>
-        public class ConfigurationRecord
+        public class ConfigurationRecord : Models3.UserInfo
     {
         private string value01;
         private string value02;

@@ -100,5 +100,140 @@ namespace Models2
 		}
 
 		#endregion
+
+		// The values that the pages and the data access read and write by these names.
+		private string _Id;
+		public string Id
+		{
+			get
+			{
+				return this._Id;
+			}
+			set
+			{
+				this._Id = value;
+			}
+		}
+
+		private string _StartId;
+		public string StartId
+		{
+			get
+			{
+				return this._StartId;
+			}
+			set
+			{
+				this._StartId = value;
+			}
+		}
+
+		private string _EndId;
+		public string EndId
+		{
+			get
+			{
+				return this._EndId;
+			}
+			set
+			{
+				this._EndId = value;
+			}
+		}
+
+		private string _SubjectID;
+		public string SubjectID
+		{
+			get
+			{
+				return this._SubjectID;
+			}
+			set
+			{
+				this._SubjectID = value;
+			}
+		}
+
+		/// <summary>
+		/// The same value as SubjectID: callers spell the name both ways.
+		/// </summary>
+		public string SubjectId
+		{
+			get
+			{
+				return this.SubjectID;
+			}
+			set
+			{
+				this.SubjectID = value;
+			}
+		}
+
+		private string _KnowledgeID;
+		public string KnowledgeID
+		{
+			get
+			{
+				return this._KnowledgeID;
+			}
+			set
+			{
+				this._KnowledgeID = value;
+			}
+		}
+
+		/// <summary>
+		/// The same value as KnowledgeID: callers spell the name both ways.
+		/// </summary>
+		public string KnowledgeId
+		{
+			get
+			{
+				return this.KnowledgeID;
+			}
+			set
+			{
+				this.KnowledgeID = value;
+			}
+		}
+
+		private string _KnowledgeName;
+		public string KnowledgeName
+		{
+			get
+			{
+				return this._KnowledgeName;
+			}
+			set
+			{
+				this._KnowledgeName = value;
+			}
+		}
+
+		private string _SortNum;
+		public string SortNum
+		{
+			get
+			{
+				return this._SortNum;
+			}
+			set
+			{
+				this._SortNum = value;
+			}
+		}
+
+		private string _KnowledgeIDHide;
+		public string KnowledgeIDHide
+		{
+			get
+			{
+				return this._KnowledgeIDHide;
+			}
+			set
+			{
+				this._KnowledgeIDHide = value;
+			}
+		}
 	}
 }

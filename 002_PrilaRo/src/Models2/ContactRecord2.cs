@@ -131,6 +131,306 @@ namespace Models2
             get { return this.value14; }
             set { this.value14 = value; }
         }
+
+        // The values that the pages and the data access read and write by these names.
+        private string _DataUserVisitPageID;
+        public string DataUserVisitPageID
+        {
+            get
+            {
+                return this._DataUserVisitPageID;
+            }
+            set
+            {
+                this._DataUserVisitPageID = value;
+            }
+        }
+
+        private string _DataUserCode;
+        public string DataUserCode
+        {
+            get
+            {
+                return this._DataUserCode;
+            }
+            set
+            {
+                this._DataUserCode = value;
+            }
+        }
+
+        private string _DataPageName;
+        public string DataPageName
+        {
+            get
+            {
+                return this._DataPageName;
+            }
+            set
+            {
+                this._DataPageName = value;
+            }
+        }
+
+        private string _DataInTim;
+        public string DataInTim
+        {
+            get
+            {
+                return this._DataInTim;
+            }
+            set
+            {
+                this._DataInTim = value;
+            }
+        }
+
+        private string _DataInTimEnd;
+        public string DataInTimEnd
+        {
+            get
+            {
+                return this._DataInTimEnd;
+            }
+            set
+            {
+                this._DataInTimEnd = value;
+            }
+        }
+
+        private string _DataLastTim;
+        public string DataLastTim
+        {
+            get
+            {
+                return this._DataLastTim;
+            }
+            set
+            {
+                this._DataLastTim = value;
+            }
+        }
+
+        private string _DataLastTimEnd;
+        public string DataLastTimEnd
+        {
+            get
+            {
+                return this._DataLastTimEnd;
+            }
+            set
+            {
+                this._DataLastTimEnd = value;
+            }
+        }
+
+        private string _DataRequestCount;
+        public string DataRequestCount
+        {
+            get
+            {
+                return this._DataRequestCount;
+            }
+            set
+            {
+                this._DataRequestCount = value;
+            }
+        }
+
+        private string _DataRequestCountEnd;
+        public string DataRequestCountEnd
+        {
+            get
+            {
+                return this._DataRequestCountEnd;
+            }
+            set
+            {
+                this._DataRequestCountEnd = value;
+            }
+        }
+
+        private string _KeyID;
+        public string KeyID
+        {
+            get
+            {
+                return this._KeyID;
+            }
+            set
+            {
+                this._KeyID = value;
+            }
+        }
+
+        private string _UserCode;
+        public string UserCode
+        {
+            get
+            {
+                return this._UserCode;
+            }
+            set
+            {
+                this._UserCode = value;
+            }
+        }
+
+        private string _PageInt;
+        public string PageInt
+        {
+            get
+            {
+                return this._PageInt;
+            }
+            set
+            {
+                this._PageInt = value;
+            }
+        }
+
+        private string _VisitIP;
+        public string VisitIP
+        {
+            get
+            {
+                return this._VisitIP;
+            }
+            set
+            {
+                this._VisitIP = value;
+            }
+        }
+
+        private string _NewName;
+        public string NewName
+        {
+            get
+            {
+                return this._NewName;
+            }
+            set
+            {
+                this._NewName = value;
+            }
+        }
+
+        private string _OldName;
+        public string OldName
+        {
+            get
+            {
+                return this._OldName;
+            }
+            set
+            {
+                this._OldName = value;
+            }
+        }
+
+        private string _Condition;
+        public string Condition
+        {
+            get
+            {
+                return this._Condition;
+            }
+            set
+            {
+                this._Condition = value;
+            }
+        }
+
+        private string _PageName;
+        public string PageName
+        {
+            get
+            {
+                return this._PageName;
+            }
+            set
+            {
+                this._PageName = value;
+            }
+        }
+
+        private string _InTime;
+        public string InTime
+        {
+            get
+            {
+                return this._InTime;
+            }
+            set
+            {
+                this._InTime = value;
+            }
+        }
+
+        private string _InTimeEnd;
+        public string InTimeEnd
+        {
+            get
+            {
+                return this._InTimeEnd;
+            }
+            set
+            {
+                this._InTimeEnd = value;
+            }
+        }
+
+        private string _LastTime;
+        public string LastTime
+        {
+            get
+            {
+                return this._LastTime;
+            }
+            set
+            {
+                this._LastTime = value;
+            }
+        }
+
+        private string _LastTimeEnd;
+        public string LastTimeEnd
+        {
+            get
+            {
+                return this._LastTimeEnd;
+            }
+            set
+            {
+                this._LastTimeEnd = value;
+            }
+        }
+
+        private string _RequestCount;
+        public string RequestCount
+        {
+            get
+            {
+                return this._RequestCount;
+            }
+            set
+            {
+                this._RequestCount = value;
+            }
+        }
+
+        private string _RequestCountEnd;
+        public string RequestCountEnd
+        {
+            get
+            {
+                return this._RequestCountEnd;
+            }
+            set
+            {
+                this._RequestCountEnd = value;
+            }
+        }
     }
 
 }

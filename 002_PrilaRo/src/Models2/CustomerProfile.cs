@@ -184,5 +184,162 @@ namespace Models2
             this.note = note;
         }
 
+
+        // The values that the pages and the data access read and write by these names.
+        private string _SubjectId;
+        public string SubjectId
+        {
+            get
+            {
+                return this._SubjectId;
+            }
+            set
+            {
+                this._SubjectId = value;
+            }
+        }
+
+        private string _UserId;
+        public string UserId
+        {
+            get
+            {
+                return this._UserId;
+            }
+            set
+            {
+                this._UserId = value;
+            }
+        }
+
+        private string _SubjectName;
+        public string SubjectName
+        {
+            get
+            {
+                return this._SubjectName;
+            }
+            set
+            {
+                this._SubjectName = value;
+            }
+        }
+
+        private string _EditTime;
+        public string EditTime
+        {
+            get
+            {
+                return this._EditTime;
+            }
+            set
+            {
+                this._EditTime = value;
+            }
+        }
+
+        private string _InTime;
+        public string InTime
+        {
+            get
+            {
+                return this._InTime;
+            }
+            set
+            {
+                this._InTime = value;
+            }
+        }
+
+        private string _SortNum;
+        public string SortNum
+        {
+            get
+            {
+                return this._SortNum;
+            }
+            set
+            {
+                this._SortNum = value;
+            }
+        }
+
+        private string _SubjectIdHide;
+        public string SubjectIdHide
+        {
+            get
+            {
+                return this._SubjectIdHide;
+            }
+            set
+            {
+                this._SubjectIdHide = value;
+            }
+        }
+
+        private string _OrganizationId;
+        public string OrganizationId
+        {
+            get
+            {
+                return this._OrganizationId;
+            }
+            set
+            {
+                this._OrganizationId = value;
+            }
+        }
+
+        private string _AssignedUserIds;
+        public string AssignedUserIds
+        {
+            get
+            {
+                return this._AssignedUserIds;
+            }
+            set
+            {
+                this._AssignedUserIds = value;
+            }
+        }
+
+        private string _SubjectUserIds;
+        public string SubjectUserIds
+        {
+            get
+            {
+                return this._SubjectUserIds;
+            }
+            set
+            {
+                this._SubjectUserIds = value;
+            }
+        }
+
+        private string _EditableUserIds;
+        public string EditableUserIds
+        {
+            get
+            {
+                return this._EditableUserIds;
+            }
+            set
+            {
+                this._EditableUserIds = value;
+            }
+        }
+
+        private string _OriginalSubjectId;
+        public string OriginalSubjectId
+        {
+            get
+            {
+                return this._OriginalSubjectId;
+            }
+            set
+            {
+                this._OriginalSubjectId = value;
+            }
+        }
     }
 }

@@ -155,6 +155,100 @@ public class FourPartRecordAlt
 			key = value;
 		}
 	}
+
+	// The values that the pages and the data access read and write by these names.
+	private string _PositionID;
+	public string PositionID
+	{
+		get
+		{
+			return this._PositionID;
+		}
+		set
+		{
+			this._PositionID = value;
+		}
+	}
+
+	/// <summary>
+	/// The same value as PositionID: callers spell the name both ways.
+	/// </summary>
+	public string PositionId
+	{
+		get
+		{
+			return this.PositionID;
+		}
+		set
+		{
+			this.PositionID = value;
+		}
+	}
+
+	private string _PositionName;
+	public string PositionName
+	{
+		get
+		{
+			return this._PositionName;
+		}
+		set
+		{
+			this._PositionName = value;
+		}
+	}
+
+	private string _SortNum;
+	public string SortNum
+	{
+		get
+		{
+			return this._SortNum;
+		}
+		set
+		{
+			this._SortNum = value;
+		}
+	}
+
+	private string _PositionIDHide;
+	public string PositionIDHide
+	{
+		get
+		{
+			return this._PositionIDHide;
+		}
+		set
+		{
+			this._PositionIDHide = value;
+		}
+	}
+
+	private string _PositionCode;
+	public string PositionCode
+	{
+		get
+		{
+			return this._PositionCode;
+		}
+		set
+		{
+			this._PositionCode = value;
+		}
+	}
+
+	private string _OriginalPositionCode;
+	public string OriginalPositionCode
+	{
+		get
+		{
+			return this._OriginalPositionCode;
+		}
+		set
+		{
+			this._OriginalPositionCode = value;
+		}
+	}
 }
 
 /// <summary>
@@ -257,6 +351,33 @@ public class SixPartRecord
 		set
 		{
 			key = value;
+		}
+	}
+
+	// The values that the pages and the data access read and write by these names.
+	private string _SourceKey;
+	public string SourceKey
+	{
+		get
+		{
+			return this._SourceKey;
+		}
+		set
+		{
+			this._SourceKey = value;
+		}
+	}
+
+	private string _TargetKey;
+	public string TargetKey
+	{
+		get
+		{
+			return this._TargetKey;
+		}
+		set
+		{
+			this._TargetKey = value;
 		}
 	}
 }
@@ -388,6 +509,111 @@ public class EightPartRecord
 		set
 		{
 			key = value;
+		}
+	}
+
+	// The values that the pages and the data access read and write by these names.
+	private string _PaperListID;
+	public string PaperListID
+	{
+		get
+		{
+			return this._PaperListID;
+		}
+		set
+		{
+			this._PaperListID = value;
+		}
+	}
+
+	private string _ScoreLevelName;
+	public string ScoreLevelName
+	{
+		get
+		{
+			return this._ScoreLevelName;
+		}
+		set
+		{
+			this._ScoreLevelName = value;
+		}
+	}
+
+	private string _ScoreLevelStart;
+	public string ScoreLevelStart
+	{
+		get
+		{
+			return this._ScoreLevelStart;
+		}
+		set
+		{
+			this._ScoreLevelStart = value;
+		}
+	}
+
+	private string _ScoreLevelEnd;
+	public string ScoreLevelEnd
+	{
+		get
+		{
+			return this._ScoreLevelEnd;
+		}
+		set
+		{
+			this._ScoreLevelEnd = value;
+		}
+	}
+
+	private string _ScoreLevelCode;
+	public string ScoreLevelCode
+	{
+		get
+		{
+			return this._ScoreLevelCode;
+		}
+		set
+		{
+			this._ScoreLevelCode = value;
+		}
+	}
+
+	private string _CreditGet;
+	public string CreditGet
+	{
+		get
+		{
+			return this._CreditGet;
+		}
+		set
+		{
+			this._CreditGet = value;
+		}
+	}
+
+	private string _ScoreLevelIDHide;
+	public string ScoreLevelIDHide
+	{
+		get
+		{
+			return this._ScoreLevelIDHide;
+		}
+		set
+		{
+			this._ScoreLevelIDHide = value;
+		}
+	}
+
+	private string _ScoreLevelID;
+	public string ScoreLevelID
+	{
+		get
+		{
+			return this._ScoreLevelID;
+		}
+		set
+		{
+			this._ScoreLevelID = value;
 		}
 	}
 }
@@ -654,6 +880,366 @@ public class FifteenPartRecord
 		}
 	}
 
+
+	// The values that the pages and the data access read and write by these names.
+	private string _ModuleID;
+	public string ModuleID
+	{
+		get
+		{
+			return this._ModuleID;
+		}
+		set
+		{
+			this._ModuleID = value;
+		}
+	}
+
+	/// <summary>
+	/// The same value as ModuleID: callers spell the name both ways.
+	/// </summary>
+	public string ModuleId
+	{
+		get
+		{
+			return this.ModuleID;
+		}
+		set
+		{
+			this.ModuleID = value;
+		}
+	}
+
+	private string _ModuleCode;
+	public string ModuleCode
+	{
+		get
+		{
+			return this._ModuleCode;
+		}
+		set
+		{
+			this._ModuleCode = value;
+		}
+	}
+
+	private string _ModuleName;
+	public string ModuleName
+	{
+		get
+		{
+			return this._ModuleName;
+		}
+		set
+		{
+			this._ModuleName = value;
+		}
+	}
+
+	private string _MenuModel;
+	public string MenuModel
+	{
+		get
+		{
+			return this._MenuModel;
+		}
+		set
+		{
+			this._MenuModel = value;
+		}
+	}
+
+	private string _MenuModelKey;
+	public string MenuModelKey
+	{
+		get
+		{
+			return this._MenuModelKey;
+		}
+		set
+		{
+			this._MenuModelKey = value;
+		}
+	}
+
+	private string _LinkUrlModel;
+	public string LinkUrlModel
+	{
+		get
+		{
+			return this._LinkUrlModel;
+		}
+		set
+		{
+			this._LinkUrlModel = value;
+		}
+	}
+
+	private string _Url;
+	public string Url
+	{
+		get
+		{
+			return this._Url;
+		}
+		set
+		{
+			this._Url = value;
+		}
+	}
+
+	private string _ImageUrl1;
+	public string ImageUrl1
+	{
+		get
+		{
+			return this._ImageUrl1;
+		}
+		set
+		{
+			this._ImageUrl1 = value;
+		}
+	}
+
+	private string _ImageUrl2;
+	public string ImageUrl2
+	{
+		get
+		{
+			return this._ImageUrl2;
+		}
+		set
+		{
+			this._ImageUrl2 = value;
+		}
+	}
+
+	private string _StateID;
+	public string StateID
+	{
+		get
+		{
+			return this._StateID;
+		}
+		set
+		{
+			this._StateID = value;
+		}
+	}
+
+	/// <summary>
+	/// The same value as StateID: callers spell the name both ways.
+	/// </summary>
+	public string StateId
+	{
+		get
+		{
+			return this.StateID;
+		}
+		set
+		{
+			this.StateID = value;
+		}
+	}
+
+	private string _ParentId;
+	public string ParentId
+	{
+		get
+		{
+			return this._ParentId;
+		}
+		set
+		{
+			this._ParentId = value;
+		}
+	}
+
+	private string _SortNum;
+	public string SortNum
+	{
+		get
+		{
+			return this._SortNum;
+		}
+		set
+		{
+			this._SortNum = value;
+		}
+	}
+
+	private string _ModuleIDHide;
+	public string ModuleIDHide
+	{
+		get
+		{
+			return this._ModuleIDHide;
+		}
+		set
+		{
+			this._ModuleIDHide = value;
+		}
+	}
+
+	/// <summary>
+	/// The same value as ModuleIDHide: callers spell the name both ways.
+	/// </summary>
+	public string ModuleIdHide
+	{
+		get
+		{
+			return this.ModuleIDHide;
+		}
+		set
+		{
+			this.ModuleIDHide = value;
+		}
+	}
+
+	private string _ParentModuleID;
+	public string ParentModuleID
+	{
+		get
+		{
+			return this._ParentModuleID;
+		}
+		set
+		{
+			this._ParentModuleID = value;
+		}
+	}
+
+	/// <summary>
+	/// The same value as ParentModuleID: callers spell the name both ways.
+	/// </summary>
+	public string ParentModuleId
+	{
+		get
+		{
+			return this.ParentModuleID;
+		}
+		set
+		{
+			this.ParentModuleID = value;
+		}
+	}
+
+	private string _OriginalModuleCode;
+	public string OriginalModuleCode
+	{
+		get
+		{
+			return this._OriginalModuleCode;
+		}
+		set
+		{
+			this._OriginalModuleCode = value;
+		}
+	}
+
+	private string _SearchCode;
+	public string SearchCode
+	{
+		get
+		{
+			return this._SearchCode;
+		}
+		set
+		{
+			this._SearchCode = value;
+		}
+	}
+
+	private string _SearchName;
+	public string SearchName
+	{
+		get
+		{
+			return this._SearchName;
+		}
+		set
+		{
+			this._SearchName = value;
+		}
+	}
+
+	private string _ParentModuleIdEquals;
+	public string ParentModuleIdEquals
+	{
+		get
+		{
+			return this._ParentModuleIdEquals;
+		}
+		set
+		{
+			this._ParentModuleIdEquals = value;
+		}
+	}
+
+	private string _ModuleJS;
+	public string ModuleJS
+	{
+		get
+		{
+			return this._ModuleJS;
+		}
+		set
+		{
+			this._ModuleJS = value;
+		}
+	}
+
+	private string _ModuleURL;
+	public string ModuleURL
+	{
+		get
+		{
+			return this._ModuleURL;
+		}
+		set
+		{
+			this._ModuleURL = value;
+		}
+	}
+
+	private string _ModuleLevel;
+	public string ModuleLevel
+	{
+		get
+		{
+			return this._ModuleLevel;
+		}
+		set
+		{
+			this._ModuleLevel = value;
+		}
+	}
+
+	private string _Image1;
+	public string Image1
+	{
+		get
+		{
+			return this._Image1;
+		}
+		set
+		{
+			this._Image1 = value;
+		}
+	}
+
+	private string _Image2;
+	public string Image2
+	{
+		get
+		{
+			return this._Image2;
+		}
+		set
+		{
+			this._Image2 = value;
+		}
+	}
 }
 
 /// <summary>
@@ -837,6 +1423,124 @@ public class TwelvePartRecord
 		set
 		{
 			memo = value;
+		}
+	}
+
+	// The values that the pages and the data access read and write by these names.
+	private string _GroupID;
+	public string GroupID
+	{
+		get
+		{
+			return this._GroupID;
+		}
+		set
+		{
+			this._GroupID = value;
+		}
+	}
+
+	private string _GroupIDHide;
+	public string GroupIDHide
+	{
+		get
+		{
+			return this._GroupIDHide;
+		}
+		set
+		{
+			this._GroupIDHide = value;
+		}
+	}
+
+	private string _UnitCode;
+	public string UnitCode
+	{
+		get
+		{
+			return this._UnitCode;
+		}
+		set
+		{
+			this._UnitCode = value;
+		}
+	}
+
+	private string _StateID;
+	public string StateID
+	{
+		get
+		{
+			return this._StateID;
+		}
+		set
+		{
+			this._StateID = value;
+		}
+	}
+
+	private string _GroupName;
+	public string GroupName
+	{
+		get
+		{
+			return this._GroupName;
+		}
+		set
+		{
+			this._GroupName = value;
+		}
+	}
+
+	private string _SortNum;
+	public string SortNum
+	{
+		get
+		{
+			return this._SortNum;
+		}
+		set
+		{
+			this._SortNum = value;
+		}
+	}
+
+	private string _U_Id;
+	public string U_Id
+	{
+		get
+		{
+			return this._U_Id;
+		}
+		set
+		{
+			this._U_Id = value;
+		}
+	}
+
+	private string _S_Id;
+	public string S_Id
+	{
+		get
+		{
+			return this._S_Id;
+		}
+		set
+		{
+			this._S_Id = value;
+		}
+	}
+
+	private string _GroupType;
+	public string GroupType
+	{
+		get
+		{
+			return this._GroupType;
+		}
+		set
+		{
+			this._GroupType = value;
 		}
 	}
 }

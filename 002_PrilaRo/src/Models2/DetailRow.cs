@@ -106,5 +106,32 @@ namespace Models2
             get { return this.batchNumber; }
             set { this.batchNumber = value; }
         }
+
+        // The values that the pages and the data access read and write by these names.
+        private string _OriginalId;
+        public string OriginalId
+        {
+            get
+            {
+                return this._OriginalId;
+            }
+            set
+            {
+                this._OriginalId = value;
+            }
+        }
+
+        private string _Id;
+        public string Id
+        {
+            get
+            {
+                return this._Id;
+            }
+            set
+            {
+                this._Id = value;
+            }
+        }
     }
 }

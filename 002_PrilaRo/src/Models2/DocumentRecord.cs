@@ -254,5 +254,84 @@ namespace Models2
         /// </summary>
         public DataSet Attachments;
 
+
+        // The values that the pages and the data access read and write by these names.
+        private string _UserID;
+        public string UserID
+        {
+            get
+            {
+                return this._UserID;
+            }
+            set
+            {
+                this._UserID = value;
+            }
+        }
+
+        private string _RaceListID;
+        public string RaceListID
+        {
+            get
+            {
+                return this._RaceListID;
+            }
+            set
+            {
+                this._RaceListID = value;
+            }
+        }
+
+        private string _UnitCode;
+        public string UnitCode
+        {
+            get
+            {
+                return this._UnitCode;
+            }
+            set
+            {
+                this._UnitCode = value;
+            }
+        }
+
+        private string _SubjectID;
+        public string SubjectID
+        {
+            get
+            {
+                return this._SubjectID;
+            }
+            set
+            {
+                this._SubjectID = value;
+            }
+        }
+
+        private string _TableName;
+        public string TableName
+        {
+            get
+            {
+                return this._TableName;
+            }
+            set
+            {
+                this._TableName = value;
+            }
+        }
+
+        private string _UserAnswers;
+        public string UserAnswers
+        {
+            get
+            {
+                return this._UserAnswers;
+            }
+            set
+            {
+                this._UserAnswers = value;
+            }
+        }
     }
 }

@@ -4,7 +4,7 @@ namespace Models2
     /// Holds one stored record as ten text values with no validation. Null, empty and duplicate
     /// values are all accepted.
     /// </summary>
-    public class EntityRecord
+    public class EntityRecord : Models.EntityRecord
     {
         private string _Field01;
         public string Field01

@@ -153,5 +153,216 @@ namespace Models2
 			this.slot13=slot13;
 			this.slot14=slot14;
 		}
+
+		// The values that the pages and the data access read and write by these names.
+		private string _OriginalUnitCode;
+		public string OriginalUnitCode
+		{
+			get
+			{
+				return this._OriginalUnitCode;
+			}
+			set
+			{
+				this._OriginalUnitCode = value;
+			}
+		}
+
+		private string _UpUnitCode;
+		public string UpUnitCode
+		{
+			get
+			{
+				return this._UpUnitCode;
+			}
+			set
+			{
+				this._UpUnitCode = value;
+			}
+		}
+
+		private string _UnitCode;
+		public string UnitCode
+		{
+			get
+			{
+				return this._UnitCode;
+			}
+			set
+			{
+				this._UnitCode = value;
+			}
+		}
+
+		private string _SortParentCode;
+		public string SortParentCode
+		{
+			get
+			{
+				return this._SortParentCode;
+			}
+			set
+			{
+				this._SortParentCode = value;
+			}
+		}
+
+		private string _LocalUnitCode;
+		public string LocalUnitCode
+		{
+			get
+			{
+				return this._LocalUnitCode;
+			}
+			set
+			{
+				this._LocalUnitCode = value;
+			}
+		}
+
+		private string _UnitName;
+		public string UnitName
+		{
+			get
+			{
+				return this._UnitName;
+			}
+			set
+			{
+				this._UnitName = value;
+			}
+		}
+
+		private string _LinkMan;
+		public string LinkMan
+		{
+			get
+			{
+				return this._LinkMan;
+			}
+			set
+			{
+				this._LinkMan = value;
+			}
+		}
+
+		private string _Addr;
+		public string Addr
+		{
+			get
+			{
+				return this._Addr;
+			}
+			set
+			{
+				this._Addr = value;
+			}
+		}
+
+		private string _Tel;
+		public string Tel
+		{
+			get
+			{
+				return this._Tel;
+			}
+			set
+			{
+				this._Tel = value;
+			}
+		}
+
+		private string _SortNum;
+		public string SortNum
+		{
+			get
+			{
+				return this._SortNum;
+			}
+			set
+			{
+				this._SortNum = value;
+			}
+		}
+
+		private string _UnitID;
+		public string UnitID
+		{
+			get
+			{
+				return this._UnitID;
+			}
+			set
+			{
+				this._UnitID = value;
+			}
+		}
+
+		private string _StateID;
+		public string StateID
+		{
+			get
+			{
+				return this._StateID;
+			}
+			set
+			{
+				this._StateID = value;
+			}
+		}
+
+		/// <summary>
+		/// The same value as StateID: callers spell the name both ways.
+		/// </summary>
+		public string StateId
+		{
+			get
+			{
+				return this.StateID;
+			}
+			set
+			{
+				this.StateID = value;
+			}
+		}
+
+		private string _ParentCode;
+		public string ParentCode
+		{
+			get
+			{
+				return this._ParentCode;
+			}
+			set
+			{
+				this._ParentCode = value;
+			}
+		}
+
+		private string _OriginalCode;
+		public string OriginalCode
+		{
+			get
+			{
+				return this._OriginalCode;
+			}
+			set
+			{
+				this._OriginalCode = value;
+			}
+		}
+
+		private string _State;
+		public string State
+		{
+			get
+			{
+				return this._State;
+			}
+			set
+			{
+				this._State = value;
+			}
+		}
 	}
 }

@@ -91,5 +91,201 @@ namespace Models2
 			this.slot8=slot8;
 			this.slot9=slot9;
 		}
+
+		// The values that the pages and the data access read and write by these names.
+		private string _ListId;
+		public string ListId
+		{
+			get
+			{
+				return this._ListId;
+			}
+			set
+			{
+				this._ListId = value;
+			}
+		}
+
+		private string _OriginalListId;
+		public string OriginalListId
+		{
+			get
+			{
+				return this._OriginalListId;
+			}
+			set
+			{
+				this._OriginalListId = value;
+			}
+		}
+
+		private string _Title;
+		public string Title
+		{
+			get
+			{
+				return this._Title;
+			}
+			set
+			{
+				this._Title = value;
+			}
+		}
+
+		private string _StartTime;
+		public string StartTime
+		{
+			get
+			{
+				return this._StartTime;
+			}
+			set
+			{
+				this._StartTime = value;
+			}
+		}
+
+		private string _Content;
+		public string Content
+		{
+			get
+			{
+				return this._Content;
+			}
+			set
+			{
+				this._Content = value;
+			}
+		}
+
+		private string _Type;
+		public string Type
+		{
+			get
+			{
+				return this._Type;
+			}
+			set
+			{
+				this._Type = value;
+			}
+		}
+
+		private string _HelpListID;
+		public string HelpListID
+		{
+			get
+			{
+				return this._HelpListID;
+			}
+			set
+			{
+				this._HelpListID = value;
+			}
+		}
+
+		private string _HelpListIDHide;
+		public string HelpListIDHide
+		{
+			get
+			{
+				return this._HelpListIDHide;
+			}
+			set
+			{
+				this._HelpListIDHide = value;
+			}
+		}
+
+		private string _HelpTitle;
+		public string HelpTitle
+		{
+			get
+			{
+				return this._HelpTitle;
+			}
+			set
+			{
+				this._HelpTitle = value;
+			}
+		}
+
+		private string _HelpContent;
+		public string HelpContent
+		{
+			get
+			{
+				return this._HelpContent;
+			}
+			set
+			{
+				this._HelpContent = value;
+			}
+		}
+
+		private string _HelpToUser;
+		public string HelpToUser
+		{
+			get
+			{
+				return this._HelpToUser;
+			}
+			set
+			{
+				this._HelpToUser = value;
+			}
+		}
+
+		private string _HelpUserType;
+		public string HelpUserType
+		{
+			get
+			{
+				return this._HelpUserType;
+			}
+			set
+			{
+				this._HelpUserType = value;
+			}
+		}
+
+		private string _ReadState;
+		public string ReadState
+		{
+			get
+			{
+				return this._ReadState;
+			}
+			set
+			{
+				this._ReadState = value;
+			}
+		}
+
+		private string _HelpUserCode;
+		public string HelpUserCode
+		{
+			get
+			{
+				return this._HelpUserCode;
+			}
+			set
+			{
+				this._HelpUserCode = value;
+			}
+		}
+
+		private string _HelpTime;
+		public string HelpTime
+		{
+			get
+			{
+				return this._HelpTime;
+			}
+			set
+			{
+				this._HelpTime = value;
+			}
+		}
 	}
 }

@@ -265,5 +265,231 @@ namespace Models2
             this.note = note;
         }
 
+
+        // The values that the pages and the data access read and write by these names.
+        private string _CourseListID;
+        public string CourseListID
+        {
+            get
+            {
+                return this._CourseListID;
+            }
+            set
+            {
+                this._CourseListID = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as CourseListID: callers spell the name both ways.
+        /// </summary>
+        public string CourseListId
+        {
+            get
+            {
+                return this.CourseListID;
+            }
+            set
+            {
+                this.CourseListID = value;
+            }
+        }
+
+        private string _UserId;
+        public string UserId
+        {
+            get
+            {
+                return this._UserId;
+            }
+            set
+            {
+                this._UserId = value;
+            }
+        }
+
+        private string _OriginalClassId;
+        public string OriginalClassId
+        {
+            get
+            {
+                return this._OriginalClassId;
+            }
+            set
+            {
+                this._OriginalClassId = value;
+            }
+        }
+
+        private string _TargetClassId;
+        public string TargetClassId
+        {
+            get
+            {
+                return this._TargetClassId;
+            }
+            set
+            {
+                this._TargetClassId = value;
+            }
+        }
+
+        private string _CourseClassID;
+        public string CourseClassID
+        {
+            get
+            {
+                return this._CourseClassID;
+            }
+            set
+            {
+                this._CourseClassID = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as CourseClassID: callers spell the name both ways.
+        /// </summary>
+        public string CourseClassId
+        {
+            get
+            {
+                return this.CourseClassID;
+            }
+            set
+            {
+                this.CourseClassID = value;
+            }
+        }
+
+        private string _CourseName;
+        public string CourseName
+        {
+            get
+            {
+                return this._CourseName;
+            }
+            set
+            {
+                this._CourseName = value;
+            }
+        }
+
+        private string _ProvideUnit;
+        public string ProvideUnit
+        {
+            get
+            {
+                return this._ProvideUnit;
+            }
+            set
+            {
+                this._ProvideUnit = value;
+            }
+        }
+
+        private string _Author;
+        public string Author
+        {
+            get
+            {
+                return this._Author;
+            }
+            set
+            {
+                this._Author = value;
+            }
+        }
+
+        private string _KeyWord;
+        public string KeyWord
+        {
+            get
+            {
+                return this._KeyWord;
+            }
+            set
+            {
+                this._KeyWord = value;
+            }
+        }
+
+        private string _CourseListIDHide;
+        public string CourseListIDHide
+        {
+            get
+            {
+                return this._CourseListIDHide;
+            }
+            set
+            {
+                this._CourseListIDHide = value;
+            }
+        }
+
+        private string _Content;
+        public string Content
+        {
+            get
+            {
+                return this._Content;
+            }
+            set
+            {
+                this._Content = value;
+            }
+        }
+
+        private string _Memo;
+        public string Memo
+        {
+            get
+            {
+                return this._Memo;
+            }
+            set
+            {
+                this._Memo = value;
+            }
+        }
+
+        private string _FileName;
+        public string FileName
+        {
+            get
+            {
+                return this._FileName;
+            }
+            set
+            {
+                this._FileName = value;
+            }
+        }
+
+        private string _SortNum;
+        public string SortNum
+        {
+            get
+            {
+                return this._SortNum;
+            }
+            set
+            {
+                this._SortNum = value;
+            }
+        }
+
+        private string _PageImage;
+        public string PageImage
+        {
+            get
+            {
+                return this._PageImage;
+            }
+            set
+            {
+                this._PageImage = value;
+            }
+        }
     }
 }

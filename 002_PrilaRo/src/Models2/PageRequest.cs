@@ -218,5 +218,188 @@ namespace Models2
             this._Field12 = field12;
             this._Field13 = field13;
         }
+
+        // The values that the pages and the data access read and write by these names.
+        private string _KeyId;
+        public string KeyId
+        {
+            get
+            {
+                return this._KeyId;
+            }
+            set
+            {
+                this._KeyId = value;
+            }
+        }
+
+        private string _UserCode;
+        public string UserCode
+        {
+            get
+            {
+                return this._UserCode;
+            }
+            set
+            {
+                this._UserCode = value;
+            }
+        }
+
+        private string _UserVisitPageId;
+        public string UserVisitPageId
+        {
+            get
+            {
+                return this._UserVisitPageId;
+            }
+            set
+            {
+                this._UserVisitPageId = value;
+            }
+        }
+
+        private string _VisitIP;
+        public string VisitIP
+        {
+            get
+            {
+                return this._VisitIP;
+            }
+            set
+            {
+                this._VisitIP = value;
+            }
+        }
+
+        private string _OldSortNum;
+        public string OldSortNum
+        {
+            get
+            {
+                return this._OldSortNum;
+            }
+            set
+            {
+                this._OldSortNum = value;
+            }
+        }
+
+        private string _NewSortNum;
+        public string NewSortNum
+        {
+            get
+            {
+                return this._NewSortNum;
+            }
+            set
+            {
+                this._NewSortNum = value;
+            }
+        }
+
+        private string _Where;
+        public string Where
+        {
+            get
+            {
+                return this._Where;
+            }
+            set
+            {
+                this._Where = value;
+            }
+        }
+
+        private string _PageName;
+        public string PageName
+        {
+            get
+            {
+                return this._PageName;
+            }
+            set
+            {
+                this._PageName = value;
+            }
+        }
+
+        private string _InTime;
+        public string InTime
+        {
+            get
+            {
+                return this._InTime;
+            }
+            set
+            {
+                this._InTime = value;
+            }
+        }
+
+        private string _InTimeEnd;
+        public string InTimeEnd
+        {
+            get
+            {
+                return this._InTimeEnd;
+            }
+            set
+            {
+                this._InTimeEnd = value;
+            }
+        }
+
+        private string _LastTime;
+        public string LastTime
+        {
+            get
+            {
+                return this._LastTime;
+            }
+            set
+            {
+                this._LastTime = value;
+            }
+        }
+
+        private string _LastTimeEnd;
+        public string LastTimeEnd
+        {
+            get
+            {
+                return this._LastTimeEnd;
+            }
+            set
+            {
+                this._LastTimeEnd = value;
+            }
+        }
+
+        private string _RequestCount;
+        public string RequestCount
+        {
+            get
+            {
+                return this._RequestCount;
+            }
+            set
+            {
+                this._RequestCount = value;
+            }
+        }
+
+        private string _RequestCountEnd;
+        public string RequestCountEnd
+        {
+            get
+            {
+                return this._RequestCountEnd;
+            }
+            set
+            {
+                this._RequestCountEnd = value;
+            }
+        }
     }
 }

@@ -103,5 +103,97 @@ namespace Models2
             this.note = note;
         }
 
+
+        // The values that the pages and the data access read and write by these names.
+        private string _ParentID;
+        public string ParentID
+        {
+            get
+            {
+                return this._ParentID;
+            }
+            set
+            {
+                this._ParentID = value;
+            }
+        }
+
+        private string _SortNum;
+        public string SortNum
+        {
+            get
+            {
+                return this._SortNum;
+            }
+            set
+            {
+                this._SortNum = value;
+            }
+        }
+
+        private string _OriginalParentID;
+        public string OriginalParentID
+        {
+            get
+            {
+                return this._OriginalParentID;
+            }
+            set
+            {
+                this._OriginalParentID = value;
+            }
+        }
+
+        private string _StateCode;
+        public string StateCode
+        {
+            get
+            {
+                return this._StateCode;
+            }
+            set
+            {
+                this._StateCode = value;
+            }
+        }
+
+        private string _StateID;
+        public string StateID
+        {
+            get
+            {
+                return this._StateID;
+            }
+            set
+            {
+                this._StateID = value;
+            }
+        }
+
+        private string _StateName;
+        public string StateName
+        {
+            get
+            {
+                return this._StateName;
+            }
+            set
+            {
+                this._StateName = value;
+            }
+        }
+
+        private string _StateIDHide;
+        public string StateIDHide
+        {
+            get
+            {
+                return this._StateIDHide;
+            }
+            set
+            {
+                this._StateIDHide = value;
+            }
+        }
     }
 }

@@ -167,5 +167,346 @@ namespace Models2
             get { return field19; }
             set { field19 = value; }
         }
+
+        // The values that the pages and the data access read and write by these names.
+        private string _x76d9ab2fe869bf71;
+        public string x76d9ab2fe869bf71
+        {
+            get
+            {
+                return this._x76d9ab2fe869bf71;
+            }
+            set
+            {
+                this._x76d9ab2fe869bf71 = value;
+            }
+        }
+
+        private string _x5c3d4eea3455c0ad;
+        public string x5c3d4eea3455c0ad
+        {
+            get
+            {
+                return this._x5c3d4eea3455c0ad;
+            }
+            set
+            {
+                this._x5c3d4eea3455c0ad = value;
+            }
+        }
+
+        private string _xf37a82246aae7549;
+        public string xf37a82246aae7549
+        {
+            get
+            {
+                return this._xf37a82246aae7549;
+            }
+            set
+            {
+                this._xf37a82246aae7549 = value;
+            }
+        }
+
+        private string _x6b4d92744aa61b58;
+        public string x6b4d92744aa61b58
+        {
+            get
+            {
+                return this._x6b4d92744aa61b58;
+            }
+            set
+            {
+                this._x6b4d92744aa61b58 = value;
+            }
+        }
+
+        private string _UserId;
+        public string UserId
+        {
+            get
+            {
+                return this._UserId;
+            }
+            set
+            {
+                this._UserId = value;
+            }
+        }
+
+        private string _TeachTypeId;
+        public string TeachTypeId
+        {
+            get
+            {
+                return this._TeachTypeId;
+            }
+            set
+            {
+                this._TeachTypeId = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as TeachTypeId: callers spell the name both ways.
+        /// </summary>
+        public string TeachTypeID
+        {
+            get
+            {
+                return this.TeachTypeId;
+            }
+            set
+            {
+                this.TeachTypeId = value;
+            }
+        }
+
+        private string _TeachCode;
+        public string TeachCode
+        {
+            get
+            {
+                return this._TeachCode;
+            }
+            set
+            {
+                this._TeachCode = value;
+            }
+        }
+
+        private string _TeachName;
+        public string TeachName
+        {
+            get
+            {
+                return this._TeachName;
+            }
+            set
+            {
+                this._TeachName = value;
+            }
+        }
+
+        private string _PreparedUnit;
+        public string PreparedUnit
+        {
+            get
+            {
+                return this._PreparedUnit;
+            }
+            set
+            {
+                this._PreparedUnit = value;
+            }
+        }
+
+        private string _PreparedDate;
+        public string PreparedDate
+        {
+            get
+            {
+                return this._PreparedDate;
+            }
+            set
+            {
+                this._PreparedDate = value;
+            }
+        }
+
+        private string _Author;
+        public string Author
+        {
+            get
+            {
+                return this._Author;
+            }
+            set
+            {
+                this._Author = value;
+            }
+        }
+
+        private string _Officer;
+        public string Officer
+        {
+            get
+            {
+                return this._Officer;
+            }
+            set
+            {
+                this._Officer = value;
+            }
+        }
+
+        private string _Editor;
+        public string Editor
+        {
+            get
+            {
+                return this._Editor;
+            }
+            set
+            {
+                this._Editor = value;
+            }
+        }
+
+        private string _KeyWord;
+        public string KeyWord
+        {
+            get
+            {
+                return this._KeyWord;
+            }
+            set
+            {
+                this._KeyWord = value;
+            }
+        }
+
+        private string _PageCount;
+        public string PageCount
+        {
+            get
+            {
+                return this._PageCount;
+            }
+            set
+            {
+                this._PageCount = value;
+            }
+        }
+
+        private string _WordCount;
+        public string WordCount
+        {
+            get
+            {
+                return this._WordCount;
+            }
+            set
+            {
+                this._WordCount = value;
+            }
+        }
+
+        private string _Content;
+        public string Content
+        {
+            get
+            {
+                return this._Content;
+            }
+            set
+            {
+                this._Content = value;
+            }
+        }
+
+        private string _Memo;
+        public string Memo
+        {
+            get
+            {
+                return this._Memo;
+            }
+            set
+            {
+                this._Memo = value;
+            }
+        }
+
+        private string _SortNum;
+        public string SortNum
+        {
+            get
+            {
+                return this._SortNum;
+            }
+            set
+            {
+                this._SortNum = value;
+            }
+        }
+
+        private string _ViewCount;
+        public string ViewCount
+        {
+            get
+            {
+                return this._ViewCount;
+            }
+            set
+            {
+                this._ViewCount = value;
+            }
+        }
+
+        private string _PageImage;
+        public string PageImage
+        {
+            get
+            {
+                return this._PageImage;
+            }
+            set
+            {
+                this._PageImage = value;
+            }
+        }
+
+        private string _TeachID;
+        public string TeachID
+        {
+            get
+            {
+                return this._TeachID;
+            }
+            set
+            {
+                this._TeachID = value;
+            }
+        }
+
+        private string _OldTeachID;
+        public string OldTeachID
+        {
+            get
+            {
+                return this._OldTeachID;
+            }
+            set
+            {
+                this._OldTeachID = value;
+            }
+        }
+
+        private string _TeachListIdHide;
+        public string TeachListIdHide
+        {
+            get
+            {
+                return this._TeachListIdHide;
+            }
+            set
+            {
+                this._TeachListIdHide = value;
+            }
+        }
+
+        private string _TeachListId;
+        public string TeachListId
+        {
+            get
+            {
+                return this._TeachListId;
+            }
+            set
+            {
+                this._TeachListId = value;
+            }
+        }
     }
 }

@@ -62,5 +62,45 @@ namespace Models2
             get { return this.questionId; }
             set { this.questionId = value; }
         }
+
+        // The values that the pages and the data access read and write by these names.
+        private string _DatabaseName;
+        public string DatabaseName
+        {
+            get
+            {
+                return this._DatabaseName;
+            }
+            set
+            {
+                this._DatabaseName = value;
+            }
+        }
+
+        private string _OriginalId;
+        public string OriginalId
+        {
+            get
+            {
+                return this._OriginalId;
+            }
+            set
+            {
+                this._OriginalId = value;
+            }
+        }
+
+        private string _Id;
+        public string Id
+        {
+            get
+            {
+                return this._Id;
+            }
+            set
+            {
+                this._Id = value;
+            }
+        }
     }
 }

@@ -113,5 +113,177 @@ namespace Models2
         private string text6;
 
         private string text4;
+
+        // The values that the pages and the data access read and write by these names.
+        private string _CourseClassId;
+        public string CourseClassId
+        {
+            get
+            {
+                return this._CourseClassId;
+            }
+            set
+            {
+                this._CourseClassId = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as CourseClassId: callers spell the name both ways.
+        /// </summary>
+        public string CourseClassID
+        {
+            get
+            {
+                return this.CourseClassId;
+            }
+            set
+            {
+                this.CourseClassId = value;
+            }
+        }
+
+        private string _CourseClassName;
+        public string CourseClassName
+        {
+            get
+            {
+                return this._CourseClassName;
+            }
+            set
+            {
+                this._CourseClassName = value;
+            }
+        }
+
+        private string _SortNum;
+        public string SortNum
+        {
+            get
+            {
+                return this._SortNum;
+            }
+            set
+            {
+                this._SortNum = value;
+            }
+        }
+
+        private string _CourseClassIdHide;
+        public string CourseClassIdHide
+        {
+            get
+            {
+                return this._CourseClassIdHide;
+            }
+            set
+            {
+                this._CourseClassIdHide = value;
+            }
+        }
+
+        private string _ParentClassID;
+        public string ParentClassID
+        {
+            get
+            {
+                return this._ParentClassID;
+            }
+            set
+            {
+                this._ParentClassID = value;
+            }
+        }
+
+        private string _UserIDs;
+        public string UserIDs
+        {
+            get
+            {
+                return this._UserIDs;
+            }
+            set
+            {
+                this._UserIDs = value;
+            }
+        }
+
+        private string _ViewUserIDs;
+        public string ViewUserIDs
+        {
+            get
+            {
+                return this._ViewUserIDs;
+            }
+            set
+            {
+                this._ViewUserIDs = value;
+            }
+        }
+
+        private string _SndCourseClassId;
+        public string SndCourseClassId
+        {
+            get
+            {
+                return this._SndCourseClassId;
+            }
+            set
+            {
+                this._SndCourseClassId = value;
+            }
+        }
+
+        private string _EditTime;
+        public string EditTime
+        {
+            get
+            {
+                return this._EditTime;
+            }
+            set
+            {
+                this._EditTime = value;
+            }
+        }
+
+        private string _InTime;
+        public string InTime
+        {
+            get
+            {
+                return this._InTime;
+            }
+            set
+            {
+                this._InTime = value;
+            }
+        }
+
+        private string _OriginalCourseClassID;
+        public string OriginalCourseClassID
+        {
+            get
+            {
+                return this._OriginalCourseClassID;
+            }
+            set
+            {
+                this._OriginalCourseClassID = value;
+            }
+        }
+
+        private string _ParentClassIDEquals;
+        public string ParentClassIDEquals
+        {
+            get
+            {
+                return this._ParentClassIDEquals;
+            }
+            set
+            {
+                this._ParentClassIDEquals = value;
+            }
+        }
     }
 }

@@ -365,5 +365,370 @@ namespace Models2
 		}
 
 		#endregion
+
+		// The values that the pages and the data access read and write by these names.
+		private string _UserID;
+		public string UserID
+		{
+			get
+			{
+				return this._UserID;
+			}
+			set
+			{
+				this._UserID = value;
+			}
+		}
+
+		private string _ObsoleteEntries;
+		public string ObsoleteEntries
+		{
+			get
+			{
+				return this._ObsoleteEntries;
+			}
+			set
+			{
+				this._ObsoleteEntries = value;
+			}
+		}
+
+		private string _Entries;
+		public string Entries
+		{
+			get
+			{
+				return this._Entries;
+			}
+			set
+			{
+				this._Entries = value;
+			}
+		}
+
+		private string _SaveTime;
+		public string SaveTime
+		{
+			get
+			{
+				return this._SaveTime;
+			}
+			set
+			{
+				this._SaveTime = value;
+			}
+		}
+
+		private string _RemoteTeachingId;
+		public string RemoteTeachingId
+		{
+			get
+			{
+				return this._RemoteTeachingId;
+			}
+			set
+			{
+				this._RemoteTeachingId = value;
+			}
+		}
+
+		private string _OriginalRemoteTeachingId;
+		public string OriginalRemoteTeachingId
+		{
+			get
+			{
+				return this._OriginalRemoteTeachingId;
+			}
+			set
+			{
+				this._OriginalRemoteTeachingId = value;
+			}
+		}
+
+		private string _ExtraCondition;
+		public string ExtraCondition
+		{
+			get
+			{
+				return this._ExtraCondition;
+			}
+			set
+			{
+				this._ExtraCondition = value;
+			}
+		}
+
+		private string _Title;
+		public string Title
+		{
+			get
+			{
+				return this._Title;
+			}
+			set
+			{
+				this._Title = value;
+			}
+		}
+
+		private string _RoomName;
+		public string RoomName
+		{
+			get
+			{
+				return this._RoomName;
+			}
+			set
+			{
+				this._RoomName = value;
+			}
+		}
+
+		private string _TimeLength;
+		public string TimeLength
+		{
+			get
+			{
+				return this._TimeLength;
+			}
+			set
+			{
+				this._TimeLength = value;
+			}
+		}
+
+		private string _PeriodStart;
+		public string PeriodStart
+		{
+			get
+			{
+				return this._PeriodStart;
+			}
+			set
+			{
+				this._PeriodStart = value;
+			}
+		}
+
+		private string _PeriodStartEnd;
+		public string PeriodStartEnd
+		{
+			get
+			{
+				return this._PeriodStartEnd;
+			}
+			set
+			{
+				this._PeriodStartEnd = value;
+			}
+		}
+
+		private string _PeriodEnd;
+		public string PeriodEnd
+		{
+			get
+			{
+				return this._PeriodEnd;
+			}
+			set
+			{
+				this._PeriodEnd = value;
+			}
+		}
+
+		private string _PeriodEndEnd;
+		public string PeriodEndEnd
+		{
+			get
+			{
+				return this._PeriodEndEnd;
+			}
+			set
+			{
+				this._PeriodEndEnd = value;
+			}
+		}
+
+		private string _CourseID;
+		public string CourseID
+		{
+			get
+			{
+				return this._CourseID;
+			}
+			set
+			{
+				this._CourseID = value;
+			}
+		}
+
+		private string _OriginalCourseID;
+		public string OriginalCourseID
+		{
+			get
+			{
+				return this._OriginalCourseID;
+			}
+			set
+			{
+				this._OriginalCourseID = value;
+			}
+		}
+
+		private TextSeptet[] _ArRemoteTeachingUnioninfo;
+		public TextSeptet[] ArRemoteTeachingUnioninfo
+		{
+			get
+			{
+				return this._ArRemoteTeachingUnioninfo;
+			}
+			set
+			{
+				this._ArRemoteTeachingUnioninfo = value;
+			}
+		}
+
+		private string _LogoUrl;
+		public string LogoUrl
+		{
+			get
+			{
+				return this._LogoUrl;
+			}
+			set
+			{
+				this._LogoUrl = value;
+			}
+		}
+
+		private string _ServerUrl;
+		public string ServerUrl
+		{
+			get
+			{
+				return this._ServerUrl;
+			}
+			set
+			{
+				this._ServerUrl = value;
+			}
+		}
+
+		private string _ServerPwd;
+		public string ServerPwd
+		{
+			get
+			{
+				return this._ServerPwd;
+			}
+			set
+			{
+				this._ServerPwd = value;
+			}
+		}
+
+		private string _ParaValue;
+		public string ParaValue
+		{
+			get
+			{
+				return this._ParaValue;
+			}
+			set
+			{
+				this._ParaValue = value;
+			}
+		}
+
+		private string _AllowIP;
+		public string AllowIP
+		{
+			get
+			{
+				return this._AllowIP;
+			}
+			set
+			{
+				this._AllowIP = value;
+			}
+		}
+
+		private string _ForbidIP;
+		public string ForbidIP
+		{
+			get
+			{
+				return this._ForbidIP;
+			}
+			set
+			{
+				this._ForbidIP = value;
+			}
+		}
+
+		private string _CostNetMoney;
+		public string CostNetMoney
+		{
+			get
+			{
+				return this._CostNetMoney;
+			}
+			set
+			{
+				this._CostNetMoney = value;
+			}
+		}
+
+		private string _CreditGet;
+		public string CreditGet
+		{
+			get
+			{
+				return this._CreditGet;
+			}
+			set
+			{
+				this._CreditGet = value;
+			}
+		}
+
+		private string _LecturerUsersJoin;
+		public string LecturerUsersJoin
+		{
+			get
+			{
+				return this._LecturerUsersJoin;
+			}
+			set
+			{
+				this._LecturerUsersJoin = value;
+			}
+		}
+
+		private string _TeachUsers;
+		public string TeachUsers
+		{
+			get
+			{
+				return this._TeachUsers;
+			}
+			set
+			{
+				this._TeachUsers = value;
+			}
+		}
+
+		private string _AccessKey;
+		public string AccessKey
+		{
+			get
+			{
+				return this._AccessKey;
+			}
+			set
+			{
+				this._AccessKey = value;
+			}
+		}
 	}
 }

@@ -130,5 +130,270 @@ namespace Models2
             get { return field12; }
             set { field12 = value; }
         }
+
+        // The values that the pages and the data access read and write by these names.
+        private string _UserId;
+        public string UserId
+        {
+            get
+            {
+                return this._UserId;
+            }
+            set
+            {
+                this._UserId = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as UserId: callers spell the name both ways.
+        /// </summary>
+        public string UserID
+        {
+            get
+            {
+                return this.UserId;
+            }
+            set
+            {
+                this.UserId = value;
+            }
+        }
+
+        private string _OperatorID;
+        public string OperatorID
+        {
+            get
+            {
+                return this._OperatorID;
+            }
+            set
+            {
+                this._OperatorID = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as OperatorID: callers spell the name both ways.
+        /// </summary>
+        public string OperatorId
+        {
+            get
+            {
+                return this.OperatorID;
+            }
+            set
+            {
+                this.OperatorID = value;
+            }
+        }
+
+        private string _UserName;
+        public string UserName
+        {
+            get
+            {
+                return this._UserName;
+            }
+            set
+            {
+                this._UserName = value;
+            }
+        }
+
+        private string _OperatorIP;
+        public string OperatorIP
+        {
+            get
+            {
+                return this._OperatorIP;
+            }
+            set
+            {
+                this._OperatorIP = value;
+            }
+        }
+
+        private string _Money;
+        public string Money
+        {
+            get
+            {
+                return this._Money;
+            }
+            set
+            {
+                this._Money = value;
+            }
+        }
+
+        private string _OperationType;
+        public string OperationType
+        {
+            get
+            {
+                return this._OperationType;
+            }
+            set
+            {
+                this._OperationType = value;
+            }
+        }
+
+        private string _TypedPaperID;
+        public string TypedPaperID
+        {
+            get
+            {
+                return this._TypedPaperID;
+            }
+            set
+            {
+                this._TypedPaperID = value;
+            }
+        }
+
+        private string _DisplayName;
+        public string DisplayName
+        {
+            get
+            {
+                return this._DisplayName;
+            }
+            set
+            {
+                this._DisplayName = value;
+            }
+        }
+
+        private string _Title;
+        public string Title
+        {
+            get
+            {
+                return this._Title;
+            }
+            set
+            {
+                this._Title = value;
+            }
+        }
+
+        private string _Amount;
+        public string Amount
+        {
+            get
+            {
+                return this._Amount;
+            }
+            set
+            {
+                this._Amount = value;
+            }
+        }
+
+        private string _TransactionId;
+        public string TransactionId
+        {
+            get
+            {
+                return this._TransactionId;
+            }
+            set
+            {
+                this._TransactionId = value;
+            }
+        }
+
+        private string _UnitCode;
+        public string UnitCode
+        {
+            get
+            {
+                return this._UnitCode;
+            }
+            set
+            {
+                this._UnitCode = value;
+            }
+        }
+
+        private string _RealName;
+        public string RealName
+        {
+            get
+            {
+                return this._RealName;
+            }
+            set
+            {
+                this._RealName = value;
+            }
+        }
+
+        private string _MoneyTypeID;
+        public string MoneyTypeID
+        {
+            get
+            {
+                return this._MoneyTypeID;
+            }
+            set
+            {
+                this._MoneyTypeID = value;
+            }
+        }
+
+        private string _ExamID;
+        public string ExamID
+        {
+            get
+            {
+                return this._ExamID;
+            }
+            set
+            {
+                this._ExamID = value;
+            }
+        }
+
+        private string _UpdateTime;
+        public string UpdateTime
+        {
+            get
+            {
+                return this._UpdateTime;
+            }
+            set
+            {
+                this._UpdateTime = value;
+            }
+        }
+
+        private string _OperatorUserName;
+        public string OperatorUserName
+        {
+            get
+            {
+                return this._OperatorUserName;
+            }
+            set
+            {
+                this._OperatorUserName = value;
+            }
+        }
+
+        private string _UpdateType;
+        public string UpdateType
+        {
+            get
+            {
+                return this._UpdateType;
+            }
+            set
+            {
+                this._UpdateType = value;
+            }
+        }
     }
 }

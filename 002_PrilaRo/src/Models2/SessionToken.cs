@@ -88,5 +88,45 @@ namespace Models2
             this.arrangementId = arrangementId;
         }
 
+
+        // The values that the pages and the data access read and write by these names.
+        private string _GroupId;
+        public string GroupId
+        {
+            get
+            {
+                return this._GroupId;
+            }
+            set
+            {
+                this._GroupId = value;
+            }
+        }
+
+        private string _SourceId;
+        public string SourceId
+        {
+            get
+            {
+                return this._SourceId;
+            }
+            set
+            {
+                this._SourceId = value;
+            }
+        }
+
+        private string _TargetId;
+        public string TargetId
+        {
+            get
+            {
+                return this._TargetId;
+            }
+            set
+            {
+                this._TargetId = value;
+            }
+        }
     }
 }

@@ -216,5 +216,201 @@ namespace Models2
 		}
 
 		#endregion
+
+		// The values that the pages and the data access read and write by these names.
+		private string _NewsTitle;
+		public string NewsTitle
+		{
+			get
+			{
+				return this._NewsTitle;
+			}
+			set
+			{
+				this._NewsTitle = value;
+			}
+		}
+
+		private string _AllowComments;
+		public string AllowComments
+		{
+			get
+			{
+				return this._AllowComments;
+			}
+			set
+			{
+				this._AllowComments = value;
+			}
+		}
+
+		private string _NeedCheck;
+		public string NeedCheck
+		{
+			get
+			{
+				return this._NeedCheck;
+			}
+			set
+			{
+				this._NeedCheck = value;
+			}
+		}
+
+		private string _ViewUsers;
+		public string ViewUsers
+		{
+			get
+			{
+				return this._ViewUsers;
+			}
+			set
+			{
+				this._ViewUsers = value;
+			}
+		}
+
+		private string _NewsContent;
+		public string NewsContent
+		{
+			get
+			{
+				return this._NewsContent;
+			}
+			set
+			{
+				this._NewsContent = value;
+			}
+		}
+
+		private string _Attachment;
+		public string Attachment
+		{
+			get
+			{
+				return this._Attachment;
+			}
+			set
+			{
+				this._Attachment = value;
+			}
+		}
+
+		private string _CheckUserId;
+		public string CheckUserId
+		{
+			get
+			{
+				return this._CheckUserId;
+			}
+			set
+			{
+				this._CheckUserId = value;
+			}
+		}
+
+		private string _IsCheck;
+		public string IsCheck
+		{
+			get
+			{
+				return this._IsCheck;
+			}
+			set
+			{
+				this._IsCheck = value;
+			}
+		}
+
+		private string _SortNum;
+		public string SortNum
+		{
+			get
+			{
+				return this._SortNum;
+			}
+			set
+			{
+				this._SortNum = value;
+			}
+		}
+
+		private string _IsTop;
+		public string IsTop
+		{
+			get
+			{
+				return this._IsTop;
+			}
+			set
+			{
+				this._IsTop = value;
+			}
+		}
+
+		private string _AddUserId;
+		public string AddUserId
+		{
+			get
+			{
+				return this._AddUserId;
+			}
+			set
+			{
+				this._AddUserId = value;
+			}
+		}
+
+		private string _InTime;
+		public string InTime
+		{
+			get
+			{
+				return this._InTime;
+			}
+			set
+			{
+				this._InTime = value;
+			}
+		}
+
+		private string _NewsIdHide;
+		public string NewsIdHide
+		{
+			get
+			{
+				return this._NewsIdHide;
+			}
+			set
+			{
+				this._NewsIdHide = value;
+			}
+		}
+
+		private string _NewsId;
+		public string NewsId
+		{
+			get
+			{
+				return this._NewsId;
+			}
+			set
+			{
+				this._NewsId = value;
+			}
+		}
+
+		private string _TargetId;
+		public string TargetId
+		{
+			get
+			{
+				return this._TargetId;
+			}
+			set
+			{
+				this._TargetId = value;
+			}
+		}
 	}
 }

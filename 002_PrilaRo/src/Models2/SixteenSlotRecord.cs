@@ -148,5 +148,84 @@ namespace Models2
 			this.slot12=slot12;
 			this.slot13=slot13;
 		}
+
+		// The values that the pages and the data access read and write by these names.
+		private string _TransactionId;
+		public string TransactionId
+		{
+			get
+			{
+				return this._TransactionId;
+			}
+			set
+			{
+				this._TransactionId = value;
+			}
+		}
+
+		private string _StartTime;
+		public string StartTime
+		{
+			get
+			{
+				return this._StartTime;
+			}
+			set
+			{
+				this._StartTime = value;
+			}
+		}
+
+		private string _EndTime;
+		public string EndTime
+		{
+			get
+			{
+				return this._EndTime;
+			}
+			set
+			{
+				this._EndTime = value;
+			}
+		}
+
+		private string _Code;
+		public string Code
+		{
+			get
+			{
+				return this._Code;
+			}
+			set
+			{
+				this._Code = value;
+			}
+		}
+
+		private string _Limit;
+		public string Limit
+		{
+			get
+			{
+				return this._Limit;
+			}
+			set
+			{
+				this._Limit = value;
+			}
+		}
+
+		private string _Subject;
+		public string Subject
+		{
+			get
+			{
+				return this._Subject;
+			}
+			set
+			{
+				this._Subject = value;
+			}
+		}
 	}
 }

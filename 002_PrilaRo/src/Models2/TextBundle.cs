@@ -155,5 +155,335 @@ namespace Models2
         private string text10;
 
         private string text11;
+
+        // The values that the pages and the data access read and write by these names.
+        private string _AddUserID;
+        public string AddUserID
+        {
+            get
+            {
+                return this._AddUserID;
+            }
+            set
+            {
+                this._AddUserID = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as AddUserID: callers spell the name both ways.
+        /// </summary>
+        public string AddUserId
+        {
+            get
+            {
+                return this.AddUserID;
+            }
+            set
+            {
+                this.AddUserID = value;
+            }
+        }
+
+        private string _VoteId;
+        public string VoteId
+        {
+            get
+            {
+                return this._VoteId;
+            }
+            set
+            {
+                this._VoteId = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as VoteId: callers spell the name both ways.
+        /// </summary>
+        public string VoteID
+        {
+            get
+            {
+                return this.VoteId;
+            }
+            set
+            {
+                this.VoteId = value;
+            }
+        }
+
+        private string _SourceId;
+        public string SourceId
+        {
+            get
+            {
+                return this._SourceId;
+            }
+            set
+            {
+                this._SourceId = value;
+            }
+        }
+
+        private string _PeriodEnd;
+        public string PeriodEnd
+        {
+            get
+            {
+                return this._PeriodEnd;
+            }
+            set
+            {
+                this._PeriodEnd = value;
+            }
+        }
+
+        private string _PeriodStart;
+        public string PeriodStart
+        {
+            get
+            {
+                return this._PeriodStart;
+            }
+            set
+            {
+                this._PeriodStart = value;
+            }
+        }
+
+        private string _VoteResult;
+        public string VoteResult
+        {
+            get
+            {
+                return this._VoteResult;
+            }
+            set
+            {
+                this._VoteResult = value;
+            }
+        }
+
+        private string _VoteOptions;
+        public string VoteOptions
+        {
+            get
+            {
+                return this._VoteOptions;
+            }
+            set
+            {
+                this._VoteOptions = value;
+            }
+        }
+
+        private string _VotedUserId;
+        public string VotedUserId
+        {
+            get
+            {
+                return this._VotedUserId;
+            }
+            set
+            {
+                this._VotedUserId = value;
+            }
+        }
+
+        private string _VoteDetails;
+        public string VoteDetails
+        {
+            get
+            {
+                return this._VoteDetails;
+            }
+            set
+            {
+                this._VoteDetails = value;
+            }
+        }
+
+        private string _VotedUsers;
+        public string VotedUsers
+        {
+            get
+            {
+                return this._VotedUsers;
+            }
+            set
+            {
+                this._VotedUsers = value;
+            }
+        }
+
+        private string _Id;
+        public string Id
+        {
+            get
+            {
+                return this._Id;
+            }
+            set
+            {
+                this._Id = value;
+            }
+        }
+
+        private string _Title;
+        public string Title
+        {
+            get
+            {
+                return this._Title;
+            }
+            set
+            {
+                this._Title = value;
+            }
+        }
+
+        private string _Options;
+        public string Options
+        {
+            get
+            {
+                return this._Options;
+            }
+            set
+            {
+                this._Options = value;
+            }
+        }
+
+        private string _VoteUsers;
+        public string VoteUsers
+        {
+            get
+            {
+                return this._VoteUsers;
+            }
+            set
+            {
+                this._VoteUsers = value;
+            }
+        }
+
+        private string _ViewUsers;
+        public string ViewUsers
+        {
+            get
+            {
+                return this._ViewUsers;
+            }
+            set
+            {
+                this._ViewUsers = value;
+            }
+        }
+
+        private string _IsStart;
+        public string IsStart
+        {
+            get
+            {
+                return this._IsStart;
+            }
+            set
+            {
+                this._IsStart = value;
+            }
+        }
+
+        private string _VoteType;
+        public string VoteType
+        {
+            get
+            {
+                return this._VoteType;
+            }
+            set
+            {
+                this._VoteType = value;
+            }
+        }
+
+        private string _Answer;
+        public string Answer
+        {
+            get
+            {
+                return this._Answer;
+            }
+            set
+            {
+                this._Answer = value;
+            }
+        }
+
+        private string _VoteTitle;
+        public string VoteTitle
+        {
+            get
+            {
+                return this._VoteTitle;
+            }
+            set
+            {
+                this._VoteTitle = value;
+            }
+        }
+
+        private string _VoteNum;
+        public string VoteNum
+        {
+            get
+            {
+                return this._VoteNum;
+            }
+            set
+            {
+                this._VoteNum = value;
+            }
+        }
+
+        private string _VotedAnswers;
+        public string VotedAnswers
+        {
+            get
+            {
+                return this._VotedAnswers;
+            }
+            set
+            {
+                this._VotedAnswers = value;
+            }
+        }
+
+        private string _IsAllVoted;
+        public string IsAllVoted
+        {
+            get
+            {
+                return this._IsAllVoted;
+            }
+            set
+            {
+                this._IsAllVoted = value;
+            }
+        }
+
+        private string _VoteIDHide;
+        public string VoteIDHide
+        {
+            get
+            {
+                return this._VoteIDHide;
+            }
+            set
+            {
+                this._VoteIDHide = value;
+            }
+        }
     }
 }

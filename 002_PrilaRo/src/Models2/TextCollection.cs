@@ -108,5 +108,32 @@ namespace Models2
         private string text7;
 
         private string note;
+
+        // The values that the pages and the data access read and write by these names.
+        private string _Scores;
+        public string Scores
+        {
+            get
+            {
+                return this._Scores;
+            }
+            set
+            {
+                this._Scores = value;
+            }
+        }
+
+        private string _AnswerStates;
+        public string AnswerStates
+        {
+            get
+            {
+                return this._AnswerStates;
+            }
+            set
+            {
+                this._AnswerStates = value;
+            }
+        }
     }
 }

@@ -48,5 +48,101 @@ namespace Models2
         private string text1;
 
         private string ownerKey;
+
+        // The values that the pages and the data access read and write by these names.
+        private string _UserID;
+        public string UserID
+        {
+            get
+            {
+                return this._UserID;
+            }
+            set
+            {
+                this._UserID = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as UserID: callers spell the name both ways.
+        /// </summary>
+        public string UserId
+        {
+            get
+            {
+                return this.UserID;
+            }
+            set
+            {
+                this.UserID = value;
+            }
+        }
+
+        private string _ID;
+        public string ID
+        {
+            get
+            {
+                return this._ID;
+            }
+            set
+            {
+                this._ID = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as ID: callers spell the name both ways.
+        /// </summary>
+        public string Id
+        {
+            get
+            {
+                return this.ID;
+            }
+            set
+            {
+                this.ID = value;
+            }
+        }
+
+        private string _OriginalId;
+        public string OriginalId
+        {
+            get
+            {
+                return this._OriginalId;
+            }
+            set
+            {
+                this._OriginalId = value;
+            }
+        }
+
+        private string _QuestionTypeID;
+        public string QuestionTypeID
+        {
+            get
+            {
+                return this._QuestionTypeID;
+            }
+            set
+            {
+                this._QuestionTypeID = value;
+            }
+        }
+
+        private string _IDHide;
+        public string IDHide
+        {
+            get
+            {
+                return this._IDHide;
+            }
+            set
+            {
+                this._IDHide = value;
+            }
+        }
     }
 }

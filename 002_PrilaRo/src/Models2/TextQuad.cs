@@ -51,5 +51,45 @@ namespace Models2
         private string ownerKey;
 
         private string text1;
+
+        // The values that the pages and the data access read and write by these names.
+        private string _SchoolID;
+        public string SchoolID
+        {
+            get
+            {
+                return this._SchoolID;
+            }
+            set
+            {
+                this._SchoolID = value;
+            }
+        }
+
+        private string _UserID;
+        public string UserID
+        {
+            get
+            {
+                return this._UserID;
+            }
+            set
+            {
+                this._UserID = value;
+            }
+        }
+
+        private string _OldUserID;
+        public string OldUserID
+        {
+            get
+            {
+                return this._OldUserID;
+            }
+            set
+            {
+                this._OldUserID = value;
+            }
+        }
     }
 }

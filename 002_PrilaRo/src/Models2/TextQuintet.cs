@@ -60,5 +60,84 @@ namespace Models2
         private string text2;
 
         private string content;
+
+        // The values that the pages and the data access read and write by these names.
+        private string _OperatorLevelID;
+        public string OperatorLevelID
+        {
+            get
+            {
+                return this._OperatorLevelID;
+            }
+            set
+            {
+                this._OperatorLevelID = value;
+            }
+        }
+
+        private string _OperatorLevelName;
+        public string OperatorLevelName
+        {
+            get
+            {
+                return this._OperatorLevelName;
+            }
+            set
+            {
+                this._OperatorLevelName = value;
+            }
+        }
+
+        private string _OperatorLevelCode;
+        public string OperatorLevelCode
+        {
+            get
+            {
+                return this._OperatorLevelCode;
+            }
+            set
+            {
+                this._OperatorLevelCode = value;
+            }
+        }
+
+        private string _SortNum;
+        public string SortNum
+        {
+            get
+            {
+                return this._SortNum;
+            }
+            set
+            {
+                this._SortNum = value;
+            }
+        }
+
+        private string _ActionStatus;
+        public string ActionStatus
+        {
+            get
+            {
+                return this._ActionStatus;
+            }
+            set
+            {
+                this._ActionStatus = value;
+            }
+        }
+
+        private string _OriginalOperatorLevelCode;
+        public string OriginalOperatorLevelCode
+        {
+            get
+            {
+                return this._OriginalOperatorLevelCode;
+            }
+            set
+            {
+                this._OriginalOperatorLevelCode = value;
+            }
+        }
     }
 }

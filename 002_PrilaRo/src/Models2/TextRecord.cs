@@ -262,5 +262,214 @@ namespace Models2
             set { otherInfo = value; }
         }
         #endregion
+
+        // The values that the pages and the data access read and write by these names.
+        private string _PaperTemplateID;
+        public string PaperTemplateID
+        {
+            get
+            {
+                return this._PaperTemplateID;
+            }
+            set
+            {
+                this._PaperTemplateID = value;
+            }
+        }
+
+        private string _DifficultyID;
+        public string DifficultyID
+        {
+            get
+            {
+                return this._DifficultyID;
+            }
+            set
+            {
+                this._DifficultyID = value;
+            }
+        }
+
+        private string _PaperTemplateName;
+        public string PaperTemplateName
+        {
+            get
+            {
+                return this._PaperTemplateName;
+            }
+            set
+            {
+                this._PaperTemplateName = value;
+            }
+        }
+
+        private string _PaperScore;
+        public string PaperScore
+        {
+            get
+            {
+                return this._PaperScore;
+            }
+            set
+            {
+                this._PaperScore = value;
+            }
+        }
+
+        private string _ExamTimeLength;
+        public string ExamTimeLength
+        {
+            get
+            {
+                return this._ExamTimeLength;
+            }
+            set
+            {
+                this._ExamTimeLength = value;
+            }
+        }
+
+        private string _QuestionTypes;
+        public string QuestionTypes
+        {
+            get
+            {
+                return this._QuestionTypes;
+            }
+            set
+            {
+                this._QuestionTypes = value;
+            }
+        }
+
+        private string _QuestionNum;
+        public string QuestionNum
+        {
+            get
+            {
+                return this._QuestionNum;
+            }
+            set
+            {
+                this._QuestionNum = value;
+            }
+        }
+
+        private string _TypeScores;
+        public string TypeScores
+        {
+            get
+            {
+                return this._TypeScores;
+            }
+            set
+            {
+                this._TypeScores = value;
+            }
+        }
+
+        private string _TypeMemos;
+        public string TypeMemos
+        {
+            get
+            {
+                return this._TypeMemos;
+            }
+            set
+            {
+                this._TypeMemos = value;
+            }
+        }
+
+        private string _EnableCustomScores;
+        public string EnableCustomScores
+        {
+            get
+            {
+                return this._EnableCustomScores;
+            }
+            set
+            {
+                this._EnableCustomScores = value;
+            }
+        }
+
+        private string _CustomProperties;
+        public string CustomProperties
+        {
+            get
+            {
+                return this._CustomProperties;
+            }
+            set
+            {
+                this._CustomProperties = value;
+            }
+        }
+
+        private string _WrongScores;
+        public string WrongScores
+        {
+            get
+            {
+                return this._WrongScores;
+            }
+            set
+            {
+                this._WrongScores = value;
+            }
+        }
+
+        private string _EmptyScores;
+        public string EmptyScores
+        {
+            get
+            {
+                return this._EmptyScores;
+            }
+            set
+            {
+                this._EmptyScores = value;
+            }
+        }
+
+        private string _ComputerMarks;
+        public string ComputerMarks
+        {
+            get
+            {
+                return this._ComputerMarks;
+            }
+            set
+            {
+                this._ComputerMarks = value;
+            }
+        }
+
+        private string _ScoreRules;
+        public string ScoreRules
+        {
+            get
+            {
+                return this._ScoreRules;
+            }
+            set
+            {
+                this._ScoreRules = value;
+            }
+        }
+
+        private string _PaperTemplateIDHide;
+        public string PaperTemplateIDHide
+        {
+            get
+            {
+                return this._PaperTemplateIDHide;
+            }
+            set
+            {
+                this._PaperTemplateIDHide = value;
+            }
+        }
     }
 }

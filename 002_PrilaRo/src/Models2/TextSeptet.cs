@@ -80,5 +80,84 @@ namespace Models2
         private string text4;
 
         private string note;
+
+        // The values that the pages and the data access read and write by these names.
+        private string _CourseID;
+        public string CourseID
+        {
+            get
+            {
+                return this._CourseID;
+            }
+            set
+            {
+                this._CourseID = value;
+            }
+        }
+
+        private string _InfoContent;
+        public string InfoContent
+        {
+            get
+            {
+                return this._InfoContent;
+            }
+            set
+            {
+                this._InfoContent = value;
+            }
+        }
+
+        private string _InfoTitle;
+        public string InfoTitle
+        {
+            get
+            {
+                return this._InfoTitle;
+            }
+            set
+            {
+                this._InfoTitle = value;
+            }
+        }
+
+        private string _InfoType;
+        public string InfoType
+        {
+            get
+            {
+                return this._InfoType;
+            }
+            set
+            {
+                this._InfoType = value;
+            }
+        }
+
+        private string _NewCode;
+        public string NewCode
+        {
+            get
+            {
+                return this._NewCode;
+            }
+            set
+            {
+                this._NewCode = value;
+            }
+        }
+
+        private string _OldCode;
+        public string OldCode
+        {
+            get
+            {
+                return this._OldCode;
+            }
+            set
+            {
+                this._OldCode = value;
+            }
+        }
     }
 }

@@ -105,5 +105,149 @@ namespace Models2
         private string text4;
 
         private string text5;
+
+        // The values that the pages and the data access read and write by these names.
+        private string _Credit;
+        public string Credit
+        {
+            get
+            {
+                return this._Credit;
+            }
+            set
+            {
+                this._Credit = value;
+            }
+        }
+
+        private string _PeriodStart;
+        public string PeriodStart
+        {
+            get
+            {
+                return this._PeriodStart;
+            }
+            set
+            {
+                this._PeriodStart = value;
+            }
+        }
+
+        private string _PeriodEnd;
+        public string PeriodEnd
+        {
+            get
+            {
+                return this._PeriodEnd;
+            }
+            set
+            {
+                this._PeriodEnd = value;
+            }
+        }
+
+        private string _TypedBankID;
+        public string TypedBankID
+        {
+            get
+            {
+                return this._TypedBankID;
+            }
+            set
+            {
+                this._TypedBankID = value;
+            }
+        }
+
+        private string _AllowExamCount;
+        public string AllowExamCount
+        {
+            get
+            {
+                return this._AllowExamCount;
+            }
+            set
+            {
+                this._AllowExamCount = value;
+            }
+        }
+
+        private string _ExamFee;
+        public string ExamFee
+        {
+            get
+            {
+                return this._ExamFee;
+            }
+            set
+            {
+                this._ExamFee = value;
+            }
+        }
+
+        private string _TypedPaperID;
+        public string TypedPaperID
+        {
+            get
+            {
+                return this._TypedPaperID;
+            }
+            set
+            {
+                this._TypedPaperID = value;
+            }
+        }
+
+        private string _HiddenTypedPaperID;
+        public string HiddenTypedPaperID
+        {
+            get
+            {
+                return this._HiddenTypedPaperID;
+            }
+            set
+            {
+                this._HiddenTypedPaperID = value;
+            }
+        }
+
+        private string _CostNetMoney;
+        public string CostNetMoney
+        {
+            get
+            {
+                return this._CostNetMoney;
+            }
+            set
+            {
+                this._CostNetMoney = value;
+            }
+        }
+
+        private string _TypedPaperUser;
+        public string TypedPaperUser
+        {
+            get
+            {
+                return this._TypedPaperUser;
+            }
+            set
+            {
+                this._TypedPaperUser = value;
+            }
+        }
+
+        private string _CreditGet;
+        public string CreditGet
+        {
+            get
+            {
+                return this._CreditGet;
+            }
+            set
+            {
+                this._CreditGet = value;
+            }
+        }
     }
 }

@@ -88,5 +88,45 @@ namespace Models2
 		}
 
 		#endregion
+
+		// The values that the pages and the data access read and write by these names.
+		private string _CompanyId;
+		public string CompanyId
+		{
+			get
+			{
+				return this._CompanyId;
+			}
+			set
+			{
+				this._CompanyId = value;
+			}
+		}
+
+		private string _OldCode;
+		public string OldCode
+		{
+			get
+			{
+				return this._OldCode;
+			}
+			set
+			{
+				this._OldCode = value;
+			}
+		}
+
+		private string _Code;
+		public string Code
+		{
+			get
+			{
+				return this._Code;
+			}
+			set
+			{
+				this._Code = value;
+			}
+		}
 	}
 }

@@ -114,5 +114,231 @@ namespace Models2
 			this.slot10=slot10;
 			this.slot11=slot11;
 		}
+
+		// The values that the pages and the data access read and write by these names.
+		private string _UserId;
+		public string UserId
+		{
+			get
+			{
+				return this._UserId;
+			}
+			set
+			{
+				this._UserId = value;
+			}
+		}
+
+		/// <summary>
+		/// The same value as UserId: callers spell the name both ways.
+		/// </summary>
+		public string UserID
+		{
+			get
+			{
+				return this.UserId;
+			}
+			set
+			{
+				this.UserId = value;
+			}
+		}
+
+		private string _LearnTaskUserId;
+		public string LearnTaskUserId
+		{
+			get
+			{
+				return this._LearnTaskUserId;
+			}
+			set
+			{
+				this._LearnTaskUserId = value;
+			}
+		}
+
+		/// <summary>
+		/// The same value as LearnTaskUserId: callers spell the name both ways.
+		/// </summary>
+		public string LearnTaskUserID
+		{
+			get
+			{
+				return this.LearnTaskUserId;
+			}
+			set
+			{
+				this.LearnTaskUserId = value;
+			}
+		}
+
+		private string _VerifyCode;
+		public string VerifyCode
+		{
+			get
+			{
+				return this._VerifyCode;
+			}
+			set
+			{
+				this._VerifyCode = value;
+			}
+		}
+
+		private string _UserCode;
+		public string UserCode
+		{
+			get
+			{
+				return this._UserCode;
+			}
+			set
+			{
+				this._UserCode = value;
+			}
+		}
+
+		private string _LearnTaskName;
+		public string LearnTaskName
+		{
+			get
+			{
+				return this._LearnTaskName;
+			}
+			set
+			{
+				this._LearnTaskName = value;
+			}
+		}
+
+		private string _TimeCost;
+		public string TimeCost
+		{
+			get
+			{
+				return this._TimeCost;
+			}
+			set
+			{
+				this._TimeCost = value;
+			}
+		}
+
+		private string _TimeCostEnd;
+		public string TimeCostEnd
+		{
+			get
+			{
+				return this._TimeCostEnd;
+			}
+			set
+			{
+				this._TimeCostEnd = value;
+			}
+		}
+
+		private string _TransactionId;
+		public string TransactionId
+		{
+			get
+			{
+				return this._TransactionId;
+			}
+			set
+			{
+				this._TransactionId = value;
+			}
+		}
+
+		private string _Note;
+		public string Note
+		{
+			get
+			{
+				return this._Note;
+			}
+			set
+			{
+				this._Note = value;
+			}
+		}
+
+		private string _LearnTaskID;
+		public string LearnTaskID
+		{
+			get
+			{
+				return this._LearnTaskID;
+			}
+			set
+			{
+				this._LearnTaskID = value;
+			}
+		}
+
+		private string _LoginIP;
+		public string LoginIP
+		{
+			get
+			{
+				return this._LoginIP;
+			}
+			set
+			{
+				this._LoginIP = value;
+			}
+		}
+
+		private string _LoginTime;
+		public string LoginTime
+		{
+			get
+			{
+				return this._LoginTime;
+			}
+			set
+			{
+				this._LoginTime = value;
+			}
+		}
+
+		private string _MinUpdateTime;
+		public string MinUpdateTime
+		{
+			get
+			{
+				return this._MinUpdateTime;
+			}
+			set
+			{
+				this._MinUpdateTime = value;
+			}
+		}
+
+		private string _Experience;
+		public string Experience
+		{
+			get
+			{
+				return this._Experience;
+			}
+			set
+			{
+				this._Experience = value;
+			}
+		}
+
+		private string _LearnTaskUserIDHide;
+		public string LearnTaskUserIDHide
+		{
+			get
+			{
+				return this._LearnTaskUserIDHide;
+			}
+			set
+			{
+				this._LearnTaskUserIDHide = value;
+			}
+		}
 	}
 }

@@ -102,5 +102,45 @@ namespace Models2
             this.note = note;
         }
 
+
+        // The values that the pages and the data access read and write by these names.
+        private string _UserLevelId;
+        public string UserLevelId
+        {
+            get
+            {
+                return this._UserLevelId;
+            }
+            set
+            {
+                this._UserLevelId = value;
+            }
+        }
+
+        private string _OriginalLevelCode;
+        public string OriginalLevelCode
+        {
+            get
+            {
+                return this._OriginalLevelCode;
+            }
+            set
+            {
+                this._OriginalLevelCode = value;
+            }
+        }
+
+        private string _LevelCode;
+        public string LevelCode
+        {
+            get
+            {
+                return this._LevelCode;
+            }
+            set
+            {
+                this._LevelCode = value;
+            }
+        }
     }
 }

@@ -6,7 +6,7 @@ namespace Models2
     /// any value at any time through the setters, so a reader cannot count on a value staying as it
     /// was when the object was built.
     /// </summary>
-    public class UserContext
+    public class UserContext : Models.UserContext
     {
         /// <summary>
         /// Each property below only reads or writes its backing field, with no trimming, length

@@ -1,0 +1,10 @@
+namespace Models
+{
+    /// <summary>
+    /// The Models name of Models2.QueryRequest4: its values live there, so one object serves the callers
+    /// of both namespaces.
+    /// </summary>
+    public class QueryRequest4 : Models2.QueryRequest4
+    {
+    }
+}

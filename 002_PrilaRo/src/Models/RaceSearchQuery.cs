@@ -1,0 +1,170 @@
+namespace Models
+{
+    /// <summary>
+    /// The values of one RaceSearchQuery as its callers read and write them. Models2.RaceSearchQuery
+    /// derives from it, so a query built by a Models2 page goes to the Models data access as it is.
+    /// Every property only reads or writes its field, so null and empty are stored as given.
+    /// </summary>
+    public class RaceSearchQuery
+    {
+        private string _UserCode;
+        public string UserCode
+        {
+            get
+            {
+                return this._UserCode;
+            }
+            set
+            {
+                this._UserCode = value;
+            }
+        }
+
+        private string _RaceListId;
+        public string RaceListId
+        {
+            get
+            {
+                return this._RaceListId;
+            }
+            set
+            {
+                this._RaceListId = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as RaceListId: callers spell the name both ways.
+        /// </summary>
+        public string RaceListID
+        {
+            get
+            {
+                return this.RaceListId;
+            }
+            set
+            {
+                this.RaceListId = value;
+            }
+        }
+
+        private string _TargetId;
+        public string TargetId
+        {
+            get
+            {
+                return this._TargetId;
+            }
+            set
+            {
+                this._TargetId = value;
+            }
+        }
+
+        private string _SubjectID;
+        public string SubjectID
+        {
+            get
+            {
+                return this._SubjectID;
+            }
+            set
+            {
+                this._SubjectID = value;
+            }
+        }
+
+        /// <summary>
+        /// The same value as SubjectID: callers spell the name both ways.
+        /// </summary>
+        public string SubjectId
+        {
+            get
+            {
+                return this.SubjectID;
+            }
+            set
+            {
+                this.SubjectID = value;
+            }
+        }
+
+        private string _Content;
+        public string Content
+        {
+            get
+            {
+                return this._Content;
+            }
+            set
+            {
+                this._Content = value;
+            }
+        }
+
+        private string _Answers;
+        public string Answers
+        {
+            get
+            {
+                return this._Answers;
+            }
+            set
+            {
+                this._Answers = value;
+            }
+        }
+
+        private string _UnitCode;
+        public string UnitCode
+        {
+            get
+            {
+                return this._UnitCode;
+            }
+            set
+            {
+                this._UnitCode = value;
+            }
+        }
+
+        private string _RaceAnswerContentList;
+        public string RaceAnswerContentList
+        {
+            get
+            {
+                return this._RaceAnswerContentList;
+            }
+            set
+            {
+                this._RaceAnswerContentList = value;
+            }
+        }
+
+        private string _DifficultyID;
+        public string DifficultyID
+        {
+            get
+            {
+                return this._DifficultyID;
+            }
+            set
+            {
+                this._DifficultyID = value;
+            }
+        }
+
+        private System.Data.DataSet _ResultData;
+        public System.Data.DataSet ResultData
+        {
+            get
+            {
+                return this._ResultData;
+            }
+            set
+            {
+                this._ResultData = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,126 @@
+namespace Models2
+{
+    /// <summary>
+    /// The values of one OperatorLevelInfo as its callers read and write them. Every property only reads or
+    /// writes its field, so null and empty are stored as given.
+    /// </summary>
+    public class OperatorLevelInfo
+    {
+        private string _OperatorLevelID;
+        public string OperatorLevelID
+        {
+            get
+            {
+                return this._OperatorLevelID;
+            }
+            set
+            {
+                this._OperatorLevelID = value;
+            }
+        }
+
+        private string _OperatorLevelCode;
+        public string OperatorLevelCode
+        {
+            get
+            {
+                return this._OperatorLevelCode;
+            }
+            set
+            {
+                this._OperatorLevelCode = value;
+            }
+        }
+
+        private string _OperatorLevelName;
+        public string OperatorLevelName
+        {
+            get
+            {
+                return this._OperatorLevelName;
+            }
+            set
+            {
+                this._OperatorLevelName = value;
+            }
+        }
+
+        private string _SortNum;
+        public string SortNum
+        {
+            get
+            {
+                return this._SortNum;
+            }
+            set
+            {
+                this._SortNum = value;
+            }
+        }
+
+        private string _OperatorLevelIDHide;
+        public string OperatorLevelIDHide
+        {
+            get
+            {
+                return this._OperatorLevelIDHide;
+            }
+            set
+            {
+                this._OperatorLevelIDHide = value;
+            }
+        }
+
+        private string _LevelId;
+        public string LevelId
+        {
+            get
+            {
+                return this._LevelId;
+            }
+            set
+            {
+                this._LevelId = value;
+            }
+        }
+
+        private string _PreviousId;
+        public string PreviousId
+        {
+            get
+            {
+                return this._PreviousId;
+            }
+            set
+            {
+                this._PreviousId = value;
+            }
+        }
+
+        private string _CurrentId;
+        public string CurrentId
+        {
+            get
+            {
+                return this._CurrentId;
+            }
+            set
+            {
+                this._CurrentId = value;
+            }
+        }
+
+        private string _ID;
+        public string ID
+        {
+            get
+            {
+                return this._ID;
+            }
+            set
+            {
+                this._ID = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,4 @@
+// The namespace SysModule: Models2's files import it, and use none of its types yet.
+namespace SysModule
+{
+}
