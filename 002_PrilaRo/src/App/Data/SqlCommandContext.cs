@@ -35,6 +35,28 @@ namespace App.Data
 			}
 		}
 
+		/// <summary>
+		/// The command text under the other names callers give it (each caller uses one of them).
+		/// </summary>
+		public string Condition { get { return this.CommandText; } set { this.CommandText = value; } }
+		public string Filter { get { return this.CommandText; } set { this.CommandText = value; } }
+		public string ProcedureName { get { return this.CommandText; } set { this.CommandText = value; } }
+		public string SqlText { get { return this.CommandText; } set { this.CommandText = value; } }
+		public string SqlWhere { get { return this.CommandText; } set { this.CommandText = value; } }
+		public string Where { get { return this.CommandText; } set { this.CommandText = value; } }
+		public string WhereClause { get { return this.CommandText; } set { this.CommandText = value; } }
+		public string WhereSql { get { return this.CommandText; } set { this.CommandText = value; } }
+		public string csVar { get { return this.CommandText; } set { this.CommandText = value; } }
+		public string sql { get { return this.CommandText; } set { this.CommandText = value; } }
+		public string x5141b2043a660939 { get { return this.CommandText; } set { this.CommandText = value; } }
+
+		/// <summary>
+		/// The parameters under the other names callers give them.
+		/// </summary>
+		public SqlParameter[] arVar { get { return this.Parameters; } set { this.Parameters = value; } }
+		public SqlParameter[] parms { get { return this.Parameters; } set { this.Parameters = value; } }
+		public SqlParameter[] x092f17d2283b599b { get { return this.Parameters; } set { this.Parameters = value; } }
+
 		public SqlCommandContext()
 		{
 		}

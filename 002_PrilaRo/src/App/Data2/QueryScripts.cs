@@ -8,7 +8,7 @@ namespace App.Data2
     {
         public static string cachedLiteral = StringUtil.FromBase64Text("OQA5ADkA");
 
-        public static void ApplyTableUpdate(string tableName, string matchField, string matchValue, string idField, int direction, string condition)
+        public static void ApplyTableUpdate(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
         {
             SqlConnection connection = SqlHelper.xc2f01cb70e7380c2();
             try
@@ -44,14 +44,14 @@ namespace App.Data2
                     neighborValue = SqlHelper.x9f27f896f05e0d04(connection, CommandType.Text,
                         StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIAB0AG8AcAAgADEAIAA=") + idField + StringUtil.FromBase64Text("IABmAHIAbwBtACAA") + tableName
                         + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + idField + StringUtil.FromBase64Text("PAA=") + currentId + condition
-                        + StringUtil.FromBase64Text("IABvAHIAZABlAHIAIABiAHkAIAA=") + idField + StringUtil.FromBase64Text("IABkAGUAcwBjAA=="));
+                        + StringUtil.FromBase64Text("IABvAHIAZABlAHIAIABiAHkAIAA=") + idField + StringUtil.FromBase64Text("IABkAGUAcwBjAA=="), parameters);
                 }
                 else
                 {
                     neighborValue = SqlHelper.x9f27f896f05e0d04(connection, CommandType.Text,
                         StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIAB0AG8AcAAgADEAIAA=") + idField + StringUtil.FromBase64Text("IABmAHIAbwBtACAA") + tableName
                         + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + idField + StringUtil.FromBase64Text("PgA=") + currentId + condition
-                        + StringUtil.FromBase64Text("IABvAHIAZABlAHIAIABiAHkAIAA=") + idField + StringUtil.FromBase64Text("IAA="));
+                        + StringUtil.FromBase64Text("IABvAHIAZABlAHIAIABiAHkAIAA=") + idField + StringUtil.FromBase64Text("IAA="), parameters);
                 }
 
                 if (neighborValue == null)
