@@ -2,6 +2,7 @@ using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
+using Microsoft.Data.Sqlite;
 using Xunit;
 
 namespace PrilaRo.Tests;
@@ -61,6 +62,42 @@ public sealed class SiteFixture : IDisposable
     }
 
     public Browser NewBrowser() => new Browser(BaseUri);
+
+    /// <summary>Types a user into the users table, as the README says to create the first user.</summary>
+    public void CreateUser(string code, string password, string rights = "")
+    {
+        Sql("insert into SNS_User (UserCode, UserName, UserPass, Rights) values ($code, $code, $pass, $rights)",
+            ("$code", code), ("$pass", password), ("$rights", rights));
+    }
+
+    /// <summary>Runs SQL on the stand-in's database file, beside the program.</summary>
+    public object Sql(string sql, params (string Name, object Value)[] parameters)
+    {
+        using var db = new SqliteConnection($"Data Source={Path.Combine(Run, "prilaro.db")}");
+        db.Open();
+        using var command = db.CreateCommand();
+        command.CommandText = sql;
+        foreach (var (name, value) in parameters) command.Parameters.AddWithValue(name, value);
+        return command.ExecuteScalar();
+    }
+
+    int users;
+
+    /// <summary>A new user with these right codes, signed in through relogin.aspx.</summary>
+    public Browser SignIn(string rights = "")
+    {
+        string code = "user" + Interlocked.Increment(ref users);
+        CreateUser(code, "pw-" + code, rights);
+        var browser = NewBrowser();
+        browser.Get("relogin.aspx");
+        browser.Post("relogin.aspx", new Dictionary<string, string>
+        {
+            ["edtUserCode"] = code, ["edtUserPass"] = "pw-" + code, ["btnLogin"] = "登录",
+        });
+        if (!browser.Location.AbsolutePath.EndsWith("/AdminMain.aspx"))
+            throw new InvalidOperationException("sign-in failed: " + browser.Body);
+        return browser;
+    }
 
     static string FindTop()
     {

@@ -1,0 +1,134 @@
+-- The program's database schema: the tables that its readable SQL uses. T-SQL that SQL Server
+-- takes; the SQL Server stand-in (stubs/SqlServer) runs it at start.
+
+-- The system settings: GetCachedList reads entry i from the row whose ConfigID is i.
+CREATE TABLE SNS_Config (
+    ConfigID int NOT NULL PRIMARY KEY,
+    ConfigValue nvarchar(4000) NULL
+);
+GO
+INSERT INTO SNS_Config (ConfigID, ConfigValue) VALUES
+(0, ''), (1, '就绪'), (2, ''), (3, ''), (4, ''), (5, ''),
+(6, ''), (7, ''), (8, ''), (9, '考试培训管理'), (10, 'online'), (11, ''),
+(12, ''), (13, ''), (14, ''), (15, ''), (16, ''), (17, ''),
+(18, ''), (19, ''), (20, ''), (21, ''), (22, ''), (23, ''),
+(24, ''), (25, ''), (26, ''), (27, ''), (28, ''), (29, ''),
+(30, ''), (31, ''), (32, ''), (33, ''), (34, ''), (35, ''),
+(36, ''), (37, ''), (38, ''), (39, ''), (40, ''), (41, ''),
+(42, ''), (43, ''), (44, ''), (45, ''), (46, ''), (47, ''),
+(48, ''), (49, ''), (50, ''), (51, ''), (52, ''), (53, ''),
+(54, ''), (55, ''), (56, ''), (57, ''), (58, ''), (59, ''),
+(60, ''), (61, ''), (62, ''), (63, ''), (64, ''), (65, ''),
+(66, ''), (67, ''), (68, ''), (69, ''), (70, ''), (71, ''),
+(72, ''), (73, ''), (74, ''), (75, ''), (76, ''), (77, ''),
+(78, ''), (79, ''), (80, ''), (81, ''), (82, ''), (83, ''),
+(84, ''), (85, ''), (86, ''), (87, ''), (88, ''), (89, ''),
+(90, ''), (91, ''), (92, ''), (93, ''), (94, ''), (95, ''),
+(96, ''), (97, ''), (98, ''), (99, ''), (100, ''), (101, '');
+GO
+
+-- The users: the sign-in page checks UserCode and UserPass; Rights holds the user's right codes,
+-- comma separated.
+CREATE TABLE SNS_User (
+    UserID int IDENTITY(1,1) PRIMARY KEY,
+    UserCode nvarchar(50) NOT NULL UNIQUE,
+    UserName nvarchar(50) NULL,
+    UserPass nvarchar(50) NOT NULL,
+    UnitCode nvarchar(50) NULL,
+    GroupID int NULL,
+    PositionID int NULL,
+    Rights nvarchar(4000) NULL
+);
+GO
+CREATE TABLE SNS_Unit (
+    UnitCode nvarchar(50) NOT NULL PRIMARY KEY,
+    UnitName nvarchar(100) NULL
+);
+GO
+CREATE TABLE Log_UserVisitPage (
+    VisitID int IDENTITY(1,1) PRIMARY KEY,
+    UserID nvarchar(50) NULL,
+    ModuleID int NULL,
+    PageName nvarchar(200) NULL,
+    VisitTime datetime NULL,
+    VisitIP nvarchar(50) NULL
+);
+GO
+CREATE TABLE SND_Knowledge (
+    KnowledgeID int IDENTITY(1,1) PRIMARY KEY,
+    KnowledgeName nvarchar(100) NULL,
+    ParentID int NULL,
+    SortNum int NULL
+);
+GO
+CREATE TABLE SNP_TypedBank (
+    TypedBankID int IDENTITY(1,1) PRIMARY KEY,
+    Content nvarchar(4000) NULL
+);
+GO
+CREATE TABLE SND_State (
+    StateID int IDENTITY(1,1) PRIMARY KEY,
+    StateName nvarchar(100) NULL,
+    SortNum int NULL
+);
+GO
+CREATE TABLE SND_CourseClass (
+    CourseClassID int IDENTITY(1,1) PRIMARY KEY,
+    CourseClassName nvarchar(100) NULL,
+    SortNum int NULL
+);
+GO
+CREATE TABLE SND_TeachType (
+    TeachTypeID int IDENTITY(1,1) PRIMARY KEY,
+    TeachTypeName nvarchar(100) NULL,
+    SortNum int NULL
+);
+GO
+CREATE TABLE SND_Difficulty (
+    DifficultyID int IDENTITY(1,1) PRIMARY KEY,
+    DifficultyName nvarchar(100) NULL,
+    SortNum int NULL
+);
+GO
+CREATE TABLE SND_QuestionType (
+    QuestionTypeID int IDENTITY(1,1) PRIMARY KEY,
+    QuestionTypeName nvarchar(100) NULL,
+    SortNum int NULL
+);
+GO
+CREATE TABLE SND_Subject (
+    SubjectID int IDENTITY(1,1) PRIMARY KEY,
+    SubjectName nvarchar(100) NULL,
+    SortNum int NULL
+);
+GO
+CREATE TABLE SND_ExamState (
+    ExamStateID int IDENTITY(1,1) PRIMARY KEY,
+    ExamStateName nvarchar(100) NULL,
+    SortNum int NULL
+);
+GO
+CREATE TABLE SND_PaperTemplate (
+    PaperTemplateID int IDENTITY(1,1) PRIMARY KEY,
+    PaperTemplateName nvarchar(100) NULL,
+    SortNum int NULL
+);
+GO
+CREATE TABLE SNS_Module (
+    ModuleID int IDENTITY(1,1) PRIMARY KEY,
+    ModuleName nvarchar(100) NULL,
+    SortNum int NULL
+);
+GO
+CREATE TABLE SNP_LearnTask (
+    LearnTaskID int IDENTITY(1,1) PRIMARY KEY,
+    LearnTaskName nvarchar(100) NULL,
+    SortNum int NULL
+);
+GO
+CREATE TABLE SNE_FileBox (
+    FileBoxID int IDENTITY(1,1) PRIMARY KEY,
+    FileBoxName nvarchar(100) NULL,
+    SortNum int NULL
+);
+GO
