@@ -132,3 +132,17 @@ CREATE TABLE SNE_FileBox (
     SortNum int NULL
 );
 GO
+-- The operators' log (Log/UserOperator) and the database version (system/Sysupdate).
+CREATE TABLE Log_UserOperator (
+    UserOperatorID int IDENTITY(1,1) PRIMARY KEY,
+    UserCode nvarchar(50) NULL,
+    ModuleID int NULL,
+    OperatorTime datetime NULL,
+    OperatorContent nvarchar(4000) NULL,
+    StateID int NULL
+);
+GO
+CREATE TABLE SNS_DBVersion (
+    VerID decimal(9,1) NOT NULL
+);
+GO

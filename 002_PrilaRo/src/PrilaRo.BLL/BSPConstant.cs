@@ -1,0 +1,9 @@
+namespace PrilaRo.BLL.Base
+{
+    /// <summary>The names the pages use for session values.</summary>
+    public static class BSPConstant
+    {
+        /// <summary>The suffix of sessionPath under which the sign-in page stores the signed-in user.</summary>
+        public const string CurrentUserRight = "";
+    }
+}
