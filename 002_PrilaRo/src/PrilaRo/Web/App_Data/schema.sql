@@ -1,14 +1,16 @@
 -- The program's database schema: the tables that its readable SQL uses. T-SQL that SQL Server
 -- takes; the SQL Server stand-in (stubs/SqlServer) runs it at start.
 
--- The system settings: GetCachedList reads entry i from the row whose ConfigID is i.
+-- The system settings: GetCachedList reads entry i from the row whose ConfigID is i. Entry 5 is
+-- the session key prefix (Web.config's sessionPath), entry 9 the site's title, entry 10 the value
+-- that a signed-in session carries.
 CREATE TABLE SNS_Config (
     ConfigID int NOT NULL PRIMARY KEY,
     ConfigValue nvarchar(4000) NULL
 );
 GO
 INSERT INTO SNS_Config (ConfigID, ConfigValue) VALUES
-(0, ''), (1, '就绪'), (2, ''), (3, ''), (4, ''), (5, ''),
+(0, ''), (1, '就绪'), (2, ''), (3, ''), (4, ''), (5, 'PrilaRo'),
 (6, ''), (7, ''), (8, ''), (9, '考试培训管理'), (10, 'online'), (11, ''),
 (12, ''), (13, ''), (14, ''), (15, ''), (16, ''), (17, ''),
 (18, ''), (19, ''), (20, ''), (21, ''), (22, ''), (23, ''),
@@ -144,5 +146,10 @@ CREATE TABLE Log_UserOperator (
 GO
 CREATE TABLE SNS_DBVersion (
     VerID decimal(9,1) NOT NULL
+);
+GO
+-- The credit types that the credit log is searched by (Log/UserCreditGet).
+CREATE TABLE Log_UserCreditGetType (
+    CreditTypeID nvarchar(50) NOT NULL PRIMARY KEY
 );
 GO

@@ -202,7 +202,7 @@ namespace PrilaRo.Web.Dictionary
 			}
 
 			bool bstatus = false;
-			if (!string.IsNullOrEmpty(paperTemplate.QuestionTypeID))
+			if (!string.IsNullOrEmpty(paperTemplate.PaperTemplateIDHide))
 			{
 				bstatus = true;
 			}		             

@@ -19,7 +19,7 @@ namespace PrilaRo.Web.Log
 {
     public partial class UserOperator : PageBase
     {
-        protected void PageLoad(object sender, EventArgs e)
+        protected void Page_Load(object sender, EventArgs e)
         {
             if (this.IsPostBack)
             {

@@ -1,0 +1,46 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="PrilaRo.Web.Dictionary.Position" %>
+<%@ Register TagPrefix="cc" Namespace="CommUI" Assembly="CommUI" %>
+<!DOCTYPE html>
+<html>
+<head>
+    <title>职位</title>
+</head>
+<body>
+    <form id="form1" runat="server">
+        <div><asp:Literal ID="ltrAdd" runat="server" /></div>
+        <asp:HiddenField ID="hdfPositionIDHide" runat="server" />
+        <asp:Panel ID="validatorSummary" runat="server" />
+        <asp:Panel ID="plEdit" runat="server">
+            <table>
+                <tr><td>职位编号</td><td><asp:TextBox ID="edtPositionID" runat="server" /></td></tr>
+                <tr><td>职位名称</td><td><asp:TextBox ID="edtPositionName" runat="server" /></td></tr>
+                <tr><td>排列顺序</td><td><asp:TextBox ID="edtSortNum" runat="server" /></td></tr>
+                <tr><td></td><td><asp:Button ID="submit" runat="server" Text="确定" OnClick="submit_Click" /></td></tr>
+            </table>
+        </asp:Panel>
+        <asp:Panel ID="plUser" runat="server">
+            <table>
+                <tr><td>用户</td><td><cc:TreeView ID="UnionUser" runat="server" /></td></tr>
+                <tr><td></td><td><asp:Button ID="btnUser" runat="server" Text="保存" OnClick="btnUser_Click" /></td></tr>
+            </table>
+        </asp:Panel>
+        <asp:Panel ID="plList" runat="server">
+            <asp:GridView ID="gvPositionList" runat="server" OnRowDataBound="gvPositionList_RowDataBound">
+                <Columns>
+                    <asp:TemplateField HeaderText="操作">
+                        <ItemTemplate>
+                            <asp:LinkButton ID="Modify" runat="server" Text="修改" OnCommand="Modify_Command" CommandArgument='<%# Eval("PositionID") %>' />
+                            <asp:LinkButton ID="Del" runat="server" Text="删除" OnCommand="Del_Command" CommandArgument='<%# Eval("PositionID") %>' />
+                            <asp:LinkButton ID="ibUp" runat="server" Text="上移" OnCommand="ibUp_Command" CommandArgument='<%# Eval("PositionID") %>' />
+                            <asp:LinkButton ID="ibDown" runat="server" Text="下移" OnCommand="ibDown_Command" CommandArgument='<%# Eval("PositionID") %>' />
+                            <asp:LinkButton ID="User" runat="server" Text="用户" OnCommand="User_Command" CommandArgument='<%# Eval("PositionID") %>' />
+                        </ItemTemplate>
+                    </asp:TemplateField>
+                </Columns>
+            </asp:GridView>
+        </asp:Panel>
+        <cc:Pager ID="Pager1" runat="server" PageSize="10" OnPageChanged="Pager1_PageChanged" />
+        <asp:Literal ID="operatorMsg" runat="server" />
+    </form>
+</body>
+</html>
