@@ -414,6 +414,75 @@ namespace PrilaRo.Web.ExamAdmin
         }
 
 
+        /// <summary>
+        /// 绑定试卷的题型设置（rpQuestions）及题库中各题型的题数（rpQuestionsBank）；
+        /// 新试卷（t 为 null）按 BindRules 的做法取 0 号试卷的设置。
+        /// </summary>
+        private void BindQuestions(TaskRecord t)
+        {
+            DataService4 obj = new DataService4();
+            string paperListID = t == null ? StringUtil.FromBase64Text("MAA=") : t.PaperListID;
+            rpQuestions.DataSource = obj.LoadSections(paperListID).Tables[0];
+            rpQuestions.DataBind();
+            rpQuestionsBank.DataSource = obj.CountBankQuestions(paperListID).Tables[0];
+            rpQuestionsBank.DataBind();
+        }
+
+        /// <summary>
+        /// 读取表单中的题型设置（rpQuestions 各行的 QuestionTypeID、QuestionNum、QuestionScore）和抽题规则
+        /// （rpRules 各行的 RuleQuestionTypeID、RuleKnowledgeID、RuleDifficultyID、RulePercent），
+        /// 分别以“;”连接各列的逗号列表存入 t.Sections 和 t.Parameters，所选知识点存入 t.SubjectText。
+        /// 各题型题数乘分数之和须等于试卷总分。返回第一个错误的提示，无错返回空串。
+        /// </summary>
+        private string CheckRules(TaskRecord t, string[] aryAct)
+        {
+            string typeList = Request.Form["QuestionTypeID"] ?? "";
+            string numList = Request.Form["QuestionNum"] ?? "";
+            string scoreList = Request.Form["QuestionScore"] ?? "";
+            string[] types = typeList.Split(',');
+            string[] nums = numList.Split(',');
+            string[] scores = scoreList.Split(',');
+            if (types.Length != nums.Length || nums.Length != scores.Length)
+            {
+                return "题型设置不完整";
+            }
+            decimal total = 0;
+            for (int i = 0; i < types.Length && typeList.Length > 0; i++)
+            {
+                decimal score;
+                if (!PasswordHasher.IsNumeric(nums[i]))
+                {
+                    return "第" + (i + 1) + "个题型的题数须为整数";
+                }
+                if (!decimal.TryParse(scores[i], out score))
+                {
+                    return "第" + (i + 1) + "个题型的每题分数须为数字";
+                }
+                total += int.Parse(nums[i]) * score;
+            }
+            if (total != decimal.Parse(t.PaperScore))
+            {
+                return "各题型的分数之和须等于试卷总分";
+            }
+
+            string ruleTypes = Request.Form["RuleQuestionTypeID"] ?? "";
+            string ruleKnowledges = Request.Form["RuleKnowledgeID"] ?? "";
+            string ruleDifficulties = Request.Form["RuleDifficultyID"] ?? "";
+            string rulePercents = Request.Form["RulePercent"] ?? "";
+            foreach (string percent in rulePercents.Split(','))
+            {
+                if (rulePercents.Length > 0 && !PasswordHasher.IsNumeric(percent))
+                {
+                    return "抽题规则的比例须为整数";
+                }
+            }
+
+            t.Sections = typeList + ";" + numList + ";" + scoreList;
+            t.Parameters = ruleTypes + ";" + ruleKnowledges + ";" + ruleDifficulties + ";" + rulePercents;
+            t.SubjectText = tvKnowledges.Value;
+            return "";
+        }
+
         private String BindRules(TaskRecord t)
         {
             PaperQuery qualificationLevelData = new PaperQuery();

@@ -78,6 +78,57 @@ namespace PrilaRo.Web.PersonCenter
             }
         }
 
+        #region 显示答卷
+        /// <summary>
+        /// 显示答卷：考生答卷的题型绑定到 rpTypes，试题存入 questionTable，由 rpTypes_ItemDataBound 按题型绑定
+        /// </summary>
+        private void DisplayPaper()
+        {
+            try
+            {
+                configArray = GetConfigInfoArr();
+                ConfigurationRecord userInfo = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.DecodeBase64("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "UserInfo"];
+                ExamUserService er = new ExamUserService(configArray, userInfo);
+                er.IsUseConfig = useConfig == "1";
+                string examUserID = Request.QueryString[TextCodec.DecodeBase64("ZQB4AGEAbQBVAHMAZQByAEkARAA=")];
+
+                CatalogEntry examUser = er.GetUserInfo(examUserID);
+                Score = examUser.UserScore;
+
+                if (useConfig != "1" && !HasPermission(TextCodec.DecodeBase64("MQAxADUAMAAzAA==")))
+                {
+                    if (examUser.UserID != userInfo.UserID)
+                    {
+                        SetMsg("");
+                        return;
+                    }
+                    if (string.IsNullOrEmpty(examUser.SubmitTime))
+                    {
+                        SetMsg("");
+                        return;
+                    }
+                }
+
+                unionPanel(plMark);
+
+                hdfExamUserID.Value = examUserID;
+                examUserInfo = er.exUserInfoGet(examUserID);
+                DataTable dtTypes = er.GetQuestionTypes(examUserID);
+                questionTable = er.LoadUserPerformanceData(examUserID, 2).Tables[0];
+                bool[] correct = er.MarkInvalidRows(questionTable, dtTypes);
+                er.FilterByExam(questionTable, correct, examUserID);
+                rpTypes.DataSource = dtTypes;
+                rpTypes.DataBind();
+            }
+            catch (System.Threading.ThreadAbortException)
+            { }
+            catch (Exception exp)
+            {
+                SetMsg(exp.Message);
+            }
+        }
+        #endregion
+
         #region 显示个人成绩
         /// <summary>
         /// 显示个人成绩

@@ -127,7 +127,7 @@ namespace PrilaRo.Web.Study
                 usTypedBankID.Sql = JobQueries.TypedBankSql + "";
                 usTypedBankID.LoadData(conn);
 
-                UnionTypedPaperUserAdd.Sql = App.MarkupPages.JobQueries.TypedPaperUserSql;
+                UnionTypedPaperUserAdd.Sql = JobQueries.TypedPaperUserSql;
                 UnionTypedPaperUserAdd.LoadData(conn);
             }
 
