@@ -78,5 +78,9 @@ namespace DataAccess
 			string tableName = "";
 			return this.configurationWriter.LoadConfigurationData(columns, tableName);
 		}
+
+		#region The names the pages call these members by
+		public DataSet GetList() { return this.FillDataSet(); }
+		#endregion
 	}
 }

@@ -272,5 +272,9 @@ namespace DataAccess
 			return this.repository.QueryDataSet( sSelect, string.Concat(parts), condition.WhereClause, parameters.ToArray() );
         }
         #endregion
+
+        #region The names the pages call these members by
+        public string BatchOperate(string ids, string state) { return BatchRunner.Run(ids, state, this.ResolveKey, this.repository.SetCourseState); }
+        #endregion
     }
 }

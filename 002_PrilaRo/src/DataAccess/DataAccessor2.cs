@@ -299,5 +299,9 @@ namespace DataAccess
             return result;
         }
         #endregion
+
+        #region The names the pages call these members by
+        public string BatchUpdate(string ids, string state) { return BatchRunner.Run(ids, state, this.Lookup, this.store.UpdateHelpStatus); }
+        #endregion
     }
 }

@@ -321,5 +321,14 @@ description.CommandText, description.Parameters);
             return _InfoDataAccess.FetchDataSetPaged(null, mstrSQL, mstrOrderBy, xCmdOrderBy.CommandText, xCmdOrderBy.Parameters, skip, take, encryptfield);
         }
         #endregion
+        /// <summary>
+        /// The condition and parameters the queries add to their own: none is built here (the tables the
+        /// queries name give their columns aliases of their own), so every row is selected, as in the services
+        /// whose builder is reserved.
+        /// </summary>
+        private App.Data.SqlCommandContext BuildCommand(Models2.TextSeptet info)
+        {
+            return new App.Data.SqlCommandContext();
+        }
     }
 }

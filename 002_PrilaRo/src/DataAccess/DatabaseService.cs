@@ -180,7 +180,7 @@ namespace DataAccess
         /// <returns>DataSet对象</returns>
         public DataSet FillDataSet(Models2.SessionToken model, int pageIndex, int pageSize)
         {
-            string source = SqlText.TableName;
+            string source = "*";
             string fields = SqlText.TableName;
             App.Data.SqlCommandContext obj = BuildCommandContext(model);
 
@@ -194,7 +194,7 @@ namespace DataAccess
         /// <returns>DataSet对象</returns>
         public DataSet FillDataSetByMode(Models2.SessionToken model, int pageIndex, int pageSize, string orderField, App.Data.LevelState level)
         {
-            string source = SqlText.TableName;
+            string source = "*";
             string fields = SqlText.TableName;
             App.Data.SqlCommandContext obj = BuildCommandContext(model);
 
@@ -205,7 +205,7 @@ namespace DataAccess
 
         public DataSet FillDataSetFromRequest(Models2.SessionToken model)
         {
-            string source = SqlText.TableName;
+            string source = "*";
             string fields = SqlText.TableName;
             App.Data.SqlCommandContext obj = BuildCommandContext(model);
 
@@ -216,7 +216,7 @@ namespace DataAccess
 
         public DataSet FillDataSetById(string id)
         {
-            string source = SqlText.TableName;
+            string source = "*";
             string fields = SqlText.TableName;
             SqlParameter[] parameters = new SqlParameter[1];
 
@@ -231,7 +231,7 @@ namespace DataAccess
         /// <returns>DataSet对象</returns>
         public DataSet FillDataSetByProcedure(Models2.SessionToken model, int pageIndex, int pageSize, string procName)
         {
-            string source = SqlText.TableName;
+            string source = "*";
             string fields = SqlText.TableName;
             App.Data.SqlCommandContext obj = BuildCommandContext(model);
 

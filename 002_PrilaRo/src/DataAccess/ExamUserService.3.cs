@@ -120,7 +120,7 @@ namespace DataAccess
                 if (!(int.Parse(examUser.ExamCount) < int.Parse(examUser.MaxExamCount)))
                 {
                     ah = repository.GetExamPaperStatus(null, examUser.PaperID);
-                    ah = repository.GetPaperMessage(null, examUser.PaperID, TextCodec.DecodeBase64("UwB1AGIAbQBpAHQAUABhAHAAZQByAA=="));
+                    ah = repository.MarkExamUserPaper(null, examUser.PaperID, TextCodec.DecodeBase64("UwB1AGIAbQBpAHQAUABhAHAAZQByAA=="));
                     if (ah != "")
                     {
                         examUser.Message = ah;

@@ -162,7 +162,7 @@ namespace DataAccess
 
         public string ResolveUserName(string examUserId)
         {
-            string message = baseRepository.CheckOperation(null, examUserId, TextCodec.Decode("TQBhAHIAawBQAGEAcABlAHIA"));
+            string message = baseRepository.MarkExamUserPaper(null, examUserId, TextCodec.Decode("TQBhAHIAawBQAGEAcABlAHIA"));
             if (!string.IsNullOrEmpty(message))
             {
                 return message;
@@ -238,13 +238,13 @@ namespace DataAccess
 
         public CatalogEntry GetModelByUserId(string examUserId)
         {
-            baseRepository.IncludeDeleted = includeDeleted;
+            baseRepository.UseArchiveTables = includeDeleted;
             return baseRepository.GetExamUserById(examUserId);
         }
 
         public CatalogEntry GetModelByUserExamID(string userId, string examId)
         {
-            baseRepository.IncludeDeleted = includeDeleted;
+            baseRepository.UseArchiveTables = includeDeleted;
             return baseRepository.GetModelByUserExamID(userId, examId);
         }
 
@@ -302,8 +302,26 @@ namespace DataAccess
         public DataSet GetUserExamDataSet(CatalogEntry model)
         {
             SqlCommandContext command = BuildCommand(model);
-            baseRepository.IncludeDeleted = IncludeDeleted;
+            baseRepository.UseArchiveTables = IncludeDeleted;
             return baseRepository.BuildExamUserReport(command.WhereClause, command.Parameters);
         }
+        /// <summary>
+        /// The condition and parameters the queries add to their own: none is built here (the tables the
+        /// queries name give their columns aliases of their own), so every row is selected, as in the services
+        /// whose builder is reserved.
+        /// </summary>
+        private SqlCommandContext BuildCommand(CatalogEntry model)
+        {
+            return new SqlCommandContext();
+        }
+
+        #region The names the pages call these members by
+        /// <summary>Whether the page works by the settings (set by the page; the service keeps it).</summary>
+        public bool IsUseConfig { get; set; }
+        public CatalogEntry GetUserInfo(string examUserId) { return this.GetModelByUserId(examUserId); }
+        public System.Data.DataTable exUserInfoGet(string examUserId) { return this.FetchByExternalId(examUserId).Tables[0]; }
+        public string GetAllExamedCount(CatalogEntry model) { return this.QueryUserExamByModel(model); }
+        public DataSet GetALLExamUserInfoNormal(CatalogEntry model, int pageIndex, int pageSize) { return this.FetchPage(model, pageIndex, pageSize); }
+        #endregion
     }
 }

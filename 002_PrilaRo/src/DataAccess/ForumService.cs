@@ -423,6 +423,17 @@ namespace DataAccess
         }
 
         #endregion
+
+        #region The names the pages call these members by
+        public string AddForum(ContactRecord record) { return this.RunQuery(record); }
+        public string UpdateForum(ContactRecord record) { return this.RunInTransaction(record); }
+        public string DeleteForum(string id) { return this.Sanitize(id); }
+        public ContactRecord GetForum(string id) { return this.CreateRequest(id); }
+        public string GetForumCount(ContactRecord record) { return this.ExecuteScalar(record); }
+        public DataSet GetForumList(ContactRecord record, int pageIndex, int pageSize) { return this.QueryDataSet(record, pageIndex, pageSize); }
+        public DataSet GetForumList(ContactRecord record) { return this.QueryDataSet(record); }
+        public void MoveForum(string id, int step, ContactRecord record) { this.ExecuteCommand(id, step, record); }
+        #endregion
     }
 
 }

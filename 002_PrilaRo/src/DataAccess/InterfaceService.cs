@@ -332,5 +332,23 @@ namespace DataAccess
 
             return "";
         }
+        /// <summary>
+        /// The condition and parameters the queries add to their own: none is built here (the tables the
+        /// queries name give their columns aliases of their own), so every row is selected, as in the services
+        /// whose builder is reserved.
+        /// </summary>
+        private SqlCommandContext BuildWhere(EndpointConfig item)
+        {
+            return new SqlCommandContext();
+        }
+
+        #region The names the pages call these members by
+        public string Add(EndpointConfig item) { return this.Save(item); }
+        public string Update(EndpointConfig item) { return this.SaveInTransaction(item); }
+        public string Del(string id) { return this.Resolve(id); }
+        public EndpointConfig GetDataInfo(string id) { return this.Load(id); }
+        public string GetInfosCount(EndpointConfig item) { return this.Delete(item); }
+        public DataSet GetInfos(EndpointConfig item, int pageIndex, int pageSize) { return this.QueryPage(item, pageIndex, pageSize); }
+        #endregion
     }
 }

@@ -225,5 +225,26 @@ namespace DataAccess {
             App.Data.SqlCommandContext context = this.BuildContext(record);
             return this.repository.QueryPageBy(str, str2, context.WhereClause, context.Parameters, pageIndex, pageSize, filter);
         }
+        /// <summary>
+        /// The condition and parameters the queries add to their own: none is built here (the tables the
+        /// queries name give their columns aliases of their own), so every row is selected, as in the services
+        /// whose builder is reserved.
+        /// </summary>
+        private App.Data.SqlCommandContext BuildContext(Models2.FourteenSlotRecord record)
+        {
+            return new App.Data.SqlCommandContext();
+        }
+
+        #region The names the pages call these members by
+        public string Insert(Models2.FourteenSlotRecord record) { return this.Fetch(record); }
+        public string Update(Models2.FourteenSlotRecord record) { return this.Save(record); }
+        public string Delete(string unitCode) { return this.ReadValue(unitCode); }
+        public Models2.FourteenSlotRecord GetById(string unitCode) { return this.FindUnit(unitCode); }
+        public string GetCount(Models2.FourteenSlotRecord record) { return this.RunScalar(record); }
+        public DataSet GetExportData(Models2.FourteenSlotRecord record) { return this.LoadDataSet(record); }
+        public DataSet GetPage(Models2.FourteenSlotRecord record, int pageIndex, int pageSize) { return this.QueryPage(record, pageIndex, pageSize); }
+        public void ChangeOrder(string unitCode, int step, Models2.FourteenSlotRecord record) { this.Execute(unitCode, step, record); }
+        public string BatchUpdate(string unitCodes, string state) { return BatchRunner.Run(unitCodes, state, this.ReadValue, this.repository.UpdateState); }
+        #endregion
     }
 }

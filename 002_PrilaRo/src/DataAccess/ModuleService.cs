@@ -253,5 +253,9 @@ namespace DataAccess{
 		}
 
 		#endregion
+
+		#region The names the pages call these members by
+		public string BatchUpdate(string ids, string state) { return BatchRunner.Run(ids, state, this.LookupName, this.store.ShiftModuleSortNum); }
+		#endregion
 	}
 }

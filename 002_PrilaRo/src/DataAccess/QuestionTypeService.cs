@@ -312,5 +312,17 @@ namespace DataAccess
             return rv;
         }
         #endregion
+
+        #region The names the pages call these members by
+        /// <summary>Adds the type when it has no id it had (OLDTYPEID), else changes it.</summary>
+        public string InsertOrUpdateItem(DetailRecord record)
+        {
+            return string.IsNullOrEmpty(record.OLDTYPEID) ? this.SelectValue(record) : this.ExecuteInTransaction(record);
+        }
+        public string GetRecordCount(DetailRecord record) { return this.BuildCommandText(record); }
+        public DataSet GetList(DetailRecord record, int pageIndex, int pageSize) { return this.SelectDataSet(record, pageIndex, pageSize); }
+        public DetailRecord GetModelByType(string id) { return this.LoadQueryInfo(id); }
+        public void SortList(string id, int step, DetailRecord record) { this.ExecuteUpdateRequest(id, step, record); }
+        #endregion
     }
 }

@@ -139,7 +139,7 @@ namespace DataAccess
                 }
                 if (!IsFailure(res))
                 {
-                    res = Helper.SaveEntries(st, savedId, info.Entries, TextCodec.Decode("LQAxAA=="));
+                    res = Helper.SaveEntries(st, savedId, info.Items, TextCodec.Decode("LQAxAA=="));
                 }
                 if (IsFailure(res))
                 {
@@ -195,7 +195,7 @@ namespace DataAccess
                 }
                 if (string.IsNullOrEmpty(res))
                 {
-                    res = Helper.SaveEntries(st, info.RemoteTeachingId, info.Entries, info.OriginalRemoteTeachingId);
+                    res = Helper.SaveEntries(st, info.RemoteTeachingId, info.Items, info.OriginalRemoteTeachingId);
                 }
                 if (info.RemoteTeachingId != info.OriginalRemoteTeachingId && string.IsNullOrEmpty(res))
                 {
@@ -405,5 +405,17 @@ namespace DataAccess
             paramsList.TrimToSize();
             return re;
         }
+
+        #region The names the pages call these members by
+        public string AddRemoteTeaching(ServerProfile info) { return this.SaveWithTransaction(info); }
+        public string UpdateRemoteTeaching(ServerProfile info) { return this.SaveWithTimestamp(info); }
+        public string DelRemoteTeaching(string id) { return this.ReadString(id); }
+        public ServerProfile GetRemoteTeaching(string id) { return this.LoadRecord(id); }
+        public string GetRemoteTeachingCount(ServerProfile info) { return this.RunScalar(info); }
+        public DataSet GetRemoteTeachingList(ServerProfile info, int pageIndex, int pageSize) { return this.QueryPage(info, pageIndex, pageSize); }
+        public void MoveRemoteTeaching(string id, int step, ServerProfile info) { this.SubmitRecord(id, step, info); }
+        public string GetRemoteTeachingUnion(string id) { return this.ReadName(id); }
+        public string UpdateRemoteTeachingUnion(string id, string userIds) { return this.RemoveEntry(id, userIds); }
+        #endregion
     }
 }

@@ -350,5 +350,17 @@ namespace DataAccess
             ltParam.TrimToSize();
             return oContext;
         }
+
+        #region The names the pages call these members by
+        public string GetRecordCount(ContactRecord2 record) { return this.ExecuteCommand(record); }
+        public DataSet GetUserVisitPage(ContactRecord2 record, int pageIndex, int pageSize) { return this.QueryPages(record, pageIndex, pageSize); }
+        public ContactRecord2 GetUserVisitPageModel(string id) { return this.FindPage(id); }
+        public string DeleteUserVisitPage(string id) { return this.GetPageValue(id); }
+        public void UpdateUserVisitPageSeq(string id, int step, ContactRecord2 record) { this.UpdatePageOrder(id, step, record); }
+        public string UpdateUserVisitPageExecute(string ids, string state)
+        {
+            return BatchRunner.Run(ids, state, this.GetPageValue, this.oDatabaseClass.UpdateUserVisitPageState);
+        }
+        #endregion
     }
 }

@@ -267,5 +267,27 @@ namespace DataAccess
             SqlCommandContext context = new SqlCommandContext();
             return context;
         }
+        /// <summary>
+        /// The typed standard (SNP_TypedStandard) of the standard group and bank type with the highest pass
+        /// percent the given percent reaches; "" when none is reached, and the value that means "no standard"
+        /// (the one DatabaseGateway4 compares with) when the exam has no standard group.
+        /// </summary>
+        public string CheckPassPercent(string standardGroupId, string bankTypeId, string percent)
+        {
+            if (string.IsNullOrEmpty(standardGroupId))
+                return TextCodec.Decode("LQAxAA==");
+            object id = SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text,
+                "select top 1 TypedStandardID from SNP_TypedStandard where StandardGroupID=@StandardGroupID"
+                + " and BankTypeID=@BankTypeID and PassPercent<=@Percent order by PassPercent desc",
+                new SqlParameter("@StandardGroupID", standardGroupId),
+                new SqlParameter("@BankTypeID", (object)bankTypeId ?? DBNull.Value),
+                new SqlParameter("@Percent", percent));
+            return id == null || id is DBNull ? "" : id.ToString();
+        }
+
+        public object ExecuteScalarQuery(string sql)
+        {
+            return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, sql);
+        }
     }
 }

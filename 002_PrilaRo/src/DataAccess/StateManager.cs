@@ -367,5 +367,12 @@ namespace DataAccess
         }
 
         #endregion
+
+        #region The names the pages call these members by
+        public string GetCount(PageSummary record) { return this.SaveState(record); }
+        public DataSet GetList(PageSummary record, int pageIndex, int pageSize) { return this.QueryState(record, pageIndex, pageSize); }
+        public PageSummary SelectObj(string id) { return this.LoadState(id); }
+        public void MoveToSort(string id, int step, PageSummary record) { this.ExecuteStateUpdate(id, step, record); }
+        #endregion
     }
 }

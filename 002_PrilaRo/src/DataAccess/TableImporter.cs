@@ -164,10 +164,10 @@ namespace DataAccess
                 }
                 else
                 {
-                    string keyValue = dao.ValidatePaper(trans, temp);
+                    string keyValue = dao.SaveUserCodeParameter(trans, temp);
                     if (string.IsNullOrEmpty(keyValue))
                     {
-                        keyValue = dao.SavePaperRecord(trans, temp);
+                        keyValue = dao.ExecuteProcedure(trans, temp);
                         if (!WebHelpers.IsInteger(keyValue))
                         {
                             return keyValue;
@@ -222,14 +222,14 @@ namespace DataAccess
 
                 if (!string.IsNullOrEmpty(m1.QuestionBankID))
                 {
-                    string storeKeyValue = temp.SaveRecordSimple(trans, null, m1);
+                    string storeKeyValue = temp.UpdateQuestion(trans, null, m1);
                     if (!string.IsNullOrEmpty(storeKeyValue))
                     {
                         return storeKeyValue;
                     }
                     if (m1.QuestionTypeID == TextCodec.DecodeBase64("MQAwAA=="))
                     {
-                        storeKeyValue = temp.SaveRelatedRecord(trans, null, m1.QuestionBankID);
+                        storeKeyValue = temp.UpdateTotalScore(trans, null, m1.QuestionBankID);
                         if (!string.IsNullOrEmpty(storeKeyValue))
                         {
                             return storeKeyValue;
@@ -238,17 +238,17 @@ namespace DataAccess
                 }
                 else
                 {
-                    String s46 = temp.CheckExisting(trans, m1);
+                    String s46 = temp.CheckQuestionBankExists(trans, m1);
                     if (string.IsNullOrEmpty(s46))
                     {
-                        String s12 = temp.SavePaperRecord(trans, null, m1);
+                        String s12 = temp.SaveQuestion(trans, null, m1);
                         if (!WebHelpers.IsInteger(s12))
                         {
                             return s12;
                         }
                         if (m1.Extra17 != TextCodec.DecodeBase64("MAA="))
                         {
-                            s12 += temp.SaveRelatedRecord(trans, null, m1.Extra17);
+                            s12 += temp.UpdateTotalScore(trans, null, m1.Extra17);
                             if (!WebHelpers.IsInteger(s12))
                             {
                                 return s12;

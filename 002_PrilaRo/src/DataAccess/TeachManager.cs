@@ -459,5 +459,25 @@ namespace DataAccess
             // 返回空字符
             return string.Empty;
         }
+        /// <summary>
+        /// The condition and parameters the queries add to their own: none is built here (the tables the
+        /// queries name give their columns aliases of their own), so every row is selected, as in the services
+        /// whose builder is reserved.
+        /// </summary>
+        private App.Data.SqlCommandContext eSurdUxFm(Models2.ProfileRecord2 record)
+        {
+            return new App.Data.SqlCommandContext();
+        }
+
+        #region The names the pages call these members by
+        public string AddRecord(Models2.ProfileRecord2 record) { return this.QueryText(record); }
+        public string UpdateRecord(Models2.ProfileRecord2 record) { return this.SaveWithTransaction(record); }
+        public string DeleteRecordByID(string id) { return this.GetRecordText(id); }
+        public Models2.ProfileRecord2 GetSingleRecord(string id) { return this.FindRecord(id); }
+        public string GetTeachList(Models2.ProfileRecord2 record) { return this.BuildQuery(record); }
+        public DataSet GetTeachList(Models2.ProfileRecord2 record, int pageIndex, int pageSize) { return this.FetchPage(record, pageIndex, pageSize); }
+        public void UpdateSortNum(string id, int step, Models2.ProfileRecord2 record) { this.RunRecordCommand(id, step, record); }
+        public string BatchExecute(string ids, string state) { return BatchRunner.Run(ids, state, this.GetRecordText, this.repository.UpdateTeachListStatus); }
+        #endregion
     }
 }

@@ -324,5 +324,16 @@ namespace DataAccess
 
         #endregion
 
+
+        #region The names the pages call these members by
+        public string TypedBank_Insert(AddressRecord2 record) { return this.RunCommand(record); }
+        public string TypedBank_Update(AddressRecord2 record) { return this.SaveWithTransaction(record); }
+        public string TypedBank_Delete(string id) { return this.FormatValue(id); }
+        public string BatchAction(string ids, string state) { return this.InsertCommaSeparated(ids, state); }
+        public AddressRecord2 GetModel(string id) { return this.BuildRequest(id); }
+        public string CommCalculate(AddressRecord2 record) { return this.ExecuteCommand(record); }
+        public DataSet DataPageList(AddressRecord2 record, int pageIndex, int pageSize) { return this.GetDataSet(record, pageIndex, pageSize); }
+        public void UpDown(string id, int step, AddressRecord2 record) { this.ExecuteProcedure(id, step, record); }
+        #endregion
     }
 }

@@ -371,5 +371,14 @@ namespace DataAccess
             SqlCommandContext t = CreateCommandContext(record);
             return repository.GetPagedUserDataSet(null, selectFields, fromTables, t.WhereClause, t.Parameters, pageSize, recordCount, orderBy);
         }
+        /// <summary>
+        /// The condition and parameters the queries add to their own: none is built here (the tables the
+        /// queries name give their columns aliases of their own), so every row is selected, as in the services
+        /// whose builder is reserved.
+        /// </summary>
+        private SqlCommandContext CreateCommandContext(ItemRecord2 record)
+        {
+            return new SqlCommandContext();
+        }
     }
 }

@@ -365,5 +365,17 @@ namespace DataAccess
             exam17dao.Persist(xscjlinfo);
             return "";
         }
+
+        #region The names the pages call these members by
+        public string Add(Models2.TextBundle record) { return this.TryExecute(record); }
+        public string Update(Models2.TextBundle record) { return this.ExecuteInTransaction(record); }
+        public string Delete(string id) { return this.ResolveName(id); }
+        public Models2.TextBundle GetById(string id) { return this.LoadRequest(id); }
+        public string GetCount(Models2.TextBundle record) { return this.ExecuteScalar(record); }
+        public DataSet Search(Models2.TextBundle record, int pageIndex, int pageSize) { return this.QueryDataSet(record, pageIndex, pageSize); }
+        public void Move(string id, int step, Models2.TextBundle record) { this.ExecuteCommand(id, step, record); }
+        public string SubmitVote(Models2.TextBundle record) { return this.NormalizeQuery(record); }
+        public string ExecuteBatch(string ids, string state) { return BatchRunner.Run(ids, state, this.ResolveName, this.repository.UpdateStatusTo); }
+        #endregion
 	}
 }

@@ -1058,6 +1058,15 @@ namespace DataAccess2
       return "";
     }
 
+    /// <summary>
+    /// Runs the exam user's paper action (actionCode) through ExecuteExamUserTransaction with no file box
+    /// given (the same id BuildScoreReport passes when it has none); returns its message, "" when done.
+    /// </summary>
+    public string MarkExamUserPaper(SqlTransaction transaction, string examUserId, string actionCode)
+    {
+      return this.ExecuteExamUserTransaction(transaction, examUserId, TextDecoder.DecodeBase64("LQAxAA=="), actionCode);
+    }
+
     public DataSet BuildExamUserReport(string whereClause, SqlParameter[] parameters)
     {
       string fields = TextDecoder.DecodeBase64("dQBzAC4AVQBzAGUAcgBOAGEAbQBlACAAA4AfddNZDVQsAHUAcwAuAFUAcwBlAHIAQwBvAGQAZQAgAMZRA4DBi/dTLAB1AG4ALgB1AG4AaQB0AE4AYQBtAGUAIABAYihX6JDolSwAZQB1AC4AUABhAHAAZQByAE4AYQBtAGUAIADVi3dTDVTweSwAZQB1AC4AcwBjAG8AcgBlACAAO2AGUiwAZQB1AGEALgBBAG4AcwB3AGUAcgBzACwAZQB1AHAALgBxAHUAZQBzAHQAaQBvAG4AcwA=");

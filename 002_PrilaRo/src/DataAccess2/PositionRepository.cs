@@ -418,6 +418,31 @@ namespace DataAccess2
         }
 
         /// <summary>
+        /// Gives positionId to the users of the comma separated userIds, after the users who held
+        /// oldPositionId lose it (PositionID 0): the users list the position page edits (GetUserNames reads it).
+        /// </summary>
+        public string ReassignAndDeletePosition(SqlTransaction transaction, string positionId, string userIds,
+            string oldPositionId)
+        {
+            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text,
+                "update SNS_User set PositionID=0 where PositionID=@OldPositionID",
+                new SqlParameter("@OldPositionID", oldPositionId));
+            if (string.IsNullOrEmpty(userIds))
+            {
+                return "";
+            }
+            string[] ids = userIds.Split(',');
+            for (int i = 0; i < ids.Length; i++)
+            {
+                if (ids[i].Length == 0) continue;
+                SqlHelper.ExecuteNonQuery(transaction, CommandType.Text,
+                    "update SNS_User set PositionID=@PositionID where UserID=@UserID",
+                    new SqlParameter("@PositionID", positionId), new SqlParameter("@UserID", ids[i]));
+            }
+            return "";
+        }
+
+        /// <summary>
         /// 更新SN岗位信息的状态信息
         /// </summary>
         /// <param name="transaction"></param>

@@ -147,7 +147,7 @@ namespace DataAccess2
             _SB2.Append(TextDecoder.DecodeBase64("OwBTAEUATABFAEMAVAAgAFMAQwBPAFAARQBfAEkARABFAE4AVABJAFQAWQAoACkAOwA="));
 
             string RaceSetID = App.Data.SqlHelper.ExecuteScalar(p_Connection, CommandType.Text, _SB.ToString() + _SB2.ToString(), parameters).ToString();
-            if (App.Data.ResultChecker.IsNumericAtMost(RaceSetID, 0))
+            if (App.Data.WebHelpers.IsNumericAtMost(RaceSetID, 0))
             {
                 return TextDecoder.DecodeBase64("");
             }
@@ -243,7 +243,7 @@ namespace DataAccess2
             _SB2.Append(TextDecoder.DecodeBase64("OwBTAEUATABFAEMAVAAgAFMAQwBPAFAARQBfAEkARABFAE4AVABJAFQAWQAoACkAOwA="));
 
             string RaceSetID = App.Data.SqlHelper.ExecuteScalar(p_Tran, CommandType.Text, _SB.ToString() + _SB2.ToString(), parameters).ToString();
-            if (App.Data.ResultChecker.IsNumericAtMost(RaceSetID, 0))
+            if (App.Data.WebHelpers.IsNumericAtMost(RaceSetID, 0))
             {
                 return TextDecoder.DecodeBase64("");
             }

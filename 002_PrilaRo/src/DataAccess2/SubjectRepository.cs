@@ -525,7 +525,7 @@ namespace DataAccess2
                 SqlTransaction transaction = connection.BeginTransaction();
                 try
                 {
-                    string result = ReplaceEditableUsers(transaction, subjectId, userIds, subjectId);
+                    string result = ReplaceEditableUsersInTransaction(transaction, subjectId, userIds, subjectId);
                     if (!string.IsNullOrEmpty(result))
                     {
                         transaction.Rollback();
@@ -551,6 +551,39 @@ namespace DataAccess2
         public string DeleteJobJoinSubject(SqlTransaction transaction, string subjectId)
         {
             SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, TextCodec.DecodeBase64("ZABlAGwAZQB0AGUAIABTAE4AUgBlAGwAXwBKAG8AYgBKAG8AaQBuAFMAdQBiAGoAZQBjAHQAIAB3AGgAZQByAGUAIABTAHUAYgBqAGUAYwB0AEkARAA9AA==") + "@SubjectID", new SqlParameter(TextCodec.DecodeBase64("QABTAHUAYgBqAGUAYwB0AEkARAA="), subjectId));
+            return "";
+        }
+
+        /// <summary>
+        /// Replaces the jobs joined to oldSubjectId by the comma separated jobIds, joined to subjectId (the
+        /// same steps as the two user lists above, on the table DeleteJobJoinSubject and
+        /// GetJobJoinSubjectIds use; the insert is JobStore.LinkJobSubjects').
+        /// </summary>
+        public string ReplaceEditableUsersInTransaction(SqlTransaction transaction, string subjectId, string jobIds, string oldSubjectId)
+        {
+            string deleted = DeleteJobJoinSubject(transaction, oldSubjectId);
+            if (!string.IsNullOrEmpty(deleted))
+            {
+                return deleted;
+            }
+            if (string.IsNullOrEmpty(jobIds))
+            {
+                return "";
+            }
+            string[] ids = jobIds.Split(',');
+            string sql = TextCodec.DecodeBase64("aQBuAHMAZQByAHQAIABpAG4AdABvACAAUwBOAFIAZQBsAF8ASgBvAGIASgBvAGkAbgBTAHUAYgBqAGUAYwB0ACgASgBvAGIASQBEACwAUwB1AGIAagBlAGMAdABJAEQAKQB2AGEAbAB1AGUAcwAoAEAASgBvAGIASQBEACwAQABTAHUAYgBqAGUAYwB0AEkARAApAA==");
+            SqlParameter[] parameters = new SqlParameter[2];
+            parameters[0] = new SqlParameter(TextCodec.DecodeBase64("QABKAG8AYgBJAEQA"), subjectId);
+            parameters[1] = new SqlParameter(TextCodec.DecodeBase64("QABTAHUAYgBqAGUAYwB0AEkARAA="), subjectId);
+            for (int i = 0; i < ids.Length; i++)
+            {
+                string jobId = ids[i];
+                if (jobId.Length != 0)
+                {
+                    parameters[0].Value = jobId;
+                    SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, sql, parameters);
+                }
+            }
             return "";
         }
 

@@ -9,6 +9,7 @@ using System.Data.SqlClient;
 using System.Security.Cryptography;
 using Models;
 using UserDataAccess;
+using SqlHelper = App.Data2.SqlHelper;
 using App.Data2;
 
 namespace ExamMarking
@@ -34,7 +35,7 @@ namespace ExamMarking
                 return filter;
             }
 
-            TaskRecord task = taskSource.GetTask(null, filter.TaskId);
+            TaskRecord task = userExamOperator.LoadRequest(null, filter.TaskId);
             if (task.IsPublished == StringUtil.FromBase64Text("MAA=") && task.Status != StringUtil.FromBase64Text("MAA="))
             {
                 filter.Result = "";

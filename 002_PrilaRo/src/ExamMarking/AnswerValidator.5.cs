@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 using UserDataAccess;
+using SqlHelper = App.Data2.SqlHelper;
 using Models;
 using App.Data2;
 namespace ExamMarking

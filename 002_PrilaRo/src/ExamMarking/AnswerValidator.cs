@@ -5,6 +5,7 @@ using System.Data;
 #region 名称空间
 using App.Data2;
 using UserDataAccess;
+using SqlHelper = App.Data2.SqlHelper;
 using Models;
 #endregion
 namespace ExamMarking {
@@ -30,7 +31,7 @@ namespace ExamMarking {
         /// <summary>
         /// 数据操作类
         /// </summary>
-        SqlGateway userExamOperator = new SqlGateway();
+        UserDataAccess.SqlGateway userExamOperator = new UserDataAccess.SqlGateway();
         /// <summary>
         /// 数据存储前缀数
         /// </summary>
@@ -53,7 +54,7 @@ namespace ExamMarking {
         /// </summary>
         public AnswerValidator() {
             textFormatter = new TaskRepository();
-            userExamOperator = new SqlGateway();
+            userExamOperator = new UserDataAccess.SqlGateway();
             connectionMode = Level.High;
             RetryCount = 0;
             counter = 0;
@@ -262,5 +263,14 @@ namespace ExamMarking {
         /// <returns>所有满足条件的人员</returns>
         public DataSet GetUserExamDataSetById(Models.ReportFilter model) { var t = BuildCommand(model); textFormatter.NeedAutoIncrement = NeedAutoIncrement; return textFormatter.GetUserExamDataSetById(t.Where, t.Parameters); }
         #endregion
+
+        /// <summary>
+        /// The condition and parameters the queries add to their own: none is built here, so every row is
+        /// selected, as in its twin DataAccess.ExamUserService.
+        /// </summary>
+        private App.Data2.CommandSpec BuildCommand(Models.ReportFilter model)
+        {
+            return new App.Data2.CommandSpec();
+        }
     }
 }

@@ -6,6 +6,7 @@ namespace ExamMarking
     using System.Text;
     using Models;
     using UserDataAccess;
+    using SqlHelper = App.Data2.SqlHelper;
     using App.Data2;
 
     public class DataGateway2

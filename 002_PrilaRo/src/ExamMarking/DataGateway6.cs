@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using App.Data2;
 using Models;
 using UserDataAccess;
+using SqlHelper = App.Data2.SqlHelper;
 
 namespace ExamMarking
 {
@@ -252,7 +253,7 @@ namespace ExamMarking
             procParams[3] = new SqlParameter(StringUtil.FromBase64Text(""), ds.Tables[0].Rows[0][StringUtil.FromBase64Text("RABpAGYAZgBpAGMAdQBsAHQAeQBJAEQA")].ToString());
             procParams[4] = new SqlParameter(StringUtil.FromBase64Text("QABSAGUAdAB1AHIAbgBWAGEAbAB1AGUA"), SqlDbType.VarChar, 64);
             procParams[4].Direction = ParameterDirection.Output;
-            SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionString, CommandType.StoredProcedure, StringUtil.FromBase64Text("UgBhAGMAZQA="), procParams);
+            SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionString(), CommandType.StoredProcedure, StringUtil.FromBase64Text("UgBhAGMAZQA="), procParams);
 
             ds.Tables[0].Rows[0][StringUtil.FromBase64Text("")] = procParams[4].Value;
             return ds;
@@ -320,7 +321,7 @@ namespace ExamMarking
             parameters[0] = new SqlParameter(StringUtil.FromBase64Text("QABVAHMAZQByAEMAbwBkAGUA"), query.UserCode);
             parameters[1] = new SqlParameter(StringUtil.FromBase64Text("QABTAHUAYgBqAGUAYwB0AEkARAA="), query.SubjectId);
             parameters[2] = new SqlParameter(StringUtil.FromBase64Text("QABVAG4AaQB0AEMAbwBkAGUA"), query.TargetId);
-            return SqlHelper.ExecuteDataset(SqlHelper.ConnectionString, CommandType.Text, sql, parameters);
+            return SqlHelper.ExecuteDataset(SqlHelper.ConnectionString(), CommandType.Text, sql, parameters);
         }
         #endregion
 	}

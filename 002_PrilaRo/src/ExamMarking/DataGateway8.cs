@@ -6,6 +6,7 @@ using System.Text;
 using Models;
 using App.Data2;
 using UserDataAccess;
+using SqlHelper = App.Data2.SqlHelper;
 
 namespace ExamMarking
 {

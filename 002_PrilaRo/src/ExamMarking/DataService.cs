@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using App.Data2;
 using Models;
 using UserDataAccess;
+using SqlHelper = App.Data2.SqlHelper;
 
 namespace ExamMarking
 {

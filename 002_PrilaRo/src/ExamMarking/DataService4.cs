@@ -9,6 +9,7 @@ namespace ExamMarking
     using App.Data2;
     using Models;
     using UserDataAccess;
+    using SqlHelper = App.Data2.SqlHelper;
 
     public class DataService4
     {
@@ -27,7 +28,7 @@ namespace ExamMarking
         private UserContext userContext;
         private string registeredUserKey;
         private bool isRegisteredUser;
-        private SqlGateway gateway = new SqlGateway();
+        private UserDataAccess.SqlGateway gateway = new UserDataAccess.SqlGateway();
         private readonly Level level = Level.High;
         public readonly int MinimumLevel = 1;
         private int defaultState = 1;
@@ -477,6 +478,12 @@ namespace ExamMarking
         {
             CommandSpec spec = this.BuildCommand(record);
             return this.gateway.QueryFiltered(StringUtil.FromBase64Text(PaperColumns), StringUtil.FromBase64Text(PaperSource), spec.WhereClause, spec.Parameters, startRow, pageSize, filter);
+        }
+
+        /// <summary>The question types with the paper's count and score of each (ExamAdmin/PaperList.aspx.cs).</summary>
+        public DataSet LoadSections(string paperListId)
+        {
+            return this.gateway.LoadSections(paperListId);
         }
 
         public string Translate(string key)

@@ -4,6 +4,7 @@ using System.Web;
 using System.Data;
 using System.Data.SqlClient;
 using UserDataAccess;
+using SqlHelper = App.Data2.SqlHelper;
 using Models;
 using App.Data2;
 
@@ -316,7 +317,7 @@ namespace ExamMarking
             // 查询用的SQL集合
             CommandSpec queryType = BuildCommandSpec(request);
 
-            return _accessor.ExecuteScalar(null, queryType.CommandText, queryType.Parameters);
+            return _accessor.CountRecords(null, queryType.CommandText, queryType.Parameters);
 
         }
 
@@ -385,6 +386,15 @@ namespace ExamMarking
             CommandSpec queryType = BuildCommandSpec(request);
 
             return _accessor.QueryPage(null, _fieldList, _fromClause, queryType.CommandText, queryType.Parameters, pageIndex, pageSize, orderBy);
+        }
+
+        /// <summary>
+        /// The condition and parameters the queries add to their own: none is built here, so every row is
+        /// selected, as in its twin DataAccess.DataService2.
+        /// </summary>
+        private App.Data2.CommandSpec BuildCommandSpec(QueryRequest14 request)
+        {
+            return new App.Data2.CommandSpec();
         }
     }
 }

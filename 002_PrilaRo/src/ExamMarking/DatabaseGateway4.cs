@@ -9,6 +9,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Models;
 using UserDataAccess;
+using SqlHelper = App.Data2.SqlHelper;
 using App.Data2;
 
 namespace ExamMarking
@@ -252,6 +253,15 @@ namespace ExamMarking
       string strTables = StringUtil.FromBase64Text("UwBOAFMAXwBVAG4AaQB0ACAAdQBuACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8AUwB0AGEAdABlACAAcwB0ACAAbwBuACAAdQBuAC4AUwB0AGEAdABlAEkARAA9AHMAdAAuAFMAdABhAHQAZQBJAEQAIABpAG4AbgBlAHIAIABqAG8AaQBuACAAUwBOAFMAXwBVAG4AaQB0ACAAdQBuAHAAIABvAG4AIAB1AG4ALgBTAE4AUwBfAFUAbgBpAHQAQwBvAGQAZQA9AHUAbgBwAC4AVQBuAGkAdABDAG8AZABlAA==");
       CommandSpec spec = BuildCommand(row);
       return SC.FetchRecordsFiltered(strColumns, strTables, spec.WhereClause, spec.Parameters, pageIndex, pageSize, filter);
+    }
+
+    /// <summary>
+    /// The condition and parameters the queries add to their own: none is built here, so every row is
+    /// selected, as in its twin DataAccess.LoginRecord.
+    /// </summary>
+    private App.Data2.CommandSpec BuildCommand(ContentQuery query)
+    {
+        return new App.Data2.CommandSpec();
     }
   }
 }

@@ -41,7 +41,7 @@ namespace ExamMarking
 
         public string GetConnectionString()
         {
-            return sqlHelper.GetConnectionString();
+            return sqlHelper.GetNextStateId();
         }
 
         public void SaveState(string stateId, int sortNum, string where)
@@ -114,7 +114,7 @@ namespace ExamMarking
                     error = sqlHelper.ExecuteInTransaction(_trans, request);
                     if (request.SortNum != request.OriginalSortNum && string.IsNullOrEmpty(error))
                     {
-                        error = sqlHelper.UpdateSortNum(_trans, request.SortNum, request.OriginalSortNum);
+                        error = sqlHelper.UpdateStateId(_trans, request.SortNum, request.OriginalSortNum);
                     }
                     if (string.IsNullOrEmpty(error))
                     {

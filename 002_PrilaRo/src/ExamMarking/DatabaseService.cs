@@ -4,6 +4,7 @@ using System.Text;
 using System.Data.SqlClient;
 using Models;
 using UserDataAccess;
+using SqlHelper = App.Data2.SqlHelper;
 using App.Data2;
 
 namespace ExamMarking
@@ -220,7 +221,7 @@ t.Where,
         public string ExecuteScalar(OperatorLevelInfo info)
         {
             CommandSpec t = CreateCommandSpec(info);
-            return repository.ExecuteScalar(t.Where, t.Parameters);
+            return repository.CountRows(t.Where, t.Parameters);
         }
 
         public DataSet GetDataSetPage(OperatorLevelInfo info, int pageIndex, int pageSize)

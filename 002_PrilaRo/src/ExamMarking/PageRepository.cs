@@ -6,6 +6,7 @@ using System.Text;
 using System.Collections.Generic;
 using Models;
 using UserDataAccess;
+using SqlHelper = App.Data2.SqlHelper;
 using App.Data2;
 
 namespace ExamMarking

@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using Models;
 using App.Data2;
 using UserDataAccess;
+using SqlHelper = App.Data2.SqlHelper;
 
 namespace ExamMarking
 {
@@ -291,5 +292,14 @@ namespace ExamMarking
             return "";
         }
         #endregion
+
+        /// <summary>
+        /// The condition and parameters the queries add to their own: none is built here, so every row is
+        /// selected, as in its twin DataAccess.InterfaceService.
+        /// </summary>
+        private App.Data2.CommandSpec BuildCommandSpec(PageRecord record)
+        {
+            return new App.Data2.CommandSpec();
+        }
     }
 }

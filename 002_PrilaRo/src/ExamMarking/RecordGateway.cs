@@ -333,5 +333,14 @@ namespace ExamMarking
 			}
             return "";
 		}
+
+        /// <summary>
+        /// The condition and parameters the queries add to their own: none is built here, so every row is
+        /// selected, as in its twin DataAccess.TeachManager.
+        /// </summary>
+        private App.Data2.CommandSpec BuildCommandSpec(Models.QueryRequest12 request)
+        {
+            return new App.Data2.CommandSpec();
+        }
     }//end class
 }

@@ -5,6 +5,7 @@ using System.Text;
 using App.Data2;
 using Models2;
 using UserDataAccess;
+using SqlHelper = App.Data2.SqlHelper;
 
 namespace ExamMarking
 {
@@ -257,6 +258,15 @@ namespace ExamMarking
         {
             CommandSpec spec = BuildCommandSpec(request);
             return this.Store.ExecutePagedDataSet(null, this.LogBigField, this.LogField, spec.CommandText, spec.Parameters, pageIndex, pageSize, orderBy);
+        }
+
+        /// <summary>
+        /// The condition and parameters the queries add to their own: none is built here, so every row is
+        /// selected, as in its twin DataAccess.UserReportGateway.
+        /// </summary>
+        private App.Data2.CommandSpec BuildCommandSpec(ReportRequest request)
+        {
+            return new App.Data2.CommandSpec();
         }
     }
 

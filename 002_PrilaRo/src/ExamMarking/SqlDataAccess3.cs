@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using Models;
 using UserDataAccess;
+using SqlHelper = App.Data2.SqlHelper;
 using App.Data2;
 
 namespace ExamMarking

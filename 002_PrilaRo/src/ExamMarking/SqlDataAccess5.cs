@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using Models;
 using App.Data2; 
 using UserDataAccess;
+using SqlHelper = App.Data2.SqlHelper;
 
 namespace ExamMarking
 {

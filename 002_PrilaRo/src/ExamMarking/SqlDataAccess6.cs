@@ -3,6 +3,7 @@ namespace ExamMarking
     using App.Data2;
     using Models;
     using UserDataAccess;
+    using SqlHelper = App.Data2.SqlHelper;
     using System;
     using System.Data;
     using System.Data.SqlClient;

@@ -6,6 +6,7 @@ using System.Text;
 using App.Data2;
 using Models;
 using UserDataAccess;
+using SqlHelper = App.Data2.SqlHelper;
 
 namespace ExamMarking
 {

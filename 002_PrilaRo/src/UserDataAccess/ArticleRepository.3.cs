@@ -12,7 +12,7 @@ namespace UserDataAccess
     /// Data-access class for operations that span many tables and run under a transaction the
     /// caller supplies.
     /// </summary>
-    public class ArticleRepository
+    public partial class ArticleRepository
     {
         /// <summary>
         /// Runs one statement per table, all inside the caller's transaction, and never commits or

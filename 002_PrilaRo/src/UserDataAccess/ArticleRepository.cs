@@ -14,7 +14,7 @@ namespace UserDataAccess
     /// <summary>
     /// Reads single database values as text from fixed queries that take no parameters.
     /// </summary>
-    public class ArticleRepository
+    public partial class ArticleRepository
     {
         public ArticleRepository() { }
 

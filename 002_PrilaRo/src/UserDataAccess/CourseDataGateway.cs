@@ -557,12 +557,12 @@ namespace UserDataAccess
         }
 
 
-        public Models2.CourseInfo LoadCourse(String courseListId)
+        public Models.CourseInfo LoadCourse(String courseListId)
         {
             string sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABDAG8AdQByAHMAZQBMAGkAcwB0AEkARAAsAFUAcwBlAHIASQBEACwAYwBjAC4AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAEkARAAsAEMAbwB1AHIAcwBlAE4AYQBtAGUALABQAHIAbwB2AGkAZABlAFUAbgBpAHQALABBAHUAdABoAG8AcgAsAEsAZQB5AFcAbwByAGQALABDAG8AbgB0AGUAbgB0ACwATQBlAG0AbwAsAEYAaQBsAGUATgBhAG0AZQAsAGMAbAAuAFMAbwByAHQATgB1AG0ALABjAGMALgBjAG8AdQByAHMAZQBjAGwAYQBzAHMAbgBhAG0AZQAsAFYAaQBlAHcAQwBvAHUAbgB0ACwAUABhAGcAZQBJAG0AYQBnAGUAIABmAHIAbwBtACAAUwBOAFAAXwBDAG8AdQByAHMAZQBMAGkAcwB0ACAAYwBsACAAbABlAGYAdAAgAGoAbwBpAG4AIABTAE4ARABfAEMAbwB1AHIAcwBlAEMAbABhAHMAcwAgAGMAYwAgAG8AbgAgAGMAbAAuAGMAbwB1AHIAcwBlAGMAbABhAHMAcwBpAGQAPQBjAGMALgBjAG8AdQByAHMAZQBjAGwAYQBzAHMAaQBkACAAdwBoAGUAcgBlACAAYwBvAHUAcgBzAGUATABpAHMAdABJAEQAPQBAAEMAbwB1AHIAcwBlAEwAaQBzAHQASQBEAA==");
 
             SqlParameter[] parameters = { new SqlParameter(StringUtil.FromBase64Text("QABDAG8AdQByAHMAZQBMAGkAcwB0AEkARAA="), courseListId) };
-            Models2.CourseInfo course = new Models2.CourseInfo();
+            Models.CourseInfo course = new Models.CourseInfo();
 
             using (SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.GetConnectionString(), CommandType.Text, sql, parameters))
             {
@@ -751,5 +751,21 @@ namespace UserDataAccess
 
             return CountRows(where, parameters) == StringUtil.FromBase64Text("MAA=") ? "" : StringUtil.FromBase64Text("");
         }
+
+        #region The names ExamMarking.CourseRepository calls these members by
+        public String GetConnectionString() { return GetScalarText(); }
+        public String NewStamp() { return GetNextId(); }
+        public String CheckUpdate(Models2.CourseInfo course) { return CheckCourseName(course); }
+        public String ExecuteQuery(SqlConnection conn, Models2.CourseInfo course) { return SavePage(conn, course); }
+        public String CheckInsert(Models2.CourseInfo course) { return BuildCourseCondition(course); }
+        public String ExecuteInTransaction(SqlTransaction tran, Models2.CourseInfo course) { return SaveCourse(tran, course); }
+        public String ReorderSortNum(SqlTransaction tran, String courseListId, String pageDelta) { return ApplyPageDelta(tran, courseListId, pageDelta); }
+        public String LookupCode(String courseListId) { return SaveWithTransaction(courseListId); }
+        public Models.CourseInfo FindRequest(String courseListId) { return LoadCourse(courseListId); }
+        public String ExecuteCommand(String where, SqlParameter[] parameters) { return CountRows(where, parameters); }
+        public DataSet LoadDataSet(String fields, String tables, String where, SqlParameter[] parameters, int pageIndex, int pageSize, String orderBy, Level level) { return QueryDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy, level); }
+        public DataSet LoadDataSet(String fields, String tables, String where, SqlParameter[] parameters) { return QueryDataSet(fields, tables, where, parameters); }
+        public DataSet LoadFilteredDataSet(String fields, String tables, String where, SqlParameter[] parameters, int pageIndex, int pageSize, String orderBy) { return QueryDataSetPaged(fields, tables, where, parameters, pageIndex, pageSize, orderBy); }
+        #endregion
     }
 }

@@ -291,12 +291,12 @@ public class DataAccessor3
 		return "";
 	}
 
-	public QueryRequest6 LoadRecord(string id)
+	public Models.QueryRequest6 LoadRecord(string id)
 	{
 		string strSQL = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABJAEQALABVAHMAZQByAEkARAAsAEMAbwB1AHIAcwBlAEMAbABhAHMAcwBJAEQAIABmAHIAbwBtACAAUwBOAFIAZQBsAF8AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAEUAZABpAHQAVQBzAGUAcgAgAHIAYwBlACAAdwBoAGUAcgBlACAAaQBEAD0AQABJAEQA");
 		SqlParameter[] array = new SqlParameter[1];
 		array[0] = new SqlParameter(StringUtil.FromBase64Text("QABJAEQA"), id);
-		QueryRequest6 record = new QueryRequest6();
+		Models.QueryRequest6 record = new Models.QueryRequest6();
 		SqlDataReader reader = null;
 		try
 		{
@@ -531,5 +531,21 @@ public class DataAccessor3
 		}
 		return "";
 	}
+
+	#region The names ExamMarking.DataService3 calls these members by
+	public string GetConnectionString() { return RunScalarTwo(); }
+	public string ValidateQuery(QueryRequest6 model) { return ValidateIdentifier(model); }
+	public string ExecuteQueryOrError(SqlConnection connection, QueryRequest6 model) { return SaveRecord(connection, model); }
+	public string ValidateUpdate(QueryRequest6 model) { return InsertRecord(model); }
+	public string ExecuteInTransaction(SqlTransaction transaction, QueryRequest6 model) { return RemoveRecord(transaction, model); }
+	public string ApplyCodeChange(SqlTransaction transaction, string id, string value) { return NoOpLookup(transaction, id, value); }
+	public string EscapeText(string id) { return RunInTransaction(id); }
+	public string JoinValues(SqlTransaction transaction, string id, string offset) { return ShiftSortValues(transaction, id, offset); }
+	public Models.QueryRequest6 CreateSettings(string id) { return LoadRecord(id); }
+	public string ExecuteScalar(string strWhere, SqlParameter[] parameters) { return CountRows(strWhere, parameters); }
+	public DataSet QueryDataSet(string fields, string tableName, string strWhere, SqlParameter[] parameters, int pageSize, int pageIndex, string orderField, Level orderType) { return FillDataSet(fields, tableName, strWhere, parameters, pageSize, pageIndex, orderField, orderType); }
+	public DataSet QueryDataSet(string fields, string tableName, string strWhere, SqlParameter[] parameters) { return FillDataSet(fields, tableName, strWhere, parameters); }
+	public DataSet QueryDataSetWithCommand(string fields, string tableName, string strWhere, SqlParameter[] parameters, int pageSize, int pageIndex, string orderField) { return FillDataSetByRange(fields, tableName, strWhere, parameters, pageSize, pageIndex, orderField); }
+	#endregion
 }
 }

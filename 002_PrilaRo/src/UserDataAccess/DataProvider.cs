@@ -413,11 +413,11 @@ namespace UserDataAccess
         /// <summary>
         /// 根据JobID获取Job信息
         /// </summary>
-        public JobQuery LoadJob(string jobId)
+        public Models.JobQuery LoadJob(string jobId)
         {
             string sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABKAG8AYgBJAEQALABKAG8AYgBOAGEAbQBlACwAUwBvAHIAdABOAHUAbQAgAGYAcgBvAG0AIABTAE4ARABfAEoAbwBiACAAagBiACAAdwBoAGUAcgBlACAAagBvAGIASQBEAD0AQABKAG8AYgBJAEQA");
             SqlParameter[] parameters = new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId) };
-            JobQuery job = new JobQuery();
+            Models.JobQuery job = new Models.JobQuery();
             SqlDataReader reader = null;
             try
             {
@@ -664,5 +664,25 @@ namespace UserDataAccess
             }
             return "";
         }
+
+        #region The names ExamMarking.DatabaseGateway11 calls these members by
+        public string GetConnectionString() { return RunScalarCommand(); }
+        public string GenerateId() { return GetNextSortNum(); }
+        public string Validate(JobQuery job) { return ValidateJob(job); }
+        public string ValidateUpdate(JobQuery job) { return CheckJobDuplicate(job); }
+        public string ExecuteInTransaction(SqlTransaction transaction, JobQuery job) { return InsertJob(transaction, job); }
+        public string ExecuteWithCommit(SqlTransaction transaction, JobQuery job) { return UpdateJob(transaction, job); }
+        public string ExecuteCommand(SqlTransaction transaction, string jobId, string subjectIds, string oldJobId) { return DeleteJobWithLinks(transaction, jobId, subjectIds, oldJobId); }
+        public string ExecuteCommand(string jobId, string subjectIds) { return DeleteJobWithLinks(jobId, subjectIds); }
+        public string TransferItems(SqlTransaction transaction, string jobId, string oldJobId) { return RelinkJob(transaction, jobId, oldJobId); }
+        public string ResolveName(string jobId) { return DeleteJob(jobId); }
+        public string ExecuteBatch(SqlTransaction transaction, string jobId, string stateDelta) { return AdjustJobState(transaction, jobId, stateDelta); }
+        public Models.JobQuery BuildRequest(string jobId) { return LoadJob(jobId); }
+        public string ExecuteScalar(string whereClause, SqlParameter[] parameters) { return ExecuteScalarWhere(whereClause, parameters); }
+        public DataSet QueryDataSet(string fields, string tables, string whereClause, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, App.Data2.Level level) { return FillDataSet(fields, tables, whereClause, parameters, pageIndex, pageSize, orderBy, level); }
+        public DataSet QueryDataSet(string fields, string tables, string whereClause, SqlParameter[] parameters) { return FillDataSet(fields, tables, whereClause, parameters); }
+        public DataSet QueryPagedDataSetFiltered(string fields, string tables, string whereClause, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy) { return FillPagedDataSet(fields, tables, whereClause, parameters, pageIndex, pageSize, orderBy); }
+        public string ReadValue(string jobId) { return GetSubjectNames(jobId); }
+        #endregion
     }
 }

@@ -300,10 +300,10 @@ return "";
 /// <summary>
 /// （+）获取一个难度【DifficultyID】
 /// </summary>
-public Models2.NameQuery ReadFirstRecord(string difficultyId) {
+public Models.NameQuery ReadFirstRecord(string difficultyId) {
 string sql=StringUtil.FromBase64Text("CgkJCXNlbGVjdCBEaWZmaWN1bHR5SUQsU05EX0RpZmZpY3VsdHkucmVtYXJrLFNORF9EaWZmaWN1bHR5LnN0YXRlaWQgZnJvbSBTTkRfRGlmZmljdWx0eQoJCQl3aGVyZSBEaWZmaWN1bHR5SUQ9QGRpZmZpY3VsdHlJRA==");
 SqlParameter[] parameters = {new SqlParameter(StringUtil.FromBase64Text("QARpAGYAZgBpAGMAdQBsAHQAeQBJAEQA"),difficultyId)};
-Models2.NameQuery model=new Models2.NameQuery();
+Models.NameQuery model=new Models.NameQuery();
 SqlDataReader reader=null;
 try {
 reader =App.Data2.SqlHelper.ExecuteReader(App.Data2.SqlHelper.GetConnectionString(),System.Data.CommandType.Text,sql,parameters);
@@ -532,6 +532,20 @@ parameter.Value=model.DifficultyIDHide;
 parameters[1]=parameter;
 return ((QueryStringWithFilter(condition,parameters)!=StringUtil.FromBase64Text("MAA="))?StringUtil.FromBase64Text(""):"");
 }//SaveParameterPair()
+#endregion
+#region The names ExamMarking.DataGateway5 calls these members by
+public string GetConnectionString() { return ExecuteBlankQueryValue(); }
+public string GetCachedValue(Models2.NameQuery model) { return SaveParameterValue(model); }
+public string RunScalarQuery(SqlConnection connection,Models2.NameQuery model) { return ExecuteBuiltStatementOn(connection,model); }
+public string Validate(Models2.NameQuery model) { return SaveParameterPair(model); }
+public string ExecuteInTransaction(SqlTransaction transaction,Models2.NameQuery model) { return SaveRecordValuesInTransaction(transaction,model); }
+public string UpdateName(SqlTransaction transaction,string difficultyId,string hiddenDifficultyId) { return ApplyRecordUpdates(transaction,difficultyId,hiddenDifficultyId); }
+public string ResolveName(string difficultyId) { return RunInTransaction(difficultyId); }
+public string ExecuteForEachId(SqlTransaction transaction,string difficultyId,string stateChange) { return UpdateRecordState(transaction,difficultyId,stateChange); }
+public Models.NameQuery CreateCommandFor(string difficultyId) { return ReadFirstRecord(difficultyId); }
+public string ExecuteScalar(string condition,SqlParameter[] parameters) { return QueryStringWithFilter(condition,parameters); }
+public DataSet FillDataSet(string fields,string tableName,string condition,SqlParameter[] parameters,int pageSize,int pageIndex,string orderBy,App.Data2.Level level) { return FillDataSetWithOptions(fields,tableName,condition,parameters,pageSize,pageIndex,orderBy,level); }
+public DataSet FillDataSetWithFilter(string fields,string tableName,string condition,SqlParameter[] parameters,int pageSize,int pageIndex,string orderBy) { return FillDataSetFromQuery(fields,tableName,condition,parameters,pageSize,pageIndex,orderBy); }
 #endregion
 }//class
 }//namespace

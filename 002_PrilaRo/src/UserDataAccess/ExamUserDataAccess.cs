@@ -477,13 +477,13 @@ namespace UserDataAccess
             return "";
         }
         //查询试卷统计
-        public AnswerRequest FindEntity(String id)
+        public Models.AnswerRequest FindEntity(String id)
         {
             string SQL = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABUAHkAcABlAGQARQB4AGEAbQBVAHMAZQByAEkARAAsAFQAeQBwAGUAZABQAGEAcABlAHIASQBEACwAVQBzAGUAcgBJAEQALABCAGEAbgBrAFQAeQBwAGUASQBEACwAVAB5AHAAZQBkAFMAdABhAG4AZABhAHIAZABJAEQALABUAGUAcwB0AGUAZABDAG8AdQBuAHQALABFAHgAYQBtAFMAdABhAHIAdABUAGkAbQBlACwARQB4AGEAbQBUAHkAcABlACwAVwBvAHIAZABDAG8AdQBuAHQALABDAG8AcgByAGUAYwB0AEMAbwB1AG4AdAAsAEoAbwBiAEkARAAgAGYAcgBvAG0AIABTAE4AUABfAFQAeQBwAGUAZABFAHgAYQBtAFUAcwBlAHIAIAB0AGUAdQAgAHcAaABlAHIAZQAgAHQAeQBwAGUAZABFAHgAYQBtAFUAcwBlAHIASQBEAD0AQABUAHkAcABlAGQARQB4AGEAbQBVAHMAZQByAEkARAA=");
             SqlParameter[] parms = new SqlParameter[1];
             parms[0] = new SqlParameter(StringUtil.FromBase64Text("QABUAHkAcABlAGQARQB4AGEAbQBVAHMAZQByAEkARAA="), id);
             SqlDataReader reader = null;
-            AnswerRequest entity = new AnswerRequest();
+            Models.AnswerRequest entity = new Models.AnswerRequest();
             try
             {
                 reader = SqlHelper.ExecuteReader(SqlHelper.GetConnectionString(), CommandType.Text, SQL, parms);

@@ -31,7 +31,7 @@ namespace UserDataAccess
                 }
                 dr.Close();
                 ContentQuery oUnit = new ContentQuery();
-                QueryExecutor oExecutor = new QueryExecutor();
+                RecordStore oExecutor = new RecordStore();
                 oUnit.UnitCode = oExecutor.NewUnitCode(sqlTran, SubjectID);
                 bool isValid = PasswordHasher.IsValidId(oUnit.UnitCode);
                 if (!isValid)

@@ -417,12 +417,12 @@ namespace UserDataAccess {
             }
             return "";
         }
-        public RemoteTeachingInfo LoadRecord(SqlTransaction tran, string remoteTeachingId) {
+        public Models.RemoteTeachingInfo LoadRecord(SqlTransaction tran, string remoteTeachingId) {
             string cmd = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABSAGUAbQBvAHQAZQBUAGUAYQBjAGgAaQBuAGcASQBEACwAVQBzAGUAcgBJAEQALABMAG8AZwBvAFUAcgBsACwAVABpAHQAbABlACwAUgBvAG8AbQBOAGEAbQBlACwAUwBlAHIAdgBlAHIAVQByAGwALABTAGUAcgB2AGUAcgBQAHcAZAAsAFAAYQByAGEAVgBhAGwAdQBlACwAQQBsAGwAbwB3AEkAUAAsAEYAbwByAGIAaQBkAEkAUAAsAFQAaQBtAGUATABlAG4AZwB0AGgALABQAGUAcgBpAG8AZABTAHQAYQByAHQALABQAGUAcgBpAG8AZABFAG4AZAAsAEMAbwBzAHQATgBlAHQATQBvAG4AZQB5ACwARQBkAGkAdABUAGkAbQBlACwASQBuAFQAaQBtAGUALABDAHIAZQBkAGkAdABHAGUAdAAsAFQAZQBhAGMAaABVAHMAZQByAHMALABUAGUAYQBjAGgAVQBzAGUAcgBDAHUAcgByAGUAbgB0ACwAUgBhAG4AZABvAG0AUwB0AHIAaQBuAGcAIABmAHIAbwBtACAAUwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgAaQBuAGcAIAByAHQAIAB3AGgAZQByAGUAIAByAGUAbQBvAHQAZQBUAGUAYQBjAGgAaQBuAGcASQBEAD0AQABSAGUAbQBvAHQAZQBUAGUAYQBjAGgAaQBuAGcASQBEAA==");
             SqlParameter[] cmdParams = new SqlParameter[1];
             cmdParams[0] = new SqlParameter(StringUtil.FromBase64Text("QABSAGUAbQBvAHQAZQBUAGUAYQBjAGgAaQBuAGcASQBEAA=="), remoteTeachingId);
             SqlDataReader dr = null;
-            RemoteTeachingInfo ri = new RemoteTeachingInfo();
+            Models.RemoteTeachingInfo ri = new Models.RemoteTeachingInfo();
             try {
                 if (tran == null) {
                     dr = SqlHelper.ExecuteReader(SqlHelper.GetConnectionString(), CommandType.Text, cmd, cmdParams);
@@ -588,5 +588,45 @@ namespace UserDataAccess {
         public string ValidateRecordUpdate(SqlTransaction tran, RemoteTeachingInfo ri) {
             return "";
         }
+            /// <summary>
+        /// Replaces the users of remote teaching previousId by the comma separated userIds, given to
+        /// remoteTeachingId, in the caller's transaction (the steps of the other user lists).
+        /// </summary>
+        public string ExecuteNestedTransaction(SqlTransaction tran, string remoteTeachingId, string userIds, string previousId) {
+            string rtn = DeleteRecordLinks(tran, previousId);
+            if (!string.IsNullOrEmpty(rtn)) {
+                return rtn;
+            }
+            if (string.IsNullOrEmpty(userIds)) {
+                return "";
+            }
+            foreach (string userId in userIds.Split(',')) {
+                if (userId.Length == 0) continue;
+                SqlParameter[] cmdParams = { new SqlParameter("@RemoteTeachingID", remoteTeachingId), new SqlParameter("@UserID", userId) };
+                SqlHelper.ExecuteNonQuery(tran, CommandType.Text, "insert into SNP_RemoteTeachUser(RemoteTeachingID, UserID) values(@RemoteTeachingID, @UserID)", cmdParams);
+            }
+            return "";
+        }
+
+        #region The names the ExamMarking classes call these members by
+        public string GetStoredValue(SqlTransaction tran) { return RunScalarDefaultQuery(tran); }
+        public string Validate(SqlTransaction tran, RemoteTeachingInfo ri) { return ValidateRecord(tran, ri); }
+        public string ValidateNew(SqlTransaction tran, RemoteTeachingInfo ri) { return ValidateRecordUpdate(tran, ri); }
+        public string ExecuteInTransaction(SqlTransaction tran, SqlParameter[] cmdParams, RemoteTeachingInfo ri) { return SaveRecord(tran, null, ri); }
+        public string ExecuteWithTimestamp(SqlTransaction tran, SqlParameter[] cmdParams, RemoteTeachingInfo ri) { return UpdateRecord(tran, null, ri); }
+        public string RemoveReport(SqlTransaction tran, string remoteTeachingId, string userIds, string previousId) { return ExecuteNestedTransaction(tran, remoteTeachingId, userIds, previousId); }
+        public string RemoveReport(string remoteTeachingId, string userIds) { return ExecuteNestedTransaction(remoteTeachingId, userIds); }
+        public string InsertItems(SqlTransaction tran, string remoteTeachingId, QueryRequest14[] items, string previousId) { return SaveRecordBatch(tran, remoteTeachingId, items, previousId); }
+        public string InsertLink(SqlTransaction tran, string remoteTeachingId, string remoteTeachingIdHide) { return UpdateRecordIdentifier(tran, remoteTeachingId, remoteTeachingIdHide); }
+        public string GetReport(string remoteTeachingId) { return RunInNewTransaction(remoteTeachingId); }
+        public Models.RemoteTeachingInfo FindRequest(SqlTransaction tran, string remoteTeachingId) { return LoadRecord(tran, remoteTeachingId); }
+        public string GetScalarValue(SqlTransaction tran, string sWhere, SqlParameter[] cmdParams) { return CountRecordsWithParameters(tran, sWhere, cmdParams); }
+        public DataSet Query(SqlTransaction tran, string fields, string table, string sWhere, SqlParameter[] cmdParams, int pageIndex, int pageSize, string orderBy, Level level) { return FillPagedDataSet(tran, fields, table, sWhere, cmdParams, pageIndex, pageSize, orderBy, level); }
+        public DataSet Query(SqlTransaction tran, string fields, string table, string sWhere, SqlParameter[] cmdParams) { return FillDataSet(tran, fields, table, sWhere, cmdParams); }
+        public DataSet Query(SqlTransaction tran, string fields, string table, string sWhere, SqlParameter[] cmdParams, string orderBy) { return FillDataSetWithOrder(tran, fields, table, sWhere, cmdParams, orderBy); }
+        public DataSet Query(SqlTransaction tran, string sql, SqlParameter[] cmdParams) { return FillDataSet(tran, sql, cmdParams); }
+        public DataSet QueryPageSorted(SqlTransaction tran, string fields, string table, string sWhere, SqlParameter[] cmdParams, int pageIndex, int pageSize, string orderBy) { return FillPagedDataSetByCommand(tran, fields, table, sWhere, cmdParams, pageIndex, pageSize, orderBy); }
+        public string GetReportDefinition(string remoteTeachingId) { return GetUserIdList(remoteTeachingId); }
+        #endregion
     }
 }

@@ -279,14 +279,14 @@ namespace UserDataAccess
         /// <param name="tran"></param>
         /// <param name="remoteTeachInfoID"></param>
         /// <returns></returns>
-        public QueryRequest14 LoadInfo(SqlTransaction tran, string remoteTeachInfoID)
+        public Models.QueryRequest14 LoadInfo(SqlTransaction tran, string remoteTeachInfoID)
         {
             string sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABSAGUAbQBvAHQAZQBUAGUAYQBjAGgASQBuAGYAbwAsAFIAZQBtAG8AdABlAFQAZQBhAGMAaABpAG4AZwBJAEQALABJAG4AZgBvAFQAaQB0AGwAZQAsAEkAbgBmAG8AVAB5AHAAZQAsAEkAbgBmAG8AQwBvAG4AdABlAG4AdAAgAGYAcgBvAG0AIABTAE4AUABfAFIAZQBtAG8AdABlAFQAZQBhAGMAaABJAG4AZgBvACAAcgB0AGkAIAB3AGgAZQByAGUAIAByAGUAbQBvAHQAZQBUAGUAYQBjAGgASQBuAGYAbwA9AEAAUgBlAG0AbwB0AGUAVABlAGEAYwBoAEkAbgBmAG8A");
             int prarnum = 1;
             SqlParameter[] prarams = new SqlParameter[prarnum];
             prarams[0] = new SqlParameter(StringUtil.FromBase64Text("QABSAGUAbQBvAHQAZQBUAGUAYQBjAGgASQBuAGYAbwA="), remoteTeachInfoID);
             SqlDataReader sdr = null;
-            QueryRequest14 remoteTeachInfo = new QueryRequest14();
+            Models.QueryRequest14 remoteTeachInfo = new Models.QueryRequest14();
             try
             {
                 if (tran == null)
@@ -489,5 +489,20 @@ namespace UserDataAccess
                 return StringUtil.FromBase64Text("");
             return "";
         }
+
+        #region The names ExamMarking.DatabaseGateway3 calls these members by
+        public string GetDatabaseName(SqlTransaction tran) { return GetNextIdText(tran); }
+        public string ValidateInsert(SqlTransaction tran, QueryRequest14 remoteTeachInfo) { return FindIdByKey(tran, remoteTeachInfo); }
+        public string ExecuteQuery(SqlTransaction tran, SqlConnection conn, QueryRequest14 remoteTeachInfo) { return SaveInfo(tran, conn, remoteTeachInfo); }
+        public string ValidateUpdate(SqlTransaction tran, QueryRequest14 remoteTeachInfo) { return InsertOrUpdateInfo(tran, remoteTeachInfo); }
+        public string ExecuteInTransaction(SqlTransaction tran, SqlConnection conn, QueryRequest14 remoteTeachInfo) { return UpdateInfo(tran, conn, remoteTeachInfo); }
+        public string CheckConflict(SqlTransaction tran, string remoteTeachInfoID, string value) { return CheckTransaction(tran, remoteTeachInfoID, value); }
+        public string ResolveName(string remoteTeachInfoID) { return ExecuteInTransaction(remoteTeachInfoID); }
+        public string ExecuteEachItem(SqlTransaction tran, string remoteTeachInfoID, string stateid) { return UpdateState(tran, remoteTeachInfoID, stateid); }
+        public Models.QueryRequest14 BuildRequest(SqlTransaction tran, string remoteTeachInfoID) { return LoadInfo(tran, remoteTeachInfoID); }
+        public DataSet QueryDataSet(SqlTransaction tran, string sqlSelect, string sqlFrom, string sqlWhere, SqlParameter[] prarams, int top, int pageIndex, string orderBy, Level level) { return QueryDataSetPagedWithSort(tran, sqlSelect, sqlFrom, sqlWhere, prarams, top, pageIndex, orderBy, level); }
+        public DataSet QueryDataSet(SqlTransaction tran, string sqlSelect, string sqlFrom, string sqlWhere, SqlParameter[] prarams, string orderBy) { return QueryDataSetWithOrder(tran, sqlSelect, sqlFrom, sqlWhere, prarams, orderBy); }
+        public DataSet QueryPage(SqlTransaction tran, string sqlSelect, string sqlFrom, string sqlWhere, SqlParameter[] prarams, int top, int pageIndex, string orderBy) { return QueryDataSetPagedByText(tran, sqlSelect, sqlFrom, sqlWhere, prarams, top, pageIndex, orderBy); }
+        #endregion
     }
 }

@@ -763,6 +763,31 @@ namespace UserDataAccess
 			}
 		}	
 
+		/// <summary>
+		/// Gives the task learnTaskId the comma separated users of userIds, in the caller's transaction: the
+		/// users of previousId that have not started (RemoveUnstartedTaskUsers) go first, and a user the task
+		/// holds already is not added twice.
+		/// </summary>
+		public	string SaveTaskTransactional(SqlTransaction trans,string learnTaskId,string userIds,string previousId,Models2.LearnTaskInfo task)
+		{
+			string ret = RemoveUnstartedTaskUsers(trans,previousId);
+			if(!string.IsNullOrEmpty(ret))
+				return ret;
+			if(string.IsNullOrEmpty(userIds))
+				return "";
+			string sql = "insert into SNP_LearnTaskUser(LearnTaskID,UserID,TimeCost) select @LearnTaskID,@UserID,0 where not exists(select 1 from SNP_LearnTaskUser where LearnTaskID=@LearnTaskID and UserID=@UserID)";
+			foreach(string userId in userIds.Split(','))
+			{
+				if(userId.Length==0)
+					continue;
+				SqlParameter[] oParams = new SqlParameter[2];
+				oParams[0]=new SqlParameter("@LearnTaskID",learnTaskId);
+				oParams[1]=new SqlParameter("@UserID",userId);
+				App.Data2.SqlHelper.ExecuteNonQuery(trans,CommandType.Text,sql,oParams);
+			}
+			return "";
+		}
+
 		//批次删除
 		public	string RemoveUnstartedTaskUsers(SqlTransaction trans,string learnTaskId)
 		{
@@ -815,7 +840,7 @@ namespace UserDataAccess
 
 
 
-		public Models2.LearnTaskInfo LoadLearnTask(string learnTaskId)
+		public Models.LearnTaskInfo LoadLearnTask(string learnTaskId)
 		{
 			string strSql= StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABMAGUAYQByAG4AVABhAHMAawBJAEQALABVAHMAZQByAEkARAAsAEwAZQBhAHIAbgBUAGEAcwBrAE4AYQBtAGUALABNAGUAbQBvACwATABlAGEAcgBuAFQAYQBzAGsAVAB5AHAAZQAsAFQAYQBzAGsASQBEACwAVABpAG0AZQBMAGUAbgBnAHQAaAAsAFAAZQByAGkAbwBkAFMAdABhAHIAdAAsAFAAZQByAGkAbwBkAEUAbgBkACwATQBpAG4AVQBwAGEAdABlAFQAaQBtAGUALABFAGQAaQB0AFQAaQBtAGUALABJAG4AVABpAG0AZQAsAEMAbwBzAHQATgBlAHQATQBvAG4AZQB5ACwAQwByAGUAZABpAHQARwBlAHQAIABmAHIAbwBtACAAUwBOAFAAXwBMAGUAYQByAG4AVABhAHMAawAgAGwAdAAgAHcAaABlAHIAZQAgAGwAZQBhAHIAbgBUAGEAcwBrAEkARAA9AEAATABlAGEAcgBuAFQAYQBzAGsASQBEAA==");
 				
@@ -824,7 +849,7 @@ namespace UserDataAccess
 				StringUtil.FromBase64Text("QABMAGUAYQByAG4AVABhAHMAawBJAEQA"),
 				learnTaskId);
 
-			Models2.LearnTaskInfo oLearnTask = new Models2.LearnTaskInfo();
+			Models.LearnTaskInfo oLearnTask = new Models.LearnTaskInfo();
 			SqlDataReader oSqlDataReader = null;
 			try
 			{
@@ -888,6 +913,12 @@ namespace UserDataAccess
 				if(oSqlDataReader!=null) oSqlDataReader.Close();  
 			}
 			return oLearnTask;
+		}
+
+		/// <summary>The task (LoadLearnTask), under the name ExamMarking calls it by.</summary>
+		public Models.LearnTaskInfo LoadTask(string learnTaskId)
+		{
+			return LoadLearnTask(learnTaskId);
 		}
 
 		public	Models2.LearnTaskInfo LoadLearnTask(SqlTransaction trans,string learnTaskId)

@@ -1,5 +1,5 @@
 namespace UserDataAccess {
-    public class SqlHelper {
+    public class SqlHelper : App.Data2.SqlHelper {
         public SqlHelper() {
         }
         static SqlHelper() {
@@ -259,8 +259,8 @@ namespace UserDataAccess {
             return "";
         }
 
-        public Models2.CommandRequest GetById(string stateId) {
-            Models2.CommandRequest model = new Models2.CommandRequest();
+        public Models.CommandRequest GetById(string stateId) {
+            Models.CommandRequest model = new Models.CommandRequest();
             System.Data.SqlClient.SqlDataReader reader = null;
             try {
                 reader = App.Data2.SqlHelper.ExecuteReader(App.Data2.SqlHelper.GetConnectionString(), System.Data.CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABTAHQAYQB0AGUASQBEACwAUwB0AGEAdABlAEMAbwBkAGUALABTAHQAYQB0AGUATgBhAG0AZQAsAFMAbwByAHQATgB1AG0AIABmAHIAbwBtACAAUwBOAEQAXwBTAHQAYQB0AGUAIABzAHQAIAB3AGgAZQByAGUAIABzAHQAYQB0AGUASQBEAD0AQABTAHQAYQB0AGUASQBEAA=="), new System.Data.SqlClient.SqlParameter[] {
@@ -459,5 +459,18 @@ namespace UserDataAccess {
             }
             return "";
         }
+
+        #region The names ExamMarking.DatabaseGateway6 calls these members by
+        public string ValidateRequest(Models2.CommandRequest model) { return ValidateUniqueStateKeys(model); }
+        public string GenerateStateId() { return GetNextSortNum(); }
+        public string ExecuteWithConnection(System.Data.SqlClient.SqlConnection conn, Models2.CommandRequest model) { return Insert(conn, model); }
+        public string ValidateTransactionRequest(Models2.CommandRequest model) { return ValidateStateIdUnique(model); }
+        public string ExecuteInTransaction(System.Data.SqlClient.SqlTransaction tran, Models2.CommandRequest model) { return Update(tran, model); }
+        public string ResolveName(string stateId) { return Delete(stateId); }
+        public Models.CommandRequest CreateRequest(string stateId) { return GetById(stateId); }
+        public string ExecuteCommand(string where, System.Data.SqlClient.SqlParameter[] parms) { return Count(where, parms); }
+        public System.Data.DataSet GetDataSet(string fields, string tableName, string where, System.Data.SqlClient.SqlParameter[] parms, int pageIndex,
+			int pageSize, string orderBy, App.Data2.Level level) { return GetPagedDataSet(fields, tableName, where, parms, pageIndex, pageSize, orderBy, level); }
+        #endregion
     }
 }

@@ -343,12 +343,12 @@ namespace UserDataAccess
         }
 
         //选择单条记录
-        public Models2.DataRequest6 LoadRecord(string id)
+        public Models.DataRequest6 LoadRecord(string id)
         {
             string sql = StringUtil.FromBase64Text(@"cwBlAGwAZQBjAHQAIABJAEQALABVAHMAZQByAEkARAAsAFQAZQBhAGMAaABUAHkAcABlAEkARAAgAGYAcgBvAG0AIABTAE4AUgBlAGwAXwBUAGUAYQBjAGgAVAB5AHAAZQBFAGQAaQB0AFUAcwBlAHIAIAByAHQAZQAgAHcAaABlAHIAZQAgAGkARAA9AEAASQBEAA==");
             SqlParameter[] parameters = new SqlParameter[1];
 
-            Models2.DataRequest6 request = new Models2.DataRequest6();
+            Models.DataRequest6 request = new Models.DataRequest6();
             SqlDataReader dr = null;
             try
             {
@@ -531,5 +531,20 @@ namespace UserDataAccess
             }
             return "";
         }
+
+        #region The names ExamMarking.SqlGateway2 calls these members by
+        public string GetHelperVersion() { return ExecuteEmptyScalar(); }
+        public string Validate(Models2.DataRequest6 request) { return CheckKeyUnique(request); }
+        public string ExecuteCommand(SqlConnection connection, Models2.DataRequest6 request) { return InsertRecord(connection, request); }
+        public string PrepareRequest(Models2.DataRequest6 request) { return ValidateRecordUpdate(request); }
+        public string ExecuteInTransaction(SqlTransaction transaction, Models2.DataRequest6 request) { return UpdateRecord(transaction, request); }
+        public string UpdateSortOrder(SqlTransaction transaction, string id, string checkValue) { return CheckRecordAllowed(transaction, id, checkValue); }
+        public string BuildQuery(string id) { return DeleteRecordInTransaction(id); }
+        public Models.DataRequest6 CreateRequest(string id) { return LoadRecord(id); }
+        public string ExecuteScalar(string strWhere, SqlParameter[] parameters) { return CountRecords(strWhere, parameters); }
+        public DataSet FetchDataSet(string selFileds, string tabName, string strWhere, SqlParameter[] parameters, int beginNum, int endNum, string queryKey, Level level) { return FetchRecords(selFileds, tabName, strWhere, parameters, beginNum, endNum, queryKey, level); }
+        public DataSet FetchDataSet(string selFileds, string tabName, string strWhere, SqlParameter[] parameters) { return FetchRecords(selFileds, tabName, strWhere, parameters); }
+        public DataSet FetchPage(string selFileds, string tabName, string strWhere, SqlParameter[] parameters, int beginNum, int endNum, string queryKey) { return FetchPagedRecords(selFileds, tabName, strWhere, parameters, beginNum, endNum, queryKey); }
+        #endregion
     }
 }

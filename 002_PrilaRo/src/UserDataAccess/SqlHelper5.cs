@@ -191,11 +191,11 @@ parameters[0] = new global::System.Data.SqlClient.SqlParameter(StringUtil.FromBa
 App.Data2.SqlHelper.ExecuteNonQuery(transaction, System.Data.CommandType.Text, sql.ToString(), parameters);
 return "";
 }
-public global::Models2.QueryRequest11 GetUserPaper(global::System.Data.SqlClient.SqlTransaction transaction, string examUserPaperId) {
+public global::Models.QueryRequest11 GetUserPaper(global::System.Data.SqlClient.SqlTransaction transaction, string examUserPaperId) {
 var sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAAsAFAAYQBwAGUAcgBMAGkAcwB0AEkARAAsAFEAdQBlAHMAdABpAG8AbgBzACwAUQB1AGUAcwB0AGkAbwBuAEMAbwByAHIAZQBjAHQAcwAgAGYAcgBvAG0AIABTAE4ARQBfAEUAeABhAG0AVQBzAGUAcgBQAGEAcABlAHIAIABlAHUAcAAgAHcAaABlAHIAZQAgAGUAeABhAG0AVQBzAGUAcgBQAGEAcABlAHIASQBEAD0AQABFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAA=");
 var parameters = new System.Data.SqlClient.SqlParameter[] {new System.Data.SqlClient.SqlParameter(StringUtil.FromBase64Text("QABFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAA="), examUserPaperId)};
 global::System.Data.SqlClient.SqlDataReader sqlDataReader = null;
-var paper = new global::Models2.QueryRequest11();
+var paper = new global::Models.QueryRequest11();
 try {
 sqlDataReader = null == transaction ? App.Data2.SqlHelper.ExecuteReader(App.Data2.SqlHelper.GetConnectionString(), System.Data.CommandType.Text, sql, parameters) : App.Data2.SqlHelper.ExecuteReader(transaction, System.Data.CommandType.Text, sql, parameters);
 if (sqlDataReader.Read())
@@ -273,5 +273,20 @@ new System.Data.SqlClient.SqlParameter(StringUtil.FromBase64Text("QABFAHgAYQBtAF
 };
 return this.CountRows(where, parameters) != StringUtil.FromBase64Text("MAA=") ? StringUtil.FromBase64Text("") : "";
 }
+#region The names ExamMarking.SqlDataAccess6 calls these members by
+public string GetConnectionString() { return NextExamUserPaperId(); }
+public string CheckRequest(global::Models2.QueryRequest11 paper) { return ValidateUserPaper(paper); }
+public string ExecuteScalar(global::System.Data.SqlClient.SqlTransaction transaction, global::System.Data.SqlClient.SqlConnection connection, global::Models2.QueryRequest11 paper) { return SaveUserPaper(transaction, connection, paper); }
+public string CheckTransactionRequest(global::Models2.QueryRequest11 paper) { return SaveUserPaperIfAbsent(paper); }
+public string ExecuteInTransaction(global::System.Data.SqlClient.SqlTransaction transaction, global::System.Data.SqlClient.SqlConnection connection, global::Models2.QueryRequest11 paper) { return UpdateUserPaper(transaction, connection, paper); }
+public string CopyRecords(global::System.Data.SqlClient.SqlTransaction transaction, string examUserPaperId, string examUserPaperIdHide) { return UpdateExamUserPaperField(transaction, examUserPaperId, examUserPaperIdHide); }
+public string EncodeValue(string examUserPaperId) { return ExecuteWithTransaction(examUserPaperId); }
+public string JoinValues(global::System.Data.SqlClient.SqlTransaction transaction, string examUserPaperId, string stateValue) { return UpdateUserPaperState(transaction, examUserPaperId, stateValue); }
+public global::Models.QueryRequest11 ParseRequest(global::System.Data.SqlClient.SqlTransaction transaction, string examUserPaperId) { return GetUserPaper(transaction, examUserPaperId); }
+public string GetSingleValue(string where, System.Data.SqlClient.SqlParameter[] parameters) { return CountRows(where, parameters); }
+public System.Data.DataSet QueryDataSet(string fields, string table, string where, System.Data.SqlClient.SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, global::App.Data2.Level level) { return ExecuteDataSetPaged(fields, table, where, parameters, pageIndex, pageSize, orderBy, level); }
+public System.Data.DataSet QueryDataSet(string fields, string table, string where, System.Data.SqlClient.SqlParameter[] parameters) { return ExecuteDataSetPaged(fields, table, where, parameters); }
+public System.Data.DataSet QueryDataSetPage(string fields, string table, string where, System.Data.SqlClient.SqlParameter[] parameters, int pageIndex, int pageSize, string key) { return ExecuteDataSetPagedByKey(fields, table, where, parameters, pageIndex, pageSize, key); }
+#endregion
 }
 }

@@ -348,12 +348,12 @@ namespace UserDataAccess
         /// </summary>
         /// <param name="id"></param>
         /// <returns></returns>
-        public Request2 LoadRelation(string id)
+        public Models.Request2 LoadRelation(string id)
         {
             string strSql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABJAEQALABRAHUAZQBzAHQAaQBvAG4AVAB5AHAAZQBJAEQALABVAHMAZQByAEkARAAgAGYAcgBvAG0AIABTAE4AUgBlAGwAXwBVAHMAZQByAE0AYQByAGsAaQBuAGcAUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUAIAByAHUAcQAgAHcAaABlAHIAZQAgAGkARAA9AEAASQBEAA==");
             SqlParameter[] parameter = new SqlParameter[1];
             parameter[0] = new SqlParameter(StringUtil.FromBase64Text("QABJAEQA"), id);
-            Request2 m = new Request2();
+            Models.Request2 m = new Models.Request2();
             SqlDataReader rd = null;
             try
             {
@@ -608,6 +608,21 @@ namespace UserDataAccess
             }
             return "";
         }
+        #endregion
+
+        #region The names ExamMarking.DataGateway7 calls these members by
+        public string GetConnectionString() { return NextId(); }
+        public string ValidateRequest(Request2 m) { return CheckDuplicate(m); }
+        public string ExecuteQuery(SqlConnection conn, Request2 m) { return SaveRelation(conn, m); }
+        public string ValidateForSave(Request2 m) { return SaveRelationWithId(m); }
+        public string SaveInTransaction(SqlTransaction tr, Request2 m) { return UpdateRelation(tr, m); }
+        public string ApplyChange(SqlTransaction tr, string id, string value) { return RemoveRelationStub(tr, id, value); }
+        public string GetSetting(string id) { return DeleteRelation(id); }
+        public Models.Request2 ResolveRequest(string id) { return LoadRelation(id); }
+        public string ExecuteScalar(string strWhere, SqlParameter[] parameters) { return CountRelations(strWhere, parameters); }
+        public DataSet FetchDataSet(string strFields, string strTable, string strWhere, SqlParameter[] parameters, int pageIndex, int pageSize, string strOrder, Level level) { return QueryDataSet(strFields, strTable, strWhere, parameters, pageIndex, pageSize, strOrder, level); }
+        public DataSet FetchDataSet(string strFields, string strTable, string strWhere, SqlParameter[] parameters) { return QueryDataSet(strFields, strTable, strWhere, parameters); }
+        public DataSet FetchFiltered(string strFields, string strTable, string strWhere, SqlParameter[] parameters, int pageIndex, int pageSize, string strOrder) { return QueryDataSetPaged(strFields, strTable, strWhere, parameters, pageIndex, pageSize, strOrder); }
         #endregion
     }
 

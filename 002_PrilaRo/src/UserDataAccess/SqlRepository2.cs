@@ -276,12 +276,12 @@ namespace UserDataAccess
             return "";
         }
 
-        public Models2.QueryRequest4 LoadSubjectDetail(string id)
+        public Models.QueryRequest4 LoadSubjectDetail(string id)
         {
             string cmdText = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABJAEQALABVAHMAZQByAEkARAAsAFMAdQBiAGoAZQBjAHQASQBEACAAZgByAG8AbQAgAFMATgBSAGUAbABfAFMAdQBiAGoAZQBjAHQAVgBpAGUAdwBVAHMAZQByACAAcgBzAHYAIAB3AGgAZQByAGUAIABpAEQAPQBAAEkARAA=");
             SqlParameter[] array = new SqlParameter[1];
             array[0] = new SqlParameter(StringUtil.FromBase64Text("QABJAEQA"), id);
-            Models2.QueryRequest4 request = new Models2.QueryRequest4();
+            Models.QueryRequest4 request = new Models.QueryRequest4();
             SqlDataReader sqlDataReader = null;
             try
             {
@@ -490,5 +490,21 @@ namespace UserDataAccess
             }
             return "";
         }
+
+        #region The names ExamMarking.SqlDataAccess2 calls these members by
+        public string GetDatabaseName() { return GetNextId(); }
+        public string CheckRequest(Models2.QueryRequest4 request) { return CreateIdParameter(request); }
+        public string ExecuteQuery(SqlConnection connection, Models2.QueryRequest4 request) { return SaveSubjectDetail(connection, request); }
+        public string ValidateRequest(Models2.QueryRequest4 request) { return ValidateSubjectExists(request); }
+        public string ExecuteTransaction(SqlTransaction transaction, Models2.QueryRequest4 request) { return SaveSubjectUser(transaction, request); }
+        public string UpdateKey(SqlTransaction transaction, string id, string value) { return PlaceholderCheck(transaction, id, value); }
+        public string ResolveName(string id) { return SaveInTransaction(id); }
+        public string ExecuteBatch(SqlTransaction transaction, string id, string state) { return UpdateSubjectStatus(transaction, id, state); }
+        public Models.QueryRequest4 ParseRequest(string id) { return LoadSubjectDetail(id); }
+        public string BuildConnectionString(string where, SqlParameter[] parameters) { return CountSubjectUsers(where, parameters); }
+        public DataSet Query(string fields, string table, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, App.Data2.Level level) { return FillDataSet(fields, table, where, parameters, pageIndex, pageSize, orderBy, level); }
+        public DataSet Query(string fields, string table, string where, SqlParameter[] parameters) { return FillDataSet(fields, table, where, parameters); }
+        public DataSet QueryPageFor(string fields, string table, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy) { return FillDataSetPaged(fields, table, where, parameters, pageIndex, pageSize, orderBy); }
+        #endregion
     }
 }

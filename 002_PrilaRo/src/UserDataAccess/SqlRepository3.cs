@@ -359,13 +359,13 @@ namespace UserDataAccess
    
         #endregion
         #region =====得到操作员等级=======
-        public OperatorLevelInfo GetOperatorLevel(string operatorLevelId)
+        public Models.OperatorLevelInfo GetOperatorLevel(string operatorLevelId)
         {
             string sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAEkARAAsAE8AcABlAHIAYQB0AG8AcgBMAGUAdgBlAGwAQwBvAGQAZQAsAE8AcABlAHIAYQB0AG8AcgBMAGUAdgBlAGwATgBhAG0AZQAsAFMAbwByAHQATgB1AG0AIABmAHIAbwBtACAAUwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsACAAdwBoAGUAcgBlACAAbwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbABJAEQAPQBAAE8AcABlAHIAYQB0AG8AcgBMAGUAdgBlAGwASQBEAA==");
             SqlParameter[] parameters = new SqlParameter[1];
             parameters[0] = new SqlParameter(StringUtil.FromBase64Text("QABPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAEkARAA="), operatorLevelId);
             SqlDataReader reader = null;
-            OperatorLevelInfo info = new OperatorLevelInfo();
+            Models.OperatorLevelInfo info = new Models.OperatorLevelInfo();
             try
             {
                 reader = SqlHelper.ExecuteReader(SqlHelper.GetConnectionString(), CommandType.Text, sql, parameters);
@@ -641,6 +641,22 @@ namespace UserDataAccess
             return message;
         }
        
+        #endregion
+
+        #region The names ExamMarking.DatabaseService calls these members by
+        public string GetLabel() { return RunEmptyQuery(); }
+        public string NewId() { return GetNextId(); }
+        public string CheckUpdate(OperatorLevelInfo info) { return ValidateForSave(info); }
+        public string ExecuteQuery(SqlConnection connection, OperatorLevelInfo info) { return InsertOperatorLevel(connection, info); }
+        public string CheckInsert(OperatorLevelInfo info) { return ValidateForUpdate(info); }
+        public string ExecuteInTransaction(SqlTransaction transaction, OperatorLevelInfo info) { return UpdateOperatorLevel(transaction, info); }
+        public string ChangeId(SqlTransaction transaction, string operatorLevelId, string hideId) { return SetHideId(transaction, operatorLevelId, hideId); }
+        public string Validate(string operatorLevelId) { return DeleteOperatorLevel(operatorLevelId); }
+        public string ExecuteBatch(SqlTransaction transaction, string operatorLevelId, string stateValue) { return AdjustState(transaction, operatorLevelId, stateValue); }
+        public Models.OperatorLevelInfo BuildRequest(string operatorLevelId) { return GetOperatorLevel(operatorLevelId); }
+        public DataSet GetDataSet(string fields, string table, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level) { return FillDataSetPaged(fields, table, where, parameters, pageIndex, pageSize, orderBy, level); }
+        public DataSet GetDataSet(string fields, string table, string where, SqlParameter[] parameters) { return FillDataSet(fields, table, where, parameters); }
+        public DataSet GetPagedDataSet(string fields, string table, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string sortField) { return FillSortedDataSet(fields, table, where, parameters, pageIndex, pageSize, sortField); }
         #endregion
     }
 }

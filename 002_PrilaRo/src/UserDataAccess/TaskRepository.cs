@@ -7,7 +7,7 @@ using Models2;
 
 namespace UserDataAccess {
 	public partial class TaskRepository {
-		public UserContext CurrentUser;
+		public Models.UserContext CurrentUser;
 		public  bool UseTablePrefix {
 			get { return useTablePrefix; }
             set {useTablePrefix = value;tablePrefix=value ? StringUtil.FromBase64Text("UwBOAEUAXwA=") : "";}
@@ -946,5 +946,69 @@ namespace UserDataAccess {
             }
             return ds;
         }
+            /// <summary>
+        /// Runs the exam paper procedure with an action for the exam user (the procedure GetExamUserStatus
+        /// runs with its own action) in the caller's transaction, or on a connection of its own when there
+        /// is none. Returns the procedure's message: "" when it succeeded.
+        /// </summary>
+        public string ProcessExamUserPaper(SqlTransaction trans, string examUserId, string action) {
+            SqlParameter[] parameters = new SqlParameter[3];
+            parameters[0] = new SqlParameter(StringUtil.FromBase64Text(""), SqlDbType.VarChar, 16);
+            parameters[0].Value = action;
+            parameters[1] = new SqlParameter(StringUtil.FromBase64Text("QABlAHgAYQBtAFUAcwBlAHIASQBEAA=="), SqlDbType.Int);
+            parameters[1].Value = examUserId;
+            parameters[2] = new SqlParameter(StringUtil.FromBase64Text("QABSAGUAdAB1AHIAbgBWAGEAbAB1AGUA"), SqlDbType.VarChar, 64);
+            parameters[2].Direction = ParameterDirection.Output;
+            if (trans != null) {
+                SqlHelper.ExecuteNonQuery(trans, CommandType.StoredProcedure, StringUtil.FromBase64Text("RQB4AGEAbQBQAGEAcABlAHIA"), parameters);
+            } else {
+                SqlHelper.ExecuteNonQuery(SqlHelper.GetConnectionString(), CommandType.StoredProcedure, StringUtil.FromBase64Text("RQB4AGEAbQBQAGEAcABlAHIA"), parameters);
+            }
+            if ((parameters[2]).Value.ToString() != "") {
+                return (parameters[2]).Value.ToString();
+            }
+            return "";
+        }
+
+        #region The names the ExamMarking classes call these members by
+        /// <summary>The signed-in user the calls run for (CurrentUser).</summary>
+        public Models.UserContext Context {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+        /// <summary>Whether the tables carry the prefix (UseTablePrefix).</summary>
+        public bool NeedAutoIncrement {
+            get { return UseTablePrefix; }
+            set { UseTablePrefix = value; }
+        }
+        public string GetConnectionString() { return GetNextExamUserId(); }
+        public string ValidateAdd(ReportFilter model) { return GetInsertSqlFragment(model); }
+        public string ValidateModify(ReportFilter model) { return GetUpdateSqlFragment(model); }
+        public void SetAliases(string[] values) { SetConfigValues(values); }
+        public string GetRandomString(string examUserId) { return DeleteExamUser(examUserId); }
+        public string GetFieldValue(SqlTransaction trans, string examUserId, string action) { return ProcessExamUserPaper(trans, examUserId, action); }
+        public string CheckAction(SqlTransaction trans, string examUserId, string action) { return ProcessExamUserPaper(trans, examUserId, action); }
+        public string GetAnswerState(SqlTransaction trans, string examUserId) { return SaveExamUserPaper(trans, examUserId); }
+        public ReportFilter GetModelByUserID(string examUserId) { return LoadExamUserModel(examUserId); }
+        public ReportFilter GetFilter(string examUserId) { return LoadExamUserModel(examUserId); }
+        public ReportFilter GetFilter(SqlTransaction trans, string examUserId) { return LoadExamUserModel(trans, examUserId); }
+        public string GetStatus(SqlConnection conn, string examUserId) { return GetExamUserStatus(conn, examUserId); }
+        public string ResetAnswers(SqlTransaction trans, string examUserId) { return ClearExamUserPaper(trans, examUserId); }
+        public string PrepareTask(SqlTransaction trans, string paperListId, string userId, TaskRecord record) { return GetExamUserQuestionList(trans, paperListId, userId, record); }
+        public string UpdateState(SqlTransaction trans, string paperListId, string userId, string mustGenerate) { return GenerateExamUserPaper(trans, paperListId, userId, mustGenerate); }
+        public string ResetState(SqlTransaction trans, string paperListId, string userId, string mustGenerate) { return GenerateExamUserPaper(trans, paperListId, userId, mustGenerate); }
+        public string QueryText(SqlTransaction trans, string examUserIds, string paperListId, string userId) { return SaveExamUserAnswer(trans, examUserIds, paperListId, userId); }
+        public string GetModelFromDatabase(string where, SqlParameter[] parameters) { return CountExamUsers(where, parameters); }
+        public DataSet GetDataSet(string fields, string table, string where, SqlParameter[] parameters, int pageSize, int pageIndex, string orderBy, Level level) { return QueryDataSet(fields, table, where, parameters, pageSize, pageIndex, orderBy, level); }
+        public DataSet GetDataSet(string fields, string table, string where, SqlParameter[] parameters) { return QueryDataSet(fields, table, where, parameters); }
+        public DataSet GetFilteredDataSet(string fields, string table, string where, SqlParameter[] parameters, int pageSize, int pageIndex, string keyField) { return QueryDataSetPaged(fields, table, where, parameters, pageSize, pageIndex, keyField); }
+        public DataSet GetUserExamDataSetById(string where, SqlParameter[] parameters) { return BuildExamUserTable(where, parameters); }
+        public string AddCredit(SqlTransaction trans, SqlConnection conn, string userId, string keyId, string creditValue, int updateType, string extraValue) { return ExecuteExamUserProcedure(trans, conn, userId, keyId, creditValue, updateType, extraValue); }
+        public string SaveTask(SqlTransaction trans, SqlConnection conn, string userId, string keyId, string creditValue, int updateType, string extraValue) { return ExecuteExamUserProcedure(trans, conn, userId, keyId, creditValue, updateType, extraValue); }
+        public string JoinSelectedValues(SqlTransaction trans, string examUserId, string fileBoxId, string userId) { return CallExamUserProcedure(trans, examUserId, fileBoxId, userId); }
+        public string ExportItem(SqlTransaction trans, string examUserId, string fileBoxId, string userId) { return CallExamUserProcedure(trans, examUserId, fileBoxId, userId); }
+        public bool IsBlank(string fileBoxId) { return CheckFileBoxPermission(fileBoxId); }
+        public bool IsExportable(string fileBoxId) { return CheckFileBoxPermission(fileBoxId); }
+        #endregion
     }
 }

@@ -7,7 +7,7 @@ using System.Text;
 
 namespace  Renmevan.Common
 {
-    public class DLLClass
+    public partial class DLLClass
     {
         public static bool IsEnabled(string value)
         {
@@ -260,6 +260,9 @@ namespace  Renmevan.Common
             }
         }
 
+        // TreeRender stands twice: DLLClass.cs holds the same method (same parameters, same output);
+        // that copy is the one built.
+#if DLLCLASS_2_TREERENDER
         public static void TreeRender(HtmlTextWriter writer, string containerId, string scriptFile, string scriptContent, string objName, string iconPath, string cssClass, string title, string scriptBody, bool showCheckbox, bool fillContainer, string initValue, string callback, string treeCssClass, string filterField)
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
@@ -324,5 +327,6 @@ namespace  Renmevan.Common
             sb.Append(StringUtil.FromBase64Text("LwAvAC0ALQA+AAoAPAAvAFMAQwBSAEkAUABUAD4AIAAKAA=="));
             writer.Write(sb.ToString());
         }
+#endif
     }
 }

@@ -102,6 +102,39 @@ namespace Renmevan.Common
     	}
 		
 		
+		/// <summary>
+		/// The selects of a multi-level select (BuildLevelSelects: level count, visible count, layout,
+		/// titles, id, name, attributes, class, whether to write the selects); with a tree icon given, the
+		/// tree picker script that the one-level select writes goes in before the closing tag.
+		/// </summary>
+		private static string RenderLevelSelect(int level, int levelMenu, int autoPostBack, string strWidth, string strID, string valuePath, string strClass, string iconName, bool showFileExtension, string strHeight, bool showFullPath, string nodeOpenIconName, string nodeCloseIconName, string treeDataPath, int selectedIndex)
+		{
+                string selects = BuildLevelSelects(level, levelMenu, autoPostBack, strWidth, strID, valuePath, strClass, iconName, showFileExtension);
+                if (string.IsNullOrEmpty(nodeOpenIconName))
+                {
+                return selects;
+                }
+                string divEnd = TextCodec.DecodeBase64("PAAvAGQAaQB2AD4A");
+                StringBuilder it = new StringBuilder(selects.Substring(0, selects.Length - divEnd.Length));
+                it.AppendLine(TextCodec.DecodeBase64("PABzAGMAcgBpAHAAdAA+AGYAdQBuAGMAdABpAG8AbgAgAA==") + strID + TextCodec.DecodeBase64(""));
+                it.AppendLine(string.Concat(new string[] {
+                    TextCodec.DecodeBase64(""), nodeOpenIconName,
+                    TextCodec.DecodeBase64("IgAsACIA"), strID,
+                    TextCodec.DecodeBase64("IgAsACIA"), nodeCloseIconName,
+                    TextCodec.DecodeBase64("IgAsACIA"), WebHelpers.EncryptText(treeDataPath, KeyStore.PublicKey),
+                    TextCodec.DecodeBase64("IgAsAA==") }));
+                string item = WebHelpers.EncodeUtf8Hex(TextCodec.DecodeBase64("") + strID + TextCodec.DecodeBase64("") + valuePath + TextCodec.DecodeBase64(""));
+                it.AppendLine(string.Concat(new string[] {
+                    TextCodec.DecodeBase64("IgA="), valuePath,
+                    TextCodec.DecodeBase64("IgAsACIA"), strHeight,
+                    TextCodec.DecodeBase64("IgAsACIA"), item,
+                    TextCodec.DecodeBase64("IgApADsA") }));
+                it.Append(TextCodec.DecodeBase64(""));
+                it.AppendLine(TextCodec.DecodeBase64("") + strID + TextCodec.DecodeBase64(""));
+                it.Append(divEnd);
+                return it.ToString();
+		}
+
 		public static void SelectRender(HtmlTextWriter output, string strID, string valuePath,  int level, int levelMenu, int selectedIndex,bool multiple, bool noOneVisible, string onChange, int autoPostBack, string strWidth, string strHeight, string strClass, string iconName, string defaultCaption, string defaultValuePath, string baseDirPath, string dropDownStyle, string dropDownClass, string dropDownStylePath, bool showFileExtension, int maxRecords, int nodeLevel, bool showFullPath, string nodeOpenIconName, string nodeCloseIconName, string treeDataPath)
         {
     		string strName = strID;

@@ -138,7 +138,7 @@ GO
 CREATE TABLE Log_UserOperator (
     UserOperatorID int IDENTITY(1,1) PRIMARY KEY,
     UserCode nvarchar(50) NULL,
-    ModuleID int NULL,
+    ModuleID nvarchar(50) NULL,
     OperatorTime datetime NULL,
     OperatorContent nvarchar(4000) NULL,
     StateID int NULL

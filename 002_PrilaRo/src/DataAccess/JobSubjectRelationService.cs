@@ -1,0 +1,110 @@
+using System.Data;
+using System.Data.SqlClient;
+using Models2;
+
+namespace DataAccess
+{
+    /// <summary>
+    /// The rows DatabaseFacade2 keeps (the table its own queries name, keyed by ID); CurrentKey is a row's
+    /// id, OriginalKey the id it had.
+    /// </summary>
+    public class JobSubjectRelationService : DataAccess2.TableAccess
+    {
+        private static readonly string[] Columns = new string[] { TextCodec.DecodeBase64("SQBEAA==") };
+
+        public JobSubjectRelationService()
+            : base(TableOf(TextCodec.DecodeBase64("UwBOAFIAZQBsAF8ASgBvAGIASgBvAGkAbgBTAHUAYgBqAGUAYwB0ACAAcgBmAHMA")), TextCodec.DecodeBase64("SQBEAA=="))
+        {
+        }
+
+        /// <summary>The next sort number.</summary>
+        public string NextSortOrderDefault()
+        {
+            return this.NextValue(null, "SortNum");
+        }
+
+        /// <summary>Before adding: the id must be free.</summary>
+        public string FindExistingRelationId(NameTriple record)
+        {
+            return this.CheckUnique(this.KeyColumn, record.CurrentKey, null, "编号已存在。");
+        }
+
+        /// <summary>Adds the row.</summary>
+        public string SaveSubjectRelation(SqlConnection connection, NameTriple record)
+        {
+            return this.Insert(connection, null, Columns, Values(record));
+        }
+
+        /// <summary>Before changing: the new id must be free unless it is the row's own.</summary>
+        public string CheckDuplicateRelation(NameTriple record)
+        {
+            return this.CheckUnique(this.KeyColumn, record.CurrentKey, record.OriginalKey, "编号已存在。");
+        }
+
+        /// <summary>Changes the row whose id it had.</summary>
+        public string UpdateSubjectRelation(SqlTransaction transaction, NameTriple record)
+        {
+            return this.Update(null, transaction, Columns, Values(record), record.OriginalKey);
+        }
+
+        /// <summary>After an id changed: no other table keeps this id, so nothing follows.</summary>
+        public string CheckSubjectRelation(SqlTransaction transaction, string id, string value)
+        {
+            return "";
+        }
+
+        /// <summary>Deletes the row.</summary>
+        public string SaveRelationInTransaction(string id)
+        {
+            return this.DeleteInTransaction(id);
+        }
+
+        /// <summary>Adds the change to the row's state flags.</summary>
+        public string UpdateRelationState(SqlTransaction transaction, string id, string state)
+        {
+            return this.ChangeState(transaction, id, state);
+        }
+
+        /// <summary>The row; its values stay null when there is none.</summary>
+        public NameTriple GetSubjectRelation(string id)
+        {
+            return ToModel(this.LoadRow(null, id));
+        }
+
+        /// <summary>The count of rows the condition selects.</summary>
+        public string ExecuteWhereScalar(string where, SqlParameter[] parameters)
+        {
+            return this.Count(null, where, parameters);
+        }
+
+        public DataSet QueryDataSet(string fields, string tables, string where, SqlParameter[] parameters)
+        {
+            return Select(null, fields, tables, where, parameters);
+        }
+
+        public DataSet QueryDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, App.Data.LevelState level)
+        {
+            return SelectPage(fields, tables, where, parameters, pageIndex, pageSize, orderBy, level);
+        }
+
+        public DataSet QueryPagedDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy)
+        {
+            return SelectPage(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
+        }
+
+        private static string[] Values(NameTriple record)
+        {
+            return new string[] { record.CurrentKey };
+        }
+
+        private static NameTriple ToModel(DataRow row)
+        {
+            NameTriple record = new NameTriple();
+            if (row == null)
+                return record;
+            record.CurrentKey = Text(row, TextCodec.DecodeBase64("SQBEAA=="));
+            record.OriginalKey = Text(row, TextCodec.DecodeBase64("SQBEAA=="));
+            return record;
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System.Data.SqlClient;
+using Models2;
+
+namespace DataAccess2
+{
+    /// <summary>
+    /// The difficulty repository under the name LookupService gives it: UserDataAccess.DataProvider2, with
+    /// the two members LookupService calls, which take LookupService's Banner (Id and Name of a difficulty).
+    /// </summary>
+    public class SqlDataAccess : global::UserDataAccess.DataProvider2
+    {
+        /// <summary>The next difficulty id.</summary>
+        public string GetScalarValueAgain()
+        {
+            return this.ExecuteBlankQueryValue();
+        }
+
+        /// <summary>Adds the difficulty within the transaction.</summary>
+        public string SaveRecord(SqlTransaction transaction, Banner difficulty)
+        {
+            NameQuery model = new NameQuery();
+            model.DifficultyID = difficulty.Id;
+            model.DifficultyName = difficulty.Name;
+            return this.ExecuteBuiltStatementInTransaction(transaction, model);
+        }
+    }
+}

@@ -1,0 +1,150 @@
+using System.Data;
+using System.Data.SqlClient;
+using App.Data2;
+
+namespace UserDataAccess
+{
+    /// <summary>
+    /// The course classes under the names ExamMarking.CourseClassService calls: DataAccess2.CourseClassRepository,
+    /// taking its CourseClassDto. The service keeps the class id in ClassId, the upper class in ParentId,
+    /// the sort number in RegCode, the editing users in IdOrder, the viewing users in ClassName and the id
+    /// the class had in OldParentId.
+    /// </summary>
+    public class CourseClassRepository : global::DataAccess2.CourseClassRepository
+    {
+        public string GetConnectionString()
+        {
+            return this.ExecuteDefaultScalar();
+        }
+
+        /// <summary>Before adding.</summary>
+        public string ValidateParent(Models.CourseClassDto dto)
+        {
+            return this.ValidateCourseClass(ToBundle(dto));
+        }
+
+        /// <summary>The next sort number.</summary>
+        public string GenerateRegCode()
+        {
+            return this.GetNextSortNumber();
+        }
+
+        /// <summary>Adds the class within the transaction.</summary>
+        public string SaveInTransaction(SqlTransaction transaction, Models.CourseClassDto dto)
+        {
+            return this.Insert(transaction, ToBundle(dto));
+        }
+
+        /// <summary>Before changing.</summary>
+        public string ValidateMove(Models.CourseClassDto dto)
+        {
+            return this.BuildFilterCondition(ToBundle(dto));
+        }
+
+        /// <summary>Changes the class whose id was OldParentId.</summary>
+        public string UpdateWithTimestamp(SqlTransaction transaction, Models.CourseClassDto dto)
+        {
+            return this.Update(transaction, ToBundle(dto));
+        }
+
+        /// <summary>Replaces the editing users of clearId by userIds, given to courseClassId.</summary>
+        public string LookupValue(SqlTransaction transaction, string courseClassId, string userIds, string clearId)
+        {
+            return this.SaveUserCourseClassRelations(transaction, courseClassId, userIds, clearId);
+        }
+
+        public string LookupValue(string courseClassId, string userIds)
+        {
+            return this.SaveUserCourseClassRelations(courseClassId, userIds);
+        }
+
+        /// <summary>Replaces the viewing users of clearId by userIds, given to courseClassId.</summary>
+        public string FindKey(SqlTransaction transaction, string courseClassId, string userIds, string clearId)
+        {
+            return this.SaveViewCourseClassRelations(transaction, courseClassId, userIds, clearId);
+        }
+
+        public string FindKey(string courseClassId, string userIds)
+        {
+            return this.SaveViewCourseClassRelations(courseClassId, userIds);
+        }
+
+        /// <summary>After the class id changed.</summary>
+        public string MoveChildren(SqlTransaction transaction, string courseClassId, string oldCourseClassId)
+        {
+            return this.GenerateUniqueCode(transaction, courseClassId, oldCourseClassId);
+        }
+
+        /// <summary>Deletes the class.</summary>
+        public string ResolveName(string courseClassId)
+        {
+            return this.SaveInTransaction(courseClassId);
+        }
+
+        public string ExecuteScriptBatch(SqlTransaction transaction, string courseClassId, string stateValue)
+        {
+            return this.SetCourseClassState(transaction, courseClassId, stateValue);
+        }
+
+        /// <summary>The class, in both the page's and the service's names.</summary>
+        public Models.CourseClassDto LoadRecord(string courseClassId)
+        {
+            Models2.SegmentBundle bundle = this.GetCourseClass(courseClassId);
+            Models.CourseClassDto dto = new Models.CourseClassDto();
+            dto.ClassId = bundle.CourseClassId;
+            dto.CourseClassID = bundle.CourseClassId;
+            dto.CourseClassName = bundle.CourseClassName;
+            dto.ParentId = bundle.SndCourseClassId;
+            dto.ParentCourseClassID = bundle.SndCourseClassId;
+            dto.RegCode = bundle.SortNum;
+            dto.SortNum = bundle.SortNum;
+            dto.EditTime = bundle.EditTime;
+            return dto;
+        }
+
+        /// <summary>The count of classes that match the condition.</summary>
+        public new string ExecuteScalarQuery(string where, SqlParameter[] parameters)
+        {
+            return this.CountCourseClasses(where, parameters);
+        }
+
+        public DataSet QueryCourseClasses(string fields, string tables, string where, SqlParameter[] parameters, int pageSize, int pageIndex, string orderBy, Level level)
+        {
+            return this.LoadCourseClassDataSet(fields, tables, where, parameters, pageSize, pageIndex, orderBy, (App.Data.LevelState)level);
+        }
+
+        public new DataSet QueryCourseClasses(string fields, string tables, string where, SqlParameter[] parameters)
+        {
+            return this.LoadCourseClassDataSet(fields, tables, where, parameters);
+        }
+
+        public DataSet QueryCourseClassesByFilter(string fields, string tables, string where, SqlParameter[] parameters, int pageSize, int pageIndex, string orderBy)
+        {
+            return this.LoadPagedDataSet(fields, tables, where, parameters, pageSize, pageIndex, orderBy);
+        }
+
+        /// <summary>The editing users.</summary>
+        public string ReadSetting(string courseClassId)
+        {
+            return this.GetUserIdsByCourseClass(courseClassId);
+        }
+
+        /// <summary>The viewing users.</summary>
+        public string ReadOption(string courseClassId)
+        {
+            return this.GetViewUserIdsByCourseClass(courseClassId);
+        }
+
+        private static Models2.SegmentBundle ToBundle(Models.CourseClassDto dto)
+        {
+            Models2.SegmentBundle bundle = new Models2.SegmentBundle();
+            bundle.CourseClassId = dto.ClassId;
+            bundle.CourseClassName = dto.CourseClassName;
+            bundle.SndCourseClassId = dto.ParentId;
+            bundle.SortNum = dto.RegCode;
+            bundle.EditTime = dto.EditTime;
+            bundle.CourseClassIdHide = dto.OldParentId;
+            return bundle;
+        }
+    }
+}

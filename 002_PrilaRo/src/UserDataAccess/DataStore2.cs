@@ -1,0 +1,92 @@
+using System.Data;
+using System.Data.SqlClient;
+using App.Data2;
+using Models2;
+
+namespace UserDataAccess
+{
+    /// <summary>
+    /// The file box users' relation under the names ExamMarking.SqlDataAccess5 calls (its twin is
+    /// DataAccess.DataGateway5): SqlStore, taking its QueryRequest10 (NewKey is the row's id, OldKey the id it had).
+    /// </summary>
+    public class DataStore2 : SqlStore
+    {
+        public string GetConnectionString()
+        {
+            return this.GetDefaultScalarText();
+        }
+
+        /// <summary>Before adding.</summary>
+        public string CheckRequest(Models.QueryRequest10 request)
+        {
+            return this.CheckRecordExists(ToRequest(request));
+        }
+
+        /// <summary>Adds the row.</summary>
+        public string ExecuteScalar(SqlConnection connection, Models.QueryRequest10 request)
+        {
+            return this.SaveRecord(connection, ToRequest(request));
+        }
+
+        /// <summary>Before changing.</summary>
+        public string CheckTransactionRequest(Models.QueryRequest10 request)
+        {
+            return this.CheckDuplicateRecord(ToRequest(request));
+        }
+
+        /// <summary>Changes the row whose id was OldKey.</summary>
+        public string ExecuteInTransaction(SqlTransaction transaction, Models.QueryRequest10 request)
+        {
+            return this.InsertRecord(transaction, ToRequest(request));
+        }
+
+        public string MoveRecord(SqlTransaction transaction, string oldKey, string newKey)
+        {
+            return this.LinkRecords(transaction, oldKey, newKey);
+        }
+
+        /// <summary>Deletes the row.</summary>
+        public string ReadValue(string id)
+        {
+            return this.SaveInTransaction(id);
+        }
+
+        public Models.QueryRequest10 BuildQuery(string id)
+        {
+            QueryRequest2 record = this.LoadRecord(id);
+            Models.QueryRequest10 request = new Models.QueryRequest10();
+            request.OldKey = record.Id;
+            request.NewKey = record.Id;
+            return request;
+        }
+
+        /// <summary>The count of rows that match the condition.</summary>
+        public string ReadScalar(string where, SqlParameter[] parameters)
+        {
+            return this.CountRecords(where, parameters);
+        }
+
+        public DataSet GetDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
+        {
+            return this.FillDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy, level);
+        }
+
+        public DataSet GetDataSet(string fields, string tables, string where, SqlParameter[] parameters)
+        {
+            return this.FillDataSet(fields, tables, where, parameters);
+        }
+
+        public DataSet GetDataSetPaged(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy)
+        {
+            return this.FillPagedDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
+        }
+
+        private static QueryRequest2 ToRequest(Models.QueryRequest10 request)
+        {
+            QueryRequest2 record = new QueryRequest2();
+            record.Id = request.NewKey;
+            record.IdHide = request.OldKey;
+            return record;
+        }
+    }
+}

@@ -1,0 +1,163 @@
+using System.Data;
+using System.Data.SqlClient;
+using App.Data2;
+
+namespace UserDataAccess
+{
+    /// <summary>
+    /// The subjects under the names ExamMarking.SqlDataAccess calls: DataAccess2.SubjectRepository, taking
+    /// its SubjectNameQuery. That service keeps the subject id in SubjectName, the id the subject had in
+    /// OldSubjectName, the sort number in SubjectID and the adding user in UserID.
+    /// </summary>
+    public class DatabaseHelper : global::DataAccess2.SubjectRepository
+    {
+        public string GetConnectionString()
+        {
+            return this.QueryNextSubjectId();
+        }
+
+        public string GetProviderName()
+        {
+            return this.QueryMinSubjectId();
+        }
+
+        public string NewId()
+        {
+            return this.ExecuteStoredScalar();
+        }
+
+        /// <summary>Before adding.</summary>
+        public string ValidateInsert(Models.SubjectNameQuery query)
+        {
+            return this.GetSubjectFilterClause(ToProfile(query));
+        }
+
+        /// <summary>Adds the subject within the transaction.</summary>
+        public string SaveUser(SqlTransaction transaction, Models.SubjectNameQuery query)
+        {
+            return this.SaveSubjectInTransaction(transaction, ToProfile(query));
+        }
+
+        /// <summary>Before changing.</summary>
+        public string ValidateUpdate(Models.SubjectNameQuery query)
+        {
+            return this.GetSubjectSearchCondition(ToProfile(query));
+        }
+
+        /// <summary>Changes the subject whose id was OldSubjectName.</summary>
+        public string UpdateUser(SqlTransaction transaction, Models.SubjectNameQuery query)
+        {
+            return this.UpdateSubjectInTransaction(transaction, ToProfile(query));
+        }
+
+        public string ValidateAccount(SqlTransaction transaction, string subjectId, string userIds, string oldSubjectId)
+        {
+            return this.AssignSubjectUsersInTransaction(transaction, subjectId, userIds, oldSubjectId);
+        }
+
+        public string ValidateAccount(string subjectId, string userIds)
+        {
+            return this.AssignSubjectUsers(subjectId, userIds);
+        }
+
+        public string InsertRecord(SqlTransaction transaction, string subjectId, string userIds, string oldSubjectId)
+        {
+            return this.ReplaceSubjectUsersInTransaction(transaction, subjectId, userIds, oldSubjectId);
+        }
+
+        public string InsertRecord(string subjectId, string userIds)
+        {
+            return this.ReplaceSubjectUsers(subjectId, userIds);
+        }
+
+        public string UpdateRecord(SqlTransaction transaction, string subjectId, string jobIds, string oldSubjectId)
+        {
+            return this.ReplaceEditableUsersInTransaction(transaction, subjectId, jobIds, oldSubjectId);
+        }
+
+        public string UpdateRecord(string subjectId, string userIds)
+        {
+            return this.ReplaceEditableUsers(subjectId, userIds);
+        }
+
+        /// <summary>After a subject's id changed.</summary>
+        public string RenameRecord(SqlTransaction transaction, string subjectId, string subjectIdHide)
+        {
+            return this.UpdateSubjectRelations(transaction, subjectId, subjectIdHide);
+        }
+
+        /// <summary>Deletes the subject.</summary>
+        public string ResolveName(string subjectId)
+        {
+            return this.DeleteSubject(subjectId);
+        }
+
+        public Models.SubjectNameQuery LoadUserRecord(string subjectId)
+        {
+            Models2.CustomerProfile subject = this.LoadSubject(subjectId);
+            Models.SubjectNameQuery query = new Models.SubjectNameQuery();
+            query.SubjectName = subject.SubjectId;
+            query.OldSubjectName = subject.SubjectId;
+            query.SubjectID = subject.SortNum;
+            query.UserID = subject.UserId;
+            query.EditTime = subject.EditTime;
+            return query;
+        }
+
+        /// <summary>The count of subjects that match the condition.</summary>
+        public string ExecuteScalarQuery(string where, SqlParameter[] parameters)
+        {
+            return this.CountSubjects(where, parameters);
+        }
+
+        public DataSet QueryDataSet(string fields, string table, string where, SqlParameter[] parameters, int pageSize, int pageIndex, string orderBy, Level level)
+        {
+            return this.GetSubjectPage(fields, table, where, parameters, pageSize, pageIndex, orderBy, (App.Data.LevelState)level);
+        }
+
+        public DataSet QueryDataSet(string fields, string table, string where, SqlParameter[] parameters)
+        {
+            return this.GetSubjectDataSet(fields, table, where, parameters);
+        }
+
+        public DataSet QueryPagedDataSet(string fields, string table, string where, SqlParameter[] parameters, int pageSize, int pageIndex, string keyField)
+        {
+            return this.GetSubjectPageWithKey(fields, table, where, parameters, pageSize, pageIndex, keyField);
+        }
+
+        /// <summary>The subject's users.</summary>
+        public string TrimValue(string subjectId)
+        {
+            return this.GetSubjectUserIds(subjectId);
+        }
+
+        /// <summary>The users who edit the subject.</summary>
+        public string MaskValue(string subjectId)
+        {
+            return this.GetEditableUserIds(subjectId);
+        }
+
+        /// <summary>The jobs the subject belongs to.</summary>
+        public string EscapeValue(string subjectId)
+        {
+            return this.GetJobJoinSubjectIds(subjectId);
+        }
+
+        /// <summary>The names of the subjects (a comma list of ids), joined by the separator (ExamMarking.DataService4).</summary>
+        public string ConvertCodes(SqlTransaction transaction, string subjectIds, string separator)
+        {
+            return this.BuildSubjectNameFilter(transaction, subjectIds, separator);
+        }
+
+        private static Models2.CustomerProfile ToProfile(Models.SubjectNameQuery query)
+        {
+            Models2.CustomerProfile subject = new Models2.CustomerProfile();
+            subject.SubjectId = query.SubjectName;
+            subject.SubjectIdHide = query.OldSubjectName;
+            subject.SortNum = query.SubjectID;
+            subject.UserId = query.UserID;
+            subject.EditTime = query.EditTime;
+            return subject;
+        }
+    }
+}

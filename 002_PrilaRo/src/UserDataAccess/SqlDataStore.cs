@@ -1,0 +1,97 @@
+using System.Data;
+using System.Data.SqlClient;
+using App.Data2;
+
+namespace UserDataAccess
+{
+    /// <summary>
+    /// The replies under the names ExamMarking.ReplyRepository calls: DataAccess.ReplyDataAccess, taking its
+    /// ReplyInfo (a reply's id in SourceId, the id it had in TargetId).
+    /// </summary>
+    public class SqlDataStore : global::DataAccess.ReplyDataAccess
+    {
+        public string GetConnectionString()
+        {
+            return this.ExecuteDefaultQuery();
+        }
+
+        /// <summary>Before adding.</summary>
+        public string ValidateForQuery(Models.ReplyInfo reply)
+        {
+            return this.CheckReplyUniqueness(ToRow(reply));
+        }
+
+        /// <summary>Adds the reply on the open connection.</summary>
+        public string QueryScalar(SqlConnection connection, Models.ReplyInfo reply)
+        {
+            return this.SaveReplyOnConnection(connection, ToRow(reply));
+        }
+
+        /// <summary>Before changing.</summary>
+        public string ValidateForTransaction(Models.ReplyInfo reply)
+        {
+            return this.CheckReplyUniquenessExcludingSelf(ToRow(reply));
+        }
+
+        /// <summary>Changes the reply whose id was TargetId.</summary>
+        public string ExecuteInTransaction(SqlTransaction transaction, Models.ReplyInfo reply)
+        {
+            return this.InsertReplyInTransaction(transaction, ToRow(reply));
+        }
+
+        /// <summary>After a reply's id changed.</summary>
+        public string MoveReply(SqlTransaction transaction, string id, string value)
+        {
+            return this.DeleteReplyInTransaction(transaction, id, value);
+        }
+
+        /// <summary>Deletes the reply.</summary>
+        public string GetReplyText(string id)
+        {
+            return this.SaveReplyAndCommit(id);
+        }
+
+        public string JoinReplies(SqlTransaction transaction, string id, string state)
+        {
+            return this.ShiftReplySortOrder(transaction, id, state);
+        }
+
+        public Models.ReplyInfo ParseRequest(string id)
+        {
+            Models2.DetailRow row = this.GetReplyById(id);
+            Models.ReplyInfo reply = new Models.ReplyInfo();
+            reply.SourceId = row.Id;
+            reply.TargetId = row.OriginalId;
+            return reply;
+        }
+
+        /// <summary>The count of replies that match the condition.</summary>
+        public string BuildCommandText(string where, SqlParameter[] parameters)
+        {
+            return this.ExecuteFilteredQuery(where, parameters);
+        }
+
+        public DataSet Select(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
+        {
+            return this.FillReplyPage(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
+        }
+
+        public DataSet Select(string fields, string tables, string where, SqlParameter[] parameters)
+        {
+            return this.FillReplyFiltered(fields, tables, where, parameters);
+        }
+
+        public DataSet Search(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy)
+        {
+            return this.FillReplyPageAsText(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
+        }
+
+        private static Models2.DetailRow ToRow(Models.ReplyInfo reply)
+        {
+            Models2.DetailRow row = new Models2.DetailRow();
+            row.Id = reply.SourceId;
+            row.OriginalId = reply.TargetId;
+            return row;
+        }
+    }
+}

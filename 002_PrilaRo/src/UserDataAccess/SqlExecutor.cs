@@ -1,0 +1,211 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Text;
+using App.Data2;
+
+namespace UserDataAccess
+{
+    /// <summary>
+    /// The rights groups that ExamMarking.DataGateway8 keeps (the table its own queries name, keyed by GroupID)
+    /// with their two lists: the users in a group (SNRel_UserInGroup, as DataRepository2 keeps it) and the
+    /// modules of a group (SNRel_ModuleGroup, named as the page's UnionModuleGroup list). No repository of
+    /// them stands in the code, so this one works on them by DataAccess2.TableAccess like its neighbours.
+    /// GroupID is a group's id, OriginalID the id it had.
+    /// </summary>
+    public class SqlExecutor : global::DataAccess2.TableAccess
+    {
+        private const string UserTable = "SNRel_UserInGroup";
+        private const string ModuleTable = "SNRel_ModuleGroup";
+
+        private static readonly string[] Columns = new string[] {
+            "GroupID", "GroupName", "UnitCode", "StateID", "Memo", "GroupType", "SortNum" };
+
+        public SqlExecutor()
+            : base(TableOf(StringUtil.FromBase64Text("UwBOAFMAXwBHAHIAbwB1AHAAIABnAHAA")), "GroupID")
+        {
+        }
+
+        /// <summary>The next sort number.</summary>
+        public string GetServerName()
+        {
+            return this.NextValue(null, "SortNum");
+        }
+
+        /// <summary>The next group id.</summary>
+        public string NewGroupID()
+        {
+            return this.NextValue(null, this.KeyColumn);
+        }
+
+        /// <summary>Before adding: the id must be free.</summary>
+        public string ValidateNew(Models.DataRecord record)
+        {
+            return this.CheckUnique(this.KeyColumn, record.GroupID, null, "编号已存在。");
+        }
+
+        /// <summary>Adds the group; its id when it is added, else the message.</summary>
+        public string RunInTransaction(SqlTransaction transaction, Models.DataRecord record)
+        {
+            string result = this.Insert(null, transaction, Columns, Values(record));
+            return PasswordHasher.IsNumber(result) ? record.GroupID : result;
+        }
+
+        /// <summary>Before changing: the new id must be free unless it is the group's own.</summary>
+        public string ValidateUpdate(Models.DataRecord record)
+        {
+            return this.CheckUnique(this.KeyColumn, record.GroupID, record.OriginalID, "编号已存在。");
+        }
+
+        /// <summary>Changes the group whose id was OriginalID.</summary>
+        public string SaveRecord(SqlTransaction transaction, Models.DataRecord record)
+        {
+            return this.Update(null, transaction, Columns, Values(record), record.OriginalID);
+        }
+
+        /// <summary>The users of the group with id oldId become userIds under groupId.</summary>
+        public string ResolveSegment(SqlTransaction transaction, string groupId, string userIds, string oldId)
+        {
+            return ReplaceList(transaction, UserTable, "UserID", groupId, userIds, oldId);
+        }
+
+        /// <summary>The modules of the group with id oldId become moduleIds under groupId.</summary>
+        public string ResolvePath(SqlTransaction transaction, string groupId, string moduleIds, string oldId)
+        {
+            return ReplaceList(transaction, ModuleTable, "ModuleID", groupId, moduleIds, oldId);
+        }
+
+        public string ResolveSegment(string groupId, string userIds)
+        {
+            return InTransaction(UserTable, "UserID", groupId, userIds);
+        }
+
+        public string ResolvePath(string groupId, string moduleIds)
+        {
+            return InTransaction(ModuleTable, "ModuleID", groupId, moduleIds);
+        }
+
+        /// <summary>After a group's id changed: its users keep the new id.</summary>
+        public string ReassignRecord(SqlTransaction transaction, string groupId, string oldId)
+        {
+            return this.ChangeValue(transaction, "SNS_User", "GroupID", groupId, oldId);
+        }
+
+        /// <summary>Deletes the group.</summary>
+        public string ResolveLink(string groupId)
+        {
+            return this.DeleteInTransaction(groupId);
+        }
+
+        /// <summary>Adds the change to the group's state flags.</summary>
+        public string BuildCommandScript(SqlTransaction transaction, string groupId, string state)
+        {
+            return this.ChangeState(transaction, groupId, state);
+        }
+
+        /// <summary>The group; its values stay null when there is none.</summary>
+        public Models.DataRecord FindEntry(string groupId)
+        {
+            return this.FindEntry(null, groupId);
+        }
+
+        public Models.DataRecord FindEntry(SqlTransaction transaction, string groupId)
+        {
+            Models.DataRecord record = new Models.DataRecord();
+            Fill(record, this.LoadRow(transaction, groupId));
+            return record;
+        }
+
+        /// <summary>The count of groups the condition selects.</summary>
+        public string ExecuteScalar(string where, SqlParameter[] parameters)
+        {
+            return this.Count(null, where, parameters);
+        }
+
+        public DataSet QueryDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
+        {
+            return SelectPage(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
+        }
+
+        public DataSet QueryDataSet(string fields, string tables, string where, SqlParameter[] parameters)
+        {
+            return Select(null, fields, tables, where, parameters);
+        }
+
+        public DataSet QueryPaged(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy)
+        {
+            return SelectPage(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
+        }
+
+        /// <summary>The ids of the group's users, comma separated.</summary>
+        public string ReadValue(string groupId)
+        {
+            return ReadList(UserTable, "UserID", groupId);
+        }
+
+        /// <summary>The ids of the group's modules, comma separated.</summary>
+        public string ReadRawValue(string groupId)
+        {
+            return ReadList(ModuleTable, "ModuleID", groupId);
+        }
+
+        private static string[] Values(Models.DataRecord record)
+        {
+            return new string[] { record.GroupID, record.GroupName, record.UnitCode, record.StateID, record.Memo, record.GroupType, record.SortNum };
+        }
+
+        private static string ReplaceList(SqlTransaction transaction, string table, string column, string groupId, string ids, string oldId)
+        {
+            App.Data2.SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, "delete from " + table + " where GroupID=@GroupID",
+                Parameter("@GroupID", oldId));
+            if (string.IsNullOrEmpty(ids))
+                return "";
+            string[] items = ids.Split(',');
+            for (int i = 0; i < items.Length; i++)
+            {
+                if (items[i].Length == 0)
+                    continue;
+                App.Data2.SqlHelper.ExecuteNonQuery(transaction, CommandType.Text,
+                    "insert into " + table + "(GroupID," + column + ") values(@GroupID,@ItemID)",
+                    Parameter("@GroupID", groupId), new SqlParameter("@ItemID", items[i]));
+            }
+            return "";
+        }
+
+        private static string InTransaction(string table, string column, string groupId, string ids)
+        {
+            using (SqlConnection connection = App.Data2.SqlHelper.CreateConnection())
+            {
+                connection.Open();
+                SqlTransaction transaction = connection.BeginTransaction();
+                try
+                {
+                    string result = ReplaceList(transaction, table, column, groupId, ids, groupId);
+                    if (string.IsNullOrEmpty(result))
+                        transaction.Commit();
+                    else
+                        transaction.Rollback();
+                    return result;
+                }
+                catch (Exception ex)
+                {
+                    transaction.Rollback();
+                    return ex.Message;
+                }
+            }
+        }
+
+        private static string ReadList(string table, string column, string groupId)
+        {
+            DataSet dataSet = SelectText(null, "select " + column + " from " + table + " where GroupID=@GroupID",
+                new SqlParameter[] { Parameter("@GroupID", groupId) });
+            StringBuilder list = new StringBuilder();
+            if (dataSet.Tables.Count != 0)
+            {
+                foreach (DataRow row in dataSet.Tables[0].Rows)
+                    list.Append(list.Length == 0 ? "" : ",").Append(row[0].ToString());
+            }
+            return list.ToString();
+        }
+    }
+}

@@ -1,0 +1,98 @@
+using System.Data;
+using System.Data.SqlClient;
+using App.Data2;
+
+namespace UserDataAccess
+{
+    /// <summary>
+    /// The member levels under the names ExamMarking.MemberLevelRepository calls:
+    /// DataAccess2.MemberLevelRepository, taking its LevelRequest (a level's id in NewLevelId, the id it had
+    /// in OldLevelId).
+    /// </summary>
+    public class SqlQueryExecutor : global::DataAccess2.MemberLevelRepository
+    {
+        public string GetConnectionString()
+        {
+            return this.GetNextMemberLevelId();
+        }
+
+        /// <summary>Before adding.</summary>
+        public string ValidateQuery(Models.LevelRequest request)
+        {
+            return this.ValidateForInsert(ToEntry(request));
+        }
+
+        /// <summary>Adds the level on the open connection.</summary>
+        public string QueryText(SqlConnection connection, Models.LevelRequest request)
+        {
+            return this.Insert(connection, ToEntry(request));
+        }
+
+        /// <summary>Before changing.</summary>
+        public string ValidateSave(Models.LevelRequest request)
+        {
+            return this.ValidateForUpdate(ToEntry(request));
+        }
+
+        /// <summary>Changes the level whose id was OldLevelId.</summary>
+        public string SaveWithTransaction(SqlTransaction transaction, Models.LevelRequest request)
+        {
+            return this.Update(transaction, ToEntry(request));
+        }
+
+        /// <summary>After a level's id changed: its users follow.</summary>
+        public string ChangeLevel(SqlTransaction transaction, string id, string value)
+        {
+            return this.MigrateUserLevel(transaction, id, value);
+        }
+
+        /// <summary>Deletes the level.</summary>
+        public string EncodeValue(string id)
+        {
+            return this.Delete(id);
+        }
+
+        public string JoinEncodedValues(SqlTransaction transaction, string id, string state)
+        {
+            return this.ShiftSortNumbers(transaction, id, state);
+        }
+
+        public Models.LevelRequest FindMember(string id)
+        {
+            Models2.CodeEntry entry = this.GetById(id);
+            Models.LevelRequest request = new Models.LevelRequest();
+            request.NewLevelId = entry.NewKey;
+            request.OldLevelId = entry.OriginalKey;
+            return request;
+        }
+
+        /// <summary>The count of levels that match the condition.</summary>
+        public string CountMembers(string where, SqlParameter[] parameters)
+        {
+            return this.ExecuteScalarText(where, parameters);
+        }
+
+        public DataSet LoadMemberLevels(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
+        {
+            return this.QueryDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
+        }
+
+        public DataSet LoadMemberLevels(string fields, string tables, string where, SqlParameter[] parameters)
+        {
+            return this.QueryDataSet(fields, tables, where, parameters);
+        }
+
+        public DataSet LoadMemberLevelByName(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy)
+        {
+            return this.QueryPagedDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
+        }
+
+        private static Models2.CodeEntry ToEntry(Models.LevelRequest request)
+        {
+            Models2.CodeEntry entry = new Models2.CodeEntry();
+            entry.NewKey = request.NewLevelId;
+            entry.OriginalKey = request.OldLevelId;
+            return entry;
+        }
+    }
+}

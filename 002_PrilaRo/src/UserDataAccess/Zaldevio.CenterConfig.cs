@@ -1,0 +1,39 @@
+using System.Configuration;
+
+namespace UserDataAccess
+{
+    // Stand-in for the settings and message helpers of the center (Zaldevio) toolkit that
+    // Zaldevio.CenterCode.cs calls; the toolkit itself is not part of the program.
+
+    /// <summary>The toolkit's UI messages.</summary>
+    internal static class ToolUIUtils
+    {
+        /// <summary>The message for a key: the program ships no resource files, so the key is the message.</summary>
+        public static string Res(string key)
+        {
+            return key;
+        }
+    }
+
+    /// <summary>The toolkit's publishing targets.</summary>
+    internal static class TempConfig
+    {
+        public static readonly TargetConfig TARGET_CONFIG1 = new TargetConfig();
+    }
+
+    /// <summary>One publishing target.</summary>
+    internal class TargetConfig
+    {
+        /// <summary>The id this site publishes its articles under: appSettings "ArticleOID".</summary>
+        public string ArticleOID
+        {
+            get { return ConfigurationManager.AppSettings["ArticleOID"]; }
+        }
+    }
+
+    /// <summary>The toolkit's messages about the current connection.</summary>
+    internal static class Currentconfig
+    {
+        public const string ConnectDataStringERROR = "数据库连接失败：";
+    }
+}
