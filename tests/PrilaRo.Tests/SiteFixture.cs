@@ -63,6 +63,9 @@ public sealed class SiteFixture : IDisposable
 
     public Browser NewBrowser() => new Browser(BaseUri);
 
+    /// <summary>The lines the SQL Server stand-in has printed so far, one a request it received.</summary>
+    public string[] SqlRequests() => Log("sqlserver.log").Split('\n', StringSplitOptions.RemoveEmptyEntries);
+
     /// <summary>Types a user into the users table, as the README says to create the first user.</summary>
     public void CreateUser(string code, string password, string rights = "")
     {
@@ -152,6 +155,16 @@ public sealed class Browser
         var form = HiddenFields(Body);
         foreach (var f in fields) form[f.Key] = f.Value;
         return Take(http.PostAsync(path, new FormUrlEncodedContent(form)).Result);
+    }
+
+    /// <summary>Raises a control's post-back event (a LinkButton, a Pager link) on the last page, as its script does.</summary>
+    public string PostBack(string path, string target, string argument = "", IDictionary<string, string> fields = null)
+    {
+        var form = new Dictionary<string, string>(fields ?? new Dictionary<string, string>())
+        {
+            ["__EVENTTARGET"] = target, ["__EVENTARGUMENT"] = argument,
+        };
+        return Post(path, form);
     }
 
     string Take(HttpResponseMessage r)
