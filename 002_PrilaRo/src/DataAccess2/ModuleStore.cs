@@ -715,8 +715,8 @@ namespace DataAccess2
 		public string CountModules(string strWhere,SqlParameter[] parameters)
 		{
 			
-			return global::App.Data.SqlHelper.ExecuteScalar(global::App.Data.SqlHelper.GetConnectionString(),
-                CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFMAXwBNAG8AZAB1AGwAZQAgAG0AZAA=") + (string.IsNullOrEmpty(strWhere) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + strWhere), parameters).ToString();
+			return (global::App.Data.SqlHelper.ExecuteScalar(global::App.Data.SqlHelper.GetConnectionString(),
+                CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFMAXwBNAG8AZAB1AGwAZQAgAG0AZAA=") + (string.IsNullOrEmpty(strWhere) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + strWhere), parameters) ?? 0).ToString();
 		}
 
 		/// <summary>

@@ -42,9 +42,11 @@ namespace DataAccess2
             return value == null || value is DBNull ? "" : value.ToString();
         }
 
+        /// <summary>The count of rows the condition selects ("0" when the database answers no row).</summary>
         protected string Count(SqlTransaction transaction, string where, SqlParameter[] parameters)
         {
-            return Scalar(transaction, "select count(*) from " + this.tableName + Where(where), parameters);
+            string count = Scalar(transaction, "select count(*) from " + this.tableName + Where(where), parameters);
+            return count == "" ? "0" : count;
         }
 
         /// <summary>The largest value of the column plus one (1 on an empty table).</summary>

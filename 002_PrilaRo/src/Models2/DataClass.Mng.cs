@@ -949,68 +949,78 @@ public class FifteenPartRecord
 		}
 	}
 
-	private string _MenuModelKey;
+	/// <summary>
+	/// The same value as Memo (the module's description): the page writes this name, the data access reads that one.
+	/// </summary>
 	public string MenuModelKey
 	{
 		get
 		{
-			return this._MenuModelKey;
+			return this.Memo;
 		}
 		set
 		{
-			this._MenuModelKey = value;
+			this.Memo = value;
 		}
 	}
 
-	private string _LinkUrlModel;
+	/// <summary>
+	/// The same value as ModuleJS (the module's script): the page writes this name, the data access reads that one.
+	/// </summary>
 	public string LinkUrlModel
 	{
 		get
 		{
-			return this._LinkUrlModel;
+			return this.ModuleJS;
 		}
 		set
 		{
-			this._LinkUrlModel = value;
+			this.ModuleJS = value;
 		}
 	}
 
-	private string _Url;
+	/// <summary>
+	/// The same value as ModuleURL (the module's link): the page writes this name, the data access reads that one.
+	/// </summary>
 	public string Url
 	{
 		get
 		{
-			return this._Url;
+			return this.ModuleURL;
 		}
 		set
 		{
-			this._Url = value;
+			this.ModuleURL = value;
 		}
 	}
 
-	private string _ImageUrl1;
+	/// <summary>
+	/// The same value as Image1 (the first image): the page writes this name, the data access reads that one.
+	/// </summary>
 	public string ImageUrl1
 	{
 		get
 		{
-			return this._ImageUrl1;
+			return this.Image1;
 		}
 		set
 		{
-			this._ImageUrl1 = value;
+			this.Image1 = value;
 		}
 	}
 
-	private string _ImageUrl2;
+	/// <summary>
+	/// The same value as Image2 (the second image): the page writes this name, the data access reads that one.
+	/// </summary>
 	public string ImageUrl2
 	{
 		get
 		{
-			return this._ImageUrl2;
+			return this.Image2;
 		}
 		set
 		{
-			this._ImageUrl2 = value;
+			this.Image2 = value;
 		}
 	}
 
@@ -1042,16 +1052,18 @@ public class FifteenPartRecord
 		}
 	}
 
-	private string _ParentId;
+	/// <summary>
+	/// The same value as ParentModuleID (the upper module's id): the page writes this name, the data access reads that one.
+	/// </summary>
 	public string ParentId
 	{
 		get
 		{
-			return this._ParentId;
+			return this.ParentModuleID;
 		}
 		set
 		{
-			this._ParentId = value;
+			this.ParentModuleID = value;
 		}
 	}
 

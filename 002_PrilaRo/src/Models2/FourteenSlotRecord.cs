@@ -326,29 +326,33 @@ namespace Models2
 			}
 		}
 
-		private string _ParentCode;
+		/// <summary>
+		/// The same value as UpUnitCode (the upper unit's code): the page writes that name, the data access reads this one.
+		/// </summary>
 		public string ParentCode
 		{
 			get
 			{
-				return this._ParentCode;
+				return this.UpUnitCode;
 			}
 			set
 			{
-				this._ParentCode = value;
+				this.UpUnitCode = value;
 			}
 		}
 
-		private string _OriginalCode;
+		/// <summary>
+		/// The same value as OriginalUnitCode (the code the unit had): the page writes that name, the data access reads this one.
+		/// </summary>
 		public string OriginalCode
 		{
 			get
 			{
-				return this._OriginalCode;
+				return this.OriginalUnitCode;
 			}
 			set
 			{
-				this._OriginalCode = value;
+				this.OriginalUnitCode = value;
 			}
 		}
 

@@ -53,6 +53,7 @@ namespace PrilaRo.Web
             user.LoginName = user.UserCode;
             user.UserName = row["UserName"].ToString();
             user.UnitCode = row["UnitCode"].ToString();
+            user.UnitPath = user.UnitScope = user.ScopeUnitCode = user.RootCode = user.UnitCode;
             user.GroupID = row["GroupID"].ToString();
             user.PositionID = row["PositionID"].ToString();
             user.Permissions = row["Rights"].ToString();

@@ -153,3 +153,24 @@ CREATE TABLE Log_UserCreditGetType (
     CreditTypeID nvarchar(50) NOT NULL PRIMARY KEY
 );
 GO
+-- system pages
+-- The units (system/Unit through DataAccess2.UnitRepository): the upper unit's code, contact, sort
+-- number and state besides code and name.
+ALTER TABLE SNS_Unit ADD SNS_UnitCode nvarchar(50) NULL;
+ALTER TABLE SNS_Unit ADD LinkMan nvarchar(50) NULL;
+ALTER TABLE SNS_Unit ADD Addr nvarchar(200) NULL;
+ALTER TABLE SNS_Unit ADD Tel nvarchar(50) NULL;
+ALTER TABLE SNS_Unit ADD SortNum int NULL;
+ALTER TABLE SNS_Unit ADD StateID int NULL;
+GO
+-- The users and the modules of a rights group (system/Group through UserDataAccess.SqlExecutor).
+CREATE TABLE SNRel_UserInGroup (
+    GroupID int NOT NULL,
+    UserID int NOT NULL
+);
+GO
+CREATE TABLE SNRel_ModuleGroup (
+    GroupID int NOT NULL,
+    ModuleID int NOT NULL
+);
+GO

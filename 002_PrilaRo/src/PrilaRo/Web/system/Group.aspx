@@ -14,10 +14,10 @@
             <asp:HiddenField ID="hdfGroupID" runat="server" />
             <table>
                 <tr><td>所属机构</td><td><cc:UnionSelect ID="usUnitCode" runat="server" /></td></tr>
-                <tr><td>状态</td><td><cc:UnionCheck ID="chkStateID" runat="server" /></td></tr>
+                <tr><td>状态</td><td><cc:UnionCheck ID="chkStateID" runat="server" Sql="启用,1,停用,0" /></td></tr>
                 <tr><td>权限组名</td><td><asp:TextBox ID="edtGroupName" runat="server" /></td></tr>
                 <tr><td>描述</td><td><asp:TextBox ID="edtMemo" runat="server" /></td></tr>
-                <tr><td>类型</td><td><cc:UnionCheck ID="chkGroupType" runat="server" /></td></tr>
+                <tr><td>类型</td><td><cc:UnionCheck ID="chkGroupType" runat="server" Visible="false" /></td></tr>
                 <tr><td>序号</td><td><asp:TextBox ID="edtSortNum" runat="server" /></td></tr>
                 <tr><td>系统用户</td><td><cc:TreeView ID="UnionUserInGroupAdd" runat="server" /></td></tr>
                 <tr><td>系统模块</td><td><cc:TreeView ID="UnionModuleGroupAdd" runat="server" /></td></tr>

@@ -14,7 +14,7 @@
             <asp:HiddenField ID="hdfUnitID" runat="server" />
             <table>
                 <tr><td>单位编号</td><td><asp:Label ID="lblUnitCodePre" runat="server" /> <asp:TextBox ID="edtUnitCode" runat="server" /></td></tr>
-                <tr><td>状态</td><td><cc:UnionCheck ID="chkStateID" runat="server" /></td></tr>
+                <tr><td>状态</td><td><cc:UnionCheck ID="chkStateID" runat="server" Sql="启用,1,停用,0" /></td></tr>
                 <tr><td>上级单位</td><td><cc:UnionSelect ID="usSNS_UnitCode" runat="server" /></td></tr>
                 <tr><td>单位名称</td><td><asp:TextBox ID="edtUnitName" runat="server" /></td></tr>
                 <tr><td>联系人</td><td><asp:TextBox ID="edtLinkMan" runat="server" /></td></tr>
@@ -28,7 +28,7 @@
             <table>
                 <tr><td>上级单位</td><td><cc:UnionSelect ID="usSNS_UnitCodeSearch" runat="server" /></td></tr>
                 <tr><td>单位编号</td><td><asp:TextBox ID="edtUnitCodeSearch" runat="server" /></td></tr>
-                <tr><td>状态</td><td><cc:UnionCheck ID="chkStateIDSearch" runat="server" /></td></tr>
+                <tr><td>状态</td><td><cc:UnionCheck ID="chkStateIDSearch" runat="server" Sql="启用,1,停用,0" /></td></tr>
                 <tr><td>单位名称</td><td><asp:TextBox ID="edtUnitNameSearch" runat="server" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnSearch" runat="server" Text="查询" OnClick="btnSearch_Click" /> <asp:Button ID="btnExport" runat="server" Text="导出Excel" OnClick="btnExport_Click" /></td></tr>
             </table>

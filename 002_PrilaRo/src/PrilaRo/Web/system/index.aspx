@@ -13,11 +13,11 @@
         <asp:Panel ID="plEdit" runat="server">
             <table>
                 <tr><td>模块编号</td><td><asp:TextBox ID="edtModuleID" runat="server" /></td></tr>
-                <tr><td>状态</td><td><cc:UnionCheck ID="chkStateID" runat="server" /></td></tr>
+                <tr><td>状态</td><td><cc:UnionCheck ID="chkStateID" runat="server" Sql="启用,1,停用,0" /></td></tr>
                 <tr><td>上级模块</td><td><cc:UnionSelect ID="usSNS_ModuleID" runat="server" /></td></tr>
                 <tr><td>模块代码</td><td><asp:TextBox ID="edtModuleCode" runat="server" /></td></tr>
                 <tr><td>模块名称</td><td><asp:TextBox ID="edtModuleName" runat="server" /></td></tr>
-                <tr><td>菜单类型</td><td><cc:UnionCheck ID="chkMenuModel" runat="server" /></td></tr>
+                <tr><td>菜单类型</td><td><cc:UnionCheck ID="chkMenuModel" runat="server" Sql="是,1,否,0" /></td></tr>
                 <tr><td>说明</td><td><asp:TextBox ID="edtMemo" runat="server" /></td></tr>
                 <tr><td>脚本</td><td><asp:TextBox ID="edtModuleJS" runat="server" /></td></tr>
                 <tr><td>链接地址</td><td><asp:TextBox ID="edtModuleURL" runat="server" /></td></tr>
@@ -32,7 +32,7 @@
                 <tr><td>上级模块</td><td><cc:UnionSelect ID="usSNS_ModuleIDSearch" runat="server" /></td></tr>
                 <tr><td>模块代码</td><td><asp:TextBox ID="edtModuleCodeSearch" runat="server" /></td></tr>
                 <tr><td>模块名称</td><td><asp:TextBox ID="edtModuleNameSearch" runat="server" /></td></tr>
-                <tr><td>菜单类型</td><td><cc:UnionCheck ID="chkMenuModelSearch" runat="server" /></td></tr>
+                <tr><td>菜单类型</td><td><cc:UnionCheck ID="chkMenuModelSearch" runat="server" Sql="是,1,否,0" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnSearch" runat="server" Text="查询" OnClick="btnSearch_Click" /></td></tr>
             </table>
             <asp:GridView ID="gvModuleList" runat="server" OnRowDataBound="gvModuleList_RowDataBound">

@@ -1,0 +1,306 @@
+using Xunit;
+
+namespace PrilaRo.Tests;
+
+/// <summary>Sign-in for the system pages: a user of unit 10 (the unit pages read the user's unit scope).</summary>
+static class SystemSignIn
+{
+    static int users;
+
+    public static Browser AtUnit(SiteFixture site, string rights)
+    {
+        string code = "sys" + Interlocked.Increment(ref users);
+        site.CreateUser(code, "pw-" + code, rights);
+        site.Sql("update SNS_User set UnitCode = '10' where UserCode = $code", ("$code", code));
+        var browser = site.NewBrowser();
+        browser.Get("relogin.aspx");
+        browser.Post("relogin.aspx", new Dictionary<string, string>
+        {
+            ["edtUserCode"] = code, ["edtUserPass"] = "pw-" + code, ["btnLogin"] = "登录",
+        });
+        Assert.EndsWith("/AdminMain.aspx", browser.Location.AbsolutePath);
+        return browser;
+    }
+
+    /// <summary>The stand-in's requests made since the count taken before.</summary>
+    public static string[] RequestsSince(SiteFixture site, int before) => site.SqlRequests().Skip(before).ToArray();
+}
+
+[Collection("site")]
+public class SystemConfigTests(SiteFixture site)
+{
+    const string Right = "MgA3AA==";
+
+    [Fact]
+    public void SavingASettingUpdatesItsRowInOneCommittedTransaction()
+    {
+        var browser = SystemSignIn.AtUnit(site, Right);
+        browser.Get("system/Config.aspx");
+        Assert.Contains("name=\"Button2\"", browser.Body);
+        int before = site.SqlRequests().Length;
+        string value = "设置-" + Guid.NewGuid().ToString("N")[..8];
+        browser.Post("system/Config.aspx", new Dictionary<string, string> { ["YwA=7XwA="] = value, ["Button2"] = "保存" });
+        Assert.Equal(value, site.Sql("select ConfigValue from SNS_Config where ConfigID = 7"));
+        var requests = SystemSignIn.RequestsSince(site, before);
+        Assert.Contains(requests, r => r.Contains("TM begin"));
+        Assert.Contains(requests, r => r.Contains("update SNS_Config set ConfigValue=@ConfigValue") && r.Contains(value));
+        Assert.Contains(requests, r => r.Contains("TM commit"));
+    }
+
+    [Fact]
+    public void MalformedIpRulesOrTimeRangesAreRefusedBeforeAnythingIsWritten()
+    {
+        var browser = SystemSignIn.AtUnit(site, Right);
+        browser.Get("system/Config.aspx");
+        int before = site.SqlRequests().Length;
+        browser.Post("system/Config.aspx", new Dictionary<string, string> { ["YwA=72XwA="] = "1.2.3", ["Button2"] = "保存" });
+        Assert.Contains("alert('QVG4iw==v4vulYR2SQBQAB0gPGgPXw1OY2tueA==');", browser.Body);
+        browser.Get("system/Config.aspx");
+        browser.Post("system/Config.aspx", new Dictionary<string, string> { ["YwA=90XwA="] = "8:00", ["Button2"] = "保存" });
+        Assert.Contains("alert('');", browser.Body);
+        Assert.DoesNotContain(SystemSignIn.RequestsSince(site, before), r => r.Contains("TM begin"));
+    }
+}
+
+[Collection("site")]
+public class SystemGroupTests(SiteFixture site)
+{
+    // The list right, and the empty code that the add form is checked against.
+    const string Rights = ",MgA1AA==";
+
+    [Fact]
+    public void TheListRendersAndItsPagerPostsBack()
+    {
+        var browser = SystemSignIn.AtUnit(site, Rights);
+        browser.Get("system/Group.aspx");
+        Assert.Contains("id=\"plList\"", browser.Body);
+        Assert.DoesNotContain("id=\"plEdit\"", browser.Body);
+        browser.PostBack("system/Group.aspx", "Pager1", "2");
+        Assert.Contains("第2/1页", browser.Body);
+    }
+
+    [Fact]
+    public void AGroupWithoutStateIsRefusedWithThePagesMessage()
+    {
+        var browser = SystemSignIn.AtUnit(site, Rights);
+        browser.Get("system/Group.aspx?operation=YQBkAGQA");
+        Assert.Contains("id=\"plEdit\"", browser.Body);
+        browser.Post("system/Group.aspx?operation=YQBkAGQA", new Dictionary<string, string>
+        {
+            ["usUnitCode"] = "10", ["edtGroupName"] = "组一", ["submit"] = "提交",
+        });
+        Assert.Contains("alert('94sJkOliKHU3YsR+tnIBYA==');", browser.Body);
+    }
+
+    [Fact]
+    public void AValidGroupIsAddedInATransactionThatRollsBackWhenTheInsertAddsNoRow()
+    {
+        var browser = SystemSignIn.AtUnit(site, Rights);
+        browser.Get("system/Group.aspx?operation=YQBkAGQA");
+        int before = site.SqlRequests().Length;
+        browser.Post("system/Group.aspx?operation=YQBkAGQA", new Dictionary<string, string>
+        {
+            ["usUnitCode"] = "10", ["chkStateID"] = "1", ["edtGroupName"] = "组二", ["submit"] = "提交",
+        });
+        var requests = SystemSignIn.RequestsSince(site, before);
+        Assert.Contains(requests, r => r.Contains("TM begin"));
+        Assert.Contains(requests, r => r.Contains("insert into") && r.Contains("@GroupName=组二"));
+        Assert.Contains(requests, r => r.Contains("TM rollback"));
+        Assert.Contains("alert('保存失败。');", browser.Body);
+    }
+}
+
+[Collection("site")]
+public class SystemUnitTests(SiteFixture site)
+{
+    const string Rights = "MgAwADAAMQA=,MgAwADAAMgA=,MgAwADIAMAA=";
+
+    static Dictionary<string, string> UnitForm(string code, string name, string state = "1") => new()
+    {
+        ["edtUnitCode"] = code, ["chkStateID"] = state, ["edtUnitName"] = name, ["usSNS_UnitCode"] = "", ["submit"] = "提交",
+    };
+
+    [Fact]
+    public void TheListCountsTheUnitsAndPagesForward()
+    {
+        for (int i = 0; i < 11; i++)
+            site.Sql("insert or ignore into SNS_Unit (UnitCode, UnitName) values ($code, $code)", ("$code", "P" + i));
+        var browser = SystemSignIn.AtUnit(site, Rights);
+        browser.Get("system/Unit.aspx");
+        Assert.Contains($"共{site.Sql("select count(*) from SNS_Unit")}条记录 第1/", browser.Body);
+        browser.PostBack("system/Unit.aspx", "Pager1", "2");
+        Assert.Contains("条记录 第2/", browser.Body);
+    }
+
+    [Fact]
+    public void SearchBindsTheListAgain()
+    {
+        var browser = SystemSignIn.AtUnit(site, Rights);
+        browser.Get("system/Unit.aspx");
+        browser.PostBack("system/Unit.aspx", "Pager1", "2");
+        browser.Post("system/Unit.aspx", new Dictionary<string, string> { ["edtUnitNameSearch"] = "单位", ["btnSearch"] = "查询" });
+        Assert.Contains("id=\"plList\"", browser.Body);
+        Assert.Contains("条记录 第1/", browser.Body);
+    }
+
+    [Fact]
+    public void AUnitWithoutNameIsRefusedWithThePagesMessage()
+    {
+        var browser = SystemSignIn.AtUnit(site, Rights);
+        browser.Get("system/Unit.aspx?=YQBkAGQA");
+        Assert.Contains("id=\"plEdit\"", browser.Body);
+        browser.Post("system/Unit.aspx?=YQBkAGQA", UnitForm("61", ""));
+        Assert.Contains("alert('请填写必填项');", browser.Body);
+        Assert.Equal(0L, site.Sql("select count(*) from SNS_Unit where UnitCode = '61'"));
+    }
+
+    [Fact]
+    public void AValidUnitIsAddedAndTheListShown()
+    {
+        var browser = SystemSignIn.AtUnit(site, Rights);
+        browser.Get("system/Unit.aspx?=YQBkAGQA");
+        browser.Post("system/Unit.aspx?=YQBkAGQA", UnitForm("62", "单位六二"));
+        Assert.Equal("单位六二", site.Sql("select UnitName from SNS_Unit where UnitCode = '62'"));
+        Assert.Contains("id=\"plList\"", browser.Body);
+    }
+
+    [Fact]
+    public void ACodeInUseOrNotOfTwoDigitsIsRefused()
+    {
+        var browser = SystemSignIn.AtUnit(site, Rights);
+        browser.Get("system/Unit.aspx?=YQBkAGQA");
+        browser.Post("system/Unit.aspx?=YQBkAGQA", UnitForm("63", "单位六三"));
+        browser.Get("system/Unit.aspx?=YQBkAGQA");
+        browser.Post("system/Unit.aspx?=YQBkAGQA", UnitForm("63", "又一个"));
+        Assert.Contains("alert('单位编码已存在。');", browser.Body);
+        browser.Post("system/Unit.aspx?=YQBkAGQA", UnitForm("7", "一位"));
+        Assert.Contains("alert('编码长度不正确，必须为两位数字(10-99)');", browser.Body);
+        Assert.Equal("单位六三", site.Sql("select UnitName from SNS_Unit where UnitCode = '63'"));
+    }
+
+    [Fact]
+    public void ExportAnswersWithASheet()
+    {
+        var browser = SystemSignIn.AtUnit(site, Rights);
+        browser.Get("system/Unit.aspx");
+        browser.Post("system/Unit.aspx", new Dictionary<string, string> { ["btnExport"] = "导出Excel" });
+        Assert.StartsWith("<html><head><meta http-equiv=\"Content-Type\"", browser.Body);
+        Assert.Contains("<table border=\"1\">", browser.Body);
+        Assert.DoesNotContain("<form", browser.Body);
+    }
+
+    [Fact]
+    public void AUserWithoutTheListRightGetsThePagesMessage()
+    {
+        var browser = SystemSignIn.AtUnit(site, "MgAwADAAMgA=");
+        browser.Get("system/Unit.aspx");
+        Assert.Contains("alert('您没有使用此功能的权限');", browser.Body);
+    }
+}
+
+[Collection("site")]
+public class SystemModuleTests(SiteFixture site)
+{
+    // The list right, and the empty code that adding is checked against.
+    const string Rights = ",MgA2ADAAMQA=";
+    const string EditionMessage = "alert('TVE5jUhyLGehbAlnZGufUv2A');";
+
+    [Fact]
+    public void EveryVisitShowsTheEditionMessageAndSearchBindsTheList()
+    {
+        var browser = SystemSignIn.AtUnit(site, Rights);
+        browser.Get("system/index.aspx");
+        Assert.Contains(EditionMessage, browser.Body);
+        Assert.Contains("id=\"plEdit\"", browser.Body);
+        browser.Post("system/index.aspx", new Dictionary<string, string> { ["btnSearch"] = "查询" });
+        Assert.Contains(EditionMessage, browser.Body);
+        Assert.Contains("id=\"plList\"", browser.Body);
+        Assert.DoesNotContain("id=\"plEdit\"", browser.Body);
+        browser.PostBack("system/index.aspx", "Pager1", "2");
+        Assert.Contains("第2/1页", browser.Body);
+    }
+
+    [Fact]
+    public void AModuleWithoutStateIsRefusedWithThePagesMessage()
+    {
+        var browser = SystemSignIn.AtUnit(site, Rights);
+        browser.Get("system/index.aspx");
+        int before = site.SqlRequests().Length;
+        browser.Post("system/index.aspx", new Dictionary<string, string>
+        {
+            ["edtModuleID"] = "12", ["edtModuleName"] = "模块一", ["btnSubmit"] = "提交",
+        });
+        Assert.Contains("alert('');", browser.Body);
+        Assert.Contains("id=\"plEdit\"", browser.Body);
+        Assert.DoesNotContain(SystemSignIn.RequestsSince(site, before), r => r.Contains("模块一"));
+    }
+
+    [Fact]
+    public void AValidModuleReachesTheStandInWithItsValuesAndTheListIsShown()
+    {
+        var browser = SystemSignIn.AtUnit(site, Rights);
+        browser.Get("system/index.aspx");
+        int before = site.SqlRequests().Length;
+        browser.Post("system/index.aspx", new Dictionary<string, string>
+        {
+            ["edtModuleID"] = "13", ["chkStateID"] = "1", ["edtModuleCode"] = "mc13", ["edtModuleName"] = "模块二",
+            ["edtModuleURL"] = "m13.aspx", ["btnSubmit"] = "提交",
+        });
+        Assert.Contains(SystemSignIn.RequestsSince(site, before), r => r.Contains("RPC sp_executesql") && r.Contains("=模块二") && r.Contains("=m13.aspx"));
+        Assert.Contains("id=\"plList\"", browser.Body);
+        Assert.DoesNotContain("id=\"plEdit\"", browser.Body);
+    }
+}
+
+[Collection("site")]
+public class SystemEditionCheckTests(SiteFixture site)
+{
+    [Theory]
+    [InlineData("system/Interface.aspx")]
+    [InlineData("system/InterfaceInConfig.aspx")]
+    [InlineData("system/Database.aspx")]
+    [InlineData("system/Sysupdate.aspx")]
+    public void ThePageAnswersAtOnceWithTheEditionMessage(string page)
+    {
+        var browser = site.SignIn();
+        browser.Get(page);
+        Assert.StartsWith("<html><body><p>TVE5jUhyLGehbAlnZGufUv2A</p>", browser.Body);
+        Assert.DoesNotContain("<form", browser.Body);
+    }
+
+    [Fact]
+    public void TheWordImportAnswersWithItsEditionMessage()
+    {
+        var browser = site.SignIn();
+        browser.Get("common/QuestionBankWordImp.aspx");
+        Assert.Contains("name=\"btnImport\"", browser.Body);
+        browser.Post("common/QuestionBankWordImp.aspx", new Dictionary<string, string>
+        {
+            ["edtContent"] = "1. 题目", ["btnImport"] = "导入",
+        });
+        Assert.StartsWith("<html><body><p>6lMJZzZlOY1IcixnTWIvZQFjZGufUv2A</p>", browser.Body);
+    }
+}
+
+[Collection("site")]
+public class SystemOpenPageTests(SiteFixture site)
+{
+    [Fact]
+    public void TheEditorKeepsThePostedText()
+    {
+        var browser = site.NewBrowser();
+        browser.Get("common/AdvanceEdit.aspx");
+        browser.Post("common/AdvanceEdit.aspx", new Dictionary<string, string> { ["edtContent"] = "<p>第一段 & 二</p>" });
+        Assert.Contains("&lt;p&gt;第一段 &amp; 二&lt;/p&gt;</textarea>", browser.Body);
+    }
+
+    [Fact]
+    public void TheRegistrationFormOpensWithoutSignIn()
+    {
+        var browser = site.NewBrowser();
+        browser.Get("UserReg.aspx");
+        Assert.EndsWith("/UserReg.aspx", browser.Location.AbsolutePath);
+        Assert.Contains("name=\"edtUserCode\"", browser.Body);
+        Assert.Contains("name=\"usUnitCode\"", browser.Body);
+    }
+}
