@@ -13,7 +13,7 @@ namespace DataAccess
     {
         public string GetNextLevelId()
         {
-            return this.GetDefaultScalar();
+            return this.GetNextLevelNumber();
         }
 
         public string GetDefaultLevelValue()

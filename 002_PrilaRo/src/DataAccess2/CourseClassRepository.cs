@@ -737,7 +737,7 @@ namespace DataAccess2
         {
             String connectionString = SqlHelper.GetConnectionString();
             string sql = TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMA") + (string.IsNullOrEmpty(condition) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition);
-            return SqlHelper.ExecuteScalar(connectionString, CommandType.Text, sql, parameters).ToString();
+            return (SqlHelper.ExecuteScalar(connectionString, CommandType.Text, sql, parameters) ?? 0).ToString();
         }
 
         /// <summary>
@@ -745,7 +745,7 @@ namespace DataAccess2
         /// </summary>
         public String CountCourseClasses(SqlTransaction transaction, String condition, SqlParameter[] parameters)
         {
-            return SqlHelper.ExecuteScalar(transaction, CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMA") + (string.IsNullOrEmpty(condition) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition), parameters).ToString();
+            return (SqlHelper.ExecuteScalar(transaction, CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMA") + (string.IsNullOrEmpty(condition) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition), parameters) ?? 0).ToString();
         }
 
         /// <summary>
@@ -753,7 +753,7 @@ namespace DataAccess2
         /// </summary>
         public String CountCourseClasses(String condition)
         {
-            return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMA") + (string.IsNullOrEmpty(condition) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition)).ToString();
+            return (SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMA") + (string.IsNullOrEmpty(condition) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition)) ?? 0).ToString();
 
         }
 
@@ -762,7 +762,7 @@ namespace DataAccess2
         /// </summary>
         public String CountCourseClasses(SqlTransaction transaction, String condition)
         {
-            return SqlHelper.ExecuteScalar(transaction, CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMA") + (string.IsNullOrEmpty(condition) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition)).ToString();
+            return (SqlHelper.ExecuteScalar(transaction, CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMA") + (string.IsNullOrEmpty(condition) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition)) ?? 0).ToString();
 
         }
 

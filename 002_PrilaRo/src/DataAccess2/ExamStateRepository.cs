@@ -345,9 +345,9 @@ namespace DataAccess2
 
         public string CountStates(string strWhere, SqlParameter[] param)
         {
-            return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text,
+            return (SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text,
                 TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBFAHgAYQBtAFMAdABhAHQAZQAgAGUAcwA=") +
-                (string.IsNullOrEmpty(strWhere) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + strWhere), param).ToString();
+                (string.IsNullOrEmpty(strWhere) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + strWhere), param) ?? 0).ToString();
         }
 
         public string CountStates(SqlTransaction trans, string strWhere, SqlParameter[] param)
@@ -362,21 +362,21 @@ namespace DataAccess2
             {
                 strCondition = TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + strWhere;
             }
-            return SqlHelper.ExecuteScalar(trans, CommandType.Text, strSql + strCondition, param).ToString();
+            return (SqlHelper.ExecuteScalar(trans, CommandType.Text, strSql + strCondition, param) ?? 0).ToString();
         }
 
         public string CountStates(string strWhere)
         {
-            return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text,
+            return (SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text,
                 TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBFAHgAYQBtAFMAdABhAHQAZQAgAGUAcwA=") +
-                (string.IsNullOrEmpty(strWhere) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + strWhere)).ToString();
+                (string.IsNullOrEmpty(strWhere) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + strWhere)) ?? 0).ToString();
         }
 
         public string CountStates(SqlTransaction trans, string strWhere)
         {
-            return SqlHelper.ExecuteScalar(trans, CommandType.Text,
+            return (SqlHelper.ExecuteScalar(trans, CommandType.Text,
                 TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBFAHgAYQBtAFMAdABhAHQAZQAgAGUAcwA=") +
-                (string.IsNullOrEmpty(strWhere) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + strWhere)).ToString();
+                (string.IsNullOrEmpty(strWhere) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + strWhere)) ?? 0).ToString();
         }
 
         public SqlDataReader QueryStates(string strFields, string strTable, string strWhere, SqlParameter[] param)

@@ -36,7 +36,7 @@ namespace DataAccess2
         public string GetNextPositionId()
         {
             string strSQL = TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABpAHMAbgB1AGwAbAAoAG0AYQB4ACgAUABvAHMAaQB0AGkAbwBuAEkARAApACwAMAApACsAMQAgAGYAcgBvAG0AIABTAE4ARABfAFAAbwBzAGkAdABpAG8AbgAgAHAAcwA=");
-            return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, strSQL).ToString();
+            return (SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, strSQL) ?? "").ToString();
         }
 
         /// <summary>
@@ -548,8 +548,8 @@ namespace DataAccess2
 
         public string CountPositions(string where, SqlParameter[] parameters)
         {
-            return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(),
-                                     CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBQAG8AcwBpAHQAaQBvAG4AIABwAHMA") + (string.IsNullOrEmpty(where) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + where), parameters).ToString();
+            return (SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(),
+                                     CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBQAG8AcwBpAHQAaQBvAG4AIABwAHMA") + (string.IsNullOrEmpty(where) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + where), parameters) ?? 0).ToString();
         }
 
         /// <summary>
@@ -562,8 +562,8 @@ namespace DataAccess2
         public string CountPositions(SqlTransaction transaction, string where,
                                     SqlParameter[] parameters)
         {
-            return SqlHelper.ExecuteScalar(transaction,
-                                     CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBQAG8AcwBpAHQAaQBvAG4AIABwAHMA") + (string.IsNullOrEmpty(where) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + where), parameters).ToString();
+            return (SqlHelper.ExecuteScalar(transaction,
+                                     CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBQAG8AcwBpAHQAaQBvAG4AIABwAHMA") + (string.IsNullOrEmpty(where) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + where), parameters) ?? 0).ToString();
         }
 
         /// <summary>
@@ -573,8 +573,8 @@ namespace DataAccess2
         /// <returns></returns>
         public string CountPositions(string where)
         {
-            return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(),
-                                     CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBQAG8AcwBpAHQAaQBvAG4AIABwAHMA") + (string.IsNullOrEmpty(where) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + where)).ToString();
+            return (SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(),
+                                     CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBQAG8AcwBpAHQAaQBvAG4AIABwAHMA") + (string.IsNullOrEmpty(where) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + where)) ?? 0).ToString();
         }
 
         /// <summary>
@@ -585,8 +585,8 @@ namespace DataAccess2
         /// <returns></returns>
         public string CountPositions(SqlTransaction transaction, string where)
         {
-            return SqlHelper.ExecuteScalar(transaction,
-                                     CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBQAG8AcwBpAHQAaQBvAG4AIABwAHMA") + (string.IsNullOrEmpty(where) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + where)).ToString();
+            return (SqlHelper.ExecuteScalar(transaction,
+                                     CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBQAG8AcwBpAHQAaQBvAG4AIABwAHMA") + (string.IsNullOrEmpty(where) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + where)) ?? 0).ToString();
         }
 
         /// <summary>

@@ -44,7 +44,8 @@ namespace DataAccess2
 
         protected string Count(SqlTransaction transaction, string where, SqlParameter[] parameters)
         {
-            return Scalar(transaction, "select count(*) from " + this.tableName + Where(where), parameters);
+            string count = Scalar(transaction, "select count(*) from " + this.tableName + Where(where), parameters);
+            return count.Length == 0 ? "0" : count;
         }
 
         /// <summary>The largest value of the column plus one (1 on an empty table).</summary>

@@ -6,68 +6,78 @@ namespace Models
     /// </summary>
     public class CourseClassDto
     {
-        private string _ParentId;
+        /// <summary>
+        /// The same value as CourseClassIDPre: the course class service reads and writes it by this name.
+        /// </summary>
         public string ParentId
         {
             get
             {
-                return this._ParentId;
+                return this.CourseClassIDPre;
             }
             set
             {
-                this._ParentId = value;
+                this.CourseClassIDPre = value;
             }
         }
 
-        private string _ClassId;
+        /// <summary>
+        /// The same value as CourseClassID: the course class service reads and writes it by this name.
+        /// </summary>
         public string ClassId
         {
             get
             {
-                return this._ClassId;
+                return this.CourseClassID;
             }
             set
             {
-                this._ClassId = value;
+                this.CourseClassID = value;
             }
         }
 
-        private string _RegCode;
+        /// <summary>
+        /// The same value as SortNum: the course class service reads and writes it by this name.
+        /// </summary>
         public string RegCode
         {
             get
             {
-                return this._RegCode;
+                return this.SortNum;
             }
             set
             {
-                this._RegCode = value;
+                this.SortNum = value;
             }
         }
 
-        private string _IdOrder;
+        /// <summary>
+        /// The same value as EditOperator: the course class service reads and writes it by this name.
+        /// </summary>
         public string IdOrder
         {
             get
             {
-                return this._IdOrder;
+                return this.EditOperator;
             }
             set
             {
-                this._IdOrder = value;
+                this.EditOperator = value;
             }
         }
 
-        private string _ClassName;
+        /// <summary>
+        /// The same value as ViewOperator: the course class service reads and writes it by this name.
+        /// </summary>
         public string ClassName
         {
             get
             {
-                return this._ClassName;
+                return this.ViewOperator;
             }
             set
             {
-                this._ClassName = value;
+                this.ViewOperator = value;
             }
         }
 
@@ -84,16 +94,18 @@ namespace Models
             }
         }
 
-        private string _OldParentId;
+        /// <summary>
+        /// The same value as OldCourseClassID: the course class service reads and writes it by this name.
+        /// </summary>
         public string OldParentId
         {
             get
             {
-                return this._OldParentId;
+                return this.OldCourseClassID;
             }
             set
             {
-                this._OldParentId = value;
+                this.OldCourseClassID = value;
             }
         }
 

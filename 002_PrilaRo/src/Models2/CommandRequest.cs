@@ -112,16 +112,19 @@ namespace Models2
             }
         }
 
-        private string _strStateCodeSearch;
+        /// <summary>
+        /// The same value as StateCode: the State page sets the searched code by this name, and
+        /// DatabaseGateway6 searches by StateCode.
+        /// </summary>
         public string strStateCodeSearch
         {
             get
             {
-                return this._strStateCodeSearch;
+                return this.StateCode;
             }
             set
             {
-                this._strStateCodeSearch = value;
+                this.StateCode = value;
             }
         }
     }

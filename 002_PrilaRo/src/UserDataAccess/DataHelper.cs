@@ -21,7 +21,7 @@ namespace UserDataAccess
         public string GetNextLevelNumber()
         {
             string sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABpAHMAbgB1AGwAbAAoAG0AYQB4ACgAVQBzAGUAcgBMAGUAdgBlAGwASQBEACkALAAwACkAKwAxACAAZgByAG8AbQAgAFMATgBEAF8AVQBzAGUAcgBMAGUAdgBlAGwAIAB1AHMAbAA=");
-            return App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(), CommandType.Text, sql).ToString();
+            return (App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(), CommandType.Text, sql) ?? "").ToString();
         }
         public string SaveUserLevel(Models2.QueryRequest8 ox)
         {
@@ -364,19 +364,19 @@ namespace UserDataAccess
         }
         public string CountUserLevels(string where, SqlParameter[] commandParameters)
         {
-            return App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBVAHMAZQByAEwAZQB2AGUAbAAgAHUAcwBsAA==") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where), commandParameters).ToString();
+            return (App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBVAHMAZQByAEwAZQB2AGUAbAAgAHUAcwBsAA==") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where), commandParameters) ?? 0).ToString();
         }
         public string CountUserLevels(SqlTransaction tran, string where, SqlParameter[] commandParameters)
         {
-            return App.Data2.SqlHelper.ExecuteScalar(tran, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBVAHMAZQByAEwAZQB2AGUAbAAgAHUAcwBsAA==") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where), commandParameters).ToString();
+            return (App.Data2.SqlHelper.ExecuteScalar(tran, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBVAHMAZQByAEwAZQB2AGUAbAAgAHUAcwBsAA==") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where), commandParameters) ?? 0).ToString();
         }
         public string CountUserLevels(string where)
         {
-            return App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBVAHMAZQByAEwAZQB2AGUAbAAgAHUAcwBsAA==") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where)).ToString();
+            return (App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBVAHMAZQByAEwAZQB2AGUAbAAgAHUAcwBsAA==") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where)) ?? 0).ToString();
         }
         public string CountUserLevels(SqlTransaction tran, string where)
         {
-            return App.Data2.SqlHelper.ExecuteScalar(tran, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBVAHMAZQByAEwAZQB2AGUAbAAgAHUAcwBsAA==") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where)).ToString();
+            return (App.Data2.SqlHelper.ExecuteScalar(tran, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBVAHMAZQByAEwAZQB2AGUAbAAgAHUAcwBsAA==") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where)) ?? 0).ToString();
         }
         public SqlDataReader ReadUserLevels(string fields, string table, string where, SqlParameter[] commandParameters)
         {

@@ -27,7 +27,7 @@ return result.ToString();
 public string ExecuteBlankQueryValue() {
 string sql =StringUtil.FromBase64Text("CgkJCWlmKCFBdXhVdGlscy5Jc051bGwoIFJlcXVlc3RbImRlbF9pZCJdKSkKCQkJcmV0dXJuIFJlcXVlc3RbImRlbF9pZCJdOwoJCQllbHNlCQkJCXJldHVybiAiIjs=");
 object result=App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(),System.Data.CommandType.Text,sql);
-return result.ToString();
+return (result ?? "").ToString();
 }//ExecuteBlankQueryValue()
 /// <summary>
 /// （+）添加一个难度
@@ -342,25 +342,25 @@ return model;
 /// </summary>
 public string QueryStringWithFilter(string condition,SqlParameter[] parameters) {
 string connectionString=App.Data2.SqlHelper.GetConnectionString();
-return App.Data2.SqlHelper.ExecuteScalar(connectionString,System.Data.CommandType.Text,StringUtil.FromBase64Text("CgkJCXNlbGVjdCBjb3VudCgqKSBmcm9tIFNORF9EaWZmaWN1bHR5IA==")+((!String.IsNullOrEmpty(condition))?StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=")+condition:""),parameters).ToString();
+return (App.Data2.SqlHelper.ExecuteScalar(connectionString,System.Data.CommandType.Text,StringUtil.FromBase64Text("CgkJCXNlbGVjdCBjb3VudCgqKSBmcm9tIFNORF9EaWZmaWN1bHR5IA==")+((!String.IsNullOrEmpty(condition))?StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=")+condition:""),parameters) ?? 0).ToString();
 }//QueryStringWithFilter()
 /// <summary>
 /// （+）根据条件查询难度记录数
 /// </summary>
 public string QueryStringWithFilter(SqlTransaction transaction,string condition,SqlParameter[] parameters) {
-return App.Data2.SqlHelper.ExecuteScalar(transaction,System.Data.CommandType.Text,StringUtil.FromBase64Text("CgkJCXNlbGVjdCBjb3VudCgqKSBmcm9tIFNORF9EaWZmaWN1bHR5IA==")+((!String.IsNullOrEmpty(condition))?StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=")+condition:""),parameters).ToString();
+return (App.Data2.SqlHelper.ExecuteScalar(transaction,System.Data.CommandType.Text,StringUtil.FromBase64Text("CgkJCXNlbGVjdCBjb3VudCgqKSBmcm9tIFNORF9EaWZmaWN1bHR5IA==")+((!String.IsNullOrEmpty(condition))?StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=")+condition:""),parameters) ?? 0).ToString();
 }//QueryStringWithFilter()
 /// <summary>
 /// （+）根据条件查询难度记录数
 /// </summary>
 public string QueryStringWithFilter(string condition) {
-return App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(),System.Data.CommandType.Text,StringUtil.FromBase64Text("CgkJCXNlbGVjdCBjb3VudCgqKSBmcm9tIFNORF9EaWZmaWN1bHR5IA==")+((!String.IsNullOrEmpty(condition))?StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=")+condition:"")).ToString();
+return (App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(),System.Data.CommandType.Text,StringUtil.FromBase64Text("CgkJCXNlbGVjdCBjb3VudCgqKSBmcm9tIFNORF9EaWZmaWN1bHR5IA==")+((!String.IsNullOrEmpty(condition))?StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=")+condition:"")) ?? 0).ToString();
 }//QueryStringWithFilter()
 /// <summary>
 /// （+）根据条件查询难度记录数
 /// </summary>
 public string QueryStringWithFilter(SqlTransaction transaction,string condition) {
-return App.Data2.SqlHelper.ExecuteScalar(transaction,System.Data.CommandType.Text,StringUtil.FromBase64Text("CgkJCXNlbGVjdCBjb3VudCgqKSBmcm9tIFNORF9EaWZmaWN1bHR5IA==")+((!String.IsNullOrEmpty(condition))?StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=")+condition:"")).ToString();
+return (App.Data2.SqlHelper.ExecuteScalar(transaction,System.Data.CommandType.Text,StringUtil.FromBase64Text("CgkJCXNlbGVjdCBjb3VudCgqKSBmcm9tIFNORF9EaWZmaWN1bHR5IA==")+((!String.IsNullOrEmpty(condition))?StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=")+condition:"")) ?? 0).ToString();
 }//QueryStringWithFilter()
 /// <summary>
 /// (+)根据条件查询数据集（由字段、表名和条件组合SQL,然后生成数据读取器）

@@ -481,7 +481,7 @@ namespace UserDataAccess
         {
             String vstrSql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBRAHUAZQBzAHQAaQBvAG4AVAB5AHAAZQAgAHEAdAA=")
                 + (String.IsNullOrEmpty(i_strWhere) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + i_strWhere);
-            return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, vstrSql, i_SqlParameter).ToString();
+            return (SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, vstrSql, i_SqlParameter) ?? 0).ToString();
         }
 
 
@@ -489,7 +489,7 @@ namespace UserDataAccess
         {
             String vstrSql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBRAHUAZQBzAHQAaQBvAG4AVAB5AHAAZQAgAHEAdAA=")
                 + (String.IsNullOrEmpty(i_strWhere) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + i_strWhere);
-            return SqlHelper.ExecuteScalar(i_trans, CommandType.Text, vstrSql, i_SqlParameter).ToString();
+            return (SqlHelper.ExecuteScalar(i_trans, CommandType.Text, vstrSql, i_SqlParameter) ?? 0).ToString();
         }
 
 
@@ -497,7 +497,7 @@ namespace UserDataAccess
         {
             String vstrSql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBRAHUAZQBzAHQAaQBvAG4AVAB5AHAAZQAgAHEAdAA=")
                 + (String.IsNullOrEmpty(i_strWhere) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + i_strWhere);
-            return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, vstrSql).ToString();
+            return (SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, vstrSql) ?? 0).ToString();
         }
 
 
@@ -505,7 +505,7 @@ namespace UserDataAccess
         {
             String vstrSql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBRAHUAZQBzAHQAaQBvAG4AVAB5AHAAZQAgAHEAdAA=")
                 + (String.IsNullOrEmpty(i_strWhere) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + i_strWhere);
-            return SqlHelper.ExecuteScalar(i_trans, CommandType.Text, vstrSql).ToString();
+            return (SqlHelper.ExecuteScalar(i_trans, CommandType.Text, vstrSql) ?? 0).ToString();
         }
 
     

@@ -31,8 +31,8 @@ namespace UserDataAccess
 		public string GetNextTemplateId( System.Data.SqlClient.SqlTransaction trans )
 		{
 			string strSql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABpAHMAbgB1AGwAbAAoAG0AYQB4ACgAUABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQBJAEQAKQAsADAAKQArADEAIABmAHIAbwBtACAAUwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0AA==");
-			return ( trans == null ) ? App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(), CommandType.Text, strSql).ToString() : 
-				App.Data2.SqlHelper.ExecuteScalar(trans, CommandType.Text, strSql).ToString();
+			return ( trans == null ) ? (App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(), CommandType.Text, strSql) ?? "").ToString() : 
+				(App.Data2.SqlHelper.ExecuteScalar(trans, CommandType.Text, strSql) ?? "").ToString();
 		}
 		#endregion
 	
@@ -432,10 +432,10 @@ namespace UserDataAccess
 		/// <returns>A numerical value</returns>
 		public string CountTemplates( System.Data.SqlClient.SqlTransaction trans, string whereSql, System.Data.SqlClient.SqlParameter[] paras )
 		{
-			return ( trans == null ) ? App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0AA==") 
-					+ (String.IsNullOrEmpty(whereSql) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereSql), paras).ToString() : 
-				App.Data2.SqlHelper.ExecuteScalar(trans, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0AA==") 
-					+ (String.IsNullOrEmpty(whereSql) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereSql), paras).ToString();
+			return ( trans == null ) ? (App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0AA==") 
+					+ (String.IsNullOrEmpty(whereSql) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereSql), paras) ?? 0).ToString() : 
+				(App.Data2.SqlHelper.ExecuteScalar(trans, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0AA==") 
+					+ (String.IsNullOrEmpty(whereSql) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereSql), paras) ?? 0).ToString();
 		}
  
 		/// <summary>
@@ -445,10 +445,10 @@ namespace UserDataAccess
 		/// <returns>A numerical value</returns>
 		public string CountTemplates( System.Data.SqlClient.SqlTransaction trans, string whereSql )
 		{
-			return ( trans == null ) ? App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0AA==") 
-					+ (String.IsNullOrEmpty(whereSql) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereSql)).ToString() : 
-				App.Data2.SqlHelper.ExecuteScalar(trans, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0AA==") 
-					+ (String.IsNullOrEmpty(whereSql) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereSql)).ToString();
+			return ( trans == null ) ? (App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0AA==") 
+					+ (String.IsNullOrEmpty(whereSql) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereSql)) ?? 0).ToString() : 
+				(App.Data2.SqlHelper.ExecuteScalar(trans, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0AA==") 
+					+ (String.IsNullOrEmpty(whereSql) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereSql)) ?? 0).ToString();
 		}
 		#endregion
 		

@@ -296,7 +296,7 @@ namespace UserDataAccess {
         public string Count(string where, System.Data.SqlClient.SqlParameter[] parms) {
             string connectionString = App.Data2.SqlHelper.GetConnectionString();
             string sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBTAHQAYQB0AGUAIABzAHQA");
-            return App.Data2.SqlHelper.ExecuteScalar(connectionString, System.Data.CommandType.Text, sql + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where), parms).ToString();
+            return (App.Data2.SqlHelper.ExecuteScalar(connectionString, System.Data.CommandType.Text, sql + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where), parms) ?? 0).ToString();
         }
         public string Count(System.Data.SqlClient.SqlTransaction tran, string where, System.Data.SqlClient.SqlParameter[] parms) {
             string sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBTAHQAYQB0AGUAIABzAHQA");
@@ -307,7 +307,7 @@ namespace UserDataAccess {
             else {
                 condition = StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where;
             }
-            return App.Data2.SqlHelper.ExecuteScalar(tran, System.Data.CommandType.Text, sql + condition, parms).ToString();
+            return (App.Data2.SqlHelper.ExecuteScalar(tran, System.Data.CommandType.Text, sql + condition, parms) ?? 0).ToString();
         }
         public string Count(string where) {
             string connectionString = App.Data2.SqlHelper.GetConnectionString();
@@ -319,7 +319,7 @@ namespace UserDataAccess {
             else {
                 condition = StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where;
             }
-            return App.Data2.SqlHelper.ExecuteScalar(connectionString, System.Data.CommandType.Text, sql + condition).ToString();
+            return (App.Data2.SqlHelper.ExecuteScalar(connectionString, System.Data.CommandType.Text, sql + condition) ?? 0).ToString();
         }
         public string Count(System.Data.SqlClient.SqlTransaction tran, string where) {
             string sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBTAHQAYQB0AGUAIABzAHQA");
@@ -330,7 +330,7 @@ namespace UserDataAccess {
             else {
                 condition = StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where;
             }
-            return App.Data2.SqlHelper.ExecuteScalar(tran, System.Data.CommandType.Text, sql + condition).ToString();
+            return (App.Data2.SqlHelper.ExecuteScalar(tran, System.Data.CommandType.Text, sql + condition) ?? 0).ToString();
         }
         public System.Data.SqlClient.SqlDataReader QueryPaged(string fields, string tableName, string where, System.Data.SqlClient.SqlParameter[] parms) {
             string connectionString = App.Data2.SqlHelper.GetConnectionString();

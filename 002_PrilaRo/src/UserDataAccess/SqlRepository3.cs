@@ -26,7 +26,7 @@ namespace UserDataAccess
         {
             string sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABpAHMAbgB1AGwAbAAoAG0AYQB4ACgATwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbABJAEQAKQAsADAAKQArADEAIABmAHIAbwBtACAAUwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsAA==");
             Object result = SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), System.Data.CommandType.Text, sql);
-            return result.ToString();
+            return (result ?? "").ToString();
         }
         #endregion
         #region =====添加======
@@ -418,7 +418,7 @@ namespace UserDataAccess
             CommandType commandType = System.Data.CommandType.Text;
             string countSql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsAA==");
              string sql  = string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where;
-            return SqlHelper.ExecuteScalar(connectionString, commandType, countSql+sql, parameters).ToString();
+            return (SqlHelper.ExecuteScalar(connectionString, commandType, countSql+sql, parameters) ?? 0).ToString();
         }
         public string CountRows(SqlTransaction transaction, string where, SqlParameter[] parameters)
         {
@@ -426,7 +426,7 @@ namespace UserDataAccess
             CommandType commandType = System.Data.CommandType.Text;
             string countSql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsAA==");
             string  sql  = string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where;
-            return SqlHelper.ExecuteScalar(transaction, commandType, countSql + sql, parameters).ToString();
+            return (SqlHelper.ExecuteScalar(transaction, commandType, countSql + sql, parameters) ?? 0).ToString();
         }
         public string CountRows(string where)
         {
@@ -438,7 +438,7 @@ namespace UserDataAccess
                 sql = "";
             else
                 sql = StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where;
-            return SqlHelper.ExecuteScalar(connectionString, commandType, countSql + sql).ToString();
+            return (SqlHelper.ExecuteScalar(connectionString, commandType, countSql + sql) ?? 0).ToString();
         }
         public string CountRows(SqlTransaction transaction, string where)
         {
@@ -449,7 +449,7 @@ namespace UserDataAccess
                 sql = "";
             else
                 sql = StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where;
-            return SqlHelper.ExecuteScalar(transaction, commandType, countSql + sql).ToString();
+            return (SqlHelper.ExecuteScalar(transaction, commandType, countSql + sql) ?? 0).ToString();
         }
         public SqlDataReader QueryDataReader(string fields, string table, string where, SqlParameter[] parameters)
         {
@@ -644,7 +644,7 @@ namespace UserDataAccess
         #endregion
 
         #region The names ExamMarking.DatabaseService calls these members by
-        public string GetLabel() { return RunEmptyQuery(); }
+        public string GetLabel() { return GetNextId(); }
         public string NewId() { return GetNextId(); }
         public string CheckUpdate(OperatorLevelInfo info) { return ValidateForSave(info); }
         public string ExecuteQuery(SqlConnection connection, OperatorLevelInfo info) { return InsertOperatorLevel(connection, info); }

@@ -153,3 +153,20 @@ CREATE TABLE Log_UserCreditGetType (
     CreditTypeID nvarchar(50) NOT NULL PRIMARY KEY
 );
 GO
+-- Dictionary pages
+-- The teach types (DataAccess2.RecordDataAccess): a type's upper type and the time it was changed,
+-- and the users who edit a type and those who see it, one row a user.
+ALTER TABLE SND_TeachType ADD SND_TeachTypeID nvarchar(50) NULL;
+GO
+ALTER TABLE SND_TeachType ADD EditTime datetime NULL;
+GO
+CREATE TABLE SNRel_TeachTypeEditUser (
+    TeachTypeID int NOT NULL,
+    UserID int NOT NULL
+);
+GO
+CREATE TABLE SNRel_TeachTypeViewUser (
+    TeachTypeID int NOT NULL,
+    UserID int NOT NULL
+);
+GO

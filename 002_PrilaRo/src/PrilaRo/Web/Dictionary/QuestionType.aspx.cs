@@ -304,14 +304,12 @@ namespace PrilaRo.Web.Dictionary
                 if (string.IsNullOrEmpty(hdfQuestionTypeID.Value))
                 {
                     RegisterClientBack("请录入编号！");
-                    hdfQuestionTypeID.Focus();
                     return false;
                 }
 
                 if (!PasswordHasher.IsValidCode(hdfQuestionTypeID.Value))
                 {
                     RegisterClientBack("编号不合法！");
-                    hdfQuestionTypeID.Focus();
                     return false;
                 }
             }
