@@ -86,13 +86,15 @@ namespace UserDataAccess
             return this.SetCourseClassState(transaction, courseClassId, stateValue);
         }
 
-        /// <summary>The class, in both the page's and the service's names.</summary>
+        /// <summary>The class, in both the page's and the service's names; CourseClassSId is the id's last two digits, the part the edit form shows.</summary>
         public Models.CourseClassDto LoadRecord(string courseClassId)
         {
             Models2.SegmentBundle bundle = this.GetCourseClass(courseClassId);
             Models.CourseClassDto dto = new Models.CourseClassDto();
             dto.ClassId = bundle.CourseClassId;
             dto.CourseClassID = bundle.CourseClassId;
+            dto.CourseClassSId = bundle.CourseClassId != null && bundle.CourseClassId.Length >= 2
+                ? bundle.CourseClassId.Substring(bundle.CourseClassId.Length - 2) : bundle.CourseClassId;
             dto.CourseClassName = bundle.CourseClassName;
             dto.ParentId = bundle.SndCourseClassId;
             dto.ParentCourseClassID = bundle.SndCourseClassId;
