@@ -69,67 +69,67 @@ CREATE TABLE SNP_TypedBank (
 );
 GO
 CREATE TABLE SND_State (
-    StateID int IDENTITY(1,1) PRIMARY KEY,
+    StateID int NOT NULL PRIMARY KEY,
     StateName nvarchar(100) NULL,
     SortNum int NULL
 );
 GO
 CREATE TABLE SND_CourseClass (
-    CourseClassID int IDENTITY(1,1) PRIMARY KEY,
+    CourseClassID int NOT NULL PRIMARY KEY,
     CourseClassName nvarchar(100) NULL,
     SortNum int NULL
 );
 GO
 CREATE TABLE SND_TeachType (
-    TeachTypeID int IDENTITY(1,1) PRIMARY KEY,
+    TeachTypeID int NOT NULL PRIMARY KEY,
     TeachTypeName nvarchar(100) NULL,
     SortNum int NULL
 );
 GO
 CREATE TABLE SND_Difficulty (
-    DifficultyID int IDENTITY(1,1) PRIMARY KEY,
+    DifficultyID int NOT NULL PRIMARY KEY,
     DifficultyName nvarchar(100) NULL,
     SortNum int NULL
 );
 GO
 CREATE TABLE SND_QuestionType (
-    QuestionTypeID int IDENTITY(1,1) PRIMARY KEY,
+    QuestionTypeID int NOT NULL PRIMARY KEY,
     QuestionTypeName nvarchar(100) NULL,
     SortNum int NULL
 );
 GO
 CREATE TABLE SND_Subject (
-    SubjectID int IDENTITY(1,1) PRIMARY KEY,
+    SubjectID int NOT NULL PRIMARY KEY,
     SubjectName nvarchar(100) NULL,
     SortNum int NULL
 );
 GO
 CREATE TABLE SND_ExamState (
-    ExamStateID int IDENTITY(1,1) PRIMARY KEY,
+    ExamStateID int NOT NULL PRIMARY KEY,
     ExamStateName nvarchar(100) NULL,
     SortNum int NULL
 );
 GO
 CREATE TABLE SND_PaperTemplate (
-    PaperTemplateID int IDENTITY(1,1) PRIMARY KEY,
+    PaperTemplateID int NOT NULL PRIMARY KEY,
     PaperTemplateName nvarchar(100) NULL,
     SortNum int NULL
 );
 GO
 CREATE TABLE SNS_Module (
-    ModuleID int IDENTITY(1,1) PRIMARY KEY,
+    ModuleID int NOT NULL PRIMARY KEY,
     ModuleName nvarchar(100) NULL,
     SortNum int NULL
 );
 GO
 CREATE TABLE SNP_LearnTask (
-    LearnTaskID int IDENTITY(1,1) PRIMARY KEY,
+    LearnTaskID int NOT NULL PRIMARY KEY,
     LearnTaskName nvarchar(100) NULL,
     SortNum int NULL
 );
 GO
 CREATE TABLE SNE_FileBox (
-    FileBoxID int IDENTITY(1,1) PRIMARY KEY,
+    FileBoxID int NOT NULL PRIMARY KEY,
     FileBoxName nvarchar(100) NULL,
     SortNum int NULL
 );
@@ -172,5 +172,22 @@ GO
 CREATE TABLE SNRel_ModuleGroup (
     GroupID int NOT NULL,
     ModuleID int NOT NULL
+);
+GO
+-- Dictionary pages
+-- The teach types (DataAccess2.RecordDataAccess): a type's upper type and the time it was changed,
+-- and the users who edit a type and those who see it, one row a user.
+ALTER TABLE SND_TeachType ADD SND_TeachTypeID nvarchar(50) NULL;
+GO
+ALTER TABLE SND_TeachType ADD EditTime datetime NULL;
+GO
+CREATE TABLE SNRel_TeachTypeEditUser (
+    TeachTypeID int NOT NULL,
+    UserID int NOT NULL
+);
+GO
+CREATE TABLE SNRel_TeachTypeViewUser (
+    TeachTypeID int NOT NULL,
+    UserID int NOT NULL
 );
 GO
