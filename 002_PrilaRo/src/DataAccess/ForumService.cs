@@ -425,14 +425,39 @@ namespace DataAccess
         #endregion
 
         #region The names the pages call these members by
-        public string AddForum(ContactRecord record) { return this.RunQuery(record); }
-        public string UpdateForum(ContactRecord record) { return this.RunInTransaction(record); }
+        public string AddForum(ContactRecord record) { return this.RunQuery(ToRecord(record)); }
+        public string UpdateForum(ContactRecord record) { return this.RunInTransaction(ToRecord(record)); }
         public string DeleteForum(string id) { return this.Sanitize(id); }
-        public ContactRecord GetForum(string id) { return this.CreateRequest(id); }
+        public ContactRecord GetForum(string id) { return FromRecord(this.CreateRequest(id)); }
         public string GetForumCount(ContactRecord record) { return this.ExecuteScalar(record); }
         public DataSet GetForumList(ContactRecord record, int pageIndex, int pageSize) { return this.QueryDataSet(record, pageIndex, pageSize); }
         public DataSet GetForumList(ContactRecord record) { return this.QueryDataSet(record); }
         public void MoveForum(string id, int step, ContactRecord record) { this.ExecuteCommand(id, step, record); }
+
+        /// <summary>The page's values of the forum (Info/BbsForum) under the names the repository reads.</summary>
+        private static ContactRecord ToRecord(ContactRecord record)
+        {
+            record.Description = record.ForumDesc;
+            record.MasterUsers = record.ForumManager;
+            record.MasterUsersName = record.ForumManagerName;
+            record.AnonymousPost = record.AnonyPost;
+            record.AllowAdd = record.AllowNews;
+            record.ForumId = record.BbsForumID;
+            record.OriginalForumId = record.ForumBM;
+            return record;
+        }
+
+        /// <summary>The repository's values of the forum under the names the page reads.</summary>
+        private static ContactRecord FromRecord(ContactRecord record)
+        {
+            record.ForumDesc = record.Description;
+            record.ForumManager = record.MasterUsers;
+            record.ForumManagerName = record.MasterUsersName;
+            record.AnonyPost = record.AnonymousPost;
+            record.AllowNews = record.AllowAdd;
+            record.BbsForumID = record.ForumId;
+            return record;
+        }
         #endregion
     }
 

@@ -352,14 +352,28 @@ namespace DataAccess
         }
 
         #region The names the pages call these members by
-        public string GetRecordCount(ContactRecord2 record) { return this.ExecuteCommand(record); }
-        public DataSet GetUserVisitPage(ContactRecord2 record, int pageIndex, int pageSize) { return this.QueryPages(record, pageIndex, pageSize); }
+        public string GetRecordCount(ContactRecord2 record) { return this.ExecuteCommand(ToRecord(record)); }
+        public DataSet GetUserVisitPage(ContactRecord2 record, int pageIndex, int pageSize) { return this.QueryPages(ToRecord(record), pageIndex, pageSize); }
         public ContactRecord2 GetUserVisitPageModel(string id) { return this.FindPage(id); }
         public string DeleteUserVisitPage(string id) { return this.GetPageValue(id); }
-        public void UpdateUserVisitPageSeq(string id, int step, ContactRecord2 record) { this.UpdatePageOrder(id, step, record); }
+        public void UpdateUserVisitPageSeq(string id, int step, ContactRecord2 record) { this.UpdatePageOrder(id, step, ToRecord(record)); }
         public string UpdateUserVisitPageExecute(string ids, string state)
         {
             return BatchRunner.Run(ids, state, this.GetPageValue, this.oDatabaseClass.UpdateUserVisitPageState);
+        }
+
+        /// <summary>The page's search terms (Log/UserVisitPage names them Data...) under the names BuildCondition reads.</summary>
+        private static ContactRecord2 ToRecord(ContactRecord2 record)
+        {
+            record.UserCode = record.DataUserCode;
+            record.PageName = record.DataPageName;
+            record.InTime = record.DataInTim;
+            record.InTimeEnd = record.DataInTimEnd;
+            record.LastTime = record.DataLastTim;
+            record.LastTimeEnd = record.DataLastTimEnd;
+            record.RequestCount = record.DataRequestCount;
+            record.RequestCountEnd = record.DataRequestCountEnd;
+            return record;
         }
         #endregion
     }

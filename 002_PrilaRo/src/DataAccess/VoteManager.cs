@@ -304,7 +304,7 @@ namespace DataAccess
             }
 
             if (strSqlWhere.Length > 1)
-                strSqlWhere.Remove(0, 4);
+                strSqlWhere.Remove(0, System.Math.Min(4, strSqlWhere.Length));
 
             App.Data.SqlCommandContext strPlus = new App.Data.SqlCommandContext();
             strPlus.WhereClause = strSqlWhere.ToString();
@@ -367,15 +367,34 @@ namespace DataAccess
         }
 
         #region The names the pages call these members by
-        public string Add(Models2.TextBundle record) { return this.TryExecute(record); }
-        public string Update(Models2.TextBundle record) { return this.ExecuteInTransaction(record); }
+        public string Add(Models2.TextBundle record) { return this.TryExecute(ToRecord(record)); }
+        public string Update(Models2.TextBundle record) { return this.ExecuteInTransaction(ToRecord(record)); }
         public string Delete(string id) { return this.ResolveName(id); }
-        public Models2.TextBundle GetById(string id) { return this.LoadRequest(id); }
-        public string GetCount(Models2.TextBundle record) { return this.ExecuteScalar(record); }
-        public DataSet Search(Models2.TextBundle record, int pageIndex, int pageSize) { return this.QueryDataSet(record, pageIndex, pageSize); }
+        public Models2.TextBundle GetById(string id) { return FromRecord(this.LoadRequest(id)); }
+        /// <summary>The count of votes the search selects: the rows of the search itself, since the count query (VoteRepository.ExecuteText) has no text.</summary>
+        public string GetCount(Models2.TextBundle record) { record.SourceId = record.Id; return this.QueryDataSet(record).Tables[0].Rows.Count.ToString(); }
+        public DataSet Search(Models2.TextBundle record, int pageIndex, int pageSize) { record.SourceId = record.Id; return this.QueryDataSet(record, pageIndex, pageSize); }
         public void Move(string id, int step, Models2.TextBundle record) { this.ExecuteCommand(id, step, record); }
-        public string SubmitVote(Models2.TextBundle record) { return this.NormalizeQuery(record); }
+        /// <summary>The page gives the vote's id as Id and the chosen options as Answer; NormalizeQuery reads SourceId and VoteResult.</summary>
+        public string SubmitVote(Models2.TextBundle record) { record.SourceId = record.Id; record.VoteResult = record.Answer; return this.NormalizeQuery(record); }
         public string ExecuteBatch(string ids, string state) { return BatchRunner.Run(ids, state, this.ResolveName, this.repository.UpdateStatusTo); }
+
+        /// <summary>The page's values of the vote (Info/Vote) under the names the repository reads: Id is the id the vote had.</summary>
+        private static Models2.TextBundle ToRecord(Models2.TextBundle record)
+        {
+            record.VoteTitle = record.Title;
+            record.VoteOptions = record.Options;
+            record.VoteIDHide = record.Id;
+            return record;
+        }
+
+        /// <summary>The repository's values of the vote under the names the page reads.</summary>
+        private static Models2.TextBundle FromRecord(Models2.TextBundle record)
+        {
+            record.Title = record.VoteTitle;
+            record.Options = record.VoteOptions;
+            return record;
+        }
         #endregion
 	}
 }

@@ -93,7 +93,7 @@ namespace DataAccess2 {
             columns.Append(TextDecoder.DecodeBase64("KQA="));
             values.Append(TextDecoder.DecodeBase64("KQA="));
             values.Append(TextDecoder.DecodeBase64("OwBTAEUATABFAEMAVAAgAFMAQwBPAFAARQBfAEkARABFAE4AVABJAFQAWQAoACkAOwA="));
-            string result = SqlHelper.ExecuteScalar(connection, System.Data.CommandType.Text, columns.ToString() + values.ToString(), parameters).ToString();
+            string result = Convert.ToString(SqlHelper.ExecuteScalar(connection, System.Data.CommandType.Text, columns.ToString() + values.ToString(), parameters));
             if (WebHelpers.IsNumericAtMost(result, 0)) {
                 return TextDecoder.DecodeBase64("");
             }
@@ -410,7 +410,7 @@ namespace DataAccess2 {
             }
             object result;
             result = SqlHelper.ExecuteScalar(connectionString, System.Data.CommandType.Text, sql, parameters);
-            return result.ToString();
+            return (result ?? 0).ToString();
         }
         public string CountPosts(System.Data.SqlClient.SqlTransaction transaction, string condition, System.Data.SqlClient.SqlParameter[] parameters) {
             string sql = TextDecoder.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEkAXwBCAGIAcwBGAG8AcgB1AG0AIABiAGYA");

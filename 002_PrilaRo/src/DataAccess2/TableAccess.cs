@@ -42,9 +42,11 @@ namespace DataAccess2
             return value == null || value is DBNull ? "" : value.ToString();
         }
 
+        /// <summary>The number of rows the where clause selects ("0" when the answer has no row).</summary>
         protected string Count(SqlTransaction transaction, string where, SqlParameter[] parameters)
         {
-            return Scalar(transaction, "select count(*) from " + this.tableName + Where(where), parameters);
+            string count = Scalar(transaction, "select count(*) from " + this.tableName + Where(where), parameters);
+            return count.Length == 0 ? "0" : count;
         }
 
         /// <summary>The largest value of the column plus one (1 on an empty table).</summary>

@@ -318,9 +318,9 @@ namespace DataAccess2
 			}
 			else
 			{
-				return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(),
+				return (SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(),
 					System.Data.CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEwAXwBVAHMAZQByAEMAcgBlAGQAaQB0AEcAZQB0ACAAbAB1AGMAZwAgAGwAZQBmAHQAIABqAG8AaQBuACAAcwBuAHMAXwB1AHMAZQByACAAdQBzACAAbwBuACAAbAB1AGMAZwAuAHUAcwBlAHIAaQBkAD0AdQBzAC4AdQBzAGUAcgBpAGQA") + (string.IsNullOrEmpty(whereClause) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + whereClause)
-				, parameters).ToString();
+				, parameters) ?? 0).ToString();
 			}
 
 		}

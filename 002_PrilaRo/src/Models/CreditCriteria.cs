@@ -110,29 +110,34 @@ namespace Models
             }
         }
 
-        private string _GetTimeBegin;
+        /// <summary>
+        /// The same value as GetTime: the credit log page (Log/UserCreditGet) names the start of
+        /// its time span so.
+        /// </summary>
         public string GetTimeBegin
         {
             get
             {
-                return this._GetTimeBegin;
+                return this.GetTime;
             }
             set
             {
-                this._GetTimeBegin = value;
+                this.GetTime = value;
             }
         }
 
-        private string _CreditTypeID;
+        /// <summary>
+        /// The same value as UpdateType: the credit log page names the credit type so.
+        /// </summary>
         public string CreditTypeID
         {
             get
             {
-                return this._CreditTypeID;
+                return this.UpdateType;
             }
             set
             {
-                this._CreditTypeID = value;
+                this.UpdateType = value;
             }
         }
     }

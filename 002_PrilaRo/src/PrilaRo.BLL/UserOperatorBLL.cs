@@ -14,8 +14,8 @@ namespace PrilaRo.BLL
     /// </summary>
     public class UserOperatorBLL
     {
-        /// <summary>The state value of the batch action that deletes the chosen records.</summary>
-        private const string DeleteState = "99";
+        /// <summary>The state value of the batch action that deletes the chosen records, as the page passes it.</summary>
+        private static readonly string DeleteState = TextCodec.DecodeBase64("OQA5AA==");
 
         /// <summary>The page hands over the settings list and the signed-in user.</summary>
         public UserOperatorBLL(string[] settings, UserContext user)

@@ -681,7 +681,7 @@ namespace UserDataAccess
             {
                 where = StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereClause;
             }
-            string count = SqlHelper.ExecuteScalar(connectionString, CommandType.Text, sql + where, parameters).ToString();
+            string count = (SqlHelper.ExecuteScalar(connectionString, CommandType.Text, sql + where, parameters) ?? 0).ToString();
             return count;
         }
 

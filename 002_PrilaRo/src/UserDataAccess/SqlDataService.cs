@@ -385,7 +385,7 @@ namespace UserDataAccess
             string cnx = SqlHelper.ProviderString();
             string sqlTxt = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEwAXwBVAHMAZQByAEwAbwBnAGkAbgBMAG8AZwAgAHUAbABsACAAaQBuAG4AZQByACAAagBvAGkAbgAgAHMAbgBzAF8AdQBzAGUAcgAgAHUAcwAgAG8AbgAgAHUAbABsAC4AdQBzAGUAcgBpAGQAPQB1AHMALgB1AHMAZQByAGkAZAAgAA==");
             string whereTxt = string.IsNullOrEmpty(whereSql) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereSql;
-            return SqlHelper.ExecuteScalar(cnx, CommandType.Text, sqlTxt + whereTxt, parameters).ToString();
+            return (SqlHelper.ExecuteScalar(cnx, CommandType.Text, sqlTxt + whereTxt, parameters) ?? 0).ToString();
         }
 
         /// <summary>

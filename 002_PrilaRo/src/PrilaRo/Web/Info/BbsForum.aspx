@@ -17,13 +17,14 @@
                 <tr><td>论坛描述</td><td><asp:TextBox ID="edtBbsDesc" runat="server" TextMode="MultiLine" /></td></tr>
                 <tr><td>版主</td><td><cc:TreeView ID="utMasterUsers" runat="server" /></td></tr>
                 <tr><td>论坛公告</td><td><asp:TextBox ID="edtForumInfo" runat="server" TextMode="MultiLine" /></td></tr>
-                <tr><td>允许匿名发帖</td><td><cc:UnionCheck ID="chkAnonymousPost" runat="server" /></td></tr>
-                <tr><td>允许发新帖</td><td><cc:UnionCheck ID="chkAllowAdd" runat="server" /></td></tr>
-                <tr><td>允许回复</td><td><cc:UnionCheck ID="chkAllowReply" runat="server" /></td></tr>
+                <tr><td>允许匿名发帖</td><td><cc:UnionCheck ID="chkAnonymousPost" runat="server" Sql="是,1,否,0" /></td></tr>
+                <tr><td>允许发新帖</td><td><cc:UnionCheck ID="chkAllowAdd" runat="server" Sql="是,1,否,0" /></td></tr>
+                <tr><td>允许回复</td><td><cc:UnionCheck ID="chkAllowReply" runat="server" Sql="是,1,否,0" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnSubmit" runat="server" Text="确定" OnClick="submit_Click" /></td></tr>
             </table>
         </asp:Panel>
         <asp:Panel ID="plList" runat="server">
+            <asp:Button ID="btnSearch" runat="server" Text="查询" OnClick="btnSearch_Click" />
             <asp:GridView ID="gvBbsForumList" runat="server" OnRowDataBound="gvBbsForumList_RowDataBound">
                 <Columns>
                     <asp:TemplateField HeaderText="操作">

@@ -14,7 +14,7 @@
             <asp:HiddenField ID="hdfHelpListID" runat="server" />
             <table>
                 <tr><td>求助对象</td><td><asp:TextBox ID="edtHelpToUser" runat="server" /></td></tr>
-                <tr><td>用户类型</td><td><cc:UnionCheck ID="ucHelpUserType" runat="server" /></td></tr>
+                <tr><td>用户类型</td><td><cc:UnionCheck ID="ucHelpUserType" runat="server" Sql="一级,1,二级,2,三级,3" /></td></tr>
                 <tr><td>标题</td><td><asp:TextBox ID="edtHelpTitle" runat="server" /></td></tr>
                 <tr><td>内容</td><td><asp:TextBox ID="edtHelpContent" runat="server" TextMode="MultiLine" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnSubmit" runat="server" Text="确定" OnClick="submit_Click" /></td></tr>
@@ -36,7 +36,7 @@
                 <tr><td>标题</td><td><asp:TextBox ID="edtHelpTitleSearch" runat="server" /></td></tr>
                 <tr><td>时间</td><td><asp:TextBox ID="edtHelpTimeSearch" runat="server" /></td></tr>
                 <tr><td>内容</td><td><asp:TextBox ID="edtHelpContentSearch" runat="server" /></td></tr>
-                <tr><td>类型</td><td><cc:UnionCheck ID="ucHelpType" runat="server" /></td></tr>
+                <tr><td>类型</td><td><cc:UnionCheck ID="ucHelpType" runat="server" Sql="我的求助,MQA=,求助我的,MAA=" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnSearch" runat="server" Text="查询" OnClick="btnSearch_Click" /></td></tr>
             </table>
             <asp:GridView ID="gvHelpListList" runat="server" OnRowDataBound="gvHelpListList_RowDataBound">

@@ -17,10 +17,10 @@
                 <tr><td>选项</td><td><asp:TextBox ID="edtVoteOptions" runat="server" TextMode="MultiLine" /></td></tr>
                 <tr><td>投票用户</td><td><cc:TreeView ID="utVoteUsers" runat="server" /></td></tr>
                 <tr><td>查看用户</td><td><cc:TreeView ID="utViewUsers" runat="server" /></td></tr>
-                <tr><td>是否开始</td><td><cc:UnionCheck ID="chkIsStart" runat="server" /></td></tr>
+                <tr><td>是否开始</td><td><cc:UnionCheck ID="chkIsStart" runat="server" Sql="是,1,否,0" /></td></tr>
                 <tr><td>开始时间</td><td><asp:TextBox ID="edtPeriodStart" runat="server" /></td></tr>
                 <tr><td>结束时间</td><td><asp:TextBox ID="edtPeriodEnd" runat="server" /></td></tr>
-                <tr><td>投票类型</td><td><cc:UnionCheck ID="chkVoteType" runat="server" /></td></tr>
+                <tr><td>投票类型</td><td><cc:UnionCheck ID="chkVoteType" runat="server" Sql="单选,0,多选,1" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnSubmit" runat="server" Text="确定" OnClick="submit_Click" /></td></tr>
             </table>
         </asp:Panel>

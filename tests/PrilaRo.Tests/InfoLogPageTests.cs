@@ -1,0 +1,415 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace PrilaRo.Tests;
+
+/// <summary>What the Info and Log pages show and what they sent to the SQL Server stand-in.</summary>
+static class InfoLogPage
+{
+    /// <summary>The messages the page shows in alert boxes when it has loaded.</summary>
+    public static List<string> Alerts(string body) =>
+        Regex.Matches(body, @"alert\('((?:[^'\\]|\\.)*)'\)").Select(m => m.Groups[1].Value).ToList();
+
+    /// <summary>The pager's line, e.g. "共0条记录 第1/1页".</summary>
+    public static string PagerLine(string body) => Regex.Match(body, @"共\d+条记录 第\d+/\d+页").Value;
+
+    /// <summary>The requests the stand-in received while the action ran.</summary>
+    public static string[] RequestsDuring(SiteFixture site, Action action)
+    {
+        int before = site.SqlRequests().Length;
+        action();
+        return site.SqlRequests().Skip(before).ToArray();
+    }
+
+    /// <summary>A text no other test types, so that the stand-in's log shows this test's request.</summary>
+    public static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+    public static Dictionary<string, string> Fields(params (string Name, string Value)[] fields) =>
+        fields.ToDictionary(f => f.Name, f => f.Value);
+}
+
+[Collection("site")]
+public class InfoLogBbsForumTests(SiteFixture site)
+{
+    const string Page = "Info/BbsForum.aspx";
+    const string AddPage = "Info/BbsForum.aspx?adds=YQBkAGQA";
+    const string ListRight = "NQA1AA==", AddRight = "NQA1ADAAMgA=";
+
+    [Fact]
+    public void TheForumListRendersAndPagesBackAndSearchReturnsToThePageOne()
+    {
+        var user = site.SignIn(ListRight);
+        user.Get(Page);
+        Assert.Contains("id=\"plList\"", user.Body);
+        Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
+        user.PostBack(Page, "Pager1", "2");
+        Assert.Equal("共0条记录 第2/1页", InfoLogPage.PagerLine(user.Body));
+        user.Post(Page, InfoLogPage.Fields(("btnSearch", "查询")));
+        Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
+    }
+
+    [Fact]
+    public void AForumWithoutManagerOrTitleIsRefusedWithThePagesMessages()
+    {
+        var user = site.SignIn(ListRight + "," + AddRight);
+        user.Get(AddPage);
+        user.Post(AddPage, InfoLogPage.Fields(("btnSubmit", "确定"), ("edtForumTitle", "论坛")));
+        Assert.Equal(new[] { "该区域下的论坛数已超出最大值！" }, InfoLogPage.Alerts(user.Body));
+        user.Post(AddPage, InfoLogPage.Fields(("btnSubmit", "确定"), ("edtForumTitle", ""), ("utMasterUsers", "1")));
+        Assert.Equal(new[] { "没有操作的权限！" }, InfoLogPage.Alerts(user.Body));
+        Assert.Contains("id=\"plEdit\"", user.Body);
+    }
+
+    [Fact]
+    public void AValidForumIsInsertedWithItsValuesAndTheListShows()
+    {
+        var user = site.SignIn(ListRight + "," + AddRight);
+        string title = InfoLogPage.Unique("论坛"), desc = InfoLogPage.Unique("描述");
+        user.Get(AddPage);
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(AddPage, InfoLogPage.Fields(
+            ("btnSubmit", "确定"), ("edtForumTitle", title), ("edtBbsDesc", desc), ("utMasterUsers", "1"),
+            ("chkAnonymousPost", "1"), ("chkAllowAdd", "1"), ("chkAllowReply", "0"))));
+        Assert.Contains(requests, r => r.Contains("=" + title) && r.Contains("=" + desc));
+        Assert.Empty(InfoLogPage.Alerts(user.Body));
+        Assert.Contains("id=\"plList\"", user.Body);
+    }
+}
+
+[Collection("site")]
+public class InfoLogBbsListTests(SiteFixture site)
+{
+    [Fact]
+    public void TheForumsListRendersOnlyForTheListRight()
+    {
+        var user = site.SignIn("NQA2ADAAMQA=");
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Get("Info/BbsList.aspx"));
+        Assert.Equal(System.Net.HttpStatusCode.OK, user.Status);
+        Assert.Empty(InfoLogPage.Alerts(user.Body));
+        Assert.Contains(requests, r => r.Contains("YgBmAC4AQgBiAHMARgBvAHIAdQBtAEkARAAs"));
+
+        var other = site.SignIn("NQA1AA==");
+        other.Get("Info/BbsList.aspx");
+        Assert.Equal(new[] { "没有操作的权限！" }, InfoLogPage.Alerts(other.Body));
+    }
+}
+
+[Collection("site")]
+public class InfoLogBbsListForumTests(SiteFixture site)
+{
+    // The forum's id goes in under the query key as the page passes it (a key ending in "=").
+    const string Page = "Info/BbsListForum.aspx?YgBiAHMARgBvAHIAdQBtAEkARAA%3D=7";
+    const string AddPage = Page + "&=YQBkAGQA";
+    const string ListRight = "NQA2ADAAMQA=", AddRight = "NQA2ADAAMgA=", EditRight = "NQA2ADAAMwA=";
+
+    [Fact]
+    public void ThePostsOfTheForumAreSearchedByTitleAndDay()
+    {
+        var user = site.SignIn(ListRight);
+        user.Get(Page);
+        Assert.Contains("id=\"plList\"", user.Body);
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, InfoLogPage.Fields(
+            ("btnSearch", "查询"), ("edtBbsTitleSearch", "abc"), ("edtInTimeSearch", "2024-01-02"))));
+        Assert.Equal(2, requests.Count(r => r.Contains("@BbsForumID=7, @BbsTitle=%abc%, @InTime=")));
+        Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
+    }
+
+    [Fact]
+    public void PagingPostsBack()
+    {
+        var user = site.SignIn(ListRight);
+        user.Get(Page);
+        user.PostBack(Page, "Pager1", "2");
+        Assert.Equal("共0条记录 第2/1页", InfoLogPage.PagerLine(user.Body));
+    }
+
+    [Fact]
+    public void APostWithoutTitleIsRefusedAndAValidOneMeetsTheForumsRule()
+    {
+        var user = site.SignIn(ListRight + "," + AddRight + "," + EditRight);
+        user.Get(AddPage);
+        Assert.Contains("id=\"edtBbsContent\"", user.Body);
+        user.Post(AddPage, InfoLogPage.Fields(("btnSubmit", "确定"), ("edtBbsTitle", ""), ("edtBbsContent", "<p>text</p>")));
+        Assert.Equal(new[] { "" }, InfoLogPage.Alerts(user.Body));
+        Assert.Contains("id=\"plEdit\"", user.Body);
+        // The stand-in knows no forum, so the forum does not allow new posts: the page says so.
+        user.Post(AddPage, InfoLogPage.Fields(("btnSubmit", "确定"), ("edtBbsTitle", "主题"), ("edtBbsContent", "<p>text</p>")));
+        Assert.Equal(new[] { "DU5BUbiL0VOwZRZe" }, InfoLogPage.Alerts(user.Body));
+    }
+
+    [Fact]
+    public void TheTextPostedInTheEditorIsSavedWithThePost()
+    {
+        var user = site.SignIn(ListRight + "," + AddRight + "," + EditRight);
+        string html = "<p>" + InfoLogPage.Unique("帖子内容") + "</p>";
+        user.Get(AddPage);
+        // The edit form as a row's 修改 leaves it: the post's id in hdfBbsListIDHide.
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(AddPage, InfoLogPage.Fields(
+            ("btnSubmit", "确定"), ("hdfBbsListIDHide", "12"), ("edtBbsTitle", "主题"), ("edtBbsContent", html))));
+        string update = Assert.Single(requests, r => r.Contains("=" + html));
+        Assert.Contains("=主题", update);
+        Assert.Contains("TM commit", requests.SkipWhile(r => r != update).ElementAt(1));
+        Assert.Contains("id=\"plList\"", user.Body);
+    }
+
+    [Fact]
+    public void ABatchOnChosenPostsRollsBackWhenAStepFails()
+    {
+        var user = site.SignIn(ListRight + "," + EditRight);
+        user.Get(Page);
+        // The check state as the list passes it is no number, so the first step fails.
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, InfoLogPage.Fields(
+            ("btnExecute", "执行"), ("ddlBatchAction", "MQA="), ("YwBoAGsAQgBiAHMATABpAHMAdABJAEQA", "5,6"))));
+        Assert.Contains(requests, r => r.Contains("TM begin"));
+        Assert.Contains(requests, r => r.Contains("TM rollback"));
+        Assert.DoesNotContain(requests, r => r.Contains("TM commit"));
+        Assert.Contains("Input string was not in a correct format.", user.Body);
+    }
+}
+
+[Collection("site")]
+public class InfoLogHelpListTests(SiteFixture site)
+{
+    const string Page = "Info/HelpList.aspx";
+    const string AddPage = "Info/HelpList.aspx?action=YQBkAGQA";
+    const string ListRight = "NAA3ADAAMQA=", AddRight = "NAA3ADAAMgA=";
+
+    [Fact]
+    public void TheHelpListIsSearchedAndPagesBack()
+    {
+        var user = site.SignIn(ListRight);
+        user.Get(Page);
+        Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, InfoLogPage.Fields(
+            ("btnSearch", "查询"), ("edtHelpContentSearch", "打印"), ("edtHelpTimeSearch", "2024-03-01"))));
+        Assert.Equal(2, requests.Count(r => r.Contains("=03/01/2024 00:00:00") && r.Contains("=打印")));
+        user.PostBack(Page, "Pager1", "2");
+        Assert.Equal("共0条记录 第2/1页", InfoLogPage.PagerLine(user.Body));
+    }
+
+    [Fact]
+    public void AHelpWithoutRecipientOrTitleIsRefusedWithThePagesMessages()
+    {
+        var user = site.SignIn(ListRight + "," + AddRight);
+        user.Get(AddPage);
+        user.Post(AddPage, InfoLogPage.Fields(("btnSubmit", "确定"), ("edtHelpTitle", "标题"), ("edtHelpContent", "内容")));
+        Assert.Equal(new[] { "QmypUgWAFn/3UxZiBYBCbKlSBYB7fItXxV9rWHZRAE4=" }, InfoLogPage.Alerts(user.Body));
+        user.Post(AddPage, InfoLogPage.Fields(("btnSubmit", "确定"), ("edtHelpToUser", "admin"), ("edtHelpTitle", ""), ("edtHelpContent", "内容")));
+        Assert.Equal(new[] { "请输入帮助标题" }, InfoLogPage.Alerts(user.Body));
+        Assert.Contains("id=\"plEdit\"", user.Body);
+    }
+
+    [Fact]
+    public void AValidHelpIsSentToItsRecipientAndTheListShows()
+    {
+        var user = site.SignIn(ListRight + "," + AddRight);
+        string title = InfoLogPage.Unique("求助");
+        user.Get(AddPage);
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(AddPage, InfoLogPage.Fields(
+            ("btnSubmit", "确定"), ("edtHelpToUser", "admin"), ("edtHelpTitle", title), ("edtHelpContent", "内容"))));
+        string insert = Assert.Single(requests, r => r.Contains("=" + title));
+        Assert.Contains("=admin", insert);
+        Assert.Contains("=内容", insert);
+        Assert.Contains("id=\"plList\"", user.Body);
+        Assert.Contains("0Kk4odTdiLgA=", user.Body);
+    }
+}
+
+[Collection("site")]
+public class InfoLogVoteTests(SiteFixture site)
+{
+    const string Page = "Info/Vote.aspx";
+    const string ListRight = "NQA3ADAAMQA=", AddRight = "NQA3ADAAMgA=";
+
+    [Fact]
+    public void TheVoteListIsSearchedByPeriodAndPagesBack()
+    {
+        var user = site.SignIn(ListRight);
+        user.Get(Page);
+        Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, InfoLogPage.Fields(
+            ("btnSearch", "查询"), ("edtPeriodStartSearch", "2024-01-05"), ("edtPeriodEndSearch", "2024-02-05"))));
+        Assert.Equal(2, requests.Count(r => r.Contains("=02/05/2024 00:00:00") && r.Contains("=01/05/2024 00:00:00")));
+        user.PostBack(Page, "Pager1", "2");
+        Assert.Equal("共0条记录 第2/1页", InfoLogPage.PagerLine(user.Body));
+    }
+
+    [Fact]
+    public void AVoteWithoutTitleIsRefused()
+    {
+        var user = site.SignIn(ListRight + "," + AddRight);
+        user.Get(Page + "?=YQBkAGQA");
+        Assert.Contains("id=\"plEdit\"", user.Body);
+        user.Post(Page + "?=YQBkAGQA", InfoLogPage.Fields(("btnSubmit", "确定"), ("edtVoteTitle", ""), ("edtVoteOptions", "A")));
+        Assert.Equal(new[] { "" }, InfoLogPage.Alerts(user.Body));
+        Assert.Contains("id=\"plEdit\"", user.Body);
+    }
+
+    [Fact]
+    public void CastingAVoteLooksUpTheVoteShownAndNeedsAnAnswer()
+    {
+        var user = site.SignIn(ListRight);
+        const string votePage = Page + "?=dgBvAHQAZQA=&id=3";
+        user.Get(votePage);
+        Assert.Contains("id=\"plVote\"", user.Body);
+        user.Post(votePage, InfoLogPage.Fields(("btnSubmitVote", "投票")));
+        Assert.Equal(new[] { "" }, InfoLogPage.Alerts(user.Body));
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(votePage, InfoLogPage.Fields(
+            ("btnSubmitVote", "投票"), ("dgBvAHQAZQBWAGEAbAB1AGUA", "1"))));
+        // The vote is looked up by the id the page shows it under.
+        Assert.Contains(requests, r => r.Contains("[@QABWAG8AdABlAEkARAA==3]"));
+        // The stand-in holds no vote 3: the page says the vote is not there.
+        Assert.Equal(new[] { "oWwJZ35iMFKVYmh5" }, InfoLogPage.Alerts(user.Body));
+    }
+}
+
+[Collection("site")]
+public class InfoLogUserCreditGetTests(SiteFixture site)
+{
+    const string Page = "Log/UserCreditGet.aspx";
+
+    [Fact]
+    public void TheCreditLogOffersTheCreditTypesAndIsSearchedFromTheStartTime()
+    {
+        string type = InfoLogPage.Unique("T");
+        site.Sql("insert into Log_UserCreditGetType (CreditTypeID) values ($t)", ("$t", type));
+        var user = site.SignIn("MQAxADgA");
+        user.Get(Page);
+        Assert.Contains($"<option value=\"{type}\">{type}</option>", user.Body);
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, InfoLogPage.Fields(
+            ("btnSearch", "查询"), ("edtUserIDSearch", "admin"), ("edtGetTimeSearch", "2024-04-01"),
+            ("edtGetTimeEnd", "2024-04-30"), ("usUpdateTypeSearch", type))));
+        Assert.Equal(2, requests.Count(r => r.Contains("=admin") && r.Contains("=04/01/2024 00:00:00") && r.Contains("=04/30/2024 00:00:00")));
+        Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
+    }
+
+    [Fact]
+    public void PagingPostsBack()
+    {
+        var user = site.SignIn("MQAxADgA");
+        user.Get(Page);
+        user.PostBack(Page, "Pager1", "2");
+        Assert.Equal("共0条记录 第2/1页", InfoLogPage.PagerLine(user.Body));
+    }
+}
+
+[Collection("site")]
+public class InfoLogUserLoginLogTests(SiteFixture site)
+{
+    const string Page = "Log/UserLoginLog.aspx";
+
+    [Fact]
+    public void TheLoginLogIsSearchedByUserTimeAndAddressAndPagesBack()
+    {
+        var user = site.SignIn("MgAzADAAMQA=");
+        user.Get(Page);
+        Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, InfoLogPage.Fields(
+            ("btnSearch", "查询"), ("edtUserIDSearch", "admin"), ("edtLoginTimeSearch", "2024-05-01"),
+            ("edtLoginTimeEnd", "2024-05-31"), ("edtLoginIPSearch", "127.0"))));
+        Assert.Equal(2, requests.Count(r => r.Contains("=admin") && r.Contains("=05/01/2024 00:00:00")
+            && r.Contains("=05/31/2024 00:00:00") && r.Contains("=127.0")));
+        user.PostBack(Page, "Pager1", "2");
+        Assert.Equal("共0条记录 第2/1页", InfoLogPage.PagerLine(user.Body));
+    }
+}
+
+[Collection("site")]
+public class InfoLogUserVisitPageTests(SiteFixture site)
+{
+    const string Page = "Log/UserVisitPage.aspx";
+
+    [Fact]
+    public void ThePageVisitsAreSearchedAndPageBack()
+    {
+        var user = site.SignIn("NgA2ADAAMQA=");
+        user.Get(Page);
+        Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, InfoLogPage.Fields(
+            ("btnSearch", "查询"), ("edtUserCodeSearch", "admin"), ("edtPageNameSearch", "Vote"),
+            ("edtRequestCountSearch", "2"), ("edtRequestCountEnd", "9"))));
+        Assert.Equal(2, requests.Count(r => r.Contains("=admin") && r.Contains("=Vote") && r.Contains("=2") && r.Contains("=9")));
+        user.PostBack(Page, "Pager1", "2");
+        Assert.Equal("共0条记录 第2/1页", InfoLogPage.PagerLine(user.Body));
+    }
+}
+
+[Collection("site")]
+public class InfoLogUserOperatorTests(SiteFixture site)
+{
+    const string Page = "Log/UserOperator.aspx";
+    const string ListRight = "NwAwADAAMQA=", DeleteRight = "NwAwADAANAA=", StateRight = "NwAwADAANwA=";
+    const string Chosen = "YwBoAGsAVQBzAGUAcgBPAHAAZQByAGEAdABvAHIASQBEAA==";
+
+    /// <summary>Types operator log rows of one made-up user; returns their ids, oldest first.</summary>
+    long[] TypeRows(string userCode, int count)
+    {
+        var ids = new long[count];
+        for (int i = 0; i < count; i++)
+        {
+            site.Sql("insert into Log_UserOperator (UserCode, ModuleID, OperatorTime, OperatorContent, StateID)"
+                + " values ($u, 'M1', '2024-06-01', $c, 0)", ("$u", userCode), ("$c", userCode + "-" + i));
+            ids[i] = (long)site.Sql("select max(UserOperatorID) from Log_UserOperator");
+        }
+        return ids;
+    }
+
+    static List<string> Contents(string body, string userCode) =>
+        Regex.Matches(body, "<td>(" + userCode + @"-\d+)</td>").Select(m => m.Groups[1].Value).ToList();
+
+    [Fact]
+    public void TheListShowsTheTypedRowsNewestFirstTenAPageAndIsSearchedByUser()
+    {
+        string code = InfoLogPage.Unique("op");
+        TypeRows(code, 12);
+        var user = site.SignIn(ListRight);
+        user.Get(Page);
+        user.Post(Page, InfoLogPage.Fields(("btnSearch", "查询"), ("edtUserCodeSearch", code)));
+        Assert.Equal("共12条记录 第1/2页", InfoLogPage.PagerLine(user.Body));
+        Assert.Equal(Enumerable.Range(2, 10).Reverse().Select(i => code + "-" + i), Contents(user.Body, code));
+        user.PostBack(Page, "Pager1", "2", InfoLogPage.Fields(("edtUserCodeSearch", code)));
+        Assert.Equal("共12条记录 第2/2页", InfoLogPage.PagerLine(user.Body));
+        Assert.Equal(new[] { code + "-1", code + "-0" }, Contents(user.Body, code));
+    }
+
+    [Fact]
+    public void ARowsDeleteLinkDeletesIt()
+    {
+        string code = InfoLogPage.Unique("op");
+        var ids = TypeRows(code, 2);
+        var user = site.SignIn(ListRight + "," + DeleteRight);
+        user.Get(Page);
+        user.Post(Page, InfoLogPage.Fields(("btnSearch", "查询"), ("edtUserCodeSearch", code)));
+        string link = Regex.Match(user.Body, @"__doPostBack\(&#39;([^&]*btnDelete)&#39;").Groups[1].Value;
+        user.PostBack(Page, link, "", InfoLogPage.Fields(("edtUserCodeSearch", code)));
+        Assert.Equal(0L, site.Sql("select count(*) from Log_UserOperator where UserOperatorID = $id", ("$id", ids[1])));
+        Assert.Equal(1L, site.Sql("select count(*) from Log_UserOperator where UserOperatorID = $id", ("$id", ids[0])));
+        Assert.Equal(new[] { code + "-0" }, Contents(user.Body, code));
+    }
+
+    [Fact]
+    public void ABatchSetsTheStateOfTheChosenRowsInOneCommittedTransaction()
+    {
+        string code = InfoLogPage.Unique("op");
+        var ids = TypeRows(code, 3);
+        var user = site.SignIn(ListRight + "," + StateRight);
+        user.Get(Page);
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, InfoLogPage.Fields(
+            ("btnExecute", "执行"), ("ddlBatchAction", "MQA="), (Chosen, ids[0] + "," + ids[2]))));
+        Assert.Contains(requests, r => r.Contains("TM commit"));
+        Assert.DoesNotContain(requests, r => r.Contains("TM rollback"));
+        Assert.Equal(2L, site.Sql("select count(*) from Log_UserOperator where UserCode = $u and StateID = 'MQA='", ("$u", code)));
+        Assert.Equal(0L, site.Sql("select StateID from Log_UserOperator where UserOperatorID = $id", ("$id", ids[1])));
+    }
+
+    [Fact]
+    public void ABatchDeleteDeletesTheChosenRows()
+    {
+        string code = InfoLogPage.Unique("op");
+        var ids = TypeRows(code, 3);
+        var user = site.SignIn(ListRight + "," + DeleteRight);
+        user.Get(Page);
+        user.Post(Page, InfoLogPage.Fields(("btnExecute", "执行"), ("ddlBatchAction", "OQA5AA=="), (Chosen, ids[0] + "," + ids[1])));
+        Assert.Equal(1L, site.Sql("select count(*) from Log_UserOperator where UserCode = $u", ("$u", code)));
+        Assert.Equal(1L, site.Sql("select count(*) from Log_UserOperator where UserOperatorID = $id", ("$id", ids[2])));
+    }
+}
