@@ -322,6 +322,13 @@ namespace DataAccess
         public System.Data.DataTable exUserInfoGet(string examUserId) { return this.FetchByExternalId(examUserId).Tables[0]; }
         public string GetAllExamedCount(CatalogEntry model) { return this.QueryUserExamByModel(model); }
         public DataSet GetALLExamUserInfoNormal(CatalogEntry model, int pageIndex, int pageSize) { return this.FetchPage(model, pageIndex, pageSize); }
+        /// <summary>The question types of the exam user's paper, as its twin ExamMarking.AnswerValidator reads them; null when the paper cannot be read.</summary>
+        public System.Data.DataTable GetQuestionTypes(string examUserId) { return this.Twin().LoadPerformanceTable(examUserId); }
+        /// <summary>The questions of the exam user's paper with the answers, as its twin ExamMarking.AnswerValidator reads them.</summary>
+        public DataSet LoadUserPerformanceData(string examUserId, int paperId) { return this.Twin().LoadUserPerformanceData(examUserId, paperId); }
+        /// <summary>The question analysis of the exam user's paper: its questions with the answers.</summary>
+        public System.Data.DataTable GetAnalysisDetail(string examUserId) { return this.LoadUserPerformanceData(examUserId, 2).Tables[0]; }
+        private ExamMarking.AnswerValidator Twin() { ExamMarking.AnswerValidator twin = new ExamMarking.AnswerValidator(); twin.NeedAutoIncrement = this.IncludeDeleted; return twin; }
         #endregion
     }
 }

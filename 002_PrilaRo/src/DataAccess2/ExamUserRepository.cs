@@ -595,9 +595,9 @@ namespace DataAccess2
     public string CountExamUsers(string whereClause, SqlParameter[] parameters)
     {
       string str = string.IsNullOrEmpty(whereClause) ? "" : TextDecoder.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + whereClause;
-      return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString()
+      return (SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString()
         , CommandType.Text, TextDecoder.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAIABlAHUAIABpAG4AbgBlAHIAIABqAG8AaQBuACAAcwBuAHMAXwB1AHMAZQByACAAdQBzACAAbwBuACAAZQB1AC4AdQBzAGUAcgBpAGQAPQB1AHMALgB1AHMAZQByAGkAZAAgAA==")
-         + str, parameters).ToString();
+         + str, parameters) ?? "0").ToString();
     }
 
     public string CountExamUsers(SqlTransaction transaction, string whereClause, SqlParameter[] parameters)

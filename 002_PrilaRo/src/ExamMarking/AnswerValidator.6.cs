@@ -1,14 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 using App.Data2;
+using Models;
 using SqlHelper = App.Data2.SqlHelper;
 
 namespace ExamMarking
 {
     /// <summary>
-    /// The marking steps under the names ExamAdmin/MarkPaper.aspx.cs calls them by.
+    /// The marking steps under the names ExamAdmin/MarkPaper.aspx.cs calls them by, and those it needs that
+    /// no class had (saving the marks, renumbering, the types' text).
     /// </summary>
     public partial class AnswerValidator
     {
@@ -22,6 +25,59 @@ namespace ExamMarking
         public string ResetUserMarking(string examUserId)
         {
             return this.GetNewPaperName(examUserId);
+        }
+
+        /// <summary>
+        /// Saves the marker's marks: AnswerData holds the marks of each question type in SelectedTypes (the
+        /// type numbers, comma separated), the types joined by char 27. They are kept on the exam user's answer
+        /// row (MarkTypes, Marks), then the paper is marked and its markers cleared (GetNewPaperName(examUserId)).
+        /// Returns "" or the message.
+        /// </summary>
+        public string GetNewPaperName(AnswerSheet sheet)
+        {
+            SqlHelper.ExecuteNonQuery(SqlHelper.GetConnString(), CommandType.Text,
+                "update SNE_ExamUserAnswer set MarkTypes=@MarkTypes, Marks=@Marks where ExamUserID=@ExamUserID",
+                new SqlParameter("@MarkTypes", sheet.SelectedTypes), new SqlParameter("@Marks", sheet.AnswerData),
+                new SqlParameter("@ExamUserID", sheet.ExamUserId));
+            return this.GetNewPaperName(sheet.ExamUserId);
+        }
+
+        /// <summary>
+        /// Numbers the question types 1, 2, ... in their order and gives each question the new number of its
+        /// type, as the later steps find a question's type by that number (row number - 1).
+        /// </summary>
+        public void RenumberQuestions(DataTable questionTypes, DataTable questions)
+        {
+            string column = StringUtil.FromBase64Text("UQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBuAGQAZQB4AA==");
+            Dictionary<string, string> numbers = new Dictionary<string, string>();
+            for (int i = 0; i < questionTypes.Rows.Count; i++)
+            {
+                numbers[questionTypes.Rows[i][column].ToString()] = (i + 1).ToString();
+                questionTypes.Rows[i][column] = i + 1;
+            }
+            foreach (DataRow question in questions.Rows)
+            {
+                string number;
+                if (numbers.TryGetValue(question[column].ToString(), out number))
+                {
+                    question[column] = number;
+                }
+            }
+        }
+
+        /// <summary>The text of the question types (names, notes) HTML-encoded, so that it shows as text on the marking page.</summary>
+        public void ApplyTextReplacements(DataTable questionTypes)
+        {
+            foreach (DataRow row in questionTypes.Rows)
+            {
+                foreach (DataColumn column in questionTypes.Columns)
+                {
+                    if (column.DataType == typeof(string) && !row.IsNull(column))
+                    {
+                        row[column] = System.Web.HttpUtility.HtmlEncode((string)row[column]);
+                    }
+                }
+            }
         }
 
         /// <summary>The question types of the exam user's paper; null when the paper cannot be read.</summary>

@@ -260,6 +260,42 @@ namespace ExamMarking
         }
         #endregion
 
+        #region 开始竞赛
+        /// <summary>
+        /// Starts a contest for the user in the subject and difficulty: the race procedure (as SaveRecord calls
+        /// it) with the start step. Its result sets (the race set, the race list, the questions and their types)
+        /// go to query.ResultData under the names RaceCenter reads. Returns the procedure's message, a message
+        /// when it gave no race set, "" when started.
+        /// </summary>
+        public string StartRace(RaceSearchQuery query)
+        {
+            SqlParameter[] parameters = new SqlParameter[5];
+            parameters[0] = new SqlParameter("@Action", "StartRace");
+            parameters[1] = new SqlParameter(StringUtil.FromBase64Text("QABVAHMAZQByAEkARAA="), query.UserCode);
+            parameters[2] = new SqlParameter(StringUtil.FromBase64Text("QABTAHUAYgBqAGUAYwB0AEkARAA="), query.SubjectId);
+            parameters[3] = new SqlParameter("@DifficultyID", query.DifficultyID);
+            parameters[4] = new SqlParameter(StringUtil.FromBase64Text("QABSAGUAdAB1AHIAbgBWAGEAbAB1AGUA"), SqlDbType.VarChar, 64);
+            parameters[4].Direction = ParameterDirection.Output;
+            DataSet ds = SqlHelper.ExecuteDataset(SqlHelper.ConnectionString(), CommandType.StoredProcedure, StringUtil.FromBase64Text("UgBhAGMAZQA="), parameters);
+            string result = parameters[4].Value.ToString();
+            if (!string.IsNullOrEmpty(result))
+            {
+                return result;
+            }
+            string[] names = { "RaceSet", StringUtil.FromBase64Text("UgBhAGMAZQBMAGkAcwB0AA=="), StringUtil.FromBase64Text("UQB1AGUAcwB0AGkAbwBuAEIAYQBuAGsA"), StringUtil.FromBase64Text("UQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUA") };
+            for (int i = 0; i < ds.Tables.Count && i < names.Length; i++)
+            {
+                ds.Tables[i].TableName = names[i];
+            }
+            if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
+            {
+                return "没有可以开始的竞赛。";
+            }
+            query.ResultData = ds;
+            return "";
+        }
+        #endregion
+
         #region 保存答题记录
         public string SaveRecord(RaceSearchQuery query)
         {

@@ -486,6 +486,12 @@ namespace ExamMarking
             return this.gateway.LoadSections(paperListId);
         }
 
+        /// <summary>The count of questions in the bank of each question type (ExamAdmin/PaperList.aspx.cs).</summary>
+        public DataSet CountBankQuestions()
+        {
+            return this.gateway.CountBankQuestions();
+        }
+
         public string Translate(string key)
         {
             return this.gateway.Translate(key);

@@ -174,11 +174,11 @@ namespace ExamMarking
             return this.store.ReorderFileBoxInNewTransaction(fileBoxId, userIds);
         }
 
-        /// <summary>The count of file boxes that match.</summary>
+        /// <summary>The count of file boxes that match (FileBoxStore.QueryScalar's own count text is empty).</summary>
         public string BuildCommandText(FileBoxEntry entry)
         {
             CommandSpec spec = this.BuildCommand(entry);
-            return this.store.QueryScalar(spec.WhereClause, spec.Parameters);
+            return this.store.QueryScalarObject("select count(*) from SNE_FileBox" + (string.IsNullOrEmpty(spec.WhereClause) ? "" : " where " + spec.WhereClause), spec.Parameters).ToString();
         }
 
         public DataSet LoadFileBoxPage(FileBoxEntry entry, int pageIndex, int pageSize)

@@ -257,6 +257,42 @@ namespace ExamMarking
             App.Data2.CommandSpec spec = BuildCommandSpec(request);
             return dataAccess.Query(fields, from, spec.WhereClause, spec.Parameters);
         }
+
+        /// <summary>
+        /// 按数据包的条件查找教材，带教材列表显示的列（封面、名称、编制单位、作者、页数、字数、编号）。
+        /// </summary>
+        public System.Data.DataSet Search(Models.QueryRequest12 request)
+        {
+            string from = StringUtil.FromBase64Text("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAFQAZQBhAGMAaABUAHkAcABlACAAdAB0ACAAbwBuACAAdABsAC4AVABlAGEAYwBoAFQAeQBwAGUASQBEAD0AdAB0AC4AVABlAGEAYwBoAFQAeQBwAGUASQBEAA==");
+            App.Data2.CommandSpec spec = BuildCommandSpec(request);
+            return dataAccess.Query("tl.PageImage,tl.TeachName,tl.PreparedUnit,tl.Author,tl.PageCount,tl.WordCount,tl.TeachListID", from, spec.WhereClause, spec.Parameters);
+        }
+
+        /// <summary>
+        /// 教材内容结点的内容（TeachContentID 为 0 时是教材本身的内容，按 TeachListID）及其名称路径，作为 JSON 应答。
+        /// </summary>
+        public string GetContent(Models.ContactQuery query)
+        {
+            DataTable table;
+            if (query.TeachContentID == StringUtil.FromBase64Text("MAA="))
+            {
+                table = App.Data2.SqlHelper.ExecuteDataset(App.Data2.SqlHelper.GetConnectionString(), CommandType.Text,
+                    "select TeachName, Content from SNP_TeachList where TeachListID=@TeachListID",
+                    new SqlParameter("@TeachListID", query.TeachListID)).Tables[0];
+            }
+            else
+            {
+                table = App.Data2.SqlHelper.ExecuteDataset(App.Data2.SqlHelper.GetConnectionString(), CommandType.Text,
+                    "select TeachName, Content from SNP_TeachContent where TeachContentID=@TeachContentID",
+                    new SqlParameter("@TeachContentID", query.TeachContentID)).Tables[0];
+            }
+            table.Columns.Add("Path");
+            foreach (DataRow row in table.Rows)
+            {
+                row["Path"] = BuildPath(query.TeachContentID);
+            }
+            return App.Data2.DataTableJson.SerializeTable(table);
+        }
         #endregion
 
         /// <summary>

@@ -160,10 +160,11 @@ namespace UserDataAccess
             return record;
         }
 
-        /// <summary>The count of paper lists the condition selects.</summary>
+        /// <summary>The count of paper lists the condition selects ("0" when the answer has no row).</summary>
         public string RenderQuery(string where, SqlParameter[] parameters)
         {
-            return this.Count(null, where, parameters);
+            string count = this.Count(null, where, parameters);
+            return count == "" ? "0" : count;
         }
 
         public DataSet QueryDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
@@ -216,6 +217,17 @@ namespace UserDataAccess
             DataSet result = new DataSet();
             result.Tables.Add(sections);
             return result;
+        }
+
+        /// <summary>
+        /// Every question type (SND_QuestionType, in its order) with the count of questions the bank
+        /// (SNE_QuestionBank) holds of it: columns QuestionTypeID, QuestionTypeName, QuestionCount.
+        /// </summary>
+        public DataSet CountBankQuestions()
+        {
+            return SelectText(null, "select qt.QuestionTypeID, qt.QuestionTypeName, count(qb.QuestionBankID) QuestionCount"
+                + " from SND_QuestionType qt left join SNE_QuestionBank qb on qb.QuestionTypeID=qt.QuestionTypeID"
+                + " group by qt.QuestionTypeID, qt.QuestionTypeName, qt.SortNum order by qt.SortNum", null);
         }
 
         private static string Part(string[] parts, int index)

@@ -501,7 +501,7 @@ namespace UserDataAccess {
 		/// </summary>
 		public string CountExamUsers(string where, SqlParameter[] parameters) {
 			object ge = SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAIABlAHUAIABpAG4AbgBlAHIAIABqAG8AaQBuACAAcwBuAHMAXwB1AHMAZQByACAAdQBzACAAbwBuACAAZQB1AC4AdQBzAGUAcgBpAGQAPQB1AHMALgB1AHMAZQByAGkAZAAgAA==") + (string.IsNullOrEmpty(where) == false ? StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where : ""), parameters);
-			return ge.ToString();
+			return ge == null ? "0" : ge.ToString();
 		}
 
         /// <summary>

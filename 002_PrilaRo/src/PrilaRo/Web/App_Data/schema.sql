@@ -153,3 +153,83 @@ CREATE TABLE Log_UserCreditGetType (
     CreditTypeID nvarchar(50) NOT NULL PRIMARY KEY
 );
 GO
+
+-- ExamAdmin and PersonCenter pages
+-- The exam papers (ExamAdmin/PaperList: UserDataAccess.SqlGateway on DataAccess.PaperStore), their score
+-- levels (ExamMarking.PaperQuery) and the question bank counted by question type (SqlGateway).
+CREATE TABLE SNE_PaperList (
+    PaperListID int IDENTITY(1,1) PRIMARY KEY,
+    UserID int NULL,
+    DifficultyID int NULL,
+    StateID int NULL,
+    LearnTaskID int NULL,
+    SubjectNames nvarchar(4000) NULL,
+    PaperName nvarchar(200) NULL,
+    GetBankMethod nvarchar(50) NULL,
+    GetOrder nvarchar(50) NULL,
+    Subjects nvarchar(4000) NULL,
+    Knowledges nvarchar(4000) NULL,
+    CustomQuestions nvarchar(4000) NULL,
+    PaperScore nvarchar(50) NULL,
+    QuestionTypes nvarchar(1000) NULL,
+    QuestionNum nvarchar(1000) NULL,
+    TypeScores nvarchar(1000) NULL,
+    TypeMemos nvarchar(4000) NULL,
+    EnableCustomScores nvarchar(1000) NULL,
+    TimeLength nvarchar(50) NULL,
+    PeriodStart datetime NULL,
+    PeriodEnd datetime NULL,
+    CheckUserID int NULL,
+    IsChecked nvarchar(50) NULL,
+    LateRegAdd nvarchar(50) NULL,
+    DisplayMode nvarchar(50) NULL,
+    GenerateNow nvarchar(50) NULL,
+    SortRule nvarchar(50) NULL,
+    ExamUsers nvarchar(4000) NULL,
+    MaxExamCount nvarchar(50) NULL,
+    SelectShare nvarchar(50) NULL,
+    InTime datetime NULL,
+    ExamInform nvarchar(4000) NULL,
+    WrongScores nvarchar(1000) NULL,
+    EmptyScores nvarchar(1000) NULL,
+    ComputerMarks nvarchar(1000) NULL,
+    ScoreRules nvarchar(1000) NULL,
+    EnableIPRules nvarchar(50) NULL,
+    ForbidIP nvarchar(4000) NULL,
+    PaperMemoPre nvarchar(4000) NULL,
+    SortNum int NULL
+);
+GO
+CREATE TABLE SNE_ScoreLevel (
+    ScoreLevelID int IDENTITY(1,1) PRIMARY KEY,
+    PaperListID int NULL,
+    ScoreLevelName nvarchar(100) NULL,
+    ScoreLevelStart decimal(9,1) NULL,
+    ScoreLevelEnd decimal(9,1) NULL
+);
+GO
+CREATE TABLE SNE_QuestionBank (
+    QuestionBankID int IDENTITY(1,1) PRIMARY KEY,
+    QuestionTypeID int NULL
+);
+GO
+-- The marks a marker gives on an exam user's answers (ExamAdmin/MarkPaper: ExamMarking.AnswerValidator).
+CREATE TABLE SNE_ExamUserAnswer (
+    ExamUserID int NOT NULL PRIMARY KEY,
+    MarkTypes nvarchar(1000) NULL,
+    Marks nvarchar(4000) NULL
+);
+GO
+-- The teaching material and its content nodes (PersonCenter/TeachView: ExamMarking.RecordGateway).
+CREATE TABLE SNP_TeachList (
+    TeachListID int IDENTITY(1,1) PRIMARY KEY,
+    TeachName nvarchar(200) NULL,
+    Content nvarchar(4000) NULL
+);
+GO
+CREATE TABLE SNP_TeachContent (
+    TeachContentID int IDENTITY(1,1) PRIMARY KEY,
+    TeachName nvarchar(200) NULL,
+    Content nvarchar(4000) NULL
+);
+GO

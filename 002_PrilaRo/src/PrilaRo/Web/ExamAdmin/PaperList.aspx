@@ -64,7 +64,7 @@
                 </asp:Repeater>
             </table>
             <table>
-                <tr><td>规则</td><td><cc:UnionCheck ID="ucRules" runat="server" /></td></tr>
+                <tr><td>规则</td><td><cc:UnionCheck ID="ucRules" runat="server" Sql="是,1,否,0" /></td></tr>
             </table>
             <table>
                 <tr><th>试题类型</th><th>知识点</th><th>难度</th><th>比例</th></tr>

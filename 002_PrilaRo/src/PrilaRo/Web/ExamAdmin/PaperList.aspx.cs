@@ -424,7 +424,7 @@ namespace PrilaRo.Web.ExamAdmin
             string paperListID = t == null ? StringUtil.FromBase64Text("MAA=") : t.PaperListID;
             rpQuestions.DataSource = obj.LoadSections(paperListID).Tables[0];
             rpQuestions.DataBind();
-            rpQuestionsBank.DataSource = obj.CountBankQuestions(paperListID).Tables[0];
+            rpQuestionsBank.DataSource = obj.CountBankQuestions().Tables[0];
             rpQuestionsBank.DataBind();
         }
 

@@ -10,14 +10,14 @@
         <asp:Panel ID="plEdit" runat="server">
             <table>
                 <tr><td>视频可读次数</td><td><asp:TextBox ID="edtVideoReadNum" runat="server" /></td></tr>
-                <tr><td>机器评分</td><td><cc:UnionCheck ID="chkComputerMarks" runat="server" /></td></tr>
-                <tr><td>评分规则</td><td><cc:UnionCheck ID="chkScoreRules" runat="server" /></td></tr>
+                <tr><td>机器评分</td><td><cc:UnionCheck ID="chkComputerMarks" runat="server" Sql="是,1,否,0" /></td></tr>
+                <tr><td>评分规则</td><td><cc:UnionCheck ID="chkScoreRules" runat="server" Sql="是,1,否,0" /></td></tr>
                 <tr><td>题型说明</td><td><asp:TextBox ID="edtQuestionTypeMemo" runat="server" TextMode="MultiLine" /></td></tr>
                 <tr><td>显示题型名称</td><td><asp:TextBox ID="chkShowTypeName" runat="server" /></td></tr>
-                <tr><td>结束时显示得分</td><td><cc:UnionCheck ID="chkEndShowScore" runat="server" /></td></tr>
+                <tr><td>结束时显示得分</td><td><cc:UnionCheck ID="chkEndShowScore" runat="server" Sql="是,1,否,0" /></td></tr>
                 <tr><td>题型前缀文字</td><td><asp:TextBox ID="edtTypeTextPre" runat="server" /></td></tr>
-                <tr><td>自定义分数</td><td><cc:UnionCheck ID="chkEnableCustomScores" runat="server" /></td></tr>
-                <tr><td>自定义属性</td><td><cc:UnionCheck ID="chkCustomProperties" runat="server" /></td></tr>
+                <tr><td>自定义分数</td><td><cc:UnionCheck ID="chkEnableCustomScores" runat="server" Sql="是,1,否,0" /></td></tr>
+                <tr><td>自定义属性</td><td><cc:UnionCheck ID="chkCustomProperties" runat="server" Sql="是,1,否,0" /></td></tr>
             </table>
         </asp:Panel>
     </form>
