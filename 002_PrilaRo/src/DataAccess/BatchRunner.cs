@@ -15,6 +15,13 @@ namespace DataAccess
         internal static string Run(string ids, string state, Func<string, string> delete,
             Func<SqlTransaction, string, string, string> setState)
         {
+            return Run(ids, state, (transaction, id) => delete(id), setState);
+        }
+
+        /// <summary>The same, with a delete step that runs within the batch's transaction.</summary>
+        internal static string Run(string ids, string state, Func<SqlTransaction, string, string> delete,
+            Func<SqlTransaction, string, string, string> setState)
+        {
             if (string.IsNullOrEmpty(state))
                 return TextCodec.DecodeBase64("");
             string[] idList = ids.Split(',');
@@ -30,7 +37,7 @@ namespace DataAccess
                         string result;
                         if (state == TextCodec.DecodeBase64("OQA5AA=="))
                         {
-                            result = delete(idList[i]);
+                            result = delete(transaction, idList[i]);
                             if (!string.IsNullOrEmpty(result))
                             {
                                 transaction.Rollback();

@@ -142,7 +142,7 @@ namespace DataAccess2 {
 			sb2.Append(TextCodec.DecodeBase64("KQA="));
 			sb2.Append(TextCodec.DecodeBase64("OwBTAEUATABFAEMAVAAgAFMAQwBPAFAARQBfAEkARABFAE4AVABJAFQAWQAoACkAOwA="));
 			
-			string _return = SqlHelper.ExecuteScalar(tmpConn, CommandType.Text, string.Concat(sb1.ToString(), sb2.ToString()), parms).ToString();
+			string _return = Convert.ToString(SqlHelper.ExecuteScalar(tmpConn, CommandType.Text, string.Concat(sb1.ToString(), sb2.ToString()), parms));
 			if (WebHelpers.IsNumericAtMost(_return, 0)) 
 			{
 				return TextCodec.DecodeBase64("");
@@ -239,7 +239,7 @@ namespace DataAccess2 {
 			sb2.Append(TextCodec.DecodeBase64("KQA="));
 			sb2.Append(TextCodec.DecodeBase64("OwBTAEUATABFAEMAVAAgAFMAQwBPAFAARQBfAEkARABFAE4AVABJAFQAWQAoACkAOwA="));
 
-			string _return = SqlHelper.ExecuteScalar(tmpSqlTran, CommandType.Text, string.Concat(sb1.ToString() , sb2.ToString()), parms).ToString();
+			string _return = Convert.ToString(SqlHelper.ExecuteScalar(tmpSqlTran, CommandType.Text, string.Concat(sb1.ToString() , sb2.ToString()), parms));
 			if (!WebHelpers.IsNumericAtMost(_return, 0)) return _return;
 
 			return TextCodec.DecodeBase64("");
@@ -596,11 +596,11 @@ namespace DataAccess2 {
 			object MaxTypedBankID = SqlHelper.ExecuteScalar(
 				SqlHelper.GetConnectionString(), 
 				CommandType.Text, 
-				TextCodec.DecodeBase64("") + 
+				"select count(*) from " + TextCodec.DecodeBase64("UwBOAFAAXwBUAHkAcABlAGQAQgBhAG4AawAgAHQAYgA=") + 
 
 				((string.IsNullOrEmpty(tmpcondition))?"":TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=")+tmpcondition),parameter);
 
-			return MaxTypedBankID.ToString();
+			return (MaxTypedBankID ?? 0).ToString();
 		}
 		/// <summary>
 		/// 執行SQL陳述句
@@ -614,12 +614,12 @@ namespace DataAccess2 {
 			object MaxTypedBankID = SqlHelper.ExecuteScalar(
 				tmpSqlTran, 
 				CommandType.Text, 
-				TextCodec.DecodeBase64("") + 
+				"select count(*) from " + TextCodec.DecodeBase64("UwBOAFAAXwBUAHkAcABlAGQAQgBhAG4AawAgAHQAYgA=") + 
 
 				((string.IsNullOrEmpty(tmpcondition))?"":TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=")+tmpcondition),
 				parameter);
 
-			return MaxTypedBankID.ToString();
+			return (MaxTypedBankID ?? 0).ToString();
 		}
 
 		/// <summary>
@@ -630,11 +630,11 @@ namespace DataAccess2 {
 		public string ScalarWhere(string tmpcondition)
 		{
 			object MaxTypedBankID = SqlHelper.ExecuteScalar(
-				SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("") + 
+				SqlHelper.GetConnectionString(), CommandType.Text, "select count(*) from " + TextCodec.DecodeBase64("UwBOAFAAXwBUAHkAcABlAGQAQgBhAG4AawAgAHQAYgA=") + 
 
 				((string.IsNullOrEmpty(tmpcondition))?"":TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=")+tmpcondition));
 
-			return MaxTypedBankID.ToString();
+			return (MaxTypedBankID ?? 0).ToString();
 		}
 
 		/// <summary>

@@ -355,22 +355,22 @@ namespace DataAccess2
 
         public string CountTaskUsers(string whereClause, SqlParameter[] parameters)
         {
-            return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBMAGUAYQByAG4AVABhAHMAawBVAHMAZQByACAAbAB0AHUAIAAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4AUwBfAFUAcwBlAHIAIAB1AHMAIABvAG4AIABsAHQAdQAuAFUAcwBlAHIASQBEAD0AdQBzAC4AVQBzAGUAcgBJAEQAIAA=") + (string.IsNullOrEmpty(whereClause) ? "" : (TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + whereClause)), parameters).ToString();
+            return (SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBMAGUAYQByAG4AVABhAHMAawBVAHMAZQByACAAbAB0AHUAIAAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4AUwBfAFUAcwBlAHIAIAB1AHMAIABvAG4AIABsAHQAdQAuAFUAcwBlAHIASQBEAD0AdQBzAC4AVQBzAGUAcgBJAEQAIAA=") + (string.IsNullOrEmpty(whereClause) ? "" : (TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + whereClause)), parameters) ?? 0).ToString();
         }
 
         public string CountTaskUsers(SqlTransaction transaction, string whereClause, SqlParameter[] parameters)
         {
-            return SqlHelper.ExecuteScalar(transaction, CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBMAGUAYQByAG4AVABhAHMAawBVAHMAZQByACAAbAB0AHUA") + (string.IsNullOrEmpty(whereClause) ? "" : (TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + whereClause)), parameters).ToString();
+            return (SqlHelper.ExecuteScalar(transaction, CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBMAGUAYQByAG4AVABhAHMAawBVAHMAZQByACAAbAB0AHUA") + (string.IsNullOrEmpty(whereClause) ? "" : (TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + whereClause)), parameters) ?? 0).ToString();
         }
 
         public string CountTaskUsers(string whereClause)
         {
-            return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBMAGUAYQByAG4AVABhAHMAawBVAHMAZQByACAAbAB0AHUA") + (string.IsNullOrEmpty(whereClause) ? "" : (TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + whereClause))).ToString();
+            return (SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBMAGUAYQByAG4AVABhAHMAawBVAHMAZQByACAAbAB0AHUA") + (string.IsNullOrEmpty(whereClause) ? "" : (TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + whereClause))) ?? 0).ToString();
         }
 
         public string CountTaskUsers(SqlTransaction transaction, string whereClause)
         {
-            return SqlHelper.ExecuteScalar(transaction, CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBMAGUAYQByAG4AVABhAHMAawBVAHMAZQByACAAbAB0AHUA") + (string.IsNullOrEmpty(whereClause) ? "" : (TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + whereClause))).ToString();
+            return (SqlHelper.ExecuteScalar(transaction, CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBMAGUAYQByAG4AVABhAHMAawBVAHMAZQByACAAbAB0AHUA") + (string.IsNullOrEmpty(whereClause) ? "" : (TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + whereClause))) ?? 0).ToString();
         }
 
         public SqlDataReader GetTaskUserReader(string selectFields, string fromTables, string whereClause, SqlParameter[] parameters)

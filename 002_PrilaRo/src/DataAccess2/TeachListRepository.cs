@@ -646,13 +646,13 @@ namespace DataAccess2 {
             string whereText = TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + where;
             string countSql = TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA=");
             if (string.IsNullOrEmpty(where)) whereText = "";
-            return SqlHelper.ExecuteScalar(connectionString, CommandType.Text, countSql + whereText, parameters).ToString();
+            return (SqlHelper.ExecuteScalar(connectionString, CommandType.Text, countSql + whereText, parameters) ?? 0).ToString();
         }
         public string CountTeachLists(SqlTransaction transaction, string where, SqlParameter[] parameters) {
             string countSql = TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA=");
             string whereText;
             if (string.IsNullOrEmpty(where)) whereText = ""; else whereText = TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + where;
-            return SqlHelper.ExecuteScalar(transaction, CommandType.Text, countSql + whereText, parameters).ToString();
+            return (SqlHelper.ExecuteScalar(transaction, CommandType.Text, countSql + whereText, parameters) ?? 0).ToString();
         }
 
 
@@ -661,11 +661,11 @@ namespace DataAccess2 {
             string countSql = TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA=");
             string whereText;
             if (string.IsNullOrEmpty(where)) whereText = ""; else whereText = TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + where;
-            return SqlHelper.ExecuteScalar(connectionString, CommandType.Text, countSql + whereText).ToString();
+            return (SqlHelper.ExecuteScalar(connectionString, CommandType.Text, countSql + whereText) ?? 0).ToString();
         }
 
         public string CountTeachLists(SqlTransaction transaction, string where) {
-            return SqlHelper.ExecuteScalar(transaction, CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA=") + (string.IsNullOrEmpty(where) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + where)).ToString();
+            return (SqlHelper.ExecuteScalar(transaction, CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA=") + (string.IsNullOrEmpty(where) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + where)) ?? 0).ToString();
         }
         public SqlDataReader GetTeachListReader(string fields, string tables, string where, SqlParameter[] parameters) {
             return SqlHelper.ExecuteReader(SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("") + fields + TextCodec.DecodeBase64("IABmAHIAbwBtACAA") + tables + (string.IsNullOrEmpty(where) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + where), parameters);
@@ -722,7 +722,7 @@ namespace DataAccess2 {
             string countSql = TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBMAGUAYQByAG4AVABhAHMAawAgAHQAYwAgAHcAaABlAHIAZQAgAEwAZQBhAHIAbgBUAGEAcwBrAFQAeQBwAGUAPQAxACAAYQBuAGQAIABhAGIAcwAoAFQAYQBzAGsASQBEACkAPQBAAFQAZQBhAGMAaABMAGkAcwB0AEkARAA=");
             SqlParameter[] sp = new SqlParameter[1];
             sp[0] = new SqlParameter(TextCodec.DecodeBase64("QABUAGUAYQBjAGgATABpAHMAdABJAEQA"), teachListId);
-            string count = SqlHelper.ExecuteScalar(transaction, CommandType.Text, countSql, sp).ToString();
+            string count = (SqlHelper.ExecuteScalar(transaction, CommandType.Text, countSql, sp) ?? 0).ToString();
             if (count != TextCodec.DecodeBase64("MAA=")) {
                 return TextCodec.DecodeBase64("");
             }

@@ -298,6 +298,11 @@ namespace ExamMarking
             return this.gateway.LoadDataSet(empty, sqlJoin, _sqlParameter.WhereClause, (SqlParameter[])parameters.ToArray(typeof(SqlParameter)));
         }
 
+        /// <summary>
+        /// 批量操作：在一个事务中，删除状态删除每条记录，其它状态设到每条记录上（同 DataAccess.CourseRepository.BatchOperate）。
+        /// </summary>
+        public string ExecuteData(string ids, string state) { return DataAccess.BatchRunner.Run(ids, state, this.gateway.DeleteCourseRows, this.gateway.SetCourseState); }
+
         #endregion
 
         #region 动态SQL语句

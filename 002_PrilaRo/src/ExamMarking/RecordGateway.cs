@@ -175,7 +175,45 @@ namespace ExamMarking
 			}
 		}
 
+        /// <summary>
+        /// 导入文件中的教材：文件是写成 XML 的 DataSet，每行一条教材，列名同 QueryRequest12 的属性名；
+        /// 每行按添加新结点（SaveRecord）保存。返回未保存的行的信息，全部保存时为空。
+        /// </summary>
+        /// <param name="fileName">文件路径</param>
+        public string ImportRecords(string fileName)
+        {
+            DataSet data = new DataSet();
+            try
+            {
+                data.ReadXml(fileName);
+            }
+            catch (Exception e)
+            {
+                return e.Message;
+            }
+            System.Text.StringBuilder messages = new System.Text.StringBuilder();
+            foreach (DataTable table in data.Tables)
+            {
+                foreach (DataRow row in table.Rows)
+                {
+                    Models.QueryRequest12 request = new Models.QueryRequest12();
+                    foreach (System.Reflection.PropertyInfo property in typeof(Models.QueryRequest12).GetProperties())
+                    {
+                        if (property.PropertyType == typeof(string) && property.CanWrite && table.Columns.Contains(property.Name))
+                            property.SetValue(request, row[property.Name].ToString(), null);
+                    }
+                    string result = this.SaveRecord(request);
+                    if (!string.IsNullOrEmpty(result) && !App.Data2.PasswordHasher.IsInteger(result))
+                        messages.AppendLine(result);
+                }
+            }
+            return messages.ToString();
+        }
 
+        /// <summary>
+        /// 批量操作：在一个事务中，删除状态删除每条记录，其它状态设到每条记录上（同 DataAccess.TeachManager.BatchExecute）。
+        /// </summary>
+        public string BatchExecute(string ids, string state) { return DataAccess.BatchRunner.Run(ids, state, (System.Data.SqlClient.SqlTransaction transaction, string id) => this.dataAccess.DeleteTeachList(transaction, id), this.dataAccess.UpdateTeachListStatus); }
 
         #endregion
 

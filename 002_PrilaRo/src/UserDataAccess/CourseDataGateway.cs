@@ -20,7 +20,7 @@ namespace UserDataAccess
             String sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABpAHMAbgB1AGwAbAAoAG0AYQB4ACgAQwBvAHUAcgBzAGUATABpAHMAdABJAEQAKQAsADAAKQArADEAIABmAHIAbwBtACAAUwBOAFAAXwBDAG8AdQByAHMAZQBMAGkAcwB0ACAAYwBsAA==");
 
             Object value = SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, sql);
-            return value.ToString();
+            return Convert.ToString(value);
         }
 
 
@@ -147,7 +147,7 @@ namespace UserDataAccess
             values.Append(StringUtil.FromBase64Text("KQA="));
             values.Append(StringUtil.FromBase64Text("OwBTAEUATABFAEMAVAAgAFMAQwBPAFAARQBfAEkARABFAE4AVABJAFQAWQAoACkAOwA="));
 
-            String result = SqlHelper.ExecuteScalar(conn, CommandType.Text, sql.ToString() + values.ToString(), parameters).ToString();
+            String result = Convert.ToString(SqlHelper.ExecuteScalar(conn, CommandType.Text, sql.ToString() + values.ToString(), parameters));
             if (!PasswordHasher.IsNumberAtMost(result, 0))
             {
                 return result;
@@ -262,7 +262,7 @@ namespace UserDataAccess
             values.Append(StringUtil.FromBase64Text("KQA="));
             values.Append(StringUtil.FromBase64Text("OwBTAEUATABFAEMAVAAgAFMAQwBPAFAARQBfAEkARABFAE4AVABJAFQAWQAoACkAOwA="));
 
-            String result = SqlHelper.ExecuteScalar(tran, CommandType.Text, sql.ToString() + values.ToString(), parameters).ToString();
+            String result = Convert.ToString(SqlHelper.ExecuteScalar(tran, CommandType.Text, sql.ToString() + values.ToString(), parameters));
             if (PasswordHasher.IsNumberAtMost(result, 0))
             {
                 result = StringUtil.FromBase64Text("");
@@ -618,23 +618,23 @@ namespace UserDataAccess
 
         public String CountRows(String where, SqlParameter[] parameters)
         {
-            return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBDAG8AdQByAHMAZQBMAGkAcwB0ACAAYwBsAA==") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where), parameters).ToString();
+            return (SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBDAG8AdQByAHMAZQBMAGkAcwB0ACAAYwBsAA==") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where), parameters) ?? 0).ToString();
         }
 
 
         public String CountRows(SqlTransaction tran, String where, SqlParameter[] parameters)
         {
-            return SqlHelper.ExecuteScalar(tran, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBDAG8AdQByAHMAZQBMAGkAcwB0ACAAYwBsAA==") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where), parameters).ToString();
+            return (SqlHelper.ExecuteScalar(tran, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBDAG8AdQByAHMAZQBMAGkAcwB0ACAAYwBsAA==") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where), parameters) ?? 0).ToString();
         }
 
         public String CountRows(String where)
         {
-            return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBDAG8AdQByAHMAZQBMAGkAcwB0ACAAYwBsAA==") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where)).ToString();
+            return (SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBDAG8AdQByAHMAZQBMAGkAcwB0ACAAYwBsAA==") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where)) ?? 0).ToString();
         }
 
         public String CountRows(SqlTransaction tran, String where)
         {
-            return SqlHelper.ExecuteScalar(tran, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBDAG8AdQByAHMAZQBMAGkAcwB0ACAAYwBsAA==") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where)).ToString();
+            return (SqlHelper.ExecuteScalar(tran, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBDAG8AdQByAHMAZQBMAGkAcwB0ACAAYwBsAA==") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where)) ?? 0).ToString();
         }
 
 

@@ -153,3 +153,20 @@ CREATE TABLE Log_UserCreditGetType (
     CreditTypeID nvarchar(50) NOT NULL PRIMARY KEY
 );
 GO
+-- Study pages
+-- The typed papers (Study/TypedPaper, ExamMarking.RecordRepository): the typed bank a paper takes its
+-- text from, its period, how often it may be taken, its cost and credit, its users (comma separated
+-- user ids), sort number and state flags.
+CREATE TABLE SNP_TypedPaper (
+    TypedPaperID int IDENTITY(1,1) PRIMARY KEY,
+    TypedBankID int NULL,
+    PeriodStart datetime NULL,
+    PeriodEnd datetime NULL,
+    AllowExamCount int NULL,
+    CostNetMoney int NULL,
+    CreditGet decimal(9,2) NULL,
+    TypedPaperUser nvarchar(4000) NULL,
+    SortNum int NULL,
+    StateID int NOT NULL DEFAULT 0
+);
+GO

@@ -18,7 +18,7 @@
                 <tr><td>教室名称</td><td><asp:TextBox ID="edtRoomName" runat="server" /></td></tr>
                 <tr><td>服务器Url</td><td><asp:TextBox ID="edtServerUrl" runat="server" /></td></tr>
                 <tr><td>服务器密码</td><td><asp:TextBox ID="edtServerPwd" runat="server" /></td></tr>
-                <tr><td>参数</td><td><cc:UnionCheck ID="chkParaValue" runat="server" /></td></tr>
+                <tr><td>参数</td><td><cc:UnionCheck ID="chkParaValue" runat="server" Sql="参数1,1,参数2,2,参数3,4" /></td></tr>
                 <tr><td>允许IP</td><td><asp:TextBox ID="edtAllowIP" runat="server" /></td></tr>
                 <tr><td>禁止IP</td><td><asp:TextBox ID="edtForbidIP" runat="server" /></td></tr>
                 <tr><td>时长</td><td><asp:TextBox ID="edtTimeLength" runat="server" /></td></tr>
@@ -28,6 +28,11 @@
                 <tr><td>学分</td><td><asp:TextBox ID="edtCreditGet" runat="server" /></td></tr>
             </table>
             <asp:Repeater ID="rpInfo" runat="server" />
+            <table>
+                <tr><td>信息类型</td><td><input type="text" name="YwBtAGIASQBuAGYAbwBUAHkAcABlAA==" /></td></tr>
+                <tr><td>信息标题</td><td><input type="text" name="ZQBkAHQASQBuAGYAbwBUAGkAdABsAGUA" /></td></tr>
+                <tr><td>信息内容</td><td><input type="text" name="ZQBkAHQASQBuAGYAbwBDAG8AbgB0AGUAbgB0AA==" /></td></tr>
+            </table>
             <table>
                 <tr><td>主讲人</td><td><cc:TreeView ID="utTeachUsers" runat="server" /></td></tr>
                 <tr><td>学员</td><td><cc:TreeView ID="UnionRemoteTeachUserAdd" runat="server" /></td></tr>
