@@ -113,7 +113,7 @@ namespace SqlServerStandIn
 
         internal string Begin(TdsWriter w, string name)
         {
-            string err = ExecRaw("BEGIN IMMEDIATE");
+            string err = ExecRaw("BEGIN");
             if (err == null)
                 transactionName = name ?? "";
             return Finish(w, err, false);
