@@ -26,6 +26,18 @@ static class InfoLogPage
 
     public static Dictionary<string, string> Fields(params (string Name, string Value)[] fields) =>
         fields.ToDictionary(f => f.Name, f => f.Value);
+
+    /// <summary>Posts the batch delete with these row ids under the page's field name; returns the stand-in's requests.</summary>
+    public static string[] BatchDelete(SiteFixture site, Browser user, string page, string idField, string ids) =>
+        RequestsDuring(site, () => user.Post(page, Fields(("btnExecute", "执行"), ("ddlBatchAction", "OQA5AA=="), (idField, ids))));
+
+    /// <summary>Each id's delete reached the stand-in in its own committed transaction, and the batch's transaction committed.</summary>
+    public static void DeletedOneByOneAndCommitted(string[] requests, params string[] ids)
+    {
+        foreach (var id in ids) Assert.Contains(requests, r => r.Contains("=" + id + "]"));
+        Assert.Equal(ids.Length + 1, requests.Count(r => r.Contains("TM commit")));
+        Assert.DoesNotContain(requests, r => r.Contains("TM rollback"));
+    }
 }
 
 [Collection("site")]
@@ -212,6 +224,17 @@ public class InfoLogHelpListTests(SiteFixture site)
         Assert.Contains("id=\"plList\"", user.Body);
         Assert.Contains("0Kk4odTdiLgA=", user.Body);
     }
+
+    [Fact]
+    public void ABatchDeleteDeletesEachChosenHelpAndShowsTheList()
+    {
+        // The page checks the delete value against its last right code.
+        var user = site.SignIn(ListRight + ",MAA=");
+        user.Get(Page);
+        var requests = InfoLogPage.BatchDelete(site, user, Page, "allSelect", "95101,95102");
+        InfoLogPage.DeletedOneByOneAndCommitted(requests, "95101", "95102");
+        Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
+    }
 }
 
 [Collection("site")]
@@ -259,6 +282,17 @@ public class InfoLogVoteTests(SiteFixture site)
         Assert.Contains(requests, r => r.Contains("[@QABWAG8AdABlAEkARAA==3]"));
         // The stand-in holds no vote 3: the page says the vote is not there.
         Assert.Equal(new[] { "oWwJZ35iMFKVYmh5" }, InfoLogPage.Alerts(user.Body));
+    }
+
+    [Fact]
+    public void ABatchDeleteDeletesEachChosenVoteAndShowsTheList()
+    {
+        var user = site.SignIn(ListRight + ",NQA3ADAANAA=");
+        user.Get(Page);
+        // The chosen ids go under the field name the page reads: an empty one.
+        var requests = InfoLogPage.BatchDelete(site, user, Page, "", "95201,95202");
+        InfoLogPage.DeletedOneByOneAndCommitted(requests, "95201", "95202");
+        Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
     }
 }
 
@@ -311,6 +345,16 @@ public class InfoLogUserLoginLogTests(SiteFixture site)
         user.PostBack(Page, "Pager1", "2");
         Assert.Equal("共0条记录 第2/1页", InfoLogPage.PagerLine(user.Body));
     }
+
+    [Fact]
+    public void ABatchDeleteDeletesEachChosenLoginAndShowsTheList()
+    {
+        var user = site.SignIn("MgAzADAAMQA=,MgAzADAANAA=");
+        user.Get(Page);
+        var requests = InfoLogPage.BatchDelete(site, user, Page, "YwBoAGsAVQBzAGUAcgBMAG8AZwBpAG4ASQBEAA==", "95301,95302");
+        InfoLogPage.DeletedOneByOneAndCommitted(requests, "95301", "95302");
+        Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
+    }
 }
 
 [Collection("site")]
@@ -331,13 +375,23 @@ public class InfoLogUserVisitPageTests(SiteFixture site)
         user.PostBack(Page, "Pager1", "2");
         Assert.Equal("共0条记录 第2/1页", InfoLogPage.PagerLine(user.Body));
     }
+
+    [Fact]
+    public void ABatchDeleteDeletesEachChosenVisitAndShowsTheList()
+    {
+        var user = site.SignIn("NgA2ADAAMQA=,NgA2ADAANAA=");
+        user.Get(Page);
+        var requests = InfoLogPage.BatchDelete(site, user, Page, "YwBoAGsAVQBzAGUAcgBWAGkAcwBpAHQAUABhAGcAZQBJAEQA", "95401,95402");
+        InfoLogPage.DeletedOneByOneAndCommitted(requests, "95401", "95402");
+        Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
+    }
 }
 
 [Collection("site")]
 public class InfoLogUserOperatorTests(SiteFixture site)
 {
     const string Page = "Log/UserOperator.aspx";
-    const string ListRight = "NwAwADAAMQA=", DeleteRight = "NwAwADAANAA=", StateRight = "NwAwADAANwA=";
+    const string ListRight = "NwAwADAAMQA=", DeleteRight = "NwAwADAANAA=", StateRight = "NwAwADAANwA=", EditRight = "NwAwADAAMwA=";
     const string Chosen = "YwBoAGsAVQBzAGUAcgBPAHAAZQByAGEAdABvAHIASQBEAA==";
 
     /// <summary>Types operator log rows of one made-up user; returns their ids, oldest first.</summary>
@@ -384,6 +438,31 @@ public class InfoLogUserOperatorTests(SiteFixture site)
         Assert.Equal(0L, site.Sql("select count(*) from Log_UserOperator where UserOperatorID = $id", ("$id", ids[1])));
         Assert.Equal(1L, site.Sql("select count(*) from Log_UserOperator where UserOperatorID = $id", ("$id", ids[0])));
         Assert.Equal(new[] { code + "-0" }, Contents(user.Body, code));
+    }
+
+    /// <summary>Signs in with these rights, searches the user's rows and clicks the first row's edit link.</summary>
+    Browser EditFirstRow(string userCode, string rights)
+    {
+        var user = site.SignIn(rights);
+        user.Get(Page);
+        user.Post(Page, InfoLogPage.Fields(("btnSearch", "查询"), ("edtUserCodeSearch", userCode)));
+        string link = Regex.Match(user.Body, @"__doPostBack\(&#39;([^&]*btnEdit)&#39;").Groups[1].Value;
+        user.PostBack(Page, link, "", InfoLogPage.Fields(("edtUserCodeSearch", userCode)));
+        return user;
+    }
+
+    [Fact]
+    public void ARowsEditLinkLeavesTheListAndWithoutTheEditRightSaysSo()
+    {
+        string code = InfoLogPage.Unique("op");
+        TypeRows(code, 1);
+        // The edit link shows to holders of the delete right; the edit itself checks the edit right.
+        var user = EditFirstRow(code, ListRight + "," + DeleteRight + "," + EditRight);
+        Assert.DoesNotContain("id=\"plList\"", user.Body);
+        Assert.Empty(InfoLogPage.Alerts(user.Body));
+        user = EditFirstRow(code, ListRight + "," + DeleteRight);
+        Assert.DoesNotContain("id=\"plList\"", user.Body);
+        Assert.Equal(new[] { "{007003}" }, InfoLogPage.Alerts(user.Body));
     }
 
     [Fact]

@@ -250,7 +250,7 @@ public class StudyTypedBankTests(SiteFixture site)
 {
     const string Page = "Study/TypedBank.aspx";
     const string AddPage = Page + "?ActionType=YQBkAGQA";
-    const string List = "NAA0ADAAMQA=", Add = "NAA0ADAAMgA=", SetState = "NAA0ADAANwA=";
+    const string List = "NAA0ADAAMQA=", Add = "NAA0ADAAMgA=", SetState = "NAA0ADAANwA=", Remove = "NAA0ADAANAA=";
 
     static Dictionary<string, string> Form(string content) => new()
     {
@@ -331,6 +331,22 @@ public class StudyTypedBankTests(SiteFixture site)
         browser.Post(Page, Study.Batch("YwBoAGsAVAB5AHAAZQBkAEIAYQBuAGsASQBEAA==", "92001", Study.State));
         Assert.Contains(site.RequestsSince(before), l => l.Contains("TM begin"));
         Assert.True(browser.Shows("plList"));
+    }
+
+    [Fact]
+    public void BatchDeleteChecksAndDeletesEachBankInItsOwnCommittedTransaction()
+    {
+        var browser = site.SignIn(List + "," + Remove);
+        browser.Get(Page);
+        int before = site.SqlRequests().Length;
+        browser.Post(Page, Study.Batch("YwBoAGsAVAB5AHAAZQBkAEIAYQBuAGsASQBEAA==", "92101,92102", Study.Delete));
+        var requests = site.RequestsSince(before);
+        // Each bank: its use by papers is counted, then it is deleted.
+        Assert.Equal(2, requests.Count(l => l.Contains("=92101]")));
+        Assert.Equal(2, requests.Count(l => l.Contains("=92102]")));
+        Assert.Equal(3, requests.Count(l => l.Contains("TM commit")));
+        Assert.DoesNotContain(requests, l => l.Contains("TM rollback"));
+        Assert.Contains("共0条记录 第1/1页", browser.Body);
     }
 }
 
@@ -496,7 +512,7 @@ public class StudyTypedPaperTests(SiteFixture site)
 public class StudyLearnTaskUserTests(SiteFixture site)
 {
     const string Page = "Study/LearnTaskUser.aspx";
-    const string List = "MwA1ADAAMQA=", Experience = "MwA1ADEAMQA=";
+    const string List = "MwA1ADAAMQA=", Experience = "MwA1ADEAMQA=", Remove = "MwA1ADAANAA=";
 
     [Fact]
     public void TheListRendersWithItsSearchFields()
@@ -539,6 +555,21 @@ public class StudyLearnTaskUserTests(SiteFixture site)
         browser.Post(Page, Study.Batch("YwBoAGsATABlAGEAcgBuAFQAYQBzAGsAVQBzAGUAcgBJAEQA", "93001", Study.State));
         Assert.Contains(site.RequestsSince(before), l => l.Contains("TM begin"));
         Assert.True(browser.Shows("plList"));
+    }
+
+    [Fact]
+    public void BatchDeleteDeletesEachTaskUserInItsOwnCommittedTransaction()
+    {
+        var browser = site.SignIn(List + "," + Remove);
+        browser.Get(Page);
+        int before = site.SqlRequests().Length;
+        browser.Post(Page, Study.Batch("YwBoAGsATABlAGEAcgBuAFQAYQBzAGsAVQBzAGUAcgBJAEQA", "93101,93102", Study.Delete));
+        var requests = site.RequestsSince(before);
+        Assert.Contains(requests, l => l.Contains("=93101]"));
+        Assert.Contains(requests, l => l.Contains("=93102]"));
+        Assert.Equal(3, requests.Count(l => l.Contains("TM commit")));
+        Assert.DoesNotContain(requests, l => l.Contains("TM rollback"));
+        Assert.Contains("共0条记录 第1/1页", browser.Body);
     }
 
     [Fact]

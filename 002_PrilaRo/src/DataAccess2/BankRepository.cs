@@ -788,7 +788,7 @@ namespace DataAccess2 {
 		public string CheckBankIdExists(SqlTransaction tmpSqlTran, string id)
 		{
 			string result="";
-			if (SqlHelper.ExecuteScalar(tmpSqlTran, CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBUAHkAcABlAGQAUABhAHAAZQByACAAdABwACAAdwBoAGUAcgBlACAAVAB5AHAAZQBkAEIAYQBuAGsASQBEAD0AQABUAHkAcABlAGQAQgBhAG4AawBJAEQA"), new SqlParameter[]{new SqlParameter(TextCodec.DecodeBase64("QABUAHkAcABlAGQAQgBhAG4AawBJAEQA"), id)}).ToString()!=TextCodec.DecodeBase64("MAA=")) 
+			if ((SqlHelper.ExecuteScalar(tmpSqlTran, CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBUAHkAcABlAGQAUABhAHAAZQByACAAdABwACAAdwBoAGUAcgBlACAAVAB5AHAAZQBkAEIAYQBuAGsASQBEAD0AQABUAHkAcABlAGQAQgBhAG4AawBJAEQA"), new SqlParameter[]{new SqlParameter(TextCodec.DecodeBase64("QABUAHkAcABlAGQAQgBhAG4AawBJAEQA"), id)}) ?? 0).ToString()!=TextCodec.DecodeBase64("MAA=")) 
 			{
 				result = TextCodec.DecodeBase64("");
 			}

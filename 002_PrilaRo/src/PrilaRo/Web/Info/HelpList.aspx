@@ -60,6 +60,7 @@
                 <asp:ListItem Value="LQAxAA==">LQAxAA==</asp:ListItem>
                 <asp:ListItem Value="MgA=">MgA=</asp:ListItem>
                 <asp:ListItem Value="LQAyAA==">LQAyAA==</asp:ListItem>
+                <asp:ListItem Value="OQA5AA==">OQA5AA==</asp:ListItem>
             </asp:DropDownList>
             <asp:Button ID="btnExecute" runat="server" Text="执行" OnClick="btnExecute_Click" />
         </asp:Panel>
