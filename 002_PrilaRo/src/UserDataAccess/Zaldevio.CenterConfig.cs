@@ -2,8 +2,7 @@ using System.Configuration;
 
 namespace UserDataAccess
 {
-    // Stand-in for the settings and message helpers of the center (Zaldevio) toolkit that
-    // Zaldevio.CenterCode.cs calls; the toolkit itself is not part of the program.
+    // The settings and message helpers that Zaldevio.CenterCode.cs calls, written from its calls.
 
     /// <summary>The toolkit's UI messages.</summary>
     internal static class ToolUIUtils
