@@ -241,6 +241,20 @@ public class DictionaryOperatorLevelTests(SiteFixture site)
         DictionaryPage.ShowsTheList(browser);
         Assert.Contains(DictionaryPage.RequestsSince(site, before), r => r.Contains("=" + name) && r.Contains("=S, "));
     }
+
+    [Fact]
+    public void AnEditChangesTheLevelWhoseIdTheFormCarries()
+    {
+        var browser = site.SignIn(Rights);
+        DictionaryPage.OpensTheAddForm(browser, AddPage);
+        int before = site.SqlRequests().Length;
+        string name = DictionaryPage.Word("级别");
+        browser.Post(AddPage, DictionaryPage.Fields(("hdfOperatorLevelIDHide", "3"), ("edtOperatorLevelID", "5"), ("edtOperatorLevelName", name),
+            ("edtOperatorLevelCode", "S"), ("edtSortNum", "2"), ("submit", "确定")));
+        DictionaryPage.ShowsTheList(browser);
+        // The update's last parameter is the id the level had (the form's hidden id).
+        Assert.Contains(DictionaryPage.RequestsSince(site, before), r => r.Contains("=" + name + ", ") && r.Contains("=3]"));
+    }
 }
 
 [Collection("site")]
@@ -275,6 +289,30 @@ public class DictionaryPaperTemplateTests(SiteFixture site)
         browser.Post(AddPage, DictionaryPage.Fields(("edtPaperTemplateName", "T"), ("edtPaperScore", ""), ("btnSubmit", "确定")));
         Assert.Contains("alert('试卷总分必须为整数');", browser.Body);
         Assert.Contains("id=\"plEdit\"", browser.Body);
+    }
+
+    [Fact]
+    public void AValidAddSendsItsQuestionRowsToTheStandInAndShowsTheList()
+    {
+        var browser = site.SignIn(Rights);
+        DictionaryPage.OpensTheAddForm(browser, AddPage);
+        int before = site.SqlRequests().Length;
+        // The rows' fields are named as the page reads them (its question types under the empty name); one type,
+        // 3 questions of 7 points: the paper score 21.
+        var form = DictionaryPage.Fields(("edtPaperTemplateID", "8"), ("edtPaperTemplateName", "T"), ("edtPaperScore", "21"),
+            ("edtExamTimeLength", "60"), ("usDifficultyID", "1"), ("", "41"),
+            ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBuAHUAbQA=", "3"), ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBzAGMAbwByAGUA", "7"),
+            ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwB3AHIAbwBuAGcA", "0.5"), ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBlAG0AcAB0AHkA", "0.25"),
+            ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBDAHUAcwB0AG8AbQBQAHIAbwBwAGUAcgB0AGkAZQBzAA==", "cp-x"),
+            ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBtAGUAbQBvAA==", ""), ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBuAGEAbQBlAA==", ""),
+            ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBTAGgAbwB3AFQAeQBwAGUATgBhAG0AZQA=", ""), ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBUAHkAcABlAFQAZQB4AHQAUAByAGUA", ""),
+            ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBTAG0AYQBsAGwASQBuAGQAZQB4AEYAbwByAG0AYQB0AA==", ""), ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBTAG0AYQBsAGwASQBuAGQAZQB4AFIAdQBsAGUA", ""),
+            ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBNAGkAbgBpAEkAbgBkAGUAeABGAG8AcgBtAGEAdAA=", ""), ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBNAGkAbgBpAEkAbgBkAGUAeABSAHUAbABlAA==", ""),
+            ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBWAGkAZABlAG8AUgBlAGEAZABOAHUAbQA=", ""), ("btnSubmit", "确定"));
+        browser.Post(AddPage, form);
+        DictionaryPage.ShowsTheList(browser);
+        Assert.Contains(DictionaryPage.RequestsSince(site, before), r => r.Contains("=41, ") && r.Contains("=3, ") && r.Contains("=7, ")
+            && r.Contains("=cp-x, ") && r.Contains("=0.5, ") && r.Contains("=0.25"));
     }
 }
 
@@ -322,6 +360,22 @@ public class DictionaryPositionTests(SiteFixture site)
         DictionaryPage.ShowsTheList(browser);
         Assert.DoesNotContain("alert(", browser.Body);
         Assert.Contains(DictionaryPage.RequestsSince(site, before), r => r.Contains("==4, ") && r.Contains("=" + name));
+    }
+
+    [Fact]
+    public void AnEditedPositionWithANewIdMovesItsUsersToIt()
+    {
+        // The users' update, its text as the code passes it.
+        const string MoveUsers = "RPC sp_executesql IAAgACAAIAAgACAAIAAgACAAIAAgACAAIAAgACAAIAB1AHAAZABhAHQAZQAgAFMATgBTAF8AVQBzAGUAcgAg";
+        var browser = site.SignIn(Rights);
+        DictionaryPage.OpensTheAddForm(browser, AddPage);
+        int before = site.SqlRequests().Length;
+        string name = DictionaryPage.Word("职位");
+        browser.Post(AddPage, DictionaryPage.Fields(("hdfPositionIDHide", "3"), ("edtPositionID", "4"), ("edtPositionName", name), ("edtSortNum", "1"), ("submit", "确定")));
+        DictionaryPage.ShowsTheList(browser);
+        var requests = DictionaryPage.RequestsSince(site, before);
+        Assert.Contains(requests, r => r.Contains("=" + name + ", ") && r.Contains("=3]"));
+        Assert.Contains(requests, r => r.Contains(MoveUsers) && r.Contains("==4, ") && r.Contains("=3]"));
     }
 }
 

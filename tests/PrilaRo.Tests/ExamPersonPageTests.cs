@@ -212,7 +212,8 @@ public class ExamPersonRaceCenterTests(SiteFixture site)
         });
         Assert.Equal(HttpStatusCode.OK, browser.Status);
         Assert.Equal("", browser.Body);
-        Assert.Contains(site.SqlRequests(), r => r.Contains("RPC UgBhAGMAZQA=") && r.Contains("=77,"));
+        // The answers given (the page's RaceAnswerContentList) reach the procedure's answers parameter.
+        Assert.Contains(site.SqlRequests(), r => r.Contains("RPC UgBhAGMAZQA=") && r.Contains("=77,") && r.Contains("=A, "));
     }
 
     [Fact]

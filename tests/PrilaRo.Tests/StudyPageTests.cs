@@ -268,15 +268,18 @@ public class StudyTypedBankTests(SiteFixture site)
     }
 
     [Fact]
-    public void SearchSendsTheTypedContentToTheStandIn()
+    public void SearchSendsTheTypedContentBankTypesAndWordCountToTheStandIn()
     {
         string content = Study.Unique("内容-");
         var browser = site.SignIn(List);
         browser.Get(Page);
         int before = site.SqlRequests().Length;
-        browser.Post(Page, new Dictionary<string, string> { ["edtContentSearch"] = content, ["btnSearch"] = "查询" });
+        browser.Post(Page, new Dictionary<string, string>
+        {
+            ["chkBankTypeIDSearch"] = "2", ["edtContentSearch"] = content, ["edtWordCountEnd"] = "88", ["btnSearch"] = "查询",
+        });
         Assert.True(browser.Shows("plList"));
-        Assert.Contains(site.RequestsSince(before), l => l.Contains("=" + content + "]"));
+        Assert.Contains(site.RequestsSince(before), l => l.Contains("@BankTypeID0=2, ") && l.Contains("=" + content + ", ") && l.Contains("=88]"));
     }
 
     [Fact]
@@ -510,14 +513,17 @@ public class StudyLearnTaskUserTests(SiteFixture site)
     }
 
     [Fact]
-    public void SearchSendsTheTypedTaskNameToTheStandIn()
+    public void SearchSendsTheTypedTaskNameAndTimeRangeToTheStandIn()
     {
         string name = Study.Unique("任务-");
         var browser = site.SignIn(List);
         browser.Get(Page);
         int before = site.SqlRequests().Length;
-        browser.Post(Page, new Dictionary<string, string> { ["edtLearnTaskNameSearch"] = name, ["btnSearch"] = "查询" });
-        Assert.Contains(site.RequestsSince(before), l => l.Contains("=" + name + "]"));
+        browser.Post(Page, new Dictionary<string, string>
+        {
+            ["edtLearnTaskNameSearch"] = name, ["edtTimeCostSearch"] = "31", ["edtTimeCostEnd"] = "97", ["btnSearch"] = "查询",
+        });
+        Assert.Contains(site.RequestsSince(before), l => l.Contains("=" + name + ", ") && l.Contains("=31, ") && l.Contains("=97]"));
     }
 
     [Fact]

@@ -212,10 +212,15 @@ public class SystemModuleTests(SiteFixture site)
         browser.Get("system/index.aspx");
         Assert.Contains(EditionMessage, browser.Body);
         Assert.Contains("id=\"plEdit\"", browser.Body);
-        browser.Post("system/index.aspx", new Dictionary<string, string> { ["btnSearch"] = "查询" });
+        int before = site.SqlRequests().Length;
+        browser.Post("system/index.aspx", new Dictionary<string, string>
+        {
+            ["edtModuleCodeSearch"] = "mc-s", ["edtModuleNameSearch"] = "模块-s", ["btnSearch"] = "查询",
+        });
         Assert.Contains(EditionMessage, browser.Body);
         Assert.Contains("id=\"plList\"", browser.Body);
         Assert.DoesNotContain("id=\"plEdit\"", browser.Body);
+        Assert.Contains(SystemSignIn.RequestsSince(site, before), r => r.Contains("=mc-s, ") && r.Contains("=模块-s]"));
         browser.PostBack("system/index.aspx", "Pager1", "2");
         Assert.Contains("第2/1页", browser.Body);
     }

@@ -84,16 +84,19 @@ namespace Models
             }
         }
 
-        private string _TaskID;
+        /// <summary>
+        /// The same value as TeachListID (the teach list a task is for): the teach view page writes that name,
+        /// TaskDataAccess reads this one.
+        /// </summary>
         public string TaskID
         {
             get
             {
-                return this._TaskID;
+                return this.TeachListID;
             }
             set
             {
-                this._TaskID = value;
+                this.TeachListID = value;
             }
         }
 
@@ -162,29 +165,35 @@ namespace Models
             }
         }
 
-        private string _TimeCostFrom;
+        /// <summary>
+        /// The same value as TimeCost (the least time spent searched for): the task users page writes this name,
+        /// TaskDataAccess reads that one.
+        /// </summary>
         public string TimeCostFrom
         {
             get
             {
-                return this._TimeCostFrom;
+                return this.TimeCost;
             }
             set
             {
-                this._TimeCostFrom = value;
+                this.TimeCost = value;
             }
         }
 
-        private string _TimeCostTo;
+        /// <summary>
+        /// The same value as TimeCostEnd (the most time spent searched for): the task users page writes this name,
+        /// TaskDataAccess reads that one.
+        /// </summary>
         public string TimeCostTo
         {
             get
             {
-                return this._TimeCostTo;
+                return this.TimeCostEnd;
             }
             set
             {
-                this._TimeCostTo = value;
+                this.TimeCostEnd = value;
             }
         }
     }

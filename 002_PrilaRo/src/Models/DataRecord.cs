@@ -149,55 +149,65 @@ namespace Models
             }
         }
 
-        private string _RecordID;
+        /// <summary>
+        /// The same value as GroupID (the group's id): the group page writes that name, DataGateway8 reads this one.
+        /// </summary>
         public string RecordID
         {
             get
             {
-                return this._RecordID;
+                return this.GroupID;
             }
             set
             {
-                this._RecordID = value;
+                this.GroupID = value;
             }
         }
 
-        private string _Segment;
+        /// <summary>
+        /// The same value as UserIDs (the group's users): the group page writes that name, DataGateway8 reads this one.
+        /// </summary>
         public string Segment
         {
             get
             {
-                return this._Segment;
+                return this.UserIDs;
             }
             set
             {
-                this._Segment = value;
+                this.UserIDs = value;
             }
         }
 
-        private string _ParentPath;
+        /// <summary>
+        /// The same value as ModuleIDs (the group's modules): the group page writes that name, DataGateway8 reads
+        /// this one.
+        /// </summary>
         public string ParentPath
         {
             get
             {
-                return this._ParentPath;
+                return this.ModuleIDs;
             }
             set
             {
-                this._ParentPath = value;
+                this.ModuleIDs = value;
             }
         }
 
-        private string _OriginalID;
+        /// <summary>
+        /// The same value as GroupIDHide (the id the group had): the group page writes that name, DataGateway8
+        /// reads this one.
+        /// </summary>
         public string OriginalID
         {
             get
             {
-                return this._OriginalID;
+                return this.GroupIDHide;
             }
             set
             {
-                this._OriginalID = value;
+                this.GroupIDHide = value;
             }
         }
 

@@ -6,29 +6,35 @@ namespace Models
     /// </summary>
     public class PageRecord
     {
-        private string _ID;
+        /// <summary>
+        /// The same value as InterfaceID (the interface's id): the interface page writes this name, the data access
+        /// reads that one.
+        /// </summary>
         public string ID
         {
             get
             {
-                return this._ID;
+                return this.InterfaceID;
             }
             set
             {
-                this._ID = value;
+                this.InterfaceID = value;
             }
         }
 
-        private string _HideID;
+        /// <summary>
+        /// The same value as OldInterfaceID (the id the interface had): the interface page writes this name, the
+        /// data access reads that one.
+        /// </summary>
         public string HideID
         {
             get
             {
-                return this._HideID;
+                return this.OldInterfaceID;
             }
             set
             {
-                this._HideID = value;
+                this.OldInterfaceID = value;
             }
         }
 

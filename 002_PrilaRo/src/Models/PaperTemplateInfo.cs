@@ -266,42 +266,51 @@ namespace Models
             }
         }
 
-        private string _QuestionTypes;
+        /// <summary>
+        /// The same value as QuestionTypeIDList (the template's question types): the template page writes that
+        /// name, the data access reads this one.
+        /// </summary>
         public string QuestionTypes
         {
             get
             {
-                return this._QuestionTypes;
+                return this.QuestionTypeIDList;
             }
             set
             {
-                this._QuestionTypes = value;
+                this.QuestionTypeIDList = value;
             }
         }
 
-        private string _QuestionNum;
+        /// <summary>
+        /// The same value as QuestionsCountList (the count of questions of each type): the template page writes
+        /// that name, the data access reads this one.
+        /// </summary>
         public string QuestionNum
         {
             get
             {
-                return this._QuestionNum;
+                return this.QuestionsCountList;
             }
             set
             {
-                this._QuestionNum = value;
+                this.QuestionsCountList = value;
             }
         }
 
-        private string _TypeScores;
+        /// <summary>
+        /// The same value as QuestionsScoreList (the score of each type's questions): the template page writes
+        /// that name, the data access reads this one.
+        /// </summary>
         public string TypeScores
         {
             get
             {
-                return this._TypeScores;
+                return this.QuestionsScoreList;
             }
             set
             {
-                this._TypeScores = value;
+                this.QuestionsScoreList = value;
             }
         }
 
@@ -318,55 +327,65 @@ namespace Models
             }
         }
 
-        private string _EnableCustomScores;
+        /// <summary>
+        /// The same value as CustomScores: the template page writes that name, the data access reads this one.
+        /// </summary>
         public string EnableCustomScores
         {
             get
             {
-                return this._EnableCustomScores;
+                return this.CustomScores;
             }
             set
             {
-                this._EnableCustomScores = value;
+                this.CustomScores = value;
             }
         }
 
-        private string _CustomProperties;
+        /// <summary>
+        /// The same value as SelfProperties: the template page writes that name, the data access reads this one.
+        /// </summary>
         public string CustomProperties
         {
             get
             {
-                return this._CustomProperties;
+                return this.SelfProperties;
             }
             set
             {
-                this._CustomProperties = value;
+                this.SelfProperties = value;
             }
         }
 
-        private string _WrongScores;
+        /// <summary>
+        /// The same value as WrongList (the score of a wrong answer of each type): the template page writes that
+        /// name, the data access reads this one.
+        /// </summary>
         public string WrongScores
         {
             get
             {
-                return this._WrongScores;
+                return this.WrongList;
             }
             set
             {
-                this._WrongScores = value;
+                this.WrongList = value;
             }
         }
 
-        private string _EmptyScores;
+        /// <summary>
+        /// The same value as EmptyList (the score of an empty answer of each type): the template page writes that
+        /// name, the data access reads this one.
+        /// </summary>
         public string EmptyScores
         {
             get
             {
-                return this._EmptyScores;
+                return this.EmptyList;
             }
             set
             {
-                this._EmptyScores = value;
+                this.EmptyList = value;
             }
         }
 

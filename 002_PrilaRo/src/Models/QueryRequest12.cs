@@ -136,16 +136,19 @@ namespace Models
             }
         }
 
-        private string _ItemId;
+        /// <summary>
+        /// The same value as SortNum (the sort number): the teach list page writes that name, RecordGateway reads
+        /// this one and gives it the next number when it is empty.
+        /// </summary>
         public string ItemId
         {
             get
             {
-                return this._ItemId;
+                return this.SortNum;
             }
             set
             {
-                this._ItemId = value;
+                this.SortNum = value;
             }
         }
 
@@ -162,29 +165,35 @@ namespace Models
             }
         }
 
-        private string _SourceTable;
+        /// <summary>
+        /// The same value as TeachListID (the teach list's id): the teach list page writes that name,
+        /// RecordGateway reads this one.
+        /// </summary>
         public string SourceTable
         {
             get
             {
-                return this._SourceTable;
+                return this.TeachListID;
             }
             set
             {
-                this._SourceTable = value;
+                this.TeachListID = value;
             }
         }
 
-        private string _TargetTable;
+        /// <summary>
+        /// The same value as TeachListKey (the id the teach list had): the teach list page writes that name,
+        /// RecordGateway reads this one.
+        /// </summary>
         public string TargetTable
         {
             get
             {
-                return this._TargetTable;
+                return this.TeachListKey;
             }
             set
             {
-                this._TargetTable = value;
+                this.TeachListKey = value;
             }
         }
 

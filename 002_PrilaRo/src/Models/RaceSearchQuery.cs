@@ -102,16 +102,19 @@ namespace Models
             }
         }
 
-        private string _Answers;
+        /// <summary>
+        /// The same value as RaceAnswerContentList (the answers given): the contest page (RaceCenter) writes
+        /// that name, DataGateway6.SaveRecord reads this one.
+        /// </summary>
         public string Answers
         {
             get
             {
-                return this._Answers;
+                return this.RaceAnswerContentList;
             }
             set
             {
-                this._Answers = value;
+                this.RaceAnswerContentList = value;
             }
         }
 

@@ -235,16 +235,19 @@ namespace Models2
             }
         }
 
-        private string _BankTypeIds;
+        /// <summary>
+        /// The same value as BankTypeID, in the search the comma list of the bank types searched for: the typed
+        /// bank page writes that name, TypedBankService reads this one.
+        /// </summary>
         public string BankTypeIds
         {
             get
             {
-                return this._BankTypeIds;
+                return this.BankTypeID;
             }
             set
             {
-                this._BankTypeIds = value;
+                this.BankTypeID = value;
             }
         }
 
@@ -287,16 +290,19 @@ namespace Models2
             }
         }
 
-        private string _WordCount2;
+        /// <summary>
+        /// The same value as WordCountEnd (the most words searched for): the typed bank page writes this name,
+        /// TypedBankService reads that one.
+        /// </summary>
         public string WordCount2
         {
             get
             {
-                return this._WordCount2;
+                return this.WordCountEnd;
             }
             set
             {
-                this._WordCount2 = value;
+                this.WordCountEnd = value;
             }
         }
 

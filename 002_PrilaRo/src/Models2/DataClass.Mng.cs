@@ -224,29 +224,35 @@ public class FourPartRecordAlt
 		}
 	}
 
-	private string _PositionCode;
+	/// <summary>
+	/// The same value as PositionID (the position's id): the position page writes that name, SqlDataGateway
+	/// reads this one.
+	/// </summary>
 	public string PositionCode
 	{
 		get
 		{
-			return this._PositionCode;
+			return this.PositionID;
 		}
 		set
 		{
-			this._PositionCode = value;
+			this.PositionID = value;
 		}
 	}
 
-	private string _OriginalPositionCode;
+	/// <summary>
+	/// The same value as PositionIDHide (the id the position had): the position page writes that name,
+	/// SqlDataGateway reads this one.
+	/// </summary>
 	public string OriginalPositionCode
 	{
 		get
 		{
-			return this._OriginalPositionCode;
+			return this.PositionIDHide;
 		}
 		set
 		{
-			this._OriginalPositionCode = value;
+			this.PositionIDHide = value;
 		}
 	}
 }
@@ -1149,29 +1155,35 @@ public class FifteenPartRecord
 		}
 	}
 
-	private string _SearchCode;
+	/// <summary>
+	/// The same value as ModuleCode, in the search the module code searched for: the module page writes that
+	/// name, ModuleService reads this one.
+	/// </summary>
 	public string SearchCode
 	{
 		get
 		{
-			return this._SearchCode;
+			return this.ModuleCode;
 		}
 		set
 		{
-			this._SearchCode = value;
+			this.ModuleCode = value;
 		}
 	}
 
-	private string _SearchName;
+	/// <summary>
+	/// The same value as ModuleName, in the search the module name searched for: the module page writes that
+	/// name, ModuleService reads this one.
+	/// </summary>
 	public string SearchName
 	{
 		get
 		{
-			return this._SearchName;
+			return this.ModuleName;
 		}
 		set
 		{
-			this._SearchName = value;
+			this.ModuleName = value;
 		}
 	}
 

@@ -45,29 +45,33 @@ namespace Models2
             }
         }
 
-        private string _x6150eabd6cb9af49;
+        /// <summary>
+        /// The same value as TYPEID (the question type's id): QuestionTypeService reads this name.
+        /// </summary>
         public string x6150eabd6cb9af49
         {
             get
             {
-                return this._x6150eabd6cb9af49;
+                return this.TYPEID;
             }
             set
             {
-                this._x6150eabd6cb9af49 = value;
+                this.TYPEID = value;
             }
         }
 
-        private string _xc1d14666580e00d1;
+        /// <summary>
+        /// The same value as OLDTYPEID (the id the question type had): QuestionTypeService reads this name.
+        /// </summary>
         public string xc1d14666580e00d1
         {
             get
             {
-                return this._xc1d14666580e00d1;
+                return this.OLDTYPEID;
             }
             set
             {
-                this._xc1d14666580e00d1 = value;
+                this.OLDTYPEID = value;
             }
         }
     }

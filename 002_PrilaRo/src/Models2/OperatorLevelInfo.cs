@@ -110,16 +110,19 @@ namespace Models2
             }
         }
 
-        private string _ID;
+        /// <summary>
+        /// The same value as OperatorLevelIDHide (the id the level had): the operator level page writes this name,
+        /// DatabaseService reads that one.
+        /// </summary>
         public string ID
         {
             get
             {
-                return this._ID;
+                return this.OperatorLevelIDHide;
             }
             set
             {
-                this._ID = value;
+                this.OperatorLevelIDHide = value;
             }
         }
     }

@@ -380,16 +380,19 @@ namespace Models2
 			}
 		}
 
-		private string _ObsoleteEntries;
+		/// <summary>
+		/// The same value as LecturerUsersJoin (the remote teaching's users): the remote teaching page writes that
+		/// name, RemoteTeachingService reads this one and saves it as the users list.
+		/// </summary>
 		public string ObsoleteEntries
 		{
 			get
 			{
-				return this._ObsoleteEntries;
+				return this.LecturerUsersJoin;
 			}
 			set
 			{
-				this._ObsoleteEntries = value;
+				this.LecturerUsersJoin = value;
 			}
 		}
 
@@ -419,29 +422,35 @@ namespace Models2
 			}
 		}
 
-		private string _RemoteTeachingId;
+		/// <summary>
+		/// The same value as CourseID (the remote teaching's id): the remote teaching page writes that name,
+		/// RemoteTeachingService reads this one.
+		/// </summary>
 		public string RemoteTeachingId
 		{
 			get
 			{
-				return this._RemoteTeachingId;
+				return this.CourseID;
 			}
 			set
 			{
-				this._RemoteTeachingId = value;
+				this.CourseID = value;
 			}
 		}
 
-		private string _OriginalRemoteTeachingId;
+		/// <summary>
+		/// The same value as OriginalCourseID (the id the remote teaching had): the remote teaching page writes
+		/// that name, RemoteTeachingService reads this one.
+		/// </summary>
 		public string OriginalRemoteTeachingId
 		{
 			get
 			{
-				return this._OriginalRemoteTeachingId;
+				return this.OriginalCourseID;
 			}
 			set
 			{
-				this._OriginalRemoteTeachingId = value;
+				this.OriginalCourseID = value;
 			}
 		}
 
@@ -575,16 +584,19 @@ namespace Models2
 			}
 		}
 
-		private TextSeptet[] _ArRemoteTeachingUnioninfo;
+		/// <summary>
+		/// The same value as Items (the remote teaching's information items): the remote teaching page writes
+		/// this name, RemoteTeachingService reads that one.
+		/// </summary>
 		public TextSeptet[] ArRemoteTeachingUnioninfo
 		{
 			get
 			{
-				return this._ArRemoteTeachingUnioninfo;
+				return this.Items;
 			}
 			set
 			{
-				this._ArRemoteTeachingUnioninfo = value;
+				this.Items = value;
 			}
 		}
 

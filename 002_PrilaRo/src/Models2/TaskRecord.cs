@@ -220,16 +220,19 @@ namespace Models2
             }
         }
 
-        private string _Options;
+        /// <summary>
+        /// The same value as ExamUsers (the paper's examinees): the paper list page writes that name, DataService4
+        /// reads this one.
+        /// </summary>
         public string Options
         {
             get
             {
-                return this._Options;
+                return this.ExamUsers;
             }
             set
             {
-                this._Options = value;
+                this.ExamUsers = value;
             }
         }
 
@@ -246,16 +249,19 @@ namespace Models2
             }
         }
 
-        private string _SourcePaperListId;
+        /// <summary>
+        /// The same value as PaperListIDHide (the id the paper list had): the paper list page writes that name,
+        /// DataService4 reads this one.
+        /// </summary>
         public string SourcePaperListId
         {
             get
             {
-                return this._SourcePaperListId;
+                return this.PaperListIDHide;
             }
             set
             {
-                this._SourcePaperListId = value;
+                this.PaperListIDHide = value;
             }
         }
 
