@@ -473,6 +473,17 @@ public class StudyTypedPaperTests(SiteFixture site)
     }
 
     [Fact]
+    public void DeleteWithoutTheDeleteRightKeepsThePaper()
+    {
+        int year = NewYear();
+        long id = Paper(year);
+        var browser = ListOf(year, List);
+        browser.PostBack(Page, browser.RowButtons("lbtnDel").Single());
+        Assert.Contains("alert('');", browser.Body);
+        Assert.Equal(1L, Count("TypedPaperID = " + id));
+    }
+
+    [Fact]
     public void BatchDeleteRemovesTheCheckedPapersOnly()
     {
         int year = NewYear();
@@ -508,6 +519,19 @@ public class StudyTypedPaperTests(SiteFixture site)
         browser.Post(Page, new Dictionary<string, string> { ["UnionTypedPaperUser"] = "1,2", ["btnTypedPaperUser"] = "保存" });
         Assert.Equal("1,2", site.Sql("select TypedPaperUser from SNP_TypedPaper where TypedPaperID = $id", ("$id", id)));
         Assert.True(browser.Shows("plList"));
+    }
+
+    [Fact]
+    public void SavingTheUsersWithoutTheUsersRightKeepsThem()
+    {
+        int year = NewYear();
+        long id = Paper(year);
+        site.Sql("update SNP_TypedPaper set TypedPaperUser = '5' where TypedPaperID = $id", ("$id", id));
+        var browser = ListOf(year, List);
+        browser.PostBack(Page, browser.RowButtons("lbtnTypedPaperUser").Single());
+        browser.Post(Page, new Dictionary<string, string> { ["UnionTypedPaperUser"] = "1,2", ["btnTypedPaperUser"] = "保存" });
+        Assert.Contains("alert('');", browser.Body);
+        Assert.Equal("5", site.Sql("select TypedPaperUser from SNP_TypedPaper where TypedPaperID = $id", ("$id", id)));
     }
 }
 
