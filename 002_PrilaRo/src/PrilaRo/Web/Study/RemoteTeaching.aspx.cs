@@ -236,7 +236,7 @@ namespace PrilaRo.Web.Study
             {
                 string[] ManagedGentIDs = this.GetManagedGentIDs();
                 HttpSessionState state = this.Session;
-                string key = ConfigurationManager.AppSettings[TextCodec.DecodeBase64("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "+陳滓媮";
+                string key = ConfigurationManager.AppSettings[TextCodec.DecodeBase64("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "+陳滓媯";
                 ConfigurationRecord info = (ConfigurationRecord)state[key];
                 RemoteTeachingService bll = new RemoteTeachingService(ManagedGentIDs, info);
                 string str3 = bll.DelRemoteTeaching(e.CommandArgument.ToString());
