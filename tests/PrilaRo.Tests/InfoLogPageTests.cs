@@ -45,7 +45,7 @@ public class InfoLogBbsForumTests(SiteFixture site)
 {
     const string Page = "Info/BbsForum.aspx";
     const string AddPage = "Info/BbsForum.aspx?adds=YQBkAGQA";
-    const string ListRight = "NQA1AA==", AddRight = "NQA1ADAAMgA=";
+    const string ListRight = "NQA1AA==", AddRight = "NQA1ADAAMgA=", EditRight = "NQA1ADAAMwA=";
 
     [Fact]
     public void TheForumListRendersAndPagesBackAndSearchReturnsToThePageOne()
@@ -84,6 +84,31 @@ public class InfoLogBbsForumTests(SiteFixture site)
         Assert.Contains(requests, r => r.Contains("=" + title) && r.Contains("=" + desc));
         Assert.Empty(InfoLogPage.Alerts(user.Body));
         Assert.Contains("id=\"plList\"", user.Body);
+    }
+
+    [Fact]
+    public void TheEditFormUpdatesTheForumInACommittedTransactionOnlyWithTheEditRight()
+    {
+        string title = InfoLogPage.Unique("论坛"), desc = InfoLogPage.Unique("描述");
+        // The edit form as a row's 修改 leaves it: the forum's id in both hidden fields.
+        var form = InfoLogPage.Fields(("btnSubmit", "确定"), ("hdfBbsForumIDHide", "12"), ("hdfBbsForumID", "12"),
+            ("edtForumTitle", title), ("edtBbsDesc", desc), ("utMasterUsers", "1"),
+            ("chkAnonymousPost", "1"), ("chkAllowAdd", "1"), ("chkAllowReply", "0"));
+        var adder = site.SignIn(ListRight + "," + AddRight);
+        adder.Get(AddPage);
+        var requests = InfoLogPage.RequestsDuring(site, () => adder.Post(AddPage, form));
+        Assert.Equal(new[] { "没有操作的权限！" }, InfoLogPage.Alerts(adder.Body));
+        Assert.DoesNotContain(requests, r => r.Contains("=" + title));
+
+        var editor = site.SignIn(ListRight + "," + EditRight);
+        editor.Get(AddPage);
+        requests = InfoLogPage.RequestsDuring(site, () => editor.Post(AddPage, form));
+        string update = Assert.Single(requests, r => r.Contains("=" + title));
+        Assert.Contains("=" + desc, update);
+        Assert.Contains("=12]", update);
+        Assert.Contains("TM commit", requests.SkipWhile(r => r != update).ElementAt(1));
+        Assert.Empty(InfoLogPage.Alerts(editor.Body));
+        Assert.Contains("id=\"plList\"", editor.Body);
     }
 }
 
@@ -161,6 +186,19 @@ public class InfoLogBbsListForumTests(SiteFixture site)
         Assert.Contains("=主题", update);
         Assert.Contains("TM commit", requests.SkipWhile(r => r != update).ElementAt(1));
         Assert.Contains("id=\"plList\"", user.Body);
+    }
+
+    [Fact]
+    public void ABatchDeleteDeletesEachChosenPostInOneCommittedTransaction()
+    {
+        var user = site.SignIn(ListRight + ",NQA2ADAANAA=");
+        user.Get(Page);
+        var requests = InfoLogPage.BatchDelete(site, user, Page, "YwBoAGsAQgBiAHMATABpAHMAdABJAEQA", "95501,95502");
+        Assert.Contains(requests, r => r.Contains("=95501]"));
+        Assert.Contains(requests, r => r.Contains("=95502]"));
+        Assert.Single(requests, r => r.Contains("TM commit"));
+        Assert.DoesNotContain(requests, r => r.Contains("TM rollback"));
+        Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
     }
 
     [Fact]
@@ -265,6 +303,21 @@ public class InfoLogVoteTests(SiteFixture site)
         user.Post(Page + "?=YQBkAGQA", InfoLogPage.Fields(("btnSubmit", "确定"), ("edtVoteTitle", ""), ("edtVoteOptions", "A")));
         Assert.Equal(new[] { "" }, InfoLogPage.Alerts(user.Body));
         Assert.Contains("id=\"plEdit\"", user.Body);
+    }
+
+    [Fact]
+    public void AVoteWithoutItsPeriodIsRefused()
+    {
+        var user = site.SignIn(ListRight + "," + AddRight);
+        const string addPage = Page + "?=YQBkAGQA";
+        user.Get(addPage);
+        var form = InfoLogPage.Fields(("btnSubmit", "确定"), ("edtVoteTitle", InfoLogPage.Unique("问卷")), ("edtVoteOptions", "A"),
+            ("utVoteUsers", "1"), ("utViewUsers", "1"), ("chkIsStart", "1"), ("edtPeriodStart", ""), ("edtPeriodEnd", ""));
+        // Every other field is valid: the empty period is refused before anything reaches the stand-in.
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(addPage, form));
+        Assert.Contains("id=\"plEdit\"", user.Body);
+        Assert.Equal(new[] { "" }, InfoLogPage.Alerts(user.Body));
+        Assert.DoesNotContain(requests, r => r.Contains("=" + form["edtVoteTitle"]));
     }
 
     [Fact]
