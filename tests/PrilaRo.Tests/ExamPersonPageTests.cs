@@ -94,6 +94,18 @@ public class ExamPersonPaperListTests(SiteFixture site)
     }
 
     [Fact]
+    public void WithoutTheListRightThePageShowsItsMessageAndNoForm()
+    {
+        int counted = site.SqlRequests().Count(r => r.Contains("select count(*) from SNE_PaperList"));
+        var browser = site.SignIn("");
+        browser.Get(Page);
+        Assert.Equal(HttpStatusCode.OK, browser.Status);
+        Assert.Contains("alert('Xi04UIdkAE6Lh7tWPGgPXw1Oy7mFdg==');", browser.Body);
+        Assert.DoesNotContain("id=\"plEdit\"", browser.Body);
+        Assert.Equal(counted, site.SqlRequests().Count(r => r.Contains("select count(*) from SNE_PaperList")));
+    }
+
+    [Fact]
     public void TheQuestionTypeSettingsFormRenders()
     {
         var browser = site.SignIn("");
@@ -163,6 +175,18 @@ public class ExamPersonExamedListTests(SiteFixture site)
     }
 
     [Fact]
+    public void ThePrintedResultReadsTheExamUsersResult()
+    {
+        const string read = "[@QABFAHgAYQBtAFUAcwBlAHIASQBEAA===5]";
+        int before = site.SqlRequests().Count(r => r.Contains(read));
+        var browser = site.SignIn("NAAzADEANQA=,MQAxADUAMAA0AA==");
+        browser.Get(Page + "?=" + WebUtility.UrlEncode("cAByAGkAbgB0AFIAZQBzAHUAbAB0AA==") + ExamUser);
+        Assert.Contains("id=\"plResults\"", browser.Body);
+        Assert.DoesNotContain("alert(", browser.Body);
+        Assert.Equal(before + 1, site.SqlRequests().Count(r => r.Contains(read)));
+    }
+
+    [Fact]
     public void AnotherUsersExamIsNotAnalysedWithoutTheRightForAllUsers()
     {
         const string data = "RPC RwBlAHQAVQBzAGUAcgBQAGEAcABlAHIARABhAHQAYQA=";
@@ -214,6 +238,20 @@ public class ExamPersonRaceCenterTests(SiteFixture site)
         Assert.Equal("", browser.Body);
         // The answers given (the page's RaceAnswerContentList) reach the procedure's answers parameter.
         Assert.Contains(site.SqlRequests(), r => r.Contains("RPC UgBhAGMAZQA=") && r.Contains("=77,") && r.Contains("=A, "));
+    }
+
+    [Fact]
+    public void TheScoreListIsReadForTheSubjectAndUnitChosen()
+    {
+        var browser = site.SignIn(Race);
+        browser.Get(Page);
+        browser.Post(Request("ZwBlAHQAUgBhAGMAZQBTAGMAbwByAGUATABpAHMAdAA="), new Dictionary<string, string>
+        {
+            ["usSubjectID"] = "3", ["usUnitCodeSearch"] = "unit-7",
+        });
+        Assert.Contains("WwA=XQA=", browser.Body);
+        // The unit chosen (the page's UnitCode) reaches the query's unit parameter.
+        Assert.Contains(site.SqlRequests(), r => r.Contains("=3, @QABVAG4AaQB0AEMAbwBkAGUA=unit-7]"));
     }
 
     [Fact]

@@ -118,16 +118,19 @@ namespace Models
             }
         }
 
-        private string _UnitCode;
+        /// <summary>
+        /// The same value as TargetId: PersonCenter/RaceCenter sets the unit searched and the race list's
+        /// old id, and reads the summary's message, under this name; the race data access uses TargetId.
+        /// </summary>
         public string UnitCode
         {
             get
             {
-                return this._UnitCode;
+                return this.TargetId;
             }
             set
             {
-                this._UnitCode = value;
+                this.TargetId = value;
             }
         }
 

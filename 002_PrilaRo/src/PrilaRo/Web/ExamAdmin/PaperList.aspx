@@ -10,7 +10,7 @@
         <div><asp:Literal ID="ltrAdd" runat="server" /></div>
         <asp:HiddenField ID="hdfPaperListIDHide" runat="server" />
         <asp:Panel ID="validatorSummary" runat="server" />
-        <asp:Panel ID="plEdit" runat="server">
+        <asp:Panel ID="plEdit" runat="server" Visible="false">
             <asp:HiddenField ID="hdfPaperListID" runat="server" />
             <table>
                 <tr><td>试卷名称</td><td><asp:TextBox ID="edtPaperName" runat="server" /></td></tr>
@@ -98,17 +98,17 @@
             </table>
             <asp:Literal ID="ltScript" runat="server" />
         </asp:Panel>
-        <asp:Panel ID="plExamUser" runat="server">
+        <asp:Panel ID="plExamUser" runat="server" Visible="false">
             <asp:Label ID="lblSetExamUserInfo" runat="server" />
             <table>
                 <tr><td>参考人员</td><td><cc:TreeView ID="UnionExamUser" runat="server" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnExamUser" runat="server" Text="保存" OnClick="btnExamUser_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plGenPaper" runat="server">
+        <asp:Panel ID="plGenPaper" runat="server" Visible="false">
             生成试卷
         </asp:Panel>
-        <asp:Panel ID="plList" runat="server">
+        <asp:Panel ID="plList" runat="server" Visible="false">
             <table>
                 <tr><td>试卷名称</td><td><asp:TextBox ID="edtPaperNameSearch" runat="server" /></td></tr>
                 <tr><td>难度</td><td><cc:UnionSelect ID="usDifficultyIDSearch" runat="server" /></td></tr>
