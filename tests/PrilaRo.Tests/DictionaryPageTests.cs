@@ -132,6 +132,24 @@ public class DictionaryCourseClassTests(SiteFixture site)
         Assert.True(begin >= 0 && begin < insert && insert < commit);
         Assert.Equal(2, requests.Skip(insert).Take(commit - insert).Count(r => r.Contains("=12]")));
     }
+
+    [Fact]
+    public void AnEditSavesTheClassWhoseIdTheFormCarriesInOneTransactionAndShowsTheList()
+    {
+        var browser = site.SignIn(Rights);
+        DictionaryPage.OpensTheAddForm(browser, AddPage);
+        int before = site.SqlRequests().Length;
+        string name = DictionaryPage.Word("科类");
+        browser.Post(AddPage, DictionaryPage.Fields(("hdfCourseClassIDHide", "12"), ("edtCourseClassID", "13"), ("edtCourseClassName", name),
+            ("edtSortNum", "3"), ("submit", "确定")));
+        DictionaryPage.ShowsTheList(browser);
+        Assert.DoesNotContain("alert(", browser.Body);
+        var requests = DictionaryPage.RequestsSince(site, before);
+        int begin = Array.FindIndex(requests, r => r.Contains("TM begin"));
+        int update = Array.FindIndex(requests, r => r.Contains("==13, ") && r.Contains("=" + name + ", "));
+        int commit = Array.FindIndex(requests, r => r.Contains("TM commit"));
+        Assert.True(begin >= 0 && begin < update && update < commit);
+    }
 }
 
 [Collection("site")]
@@ -176,6 +194,19 @@ public class DictionaryDifficultyTests(SiteFixture site)
         Assert.Contains("alert('操作成功');", browser.Body);
         DictionaryPage.ShowsTheList(browser);
         Assert.Contains(DictionaryPage.RequestsSince(site, before), r => r.Contains("=7, ") && r.Contains("=" + name));
+    }
+
+    [Fact]
+    public void AValidEditChangesTheDifficultyWhoseIdTheFormCarriesAndShowsItsSuccess()
+    {
+        var browser = site.SignIn(Rights);
+        DictionaryPage.OpensTheAddForm(browser, AddPage);
+        int before = site.SqlRequests().Length;
+        string name = DictionaryPage.Word("难度");
+        browser.Post(AddPage, DictionaryPage.Fields(("hdfDifficultyIDHide", "3"), ("edtDifficultyID", "4"), ("edtDifficultyName", name), ("btnSubmit", "确定")));
+        Assert.Contains("alert('操作成功');", browser.Body);
+        DictionaryPage.ShowsTheList(browser);
+        Assert.Contains(DictionaryPage.RequestsSince(site, before), r => r.Contains("=4, ") && r.Contains("=" + name + ", ") && r.Contains("=3]"));
     }
 }
 
@@ -243,8 +274,10 @@ public class DictionaryOperatorLevelTests(SiteFixture site)
     }
 
     [Fact]
-    public void AnEditChangesTheLevelWhoseIdTheFormCarries()
+    public void AnEditChangesTheLevelWhoseIdTheFormCarriesAndMovesItsUsersToTheNewId()
     {
+        // The users' update, its text as the code passes it.
+        const string MoveUsers = "RPC sp_executesql IAAgACAAIAAgACAAIAAgACAAIAAgACAAIAAgACAAIAB1AHAAZABhAHQAZQAgAFMATgBTAF8AVQBzAGUAcgAgAHMAZQB0ACAATwBw";
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
         int before = site.SqlRequests().Length;
@@ -252,8 +285,11 @@ public class DictionaryOperatorLevelTests(SiteFixture site)
         browser.Post(AddPage, DictionaryPage.Fields(("hdfOperatorLevelIDHide", "3"), ("edtOperatorLevelID", "5"), ("edtOperatorLevelName", name),
             ("edtOperatorLevelCode", "S"), ("edtSortNum", "2"), ("submit", "确定")));
         DictionaryPage.ShowsTheList(browser);
-        // The update's last parameter is the id the level had (the form's hidden id).
-        Assert.Contains(DictionaryPage.RequestsSince(site, before), r => r.Contains("=" + name + ", ") && r.Contains("=3]"));
+        var requests = DictionaryPage.RequestsSince(site, before);
+        // The update's last parameter is the id the level had (the form's hidden id); the users follow to the new id.
+        Assert.Contains(requests, r => r.Contains("=" + name + ", ") && r.Contains("=3]"));
+        int move = Array.FindIndex(requests, r => r.Contains(MoveUsers) && r.Contains("==5, ") && r.Contains("==3]"));
+        Assert.True(move > 0 && requests.Skip(move).Any(r => r.Contains("TM commit")));
     }
 }
 
@@ -530,6 +566,26 @@ public class DictionaryTeachTypeTests(SiteFixture site)
         browser.Post(AddPage, Form("03", DictionaryPage.Word("下级"), ("usSND_TeachTypeID", "77")));
         DictionaryPage.ShowsTheList(browser);
         Assert.Equal("77", site.Sql("select SND_TeachTypeID from SND_TeachType where TeachTypeID = 7703"));
+    }
+
+    [Fact]
+    public void AnEditedTypeWithANewIdTakesItsLowerTypesAndUsersAlong()
+    {
+        site.Sql("insert into SND_TeachType (TeachTypeID, TeachTypeName, SND_TeachTypeID, SortNum) values (51, 'old', 'MAA=', 1)");
+        site.Sql("insert into SND_TeachType (TeachTypeID, TeachTypeName, SND_TeachTypeID, SortNum) values (5101, 'lower', '51', 1)");
+        site.Sql("insert into SNRel_TeachTypeViewUser (TeachTypeID, UserID) values (51, 3)");
+        var browser = site.SignIn(Rights);
+        DictionaryPage.OpensTheAddForm(browser, AddPage);
+        string name = DictionaryPage.Word("类型");
+        browser.Post(AddPage, Form("52", name, ("hdfTeachTypeIDHide", "51"), ("edtSortNum", "2"), ("UnionTeachTypeEditUserAdd", "1,2")));
+        DictionaryPage.ShowsTheList(browser);
+        Assert.DoesNotContain("alert(", browser.Body);
+        Assert.Equal(name, site.Sql("select TeachTypeName from SND_TeachType where TeachTypeID = 52"));
+        Assert.Equal(0L, site.Sql("select count(*) from SND_TeachType where TeachTypeID = 51"));
+        Assert.Equal("52", site.Sql("select SND_TeachTypeID from SND_TeachType where TeachTypeID = 5101"));
+        Assert.Equal("1,2", site.Sql("select group_concat(UserID) from (select UserID from SNRel_TeachTypeEditUser where TeachTypeID = 52 order by UserID)"));
+        // The view users the form left empty are removed with the old id.
+        Assert.Equal(0L, site.Sql("select count(*) from SNRel_TeachTypeViewUser where TeachTypeID in (51, 52)"));
     }
 
     [Fact]

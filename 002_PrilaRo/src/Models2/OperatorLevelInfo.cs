@@ -2,7 +2,8 @@ namespace Models2
 {
     /// <summary>
     /// The values of one OperatorLevelInfo as its callers read and write them. Every property only reads or
-    /// writes its field, so null and empty are stored as given.
+    /// writes its field (ID, PreviousId and CurrentId those of the properties they name), so null and empty
+    /// are stored as given.
     /// </summary>
     public class OperatorLevelInfo
     {
@@ -84,29 +85,32 @@ namespace Models2
             }
         }
 
-        private string _PreviousId;
+        /// <summary>
+        /// The same value as OperatorLevelIDHide (the id the level had): DatabaseService reads this name to move
+        /// the level's users when its id changed.
+        /// </summary>
         public string PreviousId
         {
             get
             {
-                return this._PreviousId;
+                return this.OperatorLevelIDHide;
             }
             set
             {
-                this._PreviousId = value;
+                this.OperatorLevelIDHide = value;
             }
         }
 
-        private string _CurrentId;
+        /// <summary>The same value as OperatorLevelID, read by DatabaseService under this name.</summary>
         public string CurrentId
         {
             get
             {
-                return this._CurrentId;
+                return this.OperatorLevelID;
             }
             set
             {
-                this._CurrentId = value;
+                this.OperatorLevelID = value;
             }
         }
 

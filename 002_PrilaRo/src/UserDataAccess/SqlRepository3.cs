@@ -650,7 +650,7 @@ namespace UserDataAccess
         public string ExecuteQuery(SqlConnection connection, OperatorLevelInfo info) { return InsertOperatorLevel(connection, info); }
         public string CheckInsert(OperatorLevelInfo info) { return ValidateForUpdate(info); }
         public string ExecuteInTransaction(SqlTransaction transaction, OperatorLevelInfo info) { return UpdateOperatorLevel(transaction, info); }
-        public string ChangeId(SqlTransaction transaction, string operatorLevelId, string hideId) { return SetHideId(transaction, operatorLevelId, hideId); }
+        public string ChangeId(SqlTransaction transaction, string hideId, string operatorLevelId) { return SetHideId(transaction, operatorLevelId, hideId); }
         public string Validate(string operatorLevelId) { return DeleteOperatorLevel(operatorLevelId); }
         public string ExecuteBatch(SqlTransaction transaction, string operatorLevelId, string stateValue) { return AdjustState(transaction, operatorLevelId, stateValue); }
         public Models.OperatorLevelInfo BuildRequest(string operatorLevelId) { return GetOperatorLevel(operatorLevelId); }
