@@ -2,7 +2,7 @@ namespace Models2
 {
     /// <summary>
     /// The values of one OperatorLevelInfo as its callers read and write them. Every property only reads or
-    /// writes its field (ID, PreviousId and CurrentId those of the properties they name), so null and empty
+    /// writes its field (ID, LevelId, PreviousId and CurrentId those of the properties they name), so null and empty
     /// are stored as given.
     /// </summary>
     public class OperatorLevelInfo
@@ -72,16 +72,16 @@ namespace Models2
             }
         }
 
-        private string _LevelId;
+        /// <summary>The same value as OperatorLevelID: DatabaseService gives a new level its next id under this name.</summary>
         public string LevelId
         {
             get
             {
-                return this._LevelId;
+                return this.OperatorLevelID;
             }
             set
             {
-                this._LevelId = value;
+                this.OperatorLevelID = value;
             }
         }
 
