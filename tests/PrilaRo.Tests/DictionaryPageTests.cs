@@ -327,15 +327,10 @@ public class DictionaryPaperTemplateTests(SiteFixture site)
         Assert.Contains("id=\"plEdit\"", browser.Body);
     }
 
-    [Fact]
-    public void AValidAddSendsItsQuestionRowsToTheStandInAndShowsTheList()
-    {
-        var browser = site.SignIn(Rights);
-        DictionaryPage.OpensTheAddForm(browser, AddPage);
-        int before = site.SqlRequests().Length;
-        // The rows' fields are named as the page reads them (its question types under the empty name); one type,
-        // 3 questions of 7 points: the paper score 21.
-        var form = DictionaryPage.Fields(("edtPaperTemplateID", "8"), ("edtPaperTemplateName", "T"), ("edtPaperScore", "21"),
+    // The rows' fields are named as the page reads them (its question types under the empty name); one type,
+    // 3 questions of 7 points: the paper score 21.
+    static Dictionary<string, string> TemplateForm() =>
+        DictionaryPage.Fields(("edtPaperTemplateID", "8"), ("edtPaperTemplateName", "T"), ("edtPaperScore", "21"),
             ("edtExamTimeLength", "60"), ("usDifficultyID", "1"), ("", "41"),
             ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBuAHUAbQA=", "3"), ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBzAGMAbwByAGUA", "7"),
             ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwB3AHIAbwBuAGcA", "0.5"), ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBlAG0AcAB0AHkA", "0.25"),
@@ -345,10 +340,37 @@ public class DictionaryPaperTemplateTests(SiteFixture site)
             ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBTAG0AYQBsAGwASQBuAGQAZQB4AEYAbwByAG0AYQB0AA==", ""), ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBTAG0AYQBsAGwASQBuAGQAZQB4AFIAdQBsAGUA", ""),
             ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBNAGkAbgBpAEkAbgBkAGUAeABGAG8AcgBtAGEAdAA=", ""), ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBNAGkAbgBpAEkAbgBkAGUAeABSAHUAbABlAA==", ""),
             ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBWAGkAZABlAG8AUgBlAGEAZABOAHUAbQA=", ""), ("btnSubmit", "确定"));
-        browser.Post(AddPage, form);
+
+    [Fact]
+    public void AValidAddSendsItsQuestionRowsToTheStandInAndShowsTheList()
+    {
+        var browser = site.SignIn(Rights);
+        DictionaryPage.OpensTheAddForm(browser, AddPage);
+        int before = site.SqlRequests().Length;
+        browser.Post(AddPage, TemplateForm());
         DictionaryPage.ShowsTheList(browser);
         Assert.Contains(DictionaryPage.RequestsSince(site, before), r => r.Contains("=41, ") && r.Contains("=3, ") && r.Contains("=7, ")
             && r.Contains("=cp-x, ") && r.Contains("=0.5, ") && r.Contains("=0.25"));
+    }
+
+    [Fact]
+    public void AValidEditUpdatesTheTemplateWhoseIdTheFormCarriesInOneTransactionAndShowsTheList()
+    {
+        // The template's update, its text as the code passes it.
+        const string UpdateTemplate = "RPC sp_executesql dQBwAGQAYQB0AGUAIABTAE4ARABfAFAAYQBwAGUAcgBUAGUAbQBwAGwAYQB0AGUAIABzAGUAdAAgAA==";
+        var browser = site.SignIn(Rights);
+        DictionaryPage.OpensTheAddForm(browser, AddPage);
+        int before = site.SqlRequests().Length;
+        var form = TemplateForm();
+        form["hdfPaperTemplateIDHide"] = "8";
+        browser.Post(AddPage, form);
+        DictionaryPage.ShowsTheList(browser);
+        Assert.DoesNotContain("alert(", browser.Body);
+        var requests = DictionaryPage.RequestsSince(site, before);
+        int begin = Array.FindIndex(requests, r => r.Contains("TM begin"));
+        int update = Array.FindIndex(requests, r => r.Contains(UpdateTemplate) && r.Contains("==8, ") && r.Contains("===21, "));
+        int commit = Array.FindIndex(requests, r => r.Contains("TM commit"));
+        Assert.True(begin >= 0 && begin < update && update < commit);
     }
 }
 
@@ -642,5 +664,22 @@ public class DictionaryUserLevelTests(SiteFixture site)
         DictionaryPage.ShowsTheList(browser);
         Assert.Contains("alert('');", browser.Body);
         Assert.Contains(DictionaryPage.RequestsSince(site, before), r => r.Contains("=6, ") && r.Contains("==G, ") && r.Contains("=" + name + "]"));
+    }
+
+    [Fact]
+    public void AnEditChangesTheLevelWhoseIdTheFormCarriesInOneTransaction()
+    {
+        var browser = site.SignIn(Rights);
+        DictionaryPage.OpensTheAddForm(browser, AddPage);
+        int before = site.SqlRequests().Length;
+        string name = DictionaryPage.Word("级别");
+        browser.Post(AddPage, DictionaryPage.Fields(("hdfUserLevelIDHide", "3"), ("edtUserLevelID", "4"), ("edtUserLevelName", name),
+            ("edtUserLevelCode", "G"), ("submit", "确定")));
+        DictionaryPage.ShowsTheList(browser);
+        var requests = DictionaryPage.RequestsSince(site, before);
+        int begin = Array.FindIndex(requests, r => r.Contains("TM begin"));
+        int update = Array.FindIndex(requests, r => r.Contains("=4, ") && r.Contains("=" + name + ", ") && r.Contains("==3]"));
+        int commit = Array.FindIndex(requests, r => r.Contains("TM commit"));
+        Assert.True(begin >= 0 && begin < update && update < commit);
     }
 }
