@@ -144,6 +144,17 @@ public class SystemUnitTests(SiteFixture site)
     }
 
     [Fact]
+    public void TheListsAddLinkOpensTheAddForm()
+    {
+        var browser = SystemSignIn.AtUnit(site, Rights);
+        browser.Get("system/Unit.aspx");
+        var href = System.Text.RegularExpressions.Regex.Match(browser.Body, "<a href=\"([^\"]*)\">新增</a>").Groups[1].Value;
+        browser.Get("system/Unit.aspx" + href);
+        Assert.Contains("id=\"plEdit\"", browser.Body);
+        Assert.DoesNotContain("id=\"plList\"", browser.Body);
+    }
+
+    [Fact]
     public void AUnitWithoutNameIsRefusedWithThePagesMessage()
     {
         var browser = SystemSignIn.AtUnit(site, Rights);
@@ -297,6 +308,40 @@ public class SystemOpenPageTests(SiteFixture site)
         browser.Get("common/AdvanceEdit.aspx");
         browser.Post("common/AdvanceEdit.aspx", new Dictionary<string, string> { ["edtContent"] = "<p>第一段 & 二</p>" });
         Assert.Contains("&lt;p&gt;第一段 &amp; 二&lt;/p&gt;</textarea>", browser.Body);
+    }
+
+    static Dictionary<string, string> RegForm(string unit, string code, string position, string birth = "") => new()
+    {
+        ["usUnitCode"] = unit, ["edtUserCode"] = code, ["usPositionID"] = position, ["edtBirthDay"] = birth, ["submit"] = "注册",
+    };
+
+    [Fact]
+    public void TheRegistrationCheckRefusesAnEmptyOrUnchosenFieldAndTheUnderAged()
+    {
+        var browser = site.NewBrowser();
+        browser.Get("UserReg.aspx");
+        browser.Post("UserReg.aspx", RegForm("10", "", "1"));
+        Assert.StartsWith("<html><body><p>请填写用户登录代码！</p>", browser.Body);
+        browser.Get("UserReg.aspx");
+        browser.Post("UserReg.aspx", RegForm("0", "reg1", "1"));
+        Assert.StartsWith("<html><body><p>请选择用户所属机构！</p>", browser.Body);
+        browser.Get("UserReg.aspx");
+        browser.Post("UserReg.aspx", RegForm("10", "reg1", "0"));
+        Assert.StartsWith("<html><body><p>请选择用户职务！</p>", browser.Body);
+        browser.Get("UserReg.aspx");
+        browser.Post("UserReg.aspx", RegForm("10", "reg1", "1", (DateTime.Now.Year - 17).ToString()));
+        Assert.StartsWith("<html><body><p>注册出题人的年龄必须大于18岁！</p>", browser.Body);
+    }
+
+    [Fact]
+    public void AValidRegistrationPassesTheCheckAndTheFormIsShownAgain()
+    {
+        var browser = site.NewBrowser();
+        browser.Get("UserReg.aspx");
+        browser.Post("UserReg.aspx", RegForm("10", "reg2", "1", (DateTime.Now.Year - 30).ToString()));
+        Assert.Contains("<option value=\"10\" selected=\"selected\">", browser.Body);
+        Assert.Contains("<option value=\"1\" selected=\"selected\">", browser.Body);
+        Assert.Contains("value=\"reg2\"", browser.Body);
     }
 
     [Fact]

@@ -4,7 +4,7 @@ namespace App.Data
     public static class SQLValue
     {
         /// <summary>The list's add link, shown to a user with the right to add.</summary>
-        public const string Value_AddCannotReturn = "<a href=\"?action=add\">新增</a>";
+        public const string Value_AddCannotReturn = "<a href=\"?=YQBkAGQA\">新增</a>";
         public const string NoFunction = "您没有使用此功能的权限";
         public const string NoData = "记录不存在";
         public const string FillError = "请填写必填项";

@@ -7,6 +7,11 @@ namespace PrilaRo.Web
 {
     public partial class UserReg : ValidationPage
     {
+        protected void submit_Click(object sender, EventArgs e)
+        {
+            ValidateForm();
+        }
+
         public bool ValidateForm()
         {
             bool ret;
