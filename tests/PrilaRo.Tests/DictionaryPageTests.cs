@@ -667,7 +667,7 @@ public class DictionaryUserLevelTests(SiteFixture site)
     }
 
     [Fact]
-    public void AnEditChangesTheLevelWhoseIdTheFormCarriesInOneTransaction()
+    public void AnEditChangesTheLevelWhoseIdTheFormCarriesAndMovesItsUsersInOneTransaction()
     {
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
@@ -680,6 +680,8 @@ public class DictionaryUserLevelTests(SiteFixture site)
         int begin = Array.FindIndex(requests, r => r.Contains("TM begin"));
         int update = Array.FindIndex(requests, r => r.Contains("=4, ") && r.Contains("=" + name + ", ") && r.Contains("==3]"));
         int commit = Array.FindIndex(requests, r => r.Contains("TM commit"));
-        Assert.True(begin >= 0 && begin < update && update < commit);
+        // Then its users move from the old id to the new one (new id first, old id second).
+        int users = Array.FindIndex(requests, update + 1, r => r.Contains("EQA=4, @QABVAHMAZQByAEwAZQB2AGUAbABJAEQASABpAGQAZQA==3]"));
+        Assert.True(begin >= 0 && begin < update && update < users && users < commit);
     }
 }

@@ -32,7 +32,7 @@ public class SystemConfigTests(SiteFixture site)
     const string Right = "MgA3AA==";
 
     [Fact]
-    public void SavingASettingUpdatesItsRowInOneCommittedTransaction()
+    public void SavingASettingUpdatesItsRowInOneCommittedTransactionAndThePagesReadItAnew()
     {
         var browser = SystemSignIn.AtUnit(site, Right);
         browser.Get("system/Config.aspx");
@@ -45,6 +45,14 @@ public class SystemConfigTests(SiteFixture site)
         Assert.Contains(requests, r => r.Contains("TM begin"));
         Assert.Contains(requests, r => r.Contains("update SNS_Config set ConfigValue=@ConfigValue") && r.Contains(value));
         Assert.Contains(requests, r => r.Contains("TM commit"));
+        // The settings kept in Application are dropped: the main page's title (setting 9) is read anew.
+        browser.Get("AdminMain.aspx");
+        browser.Get("system/Config.aspx");
+        browser.Post("system/Config.aspx", new Dictionary<string, string> { ["YwA=9XwA="] = value, ["Button2"] = "保存" });
+        browser.Get("AdminMain.aspx");
+        Assert.Contains(value, browser.Body);
+        browser.Get("system/Config.aspx");
+        browser.Post("system/Config.aspx", new Dictionary<string, string> { ["YwA=9XwA="] = "考试培训管理", ["Button2"] = "保存" });
     }
 
     [Fact]

@@ -6,8 +6,8 @@ namespace DataAccess
 {
     /// <summary>
     /// The user level repository under the name UserLevelService gives it: UserDataAccess.DataHelper, with
-    /// the members UserLevelService calls, which take its UserAccount (UserLevelId, LevelCode, UserName is
-    /// the level's name, OriginalLevelCode the id it had).
+    /// the members UserLevelService calls, which take its UserAccount (UserLevelId and LevelCode the id,
+    /// UserLevelCode the code, UserName the level's name, OriginalLevelCode the id it had).
     /// </summary>
     public class UserLevelRepository : global::UserDataAccess.DataHelper
     {
@@ -45,9 +45,10 @@ namespace DataAccess
             return this.DeleteUserLevel(transaction, ToLevel(account));
         }
 
-        public string UpdateLevelId(SqlTransaction transaction, string userLevelId, string value)
+        /// <summary>Moves the users of the level's old id to its new id.</summary>
+        public string UpdateLevelId(SqlTransaction transaction, string originalLevelId, string levelId)
         {
-            return this.ReassignUserLevel(transaction, userLevelId, value);
+            return this.ReassignUserLevel(transaction, levelId, originalLevelId);
         }
 
         /// <summary>Deletes the level.</summary>
@@ -66,7 +67,8 @@ namespace DataAccess
             QueryRequest8 level = this.FindUserLevel(userLevelId);
             UserAccount account = new UserAccount();
             account.UserLevelId = level.UserLevelID;
-            account.LevelCode = level.UserLevelCode;
+            account.LevelCode = level.UserLevelID;
+            account.UserLevelCode = level.UserLevelCode;
             account.OriginalLevelCode = level.UserLevelID;
             account.UserName = level.UserLevelName;
             return account;
@@ -93,7 +95,7 @@ namespace DataAccess
         {
             QueryRequest8 level = new QueryRequest8();
             level.UserLevelID = account.UserLevelId;
-            level.UserLevelCode = account.LevelCode;
+            level.UserLevelCode = account.UserLevelCode;
             level.UserLevelName = account.UserName;
             level.UserLevelIDHide = account.OriginalLevelCode;
             level.ModifyPerson = account.UserId;

@@ -7,8 +7,8 @@ namespace ExamMarking
     /// The user level business class under the name the UserLevel page gives it: DataAccess.UserLevelService,
     /// with the members the page calls, which take its QueryRequest8 (UserLevelID, UserLevelCode,
     /// UserLevelName, and ModifyPerson the id the level had) in place of the service's UserAccount, read
-    /// as UserLevelRepository reads it (UserLevelId, LevelCode, UserName the name, OriginalLevelCode the
-    /// id it had). UserAccount has no sort number, so SortNum does not reach the service.
+    /// as UserLevelRepository reads it (UserLevelId and LevelCode the id, UserLevelCode the code, UserName the
+    /// name, OriginalLevelCode the id it had). UserAccount has no sort number, so SortNum does not reach the service.
     /// </summary>
     public class SqlDataGateway : global::DataAccess.UserLevelService
     {
@@ -55,7 +55,7 @@ namespace ExamMarking
             global::Models2.UserAccount account = this.FindUserLevel(userLevelId);
             QueryRequest8 level = new QueryRequest8();
             level.UserLevelID = account.UserLevelId;
-            level.UserLevelCode = account.LevelCode;
+            level.UserLevelCode = account.UserLevelCode;
             level.UserLevelName = account.UserName;
             return level;
         }
@@ -74,7 +74,8 @@ namespace ExamMarking
         {
             global::Models2.UserAccount account = new global::Models2.UserAccount();
             account.UserLevelId = level.UserLevelID;
-            account.LevelCode = level.UserLevelCode;
+            account.LevelCode = level.UserLevelID;
+            account.UserLevelCode = level.UserLevelCode;
             account.UserName = level.UserLevelName;
             account.OriginalLevelCode = level.ModifyPerson;
             return account;

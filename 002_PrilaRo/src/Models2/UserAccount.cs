@@ -142,5 +142,18 @@ namespace Models2
                 this._LevelCode = value;
             }
         }
+
+        private string _UserLevelCode;
+        public string UserLevelCode
+        {
+            get
+            {
+                return this._UserLevelCode;
+            }
+            set
+            {
+                this._UserLevelCode = value;
+            }
+        }
     }
 }

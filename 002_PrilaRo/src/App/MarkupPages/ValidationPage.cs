@@ -47,11 +47,11 @@ namespace App.MarkupPages
         /// <summary>
         /// The system settings: entry i is ConfigValue of the SNS_Config row whose ConfigID is i
         /// (empty where no row has that id). Read from the database once and kept in Application
-        /// under key + "List".
+        /// under key (the key the settings page drops after a save).
         /// </summary>
         public string[] GetCachedList(string key)
         {
-            string[] list = Application[key + "List"] as string[];
+            string[] list = Application[key] as string[];
             if (list != null)
             {
                 return list;
@@ -73,7 +73,7 @@ namespace App.MarkupPages
                 list[Convert.ToInt32(row[0])] = row[1].ToString();
             }
             Application.Lock();
-            Application[key + "List"] = list;
+            Application[key] = list;
             Application.UnLock();
             return list;
         }
