@@ -56,6 +56,18 @@ public class SystemConfigTests(SiteFixture site)
     }
 
     [Fact]
+    public void SavingTheProtectSettingsWritesTheirScript()
+    {
+        var browser = SystemSignIn.AtUnit(site, Right);
+        browser.Get("system/Config.aspx");
+        string value = "1," + Guid.NewGuid().ToString("N")[..6];
+        browser.Post("system/Config.aspx", new Dictionary<string, string> { ["YwA=52XwA="] = value, ["YwA1ADIAXwA="] = value, ["Button2"] = "保存" });
+        Assert.Equal(System.Net.HttpStatusCode.OK, browser.Status);
+        Assert.Contains(value, File.ReadAllText(Path.Combine(site.Run, "site", "js", "mbym.js")));
+        Assert.Equal(value, site.Sql("select ConfigValue from SNS_Config where ConfigID = 52"));
+    }
+
+    [Fact]
     public void MalformedIpRulesOrTimeRangesAreRefusedBeforeAnythingIsWritten()
     {
         var browser = SystemSignIn.AtUnit(site, Right);

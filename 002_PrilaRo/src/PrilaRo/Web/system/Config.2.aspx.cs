@@ -217,7 +217,7 @@ namespace PrilaRo.Web.system
 
 		private void WriteProtectScript()
 		{
-			StreamWriter writer = File.CreateText(this.Page.Server.MapPath(StringUtil.FromBase64Text("")));
+			StreamWriter writer = File.CreateText(this.Page.Server.MapPath("~/js/mbym.js"));
 			writer.WriteLine(StringUtil.FromBase64Text("dgBhAHIAIABuAG8AcgBpAGcAaAB0AFMAdAByACAAPQAgACcALAA=")+System.Web.HttpUtility.JavaScriptStringEncode(Request.Form[StringUtil.FromBase64Text("YwA1ADIAXwA=")])+StringUtil.FromBase64Text("LAAnADsA"));
 				writer.WriteLine(StringUtil.FromBase64Text("dgBhAHIAIABuAG8AYwBvAHAAeQBTAHQAcgAgAD0AIAAnACwA")+System.Web.HttpUtility.JavaScriptStringEncode(Request.Form[StringUtil.FromBase64Text("YwA1ADMAXwA=")])+StringUtil.FromBase64Text("LAAnADsA"));
 				writer.WriteLine(StringUtil.FromBase64Text("dgBhAHIAIABuAG8AcABvAHMAdABTAHQAcgAgAD0AIAAnACwA")+System.Web.HttpUtility.JavaScriptStringEncode(Request.Form[StringUtil.FromBase64Text("YwA1ADQAXwA=")])+StringUtil.FromBase64Text("LAAnADsA"));
