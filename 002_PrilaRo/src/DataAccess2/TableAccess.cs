@@ -182,10 +182,10 @@ namespace DataAccess2
         protected string ChangeState(SqlTransaction transaction, string keyValue, string stateChange)
         {
             int state = int.Parse(stateChange);
-            string sql = "update " + this.tableName + " set StateID=StateID+(" + state + ") where "
-                + (state < 0 ? "(StateID & " + (-state) + ")=" + (-state) : "(StateID & " + state + ")<>" + state)
-                + " and " + this.keyColumn + "=@KeyValue";
-            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, sql, Parameter("@KeyValue", keyValue));
+            string sql = "update " + this.tableName + " set StateID=StateID+@State where (StateID & @Flag)"
+                + (state < 0 ? "=" : "<>") + "@Flag and " + this.keyColumn + "=@KeyValue";
+            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, sql, new SqlParameter("@State", state),
+                new SqlParameter("@Flag", Math.Abs(state)), Parameter("@KeyValue", keyValue));
             return "";
         }
 
