@@ -221,6 +221,53 @@ public class SystemUnitTests(SiteFixture site)
     }
 
     [Fact]
+    public void AnEditRenamesTheUnitWhoseCodeTheFormCarriesInOneCommittedTransactionAndItsUsersFollow()
+    {
+        site.Sql("insert or replace into SNS_Unit (UnitCode, UnitName, SNS_UnitCode, StateID) values ('1071', '旧名', '10', 1)");
+        var browser = SystemSignIn.AtUnit(site, Rights + ",MgAwADAAMwA=");
+        string member = "um" + Guid.NewGuid().ToString("N")[..6];
+        site.CreateUser(member, "pw", "");
+        site.Sql("update SNS_User set UnitCode = '1071' where UserCode = $code", ("$code", member));
+        browser.Get("system/Unit.aspx?=YQBkAGQA");
+        int before = site.SqlRequests().Length;
+        var form = UnitForm("72", "单位七二");
+        form["hdfUnitCodeHide"] = "1071"; form["usSNS_UnitCode"] = "10"; form["edtSortNum"] = "5";
+        browser.Post("system/Unit.aspx?=YQBkAGQA", form);
+        Assert.Contains("id=\"plList\"", browser.Body);
+        Assert.Equal("单位七二", site.Sql("select UnitName from SNS_Unit where UnitCode = '1072'"));
+        Assert.Equal(0L, site.Sql("select count(*) from SNS_Unit where UnitCode = '1071'"));
+        Assert.Equal("1072", site.Sql("select UnitCode from SNS_User where UserCode = $code", ("$code", member)));
+        var requests = SystemSignIn.RequestsSince(site, before);
+        int begin = Array.FindIndex(requests, r => r.Contains("TM begin"));
+        int update = Array.FindIndex(requests, r => r.Contains("update SNS_Unit") && r.Contains("=1072, ") && r.Contains("=1071]"));
+        int commit = Array.FindIndex(requests, r => r.Contains("TM commit"));
+        Assert.True(begin >= 0 && begin < update && update < commit);
+    }
+
+    [Fact]
+    public void AnEditWithoutTheEditRightGetsThePagesMessageAndSendsNothing()
+    {
+        var browser = SystemSignIn.AtUnit(site, Rights);
+        browser.Get("system/Unit.aspx?=YQBkAGQA");
+        int before = site.SqlRequests().Length;
+        var form = UnitForm("73", "单位七三");
+        form["hdfUnitCodeHide"] = "1071"; form["edtSortNum"] = "5";
+        browser.Post("system/Unit.aspx?=YQBkAGQA", form);
+        Assert.Contains("alert('您没有使用此功能的权限');", browser.Body);
+        Assert.DoesNotContain(SystemSignIn.RequestsSince(site, before), r => r.Contains("TM begin") || r.Contains("单位七三"));
+    }
+
+    [Fact]
+    public void TheExportButtonIsLeftOutWithoutItsRight()
+    {
+        // Without the right the button is not rendered, so its post is refused by ASP.NET's event validation.
+        var browser = SystemSignIn.AtUnit(site, "MgAwADAAMQA=");
+        browser.Get("system/Unit.aspx");
+        Assert.Contains("id=\"plList\"", browser.Body);
+        Assert.DoesNotContain("name=\"btnExport\"", browser.Body);
+    }
+
+    [Fact]
     public void AUserWithoutTheListRightGetsThePagesMessage()
     {
         var browser = SystemSignIn.AtUnit(site, "MgAwADAAMgA=");
@@ -285,6 +332,27 @@ public class SystemModuleTests(SiteFixture site)
         Assert.Contains(SystemSignIn.RequestsSince(site, before), r => r.Contains("RPC sp_executesql") && r.Contains("=模块二") && r.Contains("=m13.aspx"));
         Assert.Contains("id=\"plList\"", browser.Body);
         Assert.DoesNotContain("id=\"plEdit\"", browser.Body);
+    }
+
+    [Fact]
+    public void AnEditSavesTheModuleWhoseIdTheFormCarries()
+    {
+        var browser = SystemSignIn.AtUnit(site, Rights);
+        browser.Get("system/index.aspx");
+        int before = site.SqlRequests().Length;
+        browser.Post("system/index.aspx", new Dictionary<string, string>
+        {
+            ["hdfModuleIDHide"] = "14", ["edtModuleID"] = "15", ["chkStateID"] = "1", ["edtModuleCode"] = "mc15",
+            ["edtModuleName"] = "模块三", ["edtModuleURL"] = "m15.aspx", ["edtSortNum"] = "6", ["btnSubmit"] = "提交",
+        });
+        Assert.Contains("id=\"plList\"", browser.Body);
+        var requests = SystemSignIn.RequestsSince(site, before);
+        int begin = Array.FindIndex(requests, r => r.Contains("TM begin"));
+        int update = Array.FindIndex(requests, r => r.Contains("=模块三, ") && r.Contains("=m15.aspx, ") && r.Contains("==14]"));
+        // The changed id is handed on: the module's lower modules and group rows move from the old id to the new.
+        int moved = Array.FindLastIndex(requests, r => r.Contains("=15, ") && r.Contains("==14]") && !r.Contains("模块三"));
+        int commit = Array.FindIndex(requests, r => r.Contains("TM commit"));
+        Assert.True(begin >= 0 && begin < update && update < moved && moved < commit);
     }
 }
 

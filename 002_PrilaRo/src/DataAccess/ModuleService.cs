@@ -113,8 +113,8 @@ namespace DataAccess{
 			SqlTransaction trans = connection.BeginTransaction();
 			try{
 				string result = store.UpdateModule(trans, record);
-				if(string.IsNullOrEmpty(result) && record.ModuleCode != record.OriginalModuleCode){
-					result = store.GenerateNextModuleCode(trans, record.ModuleCode, record.OriginalModuleCode);
+				if(string.IsNullOrEmpty(result) && record.ModuleID != record.ModuleIDHide){
+					result = store.GenerateNextModuleCode(trans, record.ModuleID, record.ModuleIDHide);
 				}
 				if(!string.IsNullOrEmpty(result)){
 					trans.Rollback();
