@@ -1142,19 +1142,6 @@ public class FifteenPartRecord
 		}
 	}
 
-	private string _OriginalModuleCode;
-	public string OriginalModuleCode
-	{
-		get
-		{
-			return this._OriginalModuleCode;
-		}
-		set
-		{
-			this._OriginalModuleCode = value;
-		}
-	}
-
 	/// <summary>
 	/// The same value as ModuleCode, in the search the module code searched for: the module page writes that
 	/// name, ModuleService reads this one.
