@@ -52,6 +52,23 @@ public class ExamPersonFileBoxTests(SiteFixture site)
     }
 
     [Fact]
+    public void AnEditOfTheBoxWhoseIdTheFormCarriesIsRefusedWithoutTheEditRightAndNothingIsSent()
+    {
+        // The hidden id tells an edit from an add; the edit right is checked apart from the add right.
+        var browser = site.SignIn(List + "," + Add);
+        browser.Get(Page + "?mov=YQBkAGQA");
+        int before = site.SqlRequests().Length;
+        browser.Post(Page + "?mov=YQBkAGQA", new Dictionary<string, string>
+        {
+            ["hdfFileBoxIDHide"] = "12", ["edtFileBoxID"] = "13", ["edtFileBoxName"] = "box", ["edtSortNum"] = "4",
+            ["usSNE_FileBoxID"] = "0", ["btnSubmit"] = "提交",
+        });
+        Assert.Equal(HttpStatusCode.OK, browser.Status);
+        Assert.Contains("alert('');", browser.Body);
+        Assert.DoesNotContain(site.SqlRequests().Skip(before), r => r.Contains("sp_executesql"));
+    }
+
+    [Fact]
     public void WithoutTheListRightTheBoxesAreNotReadAndThePageSaysSo()
     {
         int counted = site.SqlRequests().Count(r => r.Contains("select count(*) from SNE_FileBox"));
