@@ -32,7 +32,7 @@ public class StudyCourseListTests(SiteFixture site)
 {
     const string Page = "Study/CourseList.aspx";
     const string AddPage = Page + "?action=YQBkAGQA";
-    const string List = "MwAzAA==", Add = "MwAzADAAMgA=", Remove = "MwAzADAANAA=";
+    const string List = "MwAzAA==", Add = "MwAzADAAMgA=", Edit = "MwAzADAAMwA=", Remove = "MwAzADAANAA=";
 
     [Fact]
     public void TheListRendersWithTheCourseClassesToSearchBy()
@@ -94,6 +94,37 @@ public class StudyCourseListTests(SiteFixture site)
         Assert.Contains(site.RequestsSince(before), l => l.Contains("=" + name));
         Assert.True(browser.Shows("plList"));
         Assert.False(browser.Shows("plEdit"));
+    }
+
+    [Fact]
+    public void AnEditUpdatesTheCourseWhoseIdTheFormCarriesInACommittedTransactionOnlyWithTheEditRight()
+    {
+        site.Sql("insert into SND_CourseClass (CourseClassID, CourseClassName, SortNum) values ((select coalesce(max(CourseClassID), 0) + 1 from SND_CourseClass), '课程分类', 1)");
+        string name = Study.Unique("课件-");
+        // The edit form as a row's 修改 leaves it: the course's id in both hidden fields.
+        var form = new Dictionary<string, string>
+        {
+            ["hdfCourseListIDHide"] = "95001", ["hdfCourseListID"] = "95001", ["usCourseClassID"] = "1",
+            ["edtCourseName"] = name, ["edtSortNum"] = "7", ["submit"] = "确定",
+        };
+        var adder = site.SignIn(List + "," + Add);
+        adder.Get(AddPage);
+        int before = site.SqlRequests().Length;
+        adder.Post(AddPage, form);
+        Assert.Contains("alert('');", adder.Body);
+        Assert.DoesNotContain(site.RequestsSince(before), l => l.Contains("=" + name));
+
+        var editor = site.SignIn(List + "," + Edit);
+        editor.Get(AddPage);
+        before = site.SqlRequests().Length;
+        editor.Post(AddPage, form);
+        var requests = site.RequestsSince(before);
+        int begin = Array.FindIndex(requests, l => l.Contains("TM begin"));
+        int update = Array.FindIndex(requests, l => l.Contains("=" + name + ", ") && l.Contains("=95001]"));
+        int commit = Array.FindIndex(requests, l => l.Contains("TM commit"));
+        Assert.True(begin >= 0 && begin < update && update < commit, string.Join("\n", requests));
+        Assert.True(editor.Shows("plList"));
+        Assert.False(editor.Shows("plEdit"));
     }
 
     [Fact]
@@ -197,6 +228,25 @@ public class StudyTeachListTests(SiteFixture site)
     }
 
     [Fact]
+    public void AnEditWithoutTheEditRightShowsThePagesMessageAndSendsNothing()
+    {
+        site.Sql("insert into SND_TeachType (TeachTypeID, TeachTypeName, SortNum) values ((select coalesce(max(TeachTypeID), 0) + 1 from SND_TeachType), '大纲', 1)");
+        string code = Study.Unique("T");
+        // The edit form as a row's 修改 leaves it: the teach list's id in both hidden fields.
+        var form = new Dictionary<string, string>
+        {
+            ["hdfTeachListIDHide"] = "96001", ["hdfTeachListID"] = "96001", ["usTeachTypeID"] = "1",
+            ["edtTeachCode"] = code, ["edtTeachName"] = "教材", ["edtSortNum"] = "3", ["submit"] = "确定",
+        };
+        var browser = site.SignIn(List + "," + Add);
+        browser.Get(AddPage);
+        int before = site.SqlRequests().Length;
+        browser.Post(AddPage, form);
+        Assert.Contains("alert('');", browser.Body);
+        Assert.DoesNotContain(site.RequestsSince(before), l => l.Contains("=" + code));
+    }
+
+    [Fact]
     public void BatchDeleteRunsEachCheckedIdInOneTransaction()
     {
         var browser = site.SignIn(List + "," + Remove);
@@ -250,7 +300,7 @@ public class StudyTypedBankTests(SiteFixture site)
 {
     const string Page = "Study/TypedBank.aspx";
     const string AddPage = Page + "?ActionType=YQBkAGQA";
-    const string List = "NAA0ADAAMQA=", Add = "NAA0ADAAMgA=", SetState = "NAA0ADAANwA=", Remove = "NAA0ADAANAA=";
+    const string List = "NAA0ADAAMQA=", Add = "NAA0ADAAMgA=", Edit = "NAA0ADAAMwA=", SetState = "NAA0ADAANwA=", Remove = "NAA0ADAANAA=";
 
     static Dictionary<string, string> Form(string content) => new()
     {
@@ -323,6 +373,35 @@ public class StudyTypedBankTests(SiteFixture site)
         browser.Post(AddPage, Form(content));
         Assert.Contains(site.RequestsSince(before), l => l.Contains("=" + content));
         Assert.True(browser.Shows("plList"));
+    }
+
+    [Fact]
+    public void AnEditUpdatesTheBankWhoseIdTheFormCarriesInACommittedTransactionOnlyWithTheEditRight()
+    {
+        string content = Study.Unique("打字内容-");
+        // The edit form as a row's 修改 leaves it: the bank's id in both hidden fields.
+        var form = Form(content);
+        form["hdfTypedBankIDHide"] = "97001";
+        form["hdfTypedBankID"] = "97001";
+        var adder = site.SignIn(List + "," + Add);
+        adder.Get(AddPage);
+        int before = site.SqlRequests().Length;
+        adder.Post(AddPage, form);
+        Assert.Contains("No permission for this operation.", adder.Body);
+        Assert.DoesNotContain(site.RequestsSince(before), l => l.Contains("=" + content));
+
+        var editor = site.SignIn(List + "," + Edit);
+        editor.Get(AddPage);
+        before = site.SqlRequests().Length;
+        editor.Post(AddPage, form);
+        var requests = site.RequestsSince(before);
+        // In the transaction: the bank's update only; its papers keep their bank, whose id did not change.
+        var transaction = requests.SkipWhile(l => !l.Contains("TM begin")).Skip(1).TakeWhile(l => !l.Contains("TM ")).ToArray();
+        string update = Assert.Single(transaction);
+        Assert.Contains("=" + content + ", ", update);
+        Assert.Contains("=97001]", update);
+        Assert.Contains("TM commit", requests.SkipWhile(l => l != update).ElementAt(1));
+        Assert.True(editor.Shows("plList"));
     }
 
     [Fact]

@@ -122,9 +122,9 @@ namespace DataAccess
             {
 
                 string result = repository.UpdateRecord(transaction, record);
-                if (record.OldBankTypeId != record.BankTypeId && string.IsNullOrEmpty(result))
+                if (record.TypedBankID != record.TypedBankIDHide && string.IsNullOrEmpty(result))
                 {
-                    result = repository.UpdateBankIdentifier(transaction, record.OldBankTypeId, record.BankTypeId);
+                    result = repository.UpdateBankIdentifier(transaction, record.TypedBankID, record.TypedBankIDHide);
                 }
                 if (!string.IsNullOrEmpty(result)) transaction.Rollback();
                 else
