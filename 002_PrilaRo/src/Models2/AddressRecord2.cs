@@ -194,19 +194,6 @@ namespace Models2
             }
         }
 
-        private string _OldBankTypeId;
-        public string OldBankTypeId
-        {
-            get
-            {
-                return this._OldBankTypeId;
-            }
-            set
-            {
-                this._OldBankTypeId = value;
-            }
-        }
-
         private string _BankTypeID;
         public string BankTypeID
         {
