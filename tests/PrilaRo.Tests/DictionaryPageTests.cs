@@ -134,7 +134,7 @@ public class DictionaryCourseClassTests(SiteFixture site)
     }
 
     [Fact]
-    public void AnEditSavesTheClassWhoseIdTheFormCarriesInOneTransactionAndShowsTheList()
+    public void AnEditSavesTheClassWhoseIdTheFormCarriesAndMovesItsRowsInOneTransaction()
     {
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
@@ -148,7 +148,9 @@ public class DictionaryCourseClassTests(SiteFixture site)
         int begin = Array.FindIndex(requests, r => r.Contains("TM begin"));
         int update = Array.FindIndex(requests, r => r.Contains("==13, ") && r.Contains("=" + name + ", "));
         int commit = Array.FindIndex(requests, r => r.Contains("TM commit"));
-        Assert.True(begin >= 0 && begin < update && update < commit);
+        // Then its lower classes and rows move from the old id to the new one (new id first, old id second).
+        int moved = Array.FindIndex(requests, update + 1, r => r.Contains("AA===13, @QABDAG8AdQByAHMAZQBDAGwAYQBzAHMASQBEAEgAaQBkAGUA=12]"));
+        Assert.True(begin >= 0 && begin < update && update < moved && moved < commit);
     }
 }
 
