@@ -108,6 +108,15 @@ public class InfoLogBbsForumTests(SiteFixture site)
         Assert.Contains("=12]", update);
         Assert.Contains("TM commit", requests.SkipWhile(r => r != update).ElementAt(1));
         Assert.Empty(InfoLogPage.Alerts(editor.Body));
+
+        // The form carrying a new id (13) for the forum that was 12: its posts move to 13 in the same transaction.
+        form["hdfBbsForumID"] = "13";
+        editor.Get(AddPage);
+        requests = InfoLogPage.RequestsDuring(site, () => editor.Post(AddPage, form));
+        var rest = requests.SkipWhile(r => !r.Contains("=" + title)).ToArray();
+        Assert.Contains("=13, ", rest[1]);
+        Assert.Contains("=12]", rest[1]);
+        Assert.Contains("TM commit", rest[2]);
         Assert.Contains("id=\"plList\"", editor.Body);
     }
 }

@@ -200,7 +200,7 @@ namespace DataAccess
                 //IDが変更された場合
                 if (record.OriginalForumId != record.ForumId && string.IsNullOrEmpty(result))
                 {
-                    result = _dao.ChangeForumId(trans, record.OriginalForumId, record.ForumId);
+                    result = _dao.ChangeForumId(trans, record.ForumId, record.OriginalForumId);
                 }
 
                 if (string.IsNullOrEmpty(result))
