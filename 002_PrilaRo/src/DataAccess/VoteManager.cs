@@ -379,12 +379,14 @@ namespace DataAccess
         public string SubmitVote(Models2.TextBundle record) { record.SourceId = record.Id; record.VoteResult = record.Answer; return this.NormalizeQuery(record); }
         public string ExecuteBatch(string ids, string state) { return BatchRunner.Run(ids, state, this.ResolveName, this.repository.UpdateStatusTo); }
 
-        /// <summary>The page's values of the vote (Info/Vote) under the names the repository reads: Id is the id the vote had.</summary>
+        /// <summary>The page's values of the vote (Info/Vote) under the names the repository reads: Id is the id the vote had
+        /// (also SourceId, which ExecuteInTransaction compares with the new VoteId).</summary>
         private static Models2.TextBundle ToRecord(Models2.TextBundle record)
         {
             record.VoteTitle = record.Title;
             record.VoteOptions = record.Options;
             record.VoteIDHide = record.Id;
+            record.SourceId = record.Id;
             return record;
         }
 
