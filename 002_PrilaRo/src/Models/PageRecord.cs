@@ -1,10 +1,11 @@
 namespace Models
 {
     /// <summary>
-    /// The values of one PageRecord as its callers read and write them. Every property only reads or
-    /// writes its field, so null and empty are stored as given.
+    /// The sign-in interface record under the names ExamMarking.PageService and the interface page use: its
+    /// values are those of Models2.EndpointConfig, which the data access reads, and the names below stand for
+    /// some of them.
     /// </summary>
-    public class PageRecord
+    public class PageRecord : Models2.EndpointConfig
     {
         /// <summary>
         /// The same value as InterfaceID (the interface's id): the interface page writes this name, the data access
@@ -38,237 +39,93 @@ namespace Models
             }
         }
 
-        private string _InterfaceCode;
-        public string InterfaceCode
-        {
-            get
-            {
-                return this._InterfaceCode;
-            }
-            set
-            {
-                this._InterfaceCode = value;
-            }
-        }
-
-        private string _InterfaceName;
-        public string InterfaceName
-        {
-            get
-            {
-                return this._InterfaceName;
-            }
-            set
-            {
-                this._InterfaceName = value;
-            }
-        }
-
-        private string _JudgeExp;
-        public string JudgeExp
-        {
-            get
-            {
-                return this._JudgeExp;
-            }
-            set
-            {
-                this._JudgeExp = value;
-            }
-        }
-
-        private string _CheckBackUrl;
-        public string CheckBackUrl
-        {
-            get
-            {
-                return this._CheckBackUrl;
-            }
-            set
-            {
-                this._CheckBackUrl = value;
-            }
-        }
-
-        private string _BackResult;
-        public string BackResult
-        {
-            get
-            {
-                return this._BackResult;
-            }
-            set
-            {
-                this._BackResult = value;
-            }
-        }
-
-        private string _Encode;
-        public string Encode
-        {
-            get
-            {
-                return this._Encode;
-            }
-            set
-            {
-                this._Encode = value;
-            }
-        }
-
-        private string _UserCodeValue;
-        public string UserCodeValue
-        {
-            get
-            {
-                return this._UserCodeValue;
-            }
-            set
-            {
-                this._UserCodeValue = value;
-            }
-        }
-
-        private string _UserNameValue;
-        public string UserNameValue
-        {
-            get
-            {
-                return this._UserNameValue;
-            }
-            set
-            {
-                this._UserNameValue = value;
-            }
-        }
-
-        private string _NoUserAdd;
-        public string NoUserAdd
-        {
-            get
-            {
-                return this._NoUserAdd;
-            }
-            set
-            {
-                this._NoUserAdd = value;
-            }
-        }
-
-        private string _StateID;
-        public string StateID
-        {
-            get
-            {
-                return this._StateID;
-            }
-            set
-            {
-                this._StateID = value;
-            }
-        }
-
-        private string _ToUrl;
-        public string ToUrl
-        {
-            get
-            {
-                return this._ToUrl;
-            }
-            set
-            {
-                this._ToUrl = value;
-            }
-        }
-
-        private string _InterfaceID;
-        public string InterfaceID
-        {
-            get
-            {
-                return this._InterfaceID;
-            }
-            set
-            {
-                this._InterfaceID = value;
-            }
-        }
-
-        private string _OldInterfaceID;
+        /// <summary>
+        /// The same value as OriginalInterfaceID: the id the interface had.
+        /// </summary>
         public string OldInterfaceID
         {
             get
             {
-                return this._OldInterfaceID;
+                return this.OriginalInterfaceID;
             }
             set
             {
-                this._OldInterfaceID = value;
+                this.OriginalInterfaceID = value;
             }
         }
 
-        private string _CheckFlag;
+        /// <summary>
+        /// The same value as CheckKey: the name of the check value.
+        /// </summary>
         public string CheckFlag
         {
             get
             {
-                return this._CheckFlag;
+                return this.CheckKey;
             }
             set
             {
-                this._CheckFlag = value;
+                this.CheckKey = value;
             }
         }
 
-        private string _SignData;
+        /// <summary>
+        /// The same value as VerifyUrl: the URL that verifies the sign-in.
+        /// </summary>
         public string SignData
         {
             get
             {
-                return this._SignData;
+                return this.VerifyUrl;
             }
             set
             {
-                this._SignData = value;
+                this.VerifyUrl = value;
             }
         }
 
-        private string _Sign;
+        /// <summary>
+        /// The same value as VerifyValue: the value the verify URL must answer.
+        /// </summary>
         public string Sign
         {
             get
             {
-                return this._Sign;
+                return this.VerifyValue;
             }
             set
             {
-                this._Sign = value;
+                this.VerifyValue = value;
             }
         }
 
-        private string _UserCode;
+        /// <summary>
+        /// The same value as UserCodeKey: the request name of the user's code.
+        /// </summary>
         public string UserCode
         {
             get
             {
-                return this._UserCode;
+                return this.UserCodeKey;
             }
             set
             {
-                this._UserCode = value;
+                this.UserCodeKey = value;
             }
         }
 
-        private string _UserName;
+        /// <summary>
+        /// The same value as UserNameKey: the request name of the user's name.
+        /// </summary>
         public string UserName
         {
             get
             {
-                return this._UserName;
+                return this.UserNameKey;
             }
             set
             {
-                this._UserName = value;
+                this.UserNameKey = value;
             }
         }
     }

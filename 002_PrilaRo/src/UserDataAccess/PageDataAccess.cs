@@ -15,25 +15,25 @@ namespace UserDataAccess
         /// <summary>Before adding.</summary>
         public string CheckInsert(SqlTransaction transaction, Models.PageRecord record)
         {
-            return this.CheckInterfaceCode(transaction, ToConfig(record));
+            return this.CheckInterfaceCode(transaction, record);
         }
 
         /// <summary>Adds the interface.</summary>
         public string DataInsert(SqlTransaction transaction, SqlConnection connection, Models.PageRecord record)
         {
-            return this.BuildInterfaceCommand(transaction, connection, ToConfig(record));
+            return this.BuildInterfaceCommand(transaction, connection, record);
         }
 
         /// <summary>Before changing.</summary>
         public string CheckUpdate(SqlTransaction transaction, Models.PageRecord record)
         {
-            return this.CheckInterfaceCodeAndId(transaction, ToConfig(record));
+            return this.CheckInterfaceCodeAndId(transaction, record);
         }
 
         /// <summary>Changes the interface whose id was OldInterfaceID.</summary>
         public string DataUpdate(SqlTransaction transaction, SqlConnection connection, Models.PageRecord record)
         {
-            return this.BuildInterfaceUpdateCommand(transaction, connection, ToConfig(record));
+            return this.BuildInterfaceUpdateCommand(transaction, connection, record);
         }
 
         /// <summary>After an interface's id changed.</summary>
@@ -102,30 +102,6 @@ namespace UserDataAccess
         public DataSet DataSelectSorted(SqlTransaction transaction, string fields, string tables, string where, SqlParameter[] parameters, int pageSize, int pageIndex, string orderBy)
         {
             return this.FillDataSetWithSort(transaction, fields, tables, where, parameters, pageSize, pageIndex, orderBy);
-        }
-
-        private static Models2.EndpointConfig ToConfig(Models.PageRecord record)
-        {
-            Models2.EndpointConfig config = new Models2.EndpointConfig();
-            config.InterfaceID = record.InterfaceID;
-            config.OriginalInterfaceID = record.OldInterfaceID;
-            config.InterfaceCode = record.InterfaceCode;
-            config.InterfaceName = record.InterfaceName;
-            config.ToUrl = record.ToUrl;
-            config.JudgeExp = record.JudgeExp;
-            config.CheckBackUrl = record.CheckBackUrl;
-            config.BackResult = record.BackResult;
-            config.Encode = record.Encode;
-            config.UserCodeValue = record.UserCodeValue;
-            config.UserNameValue = record.UserNameValue;
-            config.NoUserAdd = record.NoUserAdd;
-            config.StateID = record.StateID;
-            config.CheckKey = record.CheckFlag;
-            config.VerifyUrl = record.SignData;
-            config.VerifyValue = record.Sign;
-            config.UserCodeKey = record.UserCode;
-            config.UserNameKey = record.UserName;
-            return config;
         }
     }
 }
