@@ -12,12 +12,6 @@ static class DictionaryPage
 {
     public const string AddValue = "YQBkAGQA";
 
-    /// <summary>The stand-in's requests made since the count taken before.</summary>
-    public static string[] RequestsSince(SiteFixture site, int before) => site.SqlRequests().Skip(before).ToArray();
-
-    /// <summary>A word made up for one run.</summary>
-    public static string Word(string prefix) => prefix + Guid.NewGuid().ToString("N")[..8];
-
     public static void ShowsTheList(Browser browser)
     {
         Assert.Equal(System.Net.HttpStatusCode.OK, browser.Status);
@@ -41,9 +35,6 @@ static class DictionaryPage
         Assert.Contains("id=\"plEdit\"", browser.Body);
         Assert.DoesNotContain("id=\"plList\"", browser.Body);
     }
-
-    public static Dictionary<string, string> Fields(params (string Name, string Value)[] fields) =>
-        fields.ToDictionary(f => f.Name, f => f.Value);
 }
 
 [Collection("site")]
@@ -92,10 +83,10 @@ public class DictionaryCourseClassTests(SiteFixture site)
         DictionaryPage.ShowsTheList(browser);
         Assert.Contains("name=\"usSND_CourseClassIDSearch\"", browser.Body);
         int before = site.SqlRequests().Length;
-        string name = DictionaryPage.Word("科类");
-        browser.Post(Page, DictionaryPage.Fields(("edtCourseClassNameSearch", name), ("btnSearch", "查询")));
+        string name = SiteFixture.Unique("科类");
+        browser.Post(Page, Browser.Fields(("edtCourseClassNameSearch", name), ("btnSearch", "查询")));
         DictionaryPage.ShowsTheList(browser);
-        Assert.Contains(DictionaryPage.RequestsSince(site, before), r => r.Contains("=" + name));
+        Assert.Contains(site.RequestsSince(before), r => r.Contains("=" + name));
     }
 
     [Fact]
@@ -106,9 +97,9 @@ public class DictionaryCourseClassTests(SiteFixture site)
     {
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
-        browser.Post(AddPage, DictionaryPage.Fields(("edtCourseClassID", ""), ("edtCourseClassName", "x"), ("submit", "确定")));
+        browser.Post(AddPage, Browser.Fields(("edtCourseClassID", ""), ("edtCourseClassName", "x"), ("submit", "确定")));
         Assert.Contains("alert('科类ID格式不对，必须为1-99');", browser.Body);
-        browser.Post(AddPage, DictionaryPage.Fields(("edtCourseClassID", "05"), ("edtCourseClassName", "x"), ("submit", "确定")));
+        browser.Post(AddPage, Browser.Fields(("edtCourseClassID", "05"), ("edtCourseClassName", "x"), ("submit", "确定")));
         Assert.Contains("alert('科类ID格式不对，必须为1-99');", browser.Body);
         Assert.Contains("id=\"plEdit\"", browser.Body);
     }
@@ -119,13 +110,13 @@ public class DictionaryCourseClassTests(SiteFixture site)
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
         int before = site.SqlRequests().Length;
-        string name = DictionaryPage.Word("科类");
+        string name = SiteFixture.Unique("科类");
         // Two checked boxes of the tree post as one comma joined value, as the browser's two fields arrive.
-        browser.Post(AddPage, DictionaryPage.Fields(("edtCourseClassID", "12"), ("edtCourseClassName", name),
+        browser.Post(AddPage, Browser.Fields(("edtCourseClassID", "12"), ("edtCourseClassName", name),
             ("edtSortNum", "3"), ("UnionCourseClassEditUserAdd", "1,2"), ("submit", "确定")));
         DictionaryPage.ShowsTheList(browser);
         Assert.DoesNotContain("alert(", browser.Body);
-        var requests = DictionaryPage.RequestsSince(site, before);
+        var requests = site.RequestsSince(before);
         int begin = Array.FindIndex(requests, r => r.Contains("TM begin"));
         int insert = Array.FindIndex(requests, r => r.Contains("=" + name));
         int commit = Array.FindIndex(requests, r => r.Contains("TM commit"));
@@ -139,12 +130,12 @@ public class DictionaryCourseClassTests(SiteFixture site)
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
         int before = site.SqlRequests().Length;
-        string name = DictionaryPage.Word("科类");
-        browser.Post(AddPage, DictionaryPage.Fields(("hdfCourseClassIDHide", "12"), ("edtCourseClassID", "13"), ("edtCourseClassName", name),
+        string name = SiteFixture.Unique("科类");
+        browser.Post(AddPage, Browser.Fields(("hdfCourseClassIDHide", "12"), ("edtCourseClassID", "13"), ("edtCourseClassName", name),
             ("edtSortNum", "3"), ("submit", "确定")));
         DictionaryPage.ShowsTheList(browser);
         Assert.DoesNotContain("alert(", browser.Body);
-        var requests = DictionaryPage.RequestsSince(site, before);
+        var requests = site.RequestsSince(before);
         int begin = Array.FindIndex(requests, r => r.Contains("TM begin"));
         int update = Array.FindIndex(requests, r => r.Contains("==13, ") && r.Contains("=" + name + ", "));
         int commit = Array.FindIndex(requests, r => r.Contains("TM commit"));
@@ -179,9 +170,9 @@ public class DictionaryDifficultyTests(SiteFixture site)
         // The number is checked on the edit form only, which carries the id the difficulty had.
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
-        browser.Post(AddPage, DictionaryPage.Fields(("hdfDifficultyIDHide", "3"), ("edtDifficultyID", ""), ("btnSubmit", "确定")));
+        browser.Post(AddPage, Browser.Fields(("hdfDifficultyIDHide", "3"), ("edtDifficultyID", ""), ("btnSubmit", "确定")));
         Assert.Contains("alert('难度序号必须输入');", browser.Body);
-        browser.Post(AddPage, DictionaryPage.Fields(("hdfDifficultyIDHide", "3"), ("edtDifficultyID", "x"), ("btnSubmit", "确定")));
+        browser.Post(AddPage, Browser.Fields(("hdfDifficultyIDHide", "3"), ("edtDifficultyID", "x"), ("btnSubmit", "确定")));
         Assert.Contains("alert('难度序号必须为数字');", browser.Body);
     }
 
@@ -191,11 +182,11 @@ public class DictionaryDifficultyTests(SiteFixture site)
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
         int before = site.SqlRequests().Length;
-        string name = DictionaryPage.Word("难度");
-        browser.Post(AddPage, DictionaryPage.Fields(("edtDifficultyID", "7"), ("edtDifficultyName", name), ("btnSubmit", "确定")));
+        string name = SiteFixture.Unique("难度");
+        browser.Post(AddPage, Browser.Fields(("edtDifficultyID", "7"), ("edtDifficultyName", name), ("btnSubmit", "确定")));
         Assert.Contains("alert('操作成功');", browser.Body);
         DictionaryPage.ShowsTheList(browser);
-        Assert.Contains(DictionaryPage.RequestsSince(site, before), r => r.Contains("=7, ") && r.Contains("=" + name));
+        Assert.Contains(site.RequestsSince(before), r => r.Contains("=7, ") && r.Contains("=" + name));
     }
 
     [Fact]
@@ -204,11 +195,11 @@ public class DictionaryDifficultyTests(SiteFixture site)
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
         int before = site.SqlRequests().Length;
-        string name = DictionaryPage.Word("难度");
-        browser.Post(AddPage, DictionaryPage.Fields(("hdfDifficultyIDHide", "3"), ("edtDifficultyID", "4"), ("edtDifficultyName", name), ("btnSubmit", "确定")));
+        string name = SiteFixture.Unique("难度");
+        browser.Post(AddPage, Browser.Fields(("hdfDifficultyIDHide", "3"), ("edtDifficultyID", "4"), ("edtDifficultyName", name), ("btnSubmit", "确定")));
         Assert.Contains("alert('操作成功');", browser.Body);
         DictionaryPage.ShowsTheList(browser);
-        Assert.Contains(DictionaryPage.RequestsSince(site, before), r => r.Contains("=4, ") && r.Contains("=" + name + ", ") && r.Contains("=3]"));
+        Assert.Contains(site.RequestsSince(before), r => r.Contains("=4, ") && r.Contains("=" + name + ", ") && r.Contains("=3]"));
     }
 }
 
@@ -256,9 +247,9 @@ public class DictionaryOperatorLevelTests(SiteFixture site)
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
         // The id is checked on the edit form, which carries the id the level had.
-        browser.Post(AddPage, DictionaryPage.Fields(("hdfOperatorLevelIDHide", "3"), ("edtOperatorLevelID", ""), ("submit", "确定")));
+        browser.Post(AddPage, Browser.Fields(("hdfOperatorLevelIDHide", "3"), ("edtOperatorLevelID", ""), ("submit", "确定")));
         Assert.Contains("alert('请输入ID');", browser.Body);
-        browser.Post(AddPage, DictionaryPage.Fields(("hdfOperatorLevelIDHide", ""), ("edtSortNum", "x"), ("submit", "确定")));
+        browser.Post(AddPage, Browser.Fields(("hdfOperatorLevelIDHide", ""), ("edtSortNum", "x"), ("submit", "确定")));
         Assert.Contains("alert('请输入数字');", browser.Body);
     }
 
@@ -268,11 +259,11 @@ public class DictionaryOperatorLevelTests(SiteFixture site)
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
         int before = site.SqlRequests().Length;
-        string name = DictionaryPage.Word("级别");
-        browser.Post(AddPage, DictionaryPage.Fields(("edtOperatorLevelID", "5"), ("edtOperatorLevelName", name),
+        string name = SiteFixture.Unique("级别");
+        browser.Post(AddPage, Browser.Fields(("edtOperatorLevelID", "5"), ("edtOperatorLevelName", name),
             ("edtOperatorLevelCode", "S"), ("edtSortNum", "2"), ("submit", "确定")));
         DictionaryPage.ShowsTheList(browser);
-        Assert.Contains(DictionaryPage.RequestsSince(site, before), r => r.Contains("=" + name) && r.Contains("=S, "));
+        Assert.Contains(site.RequestsSince(before), r => r.Contains("=" + name) && r.Contains("=S, "));
     }
 
     [Fact]
@@ -283,11 +274,11 @@ public class DictionaryOperatorLevelTests(SiteFixture site)
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
         int before = site.SqlRequests().Length;
-        string name = DictionaryPage.Word("级别");
-        browser.Post(AddPage, DictionaryPage.Fields(("hdfOperatorLevelIDHide", "3"), ("edtOperatorLevelID", "5"), ("edtOperatorLevelName", name),
+        string name = SiteFixture.Unique("级别");
+        browser.Post(AddPage, Browser.Fields(("hdfOperatorLevelIDHide", "3"), ("edtOperatorLevelID", "5"), ("edtOperatorLevelName", name),
             ("edtOperatorLevelCode", "S"), ("edtSortNum", "2"), ("submit", "确定")));
         DictionaryPage.ShowsTheList(browser);
-        var requests = DictionaryPage.RequestsSince(site, before);
+        var requests = site.RequestsSince(before);
         // The update's last parameter is the id the level had (the form's hidden id); the users follow to the new id.
         Assert.Contains(requests, r => r.Contains("=" + name + ", ") && r.Contains("=3]"));
         int move = Array.FindIndex(requests, r => r.Contains(MoveUsers) && r.Contains("==5, ") && r.Contains("==3]"));
@@ -310,9 +301,9 @@ public class DictionaryPaperTemplateTests(SiteFixture site)
         browser.Get(Page);
         DictionaryPage.ShowsTheList(browser);
         int before = site.SqlRequests().Length;
-        browser.Post(Page, DictionaryPage.Fields(("edtPaperScoreSearch", "61"), ("edtPaperScoreEnd", "99"), ("btnSearch", "查询")));
+        browser.Post(Page, Browser.Fields(("edtPaperScoreSearch", "61"), ("edtPaperScoreEnd", "99"), ("btnSearch", "查询")));
         DictionaryPage.ShowsTheList(browser);
-        Assert.Contains(DictionaryPage.RequestsSince(site, before), r => r.Contains("==61, ") && r.Contains("==99]"));
+        Assert.Contains(site.RequestsSince(before), r => r.Contains("==61, ") && r.Contains("==99]"));
     }
 
     [Fact]
@@ -324,7 +315,7 @@ public class DictionaryPaperTemplateTests(SiteFixture site)
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
         Assert.Contains("name=\"usDifficultyID\"", browser.Body);
-        browser.Post(AddPage, DictionaryPage.Fields(("edtPaperTemplateName", "T"), ("edtPaperScore", ""), ("btnSubmit", "确定")));
+        browser.Post(AddPage, Browser.Fields(("edtPaperTemplateName", "T"), ("edtPaperScore", ""), ("btnSubmit", "确定")));
         Assert.Contains("alert('试卷总分必须为整数');", browser.Body);
         Assert.Contains("id=\"plEdit\"", browser.Body);
     }
@@ -332,7 +323,7 @@ public class DictionaryPaperTemplateTests(SiteFixture site)
     // The rows' fields are named as the page reads them (its question types under the empty name); one type,
     // 3 questions of 7 points: the paper score 21.
     static Dictionary<string, string> TemplateForm() =>
-        DictionaryPage.Fields(("edtPaperTemplateID", "8"), ("edtPaperTemplateName", "T"), ("edtPaperScore", "21"),
+        Browser.Fields(("edtPaperTemplateID", "8"), ("edtPaperTemplateName", "T"), ("edtPaperScore", "21"),
             ("edtExamTimeLength", "60"), ("usDifficultyID", "1"), ("", "41"),
             ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBuAHUAbQA=", "3"), ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBzAGMAbwByAGUA", "7"),
             ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwB3AHIAbwBuAGcA", "0.5"), ("ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBlAG0AcAB0AHkA", "0.25"),
@@ -351,7 +342,7 @@ public class DictionaryPaperTemplateTests(SiteFixture site)
         int before = site.SqlRequests().Length;
         browser.Post(AddPage, TemplateForm());
         DictionaryPage.ShowsTheList(browser);
-        Assert.Contains(DictionaryPage.RequestsSince(site, before), r => r.Contains("=41, ") && r.Contains("=3, ") && r.Contains("=7, ")
+        Assert.Contains(site.RequestsSince(before), r => r.Contains("=41, ") && r.Contains("=3, ") && r.Contains("=7, ")
             && r.Contains("=cp-x, ") && r.Contains("=0.5, ") && r.Contains("=0.25"));
     }
 
@@ -368,7 +359,7 @@ public class DictionaryPaperTemplateTests(SiteFixture site)
         browser.Post(AddPage, form);
         DictionaryPage.ShowsTheList(browser);
         Assert.DoesNotContain("alert(", browser.Body);
-        var requests = DictionaryPage.RequestsSince(site, before);
+        var requests = site.RequestsSince(before);
         int begin = Array.FindIndex(requests, r => r.Contains("TM begin"));
         int update = Array.FindIndex(requests, r => r.Contains(UpdateTemplate) && r.Contains("==8, ") && r.Contains("===21, "));
         int commit = Array.FindIndex(requests, r => r.Contains("TM commit"));
@@ -401,12 +392,12 @@ public class DictionaryPositionTests(SiteFixture site)
         // The id is checked on the edit form, which carries the id the position had; the message is empty.
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
-        string name = DictionaryPage.Word("职位");
+        string name = SiteFixture.Unique("职位");
         int before = site.SqlRequests().Length;
-        browser.Post(AddPage, DictionaryPage.Fields(("hdfPositionIDHide", "3"), ("edtPositionID", ""), ("edtPositionName", name), ("submit", "确定")));
+        browser.Post(AddPage, Browser.Fields(("hdfPositionIDHide", "3"), ("edtPositionID", ""), ("edtPositionName", name), ("submit", "确定")));
         Assert.Contains("alert('');", browser.Body);
         Assert.Contains("id=\"plEdit\"", browser.Body);
-        Assert.DoesNotContain(DictionaryPage.RequestsSince(site, before), r => r.Contains(name));
+        Assert.DoesNotContain(site.RequestsSince(before), r => r.Contains(name));
     }
 
     [Fact]
@@ -415,11 +406,11 @@ public class DictionaryPositionTests(SiteFixture site)
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
         int before = site.SqlRequests().Length;
-        string name = DictionaryPage.Word("职位");
-        browser.Post(AddPage, DictionaryPage.Fields(("edtPositionID", "4"), ("edtPositionName", name), ("edtSortNum", "1"), ("submit", "确定")));
+        string name = SiteFixture.Unique("职位");
+        browser.Post(AddPage, Browser.Fields(("edtPositionID", "4"), ("edtPositionName", name), ("edtSortNum", "1"), ("submit", "确定")));
         DictionaryPage.ShowsTheList(browser);
         Assert.DoesNotContain("alert(", browser.Body);
-        Assert.Contains(DictionaryPage.RequestsSince(site, before), r => r.Contains("==4, ") && r.Contains("=" + name));
+        Assert.Contains(site.RequestsSince(before), r => r.Contains("==4, ") && r.Contains("=" + name));
     }
 
     [Fact]
@@ -430,10 +421,10 @@ public class DictionaryPositionTests(SiteFixture site)
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
         int before = site.SqlRequests().Length;
-        string name = DictionaryPage.Word("职位");
-        browser.Post(AddPage, DictionaryPage.Fields(("hdfPositionIDHide", "3"), ("edtPositionID", "4"), ("edtPositionName", name), ("edtSortNum", "1"), ("submit", "确定")));
+        string name = SiteFixture.Unique("职位");
+        browser.Post(AddPage, Browser.Fields(("hdfPositionIDHide", "3"), ("edtPositionID", "4"), ("edtPositionName", name), ("edtSortNum", "1"), ("submit", "确定")));
         DictionaryPage.ShowsTheList(browser);
-        var requests = DictionaryPage.RequestsSince(site, before);
+        var requests = site.RequestsSince(before);
         Assert.Contains(requests, r => r.Contains("=" + name + ", ") && r.Contains("=3]"));
         Assert.Contains(requests, r => r.Contains(MoveUsers) && r.Contains("==4, ") && r.Contains("=3]"));
     }
@@ -464,7 +455,7 @@ public class DictionaryQuestionTypeTests(SiteFixture site)
         // The form's number is a hidden field that the edit form fills from the type.
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
-        browser.Post(AddPage, DictionaryPage.Fields(("hdfQuestionTypeIDHide", "3"), ("hdfQuestionTypeID", ""), ("btnSubmit", "确定")));
+        browser.Post(AddPage, Browser.Fields(("hdfQuestionTypeIDHide", "3"), ("hdfQuestionTypeID", ""), ("btnSubmit", "确定")));
         Assert.Contains("alert('请录入编号！');", browser.Body);
         Assert.Contains("id=\"plEdit\"", browser.Body);
     }
@@ -475,11 +466,11 @@ public class DictionaryQuestionTypeTests(SiteFixture site)
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
         int before = site.SqlRequests().Length;
-        string memo = DictionaryPage.Word("说明");
-        browser.Post(AddPage, DictionaryPage.Fields(("hdfQuestionTypeIDHide", "3"), ("hdfQuestionTypeID", "3"),
+        string memo = SiteFixture.Unique("说明");
+        browser.Post(AddPage, Browser.Fields(("hdfQuestionTypeIDHide", "3"), ("hdfQuestionTypeID", "3"),
             ("edtQuestionTypeMemo", memo), ("btnSubmit", "确定")));
         DictionaryPage.ShowsTheList(browser);
-        var requests = DictionaryPage.RequestsSince(site, before);
+        var requests = site.RequestsSince(before);
         Assert.Contains(requests, r => r.Contains("@QuestionTypeMemo=" + memo));
         Assert.Contains(requests, r => r.Contains("TM commit"));
     }
@@ -498,10 +489,10 @@ public class DictionaryStateTests(SiteFixture site)
         browser.Get(Page);
         DictionaryPage.ShowsTheList(browser);
         int before = site.SqlRequests().Length;
-        string code = DictionaryPage.Word("S");
-        browser.Post(Page, DictionaryPage.Fields(("edtStateCodeSearch", code), ("btnSearch", "查询")));
+        string code = SiteFixture.Unique("S");
+        browser.Post(Page, Browser.Fields(("edtStateCodeSearch", code), ("btnSearch", "查询")));
         DictionaryPage.ShowsTheList(browser);
-        Assert.Contains(DictionaryPage.RequestsSince(site, before), r => r.Contains("=" + code + "]"));
+        Assert.Contains(site.RequestsSince(before), r => r.Contains("=" + code + "]"));
     }
 
     [Fact]
@@ -518,7 +509,7 @@ public class DictionaryTeachTypeTests(SiteFixture site)
 
     Dictionary<string, string> Form(string id, string name, params (string Name, string Value)[] more)
     {
-        var fields = DictionaryPage.Fields(("edtTeachTypeID", id), ("edtTeachTypeName", name), ("submit", "确定"));
+        var fields = Browser.Fields(("edtTeachTypeID", id), ("edtTeachTypeName", name), ("submit", "确定"));
         foreach (var (n, v) in more) fields[n] = v;
         return fields;
     }
@@ -530,10 +521,10 @@ public class DictionaryTeachTypeTests(SiteFixture site)
         browser.Get(Page);
         DictionaryPage.ShowsTheList(browser);
         int before = site.SqlRequests().Length;
-        string name = DictionaryPage.Word("类型");
-        browser.Post(Page, DictionaryPage.Fields(("edtTeachTypeNameSearch", name), ("btnSearch", "查询")));
+        string name = SiteFixture.Unique("类型");
+        browser.Post(Page, Browser.Fields(("edtTeachTypeNameSearch", name), ("btnSearch", "查询")));
         DictionaryPage.ShowsTheList(browser);
-        Assert.Contains(DictionaryPage.RequestsSince(site, before), r => r.Contains("select count(*) from SND_TeachType") && r.Contains("=" + name));
+        Assert.Contains(site.RequestsSince(before), r => r.Contains("select count(*) from SND_TeachType") && r.Contains("=" + name));
     }
 
     [Fact]
@@ -569,7 +560,7 @@ public class DictionaryTeachTypeTests(SiteFixture site)
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
         Assert.Contains("name=\"UnionTeachTypeEditUserAdd\" value=\"1\"", browser.Body);
-        string name = DictionaryPage.Word("类型");
+        string name = SiteFixture.Unique("类型");
         // Checked boxes of one tree post as one comma joined value, as the browser's fields arrive.
         browser.Post(AddPage, Form("14", name, ("edtSortNum", "2"),
             ("UnionTeachTypeEditUserAdd", "1,2"), ("UnionTeachTypeViewUserAdd", "3")));
@@ -587,7 +578,7 @@ public class DictionaryTeachTypeTests(SiteFixture site)
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
         Assert.Contains("<option value=\"77\">upper</option>", browser.Body);
-        browser.Post(AddPage, Form("03", DictionaryPage.Word("下级"), ("usSND_TeachTypeID", "77")));
+        browser.Post(AddPage, Form("03", SiteFixture.Unique("下级"), ("usSND_TeachTypeID", "77")));
         DictionaryPage.ShowsTheList(browser);
         Assert.Equal("77", site.Sql("select SND_TeachTypeID from SND_TeachType where TeachTypeID = 7703"));
     }
@@ -600,7 +591,7 @@ public class DictionaryTeachTypeTests(SiteFixture site)
         site.Sql("insert into SNRel_TeachTypeViewUser (TeachTypeID, UserID) values (51, 3)");
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
-        string name = DictionaryPage.Word("类型");
+        string name = SiteFixture.Unique("类型");
         browser.Post(AddPage, Form("52", name, ("hdfTeachTypeIDHide", "51"), ("edtSortNum", "2"), ("UnionTeachTypeEditUserAdd", "1,2")));
         DictionaryPage.ShowsTheList(browser);
         Assert.DoesNotContain("alert(", browser.Body);
@@ -648,9 +639,9 @@ public class DictionaryUserLevelTests(SiteFixture site)
     {
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
-        browser.Post(AddPage, DictionaryPage.Fields(("edtUserLevelID", ""), ("edtUserLevelName", "x"), ("submit", "确定")));
+        browser.Post(AddPage, Browser.Fields(("edtUserLevelID", ""), ("edtUserLevelName", "x"), ("submit", "确定")));
         Assert.Contains("alert('ID不能为空');", browser.Body);
-        browser.Post(AddPage, DictionaryPage.Fields(("edtUserLevelID", "x"), ("edtUserLevelName", "x"), ("submit", "确定")));
+        browser.Post(AddPage, Browser.Fields(("edtUserLevelID", "x"), ("edtUserLevelName", "x"), ("submit", "确定")));
         Assert.Contains("alert('ID只支持1-18位的数字');", browser.Body);
     }
 
@@ -660,12 +651,12 @@ public class DictionaryUserLevelTests(SiteFixture site)
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
         int before = site.SqlRequests().Length;
-        string name = DictionaryPage.Word("级别");
-        browser.Post(AddPage, DictionaryPage.Fields(("edtUserLevelID", "6"), ("edtUserLevelName", name),
+        string name = SiteFixture.Unique("级别");
+        browser.Post(AddPage, Browser.Fields(("edtUserLevelID", "6"), ("edtUserLevelName", name),
             ("edtUserLevelCode", "G"), ("submit", "确定")));
         DictionaryPage.ShowsTheList(browser);
         Assert.Contains("alert('');", browser.Body);
-        Assert.Contains(DictionaryPage.RequestsSince(site, before), r => r.Contains("=6, ") && r.Contains("==G, ") && r.Contains("=" + name + "]"));
+        Assert.Contains(site.RequestsSince(before), r => r.Contains("=6, ") && r.Contains("==G, ") && r.Contains("=" + name + "]"));
     }
 
     [Fact]
@@ -674,11 +665,11 @@ public class DictionaryUserLevelTests(SiteFixture site)
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
         int before = site.SqlRequests().Length;
-        string name = DictionaryPage.Word("级别");
-        browser.Post(AddPage, DictionaryPage.Fields(("hdfUserLevelIDHide", "3"), ("edtUserLevelID", "4"), ("edtUserLevelName", name),
+        string name = SiteFixture.Unique("级别");
+        browser.Post(AddPage, Browser.Fields(("hdfUserLevelIDHide", "3"), ("edtUserLevelID", "4"), ("edtUserLevelName", name),
             ("edtUserLevelCode", "G"), ("submit", "确定")));
         DictionaryPage.ShowsTheList(browser);
-        var requests = DictionaryPage.RequestsSince(site, before);
+        var requests = site.RequestsSince(before);
         int begin = Array.FindIndex(requests, r => r.Contains("TM begin"));
         int update = Array.FindIndex(requests, r => r.Contains("=4, ") && r.Contains("=" + name + ", ") && r.Contains("==3]"));
         int commit = Array.FindIndex(requests, r => r.Contains("TM commit"));

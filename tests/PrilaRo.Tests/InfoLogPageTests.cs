@@ -18,18 +18,12 @@ static class InfoLogPage
     {
         int before = site.SqlRequests().Length;
         action();
-        return site.SqlRequests().Skip(before).ToArray();
+        return site.RequestsSince(before);
     }
-
-    /// <summary>A text no other test types, so that the stand-in's log shows this test's request.</summary>
-    public static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-
-    public static Dictionary<string, string> Fields(params (string Name, string Value)[] fields) =>
-        fields.ToDictionary(f => f.Name, f => f.Value);
 
     /// <summary>Posts the batch delete with these row ids under the page's field name; returns the stand-in's requests.</summary>
     public static string[] BatchDelete(SiteFixture site, Browser user, string page, string idField, string ids) =>
-        RequestsDuring(site, () => user.Post(page, Fields(("btnExecute", "执行"), ("ddlBatchAction", "OQA5AA=="), (idField, ids))));
+        RequestsDuring(site, () => user.Post(page, Browser.Fields(("btnExecute", "执行"), ("ddlBatchAction", "OQA5AA=="), (idField, ids))));
 
     /// <summary>Each id's delete reached the stand-in in its own committed transaction, and the batch's transaction committed.</summary>
     public static void DeletedOneByOneAndCommitted(string[] requests, params string[] ids)
@@ -56,7 +50,7 @@ public class InfoLogBbsForumTests(SiteFixture site)
         Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
         user.PostBack(Page, "Pager1", "2");
         Assert.Equal("共0条记录 第2/1页", InfoLogPage.PagerLine(user.Body));
-        user.Post(Page, InfoLogPage.Fields(("btnSearch", "查询")));
+        user.Post(Page, Browser.Fields(("btnSearch", "查询")));
         Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
     }
 
@@ -65,9 +59,9 @@ public class InfoLogBbsForumTests(SiteFixture site)
     {
         var user = site.SignIn(ListRight + "," + AddRight);
         user.Get(AddPage);
-        user.Post(AddPage, InfoLogPage.Fields(("btnSubmit", "确定"), ("edtForumTitle", "论坛")));
+        user.Post(AddPage, Browser.Fields(("btnSubmit", "确定"), ("edtForumTitle", "论坛")));
         Assert.Equal(new[] { "该区域下的论坛数已超出最大值！" }, InfoLogPage.Alerts(user.Body));
-        user.Post(AddPage, InfoLogPage.Fields(("btnSubmit", "确定"), ("edtForumTitle", ""), ("utMasterUsers", "1")));
+        user.Post(AddPage, Browser.Fields(("btnSubmit", "确定"), ("edtForumTitle", ""), ("utMasterUsers", "1")));
         Assert.Equal(new[] { "没有操作的权限！" }, InfoLogPage.Alerts(user.Body));
         Assert.Contains("id=\"plEdit\"", user.Body);
     }
@@ -76,9 +70,9 @@ public class InfoLogBbsForumTests(SiteFixture site)
     public void AValidForumIsInsertedWithItsValuesAndTheListShows()
     {
         var user = site.SignIn(ListRight + "," + AddRight);
-        string title = InfoLogPage.Unique("论坛"), desc = InfoLogPage.Unique("描述");
+        string title = SiteFixture.Unique("论坛"), desc = SiteFixture.Unique("描述");
         user.Get(AddPage);
-        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(AddPage, InfoLogPage.Fields(
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(AddPage, Browser.Fields(
             ("btnSubmit", "确定"), ("edtForumTitle", title), ("edtBbsDesc", desc), ("utMasterUsers", "1"),
             ("chkAnonymousPost", "1"), ("chkAllowAdd", "1"), ("chkAllowReply", "0"))));
         Assert.Contains(requests, r => r.Contains("=" + title) && r.Contains("=" + desc));
@@ -89,9 +83,9 @@ public class InfoLogBbsForumTests(SiteFixture site)
     [Fact]
     public void TheEditFormUpdatesTheForumInACommittedTransactionOnlyWithTheEditRight()
     {
-        string title = InfoLogPage.Unique("论坛"), desc = InfoLogPage.Unique("描述");
+        string title = SiteFixture.Unique("论坛"), desc = SiteFixture.Unique("描述");
         // The edit form as a row's 修改 leaves it: the forum's id in both hidden fields.
-        var form = InfoLogPage.Fields(("btnSubmit", "确定"), ("hdfBbsForumIDHide", "12"), ("hdfBbsForumID", "12"),
+        var form = Browser.Fields(("btnSubmit", "确定"), ("hdfBbsForumIDHide", "12"), ("hdfBbsForumID", "12"),
             ("edtForumTitle", title), ("edtBbsDesc", desc), ("utMasterUsers", "1"),
             ("chkAnonymousPost", "1"), ("chkAllowAdd", "1"), ("chkAllowReply", "0"));
         var adder = site.SignIn(ListRight + "," + AddRight);
@@ -153,7 +147,7 @@ public class InfoLogBbsListForumTests(SiteFixture site)
         var user = site.SignIn(ListRight);
         user.Get(Page);
         Assert.Contains("id=\"plList\"", user.Body);
-        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, InfoLogPage.Fields(
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, Browser.Fields(
             ("btnSearch", "查询"), ("edtBbsTitleSearch", "abc"), ("edtInTimeSearch", "2024-01-02"))));
         Assert.Equal(2, requests.Count(r => r.Contains("@BbsForumID=7, @BbsTitle=%abc%, @InTime=")));
         Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
@@ -174,11 +168,11 @@ public class InfoLogBbsListForumTests(SiteFixture site)
         var user = site.SignIn(ListRight + "," + AddRight + "," + EditRight);
         user.Get(AddPage);
         Assert.Contains("id=\"edtBbsContent\"", user.Body);
-        user.Post(AddPage, InfoLogPage.Fields(("btnSubmit", "确定"), ("edtBbsTitle", ""), ("edtBbsContent", "<p>text</p>")));
+        user.Post(AddPage, Browser.Fields(("btnSubmit", "确定"), ("edtBbsTitle", ""), ("edtBbsContent", "<p>text</p>")));
         Assert.Equal(new[] { "" }, InfoLogPage.Alerts(user.Body));
         Assert.Contains("id=\"plEdit\"", user.Body);
         // The stand-in knows no forum, so the forum does not allow new posts: the page says so.
-        user.Post(AddPage, InfoLogPage.Fields(("btnSubmit", "确定"), ("edtBbsTitle", "主题"), ("edtBbsContent", "<p>text</p>")));
+        user.Post(AddPage, Browser.Fields(("btnSubmit", "确定"), ("edtBbsTitle", "主题"), ("edtBbsContent", "<p>text</p>")));
         Assert.Equal(new[] { "DU5BUbiL0VOwZRZe" }, InfoLogPage.Alerts(user.Body));
     }
 
@@ -186,10 +180,10 @@ public class InfoLogBbsListForumTests(SiteFixture site)
     public void TheTextPostedInTheEditorIsSavedWithThePost()
     {
         var user = site.SignIn(ListRight + "," + AddRight + "," + EditRight);
-        string html = "<p>" + InfoLogPage.Unique("帖子内容") + "</p>";
+        string html = "<p>" + SiteFixture.Unique("帖子内容") + "</p>";
         user.Get(AddPage);
         // The edit form as a row's 修改 leaves it: the post's id in hdfBbsListIDHide.
-        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(AddPage, InfoLogPage.Fields(
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(AddPage, Browser.Fields(
             ("btnSubmit", "确定"), ("hdfBbsListIDHide", "12"), ("edtBbsTitle", "主题"), ("edtBbsContent", html))));
         string update = Assert.Single(requests, r => r.Contains("=" + html));
         Assert.Contains("=主题", update);
@@ -216,7 +210,7 @@ public class InfoLogBbsListForumTests(SiteFixture site)
         var user = site.SignIn(ListRight + "," + EditRight);
         user.Get(Page);
         // The check state as the list passes it is no number, so the first step fails.
-        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, InfoLogPage.Fields(
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, Browser.Fields(
             ("btnExecute", "执行"), ("ddlBatchAction", "MQA="), ("YwBoAGsAQgBiAHMATABpAHMAdABJAEQA", "5,6"))));
         Assert.Contains(requests, r => r.Contains("TM begin"));
         Assert.Contains(requests, r => r.Contains("TM rollback"));
@@ -238,7 +232,7 @@ public class InfoLogHelpListTests(SiteFixture site)
         var user = site.SignIn(ListRight);
         user.Get(Page);
         Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
-        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, InfoLogPage.Fields(
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, Browser.Fields(
             ("btnSearch", "查询"), ("edtHelpContentSearch", "打印"), ("edtHelpTimeSearch", "2024-03-01"))));
         Assert.Equal(2, requests.Count(r => r.Contains("=03/01/2024 00:00:00") && r.Contains("=打印")));
         user.PostBack(Page, "Pager1", "2");
@@ -250,9 +244,9 @@ public class InfoLogHelpListTests(SiteFixture site)
     {
         var user = site.SignIn(ListRight + "," + AddRight);
         user.Get(AddPage);
-        user.Post(AddPage, InfoLogPage.Fields(("btnSubmit", "确定"), ("edtHelpTitle", "标题"), ("edtHelpContent", "内容")));
+        user.Post(AddPage, Browser.Fields(("btnSubmit", "确定"), ("edtHelpTitle", "标题"), ("edtHelpContent", "内容")));
         Assert.Equal(new[] { "QmypUgWAFn/3UxZiBYBCbKlSBYB7fItXxV9rWHZRAE4=" }, InfoLogPage.Alerts(user.Body));
-        user.Post(AddPage, InfoLogPage.Fields(("btnSubmit", "确定"), ("edtHelpToUser", "admin"), ("edtHelpTitle", ""), ("edtHelpContent", "内容")));
+        user.Post(AddPage, Browser.Fields(("btnSubmit", "确定"), ("edtHelpToUser", "admin"), ("edtHelpTitle", ""), ("edtHelpContent", "内容")));
         Assert.Equal(new[] { "请输入帮助标题" }, InfoLogPage.Alerts(user.Body));
         Assert.Contains("id=\"plEdit\"", user.Body);
     }
@@ -261,9 +255,9 @@ public class InfoLogHelpListTests(SiteFixture site)
     public void AValidHelpIsSentToItsRecipientAndTheListShows()
     {
         var user = site.SignIn(ListRight + "," + AddRight);
-        string title = InfoLogPage.Unique("求助");
+        string title = SiteFixture.Unique("求助");
         user.Get(AddPage);
-        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(AddPage, InfoLogPage.Fields(
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(AddPage, Browser.Fields(
             ("btnSubmit", "确定"), ("edtHelpToUser", "admin"), ("edtHelpTitle", title), ("edtHelpContent", "内容"))));
         string insert = Assert.Single(requests, r => r.Contains("=" + title));
         Assert.Contains("=admin", insert);
@@ -296,7 +290,7 @@ public class InfoLogVoteTests(SiteFixture site)
         var user = site.SignIn(ListRight);
         user.Get(Page);
         Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
-        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, InfoLogPage.Fields(
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, Browser.Fields(
             ("btnSearch", "查询"), ("edtPeriodStartSearch", "2024-01-05"), ("edtPeriodEndSearch", "2024-02-05"))));
         Assert.Equal(2, requests.Count(r => r.Contains("=02/05/2024 00:00:00") && r.Contains("=01/05/2024 00:00:00")));
         user.PostBack(Page, "Pager1", "2");
@@ -309,7 +303,7 @@ public class InfoLogVoteTests(SiteFixture site)
         var user = site.SignIn(ListRight + "," + AddRight);
         user.Get(Page + "?=YQBkAGQA");
         Assert.Contains("id=\"plEdit\"", user.Body);
-        user.Post(Page + "?=YQBkAGQA", InfoLogPage.Fields(("btnSubmit", "确定"), ("edtVoteTitle", ""), ("edtVoteOptions", "A")));
+        user.Post(Page + "?=YQBkAGQA", Browser.Fields(("btnSubmit", "确定"), ("edtVoteTitle", ""), ("edtVoteOptions", "A")));
         Assert.Equal(new[] { "" }, InfoLogPage.Alerts(user.Body));
         Assert.Contains("id=\"plEdit\"", user.Body);
     }
@@ -320,7 +314,7 @@ public class InfoLogVoteTests(SiteFixture site)
         var user = site.SignIn(ListRight + "," + AddRight);
         const string addPage = Page + "?=YQBkAGQA";
         user.Get(addPage);
-        var form = InfoLogPage.Fields(("btnSubmit", "确定"), ("edtVoteTitle", InfoLogPage.Unique("问卷")), ("edtVoteOptions", "A"),
+        var form = Browser.Fields(("btnSubmit", "确定"), ("edtVoteTitle", SiteFixture.Unique("问卷")), ("edtVoteOptions", "A"),
             ("utVoteUsers", "1"), ("utViewUsers", "1"), ("chkIsStart", "1"), ("edtPeriodStart", ""), ("edtPeriodEnd", ""));
         // Every other field is valid: the empty period is refused before anything reaches the stand-in.
         var requests = InfoLogPage.RequestsDuring(site, () => user.Post(addPage, form));
@@ -336,9 +330,9 @@ public class InfoLogVoteTests(SiteFixture site)
         const string votePage = Page + "?=dgBvAHQAZQA=&id=3";
         user.Get(votePage);
         Assert.Contains("id=\"plVote\"", user.Body);
-        user.Post(votePage, InfoLogPage.Fields(("btnSubmitVote", "投票")));
+        user.Post(votePage, Browser.Fields(("btnSubmitVote", "投票")));
         Assert.Equal(new[] { "" }, InfoLogPage.Alerts(user.Body));
-        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(votePage, InfoLogPage.Fields(
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(votePage, Browser.Fields(
             ("btnSubmitVote", "投票"), ("dgBvAHQAZQBWAGEAbAB1AGUA", "1"))));
         // The vote is looked up by the id the page shows it under.
         Assert.Contains(requests, r => r.Contains("[@QABWAG8AdABlAEkARAA==3]"));
@@ -366,12 +360,12 @@ public class InfoLogUserCreditGetTests(SiteFixture site)
     [Fact]
     public void TheCreditLogOffersTheCreditTypesAndIsSearchedFromTheStartTime()
     {
-        string type = InfoLogPage.Unique("T");
+        string type = SiteFixture.Unique("T");
         site.Sql("insert into Log_UserCreditGetType (CreditTypeID) values ($t)", ("$t", type));
         var user = site.SignIn("MQAxADgA");
         user.Get(Page);
         Assert.Contains($"<option value=\"{type}\">{type}</option>", user.Body);
-        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, InfoLogPage.Fields(
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, Browser.Fields(
             ("btnSearch", "查询"), ("edtUserIDSearch", "admin"), ("edtGetTimeSearch", "2024-04-01"),
             ("edtGetTimeEnd", "2024-04-30"), ("usUpdateTypeSearch", type))));
         Assert.Equal(2, requests.Count(r => r.Contains("=admin") && r.Contains("=04/01/2024 00:00:00") && r.Contains("=04/30/2024 00:00:00")));
@@ -399,7 +393,7 @@ public class InfoLogUserLoginLogTests(SiteFixture site)
         var user = site.SignIn("MgAzADAAMQA=");
         user.Get(Page);
         Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
-        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, InfoLogPage.Fields(
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, Browser.Fields(
             ("btnSearch", "查询"), ("edtUserIDSearch", "admin"), ("edtLoginTimeSearch", "2024-05-01"),
             ("edtLoginTimeEnd", "2024-05-31"), ("edtLoginIPSearch", "127.0"))));
         Assert.Equal(2, requests.Count(r => r.Contains("=admin") && r.Contains("=05/01/2024 00:00:00")
@@ -430,7 +424,7 @@ public class InfoLogUserVisitPageTests(SiteFixture site)
         var user = site.SignIn("NgA2ADAAMQA=");
         user.Get(Page);
         Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
-        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, InfoLogPage.Fields(
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, Browser.Fields(
             ("btnSearch", "查询"), ("edtUserCodeSearch", "admin"), ("edtPageNameSearch", "Vote"),
             ("edtRequestCountSearch", "2"), ("edtRequestCountEnd", "9"))));
         Assert.Equal(2, requests.Count(r => r.Contains("=admin") && r.Contains("=Vote") && r.Contains("=2") && r.Contains("=9")));
@@ -475,14 +469,14 @@ public class InfoLogUserOperatorTests(SiteFixture site)
     [Fact]
     public void TheListShowsTheTypedRowsNewestFirstTenAPageAndIsSearchedByUser()
     {
-        string code = InfoLogPage.Unique("op");
+        string code = SiteFixture.Unique("op");
         TypeRows(code, 12);
         var user = site.SignIn(ListRight);
         user.Get(Page);
-        user.Post(Page, InfoLogPage.Fields(("btnSearch", "查询"), ("edtUserCodeSearch", code)));
+        user.Post(Page, Browser.Fields(("btnSearch", "查询"), ("edtUserCodeSearch", code)));
         Assert.Equal("共12条记录 第1/2页", InfoLogPage.PagerLine(user.Body));
         Assert.Equal(Enumerable.Range(2, 10).Reverse().Select(i => code + "-" + i), Contents(user.Body, code));
-        user.PostBack(Page, "Pager1", "2", InfoLogPage.Fields(("edtUserCodeSearch", code)));
+        user.PostBack(Page, "Pager1", "2", Browser.Fields(("edtUserCodeSearch", code)));
         Assert.Equal("共12条记录 第2/2页", InfoLogPage.PagerLine(user.Body));
         Assert.Equal(new[] { code + "-1", code + "-0" }, Contents(user.Body, code));
     }
@@ -490,13 +484,13 @@ public class InfoLogUserOperatorTests(SiteFixture site)
     [Fact]
     public void ARowsDeleteLinkDeletesIt()
     {
-        string code = InfoLogPage.Unique("op");
+        string code = SiteFixture.Unique("op");
         var ids = TypeRows(code, 2);
         var user = site.SignIn(ListRight + "," + DeleteRight);
         user.Get(Page);
-        user.Post(Page, InfoLogPage.Fields(("btnSearch", "查询"), ("edtUserCodeSearch", code)));
+        user.Post(Page, Browser.Fields(("btnSearch", "查询"), ("edtUserCodeSearch", code)));
         string link = Regex.Match(user.Body, @"__doPostBack\(&#39;([^&]*btnDelete)&#39;").Groups[1].Value;
-        user.PostBack(Page, link, "", InfoLogPage.Fields(("edtUserCodeSearch", code)));
+        user.PostBack(Page, link, "", Browser.Fields(("edtUserCodeSearch", code)));
         Assert.Equal(0L, site.Sql("select count(*) from Log_UserOperator where UserOperatorID = $id", ("$id", ids[1])));
         Assert.Equal(1L, site.Sql("select count(*) from Log_UserOperator where UserOperatorID = $id", ("$id", ids[0])));
         Assert.Equal(new[] { code + "-0" }, Contents(user.Body, code));
@@ -507,16 +501,16 @@ public class InfoLogUserOperatorTests(SiteFixture site)
     {
         var user = site.SignIn(rights);
         user.Get(Page);
-        user.Post(Page, InfoLogPage.Fields(("btnSearch", "查询"), ("edtUserCodeSearch", userCode)));
+        user.Post(Page, Browser.Fields(("btnSearch", "查询"), ("edtUserCodeSearch", userCode)));
         string link = Regex.Match(user.Body, @"__doPostBack\(&#39;([^&]*btnEdit)&#39;").Groups[1].Value;
-        user.PostBack(Page, link, "", InfoLogPage.Fields(("edtUserCodeSearch", userCode)));
+        user.PostBack(Page, link, "", Browser.Fields(("edtUserCodeSearch", userCode)));
         return user;
     }
 
     [Fact]
     public void ARowsEditLinkLeavesTheListAndWithoutTheEditRightSaysSo()
     {
-        string code = InfoLogPage.Unique("op");
+        string code = SiteFixture.Unique("op");
         TypeRows(code, 1);
         // The edit link shows to holders of the delete right; the edit itself checks the edit right.
         var user = EditFirstRow(code, ListRight + "," + DeleteRight + "," + EditRight);
@@ -530,11 +524,11 @@ public class InfoLogUserOperatorTests(SiteFixture site)
     [Fact]
     public void ABatchSetsTheStateOfTheChosenRowsInOneCommittedTransaction()
     {
-        string code = InfoLogPage.Unique("op");
+        string code = SiteFixture.Unique("op");
         var ids = TypeRows(code, 3);
         var user = site.SignIn(ListRight + "," + StateRight);
         user.Get(Page);
-        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, InfoLogPage.Fields(
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Post(Page, Browser.Fields(
             ("btnExecute", "执行"), ("ddlBatchAction", "MQA="), (Chosen, ids[0] + "," + ids[2]))));
         Assert.Contains(requests, r => r.Contains("TM commit"));
         Assert.DoesNotContain(requests, r => r.Contains("TM rollback"));
@@ -545,11 +539,11 @@ public class InfoLogUserOperatorTests(SiteFixture site)
     [Fact]
     public void ABatchDeleteDeletesTheChosenRows()
     {
-        string code = InfoLogPage.Unique("op");
+        string code = SiteFixture.Unique("op");
         var ids = TypeRows(code, 3);
         var user = site.SignIn(ListRight + "," + DeleteRight);
         user.Get(Page);
-        user.Post(Page, InfoLogPage.Fields(("btnExecute", "执行"), ("ddlBatchAction", "OQA5AA=="), (Chosen, ids[0] + "," + ids[1])));
+        user.Post(Page, Browser.Fields(("btnExecute", "执行"), ("ddlBatchAction", "OQA5AA=="), (Chosen, ids[0] + "," + ids[1])));
         Assert.Equal(1L, site.Sql("select count(*) from Log_UserOperator where UserCode = $u", ("$u", code)));
         Assert.Equal(1L, site.Sql("select count(*) from Log_UserOperator where UserOperatorID = $id", ("$id", ids[2])));
     }

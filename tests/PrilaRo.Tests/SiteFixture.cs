@@ -66,6 +66,12 @@ public sealed class SiteFixture : IDisposable
     /// <summary>The lines the SQL Server stand-in has printed so far, one a request it received.</summary>
     public string[] SqlRequests() => Log("sqlserver.log").Split('\n', StringSplitOptions.RemoveEmptyEntries);
 
+    /// <summary>The stand-in's requests made since the count taken before.</summary>
+    public string[] RequestsSince(int before) => SqlRequests().Skip(before).ToArray();
+
+    /// <summary>A text no other test types, so that the stand-in's log shows this test's request.</summary>
+    public static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N")[..8];
+
     /// <summary>Types a user into the users table, as the README says to create the first user.</summary>
     public void CreateUser(string code, string password, string rights = "")
     {
@@ -174,6 +180,10 @@ public sealed class Browser
         Body = r.Content.ReadAsStringAsync().Result;
         return Body;
     }
+
+    /// <summary>Form fields from name and value pairs.</summary>
+    public static Dictionary<string, string> Fields(params (string Name, string Value)[] fields) =>
+        fields.ToDictionary(f => f.Name, f => f.Value);
 
     public static Dictionary<string, string> HiddenFields(string html)
     {

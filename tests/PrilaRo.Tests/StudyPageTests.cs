@@ -6,11 +6,6 @@ namespace PrilaRo.Tests;
 /// <summary>The Study pages' right codes (as the pages pass them) and what their tests share.</summary>
 static class Study
 {
-    public static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N")[..8];
-
-    /// <summary>The requests the stand-in got after the first <paramref name="before"/>.</summary>
-    public static string[] RequestsSince(this SiteFixture site, int before) => site.SqlRequests().Skip(before).ToArray();
-
     /// <summary>The post-back targets of the grid's row buttons with this id, in row order.</summary>
     public static string[] RowButtons(this Browser browser, string id) =>
         Regex.Matches(browser.Body, "__doPostBack\\(&#39;([^&]*\\$" + id + ")&#39;").Select(m => m.Groups[1].Value).ToArray();
@@ -37,7 +32,7 @@ public class StudyCourseListTests(SiteFixture site)
     [Fact]
     public void TheListRendersWithTheCourseClassesToSearchBy()
     {
-        string name = Study.Unique("课程分类-");
+        string name = SiteFixture.Unique("课程分类-");
         site.Sql("insert into SND_CourseClass (CourseClassID, CourseClassName, SortNum) values ((select coalesce(max(CourseClassID), 0) + 1 from SND_CourseClass), $n, 1)", ("$n", name));
         var browser = site.SignIn(List);
         browser.Get(Page);
@@ -50,7 +45,7 @@ public class StudyCourseListTests(SiteFixture site)
     [Fact]
     public void SearchSendsTheTypedNameToTheStandIn()
     {
-        string name = Study.Unique("课件-");
+        string name = SiteFixture.Unique("课件-");
         var browser = site.SignIn(List);
         browser.Get(Page);
         int before = site.SqlRequests().Length;
@@ -86,7 +81,7 @@ public class StudyCourseListTests(SiteFixture site)
     public void AValidAddFormReachesTheStandInAndReturnsToTheList()
     {
         site.Sql("insert into SND_CourseClass (CourseClassID, CourseClassName, SortNum) values ((select coalesce(max(CourseClassID), 0) + 1 from SND_CourseClass), '课程分类', 1)");
-        string name = Study.Unique("课件-");
+        string name = SiteFixture.Unique("课件-");
         var browser = site.SignIn(List + "," + Add);
         browser.Get(AddPage);
         int before = site.SqlRequests().Length;
@@ -100,7 +95,7 @@ public class StudyCourseListTests(SiteFixture site)
     public void AnEditUpdatesTheCourseWhoseIdTheFormCarriesInACommittedTransactionOnlyWithTheEditRight()
     {
         site.Sql("insert into SND_CourseClass (CourseClassID, CourseClassName, SortNum) values ((select coalesce(max(CourseClassID), 0) + 1 from SND_CourseClass), '课程分类', 1)");
-        string name = Study.Unique("课件-");
+        string name = SiteFixture.Unique("课件-");
         // The edit form as a row's 修改 leaves it: the course's id in both hidden fields.
         var form = new Dictionary<string, string>
         {
@@ -166,7 +161,7 @@ public class StudyTeachListTests(SiteFixture site)
     [Fact]
     public void TheListRendersWithTheTeachTypesToSearchBy()
     {
-        string name = Study.Unique("大纲-");
+        string name = SiteFixture.Unique("大纲-");
         site.Sql("insert into SND_TeachType (TeachTypeID, TeachTypeName, SortNum) values ((select coalesce(max(TeachTypeID), 0) + 1 from SND_TeachType), $n, 1)", ("$n", name));
         var browser = site.SignIn(List);
         browser.Get(Page);
@@ -214,7 +209,7 @@ public class StudyTeachListTests(SiteFixture site)
     public void AValidAddFormReachesTheStandInWithItsCodeCheck()
     {
         site.Sql("insert into SND_TeachType (TeachTypeID, TeachTypeName, SortNum) values ((select coalesce(max(TeachTypeID), 0) + 1 from SND_TeachType), '大纲', 1)");
-        string code = Study.Unique("T");
+        string code = SiteFixture.Unique("T");
         var browser = site.SignIn(List + "," + Add);
         browser.Get(AddPage);
         int before = site.SqlRequests().Length;
@@ -231,7 +226,7 @@ public class StudyTeachListTests(SiteFixture site)
     public void AnEditWithoutTheEditRightShowsThePagesMessageAndSendsNothing()
     {
         site.Sql("insert into SND_TeachType (TeachTypeID, TeachTypeName, SortNum) values ((select coalesce(max(TeachTypeID), 0) + 1 from SND_TeachType), '大纲', 1)");
-        string code = Study.Unique("T");
+        string code = SiteFixture.Unique("T");
         // The edit form as a row's 修改 leaves it: the teach list's id in both hidden fields.
         var form = new Dictionary<string, string>
         {
@@ -272,7 +267,7 @@ public class StudyTeachListTests(SiteFixture site)
     [Fact]
     public void ImportReadsEachRowOfTheFileAndChecksItsCode()
     {
-        string code = Study.Unique("IMP");
+        string code = SiteFixture.Unique("IMP");
         string file = Path.Combine(site.Run, code + ".xml");
         File.WriteAllText(file, "<NewDataSet><TeachList><TeachTypeID>1</TeachTypeID><TeachCode>" + code
             + "</TeachCode><TeachName>导入教材</TeachName></TeachList></NewDataSet>");
@@ -320,7 +315,7 @@ public class StudyTypedBankTests(SiteFixture site)
     [Fact]
     public void SearchSendsTheTypedContentBankTypesAndWordCountToTheStandIn()
     {
-        string content = Study.Unique("内容-");
+        string content = SiteFixture.Unique("内容-");
         var browser = site.SignIn(List);
         browser.Get(Page);
         int before = site.SqlRequests().Length;
@@ -366,7 +361,7 @@ public class StudyTypedBankTests(SiteFixture site)
     [Fact]
     public void AValidAddFormReachesTheStandInAndReturnsToTheList()
     {
-        string content = Study.Unique("打字内容-");
+        string content = SiteFixture.Unique("打字内容-");
         var browser = site.SignIn(List + "," + Add);
         browser.Get(AddPage);
         int before = site.SqlRequests().Length;
@@ -378,7 +373,7 @@ public class StudyTypedBankTests(SiteFixture site)
     [Fact]
     public void AnEditUpdatesTheBankWhoseIdTheFormCarriesInACommittedTransactionOnlyWithTheEditRight()
     {
-        string content = Study.Unique("打字内容-");
+        string content = SiteFixture.Unique("打字内容-");
         // The edit form as a row's 修改 leaves it: the bank's id in both hidden fields.
         var form = Form(content);
         form["hdfTypedBankIDHide"] = "97001";
@@ -634,7 +629,7 @@ public class StudyLearnTaskUserTests(SiteFixture site)
     [Fact]
     public void SearchSendsTheTypedTaskNameAndTimeRangeToTheStandIn()
     {
-        string name = Study.Unique("任务-");
+        string name = SiteFixture.Unique("任务-");
         var browser = site.SignIn(List);
         browser.Get(Page);
         int before = site.SqlRequests().Length;
@@ -721,7 +716,7 @@ public class StudyRemoteTeachingTests(SiteFixture site)
     [Fact]
     public void SearchSendsTheTypedTitleToTheStandIn()
     {
-        string title = Study.Unique("课-");
+        string title = SiteFixture.Unique("课-");
         var browser = site.SignIn(Rights);
         browser.Get(Page);
         int before = site.SqlRequests().Length;

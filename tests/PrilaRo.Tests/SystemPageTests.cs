@@ -21,9 +21,6 @@ static class SystemSignIn
         Assert.EndsWith("/AdminMain.aspx", browser.Location.AbsolutePath);
         return browser;
     }
-
-    /// <summary>The stand-in's requests made since the count taken before.</summary>
-    public static string[] RequestsSince(SiteFixture site, int before) => site.SqlRequests().Skip(before).ToArray();
 }
 
 [Collection("site")]
@@ -38,10 +35,10 @@ public class SystemConfigTests(SiteFixture site)
         browser.Get("system/Config.aspx");
         Assert.Contains("name=\"Button2\"", browser.Body);
         int before = site.SqlRequests().Length;
-        string value = "设置-" + Guid.NewGuid().ToString("N")[..8];
+        string value = SiteFixture.Unique("设置-");
         browser.Post("system/Config.aspx", new Dictionary<string, string> { ["YwA=7XwA="] = value, ["Button2"] = "保存" });
         Assert.Equal(value, site.Sql("select ConfigValue from SNS_Config where ConfigID = 7"));
-        var requests = SystemSignIn.RequestsSince(site, before);
+        var requests = site.RequestsSince(before);
         Assert.Contains(requests, r => r.Contains("TM begin"));
         Assert.Contains(requests, r => r.Contains("update SNS_Config set ConfigValue=@ConfigValue") && r.Contains(value));
         Assert.Contains(requests, r => r.Contains("TM commit"));
@@ -78,7 +75,7 @@ public class SystemConfigTests(SiteFixture site)
         browser.Get("system/Config.aspx");
         browser.Post("system/Config.aspx", new Dictionary<string, string> { ["YwA=90XwA="] = "8:00", ["Button2"] = "保存" });
         Assert.Contains("alert('');", browser.Body);
-        Assert.DoesNotContain(SystemSignIn.RequestsSince(site, before), r => r.Contains("TM begin"));
+        Assert.DoesNotContain(site.RequestsSince(before), r => r.Contains("TM begin"));
     }
 }
 
@@ -122,7 +119,7 @@ public class SystemGroupTests(SiteFixture site)
         {
             ["usUnitCode"] = "10", ["chkStateID"] = "1", ["edtGroupName"] = "组二", ["submit"] = "提交",
         });
-        var requests = SystemSignIn.RequestsSince(site, before);
+        var requests = site.RequestsSince(before);
         Assert.Contains(requests, r => r.Contains("TM begin"));
         Assert.Contains(requests, r => r.Contains("insert into") && r.Contains("@GroupName=组二"));
         Assert.Contains(requests, r => r.Contains("TM rollback"));
@@ -237,7 +234,7 @@ public class SystemUnitTests(SiteFixture site)
         Assert.Equal("单位七二", site.Sql("select UnitName from SNS_Unit where UnitCode = '1072'"));
         Assert.Equal(0L, site.Sql("select count(*) from SNS_Unit where UnitCode = '1071'"));
         Assert.Equal("1072", site.Sql("select UnitCode from SNS_User where UserCode = $code", ("$code", member)));
-        var requests = SystemSignIn.RequestsSince(site, before);
+        var requests = site.RequestsSince(before);
         int begin = Array.FindIndex(requests, r => r.Contains("TM begin"));
         int update = Array.FindIndex(requests, r => r.Contains("update SNS_Unit") && r.Contains("=1072, ") && r.Contains("=1071]"));
         int commit = Array.FindIndex(requests, r => r.Contains("TM commit"));
@@ -254,7 +251,7 @@ public class SystemUnitTests(SiteFixture site)
         form["hdfUnitCodeHide"] = "1071"; form["edtSortNum"] = "5";
         browser.Post("system/Unit.aspx?=YQBkAGQA", form);
         Assert.Contains("alert('您没有使用此功能的权限');", browser.Body);
-        Assert.DoesNotContain(SystemSignIn.RequestsSince(site, before), r => r.Contains("TM begin") || r.Contains("单位七三"));
+        Assert.DoesNotContain(site.RequestsSince(before), r => r.Contains("TM begin") || r.Contains("单位七三"));
     }
 
     [Fact]
@@ -298,7 +295,7 @@ public class SystemModuleTests(SiteFixture site)
         Assert.Contains(EditionMessage, browser.Body);
         Assert.Contains("id=\"plList\"", browser.Body);
         Assert.DoesNotContain("id=\"plEdit\"", browser.Body);
-        Assert.Contains(SystemSignIn.RequestsSince(site, before), r => r.Contains("=mc-s, ") && r.Contains("=模块-s]"));
+        Assert.Contains(site.RequestsSince(before), r => r.Contains("=mc-s, ") && r.Contains("=模块-s]"));
         browser.PostBack("system/index.aspx", "Pager1", "2");
         Assert.Contains("第2/1页", browser.Body);
     }
@@ -315,7 +312,7 @@ public class SystemModuleTests(SiteFixture site)
         });
         Assert.Contains("alert('');", browser.Body);
         Assert.Contains("id=\"plEdit\"", browser.Body);
-        Assert.DoesNotContain(SystemSignIn.RequestsSince(site, before), r => r.Contains("模块一"));
+        Assert.DoesNotContain(site.RequestsSince(before), r => r.Contains("模块一"));
     }
 
     [Fact]
@@ -329,7 +326,7 @@ public class SystemModuleTests(SiteFixture site)
             ["edtModuleID"] = "13", ["chkStateID"] = "1", ["edtModuleCode"] = "mc13", ["edtModuleName"] = "模块二",
             ["edtModuleURL"] = "m13.aspx", ["btnSubmit"] = "提交",
         });
-        Assert.Contains(SystemSignIn.RequestsSince(site, before), r => r.Contains("RPC sp_executesql") && r.Contains("=模块二") && r.Contains("=m13.aspx"));
+        Assert.Contains(site.RequestsSince(before), r => r.Contains("RPC sp_executesql") && r.Contains("=模块二") && r.Contains("=m13.aspx"));
         Assert.Contains("id=\"plList\"", browser.Body);
         Assert.DoesNotContain("id=\"plEdit\"", browser.Body);
     }
@@ -346,7 +343,7 @@ public class SystemModuleTests(SiteFixture site)
             ["edtModuleName"] = "模块三", ["edtModuleURL"] = "m15.aspx", ["edtSortNum"] = "6", ["btnSubmit"] = "提交",
         });
         Assert.Contains("id=\"plList\"", browser.Body);
-        var requests = SystemSignIn.RequestsSince(site, before);
+        var requests = site.RequestsSince(before);
         int begin = Array.FindIndex(requests, r => r.Contains("TM begin"));
         int update = Array.FindIndex(requests, r => r.Contains("=模块三, ") && r.Contains("=m15.aspx, ") && r.Contains("==14]"));
         // The changed id is handed on: the module's lower modules and group rows move from the old id to the new.
