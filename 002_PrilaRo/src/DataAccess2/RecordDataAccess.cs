@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Text;
 using Models2;
 
 namespace DataAccess2
@@ -93,8 +92,8 @@ namespace DataAccess2
             {
                 connection.Open();
                 transaction = connection.BeginTransaction();
-                ReplaceUsers(transaction, EditUserTable, typeId, null, typeId);
-                ReplaceUsers(transaction, ViewUserTable, typeId, null, typeId);
+                ReplaceRelation(transaction, EditUserTable, "TeachTypeID", "UserID", typeId, null, typeId);
+                ReplaceRelation(transaction, ViewUserTable, "TeachTypeID", "UserID", typeId, null, typeId);
                 this.Delete(transaction, typeId);
                 transaction.Commit();
                 return "";
@@ -114,35 +113,35 @@ namespace DataAccess2
         /// <summary>Replaces the users who edit the type (those of oldTypeId) by userIds.</summary>
         public string DeleteMany(SqlTransaction transaction, string typeId, string userIds, string oldTypeId)
         {
-            return ReplaceUsers(transaction, EditUserTable, typeId, userIds, oldTypeId);
+            return ReplaceRelation(transaction, EditUserTable, "TeachTypeID", "UserID", typeId, userIds, oldTypeId);
         }
 
         public string DeleteMany(string typeId, string userIds)
         {
-            return InTransaction(EditUserTable, typeId, userIds);
+            return ReplaceRelationInTransaction(EditUserTable, "TeachTypeID", "UserID", typeId, userIds);
         }
 
         /// <summary>Replaces the users who see the type (those of oldTypeId) by userIds.</summary>
         public string ReplaceMany(SqlTransaction transaction, string typeId, string userIds, string oldTypeId)
         {
-            return ReplaceUsers(transaction, ViewUserTable, typeId, userIds, oldTypeId);
+            return ReplaceRelation(transaction, ViewUserTable, "TeachTypeID", "UserID", typeId, userIds, oldTypeId);
         }
 
         public string ReplaceMany(string typeId, string userIds)
         {
-            return InTransaction(ViewUserTable, typeId, userIds);
+            return ReplaceRelationInTransaction(ViewUserTable, "TeachTypeID", "UserID", typeId, userIds);
         }
 
         /// <summary>The comma separated ids of the users who edit the type.</summary>
         public string JoinUserIds(string typeId)
         {
-            return UserIds(EditUserTable, typeId);
+            return RelationIds(EditUserTable, "TeachTypeID", "UserID", typeId);
         }
 
         /// <summary>The comma separated ids of the users who see the type.</summary>
         public string GetUserIdList(string typeId)
         {
-            return UserIds(ViewUserTable, typeId);
+            return RelationIds(ViewUserTable, "TeachTypeID", "UserID", typeId);
         }
 
         /// <summary>The type; its values stay null when there is none.</summary>
@@ -188,57 +187,6 @@ namespace DataAccess2
         private static string[] Values(RequestParts teachType)
         {
             return new string[] { teachType.TypeId, teachType.TypeName, teachType.ParentId, teachType.SortNum, teachType.EditTime };
-        }
-
-        private static string ReplaceUsers(SqlTransaction transaction, string table, string typeId, string userIds, string oldTypeId)
-        {
-            App.Data.SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, "delete from " + table + " where TeachTypeID=@TeachTypeID",
-                Parameter("@TeachTypeID", oldTypeId));
-            if (string.IsNullOrEmpty(userIds))
-                return "";
-            string[] ids = userIds.Split(',');
-            for (int i = 0; i < ids.Length; i++)
-            {
-                if (ids[i].Length == 0)
-                    continue;
-                App.Data.SqlHelper.ExecuteNonQuery(transaction, CommandType.Text,
-                    "insert into " + table + "(TeachTypeID,UserID) values(@TeachTypeID,@UserID)",
-                    Parameter("@TeachTypeID", typeId), new SqlParameter("@UserID", ids[i]));
-            }
-            return "";
-        }
-
-        private static string InTransaction(string table, string typeId, string userIds)
-        {
-            using (SqlConnection connection = App.Data.SqlHelper.CreateConnection())
-            {
-                connection.Open();
-                SqlTransaction transaction = connection.BeginTransaction();
-                try
-                {
-                    string result = ReplaceUsers(transaction, table, typeId, userIds, typeId);
-                    if (string.IsNullOrEmpty(result))
-                        transaction.Commit();
-                    else
-                        transaction.Rollback();
-                    return result;
-                }
-                catch (Exception ex)
-                {
-                    transaction.Rollback();
-                    return ex.Message;
-                }
-            }
-        }
-
-        private static string UserIds(string table, string typeId)
-        {
-            DataSet dataSet = Select(null, "UserID", table, "TeachTypeID=@TeachTypeID",
-                new SqlParameter[] { Parameter("@TeachTypeID", typeId) });
-            StringBuilder ids = new StringBuilder();
-            foreach (DataRow row in dataSet.Tables[0].Rows)
-                ids.Append(ids.Length == 0 ? "" : ",").Append(row[0]);
-            return ids.ToString();
         }
     }
 }

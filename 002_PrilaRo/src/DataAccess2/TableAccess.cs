@@ -176,6 +176,67 @@ namespace DataAccess2
         }
 
         /// <summary>
+        /// Replaces the rows of a relation table (keyColumn, itemColumn): deletes those of oldKey, then adds one
+        /// row of newKey for each id of the comma list ids.
+        /// </summary>
+        protected static string ReplaceRelation(SqlTransaction transaction, string table, string keyColumn, string itemColumn,
+            string newKey, string ids, string oldKey)
+        {
+            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, "delete from " + table + " where " + keyColumn + "=@KeyValue",
+                Parameter("@KeyValue", oldKey));
+            if (string.IsNullOrEmpty(ids))
+                return "";
+            string[] items = ids.Split(',');
+            for (int i = 0; i < items.Length; i++)
+            {
+                if (items[i].Length == 0)
+                    continue;
+                SqlHelper.ExecuteNonQuery(transaction, CommandType.Text,
+                    "insert into " + table + "(" + keyColumn + "," + itemColumn + ") values(@KeyValue,@ItemID)",
+                    Parameter("@KeyValue", newKey), new SqlParameter("@ItemID", items[i]));
+            }
+            return "";
+        }
+
+        /// <summary>ReplaceRelation for key in a transaction of its own; commits when it returns "".</summary>
+        protected static string ReplaceRelationInTransaction(string table, string keyColumn, string itemColumn, string key, string ids)
+        {
+            using (SqlConnection connection = SqlHelper.CreateConnection())
+            {
+                connection.Open();
+                SqlTransaction transaction = connection.BeginTransaction();
+                try
+                {
+                    string result = ReplaceRelation(transaction, table, keyColumn, itemColumn, key, ids, key);
+                    if (string.IsNullOrEmpty(result))
+                        transaction.Commit();
+                    else
+                        transaction.Rollback();
+                    return result;
+                }
+                catch (Exception ex)
+                {
+                    transaction.Rollback();
+                    return ex.Message;
+                }
+            }
+        }
+
+        /// <summary>The itemColumn values of key's rows in a relation table, as a comma list.</summary>
+        protected static string RelationIds(string table, string keyColumn, string itemColumn, string key)
+        {
+            DataSet dataSet = SelectText(null, "select " + itemColumn + " from " + table + " where " + keyColumn + "=@KeyValue",
+                new SqlParameter[] { Parameter("@KeyValue", key) });
+            StringBuilder list = new StringBuilder();
+            if (dataSet.Tables.Count != 0)
+            {
+                foreach (DataRow row in dataSet.Tables[0].Rows)
+                    list.Append(list.Length == 0 ? "" : ",").Append(row[0].ToString());
+            }
+            return list.ToString();
+        }
+
+        /// <summary>
         /// Adds stateChange to the state flags of the row, as the other repositories do: a negative value
         /// clears a flag that is set, a positive one sets a flag that is clear.
         /// </summary>

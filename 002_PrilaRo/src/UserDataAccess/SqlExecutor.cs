@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Text;
 using App.Data2;
 
 namespace UserDataAccess
@@ -66,23 +65,23 @@ namespace UserDataAccess
         /// <summary>The users of the group with id oldId become userIds under groupId.</summary>
         public string ResolveSegment(SqlTransaction transaction, string groupId, string userIds, string oldId)
         {
-            return ReplaceList(transaction, UserTable, "UserID", groupId, userIds, oldId);
+            return ReplaceRelation(transaction, UserTable, "GroupID", "UserID", groupId, userIds, oldId);
         }
 
         /// <summary>The modules of the group with id oldId become moduleIds under groupId.</summary>
         public string ResolvePath(SqlTransaction transaction, string groupId, string moduleIds, string oldId)
         {
-            return ReplaceList(transaction, ModuleTable, "ModuleID", groupId, moduleIds, oldId);
+            return ReplaceRelation(transaction, ModuleTable, "GroupID", "ModuleID", groupId, moduleIds, oldId);
         }
 
         public string ResolveSegment(string groupId, string userIds)
         {
-            return InTransaction(UserTable, "UserID", groupId, userIds);
+            return ReplaceRelationInTransaction(UserTable, "GroupID", "UserID", groupId, userIds);
         }
 
         public string ResolvePath(string groupId, string moduleIds)
         {
-            return InTransaction(ModuleTable, "ModuleID", groupId, moduleIds);
+            return ReplaceRelationInTransaction(ModuleTable, "GroupID", "ModuleID", groupId, moduleIds);
         }
 
         /// <summary>After a group's id changed: its users keep the new id.</summary>
@@ -140,72 +139,18 @@ namespace UserDataAccess
         /// <summary>The ids of the group's users, comma separated.</summary>
         public string ReadValue(string groupId)
         {
-            return ReadList(UserTable, "UserID", groupId);
+            return RelationIds(UserTable, "GroupID", "UserID", groupId);
         }
 
         /// <summary>The ids of the group's modules, comma separated.</summary>
         public string ReadRawValue(string groupId)
         {
-            return ReadList(ModuleTable, "ModuleID", groupId);
+            return RelationIds(ModuleTable, "GroupID", "ModuleID", groupId);
         }
 
         private static string[] Values(Models.DataRecord record)
         {
             return new string[] { record.GroupID, record.GroupName, record.UnitCode, record.StateID, record.Memo, record.GroupType, record.SortNum };
-        }
-
-        private static string ReplaceList(SqlTransaction transaction, string table, string column, string groupId, string ids, string oldId)
-        {
-            App.Data2.SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, "delete from " + table + " where GroupID=@GroupID",
-                Parameter("@GroupID", oldId));
-            if (string.IsNullOrEmpty(ids))
-                return "";
-            string[] items = ids.Split(',');
-            for (int i = 0; i < items.Length; i++)
-            {
-                if (items[i].Length == 0)
-                    continue;
-                App.Data2.SqlHelper.ExecuteNonQuery(transaction, CommandType.Text,
-                    "insert into " + table + "(GroupID," + column + ") values(@GroupID,@ItemID)",
-                    Parameter("@GroupID", groupId), new SqlParameter("@ItemID", items[i]));
-            }
-            return "";
-        }
-
-        private static string InTransaction(string table, string column, string groupId, string ids)
-        {
-            using (SqlConnection connection = App.Data2.SqlHelper.CreateConnection())
-            {
-                connection.Open();
-                SqlTransaction transaction = connection.BeginTransaction();
-                try
-                {
-                    string result = ReplaceList(transaction, table, column, groupId, ids, groupId);
-                    if (string.IsNullOrEmpty(result))
-                        transaction.Commit();
-                    else
-                        transaction.Rollback();
-                    return result;
-                }
-                catch (Exception ex)
-                {
-                    transaction.Rollback();
-                    return ex.Message;
-                }
-            }
-        }
-
-        private static string ReadList(string table, string column, string groupId)
-        {
-            DataSet dataSet = SelectText(null, "select " + column + " from " + table + " where GroupID=@GroupID",
-                new SqlParameter[] { Parameter("@GroupID", groupId) });
-            StringBuilder list = new StringBuilder();
-            if (dataSet.Tables.Count != 0)
-            {
-                foreach (DataRow row in dataSet.Tables[0].Rows)
-                    list.Append(list.Length == 0 ? "" : ",").Append(row[0].ToString());
-            }
-            return list.ToString();
         }
     }
 }
