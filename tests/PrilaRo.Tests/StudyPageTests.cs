@@ -563,7 +563,11 @@ public class StudyTypedPaperTests(SiteFixture site)
         int year = NewYear();
         long a = Paper(year), b = Paper(year), c = Paper(year);
         var browser = ListOf(year, List + "," + Remove);
-        browser.Post(Page, Study.Batch("YwBoAGsAVAB5AHAAZQBkAFAAYQBwAGUAcgBJAEQA", a + "," + c, Study.Delete));
+        // Ticks the first and last of the list's check boxes and picks the delete action from its list.
+        var ticks = Regex.Matches(browser.Body, "type=\"checkbox\" name=\"YwBoAGsAVAB5AHAAZQBkAFAAYQBwAGUAcgBJAEQA\" value='(\\d+)'").Select(m => m.Groups[1].Value).ToArray();
+        Assert.Equal(new[] { a + "", b + "", c + "" }, ticks);
+        Assert.Contains("<option value=\"" + Study.Delete + "\">", browser.Body);
+        browser.Post(Page, Study.Batch("YwBoAGsAVAB5AHAAZQBkAFAAYQBwAGUAcgBJAEQA", ticks[0] + "," + ticks[2], Study.Delete));
         Assert.Equal(0L, Count("TypedPaperID in (" + a + "," + c + ")"));
         Assert.Equal(1L, Count("TypedPaperID = " + b));
         Assert.Contains("共1条记录", browser.Body);

@@ -119,6 +119,9 @@
             </table>
             <asp:GridView ID="gvPaperListList" runat="server" OnRowDataBound="gvPaperListList_RowDataBound">
                 <Columns>
+                    <asp:TemplateField>
+                        <ItemTemplate><input type="checkbox" name="YwBoAGsAUABhAHAAZQByAEwAaQBzAHQASQBEAA==" value='<%# Eval("PaperListID") %>' /></ItemTemplate>
+                    </asp:TemplateField>
                     <asp:TemplateField HeaderText="序号">
                         <ItemTemplate><%# Container.DataItemIndex + 1 %></ItemTemplate>
                     </asp:TemplateField>
@@ -156,7 +159,14 @@
                 </Columns>
             </asp:GridView>
             <div id="pagerLeft" runat="server"></div>
-            <asp:DropDownList ID="ddlBatchAction" runat="server" />
+            <asp:DropDownList ID="ddlBatchAction" runat="server">
+                <asp:ListItem Value="">请选择</asp:ListItem>
+                <asp:ListItem Value="MQA=">MQA=</asp:ListItem>
+                <asp:ListItem Value="LQAxAA==">LQAxAA==</asp:ListItem>
+                <asp:ListItem Value="MgA=">MgA=</asp:ListItem>
+                <asp:ListItem Value="LQAyAA==">LQAyAA==</asp:ListItem>
+                <asp:ListItem Value="OQA5AA==">OQA5AA==</asp:ListItem>
+            </asp:DropDownList>
             <asp:Button ID="btnExecute" runat="server" Text="执行" OnClick="btnExecute_Click" />
         </asp:Panel>
         <cc:Pager ID="Pager1" runat="server" PageSize="10" OnPageChanged="Pager1_PageChanged" />

@@ -37,6 +37,9 @@
             </table>
             <asp:GridView ID="gvCourseListList" runat="server" OnRowDataBound="gvCourseListList_RowDataBound">
                 <Columns>
+                    <asp:TemplateField>
+                        <ItemTemplate><input type="checkbox" name="YwBoAGsAQwBvAHUAcgBzAGUATABpAHMAdABJAEQA" value='<%# Eval("CourseListID") %>' /></ItemTemplate>
+                    </asp:TemplateField>
                     <asp:TemplateField HeaderText="操作">
                         <ItemTemplate>
                             <asp:LinkButton ID="ibModify" runat="server" Text="修改" OnCommand="Modify_Command" CommandArgument='<%# Eval("CourseListID") %>' />

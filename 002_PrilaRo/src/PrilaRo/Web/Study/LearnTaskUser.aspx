@@ -19,6 +19,9 @@
             </table>
             <asp:GridView ID="gvLearnTaskUserList" runat="server" OnRowDataBound="gvLearnTaskUserList_RowDataBound">
                 <Columns>
+                    <asp:TemplateField>
+                        <ItemTemplate><input type="checkbox" name="YwBoAGsATABlAGEAcgBuAFQAYQBzAGsAVQBzAGUAcgBJAEQA" value='<%# Eval("LearnTaskUserID") %>' /></ItemTemplate>
+                    </asp:TemplateField>
                     <asp:TemplateField HeaderText="操作">
                         <ItemTemplate>
                             <asp:LinkButton ID="hlkReview" runat="server" Text="删除" OnCommand="Del_Command" CommandArgument='<%# Eval("LearnTaskUserID") %>' />

@@ -43,6 +43,9 @@
             </table>
             <asp:GridView ID="gvTeachListList" runat="server" OnRowDataBound="gvTeachListList_RowDataBound">
                 <Columns>
+                    <asp:TemplateField>
+                        <ItemTemplate><input type="checkbox" name="YwBoAGsAVABlAGEAYwBoAEwAaQBzAHQASQBEAA==" value='<%# Eval("TeachListID") %>' /></ItemTemplate>
+                    </asp:TemplateField>
                     <asp:TemplateField HeaderText="操作">
                         <ItemTemplate>
                             <asp:LinkButton ID="ibtnModify" runat="server" Text="修改" OnCommand="Modify_Command" CommandArgument='<%# Eval("TeachListID") %>' />

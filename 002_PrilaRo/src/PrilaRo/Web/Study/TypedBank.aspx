@@ -29,6 +29,9 @@
             </table>
             <asp:GridView ID="gvTypedBankList" runat="server" OnRowDataBound="gvTypedBankList_RowDataBound">
                 <Columns>
+                    <asp:TemplateField>
+                        <ItemTemplate><input type="checkbox" name="YwBoAGsAVAB5AHAAZQBkAEIAYQBuAGsASQBEAA==" value='<%# Eval("TypedBankID") %>' /></ItemTemplate>
+                    </asp:TemplateField>
                     <asp:TemplateField HeaderText="操作">
                         <ItemTemplate>
                             <asp:LinkButton ID="lbtnModify" runat="server" Text="修改" OnCommand="Modify_Command" CommandArgument='<%# Eval("TypedBankID") %>' />

@@ -37,6 +37,9 @@
             </table>
             <asp:GridView ID="gvTypedPaperList" runat="server" OnRowDataBound="gvTypedPaperList_RowDataBound">
                 <Columns>
+                    <asp:TemplateField>
+                        <ItemTemplate><input type="checkbox" name="YwBoAGsAVAB5AHAAZQBkAFAAYQBwAGUAcgBJAEQA" value='<%# Eval("TypedPaperID") %>' /></ItemTemplate>
+                    </asp:TemplateField>
                     <asp:TemplateField HeaderText="操作">
                         <ItemTemplate>
                             <asp:LinkButton ID="lbtnModify" runat="server" Text="修改" OnCommand="Modify_Command" CommandArgument='<%# Eval("TypedPaperID") %>' />

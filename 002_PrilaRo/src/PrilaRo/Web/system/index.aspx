@@ -37,6 +37,9 @@
             </table>
             <asp:GridView ID="gvModuleList" runat="server" OnRowDataBound="gvModuleList_RowDataBound">
                 <Columns>
+                    <asp:TemplateField>
+                        <ItemTemplate><input type="checkbox" name="YwBoAGsATQBvAGQAdQBsAGUASQBEAA==" value='<%# Eval("ModuleID") %>' /></ItemTemplate>
+                    </asp:TemplateField>
                     <asp:TemplateField HeaderText="操作">
                         <ItemTemplate>
                             <asp:LinkButton ID="mofify" runat="server" Text="修改" OnCommand="Modify_Command" CommandArgument='<%# Eval("ModuleID") %>' />
@@ -47,7 +50,14 @@
                     </asp:TemplateField>
                 </Columns>
             </asp:GridView>
-            <asp:DropDownList ID="ddlBatchAction" runat="server" />
+            <asp:DropDownList ID="ddlBatchAction" runat="server">
+                <asp:ListItem Value="">请选择</asp:ListItem>
+                <asp:ListItem Value="MQA=">MQA=</asp:ListItem>
+                <asp:ListItem Value="LQAxAA==">LQAxAA==</asp:ListItem>
+                <asp:ListItem Value="MgA=">MgA=</asp:ListItem>
+                <asp:ListItem Value="LQAyAA==">LQAyAA==</asp:ListItem>
+                <asp:ListItem Value="OQA5AA==">OQA5AA==</asp:ListItem>
+            </asp:DropDownList>
             <asp:Button ID="btnExecute" runat="server" Text="执行" OnClick="btnExecute_Click" />
         </asp:Panel>
         <cc:Pager ID="Pager1" runat="server" PageSize="10" OnPageChanged="Pager1_PageChanged" />
