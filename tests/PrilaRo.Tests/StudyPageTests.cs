@@ -273,9 +273,14 @@ public class StudyTeachListTests(SiteFixture site)
             + "</TeachCode><TeachName>导入教材</TeachName></TeachList></NewDataSet>");
         var browser = site.SignIn(List + "," + Import);
         browser.Get(ImportPage);
+        // The import panel's file field and the address its button posts to.
+        Assert.Contains("<input type=\"text\" name=\"ZABhAHQAYQA=\" />", browser.Body);
+        string action = Regex.Match(browser.Body, "<input type=\"submit\" value=\"导入\" formaction=\"([^\"]*)\"").Groups[1].Value;
         int before = site.SqlRequests().Length;
-        browser.Post(ImportSave, new Dictionary<string, string> { ["ZABhAHQAYQA="] = file });
+        browser.Post("Study/" + action, new Dictionary<string, string> { ["ZABhAHQAYQA="] = file });
         Assert.Contains(site.RequestsSince(before), l => l.Contains("=" + code + "]"));
+        // The page answers with the row's outcome: its code check's message.
+        Assert.Contains("alert('VgBhAGwAaQBkAGEAdABpAG8AbgAoAGMAdQBzAHQAbwBtAGUAcgApAFQAZQBhAGMAaABDAG8AZABlACAAaQBzACAAdQBzAGUAZAAsAA==", browser.Body);
     }
 
     [Fact]

@@ -33,6 +33,10 @@
         </asp:Panel>
         <asp:Panel ID="plImport" runat="server">
             导入教学内容
+            <table>
+                <tr><td>文件</td><td><input type="text" name="ZABhAHQAYQA=" /></td></tr>
+                <tr><td></td><td><input type="submit" value="导入" formaction="TeachList.aspx?=aQBtAHAAbwByAHQAUwBhAHYAZQA=" /></td></tr>
+            </table>
         </asp:Panel>
         <asp:Panel ID="plList" runat="server">
             <table>
