@@ -273,9 +273,14 @@ public class StudyTeachListTests(SiteFixture site)
             + "</TeachCode><TeachName>导入教材</TeachName></TeachList></NewDataSet>");
         var browser = site.SignIn(List + "," + Import);
         browser.Get(ImportPage);
+        // The import panel's file field and the address its button posts to.
+        Assert.Contains("<input type=\"text\" name=\"ZABhAHQAYQA=\" />", browser.Body);
+        string action = Regex.Match(browser.Body, "<input type=\"submit\" value=\"导入\" formaction=\"([^\"]*)\"").Groups[1].Value;
         int before = site.SqlRequests().Length;
-        browser.Post(ImportSave, new Dictionary<string, string> { ["ZABhAHQAYQA="] = file });
+        browser.Post("Study/" + action, new Dictionary<string, string> { ["ZABhAHQAYQA="] = file });
         Assert.Contains(site.RequestsSince(before), l => l.Contains("=" + code + "]"));
+        // The page answers with the row's outcome: its code check's message.
+        Assert.Contains("alert('VgBhAGwAaQBkAGEAdABpAG8AbgAoAGMAdQBzAHQAbwBtAGUAcgApAFQAZQBhAGMAaABDAG8AZABlACAAaQBzACAAdQBzAGUAZAAsAA==", browser.Body);
     }
 
     [Fact]
@@ -563,7 +568,11 @@ public class StudyTypedPaperTests(SiteFixture site)
         int year = NewYear();
         long a = Paper(year), b = Paper(year), c = Paper(year);
         var browser = ListOf(year, List + "," + Remove);
-        browser.Post(Page, Study.Batch("YwBoAGsAVAB5AHAAZQBkAFAAYQBwAGUAcgBJAEQA", a + "," + c, Study.Delete));
+        // Ticks the first and last of the list's check boxes and picks the delete action from its list.
+        var ticks = Regex.Matches(browser.Body, "type=\"checkbox\" name=\"YwBoAGsAVAB5AHAAZQBkAFAAYQBwAGUAcgBJAEQA\" value='(\\d+)'").Select(m => m.Groups[1].Value).ToArray();
+        Assert.Equal(new[] { a + "", b + "", c + "" }, ticks);
+        Assert.Contains("<option value=\"" + Study.Delete + "\">", browser.Body);
+        browser.Post(Page, Study.Batch("YwBoAGsAVAB5AHAAZQBkAFAAYQBwAGUAcgBJAEQA", ticks[0] + "," + ticks[2], Study.Delete));
         Assert.Equal(0L, Count("TypedPaperID in (" + a + "," + c + ")"));
         Assert.Equal(1L, Count("TypedPaperID = " + b));
         Assert.Contains("共1条记录", browser.Body);

@@ -33,6 +33,10 @@
         </asp:Panel>
         <asp:Panel ID="plImport" runat="server">
             导入教学内容
+            <table>
+                <tr><td>文件</td><td><input type="text" name="ZABhAHQAYQA=" /></td></tr>
+                <tr><td></td><td><input type="submit" value="导入" formaction="TeachList.aspx?=aQBtAHAAbwByAHQAUwBhAHYAZQA=" /></td></tr>
+            </table>
         </asp:Panel>
         <asp:Panel ID="plList" runat="server">
             <table>
@@ -43,6 +47,9 @@
             </table>
             <asp:GridView ID="gvTeachListList" runat="server" OnRowDataBound="gvTeachListList_RowDataBound">
                 <Columns>
+                    <asp:TemplateField>
+                        <ItemTemplate><input type="checkbox" name="YwBoAGsAVABlAGEAYwBoAEwAaQBzAHQASQBEAA==" value='<%# Eval("TeachListID") %>' /></ItemTemplate>
+                    </asp:TemplateField>
                     <asp:TemplateField HeaderText="操作">
                         <ItemTemplate>
                             <asp:LinkButton ID="ibtnModify" runat="server" Text="修改" OnCommand="Modify_Command" CommandArgument='<%# Eval("TeachListID") %>' />
