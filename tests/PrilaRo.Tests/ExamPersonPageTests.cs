@@ -27,6 +27,19 @@ public class ExamPersonFileBoxTests(SiteFixture site)
     }
 
     [Fact]
+    public void TheSearchByNameCountsOnlyTheMatchingBoxWithTheNameAsAParameter()
+    {
+        string name = SiteFixture.Unique("box");
+        site.Sql("insert into SNE_FileBox (FileBoxName, SortNum) values ($name, 1), ('box', 1)", ("$name", name));
+        var browser = site.SignIn(List);
+        browser.Get(Page);
+        int before = site.SqlRequests().Length;
+        browser.Post(Page, new Dictionary<string, string> { ["edtFileBoxNameSearch"] = name, ["btnSearch"] = "查询" });
+        Assert.Contains("共1条记录", browser.Body);
+        Assert.Contains(site.RequestsSince(before), r => r.Contains("where FileBoxName like @FileBoxName") && r.Contains("=%" + name + "%"));
+    }
+
+    [Fact]
     public void ThePagerPostsBackToTheNextPage()
     {
         for (int i = 0; i < 11; i++) site.Sql("insert into SNE_FileBox (FileBoxName, SortNum) values ('box', 1)");

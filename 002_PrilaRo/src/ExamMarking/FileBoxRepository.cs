@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
+using System.Text;
 using App.Data2;
 using Models;
 using UserDataAccess;
@@ -205,12 +207,36 @@ namespace ExamMarking
         }
 
         /// <summary>
-        /// The condition and parameters the queries add to their own: none is built here, so every row is
-        /// selected, as in the services whose builder is reserved.
+        /// The condition and parameters the queries add to their own, from the search form's fields: the upper
+        /// box, a name or a code containing the text.
         /// </summary>
         private CommandSpec BuildCommand(FileBoxEntry entry)
         {
-            return new CommandSpec();
+            ArrayList parameters = new ArrayList(3);
+            StringBuilder where = new StringBuilder();
+            if (!string.IsNullOrEmpty(entry.SNE_FileBoxParentID))
+            {
+                parameters.Add(new SqlParameter("@ParentFileBoxID", entry.SNE_FileBoxParentID));
+                where.Append(" and ParentFileBoxID = @ParentFileBoxID");
+            }
+            if (!string.IsNullOrEmpty(entry.SNE_FileBoxName))
+            {
+                parameters.Add(new SqlParameter("@FileBoxName", "%" + entry.SNE_FileBoxName + "%"));
+                where.Append(" and FileBoxName like @FileBoxName");
+            }
+            if (!string.IsNullOrEmpty(entry.SNE_FileBoxCode))
+            {
+                parameters.Add(new SqlParameter("@FileBoxCode", "%" + entry.SNE_FileBoxCode + "%"));
+                where.Append(" and FileBoxCode like @FileBoxCode");
+            }
+            if (where.Length > 0)
+            {
+                where.Remove(0, 5);
+            }
+            CommandSpec spec = new CommandSpec();
+            spec.WhereClause = where.ToString();
+            spec.Parameters = (SqlParameter[])parameters.ToArray(typeof(SqlParameter));
+            return spec;
         }
     }
 }

@@ -131,6 +131,8 @@ GO
 CREATE TABLE SNE_FileBox (
     FileBoxID int IDENTITY(1,1) PRIMARY KEY,
     FileBoxName nvarchar(100) NULL,
+    FileBoxCode nvarchar(50) NULL,
+    ParentFileBoxID nvarchar(50) NULL,
     SortNum int NULL
 );
 GO
