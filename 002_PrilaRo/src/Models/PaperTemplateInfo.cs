@@ -314,16 +314,19 @@ namespace Models
             }
         }
 
-        private string _TypeMemos;
+        /// <summary>
+        /// The same value as SettingText (the question rows' memos, with the settings after them): the template
+        /// page writes that name, the data access reads this one.
+        /// </summary>
         public string TypeMemos
         {
             get
             {
-                return this._TypeMemos;
+                return this.SettingText;
             }
             set
             {
-                this._TypeMemos = value;
+                this.SettingText = value;
             }
         }
 
