@@ -7,7 +7,7 @@ namespace DataAccess
     /// <summary>
     /// The user level repository under the name UserLevelService gives it: UserDataAccess.DataHelper, with
     /// the members UserLevelService calls, which take its UserAccount (UserLevelId and LevelCode the id,
-    /// UserLevelCode the code, UserName the level's name, OriginalLevelCode the id it had).
+    /// UserLevelCode the code, UserName the level's name, SortNum the sort number, OriginalLevelCode the id it had).
     /// </summary>
     public class UserLevelRepository : global::UserDataAccess.DataHelper
     {
@@ -71,6 +71,7 @@ namespace DataAccess
             account.UserLevelCode = level.UserLevelCode;
             account.OriginalLevelCode = level.UserLevelID;
             account.UserName = level.UserLevelName;
+            account.SortNum = level.SortNum;
             return account;
         }
 
@@ -97,6 +98,7 @@ namespace DataAccess
             level.UserLevelID = account.UserLevelId;
             level.UserLevelCode = account.UserLevelCode;
             level.UserLevelName = account.UserName;
+            level.SortNum = account.SortNum;
             level.UserLevelIDHide = account.OriginalLevelCode;
             level.ModifyPerson = account.UserId;
             return level;

@@ -6,9 +6,9 @@ namespace ExamMarking
     /// <summary>
     /// The user level business class under the name the UserLevel page gives it: DataAccess.UserLevelService,
     /// with the members the page calls, which take its QueryRequest8 (UserLevelID, UserLevelCode,
-    /// UserLevelName, and ModifyPerson the id the level had) in place of the service's UserAccount, read
+    /// UserLevelName, SortNum, and ModifyPerson the id the level had) in place of the service's UserAccount, read
     /// as UserLevelRepository reads it (UserLevelId and LevelCode the id, UserLevelCode the code, UserName the
-    /// name, OriginalLevelCode the id it had). UserAccount has no sort number, so SortNum does not reach the service.
+    /// name, SortNum the sort number, OriginalLevelCode the id it had).
     /// </summary>
     public class SqlDataGateway : global::DataAccess.UserLevelService
     {
@@ -57,6 +57,7 @@ namespace ExamMarking
             level.UserLevelID = account.UserLevelId;
             level.UserLevelCode = account.UserLevelCode;
             level.UserLevelName = account.UserName;
+            level.SortNum = account.SortNum;
             return level;
         }
 
@@ -77,6 +78,7 @@ namespace ExamMarking
             account.LevelCode = level.UserLevelID;
             account.UserLevelCode = level.UserLevelCode;
             account.UserName = level.UserLevelName;
+            account.SortNum = level.SortNum;
             account.OriginalLevelCode = level.ModifyPerson;
             return account;
         }

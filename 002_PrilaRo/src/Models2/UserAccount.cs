@@ -155,5 +155,18 @@ namespace Models2
                 this._UserLevelCode = value;
             }
         }
+
+        private string _SortNum;
+        public string SortNum
+        {
+            get
+            {
+                return this._SortNum;
+            }
+            set
+            {
+                this._SortNum = value;
+            }
+        }
     }
 }
