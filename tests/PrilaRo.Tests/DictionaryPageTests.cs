@@ -589,6 +589,18 @@ public class DictionaryTeachTypeTests(SiteFixture site)
     }
 
     [Fact]
+    public void SortNumberZeroIsTakenAndANegativeOneRefusedWithThePagesMessage()
+    {
+        var browser = site.SignIn(Rights);
+        DictionaryPage.OpensTheAddForm(browser, AddPage);
+        browser.Post(AddPage, Form("18", SiteFixture.Unique("类型"), ("edtSortNum", "-1")));
+        Assert.Contains("alert('排序号必须为0或正整数');", browser.Body);
+        browser.Post(AddPage, Form("18", SiteFixture.Unique("类型"), ("edtSortNum", "0")));
+        DictionaryPage.ShowsTheList(browser);
+        Assert.Equal(0L, site.Sql("select SortNum from SND_TeachType where TeachTypeID = 18"));
+    }
+
+    [Fact]
     public void ATypeAddedUnderTheUpperTypeChosenInTheSelectTakesItsIdAsPrefix()
     {
         site.Sql("insert into SND_TeachType (TeachTypeID, TeachTypeName, SND_TeachTypeID, SortNum) values (77, 'upper', 'MAA=', 1)");

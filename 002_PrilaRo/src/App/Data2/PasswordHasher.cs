@@ -31,8 +31,8 @@ namespace App.Data2
         public static bool ValidIsInt32(string value) { return IsInteger(value); }
         public static bool x20cfc521944513f8(string value) { return IsInteger(value); }
 
-        /// <summary>A positive integer.</summary>
-        public static bool IsNonNegInt(string value) { return IsNonNegativeInteger(value, true); }
+        /// <summary>A non-negative integer: 0 or above (IsNonNegativeInteger(value, false) is a negative one).</summary>
+        public static bool IsNonNegInt(string value) { return IsInteger(value) && !IsNonNegativeInteger(value, false); }
 
         /// <summary>A number, which may have decimals (scores).</summary>
         public static bool ValidIsNumber(string value) { return IsDecimal(value); }
