@@ -478,6 +478,18 @@ public class DictionaryQuestionTypeTests(SiteFixture site)
     }
 
     [Fact]
+    public void AnAddReachesTheStandInWithTheTypedMemoAndShowsTheList()
+    {
+        var browser = site.SignIn(Rights);
+        DictionaryPage.OpensTheAddForm(browser, AddPage);
+        int before = site.SqlRequests().Length;
+        string memo = SiteFixture.Unique("说明");
+        browser.Post(AddPage, Browser.Fields(("hdfQuestionTypeID", "9"), ("edtQuestionTypeMemo", memo), ("btnSubmit", "确定")));
+        DictionaryPage.ShowsTheList(browser);
+        Assert.Contains(site.RequestsSince(before), r => r.Contains("=9, ") && r.Contains("=" + memo));
+    }
+
+    [Fact]
     public void AValidEditReachesTheStandInAndShowsTheList()
     {
         var browser = site.SignIn(Rights);

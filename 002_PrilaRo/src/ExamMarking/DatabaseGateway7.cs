@@ -20,6 +20,12 @@ namespace ExamMarking
         {
         }
 
+        /// <summary>Adds the question type, or changes it when it has the id it had (strQuestionTypeIDHide).</summary>
+        public string InsertOrUpdateItem(DataRequest request)
+        {
+            return this.InsertOrUpdateItem(ToRecord(request));
+        }
+
         /// <summary>Changes the question type whose id was strQuestionTypeIDHide.</summary>
         public string RunInTransaction(DataRequest request)
         {

@@ -109,6 +109,7 @@ namespace PrilaRo.Web.Dictionary
                     RegisterClientBack("没有操作权限！");
                     return;
                 }
+                strValidInformation = oQuestionTyManager.InsertOrUpdateItem(oModel);
             }
 
             if (!string.IsNullOrEmpty(strValidInformation) && !PasswordHasher.IsValidCode(strValidInformation))
