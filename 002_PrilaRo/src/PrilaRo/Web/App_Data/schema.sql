@@ -289,3 +289,10 @@ CREATE TABLE SNP_TypedPaper (
     StateID int NOT NULL DEFAULT 0
 );
 GO
+-- The users of a remote teaching (Study/RemoteTeaching's users step: UserDataAccess.ReportStore2), one
+-- row a user.
+CREATE TABLE SNP_RemoteTeachUser (
+    RemoteTeachingID int NOT NULL,
+    UserID int NOT NULL
+);
+GO
