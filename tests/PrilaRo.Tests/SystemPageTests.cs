@@ -271,6 +271,23 @@ public class SystemUnitTests(SiteFixture site)
         browser.Get("system/Unit.aspx");
         Assert.Contains("alert('您没有使用此功能的权限');", browser.Body);
     }
+
+    [Fact]
+    public void TheReadmesFirstUserOpensTheUnitListAndTheGroupAddForm()
+    {
+        // The README's commands that type the first user, run on the stand-in's file; then the two pages' rights.
+        string readme = File.ReadAllText(Path.Combine(site.Top, "README.md"));
+        foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(readme, "sqlite3 \\.run/8080/prilaro\\.db \"([^\"]*)\""))
+            site.Sql(m.Groups[1].Value);
+        site.Sql("update SNS_User set Rights = ',MgA1AA==,MgAwADAAMQA=' where UserCode = 'admin'");
+        var browser = site.NewBrowser();
+        browser.Get("relogin.aspx");
+        browser.Post("relogin.aspx", Browser.Fields(("edtUserCode", "admin"), ("edtUserPass", "secret"), ("btnLogin", "登录")));
+        browser.Get("system/Unit.aspx");
+        Assert.Contains("id=\"plList\"", browser.Body);
+        browser.Get("system/Group.aspx?operation=YQBkAGQA");
+        Assert.Contains("id=\"plEdit\"", browser.Body);
+    }
 }
 
 [Collection("site")]
