@@ -347,6 +347,23 @@ public class DictionaryPaperTemplateTests(SiteFixture site)
     }
 
     [Fact]
+    public void TheRowsMemosReachTheInsertAndTheUpdateWithTheTemplate()
+    {
+        string memo = SiteFixture.Unique("memo");
+        var browser = site.SignIn(Rights);
+        foreach (string hiddenId in new[] { "", "8" })
+        {
+            DictionaryPage.OpensTheAddForm(browser, AddPage);
+            int before = site.SqlRequests().Length;
+            var form = TemplateForm();
+            form["ZQBkAHQAUQB1AGUAcwB0AGkAbwBuAHMAXwBtAGUAbQBvAA=="] = memo;
+            form["hdfPaperTemplateIDHide"] = hiddenId;
+            browser.Post(AddPage, form);
+            Assert.Contains(site.RequestsSince(before), r => r.Contains("=41, ") && r.Contains("=" + memo));
+        }
+    }
+
+    [Fact]
     public void AValidEditUpdatesTheTemplateWhoseIdTheFormCarriesInOneTransactionAndShowsTheList()
     {
         // The template's update, its text as the code passes it.
@@ -461,6 +478,18 @@ public class DictionaryQuestionTypeTests(SiteFixture site)
     }
 
     [Fact]
+    public void AnAddReachesTheStandInWithTheTypedMemoAndShowsTheList()
+    {
+        var browser = site.SignIn(Rights);
+        DictionaryPage.OpensTheAddForm(browser, AddPage);
+        int before = site.SqlRequests().Length;
+        string memo = SiteFixture.Unique("说明");
+        browser.Post(AddPage, Browser.Fields(("hdfQuestionTypeID", "9"), ("edtQuestionTypeMemo", memo), ("btnSubmit", "确定")));
+        DictionaryPage.ShowsTheList(browser);
+        Assert.Contains(site.RequestsSince(before), r => r.Contains("=9, ") && r.Contains("=" + memo));
+    }
+
+    [Fact]
     public void AValidEditReachesTheStandInAndShowsTheList()
     {
         var browser = site.SignIn(Rights);
@@ -572,6 +601,18 @@ public class DictionaryTeachTypeTests(SiteFixture site)
     }
 
     [Fact]
+    public void SortNumberZeroIsTakenAndANegativeOneRefusedWithThePagesMessage()
+    {
+        var browser = site.SignIn(Rights);
+        DictionaryPage.OpensTheAddForm(browser, AddPage);
+        browser.Post(AddPage, Form("18", SiteFixture.Unique("类型"), ("edtSortNum", "-1")));
+        Assert.Contains("alert('排序号必须为0或正整数');", browser.Body);
+        browser.Post(AddPage, Form("18", SiteFixture.Unique("类型"), ("edtSortNum", "0")));
+        DictionaryPage.ShowsTheList(browser);
+        Assert.Equal(0L, site.Sql("select SortNum from SND_TeachType where TeachTypeID = 18"));
+    }
+
+    [Fact]
     public void ATypeAddedUnderTheUpperTypeChosenInTheSelectTakesItsIdAsPrefix()
     {
         site.Sql("insert into SND_TeachType (TeachTypeID, TeachTypeName, SND_TeachTypeID, SortNum) values (77, 'upper', 'MAA=', 1)");
@@ -657,6 +698,22 @@ public class DictionaryUserLevelTests(SiteFixture site)
         DictionaryPage.ShowsTheList(browser);
         Assert.Contains("alert('');", browser.Body);
         Assert.Contains(site.RequestsSince(before), r => r.Contains("=6, ") && r.Contains("==G, ") && r.Contains("=" + name + "]"));
+    }
+
+    [Fact]
+    public void TheTypedSortNumberReachesTheInsertAndTheUpdate()
+    {
+        var browser = site.SignIn(Rights);
+        foreach (string hiddenId in new[] { "", "3" })
+        {
+            DictionaryPage.OpensTheAddForm(browser, AddPage);
+            int before = site.SqlRequests().Length;
+            string name = SiteFixture.Unique("级别");
+            browser.Post(AddPage, Browser.Fields(("hdfUserLevelIDHide", hiddenId), ("edtUserLevelID", "7"), ("edtUserLevelName", name),
+                ("edtSortNum", "58"), ("submit", "确定")));
+            // The sort number's parameter, named as the code passes it.
+            Assert.Contains(site.RequestsSince(before), r => r.Contains("=" + name) && r.Contains("@QABTAG8AcgB0AE4AdQBtAA===58"));
+        }
     }
 
     [Fact]

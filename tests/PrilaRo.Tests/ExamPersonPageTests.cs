@@ -27,6 +27,19 @@ public class ExamPersonFileBoxTests(SiteFixture site)
     }
 
     [Fact]
+    public void TheSearchByNameCountsOnlyTheMatchingBoxWithTheNameAsAParameter()
+    {
+        string name = SiteFixture.Unique("box");
+        site.Sql("insert into SNE_FileBox (FileBoxName, SortNum) values ($name, 1), ('box', 1)", ("$name", name));
+        var browser = site.SignIn(List);
+        browser.Get(Page);
+        int before = site.SqlRequests().Length;
+        browser.Post(Page, new Dictionary<string, string> { ["edtFileBoxNameSearch"] = name, ["btnSearch"] = "查询" });
+        Assert.Contains("共1条记录", browser.Body);
+        Assert.Contains(site.RequestsSince(before), r => r.Contains("where FileBoxName like @FileBoxName") && r.Contains("=%" + name + "%"));
+    }
+
+    [Fact]
     public void ThePagerPostsBackToTheNextPage()
     {
         for (int i = 0; i < 11; i++) site.Sql("insert into SNE_FileBox (FileBoxName, SortNum) values ('box', 1)");
@@ -289,6 +302,19 @@ public class ExamPersonRemoteTeachTests(SiteFixture site)
         var browser = site.SignIn("");
         browser.Get("PersonCenter/RemoteTeach.aspx");
         Assert.Equal("<html><body><p>TVE5jUhyLGehbAlnZGufUv2A</p><a href=\"javascript:history.back()\">back</a></body></html>", browser.Body);
+    }
+
+    [Fact]
+    public void TheUsersSavedForARemoteTeachingOnStudyRemoteTeachingAreRowsOfItsUsersTable()
+    {
+        // Study/RemoteTeaching's users step, which checks the empty right code (the codes end in a comma).
+        var browser = site.SignIn("NgA4ADAAMQA=,");
+        browser.Get("Study/RemoteTeaching.aspx");
+        browser.Post("Study/RemoteTeaching.aspx", new Dictionary<string, string>
+        {
+            ["hdfRemoteTeachingIDHide"] = "31", ["UnionRemoteTeachUser"] = "4,5", ["btnRemoteTeachUser"] = "保存",
+        });
+        Assert.Equal("4,5", site.Sql("select group_concat(UserID) from (select UserID from SNP_RemoteTeachUser where RemoteTeachingID = 31 order by UserID)"));
     }
 }
 

@@ -131,6 +131,8 @@ GO
 CREATE TABLE SNE_FileBox (
     FileBoxID int IDENTITY(1,1) PRIMARY KEY,
     FileBoxName nvarchar(100) NULL,
+    FileBoxCode nvarchar(50) NULL,
+    ParentFileBoxID nvarchar(50) NULL,
     SortNum int NULL
 );
 GO
@@ -285,5 +287,12 @@ CREATE TABLE SNP_TypedPaper (
     TypedPaperUser nvarchar(4000) NULL,
     SortNum int NULL,
     StateID int NOT NULL DEFAULT 0
+);
+GO
+-- The users of a remote teaching (Study/RemoteTeaching's users step: UserDataAccess.ReportStore2), one
+-- row a user.
+CREATE TABLE SNP_RemoteTeachUser (
+    RemoteTeachingID int NOT NULL,
+    UserID int NOT NULL
 );
 GO
