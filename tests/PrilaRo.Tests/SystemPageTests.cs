@@ -53,6 +53,28 @@ public class SystemConfigTests(SiteFixture site)
     }
 
     [Fact]
+    public void ThePagesOwnFormOpensWithTheSettingsAndSavesExactlyTheTwoChanged()
+    {
+        var browser = SystemSignIn.AtUnit(site, Right);
+        browser.Get("system/Config.aspx");
+        var form = System.Text.RegularExpressions.Regex.Matches(browser.Body, "<input name=\"([^\"]*)\" value=\"([^\"]*)\"")
+            .ToDictionary(m => m.Groups[1].Value, m => System.Net.WebUtility.HtmlDecode(m.Groups[2].Value));
+        Assert.Equal("考试培训管理", form["YwA=9XwA="]);
+        string title = SiteFixture.Unique("标题-");
+        form["YwA=9XwA="] = title;
+        form["YwA=11XwA="] = title + "-11";
+        form["Button2"] = "保存";
+        int before = site.SqlRequests().Length;
+        browser.Post("system/Config.aspx", form);
+        Assert.Equal(2, site.RequestsSince(before).Count(r => r.Contains("update SNS_Config")));
+        Assert.Equal(title + "-11", site.Sql("select ConfigValue from SNS_Config where ConfigID = 11"));
+        browser.Get("AdminMain.aspx");
+        Assert.Contains("<h1>" + title + "</h1>", browser.Body);
+        browser.Get("system/Config.aspx");
+        browser.Post("system/Config.aspx", new Dictionary<string, string> { ["YwA=9XwA="] = "考试培训管理", ["Button2"] = "保存" });
+    }
+
+    [Fact]
     public void SavingTheProtectSettingsWritesTheirScript()
     {
         var browser = SystemSignIn.AtUnit(site, Right);

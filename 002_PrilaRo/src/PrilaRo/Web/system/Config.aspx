@@ -1,5 +1,4 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="PrilaRo.Web.system.Config" %>
-<%@ Register TagPrefix="cc" Namespace="CommUI" Assembly="CommUI" %>
 <!DOCTYPE html>
 <html>
 <head>
@@ -10,87 +9,87 @@
         <asp:Panel ID="validatorSummary" runat="server" />
         <asp:Panel ID="plList" runat="server">
             <table>
-                <tr><td>设置 2</td><td><asp:TextBox ID="AnswerBox2" runat="server" /> <asp:HiddenField ID="AnswerState2" runat="server" /></td></tr>
-                <tr><td>设置 1</td><td><asp:TextBox ID="AnswerBox1" runat="server" /> <asp:HiddenField ID="AnswerState1" runat="server" /></td></tr>
-                <tr><td>设置 3</td><td><asp:TextBox ID="AnswerBox3" runat="server" /> <asp:HiddenField ID="AnswerState3" runat="server" /></td></tr>
-                <tr><td>设置 4</td><td><asp:TextBox ID="AnswerBox4" runat="server" /> <asp:HiddenField ID="AnswerState4" runat="server" /></td></tr>
-                <tr><td>设置 6</td><td><asp:TextBox ID="AnswerBox6" runat="server" /> <asp:HiddenField ID="AnswerState6" runat="server" /></td></tr>
-                <tr><td>设置 9</td><td><asp:TextBox ID="AnswerBox9" runat="server" /> <asp:HiddenField ID="AnswerState9" runat="server" /></td></tr>
-                <tr><td>设置 10</td><td><asp:TextBox ID="AnswerBox10" runat="server" /> <asp:HiddenField ID="AnswerState10" runat="server" /></td></tr>
-                <tr><td>设置 12</td><td><cc:UnionCheck ID="ChoiceCheck12" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState12" runat="server" /></td></tr>
-                <tr><td>设置 47</td><td><cc:UnionCheck ID="ChoiceCheck47" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState47" runat="server" /></td></tr>
-                <tr><td>设置 51</td><td><cc:UnionCheck ID="ChoiceCheck51" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState51" runat="server" /></td></tr>
-                <tr><td>设置 55</td><td><cc:UnionCheck ID="ChoiceCheck55" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState55" runat="server" /></td></tr>
-                <tr><td>设置 60</td><td><cc:UnionCheck ID="ChoiceCheck60" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState60" runat="server" /></td></tr>
-                <tr><td>设置 11</td><td><asp:TextBox ID="AnswerBox11" runat="server" /> <asp:HiddenField ID="AnswerState11" runat="server" /></td></tr>
-                <tr><td>设置 18</td><td><asp:TextBox ID="AnswerBox18" runat="server" /> <asp:HiddenField ID="AnswerState18" runat="server" /></td></tr>
-                <tr><td>设置 37</td><td><asp:TextBox ID="AnswerBox37" runat="server" /> <asp:HiddenField ID="AnswerState37" runat="server" /></td></tr>
-                <tr><td>设置 13</td><td><cc:UnionCheck ID="ChoiceCheck13" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState13" runat="server" /></td></tr>
-                <tr><td>设置 14</td><td><cc:UnionCheck ID="ChoiceCheck14" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState14" runat="server" /></td></tr>
-                <tr><td>设置 31</td><td><asp:TextBox ID="AnswerBox31" runat="server" /> <asp:HiddenField ID="AnswerState31" runat="server" /></td></tr>
-                <tr><td>设置 32</td><td><cc:UnionCheck ID="ChoiceCheck32" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState32" runat="server" /></td></tr>
-                <tr><td>设置 92</td><td><asp:TextBox ID="AnswerBox92" runat="server" /> <asp:HiddenField ID="AnswerState92" runat="server" /></td></tr>
-                <tr><td>设置 94</td><td><cc:UnionCheck ID="ChoiceCheck94" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState94" runat="server" /></td></tr>
-                <tr><td>设置 97</td><td><cc:UnionCheck ID="ChoiceCheck97" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState97" runat="server" /></td></tr>
-                <tr><td>设置 7</td><td><asp:TextBox ID="AnswerBox7" runat="server" /> <asp:HiddenField ID="AnswerState7" runat="server" /></td></tr>
-                <tr><td>设置 8</td><td><asp:TextBox ID="AnswerBox8" runat="server" /> <asp:HiddenField ID="AnswerState8" runat="server" /></td></tr>
-                <tr><td>设置 95</td><td><cc:UnionCheck ID="ChoiceCheck95" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState95" runat="server" /></td></tr>
-                <tr><td>设置 48</td><td><cc:UnionCheck ID="ChoiceCheck48" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState48" runat="server" /></td></tr>
-                <tr><td>设置 57</td><td><asp:TextBox ID="AnswerBox57" runat="server" /> <asp:HiddenField ID="AnswerState57" runat="server" /></td></tr>
-                <tr><td>设置 49</td><td><cc:UnionCheck ID="ChoiceCheck49" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState49" runat="server" /></td></tr>
-                <tr><td>设置 50</td><td><cc:UnionCheck ID="ChoiceCheck50" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState50" runat="server" /></td></tr>
-                <tr><td>设置 58</td><td><cc:UnionCheck ID="ChoiceCheck58" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState58" runat="server" /></td></tr>
-                <tr><td>设置 59</td><td><cc:UnionCheck ID="ChoiceCheck59" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState59" runat="server" /></td></tr>
-                <tr><td>设置 15</td><td><asp:TextBox ID="AnswerBox15" runat="server" /> <asp:HiddenField ID="AnswerState15" runat="server" /></td></tr>
-                <tr><td>设置 29</td><td><asp:TextBox ID="AnswerBox29" runat="server" /> <asp:HiddenField ID="AnswerState29" runat="server" /></td></tr>
-                <tr><td>设置 16</td><td><cc:UnionCheck ID="ChoiceCheck16" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState16" runat="server" /></td></tr>
-                <tr><td>设置 17</td><td><cc:UnionCheck ID="ChoiceCheck17" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState17" runat="server" /></td></tr>
-                <tr><td>设置 19</td><td><cc:UnionCheck ID="ChoiceCheck19" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState19" runat="server" /></td></tr>
-                <tr><td>设置 24</td><td><cc:UnionCheck ID="ChoiceCheck24" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState24" runat="server" /></td></tr>
-                <tr><td>设置 25</td><td><cc:UnionCheck ID="ChoiceCheck25" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState25" runat="server" /></td></tr>
-                <tr><td>设置 27</td><td><cc:UnionCheck ID="ChoiceCheck27" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState27" runat="server" /></td></tr>
-                <tr><td>设置 38</td><td><cc:UnionCheck ID="ChoiceCheck38" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState38" runat="server" /></td></tr>
-                <tr><td>设置 40</td><td><cc:UnionCheck ID="ChoiceCheck40" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState40" runat="server" /></td></tr>
-                <tr><td>设置 69</td><td><cc:UnionCheck ID="ChoiceCheck69" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState69" runat="server" /></td></tr>
-                <tr><td>设置 70</td><td><cc:UnionCheck ID="ChoiceCheck70" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState70" runat="server" /></td></tr>
-                <tr><td>设置 20</td><td><asp:TextBox ID="AnswerBox20" runat="server" /> <asp:HiddenField ID="AnswerState20" runat="server" /></td></tr>
-                <tr><td>设置 30</td><td><asp:TextBox ID="AnswerBox30" runat="server" /> <asp:HiddenField ID="AnswerState30" runat="server" /></td></tr>
-                <tr><td>设置 21</td><td><cc:UnionCheck ID="ChoiceCheck21" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState21" runat="server" /></td></tr>
-                <tr><td>设置 22</td><td><cc:UnionCheck ID="ChoiceCheck22" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState22" runat="server" /></td></tr>
-                <tr><td>设置 23</td><td><cc:UnionCheck ID="ChoiceCheck23" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState23" runat="server" /></td></tr>
-                <tr><td>设置 5</td><td><cc:UnionCheck ID="ChoiceCheck5" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState5" runat="server" /></td></tr>
-                <tr><td>设置 26</td><td><cc:UnionCheck ID="ChoiceCheck26" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState26" runat="server" /></td></tr>
-                <tr><td>设置 28</td><td><cc:UnionCheck ID="ChoiceCheck28" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState28" runat="server" /></td></tr>
-                <tr><td>设置 39</td><td><cc:UnionCheck ID="ChoiceCheck39" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState39" runat="server" /></td></tr>
-                <tr><td>设置 41</td><td><cc:UnionCheck ID="ChoiceCheck41" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState41" runat="server" /></td></tr>
-                <tr><td>设置 33</td><td><cc:UnionCheck ID="ChoiceCheck33" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState33" runat="server" /></td></tr>
-                <tr><td>设置 34</td><td><cc:UnionCheck ID="ChoiceCheck34" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState34" runat="server" /></td></tr>
-                <tr><td>设置 35</td><td><cc:UnionCheck ID="ChoiceCheck35" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState35" runat="server" /></td></tr>
-                <tr><td>设置 36</td><td><cc:UnionCheck ID="ChoiceCheck36" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState36" runat="server" /></td></tr>
-                <tr><td>设置 42</td><td><cc:UnionCheck ID="ChoiceCheck42" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState42" runat="server" /></td></tr>
-                <tr><td>设置 43</td><td><cc:UnionCheck ID="ChoiceCheck43" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState43" runat="server" /></td></tr>
-                <tr><td>设置 44</td><td><cc:UnionCheck ID="ChoiceCheck44" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState44" runat="server" /></td></tr>
-                <tr><td>设置 45</td><td><cc:UnionCheck ID="ChoiceCheck45" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState45" runat="server" /></td></tr>
-                <tr><td>设置 46</td><td><cc:UnionCheck ID="ChoiceCheck46" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState46" runat="server" /></td></tr>
-                <tr><td>设置 71</td><td><cc:UnionCheck ID="ChoiceCheck71" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState71" runat="server" /></td></tr>
-                <tr><td>设置 72</td><td><asp:TextBox ID="AnswerBox72" runat="server" /> <asp:HiddenField ID="AnswerState72" runat="server" /></td></tr>
-                <tr><td>设置 80</td><td><asp:TextBox ID="AnswerBox80" runat="server" /> <asp:HiddenField ID="AnswerState80" runat="server" /></td></tr>
-                <tr><td>设置 88</td><td><cc:UnionCheck ID="ChoiceCheck88" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState88" runat="server" /></td></tr>
-                <tr><td>设置 89</td><td><cc:UnionCheck ID="ChoiceCheck89" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState89" runat="server" /></td></tr>
-                <tr><td>设置 90</td><td><asp:TextBox ID="AnswerBox90" runat="server" /> <asp:HiddenField ID="AnswerState90" runat="server" /></td></tr>
-                <tr><td>设置 91</td><td><asp:TextBox ID="AnswerBox91" runat="server" /> <asp:HiddenField ID="AnswerState91" runat="server" /></td></tr>
-                <tr><td>设置 96</td><td><cc:UnionCheck ID="ChoiceCheck96" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState96" runat="server" /></td></tr>
-                <tr><td>设置 52</td><td><cc:UnionCheck ID="ChoiceCheck52" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState52" runat="server" /></td></tr>
-                <tr><td>设置 53</td><td><cc:UnionCheck ID="ChoiceCheck53" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState53" runat="server" /></td></tr>
-                <tr><td>设置 54</td><td><cc:UnionCheck ID="ChoiceCheck54" runat="server" Sql="是,1,否,0" /> <asp:HiddenField ID="ChoiceState54" runat="server" /></td></tr>
-                <tr><td>设置 61</td><td><asp:TextBox ID="AnswerBox61" runat="server" /> <asp:HiddenField ID="AnswerState61" runat="server" /></td></tr>
-                <tr><td>设置 62</td><td><asp:TextBox ID="AnswerBox62" runat="server" /> <asp:HiddenField ID="AnswerState62" runat="server" /></td></tr>
-                <tr><td>设置 63</td><td><asp:TextBox ID="AnswerBox63" runat="server" /> <asp:HiddenField ID="AnswerState63" runat="server" /></td></tr>
-                <tr><td>设置 64</td><td><asp:TextBox ID="AnswerBox64" runat="server" /> <asp:HiddenField ID="AnswerState64" runat="server" /></td></tr>
-                <tr><td>设置 65</td><td><asp:TextBox ID="AnswerBox65" runat="server" /> <asp:HiddenField ID="AnswerState65" runat="server" /></td></tr>
-                <tr><td>设置 66</td><td><asp:TextBox ID="AnswerBox66" runat="server" /> <asp:HiddenField ID="AnswerState66" runat="server" /></td></tr>
-                <tr><td>设置 67</td><td><asp:TextBox ID="AnswerBox67" runat="server" /> <asp:HiddenField ID="AnswerState67" runat="server" /></td></tr>
-                <tr><td>设置 68</td><td><asp:TextBox ID="AnswerBox68" runat="server" /> <asp:HiddenField ID="AnswerState68" runat="server" /></td></tr>
+                <tr><td>设置 2</td><td><input name="YwA=2XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[2]) %>" /> <input type="hidden" name="bwA=2XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[2]) %>" /></td></tr>
+                <tr><td>设置 1</td><td><input name="YwA=1XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[1]) %>" /> <input type="hidden" name="bwA=1XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[1]) %>" /></td></tr>
+                <tr><td>设置 3</td><td><input name="YwA=3XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[3]) %>" /> <input type="hidden" name="bwA=3XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[3]) %>" /></td></tr>
+                <tr><td>设置 4</td><td><input name="YwA=4XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[4]) %>" /> <input type="hidden" name="bwA=4XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[4]) %>" /></td></tr>
+                <tr><td>设置 6</td><td><input name="YwA=6XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[6]) %>" /> <input type="hidden" name="bwA=6XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[6]) %>" /></td></tr>
+                <tr><td>设置 9</td><td><input name="YwA=9XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[9]) %>" /> <input type="hidden" name="bwA=9XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[9]) %>" /></td></tr>
+                <tr><td>设置 10</td><td><input name="YwA=10XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[10]) %>" /> <input type="hidden" name="bwA=10XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[10]) %>" /></td></tr>
+                <tr><td>设置 12</td><td><input name="YwA=12XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[12]) %>" /> <input type="hidden" name="bwA=12XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[12]) %>" /></td></tr>
+                <tr><td>设置 47</td><td><input name="YwA=47XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[47]) %>" /> <input type="hidden" name="bwA=47XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[47]) %>" /></td></tr>
+                <tr><td>设置 51</td><td><input name="YwA=51XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[51]) %>" /> <input type="hidden" name="bwA=51XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[51]) %>" /></td></tr>
+                <tr><td>设置 55</td><td><input name="YwA=55XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[55]) %>" /> <input type="hidden" name="bwA=55XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[55]) %>" /></td></tr>
+                <tr><td>设置 60</td><td><input name="YwA=60XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[60]) %>" /> <input type="hidden" name="bwA=60XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[60]) %>" /></td></tr>
+                <tr><td>设置 11</td><td><input name="YwA=11XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[11]) %>" /> <input type="hidden" name="bwA=11XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[11]) %>" /></td></tr>
+                <tr><td>设置 18</td><td><input name="YwA=18XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[18]) %>" /> <input type="hidden" name="bwA=18XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[18]) %>" /></td></tr>
+                <tr><td>设置 37</td><td><input name="YwA=37XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[37]) %>" /> <input type="hidden" name="bwA=37XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[37]) %>" /></td></tr>
+                <tr><td>设置 13</td><td><input name="YwA=13XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[13]) %>" /> <input type="hidden" name="bwA=13XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[13]) %>" /></td></tr>
+                <tr><td>设置 14</td><td><input name="YwA=14XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[14]) %>" /> <input type="hidden" name="bwA=14XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[14]) %>" /></td></tr>
+                <tr><td>设置 31</td><td><input name="YwA=31XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[31]) %>" /> <input type="hidden" name="bwA=31XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[31]) %>" /></td></tr>
+                <tr><td>设置 32</td><td><input name="YwA=32XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[32]) %>" /> <input type="hidden" name="bwA=32XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[32]) %>" /></td></tr>
+                <tr><td>设置 92</td><td><input name="YwA=92XwA=" value="<%= HttpUtility.HtmlEncode(string.Join("", GetSiteParameters(), 92, 2)) %>" /> <input type="hidden" name="bwA=92XwA=" value="<%= HttpUtility.HtmlEncode(string.Join("", GetSiteParameters(), 92, 2)) %>" /></td></tr>
+                <tr><td>设置 94</td><td><input name="YwA=94XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[94]) %>" /> <input type="hidden" name="bwA=94XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[94]) %>" /></td></tr>
+                <tr><td>设置 97</td><td><input name="YwA=97XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[97]) %>" /> <input type="hidden" name="bwA=97XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[97]) %>" /></td></tr>
+                <tr><td>设置 7</td><td><input name="YwA=7XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[7]) %>" /> <input type="hidden" name="bwA=7XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[7]) %>" /></td></tr>
+                <tr><td>设置 8</td><td><input name="YwA=8XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[8]) %>" /> <input type="hidden" name="bwA=8XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[8]) %>" /></td></tr>
+                <tr><td>设置 95</td><td><input name="YwA=95XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[95]) %>" /> <input type="hidden" name="bwA=95XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[95]) %>" /></td></tr>
+                <tr><td>设置 48</td><td><input name="YwA=48XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[48]) %>" /> <input type="hidden" name="bwA=48XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[48]) %>" /></td></tr>
+                <tr><td>设置 57</td><td><input name="YwA=57XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[57]) %>" /> <input type="hidden" name="bwA=57XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[57]) %>" /></td></tr>
+                <tr><td>设置 49</td><td><input name="YwA=49XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[49]) %>" /> <input type="hidden" name="bwA=49XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[49]) %>" /></td></tr>
+                <tr><td>设置 50</td><td><input name="YwA=50XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[50]) %>" /> <input type="hidden" name="bwA=50XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[50]) %>" /></td></tr>
+                <tr><td>设置 58</td><td><input name="YwA=58XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[58]) %>" /> <input type="hidden" name="bwA=58XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[58]) %>" /></td></tr>
+                <tr><td>设置 59</td><td><input name="YwA=59XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[59]) %>" /> <input type="hidden" name="bwA=59XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[59]) %>" /></td></tr>
+                <tr><td>设置 15</td><td><input name="YwA=15XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[15]) %>" /> <input type="hidden" name="bwA=15XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[15]) %>" /></td></tr>
+                <tr><td>设置 29</td><td><input name="YwA=29XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[29]) %>" /> <input type="hidden" name="bwA=29XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[29]) %>" /></td></tr>
+                <tr><td>设置 16</td><td><input name="YwA=16XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[16]) %>" /> <input type="hidden" name="bwA=16XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[16]) %>" /></td></tr>
+                <tr><td>设置 17</td><td><input name="YwA=17XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[17]) %>" /> <input type="hidden" name="bwA=17XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[17]) %>" /></td></tr>
+                <tr><td>设置 19</td><td><input name="YwA=19XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[19]) %>" /> <input type="hidden" name="bwA=19XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[19]) %>" /></td></tr>
+                <tr><td>设置 24</td><td><input name="YwA=24XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[24]) %>" /> <input type="hidden" name="bwA=24XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[24]) %>" /></td></tr>
+                <tr><td>设置 25</td><td><input name="YwA=25XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[25]) %>" /> <input type="hidden" name="bwA=25XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[25]) %>" /></td></tr>
+                <tr><td>设置 27</td><td><input name="YwA=27XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[27]) %>" /> <input type="hidden" name="bwA=27XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[27]) %>" /></td></tr>
+                <tr><td>设置 38</td><td><input name="YwA=38XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[38]) %>" /> <input type="hidden" name="bwA=38XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[38]) %>" /></td></tr>
+                <tr><td>设置 40</td><td><input name="YwA=40XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[40]) %>" /> <input type="hidden" name="bwA=40XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[40]) %>" /></td></tr>
+                <tr><td>设置 69</td><td><input name="YwA=69XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[69]) %>" /> <input type="hidden" name="bwA=69XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[69]) %>" /></td></tr>
+                <tr><td>设置 70</td><td><input name="YwA=70XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[70]) %>" /> <input type="hidden" name="bwA=70XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[70]) %>" /></td></tr>
+                <tr><td>设置 20</td><td><input name="YwA=20XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[20]) %>" /> <input type="hidden" name="bwA=20XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[20]) %>" /></td></tr>
+                <tr><td>设置 30</td><td><input name="YwA=30XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[30]) %>" /> <input type="hidden" name="bwA=30XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[30]) %>" /></td></tr>
+                <tr><td>设置 21</td><td><input name="YwA=21XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[21]) %>" /> <input type="hidden" name="bwA=21XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[21]) %>" /></td></tr>
+                <tr><td>设置 22</td><td><input name="YwA=22XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[22]) %>" /> <input type="hidden" name="bwA=22XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[22]) %>" /></td></tr>
+                <tr><td>设置 23</td><td><input name="YwA=23XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[23]) %>" /> <input type="hidden" name="bwA=23XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[23]) %>" /></td></tr>
+                <tr><td>设置 5</td><td><input name="YwA=5XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[5]) %>" /> <input type="hidden" name="bwA=5XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[5]) %>" /></td></tr>
+                <tr><td>设置 26</td><td><input name="YwA=26XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[26]) %>" /> <input type="hidden" name="bwA=26XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[26]) %>" /></td></tr>
+                <tr><td>设置 28</td><td><input name="YwA=28XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[28]) %>" /> <input type="hidden" name="bwA=28XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[28]) %>" /></td></tr>
+                <tr><td>设置 39</td><td><input name="YwA=39XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[39]) %>" /> <input type="hidden" name="bwA=39XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[39]) %>" /></td></tr>
+                <tr><td>设置 41</td><td><input name="YwA=41XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[41]) %>" /> <input type="hidden" name="bwA=41XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[41]) %>" /></td></tr>
+                <tr><td>设置 33</td><td><input name="YwA=33XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[33]) %>" /> <input type="hidden" name="bwA=33XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[33]) %>" /></td></tr>
+                <tr><td>设置 34</td><td><input name="YwA=34XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[34]) %>" /> <input type="hidden" name="bwA=34XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[34]) %>" /></td></tr>
+                <tr><td>设置 35</td><td><input name="YwA=35XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[35]) %>" /> <input type="hidden" name="bwA=35XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[35]) %>" /></td></tr>
+                <tr><td>设置 36</td><td><input name="YwA=36XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[36]) %>" /> <input type="hidden" name="bwA=36XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[36]) %>" /></td></tr>
+                <tr><td>设置 42</td><td><input name="YwA=42XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[42]) %>" /> <input type="hidden" name="bwA=42XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[42]) %>" /></td></tr>
+                <tr><td>设置 43</td><td><input name="YwA=43XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[43]) %>" /> <input type="hidden" name="bwA=43XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[43]) %>" /></td></tr>
+                <tr><td>设置 44</td><td><input name="YwA=44XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[44]) %>" /> <input type="hidden" name="bwA=44XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[44]) %>" /></td></tr>
+                <tr><td>设置 45</td><td><input name="YwA=45XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[45]) %>" /> <input type="hidden" name="bwA=45XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[45]) %>" /></td></tr>
+                <tr><td>设置 46</td><td><input name="YwA=46XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[46]) %>" /> <input type="hidden" name="bwA=46XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[46]) %>" /></td></tr>
+                <tr><td>设置 71</td><td><input name="YwA=71XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[71]) %>" /> <input type="hidden" name="bwA=71XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[71]) %>" /></td></tr>
+                <tr><td>设置 72</td><td><input name="YwA=72XwA=" value="<%= HttpUtility.HtmlEncode(string.Join("", GetSiteParameters(), 72, 8)) %>" /> <input type="hidden" name="bwA=72XwA=" value="<%= HttpUtility.HtmlEncode(string.Join("", GetSiteParameters(), 72, 8)) %>" /></td></tr>
+                <tr><td>设置 80</td><td><input name="YwA=80XwA=" value="<%= HttpUtility.HtmlEncode(string.Join("", GetSiteParameters(), 80, 8)) %>" /> <input type="hidden" name="bwA=80XwA=" value="<%= HttpUtility.HtmlEncode(string.Join("", GetSiteParameters(), 80, 8)) %>" /></td></tr>
+                <tr><td>设置 88</td><td><input name="YwA=88XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[88]) %>" /> <input type="hidden" name="bwA=88XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[88]) %>" /></td></tr>
+                <tr><td>设置 89</td><td><input name="YwA=89XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[89]) %>" /> <input type="hidden" name="bwA=89XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[89]) %>" /></td></tr>
+                <tr><td>设置 90</td><td><input name="YwA=90XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[90]) %>" /> <input type="hidden" name="bwA=90XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[90]) %>" /></td></tr>
+                <tr><td>设置 91</td><td><input name="YwA=91XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[91]) %>" /> <input type="hidden" name="bwA=91XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[91]) %>" /></td></tr>
+                <tr><td>设置 96</td><td><input name="YwA=96XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[96]) %>" /> <input type="hidden" name="bwA=96XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[96]) %>" /></td></tr>
+                <tr><td>设置 52</td><td><input name="YwA=52XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[52]) %>" /> <input type="hidden" name="bwA=52XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[52]) %>" /></td></tr>
+                <tr><td>设置 53</td><td><input name="YwA=53XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[53]) %>" /> <input type="hidden" name="bwA=53XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[53]) %>" /></td></tr>
+                <tr><td>设置 54</td><td><input name="YwA=54XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[54]) %>" /> <input type="hidden" name="bwA=54XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[54]) %>" /></td></tr>
+                <tr><td>设置 61</td><td><input name="YwA=61XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[61]) %>" /> <input type="hidden" name="bwA=61XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[61]) %>" /></td></tr>
+                <tr><td>设置 62</td><td><input name="YwA=62XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[62]) %>" /> <input type="hidden" name="bwA=62XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[62]) %>" /></td></tr>
+                <tr><td>设置 63</td><td><input name="YwA=63XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[63]) %>" /> <input type="hidden" name="bwA=63XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[63]) %>" /></td></tr>
+                <tr><td>设置 64</td><td><input name="YwA=64XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[64]) %>" /> <input type="hidden" name="bwA=64XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[64]) %>" /></td></tr>
+                <tr><td>设置 65</td><td><input name="YwA=65XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[65]) %>" /> <input type="hidden" name="bwA=65XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[65]) %>" /></td></tr>
+                <tr><td>设置 66</td><td><input name="YwA=66XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[66]) %>" /> <input type="hidden" name="bwA=66XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[66]) %>" /></td></tr>
+                <tr><td>设置 67</td><td><input name="YwA=67XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[67]) %>" /> <input type="hidden" name="bwA=67XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[67]) %>" /></td></tr>
+                <tr><td>设置 68</td><td><input name="YwA=68XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[68]) %>" /> <input type="hidden" name="bwA=68XwA=" value="<%= HttpUtility.HtmlEncode(GetSiteParameters()[68]) %>" /></td></tr>
                 <tr><td></td><td><asp:Button ID="Button2" runat="server" Text="保存" OnClick="submit_Click" /></td></tr>
             </table>
         </asp:Panel>
