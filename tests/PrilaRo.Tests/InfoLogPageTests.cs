@@ -94,7 +94,7 @@ public class InfoLogBbsForumTests(SiteFixture site)
         Assert.Equal(new[] { "没有操作的权限！" }, InfoLogPage.Alerts(adder.Body));
         Assert.DoesNotContain(requests, r => r.Contains("=" + title));
 
-        var editor = site.SignIn(ListRight + "," + EditRight);
+        var editor = site.SignIn(ListRight + "," + AddRight + "," + EditRight);
         editor.Get(AddPage);
         requests = InfoLogPage.RequestsDuring(site, () => editor.Post(AddPage, form));
         string update = Assert.Single(requests, r => r.Contains("=" + title));

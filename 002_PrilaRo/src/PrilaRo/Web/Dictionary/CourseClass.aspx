@@ -10,7 +10,7 @@
         <div><asp:Literal ID="ltrAdd" runat="server" /></div>
         <asp:HiddenField ID="hdfCourseClassIDHide" runat="server" />
         <asp:Panel ID="validatorSummary" runat="server" />
-        <asp:Panel ID="plEdit" runat="server">
+        <asp:Panel ID="plEdit" runat="server" Visible="false">
             <table>
                 <tr><td>科类编号</td><td><asp:Label ID="lblCourseClassIDPre" runat="server" /> <asp:TextBox ID="edtCourseClassID" runat="server" /></td></tr>
                 <tr><td>上级科类</td><td><cc:UnionSelect ID="usSND_CourseClassID" runat="server" /></td></tr>
@@ -21,19 +21,19 @@
                 <tr><td></td><td><asp:Button ID="submit" runat="server" Text="确定" OnClick="submit_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plCourseClassEditUser" runat="server">
+        <asp:Panel ID="plCourseClassEditUser" runat="server" Visible="false">
             <table>
                 <tr><td>编辑用户</td><td><cc:TreeView ID="UnionCourseClassEditUser" runat="server" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnCourseClassEditUser" runat="server" Text="保存" OnClick="btnCourseClassEditUser_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plCourseClassViewUser" runat="server">
+        <asp:Panel ID="plCourseClassViewUser" runat="server" Visible="false">
             <table>
                 <tr><td>浏览用户</td><td><cc:TreeView ID="UnionCourseClassViewUser" runat="server" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnCourseClassViewUser" runat="server" Text="保存" OnClick="btnCourseClassViewUser_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plList" runat="server">
+        <asp:Panel ID="plList" runat="server" Visible="false">
             <table>
                 <tr><td>上级科类</td><td><cc:UnionSelect ID="usSND_CourseClassIDSearch" runat="server" /></td></tr>
                 <tr><td>科类名称</td><td><asp:TextBox ID="edtCourseClassNameSearch" runat="server" /></td></tr>

@@ -10,14 +10,14 @@
         <div><asp:Literal ID="ltrAdd" runat="server" /></div>
         <asp:HiddenField ID="hdfDifficultyIDHide" runat="server" />
         <asp:Panel ID="validatorSummary" runat="server" />
-        <asp:Panel ID="plEdit" runat="server">
+        <asp:Panel ID="plEdit" runat="server" Visible="false">
             <table>
                 <tr><td>难度序号</td><td><asp:TextBox ID="edtDifficultyID" runat="server" /></td></tr>
                 <tr><td>难度名称</td><td><asp:TextBox ID="edtDifficultyName" runat="server" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnSubmit" runat="server" Text="确定" OnClick="submit_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plList" runat="server">
+        <asp:Panel ID="plList" runat="server" Visible="false">
             <asp:GridView ID="gvDifficultyList" runat="server" OnRowDataBound="gvDifficultyList_RowDataBound">
                 <Columns>
                     <asp:TemplateField HeaderText="操作">

@@ -10,7 +10,7 @@
         <div><asp:Literal ID="ltrAdd" runat="server" /></div>
         <asp:HiddenField ID="hdfOperatorLevelIDHide" runat="server" />
         <asp:Panel ID="validatorSummary" runat="server" />
-        <asp:Panel ID="plEdit" runat="server">
+        <asp:Panel ID="plEdit" runat="server" Visible="false">
             <table>
                 <tr><td>级别编号</td><td><asp:TextBox ID="edtOperatorLevelID" runat="server" /></td></tr>
                 <tr><td>级别名称</td><td><asp:TextBox ID="edtOperatorLevelName" runat="server" /></td></tr>
@@ -19,7 +19,7 @@
                 <tr><td></td><td><asp:Button ID="submit" runat="server" Text="确定" OnClick="submit_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plList" runat="server">
+        <asp:Panel ID="plList" runat="server" Visible="false">
             <asp:GridView ID="gvOperatorLevelList" runat="server" OnRowDataBound="gvOperatorLevelList_RowDataBound">
                 <Columns>
                     <asp:TemplateField HeaderText="操作">

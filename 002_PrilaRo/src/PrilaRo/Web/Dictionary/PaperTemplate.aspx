@@ -10,7 +10,7 @@
         <div><asp:Literal ID="ltrAdd" runat="server" /></div>
         <asp:HiddenField ID="hdfPaperTemplateIDHide" runat="server" />
         <asp:Panel ID="validatorSummary" runat="server" />
-        <asp:Panel ID="plEdit" runat="server">
+        <asp:Panel ID="plEdit" runat="server" Visible="false">
             <table>
                 <tr><td>模板编号</td><td><asp:TextBox ID="edtPaperTemplateID" runat="server" /></td></tr>
                 <tr><td>难度</td><td><cc:UnionSelect ID="usDifficultyID" runat="server" /></td></tr>
@@ -29,7 +29,7 @@
             </table>
             <asp:Button ID="btnSubmit" runat="server" Text="确定" OnClick="submit_Click" />
         </asp:Panel>
-        <asp:Panel ID="plList" runat="server">
+        <asp:Panel ID="plList" runat="server" Visible="false">
             <table>
                 <tr><td>试卷总分</td><td><asp:TextBox ID="edtPaperScoreSearch" runat="server" /> 至 <asp:TextBox ID="edtPaperScoreEnd" runat="server" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnSearch" runat="server" Text="查询" OnClick="btnSearch_Click" /></td></tr>

@@ -10,7 +10,7 @@
         <div><asp:Literal ID="ltrAdd" runat="server" /></div>
         <asp:HiddenField ID="hdfPositionIDHide" runat="server" />
         <asp:Panel ID="validatorSummary" runat="server" />
-        <asp:Panel ID="plEdit" runat="server">
+        <asp:Panel ID="plEdit" runat="server" Visible="false">
             <table>
                 <tr><td>职位编号</td><td><asp:TextBox ID="edtPositionID" runat="server" /></td></tr>
                 <tr><td>职位名称</td><td><asp:TextBox ID="edtPositionName" runat="server" /></td></tr>
@@ -18,13 +18,13 @@
                 <tr><td></td><td><asp:Button ID="submit" runat="server" Text="确定" OnClick="submit_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plUser" runat="server">
+        <asp:Panel ID="plUser" runat="server" Visible="false">
             <table>
                 <tr><td>用户</td><td><cc:TreeView ID="UnionUser" runat="server" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnUser" runat="server" Text="保存" OnClick="btnUser_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plList" runat="server">
+        <asp:Panel ID="plList" runat="server" Visible="false">
             <asp:GridView ID="gvPositionList" runat="server" OnRowDataBound="gvPositionList_RowDataBound">
                 <Columns>
                     <asp:TemplateField HeaderText="操作">

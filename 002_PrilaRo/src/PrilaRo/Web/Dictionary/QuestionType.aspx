@@ -10,14 +10,14 @@
         <div><asp:Literal ID="ltrAdd" runat="server" /></div>
         <asp:HiddenField ID="hdfQuestionTypeIDHide" runat="server" />
         <asp:Panel ID="validatorSummary" runat="server" />
-        <asp:Panel ID="plEdit" runat="server">
+        <asp:Panel ID="plEdit" runat="server" Visible="false">
             <asp:HiddenField ID="hdfQuestionTypeID" runat="server" />
             <table>
                 <tr><td>类型说明</td><td><asp:TextBox ID="edtQuestionTypeMemo" runat="server" TextMode="MultiLine" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnSubmit" runat="server" Text="确定" OnClick="submit_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plList" runat="server">
+        <asp:Panel ID="plList" runat="server" Visible="false">
             <asp:GridView ID="gvQuestionTypeList" runat="server" OnRowDataBound="gvQuestionTypeList_RowDataBound">
                 <Columns>
                     <asp:TemplateField HeaderText="操作">

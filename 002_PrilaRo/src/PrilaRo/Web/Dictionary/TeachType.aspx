@@ -10,7 +10,7 @@
         <div><asp:Literal ID="ltrAdd" runat="server" /></div>
         <asp:HiddenField ID="hdfTeachTypeIDHide" runat="server" />
         <asp:Panel ID="validatorSummary" runat="server" />
-        <asp:Panel ID="plEdit" runat="server">
+        <asp:Panel ID="plEdit" runat="server" Visible="false">
             <table>
                 <tr><td>类型编号</td><td><asp:Label ID="lblTeachTypeIDPre" runat="server" /> <asp:TextBox ID="edtTeachTypeID" runat="server" /></td></tr>
                 <tr><td>类型名称</td><td><asp:TextBox ID="edtTeachTypeName" runat="server" /></td></tr>
@@ -21,19 +21,19 @@
                 <tr><td></td><td><asp:Button ID="submit" runat="server" Text="确定" OnClick="submit_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plTeachTypeEditUser" runat="server">
+        <asp:Panel ID="plTeachTypeEditUser" runat="server" Visible="false">
             <table>
                 <tr><td>编辑用户</td><td><cc:TreeView ID="UnionTeachTypeEditUser" runat="server" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnTeachTypeEditUser" runat="server" Text="保存" OnClick="btnTeachTypeEditUser_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plTeachTypeViewUser" runat="server">
+        <asp:Panel ID="plTeachTypeViewUser" runat="server" Visible="false">
             <table>
                 <tr><td>浏览用户</td><td><cc:TreeView ID="UnionTeachTypeViewUser" runat="server" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnTeachTypeViewUser" runat="server" Text="保存" OnClick="btnTeachTypeViewUser_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plList" runat="server">
+        <asp:Panel ID="plList" runat="server" Visible="false">
             <table>
                 <tr><td>上级类型</td><td><cc:UnionSelect ID="usSND_TeachTypeIDSearch" runat="server" /></td></tr>
                 <tr><td>类型名称</td><td><asp:TextBox ID="edtTeachTypeNameSearch" runat="server" /></td></tr>

@@ -10,7 +10,7 @@
         <div><asp:Literal ID="ltrAdd" runat="server" /></div>
         <asp:HiddenField ID="hdfFileBoxIDHide" runat="server" />
         <asp:Panel ID="validatorSummary" runat="server" />
-        <asp:Panel ID="plEdit" runat="server">
+        <asp:Panel ID="plEdit" runat="server" Visible="false">
             <table>
                 <tr><td>编号</td><td><asp:Label ID="lblFileBoxIDPre" runat="server" /> <asp:TextBox ID="edtFileBoxID" runat="server" /></td></tr>
                 <tr><td>上级文件箱</td><td><cc:UnionSelect ID="usSNE_FileBoxID" runat="server" /></td></tr>
@@ -22,19 +22,19 @@
                 <tr><td></td><td><asp:Button ID="btnSubmit" runat="server" Text="提交" OnClick="submit_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plFileBoxEditUser" runat="server">
+        <asp:Panel ID="plFileBoxEditUser" runat="server" Visible="false">
             <table>
                 <tr><td>编辑人员</td><td><cc:TreeView ID="UnionFileBoxEditUser" runat="server" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnFileBoxEditUser" runat="server" Text="保存" OnClick="btnFileBoxEditUser_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plFileBoxViewUser" runat="server">
+        <asp:Panel ID="plFileBoxViewUser" runat="server" Visible="false">
             <table>
                 <tr><td>查阅人员</td><td><cc:TreeView ID="UnionFileBoxViewUser" runat="server" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnFileBoxViewUser" runat="server" Text="保存" OnClick="btnFileBoxViewUser_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plList" runat="server">
+        <asp:Panel ID="plList" runat="server" Visible="false">
             <table>
                 <tr><td>上级文件箱</td><td><cc:UnionSelect ID="usSNE_FileBoxIDSearch" runat="server" /></td></tr>
                 <tr><td>名称</td><td><asp:TextBox ID="edtFileBoxNameSearch" runat="server" /></td></tr>

@@ -7,7 +7,7 @@
 </head>
 <body>
     <form id="form1" runat="server">
-        <asp:Panel ID="plMark" runat="server">
+        <asp:Panel ID="plMark" runat="server" Visible="false">
             <asp:HiddenField ID="hdfExamUserID" runat="server" />
             <asp:Repeater ID="rpTypes" runat="server" OnItemDataBound="rpTypes_ItemDataBound">
                 <ItemTemplate>
@@ -23,7 +23,7 @@
             <asp:Button ID="btnMark" runat="server" Text="批改" OnClick="btnMark_Click" />
             <asp:Button ID="btnCanelMark" runat="server" Text="取消批改" OnClick="btnCanelMark_Click" />
         </asp:Panel>
-        <asp:Panel ID="plList" runat="server">
+        <asp:Panel ID="plList" runat="server" Visible="false">
             <table>
                 <tr><td>考生</td><td><cc:UnionSelect ID="usUserIDSearch" runat="server" /></td></tr>
                 <tr><td>试卷名称</td><td><asp:TextBox ID="edtPaperNameSearch" runat="server" /></td></tr>

@@ -10,7 +10,7 @@
         <div><asp:Literal ID="ltrAdd" runat="server" /></div>
         <asp:HiddenField ID="hdfBbsForumIDHide" runat="server" />
         <asp:Panel ID="validatorSummary" runat="server" />
-        <asp:Panel ID="plEdit" runat="server">
+        <asp:Panel ID="plEdit" runat="server" Visible="false">
             <asp:HiddenField ID="hdfBbsForumID" runat="server" />
             <table>
                 <tr><td>论坛名称</td><td><asp:TextBox ID="edtForumTitle" runat="server" /></td></tr>
@@ -23,7 +23,7 @@
                 <tr><td></td><td><asp:Button ID="btnSubmit" runat="server" Text="确定" OnClick="submit_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plList" runat="server">
+        <asp:Panel ID="plList" runat="server" Visible="false">
             <asp:Button ID="btnSearch" runat="server" Text="查询" OnClick="btnSearch_Click" />
             <asp:GridView ID="gvBbsForumList" runat="server" OnRowDataBound="gvBbsForumList_RowDataBound">
                 <Columns>

@@ -10,7 +10,7 @@
         <div id="headerDiv" runat="server"><asp:Literal ID="ltrAdd" runat="server" /></div>
         <asp:HiddenField ID="hdfHelpListIDHide" runat="server" />
         <asp:Panel ID="validatorSummary" runat="server" />
-        <asp:Panel ID="plEdit" runat="server">
+        <asp:Panel ID="plEdit" runat="server" Visible="false">
             <asp:HiddenField ID="hdfHelpListID" runat="server" />
             <table>
                 <tr><td>求助对象</td><td><asp:TextBox ID="edtHelpToUser" runat="server" /></td></tr>
@@ -20,7 +20,7 @@
                 <tr><td></td><td><asp:Button ID="btnSubmit" runat="server" Text="确定" OnClick="submit_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plHelpView" runat="server">
+        <asp:Panel ID="plHelpView" runat="server" Visible="false">
             <asp:HiddenField ID="hfdHelpUserCode" runat="server" />
             <table>
                 <tr><td>标题</td><td><asp:Literal ID="ltHelpTitle" runat="server" /></td></tr>
@@ -31,7 +31,7 @@
                 <tr><td></td><td><asp:Button ID="btnReply" runat="server" Text="回复" OnClick="btnReply_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plList" runat="server">
+        <asp:Panel ID="plList" runat="server" Visible="false">
             <table>
                 <tr><td>标题</td><td><asp:TextBox ID="edtHelpTitleSearch" runat="server" /></td></tr>
                 <tr><td>时间</td><td><asp:TextBox ID="edtHelpTimeSearch" runat="server" /></td></tr>

@@ -10,7 +10,7 @@
         <div id="headerDiv" runat="server"><asp:Literal ID="ltrAdd" runat="server" /></div>
         <asp:HiddenField ID="hdfVoteIDHide" runat="server" />
         <asp:Panel ID="validatorSummary" runat="server" />
-        <asp:Panel ID="plEdit" runat="server">
+        <asp:Panel ID="plEdit" runat="server" Visible="false">
             <asp:HiddenField ID="hdfVoteID" runat="server" />
             <table>
                 <tr><td>标题</td><td><asp:TextBox ID="edtVoteTitle" runat="server" /></td></tr>
@@ -24,7 +24,7 @@
                 <tr><td></td><td><asp:Button ID="btnSubmit" runat="server" Text="确定" OnClick="submit_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plList" runat="server">
+        <asp:Panel ID="plList" runat="server" Visible="false">
             <table>
                 <tr><td>开始时间</td><td><asp:TextBox ID="edtPeriodStartSearch" runat="server" /></td></tr>
                 <tr><td>结束时间</td><td><asp:TextBox ID="edtPeriodEndSearch" runat="server" /></td></tr>
@@ -53,7 +53,7 @@
             <asp:Button ID="btnExecute" runat="server" Text="执行" OnClick="btnExecute_Click" />
         </asp:Panel>
         <cc:Pager ID="Pager1" runat="server" PageSize="10" OnPageChanged="Pager1_PageChanged" />
-        <asp:Panel ID="plVote" runat="server">
+        <asp:Panel ID="plVote" runat="server" Visible="false">
             <h3><%= voteMode == null ? "" : HttpUtility.HtmlEncode(voteMode.Title) %></h3>
             <asp:Repeater ID="rpAdd" runat="server">
                 <ItemTemplate>

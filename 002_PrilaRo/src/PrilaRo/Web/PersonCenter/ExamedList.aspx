@@ -7,7 +7,7 @@
 </head>
 <body>
     <form id="form1" runat="server">
-        <asp:Panel ID="plMark" runat="server">
+        <asp:Panel ID="plMark" runat="server" Visible="false">
             <asp:HiddenField ID="hdfExamUserID" runat="server" />
             <asp:Repeater ID="rpTypes" runat="server" OnItemDataBound="rpTypes_ItemDataBound">
                 <ItemTemplate>
@@ -21,7 +21,7 @@
                 </ItemTemplate>
             </asp:Repeater>
         </asp:Panel>
-        <asp:Panel ID="plAnalysis" runat="server">
+        <asp:Panel ID="plAnalysis" runat="server" Visible="false">
             <table>
                 <asp:Repeater ID="rpAnalySys" runat="server">
                     <ItemTemplate>
@@ -30,10 +30,10 @@
                 </asp:Repeater>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plResults" runat="server">
+        <asp:Panel ID="plResults" runat="server" Visible="false">
             成绩单
         </asp:Panel>
-        <asp:Panel ID="plList" runat="server">
+        <asp:Panel ID="plList" runat="server" Visible="false">
             <table>
                 <tr><td>试卷名称</td><td><asp:TextBox ID="edtPaperNameSearch" runat="server" /></td></tr>
                 <tr><td>开始时间</td><td><asp:TextBox ID="edtStartTimeSearch" runat="server" /> 至 <asp:TextBox ID="edtStartTimeEnd" runat="server" /></td></tr>

@@ -7,7 +7,7 @@
 </head>
 <body>
     <form id="form1" runat="server">
-        <fieldset id="fdList" runat="server">
+        <fieldset id="fdList" runat="server" Visible="false">
             <table>
                 <tr><td>课程目录</td><td><cc:TreeView ID="UnionClass" runat="server" /></td></tr>
                 <tr><td>编号</td><td><asp:TextBox ID="edtTeachCodeSearch" runat="server" /></td></tr>
@@ -20,7 +20,7 @@
         <asp:Panel ID="plStudy" runat="server" Visible="false">
             学习中
         </asp:Panel>
-        <fieldset id="fdView" runat="server">
+        <fieldset id="fdView" runat="server" Visible="false">
             <h3><asp:Literal ID="ltListTitle" runat="server" /></h3>
             <asp:HiddenField ID="hdfTeachListID" runat="server" />
             <cc:TreeView ID="tvContent" runat="server" />

@@ -10,7 +10,7 @@
         <div><asp:Literal ID="ltrAdd" runat="server" /></div>
         <asp:HiddenField ID="hdfGroupIDHide" runat="server" />
         <asp:Panel ID="validatorSummary" runat="server" />
-        <asp:Panel ID="plEdit" runat="server">
+        <asp:Panel ID="plEdit" runat="server" Visible="false">
             <asp:HiddenField ID="hdfGroupID" runat="server" />
             <table>
                 <tr><td>所属机构</td><td><cc:UnionSelect ID="usUnitCode" runat="server" /></td></tr>
@@ -24,19 +24,19 @@
                 <tr><td></td><td><asp:Button ID="submit" runat="server" Text="提交" OnClick="submit_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plUserInGroup" runat="server">
+        <asp:Panel ID="plUserInGroup" runat="server" Visible="false">
             <table>
                 <tr><td>系统用户</td><td><cc:TreeView ID="UnionUserInGroup" runat="server" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnUserInGroup" runat="server" Text="保存" OnClick="btnUserInGroup_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plModuleGroup" runat="server">
+        <asp:Panel ID="plModuleGroup" runat="server" Visible="false">
             <table>
                 <tr><td>系统模块</td><td><cc:TreeView ID="UnionModuleGroup" runat="server" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnModuleGroup" runat="server" Text="保存" OnClick="btnModuleGroup_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plList" runat="server">
+        <asp:Panel ID="plList" runat="server" Visible="false">
             <asp:GridView ID="gvGroupList" runat="server" OnRowDataBound="gvGroupList_RowDataBound">
                 <Columns>
                     <asp:TemplateField HeaderText="操作">
