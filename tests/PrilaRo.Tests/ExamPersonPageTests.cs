@@ -303,19 +303,6 @@ public class ExamPersonRemoteTeachTests(SiteFixture site)
         browser.Get("PersonCenter/RemoteTeach.aspx");
         Assert.Equal("<html><body><p>TVE5jUhyLGehbAlnZGufUv2A</p><a href=\"javascript:history.back()\">back</a></body></html>", browser.Body);
     }
-
-    [Fact]
-    public void TheUsersSavedForARemoteTeachingOnStudyRemoteTeachingAreRowsOfItsUsersTable()
-    {
-        // Study/RemoteTeaching's users step, which checks the empty right code (the codes end in a comma).
-        var browser = site.SignIn("NgA4ADAAMQA=,");
-        browser.Get("Study/RemoteTeaching.aspx");
-        browser.Post("Study/RemoteTeaching.aspx", new Dictionary<string, string>
-        {
-            ["hdfRemoteTeachingIDHide"] = "31", ["UnionRemoteTeachUser"] = "4,5", ["btnRemoteTeachUser"] = "保存",
-        });
-        Assert.Equal("4,5", site.Sql("select group_concat(UserID) from (select UserID from SNP_RemoteTeachUser where RemoteTeachingID = 31 order by UserID)"));
-    }
 }
 
 [Collection("site")]

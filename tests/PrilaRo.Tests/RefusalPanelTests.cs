@@ -12,6 +12,7 @@ public class RefusalPanelTests(SiteFixture site)
 
     [Theory]
     [InlineData("Dictionary/CourseClass.aspx", "plEdit,plCourseClassEditUser,plCourseClassViewUser,plList")]
+    [InlineData("Dictionary/State.aspx", "plList")]
     [InlineData("Dictionary/TeachType.aspx", "plEdit,plTeachTypeEditUser,plTeachTypeViewUser,plList")]
     [InlineData("ExamAdmin/FileBox.aspx", "plEdit,plFileBoxEditUser,plFileBoxViewUser,plList")]
     [InlineData("PersonCenter/ExamedList.aspx", "plMark,plAnalysis,plResults,plList")]

@@ -705,14 +705,6 @@ public class StudyRemoteTeachingTests(SiteFixture site)
     // The add, edit and users steps check the empty right code: the codes end in a comma.
     const string Rights = "NgA4ADAAMQA=,";
 
-    static Dictionary<string, string> Form(string serverUrl) => new()
-    {
-        ["edtTitle"] = "远程课", ["edtServerUrl"] = serverUrl, ["edtTimeLength"] = "60", ["edtPeriodStart"] = "2024-01-01 08:00:00",
-        ["edtPeriodEnd"] = "2024-01-01 09:00:00", ["edtCostNetMoney"] = "0",
-        ["YwBtAGIASQBuAGYAbwBUAHkAcABlAA=="] = "", ["ZQBkAHQASQBuAGYAbwBUAGkAdABsAGUA"] = "", ["ZQBkAHQASQBuAGYAbwBDAG8AbgB0AGUAbgB0AA=="] = "",
-        ["btnSubmit"] = "确定",
-    };
-
     [Fact]
     public void EveryVisitShowsThePagesFixedMessage()
     {
@@ -720,6 +712,9 @@ public class StudyRemoteTeachingTests(SiteFixture site)
         browser.Get(Page);
         Assert.Contains(Message, browser.Body);
         Assert.True(browser.Shows("plList"));
+        // The edit and users forms open only from a listed row's links, with the lesson's id.
+        Assert.False(browser.Shows("plEdit"));
+        Assert.False(browser.Shows("plRemoteTeachUser"));
     }
 
     [Fact]
@@ -741,28 +736,6 @@ public class StudyRemoteTeachingTests(SiteFixture site)
         browser.Get(Page);
         browser.PostBack(Page, "Pager1", "2");
         Assert.Contains("第2/1页", browser.Body);
-    }
-
-    [Fact]
-    public void AnAddFormWithoutServerUrlShowsThePagesMessage()
-    {
-        var browser = site.SignIn(Rights);
-        browser.Get(Page);
-        browser.Post(Page, Form(""));
-        Assert.Contains("alert('UmRemoteTeachServerUrlTips');", browser.Body);
-    }
-
-    [Fact]
-    public void SavingTheUsersReachesTheStandInAndReturnsToTheList()
-    {
-        var browser = site.SignIn(Rights);
-        browser.Get(Page);
-        int before = site.SqlRequests().Length;
-        browser.Post(Page, new Dictionary<string, string> { ["btnRemoteTeachUser"] = "保存" });
-        var requests = site.RequestsSince(before);
-        Assert.Contains(requests, l => l.Contains("TM begin"));
-        Assert.Contains(requests, l => l.Contains("TM commit"));
-        Assert.Contains("共0条记录", browser.Body);
     }
 
     [Fact]

@@ -10,7 +10,7 @@
         <div><asp:Literal ID="ltrAdd" runat="server" /></div>
         <asp:HiddenField ID="hdfStateIDHide" runat="server" />
         <asp:Panel ID="validatorSummary" runat="server" />
-        <asp:Panel ID="plList" runat="server">
+        <asp:Panel ID="plList" runat="server" Visible="false">
             <table>
                 <tr><td>状态代码</td><td><asp:TextBox ID="edtStateCodeSearch" runat="server" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnSearch" runat="server" Text="查询" OnClick="btnSearch_Click" /></td></tr>

@@ -11,7 +11,7 @@
         <asp:HiddenField ID="hdfRemoteTeachingIDHide" runat="server" />
         <asp:Panel ID="validatorSummary" runat="server" />
         <asp:HiddenField ID="hdfRemoteTeachingID" runat="server" />
-        <asp:Panel ID="plEdit" runat="server">
+        <asp:Panel ID="plEdit" runat="server" Visible="false">
             <table>
                 <tr><td>标志图片</td><td><asp:TextBox ID="edtLogoUrl" runat="server" /></td></tr>
                 <tr><td>标题</td><td><asp:TextBox ID="edtTitle" runat="server" /></td></tr>
@@ -39,7 +39,7 @@
                 <tr><td></td><td><asp:Button ID="btnSubmit" runat="server" Text="确定" OnClick="submit_Click" /></td></tr>
             </table>
         </asp:Panel>
-        <asp:Panel ID="plRemoteTeachUser" runat="server">
+        <asp:Panel ID="plRemoteTeachUser" runat="server" Visible="false">
             <table>
                 <tr><td>学员</td><td><cc:TreeView ID="UnionRemoteTeachUser" runat="server" /></td></tr>
                 <tr><td></td><td><asp:Button ID="btnRemoteTeachUser" runat="server" Text="保存" OnClick="btnRemoteTeachUser_Click" /></td></tr>
