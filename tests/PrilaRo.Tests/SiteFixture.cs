@@ -97,11 +97,17 @@ public sealed class SiteFixture : IDisposable
     {
         string code = "user" + Interlocked.Increment(ref users);
         CreateUser(code, "pw-" + code, rights);
+        return SignInAs(code, "pw-" + code);
+    }
+
+    /// <summary>A user already in the users table, signed in through relogin.aspx.</summary>
+    public Browser SignInAs(string code, string password)
+    {
         var browser = NewBrowser();
         browser.Get("relogin.aspx");
         browser.Post("relogin.aspx", new Dictionary<string, string>
         {
-            ["edtUserCode"] = code, ["edtUserPass"] = "pw-" + code, ["btnLogin"] = "登录",
+            ["edtUserCode"] = code, ["edtUserPass"] = password, ["btnLogin"] = "登录",
         });
         if (!browser.Location.AbsolutePath.EndsWith("/AdminMain.aspx"))
             throw new InvalidOperationException("sign-in failed: " + browser.Body);

@@ -12,14 +12,7 @@ static class SystemSignIn
         string code = "sys" + Interlocked.Increment(ref users);
         site.CreateUser(code, "pw-" + code, rights);
         site.Sql("update SNS_User set UnitCode = '10' where UserCode = $code", ("$code", code));
-        var browser = site.NewBrowser();
-        browser.Get("relogin.aspx");
-        browser.Post("relogin.aspx", new Dictionary<string, string>
-        {
-            ["edtUserCode"] = code, ["edtUserPass"] = "pw-" + code, ["btnLogin"] = "登录",
-        });
-        Assert.EndsWith("/AdminMain.aspx", browser.Location.AbsolutePath);
-        return browser;
+        return site.SignInAs(code, "pw-" + code);
     }
 }
 
@@ -302,9 +295,7 @@ public class SystemUnitTests(SiteFixture site)
         foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(readme, "sqlite3 \\.run/8080/prilaro\\.db \"([^\"]*)\""))
             site.Sql(m.Groups[1].Value);
         site.Sql("update SNS_User set Rights = ',MgA1AA==,MgAwADAAMQA=' where UserCode = 'admin'");
-        var browser = site.NewBrowser();
-        browser.Get("relogin.aspx");
-        browser.Post("relogin.aspx", Browser.Fields(("edtUserCode", "admin"), ("edtUserPass", "secret"), ("btnLogin", "登录")));
+        var browser = site.SignInAs("admin", "secret");
         browser.Get("system/Unit.aspx");
         Assert.Contains("id=\"plList\"", browser.Body);
         browser.Get("system/Group.aspx?operation=YQBkAGQA");
