@@ -1,8 +1,6 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
-using System.Text;
 using App.Data2;
 using Models;
 using UserDataAccess;
@@ -212,30 +210,19 @@ namespace ExamMarking
         /// </summary>
         private CommandSpec BuildCommand(FileBoxEntry entry)
         {
-            ArrayList parameters = new ArrayList(3);
-            StringBuilder where = new StringBuilder();
+            CommandSpec spec = CommandSpec.NoConditions();
             if (!string.IsNullOrEmpty(entry.SNE_FileBoxParentID))
             {
-                parameters.Add(new SqlParameter("@ParentFileBoxID", entry.SNE_FileBoxParentID));
-                where.Append(" and ParentFileBoxID = @ParentFileBoxID");
+                spec.And("ParentFileBoxID = @ParentFileBoxID", new SqlParameter("@ParentFileBoxID", entry.SNE_FileBoxParentID));
             }
             if (!string.IsNullOrEmpty(entry.SNE_FileBoxName))
             {
-                parameters.Add(new SqlParameter("@FileBoxName", "%" + entry.SNE_FileBoxName + "%"));
-                where.Append(" and FileBoxName like @FileBoxName");
+                spec.And("FileBoxName like @FileBoxName", new SqlParameter("@FileBoxName", "%" + entry.SNE_FileBoxName + "%"));
             }
             if (!string.IsNullOrEmpty(entry.SNE_FileBoxCode))
             {
-                parameters.Add(new SqlParameter("@FileBoxCode", "%" + entry.SNE_FileBoxCode + "%"));
-                where.Append(" and FileBoxCode like @FileBoxCode");
+                spec.And("FileBoxCode like @FileBoxCode", new SqlParameter("@FileBoxCode", "%" + entry.SNE_FileBoxCode + "%"));
             }
-            if (where.Length > 0)
-            {
-                where.Remove(0, 5);
-            }
-            CommandSpec spec = new CommandSpec();
-            spec.WhereClause = where.ToString();
-            spec.Parameters = (SqlParameter[])parameters.ToArray(typeof(SqlParameter));
             return spec;
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
@@ -206,32 +205,21 @@ namespace ExamMarking
         /// </summary>
         private static CommandSpec BuildCommand(Post post)
         {
-            ArrayList parameters = new ArrayList(3);
-            StringBuilder where = new StringBuilder();
+            CommandSpec command = CommandSpec.NoConditions();
             if (!string.IsNullOrEmpty(post.BbsForumIDSTR))
             {
-                parameters.Add(new SqlParameter("@BbsForumID", post.BbsForumIDSTR));
-                where.Append(" and BbsForumID = @BbsForumID");
+                command.And("BbsForumID = @BbsForumID", new SqlParameter("@BbsForumID", post.BbsForumIDSTR));
             }
             if (!string.IsNullOrEmpty(post.Title))
             {
-                parameters.Add(new SqlParameter("@BbsTitle", "%" + post.Title + "%"));
-                where.Append(" and BbsTitle like @BbsTitle");
+                command.And("BbsTitle like @BbsTitle", new SqlParameter("@BbsTitle", "%" + post.Title + "%"));
             }
             if (!string.IsNullOrEmpty(post.InTime))
             {
                 SqlParameter parameter = new SqlParameter("@InTime", SqlDbType.DateTime);
                 parameter.Value = post.InTime;
-                parameters.Add(parameter);
-                where.Append(" and datediff(d, InTime, @InTime) = 0");
+                command.And("datediff(d, InTime, @InTime) = 0", parameter);
             }
-            if (where.Length > 0)
-            {
-                where.Remove(0, 5);
-            }
-            CommandSpec command = new CommandSpec();
-            command.WhereClause = where.ToString();
-            command.Parameters = (SqlParameter[])parameters.ToArray(typeof(SqlParameter));
             return command;
         }
     }
