@@ -184,7 +184,7 @@ namespace App.Data {
             if (value < 0m) text = TextCodec.DecodeBase64("H40=");
             else text = "";
             string text4 = string.Empty;
-            string text2 = value.ToString().Replace(TextCodec.DecodeBase64("LQA="), string.Empty);
+            string text2 = value.ToString(System.Globalization.CultureInfo.InvariantCulture).Replace(TextCodec.DecodeBase64("LQA="), string.Empty);
             string[] array = text2.Split(new char[]{
                 '.'
             });
@@ -206,9 +206,9 @@ namespace App.Data {
                     lower = current;
                 }
                 // A zero word goes between this group and the lower one unless the lower text has
-                // the CountWords[12] word or is just the zero word. For example, 10005 gets the
+                // the words[12] word or is just the zero word. For example, 10005 gets the
                 // zero word between the 1 and the 5.
-                string joint = (lower.IndexOf(TextCodec.DecodeBase64("Q1M=")) == -1 && lower != TextCodec.DecodeBase64("9pY=")) ? TextCodec.DecodeBase64("9pY=") : "";
+                string joint = (lower.IndexOf(words[12]) == -1 && lower != TextCodec.DecodeBase64("9pY=")) ? TextCodec.DecodeBase64("9pY=") : "";
                 switch (group) {
                 case 1:
                     // An all-zero lowest group is dropped, so that 10000 ends at the group word.
@@ -341,7 +341,7 @@ namespace App.Data {
             for (int i = 0; i < words.Length; i++) {
                 text = text + DigitValue(words[i].ToString()).ToString();
             }
-            return System.Convert.ToDecimal(text);
+            return System.Convert.ToDecimal(text, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         private static int GroupWordsToInt(string words) {
