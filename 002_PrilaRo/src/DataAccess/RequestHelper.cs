@@ -148,9 +148,9 @@ namespace DataAccess
             {
                 pSubject.SortNum = this.subjectRepository.ExecuteStoredScalar();
             }
-            if (string.IsNullOrEmpty(pSubject.OrganizationId))
+            if (string.IsNullOrEmpty(pSubject.OrganizationId) && this.dbSecurity != null)
             {
-                // An empty OrganizationId takes the value held in dbSecurity.
+                // An empty OrganizationId takes the value held in dbSecurity, when one was given.
                 pSubject.OrganizationId = this.dbSecurity.OrganizationId;
             }
             SqlConnection conn = SqlHelper.CreateConnection();
@@ -228,7 +228,7 @@ namespace DataAccess
                 // decoded pattern.
                 pSubject.EditTime = DateTime.Now.ToString(TextCodec.DecodeBase64("eQB5AHkAeQAtAE0ATQAtAGQAZAAgAEgASAA6AG0AbQA6AHMAcwA="));
             }
-            if (string.IsNullOrEmpty(pSubject.OrganizationId))
+            if (string.IsNullOrEmpty(pSubject.OrganizationId) && this.dbSecurity != null)
             {
                 // An empty OrganizationId takes the value held in dbSecurity, as on save.
                 pSubject.OrganizationId = this.dbSecurity.OrganizationId;
