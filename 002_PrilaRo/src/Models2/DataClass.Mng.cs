@@ -691,9 +691,8 @@ public class FifteenPartRecord
 	{
 		get
 		{
-			// Codes of two characters or fewer are returned whole and Prefix is not read. Longer
-			// codes need Prefix non-null and no longer than Code, or Substring throws.
-			if (code.Length > 2)
+			// Codes no longer than Prefix, or read while Prefix is unset, are returned whole.
+			if (prefix != null && code.Length > prefix.Length)
 			{
 				// Code "AB123" with Prefix "AB" gives Substring(2, 3), which is "123".
 				return code.Substring(prefix.Length, code.Length - prefix.Length);
