@@ -87,9 +87,8 @@ namespace ExamMarking
 				query.SubjectID = dbHelper.NewId();
 			}
 
-			// If UserID is empty, this needs an instance built with a UserContext. Otherwise
-			// currentUser is null and this throws before the connection opens.
-			if (string.IsNullOrEmpty(query.UserID))
+			// An empty UserID takes the one held in currentUser, when one was given.
+			if (string.IsNullOrEmpty(query.UserID) && currentUser != null)
 			{
 				query.UserID = currentUser.UserID;
 			}
@@ -163,7 +162,7 @@ namespace ExamMarking
 				query.EditTime = System.DateTime.Now.ToString(StringUtil.FromBase64Text("eQB5AHkAeQAtAE0ATQAtAGQAZAAgAEgASAA6AG0AbQA6AHMAcwA="));
 			}
 
-			if (string.IsNullOrEmpty(query.UserID))
+			if (string.IsNullOrEmpty(query.UserID) && currentUser != null)
 			{
 				query.UserID = currentUser.UserID;
 			}
