@@ -21,7 +21,7 @@ namespace DataAccess
 
         public string GetNextID()
         {
-            return this.GetConnectionString();
+            return this.GetNewId();
         }
 
         /// <summary>Adds the difficulty.</summary>

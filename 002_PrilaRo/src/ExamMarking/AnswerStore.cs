@@ -41,7 +41,7 @@ namespace ExamMarking
         }
         #endregion
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return _dbAeu.GetConnectionString();
         }

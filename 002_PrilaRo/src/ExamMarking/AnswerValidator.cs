@@ -75,7 +75,7 @@ namespace ExamMarking {
         /// 检索题库是否正常
         /// </summary>
         /// <returns>返回值为null表示正常</returns>
-        public string GetConnectionString() { return textFormatter.GetConnectionString(); }
+        public string GetNewId() { return textFormatter.GetConnectionString(); }
         public void UpdateOrder(string id, int step, string where)
         {
             if (connectionMode == Level.High)

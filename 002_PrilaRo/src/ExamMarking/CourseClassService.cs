@@ -22,7 +22,7 @@ namespace ExamMarking
   {   this.condition = userContext;  }  public CourseClassService(string[] types, Models.UserContext userContext)
   {   questionTypes = types;   this.condition = userContext;  }  public CourseClassService()
   {  }
-  public string GetConnectionString()
+  public string GetNewId()
   {
     return repository.GetConnectionString();
   }

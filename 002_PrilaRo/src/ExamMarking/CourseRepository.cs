@@ -52,7 +52,7 @@ namespace ExamMarking
 		{
 		}
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.gateway.GetConnectionString();
         }

@@ -31,7 +31,7 @@ namespace ExamMarking
             this.userContext = userContext;
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.dataAccess.GetConnectionString();
         }

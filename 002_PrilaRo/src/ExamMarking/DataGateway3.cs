@@ -40,7 +40,7 @@ namespace ExamMarking
             this.RetryCount = 0;
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.dataAccess.GetConnectionString();
         }

@@ -44,7 +44,7 @@ namespace ExamMarking
         }
 
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return tabgen.GetConnectionString();
         }

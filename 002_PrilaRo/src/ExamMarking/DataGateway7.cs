@@ -19,7 +19,7 @@ namespace ExamMarking
         public DataGateway7(UserContext userContext) { this.userContext = userContext; }
         public DataGateway7(string[] settings, UserContext userContext) { this.settings = settings; this.userContext = userContext; }
         public DataGateway7() { }
-        public string GetConnectionString() { return this.helper.GetConnectionString(); }
+        public string GetNewId() { return this.helper.GetConnectionString(); }
         public void SaveRecord(string keyValue, int sortValue, string operatorName)
         {
             if (this.level == Level.High)

@@ -40,7 +40,7 @@ namespace ExamMarking
 			
 		}
 
-		public string GetServerName()
+		public string GetNextSortNumber()
 		{
 			return _executor.GetServerName();
 		}

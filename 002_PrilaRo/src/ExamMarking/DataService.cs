@@ -64,7 +64,7 @@ namespace ExamMarking
         /// 取得连接字符串
         /// </summary>
         /// <returns>连接字符串</returns>
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return m_DB.GetConnectionString();
         }

@@ -62,7 +62,7 @@ namespace ExamMarking
 			this.intQnTyp = 1;
 		}
 
-		public string GetConnectionString()
+		public string GetNextSortNumber()
 		{
 			return manage.GetNextSortNumber();
 		}

@@ -43,7 +43,7 @@ namespace ExamMarking
         {
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return accessor.GetConnectionString();
         }

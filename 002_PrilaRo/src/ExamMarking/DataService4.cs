@@ -68,7 +68,7 @@ namespace ExamMarking
             }
         }
 
-        public string GetSummary()
+        public string GetNextSortNumber()
         {
             return this.gateway.GetSummary();
         }

@@ -49,7 +49,7 @@ namespace ExamMarking
         /// 获取数据库连接字符串
         /// </summary>
         /// <returns></returns>
-        public string GetConnectionString()
+        public string GetNextSortNumber()
         {
             return dataAccess.GetConnectionString();
         }

@@ -38,7 +38,7 @@ namespace ExamMarking {
         /// Gets the connection string.
         /// </summary>
         /// <returns>System.String.</returns>
-        public string GetConnectionString() {
+        public string GetNewId() {
             return repository.GetConnectionString();
         }
         /// <summary>

@@ -65,7 +65,7 @@ namespace ExamMarking
 
         #endregion
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.dataProvider.GetConnectionString();
         }

@@ -82,7 +82,7 @@ namespace ExamMarking
             RetryCount = 0;
         }
 
-        public string GetDatabaseName()
+        public string GetNewId()
         {
             return _accessor.GetDatabaseName(null);
         }

@@ -39,7 +39,7 @@ namespace ExamMarking
         {
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return sqlHelper.GetNextStateId();
         }

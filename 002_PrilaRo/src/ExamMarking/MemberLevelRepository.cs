@@ -53,9 +53,9 @@ namespace ExamMarking
 
 		#region basic services
 
-		public string GetConnectionString()
+		public string GetNewId()
 		{
-			return (executor.GetConnectionString());
+			return executor.GetConnectionString();
 		}
 
 		public void SaveLevel(string levelId, int sortNum, string operatorId)

@@ -50,7 +50,7 @@ namespace ExamMarking
 
         #region 新增
 
-		public string GetConnectionString()
+		public string GetNewId()
 		{
             return dataAccess.GetConnectionString();
 		}

@@ -33,7 +33,7 @@ namespace ExamMarking
         public ReplyRepository()
         {
         }
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.dataStore.GetConnectionString();
         }

@@ -42,7 +42,7 @@ namespace ExamMarking
         {
         }
         #endregion
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.Store.GetNextUserId(null);
         }

@@ -31,12 +31,12 @@ namespace ExamMarking
 
 		public SqlDataAccess() { }
 
-		public  string GetConnectionString()
+		public  string GetNewId()
 		{
 			return dbHelper.GetConnectionString();
 		}
 
-		public  string GetProviderName()
+		public  string GetMinSubjectId()
 		{
 			return dbHelper.GetProviderName();
 		}

@@ -65,7 +65,7 @@ namespace ExamMarking
         /// 返回当前索引数据库名
         /// </summary>
         /// <returns></returns>
-        public string GetDatabaseName()
+        public string GetNewId()
         {
             return repository.GetDatabaseName();
         }

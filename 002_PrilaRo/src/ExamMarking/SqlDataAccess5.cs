@@ -78,7 +78,7 @@ namespace ExamMarking
             }
             QueryScripts.ApplyTableUpdate("", StringUtil.FromBase64Text("SQBEAA=="), tableName, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -sortValue, tuple.QueryText, tuple.Parameters);
         }
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return db.GetConnectionString();
         }

@@ -43,7 +43,7 @@ namespace ExamMarking
             this.MaxRetries = 0;
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.expDa.GetConnectionString();
         }

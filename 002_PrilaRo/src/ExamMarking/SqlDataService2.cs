@@ -55,7 +55,7 @@ namespace ExamMarking
 			RetryCount = 0;
 		}
 
-		public string GetConnectionString()
+		public string GetNewId()
 		{
 			return mGateway.GetConnectionString();
 		}

@@ -33,7 +33,7 @@ namespace ExamMarking
         {
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return _dataAccess.GetConnectionString();
         }

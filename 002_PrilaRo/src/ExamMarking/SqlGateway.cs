@@ -49,7 +49,7 @@ namespace ExamMarking
         {
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return executor.GetConnectionString();
         }

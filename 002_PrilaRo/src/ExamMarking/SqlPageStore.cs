@@ -41,7 +41,7 @@ namespace ExamMarking
             this.Timeout = 0;
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.dataAccess.GetConnectionString();
         }

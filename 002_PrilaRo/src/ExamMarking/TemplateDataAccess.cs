@@ -38,7 +38,7 @@ namespace ExamMarking
 		#endregion
 
 		#region 方法定义
-		public string GetConnectionString()
+		public string GetNewId()
 		{			
 			return _dataLayer.GetConnectionString(null);
 		}

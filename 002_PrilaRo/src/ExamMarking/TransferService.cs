@@ -60,7 +60,7 @@ namespace ExamMarking
             this.retryCount = 0;
         }
         
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.store.GetConnectionString();
         }

@@ -69,7 +69,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 获取连接字符串
 		/// </summary>
-		public string GetConnectionString()
+		public string GetNewId()
 		{
 			return dataAccess.GetConnectionString(null);
 		}

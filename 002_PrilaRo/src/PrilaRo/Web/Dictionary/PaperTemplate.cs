@@ -300,7 +300,7 @@ namespace PrilaRo.Web.Dictionary
 			if (string.IsNullOrEmpty(PaperTemplateId))
 			{
 				hdfPaperTemplateIDHide.Value = "";
-				edtPaperTemplateID.Text = dataAccess.GetConnectionString();
+				edtPaperTemplateID.Text = dataAccess.GetNewId();
 				DataTable dr1 = InfoGet(null);
 			}
 			else
