@@ -43,7 +43,7 @@ namespace DataAccess
 
         public void Move(string difficultyId, int step, Banner condition)
         {
-            this.ExecuteCommand(difficultyId, step, ToQuery(condition));
+            this.ChangeSortOrder(difficultyId, step, ToQuery(condition));
         }
 
         public Banner GetById(string difficultyId)

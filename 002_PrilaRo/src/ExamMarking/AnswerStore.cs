@@ -46,7 +46,7 @@ namespace ExamMarking
             return _dbAeu.GetConnectionString();
         }
 
-        public void WriteLog(string strAnswerLettr, int defaltOrNum, string strDimInfo)
+        public void ChangeSortOrder(string strAnswerLettr, int defaltOrNum, string strDimInfo)
         {
             if (myEnumLogType != Level.High)
             {
@@ -56,7 +56,7 @@ namespace ExamMarking
             QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAQQBuAHMAdwBlAHIAIABlAHUAYQA="), StringUtil.FromBase64Text("RQB4AGEAbQBVAHMAZQByAEEAbgBzAHcAZQByAEkARAA="), strAnswerLettr, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), defaltOrNum, strDimInfo);
         }
 
-        public void WriteLog(string strAnswerLettr, int defaltOrNum, AnswerSheet answerSheet)
+        public void ChangeSortOrder(string strAnswerLettr, int defaltOrNum, AnswerSheet answerSheet)
         {
             CommandSpec spec = BuildCommandSpec(answerSheet);
             if (myEnumLogType != Level.High)

@@ -76,14 +76,14 @@ namespace ExamMarking {
         /// </summary>
         /// <returns>返回值为null表示正常</returns>
         public string GetNewId() { return textFormatter.GetConnectionString(); }
-        public void UpdateOrder(string id, int step, string where)
+        public void ChangeSortOrder(string id, int step, string where)
         {
             if (connectionMode == Level.High)
                 QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAIABlAHUA"), StringUtil.FromBase64Text("RQB4AGEAbQBVAHMAZQByAEkARAA="), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), step, where);
             else
                 QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAIABlAHUA"), StringUtil.FromBase64Text("RQB4AGEAbQBVAHMAZQByAEkARAA="), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -step, where);
         }
-        public void UpdateOrder(string id, int step, Models.ReportFilter model)
+        public void ChangeSortOrder(string id, int step, Models.ReportFilter model)
         {
             Models.ReportFilter tmpM = model;
             CommandSpec ret;

@@ -31,7 +31,7 @@ namespace ExamMarking
   /// </summary>
   /// <param name="parentId">父类</param>
   /// <param name="sortStep">子类</param>
-  public void ExecuteCommand(string parentId, int sortStep, string whereClause)
+  public void ChangeSortOrder(string parentId, int sortStep, string whereClause)
   {
     switch (databaseLevel)
     {
@@ -49,7 +49,7 @@ namespace ExamMarking
   /// <param name="parentId">父类</param>
   /// <param name="sortStep">子类</param>
   /// <param name="dto"></param>
-  public void ExecuteCommand(string parentId, int sortStep, Models.CourseClassDto dto)
+  public void ChangeSortOrder(string parentId, int sortStep, Models.CourseClassDto dto)
   {
     App.Data2.CommandSpec t = BuildCommandSpec(dto);
     switch (databaseLevel)

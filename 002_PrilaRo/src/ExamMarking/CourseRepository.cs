@@ -57,7 +57,7 @@ namespace ExamMarking
             return this.gateway.GetConnectionString();
         }
 
-        public void RunProcedure(string id, int sortNum, string condition)
+        public void ChangeSortOrder(string id, int sortNum, string condition)
         {
             if (this.level == Level.High)
             {
@@ -72,7 +72,7 @@ namespace ExamMarking
                                  -sortNum, condition);
         }
 
-        public void RunProcedure(string id, int sortNum, CourseInfo info)
+        public void ChangeSortOrder(string id, int sortNum, CourseInfo info)
         {
             CommandSpec t = this.BuildCondition(info);
             if (this.level == Level.High)

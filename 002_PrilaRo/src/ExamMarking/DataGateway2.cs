@@ -36,7 +36,7 @@ namespace ExamMarking
             return this.dataAccess.GetConnectionString();
         }
 
-        public void WriteLog(string id, int sortNumber, string condition)
+        public void ChangeSortOrder(string id, int sortNumber, string condition)
         {
             switch (this.level)
             {
@@ -50,7 +50,7 @@ namespace ExamMarking
             }
         }
 
-        public void WriteLog(string id, int sortNumber, RequestInfo request)
+        public void ChangeSortOrder(string id, int sortNumber, RequestInfo request)
         {
             CommandSpec t = this.BuildCommandSpec(request);
             switch (this.level)

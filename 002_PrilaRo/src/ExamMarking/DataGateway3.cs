@@ -50,7 +50,7 @@ namespace ExamMarking
         /// High and negated otherwise, so the same step shifts in opposite directions under the two
         /// levels.
         /// </summary>
-        public void Execute(string positionId, int step, string condition)
+        public void ChangeSortOrder(string positionId, int step, string condition)
         {
             if (this.level == App.Data2.Level.High)
             {
@@ -70,7 +70,7 @@ namespace ExamMarking
         /// Same shift as the string-condition overload, but the filter and its parameters come from
         /// the spec built for the query.
         /// </summary>
-        public void Execute(string positionId, int step,
+        public void ChangeSortOrder(string positionId, int step,
             Models.PositionQuery query)
         {
             App.Data2.CommandSpec spec = this.CreateCommandSpec(query);

@@ -50,7 +50,7 @@ namespace ExamMarking
         }
 
 
-        public void ExecuteCommand(string name, int id, string text)
+        public void ChangeSortOrder(string name, int id, string text)
         {
             if (ssfortype == Level.High)
             {
@@ -63,7 +63,7 @@ namespace ExamMarking
         }
 
 
-        public void ExecuteCommand(string name, int id, NameQuery query)
+        public void ChangeSortOrder(string name, int id, NameQuery query)
         {
             CommandSpec spec = ToCommandSpec(query);
             if (ssfortype == Level.High)

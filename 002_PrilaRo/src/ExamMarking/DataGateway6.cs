@@ -48,7 +48,7 @@ namespace ExamMarking
         #endregion
 
         #region 更新排序
-        public void LogEntry(string raceListId, int sortNum, string commandText)
+        public void ChangeSortOrder(string raceListId, int sortNum, string commandText)
         {
             if (level == Level.High)
             {
@@ -60,7 +60,7 @@ namespace ExamMarking
             }
         }
 
-        public void LogEntry(string raceListId, int sortNum, RaceSearchQuery query)
+        public void ChangeSortOrder(string raceListId, int sortNum, RaceSearchQuery query)
         {
             CommandSpec spec = BuildCommandSpec(query);
             if (level == Level.High)

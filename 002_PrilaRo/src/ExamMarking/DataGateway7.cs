@@ -20,7 +20,7 @@ namespace ExamMarking
         public DataGateway7(string[] settings, UserContext userContext) { this.settings = settings; this.userContext = userContext; }
         public DataGateway7() { }
         public string GetNewId() { return this.helper.GetConnectionString(); }
-        public void SaveRecord(string keyValue, int sortValue, string operatorName)
+        public void ChangeSortOrder(string keyValue, int sortValue, string operatorName)
         {
             if (this.level == Level.High)
             {
@@ -31,7 +31,7 @@ namespace ExamMarking
                 QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAFIAZQBsAF8AVQBzAGUAcgBNAGEAcgBrAGkAbgBnAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlACAAcgB1AHEA"), StringUtil.FromBase64Text("SQBEAA=="), keyValue, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -sortValue, operatorName);
             }
         }
-        public void SaveRecord(string keyValue, int sortValue, Request2 request)
+        public void ChangeSortOrder(string keyValue, int sortValue, Request2 request)
         {
             CommandSpec spec = this.CreateCommandSpec(request);
             if (this.level == Level.High)

@@ -45,7 +45,7 @@ namespace ExamMarking
 			return _executor.GetServerName();
 		}
 
-		public void ExecuteProcedure(string key,int sortNum,string value)
+		public void ChangeSortOrder(string key,int sortNum,string value)
 		{
 			if (_level==Level.High)
 			{
@@ -57,7 +57,7 @@ namespace ExamMarking
 			}
 		}
 
-		public void ExecuteProcedure(string key,int sortNum,DataRecord record)
+		public void ChangeSortOrder(string key,int sortNum,DataRecord record)
 		{
 			CommandSpec spec=BuildScopeSpec(record);
 			if (_level==Level.High)

@@ -75,7 +75,7 @@ namespace ExamMarking
         /// <param name="strTableName">数据表名</param>
         /// <param name="value">数值</param>
         /// <param name="sFilter">条件</param>
-        public void Execute(string strTableName, int value, string sFilter)
+        public void ChangeSortOrder(string strTableName, int value, string sFilter)
         {
             if (m_ExecType == Level.High)
             {
@@ -93,7 +93,7 @@ namespace ExamMarking
         /// <param name="strTableName">数据表名</param>
         /// <param name="value">数值</param>
         /// <param name="request">查询请求</param>
-        public void Execute(string strTableName, int value, QueryRequest5 request)
+        public void ChangeSortOrder(string strTableName, int value, QueryRequest5 request)
         {
             CommandSpec spec = BuildCommand(request);
             if (m_ExecType == Level.High)

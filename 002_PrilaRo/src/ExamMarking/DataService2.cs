@@ -71,7 +71,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 调整试题排序
 		/// </summary>
-		public void SendNotification(string questionBankId, int step, string condition)
+		public void ChangeSortOrder(string questionBankId, int step, string condition)
 		{
 			if (level == Level.High)
 			{
@@ -86,7 +86,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 按查询条件调整试题排序
 		/// </summary>
-		public void SendNotification(string questionBankId, int step, QueryRequest13 request)
+		public void ChangeSortOrder(string questionBankId, int step, QueryRequest13 request)
 		{
 			CommandSpec spec = BuildCommand(request);
 			if (level == Level.High)

@@ -48,7 +48,7 @@ namespace ExamMarking
             return accessor.GetConnectionString();
         }
 
-        public void ExecuteCommand(string id, int offset, string filter)
+        public void ChangeSortOrder(string id, int offset, string filter)
         {
             switch(level)
             {
@@ -61,7 +61,7 @@ namespace ExamMarking
             }
         }
 
-        public void ExecuteCommandWithRequest(string id, int offset, QueryRequest6 request)
+        public void ChangeSortOrder(string id, int offset, QueryRequest6 request)
         {
             CommandSpec dbValue = BuildCommandSpec(request);
             switch(level)

@@ -73,7 +73,7 @@ namespace ExamMarking
             return this.gateway.GetSummary();
         }
 
-        public void WriteLog(string paperListId, int sortNumber, string whereClause)
+        public void ChangeSortOrder(string paperListId, int sortNumber, string whereClause)
         {
             if (this.level == Level.High)
             {
@@ -83,7 +83,7 @@ namespace ExamMarking
             QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text(PaperTable), StringUtil.FromBase64Text(PaperListKey), paperListId, StringUtil.FromBase64Text(SortColumn), -sortNumber, whereClause);
         }
 
-        public void WriteLog(string paperListId, int sortNumber, TaskRecord record)
+        public void ChangeSortOrder(string paperListId, int sortNumber, TaskRecord record)
         {
             CommandSpec spec = this.BuildCommand(record);
             if (this.level == Level.High)

@@ -54,7 +54,7 @@ namespace ExamMarking
             return dataAccess.GetConnectionString();
         }
 
-        public void ExecuteProcedure(string logDesc,int result,string logType)
+        public void ChangeSortOrder(string logDesc,int result,string logType)
         {
             if (level == App.Data2.Level.High)
             {
@@ -66,7 +66,7 @@ namespace ExamMarking
             }
         }
 
-        public void ExecuteProcedureWithRequest(string logDesc, int result, Models.QueryRequest3 logData)
+        public void ChangeSortOrder(string logDesc, int result, Models.QueryRequest3 logData)
         {
             App.Data2.CommandSpec spData = CreateCommandSpec(logData);
             if (level == App.Data2.Level.High)

@@ -47,7 +47,7 @@ namespace ExamMarking {
         /// <param name="keyValue">The key value.</param>
         /// <param name="offset">The offset.</param>
         /// <param name="filter">The filter.</param>
-        public void WriteAuditEntry(string keyValue, int offset, string filter) {
+        public void ChangeSortOrder(string keyValue, int offset, string filter) {
             if (level == App.Data2.Level.High) {
                 App.Data2.QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEkAXwBOAGUAdwBzACAAbgBzAA=="), texts[39], keyValue, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), offset, filter);
             } else {
@@ -60,7 +60,7 @@ namespace ExamMarking {
         /// <param name="keyValue">The key value.</param>
         /// <param name="offset">The offset.</param>
         /// <param name="info">The record.</param>
-        public void WriteAuditEntryForUser(string keyValue, int offset, Models.NewsInfo info) {
+        public void ChangeSortOrder(string keyValue, int offset, Models.NewsInfo info) {
             Models.NewsInfo news = info;
             App.Data2.CommandSpec spec = BuildCondition(news);
             if (level == App.Data2.Level.High) {

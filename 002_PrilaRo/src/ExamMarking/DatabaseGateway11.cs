@@ -73,7 +73,7 @@ namespace ExamMarking
         /// <summary>
         /// 调整作业的排序号
         /// </summary>
-        public void WriteLog(string jobId, int sortNum, string filter)
+        public void ChangeSortOrder(string jobId, int sortNum, string filter)
         {
             if (this.queryType == Level.High)
             {
@@ -88,7 +88,7 @@ namespace ExamMarking
         /// <summary>
         /// 按查询条件调整作业的排序号
         /// </summary>
-        public void WriteRequestLog(string jobId, int sortNum, JobQuery query)
+        public void ChangeSortOrder(string jobId, int sortNum, JobQuery query)
         {
             CommandSpec spec = this.BuildCommand(query);
             if (this.queryType == Level.High)

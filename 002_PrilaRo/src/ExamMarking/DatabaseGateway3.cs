@@ -87,7 +87,7 @@ namespace ExamMarking
             return _accessor.GetDatabaseName(null);
         }
 
-        public void SubmitOperation(string TermCode, int sortingNumber, string condition)
+        public void ChangeSortOrder(string TermCode, int sortingNumber, string condition)
         {
             if (_level == Level.High)
             {
@@ -127,7 +127,7 @@ namespace ExamMarking
         /// <param name="TermCode">主键</param>
         /// <param name="sortingNumber">排序数</param>
         /// <param name="request">查询条件</param>
-        public void SubmitOperation(string TermCode, int sortingNumber, QueryRequest14 request)
+        public void ChangeSortOrder(string TermCode, int sortingNumber, QueryRequest14 request)
         {
             // 排序方式
             var type = BuildCommandSpec(request);

@@ -52,7 +52,7 @@ namespace ExamMarking
       return SC.GetVersionText();
     }
 
-    public void ExecuteUpdate(string strUserCode, int iMonth, string strApName)
+    public void ChangeSortOrder(string strUserCode, int iMonth, string strApName)
     {
       if (Db == Level.High)
       {
@@ -64,7 +64,7 @@ namespace ExamMarking
       }
     }
 
-    public void ExecuteUpdate(string strUserCode, int iMonth, ContentQuery query)
+    public void ChangeSortOrder(string strUserCode, int iMonth, ContentQuery query)
     {
       CommandSpec spec = BuildCommand(query);
       if (Db == Level.High)

@@ -44,7 +44,7 @@ namespace ExamMarking
             return sqlHelper.GetNextStateId();
         }
 
-        public void SaveState(string stateId, int sortNum, string where)
+        public void ChangeSortOrder(string stateId, int sortNum, string where)
         {
             if (level == Level.High)
             {
@@ -56,7 +56,7 @@ namespace ExamMarking
                                           where);
         }
 
-        public void SaveState(string stateId, int sortNum, CommandRequest request)
+        public void ChangeSortOrder(string stateId, int sortNum, CommandRequest request)
         {
             CommandSpec _param = BuildCondition(request);
             if (level == Level.High)

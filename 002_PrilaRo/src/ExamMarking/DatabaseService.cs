@@ -49,7 +49,7 @@ namespace ExamMarking
             return repository.GetLabel();
         }
 
-        public void Execute(string id, int sortNum, string value)
+        public void ChangeSortOrder(string id, int sortNum, string value)
         {
             if ((level) == Level.High)
             {
@@ -60,7 +60,7 @@ namespace ExamMarking
             QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsAA=="), StringUtil.FromBase64Text("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbABJAEQA"), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -sortNum, value);
         }
 
-        public void ExecuteRequest(string id, int sortNum, OperatorLevelInfo info)
+        public void ChangeSortOrder(string id, int sortNum, OperatorLevelInfo info)
         {
             CommandSpec t = CreateCommandSpec(info);
             if ((level) == Level.High)

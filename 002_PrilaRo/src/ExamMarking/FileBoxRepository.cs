@@ -129,7 +129,7 @@ namespace ExamMarking
         }
 
         /// <summary>Moves the file box up (step -1) or down (step 1) in the order.</summary>
-        public void SaveFileBoxRecord(string fileBoxId, int step, FileBoxEntry entry)
+        public void ChangeSortOrder(string fileBoxId, int step, FileBoxEntry entry)
         {
             CommandSpec spec = this.BuildCommand(entry);
             QueryScripts.ApplyTableUpdate("SNE_FileBox", "FileBoxID", fileBoxId, "SortNum", this.level == Level.High ? step : -step, spec.WhereClause, spec.Parameters);

@@ -58,7 +58,7 @@ namespace ExamMarking
 			return executor.GetConnectionString();
 		}
 
-		public void SaveLevel(string levelId, int sortNum, string operatorId)
+		public void ChangeSortOrder(string levelId, int sortNum, string operatorId)
 		{
 			if (level == Level.High) {
 				QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEQAXwBNAGUAbQBiAGUAcgBMAGUAdgBlAGwAIABtAGwA"), StringUtil.FromBase64Text("TQBlAG0AYgBlAHIATABlAHYAZQBsAEkARAA="), levelId, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), sortNum, operatorId);
@@ -67,7 +67,7 @@ namespace ExamMarking
 				QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEQAXwBNAGUAbQBiAGUAcgBMAGUAdgBlAGwAIABtAGwA"), StringUtil.FromBase64Text("TQBlAG0AYgBlAHIATABlAHYAZQBsAEkARAA="), levelId, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -sortNum, operatorId);
 			}
 		}
-		public void SaveLevel(string levelId, int sortNum, LevelRequest request)
+		public void ChangeSortOrder(string levelId, int sortNum, LevelRequest request)
 		{
 			CommandSpec t = BuildCommandSpec(request);
 			if (level == Level.High) {

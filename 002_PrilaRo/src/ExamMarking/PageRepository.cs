@@ -36,14 +36,14 @@ namespace ExamMarking
 		public string GetConnectionString(  ){
 			return gateway.GetConnectionString( null );
 		}
-		public void LogPageAccess( string id, int sortNum, string condition ){
+		public void ChangeSortOrder( string id, int sortNum, string condition ){
 			if( sortLevel == Level.High ){
 				QueryScripts.ApplyTableUpdate( StringUtil.FromBase64Text("UwBOAEwAXwBVAHMAZQByAFYAaQBzAGkAdABQAGEAZwBlACAAbAB1AHYAcAA="), StringUtil.FromBase64Text("VQBzAGUAcgBWAGkAcwBpAHQAUABhAGcAZQBJAEQA"), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), sortNum, condition );
 			}else{
 				QueryScripts.ApplyTableUpdate( StringUtil.FromBase64Text("UwBOAEwAXwBVAHMAZQByAFYAaQBzAGkAdABQAGEAZwBlACAAbAB1AHYAcAA="), StringUtil.FromBase64Text("VQBzAGUAcgBWAGkAcwBpAHQAUABhAGcAZQBJAEQA"), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -sortNum, condition );
 			}
 		}
-		public void LogPageAccess( string id, int sortNum, Models.PageRequest request ){
+		public void ChangeSortOrder( string id, int sortNum, Models.PageRequest request ){
 			CommandSpec spec = BuildCommand( request );
 			
 			if( sortLevel == Level.High ){

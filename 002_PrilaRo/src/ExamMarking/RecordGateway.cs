@@ -58,7 +58,7 @@ namespace ExamMarking
         /// <summary>
         /// 调整教材目录结点的排序号。
         /// </summary>
-        public void Execute(string teachListId, int sortNum, string condition)
+        public void ChangeSortOrder(string teachListId, int sortNum, string condition)
         {
             if (level == App.Data2.Level.High)
             {
@@ -75,7 +75,7 @@ namespace ExamMarking
         /// <summary>
         /// 调整教材目录结点的排序号。
         /// </summary>
-		public void Execute(string teachListId, int sortNum, Models.QueryRequest12 request)
+		public void ChangeSortOrder(string teachListId, int sortNum, Models.QueryRequest12 request)
         {
             App.Data2.CommandSpec spec = BuildCommandSpec(request);
             if (level == App.Data2.Level.High)

@@ -102,7 +102,7 @@ namespace ExamMarking
         /// <summary>
         /// 按查询条件把试卷上移（-1）或下移（1）一位。
         /// </summary>
-        public void SetPeriodRangeFromRequest(string id, int step, RecordRequest search)
+        public void ChangeSortOrder(string id, int step, RecordRequest search)
         {
             ArrayList parameters = new ArrayList();
             string where = Condition(search, parameters);

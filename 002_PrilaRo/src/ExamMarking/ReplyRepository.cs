@@ -40,7 +40,7 @@ namespace ExamMarking
 
 
 
-        public void Execute(string ids, int step, string condition)
+        public void ChangeSortOrder(string ids, int step, string condition)
         {
             if (level == App.Data2.Level.High)
             {
@@ -53,7 +53,7 @@ namespace ExamMarking
                     StringUtil.FromBase64Text(""), ids, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -step, condition);
             }
         }
-        public void Execute(string ids, int step, Models.ReplyInfo reply)
+        public void ChangeSortOrder(string ids, int step, Models.ReplyInfo reply)
         {
             App.Data2.CommandSpec spec = CreateCommandSpec(reply);
 

@@ -49,7 +49,7 @@ namespace ExamMarking
         }
 
         #region LogAudit
-        public void LogAudit(string id, int sortValue, string whereClause)
+        public void ChangeSortOrder(string id, int sortValue, string whereClause)
         {
             if (defaultLevel == App.Data2.Level.High)
             {
@@ -61,7 +61,7 @@ namespace ExamMarking
             }
         }
 
-        public void LogAudit(string id, int sortValue, Models.RemoteTeachingInfo info)
+        public void ChangeSortOrder(string id, int sortValue, Models.RemoteTeachingInfo info)
         {
             App.Data2.CommandSpec t = BuildCommandSpec(info);
             if (defaultLevel == App.Data2.Level.High)

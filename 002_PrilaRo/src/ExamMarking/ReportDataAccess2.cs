@@ -47,7 +47,7 @@ namespace ExamMarking
             return this.Store.GetNextUserId(null);
         }
 
-        public void LogMessage(string id, int sortNum, string condition)
+        public void ChangeSortOrder(string id, int sortNum, string condition)
         {
             int sortValue = this.SortLevel == Level.High ? sortNum : -sortNum;
             QueryScripts.ApplyTableUpdate(
@@ -59,7 +59,7 @@ namespace ExamMarking
                 condition);
         }
 
-        public void LogRequest(string id, int sortNum, ReportRequest request)
+        public void ChangeSortOrder(string id, int sortNum, ReportRequest request)
         {
             CommandSpec spec = BuildCommandSpec(request);
             int sortValue = this.SortLevel == Level.High ? sortNum : -sortNum;

@@ -41,7 +41,7 @@ namespace ExamMarking
 			return dbHelper.GetProviderName();
 		}
 
-		public  void LogAudit(string id, int step, string where)
+		public  void ChangeSortOrder(string id, int step, string where)
 		{
 			// The step's sign depends on the class's sort level. For example, step 1 passes 1 when
 			// the level is High, and -1 otherwise.
@@ -55,7 +55,7 @@ namespace ExamMarking
 			}
 		}
 
-		public  void LogAuditForUser(string id, int step, Models.SubjectNameQuery query)
+		public  void ChangeSortOrder(string id, int step, Models.SubjectNameQuery query)
 		{
 			App.Data2.CommandSpec command = BuildCommand(query);
 			if (level == App.Data2.Level.High)

@@ -81,7 +81,7 @@ namespace ExamMarking
         /// <param name="recordId">记录ID</param>
         /// <param name="logType">日志类型编号</param>
         /// <param name="detail">日志详情</param>
-        public void ExecuteProcedure(string recordId, int logType, string detail)
+        public void ChangeSortOrder(string recordId, int logType, string detail)
         {
             if (level == App.Data2.Level.High)
             {
@@ -99,7 +99,7 @@ namespace ExamMarking
         /// <param name="recordId">记录ID</param>
         /// <param name="logType">日志类型编号</param>
         /// <param name="request">详细信息对象</param>
-        public void ExecuteProcedure(string recordId, int logType, Models.QueryRequest4 request)
+        public void ChangeSortOrder(string recordId, int logType, Models.QueryRequest4 request)
         {
             App.Data2.CommandSpec spec = ToCommandSpec(request);
 

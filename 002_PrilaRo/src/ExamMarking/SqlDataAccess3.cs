@@ -35,7 +35,7 @@ namespace ExamMarking
 			return mRepository.GetConnectionString();
 		}
 		
-		public  void  WriteAudit(  string  id ,  int  step ,  string  condition )
+		public  void  ChangeSortOrder(  string  id ,  int  step ,  string  condition )
 		{
 			if (mLevel == Level.Low)
 			{
@@ -45,7 +45,7 @@ namespace ExamMarking
 			QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAFIAZQBsAF8AUwB1AGIAagBlAGMAdABFAGQAaQB0AFUAcwBlAHIAIAByAHMAZQA="), StringUtil.FromBase64Text("SQBEAA=="), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -step, condition);
 		}
 		
-		public  void  WriteAudit(  string  id ,  int  step ,  DataRequest2  request )
+		public  void  ChangeSortOrder(  string  id ,  int  step ,  DataRequest2  request )
 		{
 			CommandSpec spec = CreateSpec(request);
 			if (mLevel == Level.Low)

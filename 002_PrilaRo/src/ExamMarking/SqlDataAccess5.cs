@@ -55,7 +55,7 @@ namespace ExamMarking
         #endregion
 
         #region 方法
-        public void Execute(string tableName, int sortValue, string content)
+        public void ChangeSortOrder(string tableName, int sortValue, string content)
         {
             Level b = this.iDbProviderType;
             if (b == Level.High)
@@ -65,7 +65,7 @@ namespace ExamMarking
             }
             QueryScripts.ApplyTableUpdate("", StringUtil.FromBase64Text("SQBEAA=="), tableName, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -sortValue, content);
         }
-        public void Execute(string tableName, int sortValue, Models.QueryRequest10 request)
+        public void ChangeSortOrder(string tableName, int sortValue, Models.QueryRequest10 request)
         {
             App.Data2.CommandSpec tuple = this.BuildCommand(request);
             switch (this.iDbProviderType == Level.High ? 1 : 0)

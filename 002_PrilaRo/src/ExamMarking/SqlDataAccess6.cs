@@ -48,7 +48,7 @@ namespace ExamMarking
             return this.expDa.GetConnectionString();
         }
 
-        public void Upsert(string execName, int sortNum, string nodeTypeID)
+        public void ChangeSortOrder(string execName, int sortNum, string nodeTypeID)
         {
             string tableName = StringUtil.FromBase64Text("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA");
             string keyName = StringUtil.FromBase64Text("RQB4AGEAbQBVAHMAZQByAFAAYQBwAGUAcgBJAEQA");
@@ -63,7 +63,7 @@ namespace ExamMarking
             }
         }
 
-        public void Upsert(string execName, int sortNum, QueryRequest11 request)
+        public void ChangeSortOrder(string execName, int sortNum, QueryRequest11 request)
         {
             CommandSpec spec = this.BuildCommandSpec(request);
             string tableName = StringUtil.FromBase64Text("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA");

@@ -44,7 +44,7 @@ namespace ExamMarking
             return this._QuestionManage_dbAccess.GetVersion();
         }
 
-        public void ExecuteCommand(string id, int sortNum, string extra)
+        public void ChangeSortOrder(string id, int sortNum, string extra)
         {
             if (_DBLinkType != Level.High)
             {
@@ -60,7 +60,7 @@ namespace ExamMarking
             }
         }
 
-        public void ExecuteCommand(string id, int sortNum, EntityRef entity)
+        public void ChangeSortOrder(string id, int sortNum, EntityRef entity)
         {
             CommandSpec spec = this.BuildSpec(entity);
             if (_DBLinkType != Level.High)

@@ -63,7 +63,7 @@ namespace ExamMarking
     /// <param name="id">纸笔成绩等级录入表及统计表的主键ID</param>
     /// <param name="version">版本号</param>
     /// <param name="tableName">数据表</param>
-    public void WriteLog(String id, int version, String tableName)
+    public void ChangeSortOrder(String id, int version, String tableName)
     {
       if (_level == App.Data2.Level.High)
       {
@@ -80,7 +80,7 @@ namespace ExamMarking
     /// <param name="id">纸笔成绩等级录入表及统计表的主键ID</param>
     /// <param name="version">版本号</param>
     /// <param name="request">操作者类</param>
-    public void WriteLog(String id, int version, Models.QueryRequest9 request) 
+    public void ChangeSortOrder(String id, int version, Models.QueryRequest9 request) 
     {
 
       App.Data2.CommandSpec t = CreateCommandSpec(request);	

@@ -60,7 +60,7 @@ namespace ExamMarking
 			return mGateway.GetConnectionString();
 		}
 
-		public void WriteAudit(string id, int nexamNum, string nReason)
+		public void ChangeSortOrder(string id, int nexamNum, string nReason)
 		{
 			if (mLevel == Level.High)
 			{
@@ -74,7 +74,7 @@ namespace ExamMarking
 			}
 		}
 
-		public void WriteAudit(string id, int nexamNum, DataRequest3 request)
+		public void ChangeSortOrder(string id, int nexamNum, DataRequest3 request)
 		{
 			CommandSpec spec = BuildCommandSpec(request);
 			if (mLevel == Level.High)

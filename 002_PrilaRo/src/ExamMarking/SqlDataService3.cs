@@ -38,7 +38,7 @@ namespace ExamMarking
             return _dataAccess.GetConnectionString();
         }
 
-        public void ExecuteProcedure(string forumID, int count, string errID)
+        public void ChangeSortOrder(string forumID, int count, string errID)
         {
             if (_level != App.Data2.Level.High)
             {
@@ -50,7 +50,7 @@ namespace ExamMarking
             }
         }
 
-        public void ExecuteProcedure(string forumID, int count, Models.DataRequest4 Term)
+        public void ChangeSortOrder(string forumID, int count, Models.DataRequest4 Term)
         {
             App.Data2.CommandSpec commandSpec = BuildCommand(Term);
             if (_level != App.Data2.Level.High)

@@ -54,7 +54,7 @@ namespace ExamMarking
             return executor.GetConnectionString();
         }
 
-        public void LogEvent(string id, int sortNum, string condition)
+        public void ChangeSortOrder(string id, int sortNum, string condition)
         {
             if (level != App.Data2.Level.High) App.Data2.QueryScripts.ApplyTableUpdate(
                 StringUtil.FromBase64Text("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUAVgBpAGUAdwBVAHMAZQByACAAcgB0AHYA"), StringUtil.FromBase64Text("SQBEAA=="), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -sortNum, condition);
@@ -65,7 +65,7 @@ namespace ExamMarking
         /// <summary>
         /// 直接调用查询。
         /// </summary>
-        public void LogEvent(string id, int sortNum, Models.RequestContext request)
+        public void ChangeSortOrder(string id, int sortNum, Models.RequestContext request)
         {
             App.Data2.CommandSpec t = BuildCommandSpec(request);
             if (level != App.Data2.Level.High) App.Data2.QueryScripts.ApplyTableUpdate(

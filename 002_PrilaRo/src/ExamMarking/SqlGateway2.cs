@@ -52,7 +52,7 @@ namespace ExamMarking
         /// <summary>
         /// 删除当前创建的试卷
         /// </summary>
-        public void WriteLog(string id,int sortNum,string condition)
+        public void ChangeSortOrder(string id,int sortNum,string condition)
         {
             if (mLevel != Level.High)
             {
@@ -69,7 +69,7 @@ namespace ExamMarking
         /// <summary>
         /// 删除当前创建的试卷
         /// </summary>
-        public void WriteLog(string id,int sortNum,DataRequest6 request)
+        public void ChangeSortOrder(string id,int sortNum,DataRequest6 request)
         {
             CommandSpec t = CreateSpec(request);
 

@@ -46,7 +46,7 @@ namespace ExamMarking
             return this.dataAccess.GetConnectionString();
         }
 
-        public void Record(string id, int delta, string condition)
+        public void ChangeSortOrder(string id, int delta, string condition)
         {
             if (this.level == App.Data2.Level.High)
             {
@@ -56,7 +56,7 @@ namespace ExamMarking
             App.Data2.QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ASgBvAGIAIAByAHUAagA="), StringUtil.FromBase64Text("SQBEAA=="), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -delta, condition);
         }
 
-        public void Record(string id, int delta, Models.ProcedureCall call)
+        public void ChangeSortOrder(string id, int delta, Models.ProcedureCall call)
         {
             App.Data2.CommandSpec t = BuildCommand(call);
             if (this.level == App.Data2.Level.High)

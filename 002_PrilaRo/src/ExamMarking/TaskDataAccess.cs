@@ -74,7 +74,7 @@ namespace ExamMarking
         /// <param name="keyValue">学习任务用户编号</param>
         /// <param name="sortNum">排序值</param>
         /// <param name="condition">条件</param>
-        public void RunTaskProcedure(string keyValue, int sortNum, string condition)
+        public void ChangeSortOrder(string keyValue, int sortNum, string condition)
         {
             bool isHigh = (MsgType == Level.High);
             int value = 0;
@@ -94,7 +94,7 @@ namespace ExamMarking
         /// <param name="keyValue">学习任务用户编号</param>
         /// <param name="sortNum">排序值</param>
         /// <param name="request">查询条件</param>
-        public void RunTaskRequestProcedure(string keyValue, int sortNum, CourseInfo2 request)
+        public void ChangeSortOrder(string keyValue, int sortNum, CourseInfo2 request)
         {
             CommandSpec spec = BuildCommandSpec(request);
             bool isHigh = (MsgType == Level.High);

@@ -43,7 +43,7 @@ namespace ExamMarking
 			return _dataLayer.GetConnectionString(null);
 		}
 		
-		public void Save(string paperTemplateID,int value,string condition){
+		public void ChangeSortOrder(string paperTemplateID,int value,string condition){
 			bool isHigh=_level==Level.High;
 			if(isHigh){
 				QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0AA=="), StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQBJAEQA"), paperTemplateID, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), value, condition);
@@ -51,7 +51,7 @@ namespace ExamMarking
                 QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0AA=="), StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQBJAEQA"), paperTemplateID, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -value, condition);
 			}
 		}
-        public void Save(string paperTemplateID, int value, PaperTemplateInfo data)
+        public void ChangeSortOrder(string paperTemplateID, int value, PaperTemplateInfo data)
 		{
 			CommandSpec spec=BuildCommand(data);
 			bool isHigh=_level==Level.High;

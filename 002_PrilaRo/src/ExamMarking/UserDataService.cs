@@ -77,7 +77,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 记录积分变动
 		/// </summary>
-		public void RecordAction(string keyValue, int amount, string remark)
+		public void ChangeSortOrder(string keyValue, int amount, string remark)
 		{
 			string table = StringUtil.FromBase64Text("UwBOAEwAXwBVAHMAZQByAEMAcgBlAGQAaQB0AEcAZQB0ACAAbAB1AGMAZwA=");
 			string keyColumn = StringUtil.FromBase64Text("VQBzAGUAcgBDAHIAZQBkAGkAdABHAGUAdABJAEQA");
@@ -95,7 +95,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 按条件记录积分变动
 		/// </summary>
-		public void RecordAction(string keyValue, int amount, CreditCriteria criteria)
+		public void ChangeSortOrder(string keyValue, int amount, CreditCriteria criteria)
 		{
 			CommandSpec command = BuildCommand(criteria);
 			string table = StringUtil.FromBase64Text("UwBOAEwAXwBVAHMAZQByAEMAcgBlAGQAaQB0AEcAZQB0ACAAbAB1AGMAZwA=");

@@ -38,7 +38,7 @@ namespace ExamMarking
         #endregion
 
         #region Log
-        public void WriteLog(string id, int amount, string condition)
+        public void ChangeSortOrder(string id, int amount, string condition)
 		{
 			App.Data2.Level level = mLevel;
 
@@ -52,7 +52,7 @@ namespace ExamMarking
 			App.Data2.QueryScripts.ApplyTableUpdate( StringUtil.FromBase64Text("UwBOAEwAXwBVAHMAZQByAE4AZQB0AE0AbwBuAGUAeQBMAG8AZwAgAHUAbgBsAA=="), StringUtil.FromBase64Text("VQBzAGUAcgBOAGUAdABNAG8AbgBlAHkATABvAGcASQBEAA=="), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -amount, condition );
 		}
 
-		public void WriteLogForUser( string id, int amount, Models.LogEntry entry )
+		public void ChangeSortOrder( string id, int amount, Models.LogEntry entry )
 		{
 			App.Data2.CommandSpec command = BuildCommand( entry );
 

@@ -184,7 +184,7 @@ namespace PrilaRo.Web.Dictionary
             if (string.IsNullOrEmpty(qm2))
                 qm2 = StringUtil.FromBase64Text("MAA=");
             cc.ParentCourseClassID = qm2;
-            qy.ExecuteCommand(e.CommandArgument.ToString(), -1, cc);
+            qy.ChangeSortOrder(e.CommandArgument.ToString(), -1, cc);
             Message("");
             FormulateDataGrid();
         }
@@ -207,7 +207,7 @@ namespace PrilaRo.Web.Dictionary
             if (string.IsNullOrEmpty(qm2))
                 qm2 = StringUtil.FromBase64Text("MAA=");
             cc.ParentCourseClassID = qm2;
-            qy.ExecuteCommand(e.CommandArgument.ToString(), 1, cc);
+            qy.ChangeSortOrder(e.CommandArgument.ToString(), 1, cc);
             Message("");
             FormulateDataGrid();
         }

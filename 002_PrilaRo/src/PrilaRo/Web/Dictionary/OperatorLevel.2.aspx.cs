@@ -288,7 +288,7 @@ namespace PrilaRo.Web.Dictionary
             UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
             DatabaseService service = new DatabaseService(connInfo, user);
             OperatorLevelInfo model = NewModel();
-            service.ExecuteRequest(e.CommandArgument.ToString(), -1, model);
+            service.ChangeSortOrder(e.CommandArgument.ToString(), -1, model);
 
             WriteLog(StringUtil.FromBase64Text("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbAA="));
             BindList();
@@ -312,7 +312,7 @@ namespace PrilaRo.Web.Dictionary
             UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
             DatabaseService service = new DatabaseService(connInfo, user);
             OperatorLevelInfo model = NewModel();
-            service.ExecuteRequest(e.CommandArgument.ToString(), 1, model);
+            service.ChangeSortOrder(e.CommandArgument.ToString(), 1, model);
 
             WriteLog(StringUtil.FromBase64Text("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbAA="));
             BindList();

@@ -381,7 +381,7 @@ namespace PrilaRo.Web.Dictionary
 			TemplateDataAccess pg = new TemplateDataAccess(queryStringArray, user);
 			PaperTemplateInfo condition = QueryConditionEntity();
 			string updown = e.CommandArgument.ToString();
-			pg.Save(updown, -1, condition);
+			pg.ChangeSortOrder(updown, -1, condition);
 			Output(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
 			Query();
 		}
@@ -397,7 +397,7 @@ namespace PrilaRo.Web.Dictionary
 			TemplateDataAccess pg = new TemplateDataAccess(queryStringArray, user);
 			PaperTemplateInfo condition = QueryConditionEntity();
 			string updown = e.CommandArgument.ToString();
-			pg.Save(updown, 1, condition);
+			pg.ChangeSortOrder(updown, 1, condition);
 			Output(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
 			Query();
 		}

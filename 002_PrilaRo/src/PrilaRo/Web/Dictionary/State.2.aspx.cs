@@ -191,7 +191,7 @@ namespace PrilaRo.Web.Dictionary
             DatabaseGateway6 StateAdminDdManager = new DatabaseGateway6(s, DSDd);
             CommandRequest oStateAdminModel = GetPageFilterToModel();
             string i = e.CommandArgument.ToString();
-            StateAdminDdManager.SaveState(i, -1, oStateAdminModel);
+            StateAdminDdManager.ChangeSortOrder(i, -1, oStateAdminModel);
             RefreshDictionary(StringUtil.FromBase64Text("UwB0AGEAdABlAA=="));
             this.ShowList();
         }
@@ -207,7 +207,7 @@ namespace PrilaRo.Web.Dictionary
             UserContext DSDd = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
 
             DatabaseGateway6 StateAdminDdManager = new DatabaseGateway6(s, DSDd);
-            StateAdminDdManager.SaveState(e.CommandArgument.ToString(), 1, GetPageFilterToModel());
+            StateAdminDdManager.ChangeSortOrder(e.CommandArgument.ToString(), 1, GetPageFilterToModel());
             RefreshDictionary(StringUtil.FromBase64Text("UwB0AGEAdABlAA=="));
 
             this.ShowList();

@@ -335,7 +335,7 @@ namespace PrilaRo.Web.ExamAdmin
             }
             fileBoxInfo.SNE_SortParentID = parentID;
 
-            fileBoxRepository.SaveFileBoxRecord(e.CommandArgument.ToString(), -1, fileBoxInfo);
+            fileBoxRepository.ChangeSortOrder(e.CommandArgument.ToString(), -1, fileBoxInfo);
             ShowSuccessMessage("");
 
             LoadFileBox();
@@ -368,7 +368,7 @@ namespace PrilaRo.Web.ExamAdmin
             }
             fileBoxInfo.SNE_SortParentID = parentID;
 
-            fileBoxRepository.SaveFileBoxRecord(e.CommandArgument.ToString(), 1, fileBoxInfo);
+            fileBoxRepository.ChangeSortOrder(e.CommandArgument.ToString(), 1, fileBoxInfo);
             ShowSuccessMessage("");
 
             LoadFileBox();

@@ -706,7 +706,7 @@ namespace PrilaRo.Web.ExamAdmin
             UserContext oiUp = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("vQ==")];
             DataService4 obj = new DataService4(aryAct, oiUp);
             TaskRecord condition = GetSearchCondition();
-            obj.WriteLog(e.CommandArgument.ToString(), -1, condition);
+            obj.ChangeSortOrder(e.CommandArgument.ToString(), -1, condition);
 
             BindGrid();
         }
@@ -721,7 +721,7 @@ namespace PrilaRo.Web.ExamAdmin
             UserContext oiDown = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("vQ==")];
             DataService4 obj = new DataService4(aryAct, oiDown);
             TaskRecord condition = GetSearchCondition();
-            obj.WriteLog(e.CommandArgument.ToString(), 1, condition);
+            obj.ChangeSortOrder(e.CommandArgument.ToString(), 1, condition);
 
             BindGrid();
         }

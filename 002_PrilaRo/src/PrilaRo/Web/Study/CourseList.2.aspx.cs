@@ -295,7 +295,7 @@ namespace PrilaRo.Web.Study
 
                 CourseInfo cx = GetFormInfo();
 
-                mansger.RunProcedure(e.CommandArgument.ToString(), -1, cx);
+                mansger.ChangeSortOrder(e.CommandArgument.ToString(), -1, cx);
 
                 RefreshCache(StringUtil.FromBase64Text("QwBvAHUAcgBzAGUATABpAHMAdAA="));
 
@@ -316,7 +316,7 @@ namespace PrilaRo.Web.Study
                 CourseRepository mansger = new CourseRepository(getBasePath(), (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + Session.SessionID]);
                 CourseInfo cx = GetFormInfo();
 
-                mansger.RunProcedure(e.CommandArgument.ToString(), 1, cx);
+                mansger.ChangeSortOrder(e.CommandArgument.ToString(), 1, cx);
 
                 RefreshCache(StringUtil.FromBase64Text("QwBvAHUAcgBzAGUATABpAHMAdAA="));
 

@@ -396,7 +396,7 @@ namespace PrilaRo.Web.Study
             RecordGateway gateway = new RecordGateway(settings, user);
             QueryRequest12 entity = GetSearchConditions();
 
-            gateway.Execute(e.CommandArgument.ToString(), -1, entity);
+            gateway.ChangeSortOrder(e.CommandArgument.ToString(), -1, entity);
             InitListGridView();
         }
 
@@ -418,7 +418,7 @@ namespace PrilaRo.Web.Study
             RecordGateway gateway = new RecordGateway(settings, user);
             QueryRequest12 entity = GetSearchConditions();
 
-            gateway.Execute(e.CommandArgument.ToString(), 1, entity);
+            gateway.ChangeSortOrder(e.CommandArgument.ToString(), 1, entity);
             InitListGridView();
         }
 

@@ -302,7 +302,7 @@ namespace PrilaRo.Web.Study
             var session = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("QQ==")];
             RecordRepository bll = new RecordRepository(settings, session);
             RecordRequest search = BuildSearchModel();
-            bll.SetPeriodRangeFromRequest(e.CommandArgument.ToString(), -1, search);
+            bll.ChangeSortOrder(e.CommandArgument.ToString(), -1, search);
             BindList();
         }
 
@@ -317,7 +317,7 @@ namespace PrilaRo.Web.Study
             var session = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("QQ==")];
             RecordRepository bll = new RecordRepository(settings, session);
             RecordRequest search = BuildSearchModel();
-            bll.SetPeriodRangeFromRequest(e.CommandArgument.ToString(), 1, search);
+            bll.ChangeSortOrder(e.CommandArgument.ToString(), 1, search);
             BindList();
         }
 

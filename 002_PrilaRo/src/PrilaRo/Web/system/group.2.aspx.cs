@@ -411,7 +411,7 @@ namespace PrilaRo.Web.system
             DataGateway8 gateway = new DataGateway8(separatorPath, userInfo);
             DataRecord model = DefalutModel();
 
-            gateway.ExecuteProcedure(e.CommandArgument.ToString(), -1, model);
+            gateway.ChangeSortOrder(e.CommandArgument.ToString(), -1, model);
             BindGrid();
         }
 
@@ -430,7 +430,7 @@ namespace PrilaRo.Web.system
             DataGateway8 gateway = new DataGateway8(separatorPath, userInfo);
             DataRecord model = DefalutModel();
 
-            gateway.ExecuteProcedure(e.CommandArgument.ToString(), 1, model);
+            gateway.ChangeSortOrder(e.CommandArgument.ToString(), 1, model);
             BindGrid();
         }
 
