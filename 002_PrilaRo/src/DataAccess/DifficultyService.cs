@@ -27,13 +27,13 @@ namespace DataAccess
         /// <summary>Adds the difficulty.</summary>
         public string Add(Banner difficulty)
         {
-            return this.RunScalarQuery(ToQuery(difficulty));
+            return this.Insert(ToQuery(difficulty));
         }
 
         /// <summary>Changes the difficulty whose id was DifficultyIDHide.</summary>
         public string Update(Banner difficulty)
         {
-            return this.ExecuteInTransaction(ToQuery(difficulty));
+            return this.Update(ToQuery(difficulty));
         }
 
         public string Delete(string difficultyId)

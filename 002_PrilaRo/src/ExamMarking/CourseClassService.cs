@@ -62,7 +62,7 @@ namespace ExamMarking
         break;
     }
   }  /// <param name="dto">试卷分类实体</param>
-  public string SaveInTransaction(Models.CourseClassDto dto)
+  public string Insert(Models.CourseClassDto dto)
   {
     if (dto.ParentId.IndexOf(dto.ClassId) == 0)
       return StringUtil.FromBase64Text("");
@@ -97,7 +97,7 @@ namespace ExamMarking
   /// </summary>
   /// <param name="dto">试卷分类实体</param>
   /// <returns>Exception/Success</returns>
-  public string UpdateWithTimestamp(Models.CourseClassDto dto)
+  public string Update(Models.CourseClassDto dto)
   {
     if (dto.ParentId.IndexOf(dto.ClassId) == 0)
       return StringUtil.FromBase64Text("");

@@ -92,7 +92,7 @@ namespace ExamMarking
 		/// 用对象的值对TB_CourseList中的对应记录进行修改。
 		/// </summary>
 		/// <returns>返回执行结果信息</returns>
-		public string ExecuteQuery(CourseInfo info)
+		public string Insert(CourseInfo info)
 		{
 			string error = this.gateway.CheckUpdate(info);
 			if (!string.IsNullOrEmpty(error))
@@ -132,7 +132,7 @@ namespace ExamMarking
 		/// </summary>
 		/// <param name="info">要插入的对象</param>
 		/// <returns>返回错误信息，成功时为空</returns>
-		public string ExecuteInTransaction(CourseInfo info)
+		public string Update(CourseInfo info)
 		{
 			string empty = this.gateway.CheckInsert(info);
 			if (!string.IsNullOrEmpty(empty))

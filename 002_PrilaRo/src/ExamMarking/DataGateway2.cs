@@ -65,7 +65,7 @@ namespace ExamMarking
             }
         }
 
-        public string ExecuteQuery(RequestInfo request)
+        public string Insert(RequestInfo request)
         {
             string str = this.dataAccess.ValidateQuery(request);
             if (!string.IsNullOrEmpty(str))
@@ -92,7 +92,7 @@ namespace ExamMarking
             }
         }
 
-        public string ExecuteInTransaction(RequestInfo request)
+        public string Update(RequestInfo request)
         {
             string str = this.dataAccess.ValidateUpdate(request);
             if (!string.IsNullOrEmpty(str))

@@ -93,7 +93,7 @@ namespace ExamMarking
         /// id is generated only when the query has none, so a caller-supplied id is kept. The new
         /// id is written back into the query object, so the caller can read it after the call.
         /// </summary>
-        public string ExecuteAndReport(Models.PositionQuery query)
+        public string Insert(Models.PositionQuery query)
         {
             string error = this.dataAccess.CheckAdd(query);
             if (string.IsNullOrEmpty(error))
@@ -129,7 +129,7 @@ namespace ExamMarking
         /// one transaction, so a failed cascade also undoes the update. Returns null or empty on
         /// success, otherwise the error or exception message.
         /// </summary>
-        public string ExecuteInTransaction(Models.PositionQuery query)
+        public string Update(Models.PositionQuery query)
         {
             string error = this.dataAccess.CheckUpdate(query);
             if (string.IsNullOrEmpty(error))

@@ -77,7 +77,7 @@ namespace ExamMarking
         }
 
 
-        public string RunScalarQuery(NameQuery query)
+        public string Insert(NameQuery query)
         {
             string t = tabgen.GetCachedValue(query);
             if (!string.IsNullOrEmpty(t))
@@ -102,7 +102,7 @@ namespace ExamMarking
         }
 
 
-        public string ExecuteInTransaction(NameQuery query)
+        public string Update(NameQuery query)
         {
             string tp = tabgen.Validate(query);
             if (!string.IsNullOrEmpty(tp))

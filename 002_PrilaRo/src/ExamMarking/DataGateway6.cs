@@ -75,7 +75,7 @@ namespace ExamMarking
         #endregion
 
         #region 执行查询
-        public string ExecuteQuery(RaceSearchQuery query)
+        public string Insert(RaceSearchQuery query)
         {
             string error = repository.Validate(query);
             if (!string.IsNullOrEmpty(error))
@@ -104,7 +104,7 @@ namespace ExamMarking
         #endregion
 
         #region 事务执行
-        public string ExecuteInTransaction(RaceSearchQuery query)
+        public string Update(RaceSearchQuery query)
         {
             string error = repository.ValidateForTransaction(query);
             if (!string.IsNullOrEmpty(error))

@@ -43,7 +43,7 @@ namespace ExamMarking
                 QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAFIAZQBsAF8AVQBzAGUAcgBNAGEAcgBrAGkAbgBnAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlACAAcgB1AHEA"), StringUtil.FromBase64Text("SQBEAA=="), keyValue, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -sortValue, spec.WhereClause, spec.Parameters);
             }
         }
-        public string ExecuteQuery(Request2 request)
+        public string Insert(Request2 request)
         {
             string error = this.helper.ValidateRequest(request);
             if (!string.IsNullOrEmpty(error))
@@ -70,7 +70,7 @@ namespace ExamMarking
                 sqlConnection.Close();
             }
         }
-        public string SaveInTransaction(Request2 request)
+        public string Update(Request2 request)
         {
             string error = this.helper.ValidateForSave(request);
             if (!string.IsNullOrEmpty(error))

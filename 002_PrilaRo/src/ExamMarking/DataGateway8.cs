@@ -70,7 +70,7 @@ namespace ExamMarking
 			}
 		}
 
-		public string RunInTransaction(DataRecord record)
+		public string Insert(DataRecord record)
 		{
 			if (string.IsNullOrEmpty(record.Rank)) record.Rank=_defaultRank.ToString();
 			string error=_executor.ValidateNew(record);
@@ -112,7 +112,7 @@ namespace ExamMarking
 			}
 		}
 
-		public string SaveRecord(DataRecord record)
+		public string Update(DataRecord record)
 		{
 			DataRecord entry=_executor.FindEntry(record.OriginalID);
 			if (entry.UnitCode.IndexOf(_user.UnitScope)!=0) return StringUtil.FromBase64Text("");

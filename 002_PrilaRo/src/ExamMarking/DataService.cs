@@ -111,7 +111,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request">查询请求</param>
         /// <returns>执行结果或错误信息</returns>
-        public string RunCommand(QueryRequest5 request)
+        public string Insert(QueryRequest5 request)
         {
             string error = m_DB.Validate(request);
             if (!string.IsNullOrEmpty(error))
@@ -139,7 +139,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request">查询请求</param>
         /// <returns>为空表示成功，否则为错误信息</returns>
-        public string ExecuteInTransaction(QueryRequest5 request)
+        public string Update(QueryRequest5 request)
         {
             string error = m_DB.ValidateTransaction(request);
             if (!string.IsNullOrEmpty(error))

@@ -106,7 +106,7 @@ namespace ExamMarking
 		/// </summary>
 		/// <param name="request">试题对象</param>
 		/// <returns>错误信息，成功为空</returns>
-		public string SaveRequest(QueryRequest13 request)
+		public string Insert(QueryRequest13 request)
 		{
 			if (string.IsNullOrEmpty(request.StateId))
 			{
@@ -149,7 +149,7 @@ namespace ExamMarking
 		/// </summary>
 		/// <param name="request">试题对象</param>
 		/// <returns>错误信息，成功为空</returns>
-		public string SaveInTransaction(QueryRequest13 request)
+		public string Update(QueryRequest13 request)
 		{
 			string result = manage.ValidateAnswer(request);
 			if (!string.IsNullOrEmpty(result))

@@ -75,7 +75,7 @@ namespace ExamMarking
             }
         }
 
-        public string ExecuteQueryOrError(QueryRequest6 request)
+        public string Insert(QueryRequest6 request)
         {
             string str = accessor.ValidateQuery(request);
             while(string.IsNullOrEmpty(str))
@@ -100,7 +100,7 @@ namespace ExamMarking
             return str;
         }
 
-        public string ExecuteInTransaction(QueryRequest6 request)
+        public string Update(QueryRequest6 request)
         {
             string listTableName = accessor.ValidateUpdate(request);
             while (String.IsNullOrEmpty(listTableName))

@@ -94,7 +94,7 @@ namespace ExamMarking
             QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text(PaperTable), StringUtil.FromBase64Text(PaperListKey), paperListId, StringUtil.FromBase64Text(SortColumn), -sortNumber, spec.WhereClause, spec.Parameters);
         }
 
-        public string ProcessRequest(TaskRecord record)
+        public string Insert(TaskRecord record)
         {
             if (string.IsNullOrEmpty(record.StateId))
             {
@@ -293,7 +293,7 @@ namespace ExamMarking
             }
         }
 
-        public string EnsureRecord(TaskRecord record)
+        public string Update(TaskRecord record)
         {
             string message = this.gateway.CheckRecord(record);
             if (!string.IsNullOrEmpty(message))

@@ -82,7 +82,7 @@ namespace ExamMarking
         }
 
         /// <param name="request">将要执行的事件对象的属性</param>
-        public string QueryScalar(Models.QueryRequest3 request)
+        public string Insert(Models.QueryRequest3 request)
         {
             string ret = dataAccess.ValidateRequest(request);
             if (!string.IsNullOrEmpty(ret))
@@ -112,7 +112,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request">将要执行的事件对象的属性</param>
         /// <returns>字符型：空字符串表示成功.</returns>
-        public string ExecuteInTransaction(Models.QueryRequest3 request)
+        public string Update(Models.QueryRequest3 request)
         {
             string checkMsg = dataAccess.CheckRequest(request);
             if (!string.IsNullOrEmpty(checkMsg))

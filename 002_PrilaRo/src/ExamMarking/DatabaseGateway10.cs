@@ -74,7 +74,7 @@ namespace ExamMarking {
         /// </summary>
         /// <param name="info">The record.</param>
         /// <returns>An error message, or an empty string on success.</returns>
-        public string ChangePassword(Models.NewsInfo info) {
+        public string Insert(Models.NewsInfo info) {
             string error = repository.ValidateInsert(info);
             if (string.IsNullOrEmpty(error)) {
                 if (string.IsNullOrEmpty(info.Key)) info.Key = repository.NewKey();
@@ -97,7 +97,7 @@ namespace ExamMarking {
         /// </summary>
         /// <param name="info">The record.</param>
         /// <returns>An error message, or an empty string on success.</returns>
-        public string SaveWithTransaction(Models.NewsInfo info) {
+        public string Update(Models.NewsInfo info) {
             string error = repository.ValidateUpdate(info);
             if (!string.IsNullOrEmpty(error)) {
                 return error;

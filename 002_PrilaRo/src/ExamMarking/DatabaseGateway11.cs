@@ -104,7 +104,7 @@ namespace ExamMarking
         /// <summary>
         /// 在事务中新增作业，失败时回滚
         /// </summary>
-        public string ExecuteInTransaction(JobQuery query)
+        public string Insert(JobQuery query)
         {
             string error = this.dataProvider.Validate(query);
             if (!string.IsNullOrEmpty(error))
@@ -154,7 +154,7 @@ namespace ExamMarking
         /// <summary>
         /// 在事务中修改作业，成功则提交，否则回滚
         /// </summary>
-        public string ExecuteWithCommit(JobQuery query)
+        public string Update(JobQuery query)
         {
             string error = this.dataProvider.ValidateUpdate(query);
             if (!string.IsNullOrEmpty(error))

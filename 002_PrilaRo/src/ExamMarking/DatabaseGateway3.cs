@@ -163,7 +163,7 @@ namespace ExamMarking
 
             QueryScripts.ApplyTableUpdate(primaryTable1, relationTable1, primaryID1, sortNum1, sortingNum1, type.CommandText, type.Parameters);
         }
-        public string ExecuteQuery(QueryRequest14 request)
+        public string Insert(QueryRequest14 request)
         {
             // 检查数据
             string errMessage = _accessor.ValidateInsert(null, request);
@@ -191,7 +191,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request">数据的集合</param>
         /// <returns>返回错误消息，如果为空字符串表示进行到没有错误发生。</returns>
-        public string ExecuteInTransaction(QueryRequest14 request)
+        public string Update(QueryRequest14 request)
         {
             // 检查数据
             string errMessage = _accessor.ValidateUpdate(null, request);

@@ -69,7 +69,7 @@ namespace ExamMarking
                                           _param.Sql, _param.Parameters);
         }
 
-        public string ExecuteWithConnection(CommandRequest request)
+        public string Insert(CommandRequest request)
         {
             if (String.IsNullOrEmpty(request.SortNum))
             {
@@ -101,7 +101,7 @@ namespace ExamMarking
             }
         }
 
-        public string ExecuteInTransaction(CommandRequest request)
+        public string Update(CommandRequest request)
         {
             string error = sqlHelper.ValidateTransactionRequest(request);
             if (string.IsNullOrEmpty(error))

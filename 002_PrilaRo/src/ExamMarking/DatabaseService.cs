@@ -87,7 +87,7 @@ t.Where,
                     );
         }
 
-        public string ExecuteQuery(OperatorLevelInfo info)
+        public string Insert(OperatorLevelInfo info)
         {
             string t = repository.CheckUpdate(info);
             if (string.IsNullOrEmpty(t))
@@ -117,7 +117,7 @@ t.Where,
             }
         }
 
-        public string ExecuteInTransaction(OperatorLevelInfo info)
+        public string Update(OperatorLevelInfo info)
         {
             string t = repository.CheckInsert(info);
             if (string.IsNullOrEmpty(t))

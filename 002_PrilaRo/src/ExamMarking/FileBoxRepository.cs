@@ -31,7 +31,7 @@ namespace ExamMarking
         }
 
         /// <summary>Adds the file box with its editors and viewers; "" or the message.</summary>
-        public string SaveWithTransaction(FileBoxEntry entry)
+        public string Insert(FileBoxEntry entry)
         {
             Models.FileBoxRecord record = ToRecord(entry);
             string message = this.store.UpdateSortNum(record);

@@ -78,7 +78,7 @@ namespace ExamMarking
 			}
 		}
 
-		public string QueryText(LevelRequest request)
+		public string Insert(LevelRequest request)
 		{
 			SqlQueryExecutor queryExecutor = executor;
 			LevelRequest levelRequest = request;
@@ -103,7 +103,7 @@ namespace ExamMarking
 			return error;
 		}
 
-		public string SaveWithTransaction(LevelRequest request)
+		public string Update(LevelRequest request)
 		{
 			string result = executor.ValidateSave(request);
 			if(string.IsNullOrEmpty(result))

@@ -98,7 +98,7 @@ namespace ExamMarking
 		/// </summary>
 		/// <param name="request">数据包</param>
 		/// <returns>保存结果或错误信息。</returns>
-		public string SaveRecord(Models.QueryRequest12 request)
+		public string Insert(Models.QueryRequest12 request)
 		{
             //检查表名，有错误信息则直接返回
             string tableCheck = dataAccess.CheckTableName(request);
@@ -136,7 +136,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request">目录数据包</param>
         /// <returns>保存结果或错误信息</returns>
-		public string SaveInTransaction(Models.QueryRequest12 request)
+		public string Update(Models.QueryRequest12 request)
 		{
             //检查表名
 			string sheetCheck = dataAccess.CheckSheet(request);
@@ -202,7 +202,7 @@ namespace ExamMarking
                         if (property.PropertyType == typeof(string) && property.CanWrite && table.Columns.Contains(property.Name))
                             property.SetValue(request, row[property.Name].ToString(), null);
                     }
-                    string result = this.SaveRecord(request);
+                    string result = this.Insert(request);
                     if (!string.IsNullOrEmpty(result) && !App.Data2.PasswordHasher.IsInteger(result))
                         messages.AppendLine(result);
                 }

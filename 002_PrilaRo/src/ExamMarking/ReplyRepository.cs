@@ -67,7 +67,7 @@ namespace ExamMarking
                     spec.Parameters);
         }
 
-        public string QueryScalar(Models.ReplyInfo reply)
+        public string Insert(Models.ReplyInfo reply)
         {
             string validationError = this.dataStore.ValidateForQuery(reply);
             if (!string.IsNullOrEmpty(validationError)) return validationError;
@@ -89,7 +89,7 @@ namespace ExamMarking
                 }
             }
         }
-        public string ExecuteInTransaction(Models.ReplyInfo reply)
+        public string Update(Models.ReplyInfo reply)
         {
             var error = this.dataStore.ValidateForTransaction(reply);
 

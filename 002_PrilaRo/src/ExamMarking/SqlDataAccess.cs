@@ -72,7 +72,7 @@ namespace ExamMarking
 		/// Inserts a subject inside one transaction. Returns an empty string on success, otherwise
 		/// a validation or error message.
 		/// </summary>
-		public  string SaveUser(Models.SubjectNameQuery query)
+		public  string Insert(Models.SubjectNameQuery query)
 		{
 			// Validation runs before any connection is opened, so a rejected query costs no
 			// database round trip.
@@ -147,7 +147,7 @@ namespace ExamMarking
 		/// Updates a subject in one transaction. Returns an empty string on commit, otherwise the
 		/// first failing step's message.
 		/// </summary>
-		public  string UpdateUser(Models.SubjectNameQuery query)
+		public  string Update(Models.SubjectNameQuery query)
 		{
 			string at = dbHelper.ValidateUpdate(query);
 			if (!string.IsNullOrEmpty(at))

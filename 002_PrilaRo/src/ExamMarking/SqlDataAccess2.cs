@@ -119,7 +119,7 @@ namespace ExamMarking
         /// 写日志操作:转换对象保存另一个数据库 没返回恒"1"
         /// </summary>
         /// <param name="request">日志参数对像</param>
-        public string ExecuteQuery(Models.QueryRequest4 request)
+        public string Insert(Models.QueryRequest4 request)
         {
             string checkResult = repository.CheckRequest(request);
             if (!string.IsNullOrEmpty(checkResult))
@@ -157,7 +157,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request">传入的日志参数对像</param>
         /// <returns>""为成功,含事物回滚</returns>
-        public string ExecuteTransaction(Models.QueryRequest4 request)
+        public string Update(Models.QueryRequest4 request)
         {
             string result = repository.ValidateRequest(request);
             //检查用户授权验证设置:是否验证用级别，或只验证为有效用户

@@ -56,7 +56,7 @@ namespace ExamMarking
 			QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAFIAZQBsAF8AUwB1AGIAagBlAGMAdABFAGQAaQB0AFUAcwBlAHIAIAByAHMAZQA="), StringUtil.FromBase64Text("SQBEAA=="), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -step, spec.WhereClause, spec.Parameters);
 		}
 		
-		public String ExecuteCommand(  DataRequest2  request )
+		public String Insert(  DataRequest2  request )
 		{
 			string error =mRepository.ValidateCommand(request);
 			if (!string.IsNullOrEmpty(error)) return error;
@@ -77,7 +77,7 @@ namespace ExamMarking
 			}
 		}
 		
-		public String ExecuteInTransaction(  DataRequest2  request )
+		public String Update(  DataRequest2  request )
 		{
 			string error =mRepository.ValidateTransaction(request);
 			if (!string.IsNullOrEmpty(error)) return error;

@@ -87,7 +87,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public string ExecuteScalar(Models.QueryRequest10 request)
+        public string Insert(Models.QueryRequest10 request)
         {
             string err = this.db.CheckRequest(request);
             if (!string.IsNullOrEmpty(err))
@@ -107,7 +107,7 @@ namespace ExamMarking
                 connection.Close();
             }
         }
-        public string ExecuteInTransaction(Models.QueryRequest10 request)
+        public string Update(Models.QueryRequest10 request)
         {
 
             var err = this.db.CheckTransactionRequest(request);

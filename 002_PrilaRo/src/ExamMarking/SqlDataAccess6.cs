@@ -79,7 +79,7 @@ namespace ExamMarking
             }
         }
 
-        public string ExecuteScalar(QueryRequest11 request)
+        public string Insert(QueryRequest11 request)
         {
             string errMsg = this.expDa.CheckRequest(request);
             if (!string.IsNullOrEmpty(errMsg))
@@ -103,7 +103,7 @@ namespace ExamMarking
             }
         }
 
-        public string ExecuteInTransaction(QueryRequest11 request)
+        public string Update(QueryRequest11 request)
         {
             string errMsg = this.expDa.CheckTransactionRequest(request);
             if (!string.IsNullOrEmpty(errMsg))

@@ -77,7 +77,7 @@ namespace ExamMarking
             }
         }
 
-        public string RunQuery(EntityRef entity)
+        public string Insert(EntityRef entity)
         {
             string checkResult = this._QuestionManage_dbAccess.ValidateQuery(entity);
             if (!string.IsNullOrEmpty(checkResult))
@@ -100,7 +100,7 @@ namespace ExamMarking
             }
         }
 
-        public string RunInTransaction(EntityRef entity)
+        public string Update(EntityRef entity)
         {
             string checkResult = this._QuestionManage_dbAccess.ValidateTransaction(entity);
             if (!string.IsNullOrEmpty(checkResult))

@@ -99,7 +99,7 @@ namespace ExamMarking
     /// </summary>
     /// <param name="request">操作者类</param>
     /// <returns>成功返回纸笔成绩等级录入表及统计表实例，失败返回null</returns>
-    public String ExecuteCommand(Models.QueryRequest9 request) 
+    public String Insert(Models.QueryRequest9 request) 
     {
       String t = _gateway.CheckCommand(request);
 
@@ -139,7 +139,7 @@ namespace ExamMarking
     /// </summary>
     /// <param name="request">操作者类</param>
     /// <returns>成功返回“”，失败返回失败原因</returns>
-    public String ExecuteInTransaction(Models.QueryRequest9 request)
+    public String Update(Models.QueryRequest9 request)
     {
       String t = _gateway.CheckUpdate(request);
 

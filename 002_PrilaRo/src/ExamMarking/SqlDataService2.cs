@@ -89,7 +89,7 @@ namespace ExamMarking
 			}
 		}
 
-		public string ExecuteUpdate(DataRequest3 request)
+		public string Insert(DataRequest3 request)
 		{
 			string Result = mGateway.CheckUpdate(request);
 			if (!string.IsNullOrEmpty(Result))
@@ -116,7 +116,7 @@ namespace ExamMarking
 			}
 		}
 
-		public string ExecuteInTransaction(DataRequest3 request)
+		public string Update(DataRequest3 request)
 		{
 			string text = mGateway.CheckInsert(request);
 			if (!string.IsNullOrEmpty(text))

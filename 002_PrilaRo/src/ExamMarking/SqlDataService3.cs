@@ -63,7 +63,7 @@ namespace ExamMarking
             }
         }
 
-        public string RunQuery(Models.DataRequest4 uProPara)
+        public string Insert(Models.DataRequest4 uProPara)
         {
             string errText = _dataAccess.ValidateQuery(uProPara);
             if (!string.IsNullOrEmpty(errText))
@@ -89,7 +89,7 @@ namespace ExamMarking
             }
         }
 
-        public string SaveInTransaction(Models.DataRequest4 uProPara)
+        public string Update(Models.DataRequest4 uProPara)
         {
             string msgStr = _dataAccess.ValidateSave(uProPara);
             if (!string.IsNullOrEmpty(msgStr))

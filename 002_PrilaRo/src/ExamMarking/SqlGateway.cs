@@ -74,7 +74,7 @@ namespace ExamMarking
                 StringUtil.FromBase64Text("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUAVgBpAGUAdwBVAHMAZQByACAAcgB0AHYA"), StringUtil.FromBase64Text("SQBEAA=="), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), sortNum, t.WhereClause, t.Parameters);
         }
 
-        public string ExecuteRequest(Models.RequestContext request)
+        public string Insert(Models.RequestContext request)
         {
             string result = executor.ValidateRequest(request);
             if (!string.IsNullOrEmpty(result)) return result;
@@ -100,7 +100,7 @@ namespace ExamMarking
         /// <summary>
         /// 添加或修改基础信息对象
         /// </summary>
-        public string ExecuteInTransaction(Models.RequestContext request)
+        public string Update(Models.RequestContext request)
         {
             string result;
             result = executor.ValidateSave(request);

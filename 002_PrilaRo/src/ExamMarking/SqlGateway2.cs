@@ -94,7 +94,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request">试卷参数对象</param>
         /// <returns>返回错误消息(成功就返回"")</returns>
-        public string ExecuteCommand(DataRequest6 request)
+        public string Insert(DataRequest6 request)
         {
             //1.取单元 
             string iCourse = mHelper.Validate(request);
@@ -129,7 +129,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request">试卷对象</param>
         /// <returns>返回错误消息(成功就返回"")</returns>
-        public string ExecuteInTransaction(DataRequest6 request)
+        public string Update(DataRequest6 request)
         {
             //1.取单元 
             string iCheck = mHelper.PrepareRequest(request);

@@ -67,7 +67,7 @@ namespace ExamMarking
             App.Data2.QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ASgBvAGIAIAByAHUAagA="), StringUtil.FromBase64Text("SQBEAA=="), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -delta, t.Where, t.Parameters);
         }
 
-        public string ExecuteScalar(Models.ProcedureCall call)
+        public string Insert(Models.ProcedureCall call)
         {
             string t = this.dataAccess.ValidateScalar(call);
             if (!string.IsNullOrEmpty(t))
@@ -97,7 +97,7 @@ namespace ExamMarking
             return result;
         }
 
-        public string ExecuteInTransaction(Models.ProcedureCall call)
+        public string Update(Models.ProcedureCall call)
         {
             string t = this.dataAccess.ValidateExecute(call);
             if (!string.IsNullOrEmpty(t))

@@ -111,7 +111,7 @@ namespace ExamMarking
             QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAFAAXwBMAGUAYQByAG4AVABhAHMAawBVAHMAZQByACAAbAB0AHUA"), StringUtil.FromBase64Text("TABlAGEAcgBuAFQAYQBzAGsAVQBzAGUAcgBJAEQA"), keyValue, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), value, spec.WhereText, spec.Parameters);
         }
 
-        public string ExecuteWithConnection(CourseInfo2 request)
+        public string Insert(CourseInfo2 request)
         {
             string result = Loader.Validate(request);
             if (!string.IsNullOrEmpty(result))
@@ -134,7 +134,7 @@ namespace ExamMarking
             }
         }
 
-        public string SaveWithTransaction(CourseInfo2 request)
+        public string Update(CourseInfo2 request)
         {
             string result = Loader.CheckBeforeSave(request);
             if (!string.IsNullOrEmpty(result))

@@ -66,7 +66,7 @@ namespace ExamMarking
 		/// </summary>
 		/// <param name="data">被提交对象</param>
 		/// <returns>错误信息</returns>
-		public string ExecuteAndReportError(PaperTemplateInfo data)
+		public string Insert(PaperTemplateInfo data)
 		{
             string errMsg = _dataLayer.ValidateInsert(null, data);
 			if(!string.IsNullOrEmpty(errMsg))return errMsg;
@@ -92,7 +92,7 @@ namespace ExamMarking
 		/// </summary>
 		/// <param name="data">被更新对象</param>
 		/// <returns>错误信息</returns>
-        public string ExecuteInTransaction(PaperTemplateInfo data)
+        public string Update(PaperTemplateInfo data)
 		{
 			string errMsg=_dataLayer.ValidateUpdate(null,data);
 			if(!string.IsNullOrEmpty(errMsg))return errMsg;

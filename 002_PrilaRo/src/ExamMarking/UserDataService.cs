@@ -114,7 +114,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 在独立连接中执行
 		/// </summary>
-		public string RunWithConnection(CreditCriteria criteria)
+		public string Insert(CreditCriteria criteria)
 		{
 			string message = dataAccess.Validate(null, criteria);
 			if (!string.IsNullOrEmpty(message))
@@ -144,7 +144,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 在事务中执行
 		/// </summary>
-		public string RunInTransaction(CreditCriteria criteria)
+		public string Update(CreditCriteria criteria)
 		{
 			string message = dataAccess.CheckCriteria(null, criteria);
 			if (!string.IsNullOrEmpty(message))

@@ -90,7 +90,7 @@ namespace PrilaRo.Web.Dictionary
                     error("权限不足");
                     return;
                 }
-                str = bss_D_C_CourseClass.SaveInTransaction(cc);
+                str = bss_D_C_CourseClass.Insert(cc);
             }
             else
             {
@@ -99,7 +99,7 @@ namespace PrilaRo.Web.Dictionary
                     error("权限不足");
                     return;
                 }
-                str = bss_D_C_CourseClass.UpdateWithTimestamp(cc);
+                str = bss_D_C_CourseClass.Update(cc);
             }
             if (!string.IsNullOrEmpty(str) && !PasswordHasher.StrDigital(str))
             {

@@ -111,7 +111,7 @@ namespace PrilaRo.Web.Dictionary
                     ShowMessage("");
                     return;
                 }
-                sReturnMsg = service.ExecuteInTransaction(model);
+                sReturnMsg = service.Update(model);
             }
             else
             {
@@ -120,7 +120,7 @@ namespace PrilaRo.Web.Dictionary
                     ShowMessage("");
                     return;
                 }
-                sReturnMsg = service.ExecuteQuery(model);
+                sReturnMsg = service.Insert(model);
             }
 
             bool isSuccess = string.IsNullOrEmpty(sReturnMsg) || PasswordHasher.IsNumeric(sReturnMsg);

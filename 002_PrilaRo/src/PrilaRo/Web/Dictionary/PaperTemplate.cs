@@ -220,7 +220,7 @@ namespace PrilaRo.Web.Dictionary
 					AlertMsg("");
 					return;
 				}
-				result = dataAccess.ExecuteInTransaction(paperTemplate);
+				result = dataAccess.Update(paperTemplate);
 			}
 			else
 			{
@@ -229,7 +229,7 @@ namespace PrilaRo.Web.Dictionary
 					AlertMsg("");
 					return;
 				}
-				result = dataAccess.ExecuteAndReportError(paperTemplate);
+				result = dataAccess.Insert(paperTemplate);
 			}
 			if (!(string.IsNullOrEmpty(result) || PasswordHasher.ValidIsInt32(result)))
 			{

@@ -161,7 +161,7 @@ namespace PrilaRo.Web.ExamAdmin
                     InvalidPost("");
                     return;
                 }
-                message = fileBoxRepository.SaveWithTransaction(fileBoxInfo);
+                message = fileBoxRepository.Insert(fileBoxInfo);
             }
 
             if (!(String.IsNullOrEmpty(message) || PasswordHasher.IsNumber(message)))

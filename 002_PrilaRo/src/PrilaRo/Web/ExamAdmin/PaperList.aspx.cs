@@ -259,7 +259,7 @@ namespace PrilaRo.Web.ExamAdmin
                         return;
                     }
                     t.PaperNo = StringUtil.FromBase64Text("MAA=");
-                    strPaperNo = ob.ProcessRequest(t);
+                    strPaperNo = ob.Insert(t);
                     AddLog(-904002, StringUtil.FromBase64Text("A4DVi9WLd1OhewZ0LQCeWKBS"));
                 }
                 else
@@ -269,7 +269,7 @@ namespace PrilaRo.Web.ExamAdmin
                         ShowMessageAndRedirect(StringUtil.FromBase64Text(""), StringUtil.FromBase64Text(""));
                         return;
                     }
-                    strPaperNo = ob.EnsureRecord(t);
+                    strPaperNo = ob.Update(t);
                     AddLog(-904003, StringUtil.FromBase64Text(""));
                 }
 

@@ -133,7 +133,7 @@ namespace PrilaRo.Web.PersonCenter
             update.RecordID = record.TeachListID;
             int viewCount = int.Parse(record.ViewCount) + 1;
             update.ViewCount = viewCount.ToString();
-            gateway.SaveInTransaction(update);
+            gateway.Update(update);
             ltListTitle.Text = record.TeachName;
             ltContentTitle.Text = record.TeachName + StringUtil.FromBase64Text("");
             ltContent.Text = record.Content;

@@ -127,7 +127,7 @@ namespace PrilaRo.Web.Study
                     OutJsAlert("");
                     return;
                 }
-                checkStr = manage.ExecuteInTransaction(t);
+                checkStr = manage.Update(t);
             }
             else
             {
@@ -136,7 +136,7 @@ namespace PrilaRo.Web.Study
                     OutJsAlert("");
                     return;
                 }
-                checkStr = manage.ExecuteQuery(t);
+                checkStr = manage.Insert(t);
             }
 
             if (!(string.IsNullOrEmpty(checkStr) || PasswordHasher.CheckStringForInt(checkStr)))

@@ -201,7 +201,7 @@ namespace PrilaRo.Web.Study
                     ErrLog(StringUtil.FromBase64Text(""));
                     return;
                 }
-                strError = gateway.SaveInTransaction(entity);
+                strError = gateway.Update(entity);
             }
             else
             {
@@ -210,7 +210,7 @@ namespace PrilaRo.Web.Study
                     ErrLog(StringUtil.FromBase64Text(""));
                     return;
                 }
-                strError = gateway.SaveRecord(entity);
+                strError = gateway.Insert(entity);
             }
 
             if (string.IsNullOrEmpty(strError) || PasswordHasher.IsInteger(strError))

@@ -125,7 +125,7 @@ namespace PrilaRo.Web.system
                     AlertMessage("");
                     return;
                 }
-                sRtn = gateway.SaveRecord(model);
+                sRtn = gateway.Update(model);
             }
             else
             {
@@ -134,7 +134,7 @@ namespace PrilaRo.Web.system
                     AlertMessage("");
                     return;
                 }
-                sRtn = gateway.RunInTransaction(model);
+                sRtn = gateway.Insert(model);
             }
             if (string.IsNullOrEmpty(sRtn))
             {
