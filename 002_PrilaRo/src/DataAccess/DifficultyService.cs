@@ -38,7 +38,7 @@ namespace DataAccess
 
         public string Delete(string difficultyId)
         {
-            return this.ResolveName(difficultyId);
+            return this.DeleteDifficulty(difficultyId);
         }
 
         public void Move(string difficultyId, int step, Banner condition)

@@ -72,13 +72,13 @@ namespace ExamMarking
             return _dbAeu.ReadValue(answerSheet);
         }
 
-        public string ResolveValue(string strUserAnswerId)
+        public string Delete(string strUserAnswerId)
         {
             string result = _dbAeu.ResolveValue(strUserAnswerId);
             return result;
         }
 
-        public string ExecuteBatch(string strUserAnswerIds, string strOrNum)
+        public string DeleteOrSetState(string strUserAnswerIds, string strOrNum)
         {
 
             if (string.IsNullOrEmpty(strOrNum))

@@ -136,7 +136,7 @@ namespace ExamMarking
   /// 得到最新的试卷分类ID
   /// </summary>
   /// <returns>最新ID</returns>
-  public string ResolveName(string classId)
+  public string Delete(string classId)
   {
     string temp = repository.ResolveName(classId);
     return temp;
@@ -170,7 +170,7 @@ namespace ExamMarking
   /// </summary>
   /// <param name="paperItems">组成试卷</param>
   /// <param name="regCode">试卷注册符</param>
-  public string ExecuteScriptBatch(string paperItems, string regCode)
+  public string DeleteOrSetState(string paperItems, string regCode)
   {
     if (!string.IsNullOrEmpty(regCode))
     {

@@ -178,7 +178,7 @@ namespace ExamMarking
 			}
 		}
 
-		public string LookupCode(string key)
+		public string Delete(string key)
 		{
 			string ii = this.gateway.LookupCode(key);
 			return ii;
@@ -301,7 +301,7 @@ namespace ExamMarking
         /// <summary>
         /// 批量操作：在一个事务中，删除状态删除每条记录，其它状态设到每条记录上（同 DataAccess.CourseRepository.BatchOperate）。
         /// </summary>
-        public string ExecuteData(string ids, string state) { return DataAccess.BatchRunner.Run(ids, state, this.gateway.DeleteCourseRows, this.gateway.SetCourseState); }
+        public string DeleteOrSetState(string ids, string state) { return DataAccess.BatchRunner.Run(ids, state, this.gateway.DeleteCourseRows, this.gateway.SetCourseState); }
 
         #endregion
 

@@ -134,12 +134,12 @@ namespace ExamMarking
             return str;
         }
 
-        public string QuoteIdentifier(string text)
+        public string Delete(string text)
         {
             return this.dataAccess.QuoteIdentifier(text);
         }
 
-        public string ExecuteSplitAndJoin(string ids, string operation)
+        public string DeleteOrSetState(string ids, string operation)
         {
             if (!string.IsNullOrEmpty(operation))
             {
@@ -158,7 +158,7 @@ namespace ExamMarking
                             string str;
                             if (operation == StringUtil.FromBase64Text("OQA5AA=="))
                             {
-                                str = this.QuoteIdentifier(separator[i]);
+                                str = this.Delete(separator[i]);
                                 if (!string.IsNullOrEmpty(str))
                                 {
                                     tran.Rollback();

@@ -181,7 +181,7 @@ namespace ExamMarking
             return error;
         }
 
-        public string LookupValue(string key)
+        public string Delete(string key)
         {
             string value = this.dataAccess.LookupValue(key);
             return value;

@@ -47,13 +47,13 @@ namespace ExamMarking
         }
 
         /// <summary>The batch action on the chosen logins (99 deletes them), in one transaction.</summary>
-        public string UpdateItemsInTransaction(string ids, string state)
+        public string DeleteOrSetState(string ids, string state)
         {
             return query.ExecuteBatch(ids, state);
         }
 
         /// <summary>Deletes the login; returns "" when done, else the message.</summary>
-        public string LookupValue(string userLoginId)
+        public string Delete(string userLoginId)
         {
             return query.FormatValue(userLoginId);
         }

@@ -143,14 +143,14 @@ namespace ExamMarking
         }
 
 
-        public string ResolveName(string name)
+        public string DeleteDifficulty(string name)
         {
             string t = tabgen.ResolveName(name);
             return t;
         }
 
 
-        public string ExecuteForEachId(string ids, string flag)
+        public string DeleteOrSetState(string ids, string flag)
         {
             if (string.IsNullOrEmpty(flag))
             {

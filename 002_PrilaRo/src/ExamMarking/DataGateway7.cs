@@ -109,7 +109,7 @@ namespace ExamMarking
                 sqlConnection.Close();
             }
         }
-        public string GetSetting(string key)
+        public string Delete(string key)
         {
             string t = this.helper.GetSetting(key);
             return t;

@@ -153,7 +153,7 @@ namespace ExamMarking
 			}
 		}
 
-		public string ResolveLink(string id)
+		public string Delete(string id)
 		{
 			DataRecord entry=_executor.FindEntry(id);
 			if (entry.UnitCode.IndexOf(_user.UnitScope)==0)
@@ -177,7 +177,7 @@ namespace ExamMarking
 			return _executor.ResolvePath(id,path);
 		}
 
-		public string BuildCommandScript(string ids,string mode)
+		public string DeleteOrSetState(string ids,string mode)
 		{
 			if (string.IsNullOrEmpty(mode)) return StringUtil.FromBase64Text("");
 			string[] items=ids.Split(new char[]{','});

@@ -182,7 +182,7 @@ namespace ExamMarking
         /// <summary>
         /// 解析名称
         /// </summary>
-        public string ResolveName(string name)
+        public string Delete(string name)
         {
             string result = m_DB.ResolveName(name);
             return result;

@@ -199,7 +199,7 @@ namespace ExamMarking
 		/// </summary>
 		/// <param name="questionBankId">试题ID</param>
 		/// <returns></returns>
-		public string ResolveSetting(string questionBankId)
+		public string Delete(string questionBankId)
 		{
 			int permission = int.Parse(PermissionForUi[94]);
 			bool allowed;
@@ -225,7 +225,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 删除试题并重新计算所属试题库分数
 		/// </summary>
-		public string BuildQueryText(string questionBankId, string belongQuestionBankId)
+		public string DeleteFromBank(string questionBankId, string belongQuestionBankId)
 		{
 			string result = manage.DeleteQuestionBank(null, questionBankId, belongQuestionBankId);
 			result = result + manage.RecalculateBankScore(null, null, belongQuestionBankId);

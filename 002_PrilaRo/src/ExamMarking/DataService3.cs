@@ -142,13 +142,13 @@ namespace ExamMarking
             return listTableName;
         }
 
-        public string EscapeText(string text)
+        public string Delete(string text)
         {
             string result = accessor.EscapeText(text);
             return result;
         }
 
-        public string JoinValues(string values, string type)
+        public string DeleteOrSetState(string values, string type)
         {
             while (!string.IsNullOrEmpty(type))
             {

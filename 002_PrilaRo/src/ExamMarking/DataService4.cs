@@ -363,7 +363,7 @@ namespace ExamMarking
             }
         }
 
-        public string GetValue(string key)
+        public string Delete(string key)
         {
             if (!this.gateway.HasValue(key))
             {
@@ -382,7 +382,7 @@ namespace ExamMarking
             return this.gateway.Lookup(key, option);
         }
 
-        public string RunBatch(string keys, string batchType)
+        public string DeleteOrSetState(string keys, string batchType)
         {
             if (string.IsNullOrEmpty(batchType))
             {

@@ -157,13 +157,13 @@ namespace ExamMarking
 
         }
 
-        public string CheckField(string recordID)
+        public string Delete(string recordID)
         {
             string t=dataAccess.CheckField(recordID);
             return t;
         }
 
-        public string JoinValues(string tableName, string mode)
+        public string DeleteOrSetState(string tableName, string mode)
         {
             if (!string.IsNullOrEmpty(mode))
             {

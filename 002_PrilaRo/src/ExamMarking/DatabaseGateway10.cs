@@ -129,7 +129,7 @@ namespace ExamMarking {
 		/// </summary>
 		/// <param name="key">The key.</param>
 		/// <returns>System.String.</returns>
-		public string LookupValue(string key) {
+		public string Delete(string key) {
 			string value = repository.LookupValue(key);
 			return value;
 		}

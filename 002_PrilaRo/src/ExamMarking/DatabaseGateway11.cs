@@ -198,7 +198,7 @@ namespace ExamMarking
             }
         }
 
-        public string ResolveName(string name)
+        public string Delete(string name)
         {
             string result = this.dataProvider.ResolveName(name);
             return result;
@@ -214,7 +214,7 @@ namespace ExamMarking
         /// <summary>
         /// 批量处理以逗号分隔的编号，返回处理中的错误信息
         /// </summary>
-        public string ExecuteBatch(string ids, string type)
+        public string DeleteOrSetState(string ids, string type)
         {
             if (string.IsNullOrEmpty(type))
             {

@@ -239,13 +239,13 @@ namespace ExamMarking
         }
 
         /// <returns>返回错误消息，如果为空字符串表示进行到没有错误发生。</returns>
-        public string ResolveName(string name)
+        public string Delete(string name)
         {
             return _accessor.ResolveName(name);
         }
 
         /// <returns>返回错误消息，如果为空字符串表示进行到没有错误发生。</returns>
-        public string ExecuteEachItem(string items, string code)
+        public string DeleteOrSetState(string items, string code)
         {
             if (string.IsNullOrEmpty(code))
                 return StringUtil.FromBase64Text("");

@@ -138,7 +138,7 @@ namespace ExamMarking
             return error;
         }
 
-        public string ResolveName(string name)
+        public string Delete(string name)
         {
             string s = sqlHelper.ResolveName(name);
             return s;

@@ -160,13 +160,13 @@ t.Where,
             return t;
         }
 
-        public string Validate(string id)
+        public string Delete(string id)
         {
             string t = repository.Validate(id);
             return t;
         }
 
-        public string ExecuteBatch(string ids, string mode)
+        public string DeleteOrSetState(string ids, string mode)
         {
             if (string.IsNullOrEmpty(mode)) return "";
             string[] t = ids.Split(new char[] { ',' });

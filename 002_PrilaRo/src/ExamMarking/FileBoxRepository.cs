@@ -123,7 +123,7 @@ namespace ExamMarking
         }
 
         /// <summary>Deletes the file box.</summary>
-        public string FindFileBoxPrefix(string fileBoxId)
+        public string Delete(string fileBoxId)
         {
             return this.store.DeleteFileBox(fileBoxId);
         }

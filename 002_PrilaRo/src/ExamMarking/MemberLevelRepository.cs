@@ -144,13 +144,13 @@ namespace ExamMarking
 			return result;
 		}
 
-		public string EncodeValue(string value)
+		public string Delete(string value)
 		{
 			string result = executor.EncodeValue(value);
 			return (result);
 		}
 
-		public string JoinEncodedValues(string idList,string value)
+		public string DeleteOrSetState(string idList,string value)
 		{
 			if(string.IsNullOrEmpty(value))return "";
 			string[] ids = idList.Split(new char[] { ',' });

@@ -128,7 +128,7 @@ namespace ExamMarking
 				connection.Close( );
 			}
 		}
-		public string GetPageName( string pageId ){
+		public string Delete( string pageId ){
 			string name = gateway.GetPageName( pageId );
 			return name;
 		}

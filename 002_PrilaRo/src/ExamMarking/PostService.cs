@@ -106,7 +106,7 @@ namespace ExamMarking
         /// <summary>
         /// 删除帖子及其回复：returns "" when done, else the message.
         /// </summary>
-        public string LoadBody(string bbsListId)
+        public string Delete(string bbsListId)
         {
             return repository.DeleteRecord(bbsListId);
         }
@@ -129,7 +129,7 @@ namespace ExamMarking
         /// 批量操作：99 deletes the chosen posts, any other value changes their check state; all in
         /// one transaction. Returns the messages of the posts that failed.
         /// </summary>
-        public string ExecuteBatch(string ids, string state)
+        public string DeleteOrSetState(string ids, string state)
         {
             if (string.IsNullOrEmpty(state))
             {

@@ -213,7 +213,7 @@ namespace ExamMarking
         /// <summary>
         /// 批量操作：在一个事务中，删除状态删除每条记录，其它状态设到每条记录上（同 DataAccess.TeachManager.BatchExecute）。
         /// </summary>
-        public string BatchExecute(string ids, string state) { return DataAccess.BatchRunner.Run(ids, state, (System.Data.SqlClient.SqlTransaction transaction, string id) => this.dataAccess.DeleteTeachList(transaction, id), this.dataAccess.UpdateTeachListStatus); }
+        public string DeleteOrSetState(string ids, string state) { return DataAccess.BatchRunner.Run(ids, state, (System.Data.SqlClient.SqlTransaction transaction, string id) => this.dataAccess.DeleteTeachList(transaction, id), this.dataAccess.UpdateTeachListStatus); }
 
         #endregion
 
@@ -223,7 +223,7 @@ namespace ExamMarking
         /// 根据编号查找文本。
         /// </summary>
         /// <param name="id">编号。</param>
-        public string LookupText(string id)
+        public string Delete(string id)
         {
             string text = dataAccess.LookupText(id);
             return text;

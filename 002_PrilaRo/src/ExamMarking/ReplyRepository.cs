@@ -127,11 +127,11 @@ namespace ExamMarking
                 }
             }
         }
-        public string GetReplyText(string id)
+        public string Delete(string id)
         {
             return this.dataStore.GetReplyText(id);
         }
-        public string JoinReplies(string idList, string mode)
+        public string DeleteOrSetState(string idList, string mode)
         {
             if (!string.IsNullOrEmpty(mode))
             {

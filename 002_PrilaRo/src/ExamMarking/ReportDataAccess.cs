@@ -189,7 +189,7 @@ namespace ExamMarking
             return strError;
         }
 
-        public string GetReport(string id)
+        public string Delete(string id)
         {
             string strError = store.GetReport(id);
             return strError;

@@ -153,12 +153,12 @@ namespace ExamMarking
             }
         }
 
-        public string ResolveValue(string id)
+        public string Delete(string id)
         {
             return this.Store.ExecuteInNewTransaction(id);
         }
 
-        public string BuildSqlScript(string ids, string state)
+        public string DeleteOrSetState(string ids, string state)
         {
             if (string.IsNullOrEmpty(state))
                 return StringUtil.FromBase64Text("");

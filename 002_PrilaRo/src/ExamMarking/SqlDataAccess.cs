@@ -220,7 +220,7 @@ namespace ExamMarking
 			}
 		}
 
-		public  string ResolveName(string userName)
+		public  string Delete(string userName)
 		{
 			string t = dbHelper.ResolveName(userName);
 			return t;

@@ -204,7 +204,7 @@ namespace ExamMarking
         /// 写日志操作:字符拆分转存日志表保存另一个数据库 没返回恒"1"
         /// </summary>
         /// <param name="name">共256+字串</param>
-        public string ResolveName(string name)
+        public string Delete(string name)
         {
             string result = repository.ResolveName(name);
             return result;
@@ -219,7 +219,7 @@ namespace ExamMarking
         /// <param name="input">逗号分隔的字串</param>
         /// <param name="operationType">日志操作类型</param>
         /// <returns>传回错误文本后续向页面输出; ""为成功，含事物回滚</returns>
-        public string ExecuteBatch(string input, string operationType)
+        public string DeleteOrSetState(string input, string operationType)
         {
             if (string.IsNullOrEmpty(operationType))
                 return StringUtil.FromBase64Text("");

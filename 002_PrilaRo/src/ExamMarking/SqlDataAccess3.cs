@@ -113,12 +113,12 @@ namespace ExamMarking
 				connection.Close();
 			}
 		}
-		public String CheckIdentifier(  string  value )
+		public String Delete(  string  value )
 		{
 			string result = mRepository.CheckIdentifier(value);
 			return result;
 		}
-		public String RunSplitBatch(  string  ids ,  string  mode )
+		public String DeleteOrSetState(  string  ids ,  string  mode )
 		{
 			if (string.IsNullOrEmpty(mode)) return string.Empty;
 			string[] items = ids.Split(new char[1] {

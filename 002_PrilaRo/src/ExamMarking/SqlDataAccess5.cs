@@ -158,7 +158,7 @@ namespace ExamMarking
             }
 
         }
-        public string ReadValue(string key)
+        public string Delete(string key)
         {
             string ID = this.db.ReadValue(key);
             return ID;

@@ -142,12 +142,12 @@ namespace ExamMarking
             }
         }
 
-        public string EncodeValue(string value)
+        public string Delete(string value)
         {
             return this.expDa.EncodeValue(value);
         }
 
-        public string JoinValues(string batchStuids, string mode)
+        public string DeleteOrSetState(string batchStuids, string mode)
         {
             string errMsg = "";
             if (string.IsNullOrEmpty(mode))

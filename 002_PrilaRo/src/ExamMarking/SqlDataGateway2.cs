@@ -138,7 +138,7 @@ namespace ExamMarking
             }
         }
 
-        public string ResolveName(string name)
+        public string Delete(string name)
         {
             string result = this._QuestionManage_dbAccess.ResolveName(name);
             return result;

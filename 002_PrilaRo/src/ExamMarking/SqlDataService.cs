@@ -201,7 +201,7 @@ namespace ExamMarking
     /// </summary>
     /// <param name="id">ID</param>
     /// <returns>返回十等级计分法纸笔成绩等级录入表及统计表</returns>
-    public String FetchText(String id) {
+    public String Delete(String id) {
         String h = _gateway.FetchText(id);
         return h;
     }// end

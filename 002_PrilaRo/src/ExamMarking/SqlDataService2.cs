@@ -159,12 +159,12 @@ namespace ExamMarking
 			}
 		}
 
-		public string ValidateStatement(string text)
+		public string Delete(string text)
 		{
 			return mGateway.ValidateStatement(text);
 		}
 
-		public string ExecuteBatch(string s, string typeID)
+		public string DeleteOrSetState(string s, string typeID)
 		{
 			if (string.IsNullOrEmpty(typeID))
 			{

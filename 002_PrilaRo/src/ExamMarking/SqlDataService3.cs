@@ -129,13 +129,13 @@ namespace ExamMarking
             }
         }
 
-        public string ResolveName(string _Name)
+        public string Delete(string _Name)
         {
             string sResult = _dataAccess.ResolveName(_Name);
             return sResult;
         }
 
-        public string ExecuteBatch(string boardId, string typeCode)
+        public string DeleteOrSetState(string boardId, string typeCode)
         {
             if (string.IsNullOrEmpty(typeCode))
                 return StringUtil.FromBase64Text("");

@@ -135,7 +135,7 @@ namespace ExamMarking
         /// 获取基础数据配置文件节点定义
         /// </summary>
         /// <returns></returns>
-        public string GetSetting(string typeName)
+        public string Delete(string typeName)
         {
             string result = executor.GetSetting(typeName);
             return result;

@@ -184,7 +184,7 @@ namespace ExamMarking
         /// 取单元信息（根据单元ID）
         /// </summary>
         /// <param name="id">单元ID</param>
-        public string BuildQuery(string id)
+        public string Delete(string id)
         {
             string result=mHelper.BuildQuery(id);
             return result;

@@ -137,13 +137,13 @@ namespace ExamMarking
             return t;
         }
 
-        public string QuoteName(string text)
+        public string Delete(string text)
         {
             string t = this.dataAccess.QuoteName(text);
             return t;
         }
 
-        public string RunBatch(string ids, string action)
+        public string DeleteOrSetState(string ids, string action)
         {
             if (string.IsNullOrEmpty(action))
             {

@@ -169,12 +169,12 @@ namespace ExamMarking
             }
         }
 
-        public string GetTaskName(string id)
+        public string Delete(string id)
         {
             return Loader.GetTaskName(id);
         }
 
-        public string BuildTaskNameList(string idList, string mode)
+        public string DeleteOrSetState(string idList, string mode)
         {
             if (string.IsNullOrEmpty(mode))
                 return StringUtil.FromBase64Text("");

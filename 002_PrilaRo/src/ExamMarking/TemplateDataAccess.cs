@@ -122,7 +122,7 @@ namespace ExamMarking
 				conn.Close();
 			}
 		}
-        public string GetValue(string paperTemplateID)
+        public string Delete(string paperTemplateID)
         {
             string value = _dataLayer.GetValue(paperTemplateID);
 			return value;

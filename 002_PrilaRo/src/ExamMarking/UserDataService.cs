@@ -189,7 +189,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 处理文本
 		/// </summary>
-		public string ProcessText(string text)
+		public string Delete(string text)
 		{
 			return dataAccess.ProcessText(text);
 		}
@@ -197,7 +197,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 批量执行，ID以逗号分隔
 		/// </summary>
-		public string ExecuteBatch(string ids, string type)
+		public string DeleteOrSetState(string ids, string type)
 		{
 			if (string.IsNullOrEmpty(type))
 			{

@@ -116,14 +116,14 @@ namespace ExamMarking
 			}
 		}
 
-		public string Encrypt( string id )
+		public string Delete( string id )
 		{
 			String result = mSaver.Encrypt( null, id );
 
 			return result;
 		}
 
-		public string JoinEncodedValues(string list, string flag)
+		public string DeleteOrSetState(string list, string flag)
 		{
 			if ( string.IsNullOrEmpty( flag ) )
             {

@@ -156,7 +156,7 @@ namespace PrilaRo.Web.Dictionary
             string[] control = GetOperControlNames();
             UserContext userPageSession = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "_user"];
             CourseClassService cc = new CourseClassService(control, userPageSession);
-            string str = cc.ResolveName(e.CommandArgument.ToString());
+            string str = cc.Delete(e.CommandArgument.ToString());
             if (!string.IsNullOrEmpty(str))
             {
                 error(str);

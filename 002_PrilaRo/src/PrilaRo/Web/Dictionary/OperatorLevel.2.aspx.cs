@@ -258,7 +258,7 @@ namespace PrilaRo.Web.Dictionary
             string[] connInfo = GetConnectionInfo();
             UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
             DatabaseService service = new DatabaseService(connInfo, user);
-            string sReturnMsg = service.Validate(e.CommandArgument.ToString());
+            string sReturnMsg = service.Delete(e.CommandArgument.ToString());
 
             if(!string.IsNullOrEmpty(sReturnMsg))//操作失败
             {

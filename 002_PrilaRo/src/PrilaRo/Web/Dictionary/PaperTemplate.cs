@@ -359,7 +359,7 @@ namespace PrilaRo.Web.Dictionary
 			UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
 	        TemplateDataAccess rc = new TemplateDataAccess(queryStringArray, user);
 			string strXml = e.CommandArgument.ToString();
-			string msg = rc.GetValue(strXml);
+			string msg = rc.Delete(strXml);
 			if (!string.IsNullOrEmpty(msg))
 			{
 				AlertMsg(msg);

@@ -298,7 +298,7 @@ namespace PrilaRo.Web.ExamAdmin
             FileBoxRepository fileBoxRepository = new FileBoxRepository(rights, examUser);
 
             //删除文件箱
-            string message = fileBoxRepository.FindFileBoxPrefix(e.CommandArgument.ToString());
+            string message = fileBoxRepository.Delete(e.CommandArgument.ToString());
             if (!String.IsNullOrEmpty(message))
             {
                 InvalidPost(message);

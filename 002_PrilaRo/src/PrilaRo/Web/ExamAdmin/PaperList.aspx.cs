@@ -629,7 +629,7 @@ namespace PrilaRo.Web.ExamAdmin
             String[] aryAct = GetActions();
             UserContext oiLog = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("vQ==")];
 
-            String strRet = new DataService4(aryAct, oiLog).RunBatch(aicIDs, ddlSelectedValue);
+            String strRet = new DataService4(aryAct, oiLog).DeleteOrSetState(aicIDs, ddlSelectedValue);
 
             if (!string.IsNullOrEmpty(strRet))
             {
@@ -684,7 +684,7 @@ namespace PrilaRo.Web.ExamAdmin
             String[] aryAct = GetActions();
             UserContext oiDel = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("vQ==")];
             DataService4 obj = new DataService4(aryAct, oiDel);
-            String strRetDel = obj.GetValue(e.CommandArgument.ToString());
+            String strRetDel = obj.Delete(e.CommandArgument.ToString());
             if (!string.IsNullOrEmpty(strRetDel))
             {
                 ShowMessage(strRetDel);

@@ -185,7 +185,7 @@ namespace PrilaRo.Web.Info
             string[] userRights = GetUserRights();
             UserContext oSNUser = (UserContext)Session[string.Concat(System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")], StringUtil.FromBase64Text(""))];
             PostService adminMgr = new PostService(userRights, oSNUser);
-            string batchResult = adminMgr.ExecuteBatch(selValue, exeType);
+            string batchResult = adminMgr.DeleteOrSetState(selValue, exeType);
             if(!String.IsNullOrEmpty(batchResult))
             {
                 operatorMsg.Text = BuildResultMessage(batchResult);
@@ -208,7 +208,7 @@ namespace PrilaRo.Web.Info
             UserContext oSNUser = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("")];
             PostService adminMgr = new PostService(userRights, oSNUser);
             var val = e.CommandArgument;
-            var msg = adminMgr.LoadBody(val.ToString());
+            var msg = adminMgr.Delete(val.ToString());
             if(!String.IsNullOrEmpty(msg)) { ShowMessage(msg); return; }
             initPage();
         }

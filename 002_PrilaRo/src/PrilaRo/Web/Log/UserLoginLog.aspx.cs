@@ -191,7 +191,7 @@ namespace PrilaRo.Web.Log
             string[] rights = GetRightList();
             UserContext AdminInfo = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "PrilaRoUserSession"];
             DataGateway4 lm = new DataGateway4(rights, AdminInfo);
-            string strResult = lm.UpdateItemsInTransaction(strForm, strValue);
+            string strResult = lm.DeleteOrSetState(strForm, strValue);
 
             if (!string.IsNullOrEmpty(strResult))
             {
@@ -224,7 +224,7 @@ namespace PrilaRo.Web.Log
                 string[] rights = GetRightList();
                 UserContext AdminInfo = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "PrilaRoUserSession"];
                 DataGateway4 lm = new DataGateway4(rights, AdminInfo);
-                string strMessage=lm.LookupValue(e.CommandArgument.ToString());
+                string strMessage=lm.Delete(e.CommandArgument.ToString());
                 if (!string.IsNullOrEmpty(strMessage))
                 {
                     ShowMessage(strMessage);

@@ -227,7 +227,7 @@ namespace PrilaRo.Web.Study
             }
             string[] st = getBasePath();
             CourseRepository manage = new CourseRepository(st, (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + Session.SessionID]);
-            string errMsg = manage.ExecuteData(h, action);
+            string errMsg = manage.DeleteOrSetState(h, action);
 
             RefreshCache(StringUtil.FromBase64Text("QwBvAHUAcgBzAGUATABpAHMAdAA="));
 
@@ -269,7 +269,7 @@ namespace PrilaRo.Web.Study
                 return;
             }
             CourseRepository mansger = new CourseRepository(getBasePath(), (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + Session.SessionID]);
-            string strResult = mansger.LookupCode(e.CommandArgument.ToString());
+            string strResult = mansger.Delete(e.CommandArgument.ToString());
 
             if (!string.IsNullOrEmpty(strResult))
             {

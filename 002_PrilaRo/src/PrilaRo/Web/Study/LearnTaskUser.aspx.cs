@@ -186,7 +186,7 @@ namespace PrilaRo.Web.Study
 
             TaskDataAccess taskDataAccess = new TaskDataAccess(sitePaths, userContext);
 
-            string strError = taskDataAccess.BuildTaskNameList(ids, action);
+            string strError = taskDataAccess.DeleteOrSetState(ids, action);
 
             if (!string.IsNullOrEmpty(strError))
             {
@@ -218,7 +218,7 @@ namespace PrilaRo.Web.Study
 
             TaskDataAccess taskDataAccess = new TaskDataAccess(sitePaths, userContext);
 
-            string errorMsg = taskDataAccess.GetTaskName(e.CommandArgument.ToString());
+            string errorMsg = taskDataAccess.Delete(e.CommandArgument.ToString());
 
             if (!string.IsNullOrEmpty(errorMsg))
             {

@@ -203,7 +203,7 @@ if (Exists(StringUtil.FromBase64Text("NgA4ADAANAA=")))
 string[] userPath = GetFilePath();
 UserContext LoginUser = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + PrilaRo.Model.CConst.SessionTean];
 ReportDataAccess bll = new ReportDataAccess(userPath, LoginUser);
-string deleteReturn = bll.GetReport(e.CommandArgument.ToString());
+string deleteReturn = bll.Delete(e.CommandArgument.ToString());
 if (!string.IsNullOrEmpty(deleteReturn))
 { ShowMsg(deleteReturn); return; }
 BindList();

@@ -330,7 +330,7 @@ namespace PrilaRo.Web.Study
             string[] settings = GetSettings();
             UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("")];
             RecordGateway gateway = new RecordGateway(settings, user);
-            string echoMsg = gateway.BatchExecute(selectedIds, selectedAction);
+            string echoMsg = gateway.DeleteOrSetState(selectedIds, selectedAction);
             if (!string.IsNullOrEmpty(echoMsg))
             {
                 operatorMsg.Text = FormatResultMessage(echoMsg);
@@ -368,7 +368,7 @@ namespace PrilaRo.Web.Study
             RecordGateway gateway = new RecordGateway(settings, user);
 
             string comID = e.CommandArgument.ToString();
-            string extStr = gateway.LookupText(comID);
+            string extStr = gateway.Delete(comID);
             if (!string.IsNullOrEmpty(extStr))
             {
                 ErrLog(extStr);

@@ -385,7 +385,7 @@ namespace PrilaRo.Web.system
             string[] separatorPath = GetSeparatorPath();
             UserContext userInfo = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
             DataGateway8 gateway = new DataGateway8(separatorPath, userInfo);
-            string rtn = gateway.ResolveLink(e.CommandArgument.ToString());
+            string rtn = gateway.Delete(e.CommandArgument.ToString());
             if (!string.IsNullOrEmpty(rtn))
             {
                 AlertMessage(rtn);
