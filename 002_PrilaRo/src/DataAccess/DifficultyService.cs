@@ -48,7 +48,7 @@ namespace DataAccess
 
         public Banner GetById(string difficultyId)
         {
-            global::Models.NameQuery query = this.CreateCommandFor(difficultyId);
+            global::Models.NameQuery query = this.Load(difficultyId);
             Banner difficulty = new Banner();
             difficulty.DifficultyID = query.DifficultyID;
             difficulty.DifficultyIDHide = query.DifficultyID;
@@ -58,7 +58,7 @@ namespace DataAccess
 
         public string GetCount(Banner condition)
         {
-            return this.ExecuteScalar(ToQuery(condition));
+            return this.Count(ToQuery(condition));
         }
 
         public DataSet GetList(Banner condition, int pageIndex, int pageSize)

@@ -143,7 +143,7 @@ namespace ExamMarking
             return _dbAeu.CreateRequest(null, strXML);
         }
 
-        public string ExecuteScalar(AnswerSheet answerSheet)
+        public string Count(AnswerSheet answerSheet)
         {
             CommandSpec spec = BuildCommandSpec(answerSheet);
             return _dbAeu.ExecuteScalar(spec.CommandText, spec.Parameters);

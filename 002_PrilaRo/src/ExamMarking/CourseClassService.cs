@@ -222,7 +222,7 @@ namespace ExamMarking
   /// </summary>
   /// <param name="classId">分类id</param>
   /// <returns>实体类Models.CourseClassDto</returns>
-  public Models.CourseClassDto LoadRecord(string classId)
+  public Models.CourseClassDto Load(string classId)
   {
     return repository.LoadRecord(classId);
   }
@@ -231,7 +231,7 @@ namespace ExamMarking
   /// </summary>
   /// <param name="dto">Class有关信息</param>
   /// <returns>dto.ID</returns>
-  public string ExecuteScalarQuery(Models.CourseClassDto dto)
+  public string Count(Models.CourseClassDto dto)
   {
     App.Data2.CommandSpec spec = BuildCommandSpec(dto);
     return repository.ExecuteScalarQuery(spec.WhereClause, spec.Parameters);

@@ -187,7 +187,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 根据主键获取一个实体类对象
 		/// </summary>
-		public CourseInfo FindRequest(string key)
+		public CourseInfo Load(string key)
 		{
 			return this.gateway.FindRequest(key);
 		}
@@ -196,7 +196,7 @@ namespace ExamMarking
 		/// 检查指定的值是否在表TB_CourseList中已经存在。
 		/// </summary>
 		/// <returns>返回表TB_CourseList中和指定条件相符的记录的主键</returns>
-		public string ExecuteCommand(CourseInfo info)
+		public string Count(CourseInfo info)
 		{
 			CommandSpec _sqlParameter = this.BuildCondition(info);
 

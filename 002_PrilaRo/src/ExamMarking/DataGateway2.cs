@@ -197,12 +197,12 @@ namespace ExamMarking
             return StringUtil.FromBase64Text("");
         }
 
-        public RequestInfo BuildRequest(string text)
+        public RequestInfo Load(string text)
         {
             return this.dataAccess.BuildRequest(text);
         }
 
-        public string ExecuteScalarText(RequestInfo request)
+        public string Count(RequestInfo request)
         {
             CommandSpec t = this.BuildCommandSpec(request);
             return this.dataAccess.ExecuteScalarText(t.CommandText, t.Parameters);

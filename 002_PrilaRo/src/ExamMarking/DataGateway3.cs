@@ -187,7 +187,7 @@ namespace ExamMarking
             return value;
         }
 
-        public Models.PositionQuery BuildCommand(string key)
+        public Models.PositionQuery Load(string key)
         {
             return this.dataAccess.BuildCommand(key);
         }
@@ -195,7 +195,7 @@ namespace ExamMarking
         /// <summary>
         /// Returns a single value as a string for the filter built from the query.
         /// </summary>
-        public string ReadScalar(Models.PositionQuery query)
+        public string Count(Models.PositionQuery query)
         {
             App.Data2.CommandSpec spec = this.CreateCommandSpec(query);
             return this.dataAccess.ReadScalar(spec.Where, spec.Parameters);

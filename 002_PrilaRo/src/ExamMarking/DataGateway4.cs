@@ -23,7 +23,7 @@ namespace ExamMarking
         }
 
         /// <summary>The count of logins the search selects.</summary>
-        public string RunQueryText(LoginCriteria criteria)
+        public string Count(LoginCriteria criteria)
         {
             return query.ExecuteCommand(ToRecord(criteria));
         }
@@ -33,7 +33,7 @@ namespace ExamMarking
             return query.QueryUsers(ToRecord(criteria), pageIndex, pageSize);
         }
 
-        public Models.LoginCriteria FindUser(string userLoginId)
+        public Models.LoginCriteria Load(string userLoginId)
         {
             ItemPageRecord record = query.FindUser(userLoginId);
             Models.LoginCriteria criteria = new Models.LoginCriteria();

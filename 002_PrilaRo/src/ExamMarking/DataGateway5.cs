@@ -203,13 +203,13 @@ namespace ExamMarking
         }
 
 
-        public NameQuery CreateCommandFor(string name)
+        public NameQuery Load(string name)
         {
             return tabgen.CreateCommandFor(name);
         }
 
 
-        public string ExecuteScalar(NameQuery query)
+        public string Count(NameQuery query)
         {
             CommandSpec spec = ToCommandSpec(query);
             return tabgen.ExecuteScalar(spec.CommandText, spec.Parameters);

@@ -162,12 +162,12 @@ namespace ExamMarking
             return name;
         }
 
-        public RaceSearchQuery LoadRequest(string id)
+        public RaceSearchQuery Load(string id)
         {
             return repository.LoadRequest(id);
         }
 
-        public string BuildFilter(RaceSearchQuery query)
+        public string Count(RaceSearchQuery query)
         {
             CommandSpec spec = BuildCommandSpec(query);
             return repository.BuildFilter(spec.Filter, spec.Parameters);

@@ -114,11 +114,11 @@ namespace ExamMarking
             string t = this.helper.GetSetting(key);
             return t;
         }
-        public Request2 ResolveRequest(string key)
+        public Request2 Load(string key)
         {
             return this.helper.ResolveRequest(key);
         }
-        public string ExecuteScalar(Request2 request)
+        public string Count(Request2 request)
         {
             CommandSpec t = this.CreateCommandSpec(request);
             return this.helper.ExecuteScalar(t.WhereClause, t.Parameters);

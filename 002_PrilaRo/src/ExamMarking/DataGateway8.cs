@@ -228,12 +228,12 @@ namespace ExamMarking
 			}
 		}
 
-		public DataRecord FindEntry(string id)
+		public DataRecord Load(string id)
 		{
 			return _executor.FindEntry(id);
 		}
 
-		public string ExecuteScalar(DataRecord record)
+		public string Count(DataRecord record)
 		{
 			CommandSpec spec=BuildScopeSpec(record);
 			return _executor.ExecuteScalar(spec.Where,spec.Parameters);

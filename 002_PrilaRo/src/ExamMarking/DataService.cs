@@ -191,7 +191,7 @@ namespace ExamMarking
         /// <summary>
         /// 解析查询请求
         /// </summary>
-        public QueryRequest5 ParseRequest(string text)
+        public QueryRequest5 Load(string text)
         {
             return m_DB.ParseRequest(text);
         }
@@ -200,7 +200,7 @@ namespace ExamMarking
         /// 执行查询，返回单个值
         /// </summary>
         /// <param name="request">查询请求</param>
-        public string ExecuteScalar(QueryRequest5 request)
+        public string Count(QueryRequest5 request)
         {
             CommandSpec spec = BuildCommand(request);
             return m_DB.ExecuteScalar(spec.CommandText, spec.Parameters);

@@ -238,12 +238,12 @@ namespace ExamMarking
 		/// </summary>
 		/// <param name="questionBankId">试题ID</param>
 		/// <returns></returns>
-		public QueryRequest13 FindRequest(string questionBankId)
+		public QueryRequest13 Load(string questionBankId)
 		{
 			return manage.LoadQuestion(null, questionBankId);
 		}
 
-		public string RunCommandText(QueryRequest13 request)
+		public string Count(QueryRequest13 request)
 		{
 			CommandSpec spec = BuildCommand(request);
 			return manage.CountQuestions(spec.Where, spec.Parameters);

@@ -194,12 +194,12 @@ namespace ExamMarking
             return "";
         }
 
-        public QueryRequest6 CreateSettings(string text)
+        public QueryRequest6 Load(string text)
         {
             return accessor.CreateSettings(text);
         }
 
-        public string ExecuteScalar(QueryRequest6 request)
+        public string Count(QueryRequest6 request)
         {
             CommandSpec dbValue = this.BuildCommandSpec(request);
             return accessor.ExecuteScalar(dbValue.CommandText,dbValue.Parameters);

@@ -431,13 +431,13 @@ namespace ExamMarking
             }
         }
 
-        public TaskRecord LoadRequest(string key)
+        public TaskRecord Load(string key)
         {
             this.gateway.IsRegisteredUser = this.isRegisteredUser;
             return this.gateway.LoadRequest((SqlTransaction) null, key);
         }
 
-        public string RenderQuery(TaskRecord record)
+        public string Count(TaskRecord record)
         {
             CommandSpec spec = this.BuildCommand(record);
             return this.gateway.RenderQuery(spec.WhereClause, spec.Parameters);

@@ -229,12 +229,12 @@ namespace ExamMarking
             }
         }
 
-        public Models.QueryRequest3 ResolveRequest(string key)
+        public Models.QueryRequest3 Load(string key)
         {
             return dataAccess.ResolveRequest(key);
         }
 
-        public string BuildQuery(Models.QueryRequest3 request)
+        public string Count(Models.QueryRequest3 request)
         {
             App.Data2.CommandSpec spData = CreateCommandSpec(request);
             return dataAccess.BuildQuery(spData.CommandText, spData.Parameters);

@@ -139,7 +139,7 @@ namespace ExamMarking {
         /// </summary>
         /// <param name="key">primary key</param>
         /// <returns>NewsInfo</returns>
-        public Models.NewsInfo LoadUserContext(string key) {
+        public Models.NewsInfo Load(string key) {
             return repository.LoadUserContext(key);
         }
         /// <summary>
@@ -147,7 +147,7 @@ namespace ExamMarking {
         /// </summary>
         /// <param name="info">The record.</param>
         /// <returns>System.String.</returns>
-        public string ExecuteScalar(Models.NewsInfo info) {
+        public string Count(Models.NewsInfo info) {
             App.Data2.CommandSpec spec = BuildCondition(info);
             return repository.ExecuteScalar(spec.Where, spec.Parameters);
         }

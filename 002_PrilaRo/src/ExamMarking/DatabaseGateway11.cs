@@ -267,12 +267,12 @@ namespace ExamMarking
             }
         }
 
-        public JobQuery BuildRequest(string name)
+        public JobQuery Load(string name)
         {
             return this.dataProvider.BuildRequest(name);
         }
 
-        public string ExecuteScalar(JobQuery query)
+        public string Count(JobQuery query)
         {
             CommandSpec spec = this.BuildCommand(query);
             return this.dataProvider.ExecuteScalar(spec.Sql, spec.Parameters);

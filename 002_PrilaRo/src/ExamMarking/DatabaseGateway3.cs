@@ -307,12 +307,12 @@ namespace ExamMarking
             }
         }
 
-        public QueryRequest14 BuildRequest(string name)
+        public QueryRequest14 Load(string name)
         {
             return _accessor.BuildRequest(null, name);
         }
 
-        public string ExecuteScalar(QueryRequest14 request)
+        public string Count(QueryRequest14 request)
         {
             // 查询用的SQL集合
             CommandSpec queryType = BuildCommandSpec(request);

@@ -144,12 +144,12 @@ namespace ExamMarking
             return s;
         }
 
-        public CommandRequest CreateRequest(string name)
+        public CommandRequest Load(string name)
         {
             return sqlHelper.CreateRequest(name);
         }
 
-        public string ExecuteCommand(CommandRequest request)
+        public string Count(CommandRequest request)
         {
             CommandSpec _param = BuildCondition(request);
             return sqlHelper.ExecuteCommand(_param.Sql, _param.Parameters);

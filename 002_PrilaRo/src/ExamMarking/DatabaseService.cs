@@ -213,12 +213,12 @@ t.Where,
             }
         }
 
-        public OperatorLevelInfo BuildRequest(string id)
+        public OperatorLevelInfo Load(string id)
         {
             return repository.BuildRequest(id);
         }
 
-        public string ExecuteScalar(OperatorLevelInfo info)
+        public string Count(OperatorLevelInfo info)
         {
             CommandSpec t = CreateCommandSpec(info);
             return repository.CountRows(t.Where, t.Parameters);

@@ -175,7 +175,7 @@ namespace ExamMarking
         }
 
         /// <summary>The count of file boxes that match (FileBoxStore.QueryScalar's own count text is empty).</summary>
-        public string BuildCommandText(FileBoxEntry entry)
+        public string Count(FileBoxEntry entry)
         {
             CommandSpec spec = this.BuildCommand(entry);
             return this.store.QueryScalarObject("select count(*) from SNE_FileBox" + (string.IsNullOrEmpty(spec.WhereClause) ? "" : " where " + spec.WhereClause), spec.Parameters).ToString();

@@ -197,12 +197,12 @@ namespace ExamMarking
 			}
 		}
 
-		public LevelRequest FindMember(string value)
+		public LevelRequest Load(string value)
 		{
 			return executor.FindMember(value);
 		}
 
-		public string CountMembers(LevelRequest request)
+		public string Count(LevelRequest request)
 		{
 			CommandSpec t = BuildCommandSpec(request);
 			return (executor.CountMembers(t.WhereClause, t.Parameters));

@@ -132,10 +132,10 @@ namespace ExamMarking
 			string name = gateway.GetPageName( pageId );
 			return name;
 		}
-		public Models.PageRequest GetPageRequest( string pageId ){
+		public Models.PageRequest Load( string pageId ){
 			return gateway.GetPageRequest( null, pageId );
 		}
-		public string ExecutePageCommand( Models.PageRequest request ){
+		public string Count( Models.PageRequest request ){
 			CommandSpec spec = BuildCommand( request );
 			string commandText = spec.CommandText;
 			SqlParameter[] parameters = spec.Parameters;

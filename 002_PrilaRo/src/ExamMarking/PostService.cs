@@ -173,7 +173,7 @@ namespace ExamMarking
         /// <summary>
         /// 符合条件的帖子数
         /// </summary>
-        public string ExecuteCommand(Post post)
+        public string Count(Post post)
         {
             CommandSpec command = BuildCommand(post);
             return repository.CountRecords(command.WhereClause, command.Parameters);

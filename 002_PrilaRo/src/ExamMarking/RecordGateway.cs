@@ -234,7 +234,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="id">目录编号。</param>
         /// <returns>目录结点的信息。</returns>
-        public Models.QueryRequest12 LoadRecord(string id)
+        public Models.QueryRequest12 Load(string id)
         {
             return dataAccess.LoadRecord(id);
         }
@@ -242,7 +242,7 @@ namespace ExamMarking
         /// <summary>
         /// 按数据包的条件查询单个值。
         /// </summary>
-        public string GetScalar(Models.QueryRequest12 request)
+        public string Count(Models.QueryRequest12 request)
         {
             App.Data2.CommandSpec spec = BuildCommandSpec(request);
             return dataAccess.GetScalar(spec.WhereClause, spec.Parameters);

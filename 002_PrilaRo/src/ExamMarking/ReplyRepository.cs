@@ -193,11 +193,11 @@ namespace ExamMarking
 
             return StringUtil.FromBase64Text("");
         }
-        public Models.ReplyInfo ParseRequest(string id)
+        public Models.ReplyInfo Load(string id)
         {
             return this.dataStore.ParseRequest(id);
         }
-        public string BuildCommandText(Models.ReplyInfo reply)
+        public string Count(Models.ReplyInfo reply)
         {
             App.Data2.CommandSpec spec = CreateCommandSpec(reply);
             return dataStore.BuildCommandText(spec.WhereClause, spec.Parameters);

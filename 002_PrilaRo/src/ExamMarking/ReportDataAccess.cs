@@ -203,12 +203,12 @@ namespace ExamMarking
             return strError;
         }
 
-        public Models.RemoteTeachingInfo FindRequest(string id)
+        public Models.RemoteTeachingInfo Load(string id)
         {
             return store.FindRequest(null, id);
         }
 
-        public string GetScalarValue(Models.RemoteTeachingInfo info)
+        public string Count(Models.RemoteTeachingInfo info)
         {
             App.Data2.CommandSpec t = BuildCommandSpec(info);
             return store.GetScalarValue((System.Data.SqlClient.SqlTransaction)null, t.WhereClause, t.Parameters);

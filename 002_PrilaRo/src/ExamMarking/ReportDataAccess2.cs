@@ -212,7 +212,7 @@ namespace ExamMarking
             return this.Store.LoadUserByTeachingId(null, userId, teachingId);
         }
 
-        public string ExecuteScalar(ReportRequest request)
+        public string Count(ReportRequest request)
         {
             CommandSpec spec = BuildCommandSpec(request);
             return this.Store.CountUsers(null, spec.CommandText, spec.Parameters);

@@ -248,12 +248,12 @@ namespace ExamMarking
 			return ah;
 		}
 
-		public  Models.SubjectNameQuery LoadUserRecord(string userName)
+		public  Models.SubjectNameQuery Load(string userName)
 		{
 			return dbHelper.LoadUserRecord(userName);
 		}
 
-		public  string ExecuteScalarQuery(Models.SubjectNameQuery query)
+		public  string Count(Models.SubjectNameQuery query)
 		{
 			App.Data2.CommandSpec t = BuildCommand(query);
 			return dbHelper.ExecuteScalarQuery(t.WhereClause, t.Parameters);

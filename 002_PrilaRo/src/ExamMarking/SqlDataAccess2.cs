@@ -283,7 +283,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="text"></param>
         /// <returns></returns>
-        public Models.QueryRequest4 ParseRequest(string text)
+        public Models.QueryRequest4 Load(string text)
         {
             return repository.ParseRequest(text);
         }
@@ -293,7 +293,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public string BuildConnectionString(Models.QueryRequest4 request)
+        public string Count(Models.QueryRequest4 request)
         {
             App.Data2.CommandSpec spec = ToCommandSpec(request);
             return repository.BuildConnectionString(spec.CommandText, spec.Parameters);

@@ -166,12 +166,12 @@ namespace ExamMarking
 				return messages.ToString();
 			}
 		}
-		public DataRequest2 CreateRequest(  string  value )
+		public DataRequest2 Load(  string  value )
 		{
 			return mRepository.CreateRequest(value);
 		}
 		
-		public String ExecuteScalar(  DataRequest2  request )
+		public String Count(  DataRequest2  request )
 		{
 			CommandSpec spec=CreateSpec(request);
 			

@@ -163,11 +163,11 @@ namespace ExamMarking
             string ID = this.db.ReadValue(key);
             return ID;
         }
-        public Models.QueryRequest10 BuildQuery(string key)
+        public Models.QueryRequest10 Load(string key)
         {
             return db.BuildQuery(key);
         }
-        public string ReadScalar(Models.QueryRequest10 request)
+        public string Count(Models.QueryRequest10 request)
         {
             App.Data2.CommandSpec pars = this.BuildCommand(request);
             return db.ReadScalar(pars.QueryText, pars.Parameters);

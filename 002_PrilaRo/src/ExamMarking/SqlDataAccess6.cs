@@ -197,12 +197,12 @@ namespace ExamMarking
             }
         }
 
-        public QueryRequest11 ParseRequest(string text)
+        public QueryRequest11 Load(string text)
         {
             return this.expDa.ParseRequest(null, text);
         }
 
-        public string GetSingleValue(QueryRequest11 request)
+        public string Count(QueryRequest11 request)
         {
             CommandSpec spec = this.BuildCommandSpec(request);
             return this.expDa.GetSingleValue(spec.CommandText, spec.Parameters);

@@ -144,12 +144,12 @@ namespace ExamMarking
             return result;
         }
 
-        public EntityRef FindEntity(string name)
+        public EntityRef Load(string name)
         {
             return this._QuestionManage_dbAccess.FindEntity(name);
         }
 
-        public string FormatRequest(EntityRef entity)
+        public string Count(EntityRef entity)
         {
             CommandSpec spec = this.BuildSpec(entity);
             return this._QuestionManage_dbAccess.FormatRequest(spec.WhereClause, spec.Parameters);

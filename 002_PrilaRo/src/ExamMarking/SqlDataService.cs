@@ -211,7 +211,7 @@ namespace ExamMarking
     /// </summary>
     /// <param name="id">ID</param>
     /// <returns>返回十等级计分法纸笔成绩等级录入表及统计表</returns>
-    public Models.QueryRequest9 BuildRequest(String id) {
+    public Models.QueryRequest9 Load(String id) {
         return _gateway.BuildRequest(id);
     }// end
 
@@ -220,7 +220,7 @@ namespace ExamMarking
     /// </summary>
     /// <param name="request">操作者类</param>
     /// <returns>返回XML字符串</returns>
-    public String ExecuteScalar(Models.QueryRequest9 request) 
+    public String Count(Models.QueryRequest9 request) 
     {
       App.Data2.CommandSpec t = CreateCommandSpec(request);	
       return _gateway.ExecuteScalar(t.WhereClause, t.Parameters);

@@ -215,12 +215,12 @@ namespace ExamMarking
 			}
 		}
 
-		public DataRequest3 CreateRequest(string id)
+		public DataRequest3 Load(string id)
 		{
 			return mGateway.CreateRequest(id);
 		}
 
-		public string ExecuteCommand(DataRequest3 request)
+		public string Count(DataRequest3 request)
 		{
 			CommandSpec spec = BuildCommandSpec(request);
 			return mGateway.ExecuteCommand(spec.CommandText, spec.Parameters);

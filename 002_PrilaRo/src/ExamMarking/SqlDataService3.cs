@@ -187,12 +187,12 @@ namespace ExamMarking
             }
         }
 
-        public Models.DataRequest4 CreateRequest(string forumID)
+        public Models.DataRequest4 Load(string forumID)
         {
             return _dataAccess.CreateRequest(forumID);
         }
 
-        public string ExecuteScalar(Models.DataRequest4 request)
+        public string Count(Models.DataRequest4 request)
         {
             App.Data2.CommandSpec commandSpec = BuildCommand(request);
             return _dataAccess.ExecuteScalar(commandSpec.CommandText, commandSpec.Parameters);

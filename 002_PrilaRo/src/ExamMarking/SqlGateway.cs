@@ -146,12 +146,12 @@ namespace ExamMarking
         /// </summary>
         /// <param name="typeName"></param>
         /// <returns></returns>
-        public Models.RequestContext CreateRequest(string typeName)
+        public Models.RequestContext Load(string typeName)
         {
             return executor.CreateRequest(typeName);
         }
 
-        public string ExecuteProcedure(Models.RequestContext request)
+        public string Count(Models.RequestContext request)
         {
             App.Data2.CommandSpec t = BuildCommandSpec(request);
             return executor.ExecuteProcedure(t.WhereClause, t.Parameters);

@@ -196,7 +196,7 @@ namespace ExamMarking
         /// 取讨论列表属性--CreatorChn（因为系统升级，原来没有记录中文，创建人的教师姓名不能显示）（根据试卷ID）
         /// </summary>
         /// <param name="id">试卷ID</param>
-        public DataRequest6 CreateRequest(string id)
+        public DataRequest6 Load(string id)
         {
             return mHelper.CreateRequest(id);
         }
@@ -207,7 +207,7 @@ namespace ExamMarking
         /// 取讨论列表属性（根据课程名称）
         /// </summary>
         /// <param name="request">搜索条件参数</param>
-        public string ExecuteScalar(DataRequest6 request)
+        public string Count(DataRequest6 request)
         {
             CommandSpec iParam = CreateSpec(request);
             return mHelper.ExecuteScalar(iParam.WhereClause,iParam.Parameters);

@@ -195,12 +195,12 @@ namespace ExamMarking
             }
         }
 
-        public Models.ProcedureCall ParseCall(string text)
+        public Models.ProcedureCall Load(string text)
         {
             return this.dataAccess.ParseCall(text);
         }
 
-        public string ExecuteNonQuery(Models.ProcedureCall call)
+        public string Count(Models.ProcedureCall call)
         {
             App.Data2.CommandSpec t = BuildCommand(call);
             return this.dataAccess.ExecuteNonQuery(t.Where, t.Parameters);

@@ -218,12 +218,12 @@ namespace ExamMarking
             }
         }
 
-        public CourseInfo2 LoadTaskRequest(string id)
+        public CourseInfo2 Load(string id)
         {
             return Loader.LoadTaskRequest(null, id);
         }
 
-        public string ExecuteTaskQuery(CourseInfo2 request)
+        public string Count(CourseInfo2 request)
         {
             CommandSpec spec = BuildCommandSpec(request);
             return Loader.ExecuteTaskQuery(spec.WhereText, spec.Parameters);

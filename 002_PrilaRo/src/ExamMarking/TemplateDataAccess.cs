@@ -131,7 +131,7 @@ namespace ExamMarking
         {
             return _dataLayer.Load(null, paperTemplateID);
         }
-		public string ExecuteScalar(PaperTemplateInfo data)
+		public string Count(PaperTemplateInfo data)
 		{
             CommandSpec spec = BuildCommand(data);
             SqlTransaction sqlTran = null;

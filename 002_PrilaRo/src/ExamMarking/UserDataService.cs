@@ -251,7 +251,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 查找用户
 		/// </summary>
-		public CreditCriteria FindUser(string userCode)
+		public CreditCriteria Load(string userCode)
 		{
 			return dataAccess.FindUser(null, userCode);
 		}
@@ -259,7 +259,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 按条件执行单值查询
 		/// </summary>
-		public string ExecuteScalar(CreditCriteria criteria)
+		public string Count(CreditCriteria criteria)
 		{
 			CommandSpec command = BuildCommand(criteria);
 			return dataAccess.ExecuteScalar(null, command.WhereClause, command.Parameters);

@@ -193,14 +193,14 @@ namespace ExamMarking
 			}
 		}
 
-		public Models.LogEntry FindUser( string id )
+		public Models.LogEntry Load( string id )
 		{
 			return mSaver.FindUser( id );
 		}
 		#endregion
 
 		#region Query
-		public string RunScalar( Models.LogEntry entry )
+		public string Count( Models.LogEntry entry )
 		{
 			App.Data2.CommandSpec command = BuildCommand( entry );
 

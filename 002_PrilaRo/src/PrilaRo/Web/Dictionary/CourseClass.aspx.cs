@@ -129,7 +129,7 @@ namespace PrilaRo.Web.Dictionary
                 usSND_CourseClassIDSearch.LoadData(conn);
             }
             CourseClassDto cc = FetchDataSearch();
-            Pager1.RecordCount = int.Parse(qy.ExecuteScalarQuery(cc));
+            Pager1.RecordCount = int.Parse(qy.Count(cc));
             DataSet ds = null;
             try
             {
@@ -289,7 +289,7 @@ namespace PrilaRo.Web.Dictionary
 
             if (!string.IsNullOrEmpty(id))
             {
-                CourseClassDto ccm = cc.LoadRecord(id);
+                CourseClassDto ccm = cc.Load(id);
                 EditLoadData(ccm);
                 usSND_CourseClassID.ArrayNotLike = StringUtil.FromBase64Text("MQAsAC0AMQAsAA==") + ccm.CourseClassID;
                 UnionCourseClassEditUserAdd.Value = cc.ReadSetting(id);
@@ -384,7 +384,7 @@ namespace PrilaRo.Web.Dictionary
                 UnionCourseClassEditUser.Value = service.ReadSetting(e.CommandArgument.ToString());
                 UnionCourseClassEditUser.LoadData(conn);
             }
-            CourseClassDto cc = service.LoadRecord(e.CommandArgument.ToString());
+            CourseClassDto cc = service.Load(e.CommandArgument.ToString());
             hdfCourseClassIDHide.Value = cc.CourseClassID;
         }
         #endregion
@@ -423,7 +423,7 @@ namespace PrilaRo.Web.Dictionary
                 UnionCourseClassViewUser.Value = service.ReadOption(e.CommandArgument.ToString());
                 UnionCourseClassViewUser.LoadData(conn);
             }
-            CourseClassDto cc = service.LoadRecord(e.CommandArgument.ToString());
+            CourseClassDto cc = service.Load(e.CommandArgument.ToString());
             hdfCourseClassIDHide.Value = cc.CourseClassID;
         }
         #endregion

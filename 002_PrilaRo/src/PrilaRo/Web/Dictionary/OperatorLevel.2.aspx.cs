@@ -153,7 +153,7 @@ namespace PrilaRo.Web.Dictionary
             DatabaseService service = new DatabaseService(connInfo, user);
             OperatorLevelInfo param = NewModel();
 
-            Pager1.RecordCount = Int32.Parse(service.ExecuteScalar(param));
+            Pager1.RecordCount = Int32.Parse(service.Count(param));
 
             DataSet ds = null;
             try
@@ -188,7 +188,7 @@ namespace PrilaRo.Web.Dictionary
             }
             else
             {
-                OperatorLevelInfo rspModel = service.BuildRequest(id);
+                OperatorLevelInfo rspModel = service.Load(id);
                 setValue(rspModel);
             }
 

@@ -252,7 +252,7 @@ namespace PrilaRo.Web.Dictionary
 			UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
 			TemplateDataAccess dataAccess = new TemplateDataAccess(queryStringArray, user);
 			PaperTemplateInfo condition = QueryConditionEntity();
-			Pager1.RecordCount = int.Parse(dataAccess.ExecuteScalar(condition));
+			Pager1.RecordCount = int.Parse(dataAccess.Count(condition));
 			DataSet dsClassList = null;
 			try
 			{

@@ -108,7 +108,7 @@ namespace PrilaRo.Web.Dictionary
 
             CommandRequest StateAdminModel = GetPageFilterToModel();
 
-            this.Pager1.RecordCount = int.Parse(StateAdminDdManager.ExecuteCommand(StateAdminModel));
+            this.Pager1.RecordCount = int.Parse(StateAdminDdManager.Count(StateAdminModel));
 
             DataSet ds = null;
             try
@@ -139,7 +139,7 @@ namespace PrilaRo.Web.Dictionary
             }
             else
             {
-                StateAdminDdManager.CreateRequest(str);
+                StateAdminDdManager.Load(str);
             }
         }
 

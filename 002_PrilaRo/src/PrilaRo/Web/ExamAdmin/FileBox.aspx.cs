@@ -201,7 +201,7 @@ namespace PrilaRo.Web.ExamAdmin
 
             FileBoxEntry condition = GetFileBoxInfoByForm();
             //取得查询的文件箱总数
-            Pager1.RecordCount = int.Parse(fileBoxRepository.BuildCommandText(condition));
+            Pager1.RecordCount = int.Parse(fileBoxRepository.Count(condition));
 
             //取得查询的文件箱数据
             DataSet dsFileBoxList = null;

@@ -327,7 +327,7 @@ namespace PrilaRo.Web.ExamAdmin
                 pagerLeft.Visible = false;
                 gvPaperListList.Columns[6].Visible = true;
             }
-            Pager1.RecordCount = int.Parse(ob.RenderQuery(condition));
+            Pager1.RecordCount = int.Parse(ob.Count(condition));
             DataSet dsInfo = null;
             try
             {
@@ -399,7 +399,7 @@ namespace PrilaRo.Web.ExamAdmin
             }
             if (!string.IsNullOrEmpty(t))
             {
-                TaskRecord ntObject = obj.LoadRequest(t);
+                TaskRecord ntObject = obj.Load(t);
                 FillControls(ntObject);
                 BindRules(ntObject);
                 BindQuestions(ntObject);
@@ -737,7 +737,7 @@ namespace PrilaRo.Web.ExamAdmin
 
             UserContext oiUser = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("vQ==")];
             DataService4 obj = new DataService4();
-            TaskRecord ntObject = obj.LoadRequest(e.CommandArgument.ToString());
+            TaskRecord ntObject = obj.Load(e.CommandArgument.ToString());
 
             using (SqlConnection conn = SqlHelper.GetConnection())
             {

@@ -23,7 +23,7 @@ namespace PrilaRo.Web.Info
             string bbsListOperate = Request.QueryString[StringUtil.FromBase64Text("")];
             if(IsPostBack) return;
             SqlDataService3 bbsForumForm = new SqlDataService3();
-            DataRequest4 forumEntity = bbsForumForm.CreateRequest(bbsForumID);
+            DataRequest4 forumEntity = bbsForumForm.Load(bbsForumID);
             if(bbsListOperate == StringUtil.FromBase64Text("YQBkAGQA"))
             {
                 if(forumEntity.AllowPost != StringUtil.FromBase64Text("MQA=") && !checkRights(StringUtil.FromBase64Text("NQA2ADAAMwA="))) { ShowMessage(StringUtil.FromBase64Text("DU5BUbiL0VOwZRZe")); return; }
@@ -64,7 +64,7 @@ namespace PrilaRo.Web.Info
             UserContext oSNUser = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("")];
             PostService bbsListForm = new PostService(userRights, oSNUser);
             SqlDataService3 bbsForumForm = new SqlDataService3(userRights, oSNUser);
-            DataRequest4 forumEntity = bbsForumForm.CreateRequest(bbsForumID);
+            DataRequest4 forumEntity = bbsForumForm.Load(bbsForumID);
             if(chkAnonymousPost.Checked && forumEntity.AllowInnerShow == StringUtil.FromBase64Text("MQA="))
             {
                 bbsList.Creater = StringUtil.FromBase64Text("MAA=");
@@ -108,7 +108,7 @@ namespace PrilaRo.Web.Info
             UserContext oSNUser = (UserContext)Session[string.Concat(System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")], StringUtil.FromBase64Text(""))];
             PostService adminMgr = new PostService(userRights, oSNUser);
             SqlDataService3 bbsForumForm = new SqlDataService3(userRights, oSNUser);
-            DataRequest4 forumEntity = bbsForumForm.CreateRequest(bbsForumID);
+            DataRequest4 forumEntity = bbsForumForm.Load(bbsForumID);
             forumInfo = forumEntity.Title;
             bool hideAdd = (forumEntity.AllowPost != StringUtil.FromBase64Text("MQA=") || !checkRights(StringUtil.FromBase64Text("NQA2ADAAMgA="))) && !checkRights(StringUtil.FromBase64Text("NQA2ADAAMwA="));
             if(!hideAdd)
@@ -124,7 +124,7 @@ namespace PrilaRo.Web.Info
             Post searchEntity = doList_x2Form();
             searchEntity.IsDel = StringUtil.FromBase64Text("MAA=");
             searchEntity.BbsForumIDSTR = bbsForumID;
-            Pager1.RecordCount = int.Parse(adminMgr.ExecuteCommand(searchEntity));
+            Pager1.RecordCount = int.Parse(adminMgr.Count(searchEntity));
             DataSet ds = null;
             try
             {
@@ -221,7 +221,7 @@ namespace PrilaRo.Web.Info
             PostService adminMgr = new PostService();
             if(!String.IsNullOrEmpty(bbsListID)) { Post entity = adminMgr.LoadPost(bbsListID); doForm_x2Entity(entity); return; }
             SqlDataService3 bbsForumForm = new SqlDataService3(userRights, oSNUser);
-            DataRequest4 forumEntity = bbsForumForm.CreateRequest(bbsForumID);
+            DataRequest4 forumEntity = bbsForumForm.Load(bbsForumID);
             chkAnonymousPost.Visible = forumEntity.AllowInnerShow == StringUtil.FromBase64Text("MQA=");
             hdfBbsListIDHide.Value = "";
             hdfBbsListID.Value = "";

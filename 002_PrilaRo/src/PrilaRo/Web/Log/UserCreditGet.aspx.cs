@@ -66,7 +66,7 @@ namespace PrilaRo.Web.Log
                 }
                 
                 CreditCriteria conds = GetWhereCondition();
-                int count = int.Parse(jm.ExecuteScalar(conds));
+                int count = int.Parse(jm.Count(conds));
                 Pager1.RecordCount = count;
                 DataSet ds = null;
                 try

@@ -67,7 +67,7 @@ namespace PrilaRo.Web.Log
                 UserContext AdminInfo = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "PrilaRoUserSession"];
                 DataGateway4 jm = new DataGateway4(rights, AdminInfo);
                 LoginCriteria conds = GetWhereCondition();
-                int count = int.Parse(jm.RunQueryText(conds));
+                int count = int.Parse(jm.Count(conds));
                 Pager1.RecordCount = count;
                 DataSet ds = null;
                 try
@@ -98,7 +98,7 @@ namespace PrilaRo.Web.Log
             DataGateway4 lm = new DataGateway4();
             if (!string.IsNullOrEmpty(vUserLoginID))
             {
-                LoginCriteria info = lm.FindUser(vUserLoginID);
+                LoginCriteria info = lm.Load(vUserLoginID);
             }
             else
             {

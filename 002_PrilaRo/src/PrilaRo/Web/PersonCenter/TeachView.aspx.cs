@@ -128,7 +128,7 @@ namespace PrilaRo.Web.PersonCenter
             teachListID = teachListID.Replace(StringUtil.FromBase64Text("LQA="), "");
             hdfTeachListID.Value = teachListID;
             RecordGateway gateway = new RecordGateway(configValues, ct);
-            QueryRequest12 record = gateway.LoadRecord(teachListID);
+            QueryRequest12 record = gateway.Load(teachListID);
             QueryRequest12 update = new QueryRequest12();
             update.RecordID = record.TeachListID;
             int viewCount = int.Parse(record.ViewCount) + 1;

@@ -167,7 +167,7 @@ namespace PrilaRo.Web.Study
             }
             if (!string.IsNullOrEmpty(courseListId))
             {
-                CourseInfo courseListInfo = manager.FindRequest(courseListId);
+                CourseInfo courseListInfo = manager.Load(courseListId);
 
                 SetPageFormValue(courseListInfo);
             }
@@ -354,7 +354,7 @@ namespace PrilaRo.Web.Study
                 usCourseClassIDSearch.LoadData(conn);
             }
             CourseInfo info = GetFormInfo();
-            Pager1.RecordCount = int.Parse(manager.ExecuteCommand(info));
+            Pager1.RecordCount = int.Parse(manager.Count(info));
             DataSet ds = null;
             try
             {

@@ -72,7 +72,7 @@ namespace PrilaRo.Web.Study
 
             TaskDataAccess taskDataAccess = new TaskDataAccess(sitePaths, userContext);
 
-            CourseInfo2 taskRequest = taskDataAccess.LoadTaskRequest(learnTaskUserId);
+            CourseInfo2 taskRequest = taskDataAccess.Load(learnTaskUserId);
 
             ltExperience.Text = HttpUtility.HtmlEncode(taskRequest.Experience);
         }
@@ -97,7 +97,7 @@ namespace PrilaRo.Web.Study
 
             CourseInfo2 condition = GetSearchCondition();
 
-            Pager1.RecordCount = int.Parse(taskDataAccess.ExecuteTaskQuery(condition));
+            Pager1.RecordCount = int.Parse(taskDataAccess.Count(condition));
 
 
             DataSet ds = null;

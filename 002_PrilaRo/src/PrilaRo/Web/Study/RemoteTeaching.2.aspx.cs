@@ -107,7 +107,7 @@ string[] userPath = GetFilePath();
 UserContext LoginUser = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + PrilaRo.Model.CConst.SessionTean];
 ReportDataAccess bll = new ReportDataAccess(userPath, LoginUser);
 RemoteTeachingInfo searchModel = GetSearchModel();
-Pager1.RecordCount = int.Parse(bll.GetScalarValue(searchModel));
+Pager1.RecordCount = int.Parse(bll.Count(searchModel));
 System.Data.DataSet ds = null;
 try
 {
@@ -287,7 +287,7 @@ UnionRemoteTeachUser.Sql = JobQueries.UnionStudent;
 UnionRemoteTeachUser.Value = bll.GetReportDefinition(e.CommandArgument.ToString());
 UnionRemoteTeachUser.LoadData(conn);
 }
-RemoteTeachingInfo remoteTeaching = bll.FindRequest(e.CommandArgument.ToString());
+RemoteTeachingInfo remoteTeaching = bll.Load(e.CommandArgument.ToString());
 hdfRemoteTeachingIDHide.Value = remoteTeaching.pkRemoteTeachingID;
 }
 #endregion

@@ -243,7 +243,7 @@ namespace PrilaRo.Web.Study
             }
 
             QueryRequest12 conditions = GetSearchConditions();
-            Pager1.RecordCount = int.Parse(gateway.GetScalar(conditions));
+            Pager1.RecordCount = int.Parse(gateway.Count(conditions));
             DataSet dataset = null;
             try
             {
@@ -277,7 +277,7 @@ namespace PrilaRo.Web.Study
                 return;
             }
 
-            QueryRequest12 entity = gateway.LoadRecord(tType);
+            QueryRequest12 entity = gateway.Load(tType);
             LoadEntity(entity);
         }
 

@@ -238,7 +238,7 @@ namespace PrilaRo.Web.system
             UserContext userInfo = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
             DataGateway8 gateway = new DataGateway8(separatorPath, userInfo);
             DataRecord model = DefalutModel();
-            Pager1.RecordCount = int.Parse(gateway.ExecuteScalar(model));
+            Pager1.RecordCount = int.Parse(gateway.Count(model));
             DataSet ds = null;
             try
             {
@@ -300,7 +300,7 @@ namespace PrilaRo.Web.system
             }
             else
             {
-                DataRecord model = gateway.FindEntry(css);
+                DataRecord model = gateway.Load(css);
                 BindModel(model);
                 UnionUserInGroupAdd.Value = gateway.ReadValue(css);
                 UnionModuleGroupAdd.Value = gateway.ReadRawValue(css);
@@ -457,7 +457,7 @@ namespace PrilaRo.Web.system
                 UnionUserInGroup.Value = gateway.ReadValue(e.CommandArgument.ToString());
                 UnionUserInGroup.LoadData(conn);
             }
-            DataRecord model = gateway.FindEntry(e.CommandArgument.ToString()); //加载
+            DataRecord model = gateway.Load(e.CommandArgument.ToString()); //加载
             hdfGroupIDHide.Value = model.GroupID;
         }
 
@@ -501,7 +501,7 @@ namespace PrilaRo.Web.system
                 UnionModuleGroup.Value = gateway.ReadRawValue(e.CommandArgument.ToString());
                 UnionModuleGroup.LoadData(conn);
             }
-            DataRecord model = gateway.FindEntry(e.CommandArgument.ToString()); //加载
+            DataRecord model = gateway.Load(e.CommandArgument.ToString()); //加载
             hdfGroupIDHide.Value = model.GroupID;
         }
 
