@@ -41,7 +41,7 @@ namespace ExamMarking
         }
 
         #region 连接信息
-        public string GetConnectionInfo()
+        public string GetNewId()
         {
             return repository.GetConnectionInfo();
         }

@@ -44,7 +44,7 @@ namespace ExamMarking
         {
         }
 
-        public string GetLabel()
+        public string GetNewId()
         {
             return repository.GetLabel();
         }

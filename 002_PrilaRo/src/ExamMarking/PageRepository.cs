@@ -33,7 +33,7 @@ namespace ExamMarking
 			defaultCount = 0;
 		}
 		
-		public string GetConnectionString(  ){
+		public string GetNewId(  ){
 			return gateway.GetConnectionString( null );
 		}
 		public void ChangeSortOrder( string id, int sortNum, string condition ){

@@ -43,7 +43,7 @@ namespace ExamMarking
         #endregion
 
         #region Public Functions
-        public string GetStoredValue()
+        public string GetNewId()
         {
             return store.GetStoredValue(null);
         }

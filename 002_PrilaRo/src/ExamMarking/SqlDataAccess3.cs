@@ -30,7 +30,7 @@ namespace ExamMarking
 		public SqlDataAccess3()
 		{
 		}
-		public String GetConnectionString(  )
+		public String GetNewId(  )
 		{
 			return mRepository.GetConnectionString();
 		}

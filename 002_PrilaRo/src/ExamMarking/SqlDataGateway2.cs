@@ -39,7 +39,7 @@ namespace ExamMarking
         {
         }
 
-        public string GetVersion()
+        public string GetNewId()
         {
             return this._QuestionManage_dbAccess.GetVersion();
         }

@@ -39,7 +39,7 @@ namespace ExamMarking
 
         #region 属性=================
 
-        public string GetHelperVersion()
+        public string GetNewId()
         {
             return mHelper.GetHelperVersion();
         }

@@ -184,7 +184,7 @@ namespace PrilaRo.Web.Dictionary
             if (string.IsNullOrEmpty(id))
             {
                 hdfOperatorLevelIDHide.Value = "";
-                edtOperatorLevelID.Text = service.GetLabel();
+                edtOperatorLevelID.Text = service.GetNewId();
             }
             else
             {

@@ -228,7 +228,7 @@ string[] userPath = GetFilePath();
 UserContext LoginUser = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + PrilaRo.Model.CConst.SessionTean];
 ReportDataAccess bll = new ReportDataAccess(userPath, LoginUser);
 RemoteTeachingInfo searchModel = GetSearchModel();
-bll.LogAudit(e.CommandArgument.ToString(), -1, searchModel);
+bll.ChangeSortOrder(e.CommandArgument.ToString(), -1, searchModel);
 BindList();
 }
 else
@@ -251,7 +251,7 @@ string[] userPath = GetFilePath();
 UserContext LoginUser = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + PrilaRo.Model.CConst.SessionTean];
 ReportDataAccess bll = new ReportDataAccess(userPath, LoginUser);
 RemoteTeachingInfo searchModel = GetSearchModel();
-bll.LogAudit(e.CommandArgument.ToString(), 1, searchModel);
+bll.ChangeSortOrder(e.CommandArgument.ToString(), 1, searchModel);
 BindList();
 }
 else
