@@ -67,7 +67,7 @@ namespace ExamMarking
             QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAQQBuAHMAdwBlAHIAIABlAHUAYQA="), StringUtil.FromBase64Text("RQB4AGEAbQBVAHMAZQByAEEAbgBzAHcAZQByAEkARAA="), strAnswerLettr, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), defaltOrNum, spec.CommandText, spec.Parameters);
         }
 
-        public string ReadValue(AnswerSheet answerSheet)
+        public string SaveScore(AnswerSheet answerSheet)
         {
             return _dbAeu.ReadValue(answerSheet);
         }

@@ -147,7 +147,7 @@ namespace ExamMarking
   /// <param name="classId">参数名称</param>
   /// <param name="paramId">参数ID</param>
   /// <returns></returns>
-  public string LookupValue(string classId, string paramId)
+  public string SaveEditUsers(string classId, string paramId)
   {
     Models.CourseClassDto t = repository.LoadRecord(classId);
     string value = repository.LookupValue(classId, paramId);
@@ -159,7 +159,7 @@ namespace ExamMarking
   /// <param name="classId">参数名称</param>
   /// <param name="paramId">参数ID</param>
   /// <returns></returns>
-  public string FindKey(string classId, string paramId)
+  public string SaveViewUsers(string classId, string paramId)
   {
     Models.CourseClassDto t = repository.LoadRecord(classId);
     string key = repository.FindKey(classId, paramId);
@@ -285,7 +285,7 @@ namespace ExamMarking
   /// </summary>
   /// <param name="classId">分类ID</param>
   /// <returns></returns>
-  public string ReadSetting(string classId)
+  public string GetEditUsers(string classId)
   {
     return repository.ReadSetting(classId);
   }
@@ -294,7 +294,7 @@ namespace ExamMarking
   /// </summary>
   /// <param name="classId">class id</param>
   /// <returns>boolean</returns>
-  public string ReadOption(string classId)
+  public string GetViewUsers(string classId)
   {
     return repository.ReadOption(classId);
   }

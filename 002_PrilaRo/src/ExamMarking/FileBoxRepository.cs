@@ -151,25 +151,25 @@ namespace ExamMarking
         }
 
         /// <summary>The ids of the file box's editors, comma separated.</summary>
-        public string ResolveUnitCode(string fileBoxId)
+        public string GetEditUsers(string fileBoxId)
         {
             return this.store.GetUserIdsForFileBox(fileBoxId);
         }
 
         /// <summary>The ids of the file box's viewers, comma separated.</summary>
-        public string ResolveFileName(string fileBoxId)
+        public string GetViewUsers(string fileBoxId)
         {
             return this.store.GetUserIdsText(fileBoxId);
         }
 
         /// <summary>Sets the file box's editors.</summary>
-        public string LookupFileBoxValue(string fileBoxId, string userIds)
+        public string SaveEditUsers(string fileBoxId, string userIds)
         {
             return this.store.ReorderFileBox(fileBoxId, userIds);
         }
 
         /// <summary>Sets the file box's viewers.</summary>
-        public string LookupFileBoxName(string fileBoxId, string userIds)
+        public string SaveViewUsers(string fileBoxId, string userIds)
         {
             return this.store.ReorderFileBoxInNewTransaction(fileBoxId, userIds);
         }

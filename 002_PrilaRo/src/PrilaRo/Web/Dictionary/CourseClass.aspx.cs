@@ -292,8 +292,8 @@ namespace PrilaRo.Web.Dictionary
                 CourseClassDto ccm = cc.Load(id);
                 EditLoadData(ccm);
                 usSND_CourseClassID.ArrayNotLike = StringUtil.FromBase64Text("MQAsAC0AMQAsAA==") + ccm.CourseClassID;
-                UnionCourseClassEditUserAdd.Value = cc.ReadSetting(id);
-                UnionCourseClassViewUserAdd.Value = cc.ReadOption(id);
+                UnionCourseClassEditUserAdd.Value = cc.GetEditUsers(id);
+                UnionCourseClassViewUserAdd.Value = cc.GetViewUsers(id);
             }
             else
             {
@@ -381,7 +381,7 @@ namespace PrilaRo.Web.Dictionary
             using (SqlConnection conn = SqlHelper.GetConn())
             {
                 UnionCourseClassEditUser.Sql = JobQueries.GetSqlForCourseClassViewUserLoadData;
-                UnionCourseClassEditUser.Value = service.ReadSetting(e.CommandArgument.ToString());
+                UnionCourseClassEditUser.Value = service.GetEditUsers(e.CommandArgument.ToString());
                 UnionCourseClassEditUser.LoadData(conn);
             }
             CourseClassDto cc = service.Load(e.CommandArgument.ToString());
@@ -401,7 +401,7 @@ namespace PrilaRo.Web.Dictionary
             string[] control = GetOperControlNames();
             UserContext userPageSession = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "_user"];
             CourseClassService service = new CourseClassService(control, userPageSession);
-            string str = service.LookupValue(hdfCourseClassIDHide.Value, UnionCourseClassEditUser.Value);
+            string str = service.SaveEditUsers(hdfCourseClassIDHide.Value, UnionCourseClassEditUser.Value);
             if (!string.IsNullOrEmpty(str))
             {
                 error(str);
@@ -420,7 +420,7 @@ namespace PrilaRo.Web.Dictionary
             using (SqlConnection conn = SqlHelper.GetConn())
             {
                 UnionCourseClassViewUser.Sql = JobQueries.GetSqlForCourseClassViewUserLoadData;
-                UnionCourseClassViewUser.Value = service.ReadOption(e.CommandArgument.ToString());
+                UnionCourseClassViewUser.Value = service.GetViewUsers(e.CommandArgument.ToString());
                 UnionCourseClassViewUser.LoadData(conn);
             }
             CourseClassDto cc = service.Load(e.CommandArgument.ToString());
@@ -440,7 +440,7 @@ namespace PrilaRo.Web.Dictionary
             string[] control = GetOperControlNames();
             UserContext userPageSession = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "_user"];
             CourseClassService service = new CourseClassService(control, userPageSession);
-            string str = service.FindKey(hdfCourseClassIDHide.Value, UnionCourseClassViewUser.Value);
+            string str = service.SaveViewUsers(hdfCourseClassIDHide.Value, UnionCourseClassViewUser.Value);
 
             if (!string.IsNullOrEmpty(str))
             {

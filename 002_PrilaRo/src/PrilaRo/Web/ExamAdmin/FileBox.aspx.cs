@@ -398,7 +398,7 @@ namespace PrilaRo.Web.ExamAdmin
             {
                 UnionFileBoxEditUser.Sql = JobQueries.ADD_USER_SQL;
                 //加载选择联合选择控件
-                UnionFileBoxEditUser.Value = fileBoxRepository.ResolveUnitCode(e.CommandArgument.ToString());
+                UnionFileBoxEditUser.Value = fileBoxRepository.GetEditUsers(e.CommandArgument.ToString());
                 UnionFileBoxEditUser.LoadData(conn);
             }
             FileBoxEntry fileBoxInfo = fileBoxRepository.GetFileBox(e.CommandArgument.ToString());
@@ -423,7 +423,7 @@ namespace PrilaRo.Web.ExamAdmin
             FileBoxRepository fileBoxRepository = new FileBoxRepository(rights, examUser);
 
             //更新文件箱的编辑人员
-            string message = fileBoxRepository.LookupFileBoxValue(hdfFileBoxIDHide.Value, UnionFileBoxEditUser.Value);
+            string message = fileBoxRepository.SaveEditUsers(hdfFileBoxIDHide.Value, UnionFileBoxEditUser.Value);
             if (!String.IsNullOrEmpty(message))
             {
                 InvalidPost(message);
@@ -445,7 +445,7 @@ namespace PrilaRo.Web.ExamAdmin
             using (SqlConnection conn = SqlHelper.GetSQLConnection())
             {
                 UnionFileBoxViewUser.Sql = JobQueries.ADD_USER_SQL;
-                UnionFileBoxViewUser.Value = fileBoxRepository.ResolveFileName(e.CommandArgument.ToString());
+                UnionFileBoxViewUser.Value = fileBoxRepository.GetViewUsers(e.CommandArgument.ToString());
                 UnionFileBoxViewUser.LoadData(conn);
             }
 
@@ -471,7 +471,7 @@ namespace PrilaRo.Web.ExamAdmin
             FileBoxRepository fileBoxRepository = new FileBoxRepository(rights, examUser);
 
             //更新文件箱的查阅人员
-            string message = fileBoxRepository.LookupFileBoxName(hdfFileBoxIDHide.Value, UnionFileBoxViewUser.Value);
+            string message = fileBoxRepository.SaveViewUsers(hdfFileBoxIDHide.Value, UnionFileBoxViewUser.Value);
             if (!String.IsNullOrEmpty(message))
             {
                 InvalidPost(message);
@@ -534,8 +534,8 @@ namespace PrilaRo.Web.ExamAdmin
                 FileBoxEntry fileBoxInfo = fileBoxRepository.GetFileBox(fileBoxID);
                 SetForm(fileBoxInfo);
                 usSNE_FileBoxID.ArrayNotLike = global::StringUtil.FromBase64Text("MQAsAC0AMQAsACcA") + fileBoxInfo.SNE_FileBoxID + global::StringUtil.FromBase64Text("JwA=");
-                UnionFileBoxEditUserAdd.Value = fileBoxRepository.ResolveUnitCode(fileBoxID);
-                UnionFileBoxViewUserAdd.Value = fileBoxRepository.ResolveFileName(fileBoxID);
+                UnionFileBoxEditUserAdd.Value = fileBoxRepository.GetEditUsers(fileBoxID);
+                UnionFileBoxViewUserAdd.Value = fileBoxRepository.GetViewUsers(fileBoxID);
             }
         }
 

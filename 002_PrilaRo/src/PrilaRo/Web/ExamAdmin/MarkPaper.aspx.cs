@@ -205,7 +205,7 @@ namespace PrilaRo.Web.ExamAdmin
             {
                 m.SelectedTypes = m.ExamUserId;
                 m.State = StringUtil.FromBase64Text("MAA=");
-                store.ReadValue(m);
+                store.SaveScore(m);
                 ExamUserBind();
                 return;
             }
