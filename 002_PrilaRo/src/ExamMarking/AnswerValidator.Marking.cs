@@ -18,28 +18,28 @@ namespace ExamMarking
         /// <summary>Before marking: the exam user's paper must allow it; clears its markers.</summary>
         public string ClearUserCurrent(string examUserId)
         {
-            return this.GetNewPaperName(examUserId);
+            return this.ClearMarkers(examUserId);
         }
 
         /// <summary>Cancels the marking: clears the paper's markers.</summary>
         public string ResetUserMarking(string examUserId)
         {
-            return this.GetNewPaperName(examUserId);
+            return this.ClearMarkers(examUserId);
         }
 
         /// <summary>
         /// Saves the marker's marks: AnswerData holds the marks of each question type in SelectedTypes (the
         /// type numbers, comma separated), the types joined by char 27. They are kept on the exam user's answer
-        /// row (MarkTypes, Marks), then the paper is marked and its markers cleared (GetNewPaperName(examUserId)).
+        /// row (MarkTypes, Marks), then the paper is marked and its markers cleared (ClearMarkers(examUserId)).
         /// Returns "" or the message.
         /// </summary>
-        public string GetNewPaperName(AnswerSheet sheet)
+        public string SaveMarks(AnswerSheet sheet)
         {
             SqlHelper.ExecuteNonQuery(SqlHelper.GetConnString(), CommandType.Text,
                 "update SNE_ExamUserAnswer set MarkTypes=@MarkTypes, Marks=@Marks where ExamUserID=@ExamUserID",
                 new SqlParameter("@MarkTypes", sheet.SelectedTypes), new SqlParameter("@Marks", sheet.AnswerData),
                 new SqlParameter("@ExamUserID", sheet.ExamUserId));
-            return this.GetNewPaperName(sheet.ExamUserId);
+            return this.ClearMarkers(sheet.ExamUserId);
         }
 
         /// <summary>

@@ -150,7 +150,7 @@ namespace ExamMarking {
             return result;
         }
         /// <param name="where">传入的WHERE条件</param>
-        public string GetNewPaperName(string where)
+        public string ClearMarkers(string where)
         {
             TaskRepository repository = textFormatter;
             SqlTransaction transaction = null;
@@ -236,7 +236,7 @@ namespace ExamMarking {
             finally { conn.Close(); }
         }
         #region - 添加考生考试判断 -
-        public string GetModelFromDatabase(Models.ReportFilter model)
+        public string Count(Models.ReportFilter model)
         {
             var command = BuildCommand(model);
             return textFormatter.GetModelFromDatabase(command.Where, command.Parameters);

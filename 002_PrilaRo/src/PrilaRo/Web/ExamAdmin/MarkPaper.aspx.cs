@@ -66,7 +66,7 @@ namespace PrilaRo.Web.ExamAdmin
                 usUserIDSearch.LoadData(conn);
             }
             ReportFilter d = SearchConditions();
-            Pager1.RecordCount = int.Parse(b.GetModelFromDatabase(d));
+            Pager1.RecordCount = int.Parse(b.Count(d));
             DataSet ds = null;
             try
             {
@@ -220,7 +220,7 @@ namespace PrilaRo.Web.ExamAdmin
                 sResult.Append(Request.Form["questionType_" + keys[i]]);
             }
             m.AnswerData = sResult.ToString();
-            string error = b.GetNewPaperName(m);
+            string error = b.SaveMarks(m);
             if (error != "")
             {
                 ShowInfo(error);
