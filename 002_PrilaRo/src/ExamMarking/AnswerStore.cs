@@ -74,8 +74,7 @@ namespace ExamMarking
 
         public string Delete(string strUserAnswerId)
         {
-            string result = _dbAeu.ResolveValue(strUserAnswerId);
-            return result;
+            return _dbAeu.ResolveValue(strUserAnswerId);
         }
 
         public string DeleteOrSetState(string strUserAnswerIds, string strOrNum)

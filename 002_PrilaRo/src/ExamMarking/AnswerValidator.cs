@@ -146,8 +146,7 @@ namespace ExamMarking {
         public string GetRandomString(string where)
         {
             textFormatter.SetAliases(aliases);
-            var result = textFormatter.GetRandomString(where);
-            return result;
+            return textFormatter.GetRandomString(where);
         }
         /// <param name="where">传入的WHERE条件</param>
         public string ClearMarkers(string where)

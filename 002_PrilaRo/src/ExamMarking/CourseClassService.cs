@@ -138,8 +138,7 @@ namespace ExamMarking
   /// <returns>最新ID</returns>
   public string Delete(string classId)
   {
-    string temp = repository.ResolveName(classId);
-    return temp;
+    return repository.ResolveName(classId);
   }
   /// <summary>
   /// 添加试卷分类
@@ -150,8 +149,7 @@ namespace ExamMarking
   public string SaveEditUsers(string classId, string paramId)
   {
     Models.CourseClassDto t = repository.LoadRecord(classId);
-    string value = repository.LookupValue(classId, paramId);
-    return value;
+    return repository.LookupValue(classId, paramId);
   }
   /// <summary>
   /// 添加试卷分类，如果有注册码则注册码不变
@@ -162,8 +160,7 @@ namespace ExamMarking
   public string SaveViewUsers(string classId, string paramId)
   {
     Models.CourseClassDto t = repository.LoadRecord(classId);
-    string key = repository.FindKey(classId, paramId);
-    return key;
+    return repository.FindKey(classId, paramId);
   }
   /// <summary>
   /// 添加试卷中的单选题信息
@@ -210,8 +207,7 @@ namespace ExamMarking
         }
         if (builder.Length != 0)
          builder.Insert(0, StringUtil.FromBase64Text(""));
-        string result = builder.ToString();
-        return result;
+        return builder.ToString();
       }
     } else
     {

@@ -114,8 +114,7 @@ namespace ExamMarking
 			sqlConnection.Open();
 			try
 			{
-				string num = this.gateway.ExecuteQuery(sqlConnection, info);
-				return num;
+				return this.gateway.ExecuteQuery(sqlConnection, info);
 			}
 			catch (Exception exception)
 			{
@@ -180,8 +179,7 @@ namespace ExamMarking
 
 		public string Delete(string key)
 		{
-			string ii = this.gateway.LookupCode(key);
-			return ii;
+			return this.gateway.LookupCode(key);
         }
 
 		/// <summary>

@@ -106,8 +106,7 @@ namespace ExamMarking
                     connection.Open();
                     try
                     {
-                        string result = this.dataAccess.ExecuteAndReport(connection, query);
-                        return result;
+                        return this.dataAccess.ExecuteAndReport(connection, query);
                     }
                     catch (Exception ex)
                     {
@@ -183,8 +182,7 @@ namespace ExamMarking
 
         public string Delete(string key)
         {
-            string value = this.dataAccess.LookupValue(key);
-            return value;
+            return this.dataAccess.LookupValue(key);
         }
 
         public Models.PositionQuery Load(string key)
@@ -278,8 +276,7 @@ namespace ExamMarking
 
         public string ResolveValue(string key, string defaultValue)
         {
-            string value = this.dataAccess.ResolveValue(key, defaultValue);
-            return value;
+            return this.dataAccess.ResolveValue(key, defaultValue);
         }
     }
 }

@@ -88,8 +88,7 @@ namespace ExamMarking
             conn.Open();
             try
             {
-                string t0 = tabgen.RunScalarQuery(conn, query);
-                return t0;
+                return tabgen.RunScalarQuery(conn, query);
             }
             catch (System.Exception e)
             {
@@ -145,8 +144,7 @@ namespace ExamMarking
 
         public string DeleteDifficulty(string name)
         {
-            string t = tabgen.ResolveName(name);
-            return t;
+            return tabgen.ResolveName(name);
         }
 
 

@@ -158,8 +158,7 @@ namespace ExamMarking
 
         public string ResolveName(string id)
         {
-            string name = repository.ResolveName(id);
-            return name;
+            return repository.ResolveName(id);
         }
 
         public RaceSearchQuery Load(string id)

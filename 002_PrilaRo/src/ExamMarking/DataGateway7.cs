@@ -58,8 +58,7 @@ namespace ExamMarking
             sqlConnection.Open();
             try
             {
-                string result = this.helper.ExecuteQuery(sqlConnection, request);
-                return result;
+                return this.helper.ExecuteQuery(sqlConnection, request);
             }
             catch (Exception ex)
             {
@@ -111,8 +110,7 @@ namespace ExamMarking
         }
         public string Delete(string key)
         {
-            string t = this.helper.GetSetting(key);
-            return t;
+            return this.helper.GetSetting(key);
         }
         public Request2 Load(string key)
         {

@@ -184,8 +184,7 @@ namespace ExamMarking
         /// </summary>
         public string Delete(string name)
         {
-            string result = m_DB.ResolveName(name);
-            return result;
+            return m_DB.ResolveName(name);
         }
 
         /// <summary>

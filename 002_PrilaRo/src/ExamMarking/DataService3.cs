@@ -144,8 +144,7 @@ namespace ExamMarking
 
         public string Delete(string text)
         {
-            string result = accessor.EscapeText(text);
-            return result;
+            return accessor.EscapeText(text);
         }
 
         public string DeleteOrSetState(string values, string type)

@@ -159,8 +159,7 @@ namespace ExamMarking
 
         public string Delete(string recordID)
         {
-            string t=dataAccess.CheckField(recordID);
-            return t;
+            return dataAccess.CheckField(recordID);
         }
 
         public string DeleteOrSetState(string tableName, string mode)

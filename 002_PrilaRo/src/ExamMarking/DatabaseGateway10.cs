@@ -81,8 +81,7 @@ namespace ExamMarking {
                 SqlConnection connection = App.Data2.SqlHelper.CreateConnection();
                 connection.Open();
                 try {
-                    string result = repository.ChangePassword(connection, info);
-                    return result;
+                    return repository.ChangePassword(connection, info);
                 } catch (Exception ex) {
                     return ex.Message;
                 } finally {
@@ -130,8 +129,7 @@ namespace ExamMarking {
 		/// <param name="key">The key.</param>
 		/// <returns>System.String.</returns>
 		public string Delete(string key) {
-			string value = repository.LookupValue(key);
-			return value;
+			return repository.LookupValue(key);
 		}
 
         /// <summary>

@@ -200,15 +200,13 @@ namespace ExamMarking
 
         public string Delete(string name)
         {
-            string result = this.dataProvider.ResolveName(name);
-            return result;
+            return this.dataProvider.ResolveName(name);
         }
 
         public string ExecuteCommand(string name, string value)
         {
             JobQuery request = this.dataProvider.BuildRequest(name);
-            string result = this.dataProvider.ExecuteCommand(name, value);
-            return result;
+            return this.dataProvider.ExecuteCommand(name, value);
         }
 
         /// <summary>

@@ -140,8 +140,7 @@ namespace ExamMarking
 
         public string Delete(string name)
         {
-            string s = sqlHelper.ResolveName(name);
-            return s;
+            return sqlHelper.ResolveName(name);
         }
 
         public CommandRequest Load(string name)

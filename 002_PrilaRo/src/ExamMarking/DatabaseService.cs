@@ -162,8 +162,7 @@ t.Where,
 
         public string Delete(string id)
         {
-            string t = repository.Validate(id);
-            return t;
+            return repository.Validate(id);
         }
 
         public string DeleteOrSetState(string ids, string mode)
@@ -260,8 +259,7 @@ t.Where,
             string fields = StringUtil.FromBase64Text("bwBsAC4ATwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbABJAEQALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAEMAbwBkAGUALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAE4AYQBtAGUA");
             string table = StringUtil.FromBase64Text("UwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsAA==");
             CommandSpec spec = CreateCommandSpec(info);
-            DataSet ds = repository.GetPagedDataSet(fields, table, spec.Where, spec.Parameters, pageIndex, pageSize, keyword);
-            return ds;
+            return repository.GetPagedDataSet(fields, table, spec.Where, spec.Parameters, pageIndex, pageSize, keyword);
         }
 
         private CommandSpec CreateCommandSpec(OperatorLevelInfo t)

@@ -146,8 +146,7 @@ namespace ExamMarking
 
 		public string Delete(string value)
 		{
-			string result = executor.EncodeValue(value);
-			return (result);
+			return executor.EncodeValue(value);
 		}
 
 		public string DeleteOrSetState(string idList,string value)

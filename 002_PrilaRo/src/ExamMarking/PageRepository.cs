@@ -129,8 +129,7 @@ namespace ExamMarking
 			}
 		}
 		public string Delete( string pageId ){
-			string name = gateway.GetPageName( pageId );
-			return name;
+			return gateway.GetPageName( pageId );
 		}
 		public Models.PageRequest Load( string pageId ){
 			return gateway.GetPageRequest( null, pageId );

@@ -116,8 +116,7 @@ namespace ExamMarking
 			SqlConn.Open();
             try
             {
-                string result = dataAccess.SaveRecord(SqlConn, request);
-				return result;
+                return dataAccess.SaveRecord(SqlConn, request);
                 
             }
             catch (System.Exception e)
@@ -225,8 +224,7 @@ namespace ExamMarking
         /// <param name="id">编号。</param>
         public string Delete(string id)
         {
-            string text = dataAccess.LookupText(id);
-            return text;
+            return dataAccess.LookupText(id);
         }
 
         /// <summary>

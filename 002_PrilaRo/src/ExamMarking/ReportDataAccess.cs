@@ -191,8 +191,7 @@ namespace ExamMarking
 
         public string Delete(string id)
         {
-            string strError = store.GetReport(id);
-            return strError;
+            return store.GetReport(id);
         }
 
         public string RemoveReport(string id, string userCode)

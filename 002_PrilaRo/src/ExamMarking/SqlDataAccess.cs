@@ -222,30 +222,26 @@ namespace ExamMarking
 
 		public  string Delete(string userName)
 		{
-			string t = dbHelper.ResolveName(userName);
-			return t;
+			return dbHelper.ResolveName(userName);
 		}
 
 		public  string ValidateAccount(string userName, string value)
 		{
 			Models.SubjectNameQuery t = dbHelper.LoadUserRecord(userName);
-			string ah = dbHelper.ValidateAccount(userName, value);
-			return ah;
+			return dbHelper.ValidateAccount(userName, value);
 		}
 
 		public  string InsertRecord(string userName, string value)
 		{
 			Models.SubjectNameQuery t = dbHelper.LoadUserRecord(userName);
-			string ah = dbHelper.InsertRecord(userName, value);
-			return ah;
+			return dbHelper.InsertRecord(userName, value);
 		}
 
 		public  string UpdateRecord(string userName, string value)
 		{
 			Models.SubjectNameQuery t = dbHelper.LoadUserRecord(userName);
 			string by = dbHelper.UpdateRecord(userName, value);
-			string ah = by;
-			return ah;
+			return by;
 		}
 
 		public  Models.SubjectNameQuery Load(string userName)

@@ -206,8 +206,7 @@ namespace ExamMarking
         /// <param name="name">共256+字串</param>
         public string Delete(string name)
         {
-            string result = repository.ResolveName(name);
-            return result;
+            return repository.ResolveName(name);
         }
 
         #endregion

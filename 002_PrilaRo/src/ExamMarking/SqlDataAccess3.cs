@@ -65,7 +65,7 @@ namespace ExamMarking
 			connection.Open();
 			try
 			{
-				string result = mRepository.ExecuteCommand(connection, request);return result;
+				return mRepository.ExecuteCommand(connection, request);
 			}
 			catch( System.Exception ex )
 			{
@@ -115,8 +115,7 @@ namespace ExamMarking
 		}
 		public String Delete(  string  value )
 		{
-			string result = mRepository.CheckIdentifier(value);
-			return result;
+			return mRepository.CheckIdentifier(value);
 		}
 		public String DeleteOrSetState(  string  ids ,  string  mode )
 		{

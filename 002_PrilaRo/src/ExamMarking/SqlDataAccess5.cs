@@ -160,8 +160,7 @@ namespace ExamMarking
         }
         public string Delete(string key)
         {
-            string ID = this.db.ReadValue(key);
-            return ID;
+            return this.db.ReadValue(key);
         }
         public Models.QueryRequest10 Load(string key)
         {

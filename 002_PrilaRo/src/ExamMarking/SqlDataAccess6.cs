@@ -229,8 +229,7 @@ namespace ExamMarking
             string keyName = StringUtil.FromBase64Text("ZQB1AHAALgBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAA=");
             string tableName = StringUtil.FromBase64Text("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA");
             CommandSpec spec = this.BuildCommandSpec(request);
-            DataSet dataSet = this.expDa.QueryDataSet(keyName, tableName, spec.CommandText, spec.Parameters);
-            return dataSet;
+            return this.expDa.QueryDataSet(keyName, tableName, spec.CommandText, spec.Parameters);
         }
 
         public DataSet QueryByName(string stuid)
@@ -240,8 +239,7 @@ namespace ExamMarking
             string whereSql = StringUtil.FromBase64Text("ZQB1AHAALgBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAAgAD0AQABFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAA=");
             SqlParameter[] param = new SqlParameter[1];
             param[0] = new SqlParameter(StringUtil.FromBase64Text("QABFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAA="), stuid);
-            DataSet dataSet = this.expDa.QueryDataSet(keyName, tableName, whereSql, param);
-            return dataSet;
+            return this.expDa.QueryDataSet(keyName, tableName, whereSql, param);
         }
 
         public DataSet QueryDataSetPage(QueryRequest11 request, int startRowIndex, int maximumRows, string sortex)
@@ -249,8 +247,7 @@ namespace ExamMarking
             string keyName = StringUtil.FromBase64Text("ZQB1AHAALgBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAA=");
             string tableName = StringUtil.FromBase64Text("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA");
             CommandSpec spec = this.BuildCommandSpec(request);
-            DataSet dataSet = this.expDa.QueryDataSetPage(keyName, tableName, spec.CommandText, spec.Parameters, startRowIndex, maximumRows, sortex);
-            return dataSet;
+            return this.expDa.QueryDataSetPage(keyName, tableName, spec.CommandText, spec.Parameters, startRowIndex, maximumRows, sortex);
         }
 
         private CommandSpec BuildCommandSpec(QueryRequest11 request)

@@ -140,8 +140,7 @@ namespace ExamMarking
 
         public string Delete(string name)
         {
-            string result = this._QuestionManage_dbAccess.ResolveName(name);
-            return result;
+            return this._QuestionManage_dbAccess.ResolveName(name);
         }
 
         public EntityRef Load(string name)

@@ -120,8 +120,7 @@ namespace ExamMarking
 
       try 
       {
-        String result = _gateway.ExecuteCommand(conn, request);
-        return result;
+        return _gateway.ExecuteCommand(conn, request);
       } 
       catch (Exception ex) 
       {
@@ -202,8 +201,7 @@ namespace ExamMarking
     /// <param name="id">ID</param>
     /// <returns>返回十等级计分法纸笔成绩等级录入表及统计表</returns>
     public String Delete(String id) {
-        String h = _gateway.FetchText(id);
-        return h;
+        return _gateway.FetchText(id);
     }// end
 
     /// <summary>
@@ -277,8 +275,7 @@ namespace ExamMarking
         string t = null;
         SqlParameter[] ah = new SqlParameter[1];
         ah[0] = new SqlParameter(StringUtil.FromBase64Text("QABSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0AEkARAA="), (Object) scoreListId);
-        DataSet by = _gateway.FillDataSet(t, StringUtil.FromBase64Text("UwBOAFAAXwBSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0ACAAcgBzAGwA"), StringUtil.FromBase64Text("cgBzAGwALgBSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0AEkARAAgAD0AQABSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0AEkARAA="), ah);
-        return by;
+        return _gateway.FillDataSet(t, StringUtil.FromBase64Text("UwBOAFAAXwBSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0ACAAcgBzAGwA"), StringUtil.FromBase64Text("cgBzAGwALgBSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0AEkARAAgAD0AQABSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0AEkARAA="), ah);
     }// end
 
     /// <summary>

@@ -75,8 +75,7 @@ namespace ExamMarking
                 cnn.Open();
                 try
                 {
-                    string returnMsg = _dataAccess.RunQuery(cnn, uProPara);
-                    return returnMsg;
+                    return _dataAccess.RunQuery(cnn, uProPara);
                 }
                 catch (Exception exception)
                 {
@@ -131,8 +130,7 @@ namespace ExamMarking
 
         public string Delete(string _Name)
         {
-            string sResult = _dataAccess.ResolveName(_Name);
-            return sResult;
+            return _dataAccess.ResolveName(_Name);
         }
 
         public string DeleteOrSetState(string boardId, string typeCode)

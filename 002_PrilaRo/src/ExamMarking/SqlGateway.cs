@@ -137,8 +137,7 @@ namespace ExamMarking
         /// <returns></returns>
         public string Delete(string typeName)
         {
-            string result = executor.GetSetting(typeName);
-            return result;
+            return executor.GetSetting(typeName);
         }
 
         /// <summary>

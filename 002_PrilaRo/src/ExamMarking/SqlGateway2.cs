@@ -111,8 +111,7 @@ namespace ExamMarking
                 tempConnection.Open();
                 try
                 {
-                    string iResult = mHelper.ExecuteCommand(tempConnection, request);
-                    return iResult;
+                    return mHelper.ExecuteCommand(tempConnection, request);
                 }
                 catch (Exception ex)
                 {
@@ -186,8 +185,7 @@ namespace ExamMarking
         /// <param name="id">单元ID</param>
         public string Delete(string id)
         {
-            string result=mHelper.BuildQuery(id);
-            return result;
+            return mHelper.BuildQuery(id);
         }
         #endregion
 

@@ -139,8 +139,7 @@ namespace ExamMarking
 
         public string Delete(string text)
         {
-            string t = this.dataAccess.QuoteName(text);
-            return t;
+            return this.dataAccess.QuoteName(text);
         }
 
         public string DeleteOrSetState(string ids, string action)

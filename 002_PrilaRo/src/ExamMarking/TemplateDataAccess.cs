@@ -124,8 +124,7 @@ namespace ExamMarking
 		}
         public string Delete(string paperTemplateID)
         {
-            string value = _dataLayer.GetValue(paperTemplateID);
-			return value;
+            return _dataLayer.GetValue(paperTemplateID);
         }
         public PaperTemplateInfo Load(string paperTemplateID)
         {
@@ -148,8 +147,7 @@ namespace ExamMarking
 			string tables = StringUtil.FromBase64Text("UwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0ACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8ARABpAGYAZgBpAGMAdQBsAHQAeQAgAGQAdAAgAG8AbgAgAHAAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkASQBEAD0AZAB0AC4ARABpAGYAZgBpAGMAdQBsAHQAeQBJAEQA");
             CommandSpec spec = BuildCommand(data);
             SqlTransaction sqlTran = null;
-            DataSet ds = _dataLayer.Query(sqlTran, fields, tables, spec.Condition, spec.Parameters, pageIndex, pageSize, StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQBJAEQA"), _level);
-			return ds;
+            return _dataLayer.Query(sqlTran, fields, tables, spec.Condition, spec.Parameters, pageIndex, pageSize, StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQBJAEQA"), _level);
 		}
         public DataSet Query(PaperTemplateInfo data, int pageIndex, int pageSize, string orderField, Level level)
 		{
@@ -157,8 +155,7 @@ namespace ExamMarking
 			string tables = StringUtil.FromBase64Text("UwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0ACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8ARABpAGYAZgBpAGMAdQBsAHQAeQAgAGQAdAAgAG8AbgAgAHAAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkASQBEAD0AZAB0AC4ARABpAGYAZgBpAGMAdQBsAHQAeQBJAEQA");
             CommandSpec spec = BuildCommand(data);
             SqlTransaction sqlTran = null;
-            DataSet ds = _dataLayer.Query(sqlTran, fields, tables, spec.Condition, spec.Parameters, pageIndex, pageSize, orderField, level);
-			return ds;
+            return _dataLayer.Query(sqlTran, fields, tables, spec.Condition, spec.Parameters, pageIndex, pageSize, orderField, level);
 		}
 		/// <summary>
 		/// 查询结构
@@ -171,8 +168,7 @@ namespace ExamMarking
 			string tables = StringUtil.FromBase64Text("UwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0ACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8ARABpAGYAZgBpAGMAdQBsAHQAeQAgAGQAdAAgAG8AbgAgAHAAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkASQBEAD0AZAB0AC4ARABpAGYAZgBpAGMAdQBsAHQAeQBJAEQA");
             CommandSpec spec = BuildCommand(data);
             SqlTransaction sqlTran = null;
-            DataSet ds = _dataLayer.Query(sqlTran, fields, tables, spec.Condition, spec.Parameters);
-			return ds;
+            return _dataLayer.Query(sqlTran, fields, tables, spec.Condition, spec.Parameters);
 		}
 		/// <summary>
 		/// 根据条件与属主查询结构
@@ -186,8 +182,7 @@ namespace ExamMarking
 			string tables = StringUtil.FromBase64Text("UwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0ACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8ARABpAGYAZgBpAGMAdQBsAHQAeQAgAGQAdAAgAG8AbgAgAHAAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkASQBEAD0AZAB0AC4ARABpAGYAZgBpAGMAdQBsAHQAeQBJAEQA");
             CommandSpec spec = BuildCommand(data);
             SqlTransaction sqlTran = null;
-            DataSet ds = _dataLayer.Query(sqlTran, fields, tables, spec.Condition, spec.Parameters, belongToUser);
-			return ds;
+            return _dataLayer.Query(sqlTran, fields, tables, spec.Condition, spec.Parameters, belongToUser);
 		}
 		/// <summary>
 		/// 根据SQL语句查询
@@ -210,8 +205,7 @@ namespace ExamMarking
             SqlParameter[] parameters = new SqlParameter[1];
             parameters[0] = new SqlParameter(StringUtil.FromBase64Text("QABQAGEAcABlAHIAVABlAG0AcABsAGEAdABlAEkARAA="), paperTemplateID);
             SqlTransaction sqlTran = null;
-            DataSet ds = _dataLayer.Query(sqlTran, fields, tables, condition, parameters);
-			return ds;
+            return _dataLayer.Query(sqlTran, fields, tables, condition, parameters);
 		}
 		/// <summary>
 		/// 分页查询
@@ -224,8 +218,7 @@ namespace ExamMarking
 			string tables = StringUtil.FromBase64Text("UwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0ACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8ARABpAGYAZgBpAGMAdQBsAHQAeQAgAGQAdAAgAG8AbgAgAHAAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkASQBEAD0AZAB0AC4ARABpAGYAZgBpAGMAdQBsAHQAeQBJAEQA");
             CommandSpec spec = BuildCommand(data);
             SqlTransaction sqlTran = null;
-            DataSet ds = _dataLayer.QueryPaged(sqlTran, fields, tables, spec.Condition, spec.Parameters, pageIndex, pageSize, orderField);
-			return ds;
+            return _dataLayer.QueryPaged(sqlTran, fields, tables, spec.Condition, spec.Parameters, pageIndex, pageSize, orderField);
 		}
         /// <summary>
         /// 根据试卷模板对象生成查询条件
