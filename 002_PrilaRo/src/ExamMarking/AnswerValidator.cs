@@ -72,9 +72,8 @@ namespace ExamMarking {
             }
         }
         /// <summary>
-        /// 检索题库是否正常
+        /// The id for a new exam user row (TaskRepository.GetNextExamUserId).
         /// </summary>
-        /// <returns>返回值为null表示正常</returns>
         public string GetNewId() { return textFormatter.GetConnectionString(); }
         public void ChangeSortOrder(string id, int step, string where)
         {

@@ -176,7 +176,7 @@ namespace ExamMarking
 
         /// <summary>
         /// 导入文件中的教材：文件是写成 XML 的 DataSet，每行一条教材，列名同 QueryRequest12 的属性名；
-        /// 每行按添加新结点（SaveRecord）保存。返回未保存的行的信息，全部保存时为空。
+        /// 每行按添加新结点（Insert）保存。返回未保存的行的信息，全部保存时为空。
         /// </summary>
         /// <param name="fileName">文件路径</param>
         public string ImportRecords(string fileName)

@@ -174,7 +174,7 @@ namespace ExamMarking
 			{
 				at = dbHelper.UpdateUser(transaction, query);
 				// Only an empty result counts as success in this method. A numeric result stops
-				// the chain and causes a rollback, unlike in SaveUser.
+				// the chain and causes a rollback, unlike in Insert.
 				if (string.IsNullOrEmpty(at))
 				{
 					// The account, insert and update steps look up the row by OldSubjectName,
