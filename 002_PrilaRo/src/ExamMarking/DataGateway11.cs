@@ -39,7 +39,7 @@ namespace ExamMarking
             return this.GetScalar(teachTypeId);
         }
 
-        public void ExecuteNonQuery(string teachTypeId, int step, ItemQuery condition)
+        public void ChangeSortOrder(string teachTypeId, int step, ItemQuery condition)
         {
             this.SaveRecord(teachTypeId, step, ToRequest(condition));
         }

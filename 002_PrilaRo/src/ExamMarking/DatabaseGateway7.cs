@@ -52,7 +52,7 @@ namespace ExamMarking
             return request;
         }
 
-        public void SaveRecord(string questionTypeId, int step, DataRequest condition)
+        public void ChangeSortOrder(string questionTypeId, int step, DataRequest condition)
         {
             this.ExecuteUpdateRequest(questionTypeId, step, ToRecord(condition));
         }

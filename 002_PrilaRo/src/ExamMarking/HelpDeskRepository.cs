@@ -73,7 +73,7 @@ namespace ExamMarking
         }
 
         /// <summary>Moves the help up (-1) or down (1) among those the search selects.</summary>
-        public void SaveHelpRecord(string helpListId, int step, HelpInfo help)
+        public void ChangeSortOrder(string helpListId, int step, HelpInfo help)
         {
             this.Execute(helpListId, step, ToRecord(help));
         }

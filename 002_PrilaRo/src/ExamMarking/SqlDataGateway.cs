@@ -45,7 +45,7 @@ namespace ExamMarking
             return this.ResolveLevelName(userLevelId);
         }
 
-        public void Record(string userLevelId, int step, QueryRequest8 condition)
+        public void ChangeSortOrder(string userLevelId, int step, QueryRequest8 condition)
         {
             this.UpdateUserLevel(userLevelId, step, ToAccount(condition));
         }

@@ -245,7 +245,7 @@ namespace PrilaRo.Web.Dictionary
             //itemOrder为-1
             DataRequest Model = GetPageFilterToModel();
 
-            oQuestionTyManager.SaveRecord(e.CommandArgument.ToString(), -1, Model);
+            oQuestionTyManager.ChangeSortOrder(e.CommandArgument.ToString(), -1, Model);
 
 
             this.ShowList();
@@ -266,7 +266,7 @@ namespace PrilaRo.Web.Dictionary
             DatabaseGateway7 oQuestionTyManager = new DatabaseGateway7(arrayFilterColumn, DSDd);
 
             //ItemOrder为1
-            oQuestionTyManager.SaveRecord(e.CommandArgument.ToString(), 1, GetPageFilterToModel());
+            oQuestionTyManager.ChangeSortOrder(e.CommandArgument.ToString(), 1, GetPageFilterToModel());
 
             this.ShowList();
 

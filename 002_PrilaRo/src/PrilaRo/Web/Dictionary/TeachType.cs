@@ -291,7 +291,7 @@ namespace PrilaRo.Web.Dictionary
                 parentCode = StringUtil.FromBase64Text("MAA=");
             }
             query.ParentCode = parentCode;
-            gateway.ExecuteNonQuery(e.CommandArgument.ToString(), direction, query);
+            gateway.ChangeSortOrder(e.CommandArgument.ToString(), direction, query);
             this.RefreshCache(StringUtil.FromBase64Text("VABlAGEAYwBoAFQAeQBwAGUA"));
             this.BindGrid();
         }

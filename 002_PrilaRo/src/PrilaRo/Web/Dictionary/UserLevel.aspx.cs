@@ -301,7 +301,7 @@ namespace PrilaRo.Web.Dictionary
 
             QueryRequest8 mu = getUserLevelObject();
 
-            muUserLevelBLLClass.Record(muuserLevelID, muMode, mu);
+            muUserLevelBLLClass.ChangeSortOrder(muuserLevelID, muMode, mu);
 
             webScriptInfo("");
 
@@ -328,7 +328,7 @@ namespace PrilaRo.Web.Dictionary
 
             QueryRequest8 mu = getUserLevelObject();
 
-            muUserLevelBLLClass.Record(muuserLevelID, muMode, mu);
+            muUserLevelBLLClass.ChangeSortOrder(muuserLevelID, muMode, mu);
 
             webScriptInfo("");
 

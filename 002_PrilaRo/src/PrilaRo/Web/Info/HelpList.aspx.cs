@@ -307,7 +307,7 @@ namespace PrilaRo.Web.Info
             {
                 string[] dbParams = GetDbParams();
                 UserContext model = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + _sUserInfo];
-                new HelpDeskRepository(dbParams, model).SaveHelpRecord(e.CommandArgument.ToString(), -1, GetHelpListInfoConditionEntity());
+                new HelpDeskRepository(dbParams, model).ChangeSortOrder(e.CommandArgument.ToString(), -1, GetHelpListInfoConditionEntity());
             }
             else
             {
@@ -323,7 +323,7 @@ namespace PrilaRo.Web.Info
             {
                 string[] dbParams = GetDbParams();
                 UserContext model = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + _sUserInfo];
-                new HelpDeskRepository(dbParams, model).SaveHelpRecord(e.CommandArgument.ToString(), 1, GetHelpListInfoConditionEntity());
+                new HelpDeskRepository(dbParams, model).ChangeSortOrder(e.CommandArgument.ToString(), 1, GetHelpListInfoConditionEntity());
             }
             else
             {
