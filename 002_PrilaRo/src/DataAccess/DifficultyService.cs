@@ -21,34 +21,34 @@ namespace DataAccess
 
         public string GetNextID()
         {
-            return this.GetConnectionString();
+            return this.GetNewId();
         }
 
         /// <summary>Adds the difficulty.</summary>
         public string Add(Banner difficulty)
         {
-            return this.RunScalarQuery(ToQuery(difficulty));
+            return this.Insert(ToQuery(difficulty));
         }
 
         /// <summary>Changes the difficulty whose id was DifficultyIDHide.</summary>
         public string Update(Banner difficulty)
         {
-            return this.ExecuteInTransaction(ToQuery(difficulty));
+            return this.Update(ToQuery(difficulty));
         }
 
         public string Delete(string difficultyId)
         {
-            return this.ResolveName(difficultyId);
+            return this.DeleteDifficulty(difficultyId);
         }
 
         public void Move(string difficultyId, int step, Banner condition)
         {
-            this.ExecuteCommand(difficultyId, step, ToQuery(condition));
+            this.ChangeSortOrder(difficultyId, step, ToQuery(condition));
         }
 
         public Banner GetById(string difficultyId)
         {
-            global::Models.NameQuery query = this.CreateCommandFor(difficultyId);
+            global::Models.NameQuery query = this.Load(difficultyId);
             Banner difficulty = new Banner();
             difficulty.DifficultyID = query.DifficultyID;
             difficulty.DifficultyIDHide = query.DifficultyID;
@@ -58,7 +58,7 @@ namespace DataAccess
 
         public string GetCount(Banner condition)
         {
-            return this.ExecuteScalar(ToQuery(condition));
+            return this.Count(ToQuery(condition));
         }
 
         public DataSet GetList(Banner condition, int pageIndex, int pageSize)

@@ -41,12 +41,12 @@ namespace ExamMarking
         }
         #endregion
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return _dbAeu.GetConnectionString();
         }
 
-        public void WriteLog(string strAnswerLettr, int defaltOrNum, string strDimInfo)
+        public void ChangeSortOrder(string strAnswerLettr, int defaltOrNum, string strDimInfo)
         {
             if (myEnumLogType != Level.High)
             {
@@ -56,7 +56,7 @@ namespace ExamMarking
             QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAQQBuAHMAdwBlAHIAIABlAHUAYQA="), StringUtil.FromBase64Text("RQB4AGEAbQBVAHMAZQByAEEAbgBzAHcAZQByAEkARAA="), strAnswerLettr, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), defaltOrNum, strDimInfo);
         }
 
-        public void WriteLog(string strAnswerLettr, int defaltOrNum, AnswerSheet answerSheet)
+        public void ChangeSortOrder(string strAnswerLettr, int defaltOrNum, AnswerSheet answerSheet)
         {
             CommandSpec spec = BuildCommandSpec(answerSheet);
             if (myEnumLogType != Level.High)
@@ -67,18 +67,17 @@ namespace ExamMarking
             QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAQQBuAHMAdwBlAHIAIABlAHUAYQA="), StringUtil.FromBase64Text("RQB4AGEAbQBVAHMAZQByAEEAbgBzAHcAZQByAEkARAA="), strAnswerLettr, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), defaltOrNum, spec.CommandText, spec.Parameters);
         }
 
-        public string ReadValue(AnswerSheet answerSheet)
+        public string SaveScore(AnswerSheet answerSheet)
         {
             return _dbAeu.ReadValue(answerSheet);
         }
 
-        public string ResolveValue(string strUserAnswerId)
+        public string Delete(string strUserAnswerId)
         {
-            string result = _dbAeu.ResolveValue(strUserAnswerId);
-            return result;
+            return _dbAeu.ResolveValue(strUserAnswerId);
         }
 
-        public string ExecuteBatch(string strUserAnswerIds, string strOrNum)
+        public string DeleteOrSetState(string strUserAnswerIds, string strOrNum)
         {
 
             if (string.IsNullOrEmpty(strOrNum))
@@ -143,7 +142,7 @@ namespace ExamMarking
             return _dbAeu.CreateRequest(null, strXML);
         }
 
-        public string ExecuteScalar(AnswerSheet answerSheet)
+        public string Count(AnswerSheet answerSheet)
         {
             CommandSpec spec = BuildCommandSpec(answerSheet);
             return _dbAeu.ExecuteScalar(spec.CommandText, spec.Parameters);

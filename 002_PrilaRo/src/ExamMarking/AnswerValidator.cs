@@ -72,18 +72,17 @@ namespace ExamMarking {
             }
         }
         /// <summary>
-        /// 检索题库是否正常
+        /// The id for a new exam user row (TaskRepository.GetNextExamUserId).
         /// </summary>
-        /// <returns>返回值为null表示正常</returns>
-        public string GetConnectionString() { return textFormatter.GetConnectionString(); }
-        public void UpdateOrder(string id, int step, string where)
+        public string GetNewId() { return textFormatter.GetConnectionString(); }
+        public void ChangeSortOrder(string id, int step, string where)
         {
             if (connectionMode == Level.High)
                 QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAIABlAHUA"), StringUtil.FromBase64Text("RQB4AGEAbQBVAHMAZQByAEkARAA="), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), step, where);
             else
                 QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAIABlAHUA"), StringUtil.FromBase64Text("RQB4AGEAbQBVAHMAZQByAEkARAA="), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -step, where);
         }
-        public void UpdateOrder(string id, int step, Models.ReportFilter model)
+        public void ChangeSortOrder(string id, int step, Models.ReportFilter model)
         {
             Models.ReportFilter tmpM = model;
             CommandSpec ret;
@@ -146,11 +145,10 @@ namespace ExamMarking {
         public string GetRandomString(string where)
         {
             textFormatter.SetAliases(aliases);
-            var result = textFormatter.GetRandomString(where);
-            return result;
+            return textFormatter.GetRandomString(where);
         }
         /// <param name="where">传入的WHERE条件</param>
-        public string GetNewPaperName(string where)
+        public string ClearMarkers(string where)
         {
             TaskRepository repository = textFormatter;
             SqlTransaction transaction = null;
@@ -236,7 +234,7 @@ namespace ExamMarking {
             finally { conn.Close(); }
         }
         #region - 添加考生考试判断 -
-        public string GetModelFromDatabase(Models.ReportFilter model)
+        public string Count(Models.ReportFilter model)
         {
             var command = BuildCommand(model);
             return textFormatter.GetModelFromDatabase(command.Where, command.Parameters);

@@ -22,7 +22,7 @@ namespace ExamMarking
   {   this.condition = userContext;  }  public CourseClassService(string[] types, Models.UserContext userContext)
   {   questionTypes = types;   this.condition = userContext;  }  public CourseClassService()
   {  }
-  public string GetConnectionString()
+  public string GetNewId()
   {
     return repository.GetConnectionString();
   }
@@ -31,7 +31,7 @@ namespace ExamMarking
   /// </summary>
   /// <param name="parentId">父类</param>
   /// <param name="sortStep">子类</param>
-  public void ExecuteCommand(string parentId, int sortStep, string whereClause)
+  public void ChangeSortOrder(string parentId, int sortStep, string whereClause)
   {
     switch (databaseLevel)
     {
@@ -49,7 +49,7 @@ namespace ExamMarking
   /// <param name="parentId">父类</param>
   /// <param name="sortStep">子类</param>
   /// <param name="dto"></param>
-  public void ExecuteCommand(string parentId, int sortStep, Models.CourseClassDto dto)
+  public void ChangeSortOrder(string parentId, int sortStep, Models.CourseClassDto dto)
   {
     App.Data2.CommandSpec t = BuildCommandSpec(dto);
     switch (databaseLevel)
@@ -62,7 +62,7 @@ namespace ExamMarking
         break;
     }
   }  /// <param name="dto">试卷分类实体</param>
-  public string SaveInTransaction(Models.CourseClassDto dto)
+  public string Insert(Models.CourseClassDto dto)
   {
     if (dto.ParentId.IndexOf(dto.ClassId) == 0)
       return StringUtil.FromBase64Text("");
@@ -97,7 +97,7 @@ namespace ExamMarking
   /// </summary>
   /// <param name="dto">试卷分类实体</param>
   /// <returns>Exception/Success</returns>
-  public string UpdateWithTimestamp(Models.CourseClassDto dto)
+  public string Update(Models.CourseClassDto dto)
   {
     if (dto.ParentId.IndexOf(dto.ClassId) == 0)
       return StringUtil.FromBase64Text("");
@@ -136,10 +136,9 @@ namespace ExamMarking
   /// 得到最新的试卷分类ID
   /// </summary>
   /// <returns>最新ID</returns>
-  public string ResolveName(string classId)
+  public string Delete(string classId)
   {
-    string temp = repository.ResolveName(classId);
-    return temp;
+    return repository.ResolveName(classId);
   }
   /// <summary>
   /// 添加试卷分类
@@ -147,11 +146,10 @@ namespace ExamMarking
   /// <param name="classId">参数名称</param>
   /// <param name="paramId">参数ID</param>
   /// <returns></returns>
-  public string LookupValue(string classId, string paramId)
+  public string SaveEditUsers(string classId, string paramId)
   {
     Models.CourseClassDto t = repository.LoadRecord(classId);
-    string value = repository.LookupValue(classId, paramId);
-    return value;
+    return repository.LookupValue(classId, paramId);
   }
   /// <summary>
   /// 添加试卷分类，如果有注册码则注册码不变
@@ -159,18 +157,17 @@ namespace ExamMarking
   /// <param name="classId">参数名称</param>
   /// <param name="paramId">参数ID</param>
   /// <returns></returns>
-  public string FindKey(string classId, string paramId)
+  public string SaveViewUsers(string classId, string paramId)
   {
     Models.CourseClassDto t = repository.LoadRecord(classId);
-    string key = repository.FindKey(classId, paramId);
-    return key;
+    return repository.FindKey(classId, paramId);
   }
   /// <summary>
   /// 添加试卷中的单选题信息
   /// </summary>
   /// <param name="paperItems">组成试卷</param>
   /// <param name="regCode">试卷注册符</param>
-  public string ExecuteScriptBatch(string paperItems, string regCode)
+  public string DeleteOrSetState(string paperItems, string regCode)
   {
     if (!string.IsNullOrEmpty(regCode))
     {
@@ -210,8 +207,7 @@ namespace ExamMarking
         }
         if (builder.Length != 0)
          builder.Insert(0, StringUtil.FromBase64Text(""));
-        string result = builder.ToString();
-        return result;
+        return builder.ToString();
       }
     } else
     {
@@ -222,7 +218,7 @@ namespace ExamMarking
   /// </summary>
   /// <param name="classId">分类id</param>
   /// <returns>实体类Models.CourseClassDto</returns>
-  public Models.CourseClassDto LoadRecord(string classId)
+  public Models.CourseClassDto Load(string classId)
   {
     return repository.LoadRecord(classId);
   }
@@ -231,7 +227,7 @@ namespace ExamMarking
   /// </summary>
   /// <param name="dto">Class有关信息</param>
   /// <returns>dto.ID</returns>
-  public string ExecuteScalarQuery(Models.CourseClassDto dto)
+  public string Count(Models.CourseClassDto dto)
   {
     App.Data2.CommandSpec spec = BuildCommandSpec(dto);
     return repository.ExecuteScalarQuery(spec.WhereClause, spec.Parameters);
@@ -285,7 +281,7 @@ namespace ExamMarking
   /// </summary>
   /// <param name="classId">分类ID</param>
   /// <returns></returns>
-  public string ReadSetting(string classId)
+  public string GetEditUsers(string classId)
   {
     return repository.ReadSetting(classId);
   }
@@ -294,7 +290,7 @@ namespace ExamMarking
   /// </summary>
   /// <param name="classId">class id</param>
   /// <returns>boolean</returns>
-  public string ReadOption(string classId)
+  public string GetViewUsers(string classId)
   {
     return repository.ReadOption(classId);
   }

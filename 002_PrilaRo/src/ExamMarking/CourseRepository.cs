@@ -52,12 +52,12 @@ namespace ExamMarking
 		{
 		}
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.gateway.GetConnectionString();
         }
 
-        public void RunProcedure(string id, int sortNum, string condition)
+        public void ChangeSortOrder(string id, int sortNum, string condition)
         {
             if (this.level == Level.High)
             {
@@ -72,7 +72,7 @@ namespace ExamMarking
                                  -sortNum, condition);
         }
 
-        public void RunProcedure(string id, int sortNum, CourseInfo info)
+        public void ChangeSortOrder(string id, int sortNum, CourseInfo info)
         {
             CommandSpec t = this.BuildCondition(info);
             if (this.level == Level.High)
@@ -92,7 +92,7 @@ namespace ExamMarking
 		/// 用对象的值对TB_CourseList中的对应记录进行修改。
 		/// </summary>
 		/// <returns>返回执行结果信息</returns>
-		public string ExecuteQuery(CourseInfo info)
+		public string Insert(CourseInfo info)
 		{
 			string error = this.gateway.CheckUpdate(info);
 			if (!string.IsNullOrEmpty(error))
@@ -114,8 +114,7 @@ namespace ExamMarking
 			sqlConnection.Open();
 			try
 			{
-				string num = this.gateway.ExecuteQuery(sqlConnection, info);
-				return num;
+				return this.gateway.ExecuteQuery(sqlConnection, info);
 			}
 			catch (Exception exception)
 			{
@@ -132,7 +131,7 @@ namespace ExamMarking
 		/// </summary>
 		/// <param name="info">要插入的对象</param>
 		/// <returns>返回错误信息，成功时为空</returns>
-		public string ExecuteInTransaction(CourseInfo info)
+		public string Update(CourseInfo info)
 		{
 			string empty = this.gateway.CheckInsert(info);
 			if (!string.IsNullOrEmpty(empty))
@@ -178,16 +177,15 @@ namespace ExamMarking
 			}
 		}
 
-		public string LookupCode(string key)
+		public string Delete(string key)
 		{
-			string ii = this.gateway.LookupCode(key);
-			return ii;
+			return this.gateway.LookupCode(key);
         }
 
 		/// <summary>
 		/// 根据主键获取一个实体类对象
 		/// </summary>
-		public CourseInfo FindRequest(string key)
+		public CourseInfo Load(string key)
 		{
 			return this.gateway.FindRequest(key);
 		}
@@ -196,7 +194,7 @@ namespace ExamMarking
 		/// 检查指定的值是否在表TB_CourseList中已经存在。
 		/// </summary>
 		/// <returns>返回表TB_CourseList中和指定条件相符的记录的主键</returns>
-		public string ExecuteCommand(CourseInfo info)
+		public string Count(CourseInfo info)
 		{
 			CommandSpec _sqlParameter = this.BuildCondition(info);
 
@@ -301,7 +299,7 @@ namespace ExamMarking
         /// <summary>
         /// 批量操作：在一个事务中，删除状态删除每条记录，其它状态设到每条记录上（同 DataAccess.CourseRepository.BatchOperate）。
         /// </summary>
-        public string ExecuteData(string ids, string state) { return DataAccess.BatchRunner.Run(ids, state, this.gateway.DeleteCourseRows, this.gateway.SetCourseState); }
+        public string DeleteOrSetState(string ids, string state) { return DataAccess.BatchRunner.Run(ids, state, this.gateway.DeleteCourseRows, this.gateway.SetCourseState); }
 
         #endregion
 

@@ -31,12 +31,12 @@ namespace ExamMarking
             this.userContext = userContext;
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.dataAccess.GetConnectionString();
         }
 
-        public void WriteLog(string id, int sortNumber, string condition)
+        public void ChangeSortOrder(string id, int sortNumber, string condition)
         {
             switch (this.level)
             {
@@ -50,7 +50,7 @@ namespace ExamMarking
             }
         }
 
-        public void WriteLog(string id, int sortNumber, RequestInfo request)
+        public void ChangeSortOrder(string id, int sortNumber, RequestInfo request)
         {
             CommandSpec t = this.BuildCommandSpec(request);
             switch (this.level)
@@ -65,7 +65,7 @@ namespace ExamMarking
             }
         }
 
-        public string ExecuteQuery(RequestInfo request)
+        public string Insert(RequestInfo request)
         {
             string str = this.dataAccess.ValidateQuery(request);
             if (!string.IsNullOrEmpty(str))
@@ -92,7 +92,7 @@ namespace ExamMarking
             }
         }
 
-        public string ExecuteInTransaction(RequestInfo request)
+        public string Update(RequestInfo request)
         {
             string str = this.dataAccess.ValidateUpdate(request);
             if (!string.IsNullOrEmpty(str))
@@ -134,12 +134,12 @@ namespace ExamMarking
             return str;
         }
 
-        public string QuoteIdentifier(string text)
+        public string Delete(string text)
         {
             return this.dataAccess.QuoteIdentifier(text);
         }
 
-        public string ExecuteSplitAndJoin(string ids, string operation)
+        public string DeleteOrSetState(string ids, string operation)
         {
             if (!string.IsNullOrEmpty(operation))
             {
@@ -158,7 +158,7 @@ namespace ExamMarking
                             string str;
                             if (operation == StringUtil.FromBase64Text("OQA5AA=="))
                             {
-                                str = this.QuoteIdentifier(separator[i]);
+                                str = this.Delete(separator[i]);
                                 if (!string.IsNullOrEmpty(str))
                                 {
                                     tran.Rollback();
@@ -197,12 +197,12 @@ namespace ExamMarking
             return StringUtil.FromBase64Text("");
         }
 
-        public RequestInfo BuildRequest(string text)
+        public RequestInfo Load(string text)
         {
             return this.dataAccess.BuildRequest(text);
         }
 
-        public string ExecuteScalarText(RequestInfo request)
+        public string Count(RequestInfo request)
         {
             CommandSpec t = this.BuildCommandSpec(request);
             return this.dataAccess.ExecuteScalarText(t.CommandText, t.Parameters);

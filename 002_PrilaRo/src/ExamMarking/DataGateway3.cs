@@ -40,7 +40,7 @@ namespace ExamMarking
             this.RetryCount = 0;
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.dataAccess.GetConnectionString();
         }
@@ -50,7 +50,7 @@ namespace ExamMarking
         /// High and negated otherwise, so the same step shifts in opposite directions under the two
         /// levels.
         /// </summary>
-        public void Execute(string positionId, int step, string condition)
+        public void ChangeSortOrder(string positionId, int step, string condition)
         {
             if (this.level == App.Data2.Level.High)
             {
@@ -70,7 +70,7 @@ namespace ExamMarking
         /// Same shift as the string-condition overload, but the filter and its parameters come from
         /// the spec built for the query.
         /// </summary>
-        public void Execute(string positionId, int step,
+        public void ChangeSortOrder(string positionId, int step,
             Models.PositionQuery query)
         {
             App.Data2.CommandSpec spec = this.CreateCommandSpec(query);
@@ -93,7 +93,7 @@ namespace ExamMarking
         /// id is generated only when the query has none, so a caller-supplied id is kept. The new
         /// id is written back into the query object, so the caller can read it after the call.
         /// </summary>
-        public string ExecuteAndReport(Models.PositionQuery query)
+        public string Insert(Models.PositionQuery query)
         {
             string error = this.dataAccess.CheckAdd(query);
             if (string.IsNullOrEmpty(error))
@@ -106,8 +106,7 @@ namespace ExamMarking
                     connection.Open();
                     try
                     {
-                        string result = this.dataAccess.ExecuteAndReport(connection, query);
-                        return result;
+                        return this.dataAccess.ExecuteAndReport(connection, query);
                     }
                     catch (Exception ex)
                     {
@@ -129,7 +128,7 @@ namespace ExamMarking
         /// one transaction, so a failed cascade also undoes the update. Returns null or empty on
         /// success, otherwise the error or exception message.
         /// </summary>
-        public string ExecuteInTransaction(Models.PositionQuery query)
+        public string Update(Models.PositionQuery query)
         {
             string error = this.dataAccess.CheckUpdate(query);
             if (string.IsNullOrEmpty(error))
@@ -181,13 +180,12 @@ namespace ExamMarking
             return error;
         }
 
-        public string LookupValue(string key)
+        public string Delete(string key)
         {
-            string value = this.dataAccess.LookupValue(key);
-            return value;
+            return this.dataAccess.LookupValue(key);
         }
 
-        public Models.PositionQuery BuildCommand(string key)
+        public Models.PositionQuery Load(string key)
         {
             return this.dataAccess.BuildCommand(key);
         }
@@ -195,7 +193,7 @@ namespace ExamMarking
         /// <summary>
         /// Returns a single value as a string for the filter built from the query.
         /// </summary>
-        public string ReadScalar(Models.PositionQuery query)
+        public string Count(Models.PositionQuery query)
         {
             App.Data2.CommandSpec spec = this.CreateCommandSpec(query);
             return this.dataAccess.ReadScalar(spec.Where, spec.Parameters);
@@ -278,8 +276,7 @@ namespace ExamMarking
 
         public string ResolveValue(string key, string defaultValue)
         {
-            string value = this.dataAccess.ResolveValue(key, defaultValue);
-            return value;
+            return this.dataAccess.ResolveValue(key, defaultValue);
         }
     }
 }

@@ -23,7 +23,7 @@ namespace ExamMarking
         }
 
         /// <summary>The count of logins the search selects.</summary>
-        public string RunQueryText(LoginCriteria criteria)
+        public string Count(LoginCriteria criteria)
         {
             return query.ExecuteCommand(ToRecord(criteria));
         }
@@ -33,7 +33,7 @@ namespace ExamMarking
             return query.QueryUsers(ToRecord(criteria), pageIndex, pageSize);
         }
 
-        public Models.LoginCriteria FindUser(string userLoginId)
+        public Models.LoginCriteria Load(string userLoginId)
         {
             ItemPageRecord record = query.FindUser(userLoginId);
             Models.LoginCriteria criteria = new Models.LoginCriteria();
@@ -47,13 +47,13 @@ namespace ExamMarking
         }
 
         /// <summary>The batch action on the chosen logins (99 deletes them), in one transaction.</summary>
-        public string UpdateItemsInTransaction(string ids, string state)
+        public string DeleteOrSetState(string ids, string state)
         {
             return query.ExecuteBatch(ids, state);
         }
 
         /// <summary>Deletes the login; returns "" when done, else the message.</summary>
-        public string LookupValue(string userLoginId)
+        public string Delete(string userLoginId)
         {
             return query.FormatValue(userLoginId);
         }

@@ -44,13 +44,13 @@ namespace ExamMarking
         }
 
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return tabgen.GetConnectionString();
         }
 
 
-        public void ExecuteCommand(string name, int id, string text)
+        public void ChangeSortOrder(string name, int id, string text)
         {
             if (ssfortype == Level.High)
             {
@@ -63,7 +63,7 @@ namespace ExamMarking
         }
 
 
-        public void ExecuteCommand(string name, int id, NameQuery query)
+        public void ChangeSortOrder(string name, int id, NameQuery query)
         {
             CommandSpec spec = ToCommandSpec(query);
             if (ssfortype == Level.High)
@@ -77,7 +77,7 @@ namespace ExamMarking
         }
 
 
-        public string RunScalarQuery(NameQuery query)
+        public string Insert(NameQuery query)
         {
             string t = tabgen.GetCachedValue(query);
             if (!string.IsNullOrEmpty(t))
@@ -88,8 +88,7 @@ namespace ExamMarking
             conn.Open();
             try
             {
-                string t0 = tabgen.RunScalarQuery(conn, query);
-                return t0;
+                return tabgen.RunScalarQuery(conn, query);
             }
             catch (System.Exception e)
             {
@@ -102,7 +101,7 @@ namespace ExamMarking
         }
 
 
-        public string ExecuteInTransaction(NameQuery query)
+        public string Update(NameQuery query)
         {
             string tp = tabgen.Validate(query);
             if (!string.IsNullOrEmpty(tp))
@@ -143,14 +142,13 @@ namespace ExamMarking
         }
 
 
-        public string ResolveName(string name)
+        public string DeleteDifficulty(string name)
         {
-            string t = tabgen.ResolveName(name);
-            return t;
+            return tabgen.ResolveName(name);
         }
 
 
-        public string ExecuteForEachId(string ids, string flag)
+        public string DeleteOrSetState(string ids, string flag)
         {
             if (string.IsNullOrEmpty(flag))
             {
@@ -203,13 +201,13 @@ namespace ExamMarking
         }
 
 
-        public NameQuery CreateCommandFor(string name)
+        public NameQuery Load(string name)
         {
             return tabgen.CreateCommandFor(name);
         }
 
 
-        public string ExecuteScalar(NameQuery query)
+        public string Count(NameQuery query)
         {
             CommandSpec spec = ToCommandSpec(query);
             return tabgen.ExecuteScalar(spec.CommandText, spec.Parameters);

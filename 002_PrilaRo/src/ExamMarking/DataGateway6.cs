@@ -41,14 +41,14 @@ namespace ExamMarking
         }
 
         #region 连接信息
-        public string GetConnectionInfo()
+        public string GetNewId()
         {
             return repository.GetConnectionInfo();
         }
         #endregion
 
         #region 更新排序
-        public void LogEntry(string raceListId, int sortNum, string commandText)
+        public void ChangeSortOrder(string raceListId, int sortNum, string commandText)
         {
             if (level == Level.High)
             {
@@ -60,7 +60,7 @@ namespace ExamMarking
             }
         }
 
-        public void LogEntry(string raceListId, int sortNum, RaceSearchQuery query)
+        public void ChangeSortOrder(string raceListId, int sortNum, RaceSearchQuery query)
         {
             CommandSpec spec = BuildCommandSpec(query);
             if (level == Level.High)
@@ -75,7 +75,7 @@ namespace ExamMarking
         #endregion
 
         #region 执行查询
-        public string ExecuteQuery(RaceSearchQuery query)
+        public string Insert(RaceSearchQuery query)
         {
             string error = repository.Validate(query);
             if (!string.IsNullOrEmpty(error))
@@ -104,7 +104,7 @@ namespace ExamMarking
         #endregion
 
         #region 事务执行
-        public string ExecuteInTransaction(RaceSearchQuery query)
+        public string Update(RaceSearchQuery query)
         {
             string error = repository.ValidateForTransaction(query);
             if (!string.IsNullOrEmpty(error))
@@ -158,16 +158,15 @@ namespace ExamMarking
 
         public string ResolveName(string id)
         {
-            string name = repository.ResolveName(id);
-            return name;
+            return repository.ResolveName(id);
         }
 
-        public RaceSearchQuery LoadRequest(string id)
+        public RaceSearchQuery Load(string id)
         {
             return repository.LoadRequest(id);
         }
 
-        public string BuildFilter(RaceSearchQuery query)
+        public string Count(RaceSearchQuery query)
         {
             CommandSpec spec = BuildCommandSpec(query);
             return repository.BuildFilter(spec.Filter, spec.Parameters);

@@ -19,8 +19,8 @@ namespace ExamMarking
         public DataGateway7(UserContext userContext) { this.userContext = userContext; }
         public DataGateway7(string[] settings, UserContext userContext) { this.settings = settings; this.userContext = userContext; }
         public DataGateway7() { }
-        public string GetConnectionString() { return this.helper.GetConnectionString(); }
-        public void SaveRecord(string keyValue, int sortValue, string operatorName)
+        public string GetNewId() { return this.helper.GetConnectionString(); }
+        public void ChangeSortOrder(string keyValue, int sortValue, string operatorName)
         {
             if (this.level == Level.High)
             {
@@ -31,7 +31,7 @@ namespace ExamMarking
                 QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAFIAZQBsAF8AVQBzAGUAcgBNAGEAcgBrAGkAbgBnAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlACAAcgB1AHEA"), StringUtil.FromBase64Text("SQBEAA=="), keyValue, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -sortValue, operatorName);
             }
         }
-        public void SaveRecord(string keyValue, int sortValue, Request2 request)
+        public void ChangeSortOrder(string keyValue, int sortValue, Request2 request)
         {
             CommandSpec spec = this.CreateCommandSpec(request);
             if (this.level == Level.High)
@@ -43,7 +43,7 @@ namespace ExamMarking
                 QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAFIAZQBsAF8AVQBzAGUAcgBNAGEAcgBrAGkAbgBnAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlACAAcgB1AHEA"), StringUtil.FromBase64Text("SQBEAA=="), keyValue, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -sortValue, spec.WhereClause, spec.Parameters);
             }
         }
-        public string ExecuteQuery(Request2 request)
+        public string Insert(Request2 request)
         {
             string error = this.helper.ValidateRequest(request);
             if (!string.IsNullOrEmpty(error))
@@ -58,8 +58,7 @@ namespace ExamMarking
             sqlConnection.Open();
             try
             {
-                string result = this.helper.ExecuteQuery(sqlConnection, request);
-                return result;
+                return this.helper.ExecuteQuery(sqlConnection, request);
             }
             catch (Exception ex)
             {
@@ -70,7 +69,7 @@ namespace ExamMarking
                 sqlConnection.Close();
             }
         }
-        public string SaveInTransaction(Request2 request)
+        public string Update(Request2 request)
         {
             string error = this.helper.ValidateForSave(request);
             if (!string.IsNullOrEmpty(error))
@@ -109,16 +108,15 @@ namespace ExamMarking
                 sqlConnection.Close();
             }
         }
-        public string GetSetting(string key)
+        public string Delete(string key)
         {
-            string t = this.helper.GetSetting(key);
-            return t;
+            return this.helper.GetSetting(key);
         }
-        public Request2 ResolveRequest(string key)
+        public Request2 Load(string key)
         {
             return this.helper.ResolveRequest(key);
         }
-        public string ExecuteScalar(Request2 request)
+        public string Count(Request2 request)
         {
             CommandSpec t = this.CreateCommandSpec(request);
             return this.helper.ExecuteScalar(t.WhereClause, t.Parameters);

@@ -40,12 +40,12 @@ namespace ExamMarking
 			
 		}
 
-		public string GetServerName()
+		public string GetNextSortNumber()
 		{
 			return _executor.GetServerName();
 		}
 
-		public void ExecuteProcedure(string key,int sortNum,string value)
+		public void ChangeSortOrder(string key,int sortNum,string value)
 		{
 			if (_level==Level.High)
 			{
@@ -57,7 +57,7 @@ namespace ExamMarking
 			}
 		}
 
-		public void ExecuteProcedure(string key,int sortNum,DataRecord record)
+		public void ChangeSortOrder(string key,int sortNum,DataRecord record)
 		{
 			CommandSpec spec=BuildScopeSpec(record);
 			if (_level==Level.High)
@@ -70,7 +70,7 @@ namespace ExamMarking
 			}
 		}
 
-		public string RunInTransaction(DataRecord record)
+		public string Insert(DataRecord record)
 		{
 			if (string.IsNullOrEmpty(record.Rank)) record.Rank=_defaultRank.ToString();
 			string error=_executor.ValidateNew(record);
@@ -112,7 +112,7 @@ namespace ExamMarking
 			}
 		}
 
-		public string SaveRecord(DataRecord record)
+		public string Update(DataRecord record)
 		{
 			DataRecord entry=_executor.FindEntry(record.OriginalID);
 			if (entry.UnitCode.IndexOf(_user.UnitScope)!=0) return StringUtil.FromBase64Text("");
@@ -153,7 +153,7 @@ namespace ExamMarking
 			}
 		}
 
-		public string ResolveLink(string id)
+		public string Delete(string id)
 		{
 			DataRecord entry=_executor.FindEntry(id);
 			if (entry.UnitCode.IndexOf(_user.UnitScope)==0)
@@ -177,7 +177,7 @@ namespace ExamMarking
 			return _executor.ResolvePath(id,path);
 		}
 
-		public string BuildCommandScript(string ids,string mode)
+		public string DeleteOrSetState(string ids,string mode)
 		{
 			if (string.IsNullOrEmpty(mode)) return StringUtil.FromBase64Text("");
 			string[] items=ids.Split(new char[]{','});
@@ -228,12 +228,12 @@ namespace ExamMarking
 			}
 		}
 
-		public DataRecord FindEntry(string id)
+		public DataRecord Load(string id)
 		{
 			return _executor.FindEntry(id);
 		}
 
-		public string ExecuteScalar(DataRecord record)
+		public string Count(DataRecord record)
 		{
 			CommandSpec spec=BuildScopeSpec(record);
 			return _executor.ExecuteScalar(spec.Where,spec.Parameters);

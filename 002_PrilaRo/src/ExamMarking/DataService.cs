@@ -64,7 +64,7 @@ namespace ExamMarking
         /// 取得连接字符串
         /// </summary>
         /// <returns>连接字符串</returns>
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return m_DB.GetConnectionString();
         }
@@ -75,7 +75,7 @@ namespace ExamMarking
         /// <param name="strTableName">数据表名</param>
         /// <param name="value">数值</param>
         /// <param name="sFilter">条件</param>
-        public void Execute(string strTableName, int value, string sFilter)
+        public void ChangeSortOrder(string strTableName, int value, string sFilter)
         {
             if (m_ExecType == Level.High)
             {
@@ -93,7 +93,7 @@ namespace ExamMarking
         /// <param name="strTableName">数据表名</param>
         /// <param name="value">数值</param>
         /// <param name="request">查询请求</param>
-        public void Execute(string strTableName, int value, QueryRequest5 request)
+        public void ChangeSortOrder(string strTableName, int value, QueryRequest5 request)
         {
             CommandSpec spec = BuildCommand(request);
             if (m_ExecType == Level.High)
@@ -111,7 +111,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request">查询请求</param>
         /// <returns>执行结果或错误信息</returns>
-        public string RunCommand(QueryRequest5 request)
+        public string Insert(QueryRequest5 request)
         {
             string error = m_DB.Validate(request);
             if (!string.IsNullOrEmpty(error))
@@ -139,7 +139,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request">查询请求</param>
         /// <returns>为空表示成功，否则为错误信息</returns>
-        public string ExecuteInTransaction(QueryRequest5 request)
+        public string Update(QueryRequest5 request)
         {
             string error = m_DB.ValidateTransaction(request);
             if (!string.IsNullOrEmpty(error))
@@ -182,16 +182,15 @@ namespace ExamMarking
         /// <summary>
         /// 解析名称
         /// </summary>
-        public string ResolveName(string name)
+        public string Delete(string name)
         {
-            string result = m_DB.ResolveName(name);
-            return result;
+            return m_DB.ResolveName(name);
         }
 
         /// <summary>
         /// 解析查询请求
         /// </summary>
-        public QueryRequest5 ParseRequest(string text)
+        public QueryRequest5 Load(string text)
         {
             return m_DB.ParseRequest(text);
         }
@@ -200,7 +199,7 @@ namespace ExamMarking
         /// 执行查询，返回单个值
         /// </summary>
         /// <param name="request">查询请求</param>
-        public string ExecuteScalar(QueryRequest5 request)
+        public string Count(QueryRequest5 request)
         {
             CommandSpec spec = BuildCommand(request);
             return m_DB.ExecuteScalar(spec.CommandText, spec.Parameters);

@@ -62,7 +62,7 @@ namespace ExamMarking
 			this.intQnTyp = 1;
 		}
 
-		public string GetConnectionString()
+		public string GetNextSortNumber()
 		{
 			return manage.GetNextSortNumber();
 		}
@@ -71,7 +71,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 调整试题排序
 		/// </summary>
-		public void SendNotification(string questionBankId, int step, string condition)
+		public void ChangeSortOrder(string questionBankId, int step, string condition)
 		{
 			if (level == Level.High)
 			{
@@ -86,7 +86,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 按查询条件调整试题排序
 		/// </summary>
-		public void SendNotification(string questionBankId, int step, QueryRequest13 request)
+		public void ChangeSortOrder(string questionBankId, int step, QueryRequest13 request)
 		{
 			CommandSpec spec = BuildCommand(request);
 			if (level == Level.High)
@@ -106,7 +106,7 @@ namespace ExamMarking
 		/// </summary>
 		/// <param name="request">试题对象</param>
 		/// <returns>错误信息，成功为空</returns>
-		public string SaveRequest(QueryRequest13 request)
+		public string Insert(QueryRequest13 request)
 		{
 			if (string.IsNullOrEmpty(request.StateId))
 			{
@@ -149,7 +149,7 @@ namespace ExamMarking
 		/// </summary>
 		/// <param name="request">试题对象</param>
 		/// <returns>错误信息，成功为空</returns>
-		public string SaveInTransaction(QueryRequest13 request)
+		public string Update(QueryRequest13 request)
 		{
 			string result = manage.ValidateAnswer(request);
 			if (!string.IsNullOrEmpty(result))
@@ -199,7 +199,7 @@ namespace ExamMarking
 		/// </summary>
 		/// <param name="questionBankId">试题ID</param>
 		/// <returns></returns>
-		public string ResolveSetting(string questionBankId)
+		public string Delete(string questionBankId)
 		{
 			int permission = int.Parse(PermissionForUi[94]);
 			bool allowed;
@@ -225,7 +225,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 删除试题并重新计算所属试题库分数
 		/// </summary>
-		public string BuildQueryText(string questionBankId, string belongQuestionBankId)
+		public string DeleteFromBank(string questionBankId, string belongQuestionBankId)
 		{
 			string result = manage.DeleteQuestionBank(null, questionBankId, belongQuestionBankId);
 			result = result + manage.RecalculateBankScore(null, null, belongQuestionBankId);
@@ -238,12 +238,12 @@ namespace ExamMarking
 		/// </summary>
 		/// <param name="questionBankId">试题ID</param>
 		/// <returns></returns>
-		public QueryRequest13 FindRequest(string questionBankId)
+		public QueryRequest13 Load(string questionBankId)
 		{
 			return manage.LoadQuestion(null, questionBankId);
 		}
 
-		public string RunCommandText(QueryRequest13 request)
+		public string Count(QueryRequest13 request)
 		{
 			CommandSpec spec = BuildCommand(request);
 			return manage.CountQuestions(spec.Where, spec.Parameters);

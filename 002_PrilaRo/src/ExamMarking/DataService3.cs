@@ -43,12 +43,12 @@ namespace ExamMarking
         {
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return accessor.GetConnectionString();
         }
 
-        public void ExecuteCommand(string id, int offset, string filter)
+        public void ChangeSortOrder(string id, int offset, string filter)
         {
             switch(level)
             {
@@ -61,7 +61,7 @@ namespace ExamMarking
             }
         }
 
-        public void ExecuteCommandWithRequest(string id, int offset, QueryRequest6 request)
+        public void ChangeSortOrder(string id, int offset, QueryRequest6 request)
         {
             CommandSpec dbValue = BuildCommandSpec(request);
             switch(level)
@@ -75,7 +75,7 @@ namespace ExamMarking
             }
         }
 
-        public string ExecuteQueryOrError(QueryRequest6 request)
+        public string Insert(QueryRequest6 request)
         {
             string str = accessor.ValidateQuery(request);
             while(string.IsNullOrEmpty(str))
@@ -100,7 +100,7 @@ namespace ExamMarking
             return str;
         }
 
-        public string ExecuteInTransaction(QueryRequest6 request)
+        public string Update(QueryRequest6 request)
         {
             string listTableName = accessor.ValidateUpdate(request);
             while (String.IsNullOrEmpty(listTableName))
@@ -142,13 +142,12 @@ namespace ExamMarking
             return listTableName;
         }
 
-        public string EscapeText(string text)
+        public string Delete(string text)
         {
-            string result = accessor.EscapeText(text);
-            return result;
+            return accessor.EscapeText(text);
         }
 
-        public string JoinValues(string values, string type)
+        public string DeleteOrSetState(string values, string type)
         {
             while (!string.IsNullOrEmpty(type))
             {
@@ -194,12 +193,12 @@ namespace ExamMarking
             return "";
         }
 
-        public QueryRequest6 CreateSettings(string text)
+        public QueryRequest6 Load(string text)
         {
             return accessor.CreateSettings(text);
         }
 
-        public string ExecuteScalar(QueryRequest6 request)
+        public string Count(QueryRequest6 request)
         {
             CommandSpec dbValue = this.BuildCommandSpec(request);
             return accessor.ExecuteScalar(dbValue.CommandText,dbValue.Parameters);

@@ -68,12 +68,12 @@ namespace ExamMarking
             }
         }
 
-        public string GetSummary()
+        public string GetNextSortNumber()
         {
             return this.gateway.GetSummary();
         }
 
-        public void WriteLog(string paperListId, int sortNumber, string whereClause)
+        public void ChangeSortOrder(string paperListId, int sortNumber, string whereClause)
         {
             if (this.level == Level.High)
             {
@@ -83,7 +83,7 @@ namespace ExamMarking
             QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text(PaperTable), StringUtil.FromBase64Text(PaperListKey), paperListId, StringUtil.FromBase64Text(SortColumn), -sortNumber, whereClause);
         }
 
-        public void WriteLog(string paperListId, int sortNumber, TaskRecord record)
+        public void ChangeSortOrder(string paperListId, int sortNumber, TaskRecord record)
         {
             CommandSpec spec = this.BuildCommand(record);
             if (this.level == Level.High)
@@ -94,7 +94,7 @@ namespace ExamMarking
             QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text(PaperTable), StringUtil.FromBase64Text(PaperListKey), paperListId, StringUtil.FromBase64Text(SortColumn), -sortNumber, spec.WhereClause, spec.Parameters);
         }
 
-        public string ProcessRequest(TaskRecord record)
+        public string Insert(TaskRecord record)
         {
             if (string.IsNullOrEmpty(record.StateId))
             {
@@ -293,7 +293,7 @@ namespace ExamMarking
             }
         }
 
-        public string EnsureRecord(TaskRecord record)
+        public string Update(TaskRecord record)
         {
             string message = this.gateway.CheckRecord(record);
             if (!string.IsNullOrEmpty(message))
@@ -363,7 +363,7 @@ namespace ExamMarking
             }
         }
 
-        public string GetValue(string key)
+        public string Delete(string key)
         {
             if (!this.gateway.HasValue(key))
             {
@@ -382,7 +382,7 @@ namespace ExamMarking
             return this.gateway.Lookup(key, option);
         }
 
-        public string RunBatch(string keys, string batchType)
+        public string DeleteOrSetState(string keys, string batchType)
         {
             if (string.IsNullOrEmpty(batchType))
             {
@@ -431,13 +431,13 @@ namespace ExamMarking
             }
         }
 
-        public TaskRecord LoadRequest(string key)
+        public TaskRecord Load(string key)
         {
             this.gateway.IsRegisteredUser = this.isRegisteredUser;
             return this.gateway.LoadRequest((SqlTransaction) null, key);
         }
 
-        public string RenderQuery(TaskRecord record)
+        public string Count(TaskRecord record)
         {
             CommandSpec spec = this.BuildCommand(record);
             return this.gateway.RenderQuery(spec.WhereClause, spec.Parameters);

@@ -49,12 +49,12 @@ namespace ExamMarking
         /// 获取数据库连接字符串
         /// </summary>
         /// <returns></returns>
-        public string GetConnectionString()
+        public string GetNextSortNumber()
         {
             return dataAccess.GetConnectionString();
         }
 
-        public void ExecuteProcedure(string logDesc,int result,string logType)
+        public void ChangeSortOrder(string logDesc,int result,string logType)
         {
             if (level == App.Data2.Level.High)
             {
@@ -66,7 +66,7 @@ namespace ExamMarking
             }
         }
 
-        public void ExecuteProcedureWithRequest(string logDesc, int result, Models.QueryRequest3 logData)
+        public void ChangeSortOrder(string logDesc, int result, Models.QueryRequest3 logData)
         {
             App.Data2.CommandSpec spData = CreateCommandSpec(logData);
             if (level == App.Data2.Level.High)
@@ -82,7 +82,7 @@ namespace ExamMarking
         }
 
         /// <param name="request">将要执行的事件对象的属性</param>
-        public string QueryScalar(Models.QueryRequest3 request)
+        public string Insert(Models.QueryRequest3 request)
         {
             string ret = dataAccess.ValidateRequest(request);
             if (!string.IsNullOrEmpty(ret))
@@ -112,7 +112,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request">将要执行的事件对象的属性</param>
         /// <returns>字符型：空字符串表示成功.</returns>
-        public string ExecuteInTransaction(Models.QueryRequest3 request)
+        public string Update(Models.QueryRequest3 request)
         {
             string checkMsg = dataAccess.CheckRequest(request);
             if (!string.IsNullOrEmpty(checkMsg))
@@ -157,13 +157,12 @@ namespace ExamMarking
 
         }
 
-        public string CheckField(string recordID)
+        public string Delete(string recordID)
         {
-            string t=dataAccess.CheckField(recordID);
-            return t;
+            return dataAccess.CheckField(recordID);
         }
 
-        public string JoinValues(string tableName, string mode)
+        public string DeleteOrSetState(string tableName, string mode)
         {
             if (!string.IsNullOrEmpty(mode))
             {
@@ -229,12 +228,12 @@ namespace ExamMarking
             }
         }
 
-        public Models.QueryRequest3 ResolveRequest(string key)
+        public Models.QueryRequest3 Load(string key)
         {
             return dataAccess.ResolveRequest(key);
         }
 
-        public string BuildQuery(Models.QueryRequest3 request)
+        public string Count(Models.QueryRequest3 request)
         {
             App.Data2.CommandSpec spData = CreateCommandSpec(request);
             return dataAccess.BuildQuery(spData.CommandText, spData.Parameters);

@@ -38,7 +38,7 @@ namespace ExamMarking {
         /// Gets the connection string.
         /// </summary>
         /// <returns>System.String.</returns>
-        public string GetConnectionString() {
+        public string GetNewId() {
             return repository.GetConnectionString();
         }
         /// <summary>
@@ -47,7 +47,7 @@ namespace ExamMarking {
         /// <param name="keyValue">The key value.</param>
         /// <param name="offset">The offset.</param>
         /// <param name="filter">The filter.</param>
-        public void WriteAuditEntry(string keyValue, int offset, string filter) {
+        public void ChangeSortOrder(string keyValue, int offset, string filter) {
             if (level == App.Data2.Level.High) {
                 App.Data2.QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEkAXwBOAGUAdwBzACAAbgBzAA=="), texts[39], keyValue, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), offset, filter);
             } else {
@@ -60,7 +60,7 @@ namespace ExamMarking {
         /// <param name="keyValue">The key value.</param>
         /// <param name="offset">The offset.</param>
         /// <param name="info">The record.</param>
-        public void WriteAuditEntryForUser(string keyValue, int offset, Models.NewsInfo info) {
+        public void ChangeSortOrder(string keyValue, int offset, Models.NewsInfo info) {
             Models.NewsInfo news = info;
             App.Data2.CommandSpec spec = BuildCondition(news);
             if (level == App.Data2.Level.High) {
@@ -74,15 +74,14 @@ namespace ExamMarking {
         /// </summary>
         /// <param name="info">The record.</param>
         /// <returns>An error message, or an empty string on success.</returns>
-        public string ChangePassword(Models.NewsInfo info) {
+        public string Insert(Models.NewsInfo info) {
             string error = repository.ValidateInsert(info);
             if (string.IsNullOrEmpty(error)) {
                 if (string.IsNullOrEmpty(info.Key)) info.Key = repository.NewKey();
                 SqlConnection connection = App.Data2.SqlHelper.CreateConnection();
                 connection.Open();
                 try {
-                    string result = repository.ChangePassword(connection, info);
-                    return result;
+                    return repository.ChangePassword(connection, info);
                 } catch (Exception ex) {
                     return ex.Message;
                 } finally {
@@ -97,7 +96,7 @@ namespace ExamMarking {
         /// </summary>
         /// <param name="info">The record.</param>
         /// <returns>An error message, or an empty string on success.</returns>
-        public string SaveWithTransaction(Models.NewsInfo info) {
+        public string Update(Models.NewsInfo info) {
             string error = repository.ValidateUpdate(info);
             if (!string.IsNullOrEmpty(error)) {
                 return error;
@@ -129,9 +128,8 @@ namespace ExamMarking {
 		/// </summary>
 		/// <param name="key">The key.</param>
 		/// <returns>System.String.</returns>
-		public string LookupValue(string key) {
-			string value = repository.LookupValue(key);
-			return value;
+		public string Delete(string key) {
+			return repository.LookupValue(key);
 		}
 
         /// <summary>
@@ -139,7 +137,7 @@ namespace ExamMarking {
         /// </summary>
         /// <param name="key">primary key</param>
         /// <returns>NewsInfo</returns>
-        public Models.NewsInfo LoadUserContext(string key) {
+        public Models.NewsInfo Load(string key) {
             return repository.LoadUserContext(key);
         }
         /// <summary>
@@ -147,7 +145,7 @@ namespace ExamMarking {
         /// </summary>
         /// <param name="info">The record.</param>
         /// <returns>System.String.</returns>
-        public string ExecuteScalar(Models.NewsInfo info) {
+        public string Count(Models.NewsInfo info) {
             App.Data2.CommandSpec spec = BuildCondition(info);
             return repository.ExecuteScalar(spec.Where, spec.Parameters);
         }

@@ -65,7 +65,7 @@ namespace ExamMarking
 
         #endregion
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.dataProvider.GetConnectionString();
         }
@@ -73,7 +73,7 @@ namespace ExamMarking
         /// <summary>
         /// 调整作业的排序号
         /// </summary>
-        public void WriteLog(string jobId, int sortNum, string filter)
+        public void ChangeSortOrder(string jobId, int sortNum, string filter)
         {
             if (this.queryType == Level.High)
             {
@@ -88,7 +88,7 @@ namespace ExamMarking
         /// <summary>
         /// 按查询条件调整作业的排序号
         /// </summary>
-        public void WriteRequestLog(string jobId, int sortNum, JobQuery query)
+        public void ChangeSortOrder(string jobId, int sortNum, JobQuery query)
         {
             CommandSpec spec = this.BuildCommand(query);
             if (this.queryType == Level.High)
@@ -104,7 +104,7 @@ namespace ExamMarking
         /// <summary>
         /// 在事务中新增作业，失败时回滚
         /// </summary>
-        public string ExecuteInTransaction(JobQuery query)
+        public string Insert(JobQuery query)
         {
             string error = this.dataProvider.Validate(query);
             if (!string.IsNullOrEmpty(error))
@@ -154,7 +154,7 @@ namespace ExamMarking
         /// <summary>
         /// 在事务中修改作业，成功则提交，否则回滚
         /// </summary>
-        public string ExecuteWithCommit(JobQuery query)
+        public string Update(JobQuery query)
         {
             string error = this.dataProvider.ValidateUpdate(query);
             if (!string.IsNullOrEmpty(error))
@@ -198,23 +198,21 @@ namespace ExamMarking
             }
         }
 
-        public string ResolveName(string name)
+        public string Delete(string name)
         {
-            string result = this.dataProvider.ResolveName(name);
-            return result;
+            return this.dataProvider.ResolveName(name);
         }
 
         public string ExecuteCommand(string name, string value)
         {
             JobQuery request = this.dataProvider.BuildRequest(name);
-            string result = this.dataProvider.ExecuteCommand(name, value);
-            return result;
+            return this.dataProvider.ExecuteCommand(name, value);
         }
 
         /// <summary>
         /// 批量处理以逗号分隔的编号，返回处理中的错误信息
         /// </summary>
-        public string ExecuteBatch(string ids, string type)
+        public string DeleteOrSetState(string ids, string type)
         {
             if (string.IsNullOrEmpty(type))
             {
@@ -267,12 +265,12 @@ namespace ExamMarking
             }
         }
 
-        public JobQuery BuildRequest(string name)
+        public JobQuery Load(string name)
         {
             return this.dataProvider.BuildRequest(name);
         }
 
-        public string ExecuteScalar(JobQuery query)
+        public string Count(JobQuery query)
         {
             CommandSpec spec = this.BuildCommand(query);
             return this.dataProvider.ExecuteScalar(spec.Sql, spec.Parameters);

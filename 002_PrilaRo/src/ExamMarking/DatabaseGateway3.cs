@@ -82,12 +82,12 @@ namespace ExamMarking
             RetryCount = 0;
         }
 
-        public string GetDatabaseName()
+        public string GetNewId()
         {
             return _accessor.GetDatabaseName(null);
         }
 
-        public void SubmitOperation(string TermCode, int sortingNumber, string condition)
+        public void ChangeSortOrder(string TermCode, int sortingNumber, string condition)
         {
             if (_level == Level.High)
             {
@@ -127,7 +127,7 @@ namespace ExamMarking
         /// <param name="TermCode">主键</param>
         /// <param name="sortingNumber">排序数</param>
         /// <param name="request">查询条件</param>
-        public void SubmitOperation(string TermCode, int sortingNumber, QueryRequest14 request)
+        public void ChangeSortOrder(string TermCode, int sortingNumber, QueryRequest14 request)
         {
             // 排序方式
             var type = BuildCommandSpec(request);
@@ -163,7 +163,7 @@ namespace ExamMarking
 
             QueryScripts.ApplyTableUpdate(primaryTable1, relationTable1, primaryID1, sortNum1, sortingNum1, type.CommandText, type.Parameters);
         }
-        public string ExecuteQuery(QueryRequest14 request)
+        public string Insert(QueryRequest14 request)
         {
             // 检查数据
             string errMessage = _accessor.ValidateInsert(null, request);
@@ -191,7 +191,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request">数据的集合</param>
         /// <returns>返回错误消息，如果为空字符串表示进行到没有错误发生。</returns>
-        public string ExecuteInTransaction(QueryRequest14 request)
+        public string Update(QueryRequest14 request)
         {
             // 检查数据
             string errMessage = _accessor.ValidateUpdate(null, request);
@@ -239,13 +239,13 @@ namespace ExamMarking
         }
 
         /// <returns>返回错误消息，如果为空字符串表示进行到没有错误发生。</returns>
-        public string ResolveName(string name)
+        public string Delete(string name)
         {
             return _accessor.ResolveName(name);
         }
 
         /// <returns>返回错误消息，如果为空字符串表示进行到没有错误发生。</returns>
-        public string ExecuteEachItem(string items, string code)
+        public string DeleteOrSetState(string items, string code)
         {
             if (string.IsNullOrEmpty(code))
                 return StringUtil.FromBase64Text("");
@@ -307,12 +307,12 @@ namespace ExamMarking
             }
         }
 
-        public QueryRequest14 BuildRequest(string name)
+        public QueryRequest14 Load(string name)
         {
             return _accessor.BuildRequest(null, name);
         }
 
-        public string ExecuteScalar(QueryRequest14 request)
+        public string Count(QueryRequest14 request)
         {
             // 查询用的SQL集合
             CommandSpec queryType = BuildCommandSpec(request);

@@ -39,12 +39,12 @@ namespace ExamMarking
         {
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return sqlHelper.GetNextStateId();
         }
 
-        public void SaveState(string stateId, int sortNum, string where)
+        public void ChangeSortOrder(string stateId, int sortNum, string where)
         {
             if (level == Level.High)
             {
@@ -56,7 +56,7 @@ namespace ExamMarking
                                           where);
         }
 
-        public void SaveState(string stateId, int sortNum, CommandRequest request)
+        public void ChangeSortOrder(string stateId, int sortNum, CommandRequest request)
         {
             CommandSpec _param = BuildCondition(request);
             if (level == Level.High)
@@ -69,7 +69,7 @@ namespace ExamMarking
                                           _param.Sql, _param.Parameters);
         }
 
-        public string ExecuteWithConnection(CommandRequest request)
+        public string Insert(CommandRequest request)
         {
             if (String.IsNullOrEmpty(request.SortNum))
             {
@@ -101,7 +101,7 @@ namespace ExamMarking
             }
         }
 
-        public string ExecuteInTransaction(CommandRequest request)
+        public string Update(CommandRequest request)
         {
             string error = sqlHelper.ValidateTransactionRequest(request);
             if (string.IsNullOrEmpty(error))
@@ -138,18 +138,17 @@ namespace ExamMarking
             return error;
         }
 
-        public string ResolveName(string name)
+        public string Delete(string name)
         {
-            string s = sqlHelper.ResolveName(name);
-            return s;
+            return sqlHelper.ResolveName(name);
         }
 
-        public CommandRequest CreateRequest(string name)
+        public CommandRequest Load(string name)
         {
             return sqlHelper.CreateRequest(name);
         }
 
-        public string ExecuteCommand(CommandRequest request)
+        public string Count(CommandRequest request)
         {
             CommandSpec _param = BuildCondition(request);
             return sqlHelper.ExecuteCommand(_param.Sql, _param.Parameters);

@@ -44,12 +44,12 @@ namespace ExamMarking
         {
         }
 
-        public string GetLabel()
+        public string GetNewId()
         {
             return repository.GetLabel();
         }
 
-        public void Execute(string id, int sortNum, string value)
+        public void ChangeSortOrder(string id, int sortNum, string value)
         {
             if ((level) == Level.High)
             {
@@ -60,7 +60,7 @@ namespace ExamMarking
             QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsAA=="), StringUtil.FromBase64Text("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbABJAEQA"), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -sortNum, value);
         }
 
-        public void ExecuteRequest(string id, int sortNum, OperatorLevelInfo info)
+        public void ChangeSortOrder(string id, int sortNum, OperatorLevelInfo info)
         {
             CommandSpec t = CreateCommandSpec(info);
             if ((level) == Level.High)
@@ -87,7 +87,7 @@ t.Where,
                     );
         }
 
-        public string ExecuteQuery(OperatorLevelInfo info)
+        public string Insert(OperatorLevelInfo info)
         {
             string t = repository.CheckUpdate(info);
             if (string.IsNullOrEmpty(t))
@@ -117,7 +117,7 @@ t.Where,
             }
         }
 
-        public string ExecuteInTransaction(OperatorLevelInfo info)
+        public string Update(OperatorLevelInfo info)
         {
             string t = repository.CheckInsert(info);
             if (string.IsNullOrEmpty(t))
@@ -160,13 +160,12 @@ t.Where,
             return t;
         }
 
-        public string Validate(string id)
+        public string Delete(string id)
         {
-            string t = repository.Validate(id);
-            return t;
+            return repository.Validate(id);
         }
 
-        public string ExecuteBatch(string ids, string mode)
+        public string DeleteOrSetState(string ids, string mode)
         {
             if (string.IsNullOrEmpty(mode)) return "";
             string[] t = ids.Split(new char[] { ',' });
@@ -213,12 +212,12 @@ t.Where,
             }
         }
 
-        public OperatorLevelInfo BuildRequest(string id)
+        public OperatorLevelInfo Load(string id)
         {
             return repository.BuildRequest(id);
         }
 
-        public string ExecuteScalar(OperatorLevelInfo info)
+        public string Count(OperatorLevelInfo info)
         {
             CommandSpec t = CreateCommandSpec(info);
             return repository.CountRows(t.Where, t.Parameters);
@@ -260,8 +259,7 @@ t.Where,
             string fields = StringUtil.FromBase64Text("bwBsAC4ATwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbABJAEQALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAEMAbwBkAGUALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAE4AYQBtAGUA");
             string table = StringUtil.FromBase64Text("UwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsAA==");
             CommandSpec spec = CreateCommandSpec(info);
-            DataSet ds = repository.GetPagedDataSet(fields, table, spec.Where, spec.Parameters, pageIndex, pageSize, keyword);
-            return ds;
+            return repository.GetPagedDataSet(fields, table, spec.Where, spec.Parameters, pageIndex, pageSize, keyword);
         }
 
         private CommandSpec CreateCommandSpec(OperatorLevelInfo t)

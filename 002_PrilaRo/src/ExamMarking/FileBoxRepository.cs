@@ -31,7 +31,7 @@ namespace ExamMarking
         }
 
         /// <summary>Adds the file box with its editors and viewers; "" or the message.</summary>
-        public string SaveWithTransaction(FileBoxEntry entry)
+        public string Insert(FileBoxEntry entry)
         {
             Models.FileBoxRecord record = ToRecord(entry);
             string message = this.store.UpdateSortNum(record);
@@ -123,13 +123,13 @@ namespace ExamMarking
         }
 
         /// <summary>Deletes the file box.</summary>
-        public string FindFileBoxPrefix(string fileBoxId)
+        public string Delete(string fileBoxId)
         {
             return this.store.DeleteFileBox(fileBoxId);
         }
 
         /// <summary>Moves the file box up (step -1) or down (step 1) in the order.</summary>
-        public void SaveFileBoxRecord(string fileBoxId, int step, FileBoxEntry entry)
+        public void ChangeSortOrder(string fileBoxId, int step, FileBoxEntry entry)
         {
             CommandSpec spec = this.BuildCommand(entry);
             QueryScripts.ApplyTableUpdate("SNE_FileBox", "FileBoxID", fileBoxId, "SortNum", this.level == Level.High ? step : -step, spec.WhereClause, spec.Parameters);
@@ -151,31 +151,31 @@ namespace ExamMarking
         }
 
         /// <summary>The ids of the file box's editors, comma separated.</summary>
-        public string ResolveUnitCode(string fileBoxId)
+        public string GetEditUsers(string fileBoxId)
         {
             return this.store.GetUserIdsForFileBox(fileBoxId);
         }
 
         /// <summary>The ids of the file box's viewers, comma separated.</summary>
-        public string ResolveFileName(string fileBoxId)
+        public string GetViewUsers(string fileBoxId)
         {
             return this.store.GetUserIdsText(fileBoxId);
         }
 
         /// <summary>Sets the file box's editors.</summary>
-        public string LookupFileBoxValue(string fileBoxId, string userIds)
+        public string SaveEditUsers(string fileBoxId, string userIds)
         {
             return this.store.ReorderFileBox(fileBoxId, userIds);
         }
 
         /// <summary>Sets the file box's viewers.</summary>
-        public string LookupFileBoxName(string fileBoxId, string userIds)
+        public string SaveViewUsers(string fileBoxId, string userIds)
         {
             return this.store.ReorderFileBoxInNewTransaction(fileBoxId, userIds);
         }
 
         /// <summary>The count of file boxes that match (FileBoxStore.QueryScalar's own count text is empty).</summary>
-        public string BuildCommandText(FileBoxEntry entry)
+        public string Count(FileBoxEntry entry)
         {
             CommandSpec spec = this.BuildCommand(entry);
             return this.store.QueryScalarObject("select count(*) from SNE_FileBox" + (string.IsNullOrEmpty(spec.WhereClause) ? "" : " where " + spec.WhereClause), spec.Parameters).ToString();

@@ -53,12 +53,12 @@ namespace ExamMarking
 
 		#region basic services
 
-		public string GetConnectionString()
+		public string GetNewId()
 		{
-			return (executor.GetConnectionString());
+			return executor.GetConnectionString();
 		}
 
-		public void SaveLevel(string levelId, int sortNum, string operatorId)
+		public void ChangeSortOrder(string levelId, int sortNum, string operatorId)
 		{
 			if (level == Level.High) {
 				QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEQAXwBNAGUAbQBiAGUAcgBMAGUAdgBlAGwAIABtAGwA"), StringUtil.FromBase64Text("TQBlAG0AYgBlAHIATABlAHYAZQBsAEkARAA="), levelId, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), sortNum, operatorId);
@@ -67,7 +67,7 @@ namespace ExamMarking
 				QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEQAXwBNAGUAbQBiAGUAcgBMAGUAdgBlAGwAIABtAGwA"), StringUtil.FromBase64Text("TQBlAG0AYgBlAHIATABlAHYAZQBsAEkARAA="), levelId, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -sortNum, operatorId);
 			}
 		}
-		public void SaveLevel(string levelId, int sortNum, LevelRequest request)
+		public void ChangeSortOrder(string levelId, int sortNum, LevelRequest request)
 		{
 			CommandSpec t = BuildCommandSpec(request);
 			if (level == Level.High) {
@@ -78,7 +78,7 @@ namespace ExamMarking
 			}
 		}
 
-		public string QueryText(LevelRequest request)
+		public string Insert(LevelRequest request)
 		{
 			SqlQueryExecutor queryExecutor = executor;
 			LevelRequest levelRequest = request;
@@ -103,7 +103,7 @@ namespace ExamMarking
 			return error;
 		}
 
-		public string SaveWithTransaction(LevelRequest request)
+		public string Update(LevelRequest request)
 		{
 			string result = executor.ValidateSave(request);
 			if(string.IsNullOrEmpty(result))
@@ -144,13 +144,12 @@ namespace ExamMarking
 			return result;
 		}
 
-		public string EncodeValue(string value)
+		public string Delete(string value)
 		{
-			string result = executor.EncodeValue(value);
-			return (result);
+			return executor.EncodeValue(value);
 		}
 
-		public string JoinEncodedValues(string idList,string value)
+		public string DeleteOrSetState(string idList,string value)
 		{
 			if(string.IsNullOrEmpty(value))return "";
 			string[] ids = idList.Split(new char[] { ',' });
@@ -197,12 +196,12 @@ namespace ExamMarking
 			}
 		}
 
-		public LevelRequest FindMember(string value)
+		public LevelRequest Load(string value)
 		{
 			return executor.FindMember(value);
 		}
 
-		public string CountMembers(LevelRequest request)
+		public string Count(LevelRequest request)
 		{
 			CommandSpec t = BuildCommandSpec(request);
 			return (executor.CountMembers(t.WhereClause, t.Parameters));

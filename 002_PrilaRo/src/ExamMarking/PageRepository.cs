@@ -33,17 +33,17 @@ namespace ExamMarking
 			defaultCount = 0;
 		}
 		
-		public string GetConnectionString(  ){
+		public string GetNewId(  ){
 			return gateway.GetConnectionString( null );
 		}
-		public void LogPageAccess( string id, int sortNum, string condition ){
+		public void ChangeSortOrder( string id, int sortNum, string condition ){
 			if( sortLevel == Level.High ){
 				QueryScripts.ApplyTableUpdate( StringUtil.FromBase64Text("UwBOAEwAXwBVAHMAZQByAFYAaQBzAGkAdABQAGEAZwBlACAAbAB1AHYAcAA="), StringUtil.FromBase64Text("VQBzAGUAcgBWAGkAcwBpAHQAUABhAGcAZQBJAEQA"), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), sortNum, condition );
 			}else{
 				QueryScripts.ApplyTableUpdate( StringUtil.FromBase64Text("UwBOAEwAXwBVAHMAZQByAFYAaQBzAGkAdABQAGEAZwBlACAAbAB1AHYAcAA="), StringUtil.FromBase64Text("VQBzAGUAcgBWAGkAcwBpAHQAUABhAGcAZQBJAEQA"), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -sortNum, condition );
 			}
 		}
-		public void LogPageAccess( string id, int sortNum, Models.PageRequest request ){
+		public void ChangeSortOrder( string id, int sortNum, Models.PageRequest request ){
 			CommandSpec spec = BuildCommand( request );
 			
 			if( sortLevel == Level.High ){
@@ -128,14 +128,13 @@ namespace ExamMarking
 				connection.Close( );
 			}
 		}
-		public string GetPageName( string pageId ){
-			string name = gateway.GetPageName( pageId );
-			return name;
+		public string Delete( string pageId ){
+			return gateway.GetPageName( pageId );
 		}
-		public Models.PageRequest GetPageRequest( string pageId ){
+		public Models.PageRequest Load( string pageId ){
 			return gateway.GetPageRequest( null, pageId );
 		}
-		public string ExecutePageCommand( Models.PageRequest request ){
+		public string Count( Models.PageRequest request ){
 			CommandSpec spec = BuildCommand( request );
 			string commandText = spec.CommandText;
 			SqlParameter[] parameters = spec.Parameters;

@@ -50,7 +50,7 @@ namespace ExamMarking
 
         #region 新增
 
-		public string GetConnectionString()
+		public string GetNewId()
 		{
             return dataAccess.GetConnectionString();
 		}
@@ -58,7 +58,7 @@ namespace ExamMarking
         /// <summary>
         /// 调整教材目录结点的排序号。
         /// </summary>
-        public void Execute(string teachListId, int sortNum, string condition)
+        public void ChangeSortOrder(string teachListId, int sortNum, string condition)
         {
             if (level == App.Data2.Level.High)
             {
@@ -75,7 +75,7 @@ namespace ExamMarking
         /// <summary>
         /// 调整教材目录结点的排序号。
         /// </summary>
-		public void Execute(string teachListId, int sortNum, Models.QueryRequest12 request)
+		public void ChangeSortOrder(string teachListId, int sortNum, Models.QueryRequest12 request)
         {
             App.Data2.CommandSpec spec = BuildCommandSpec(request);
             if (level == App.Data2.Level.High)
@@ -98,7 +98,7 @@ namespace ExamMarking
 		/// </summary>
 		/// <param name="request">数据包</param>
 		/// <returns>保存结果或错误信息。</returns>
-		public string SaveRecord(Models.QueryRequest12 request)
+		public string Insert(Models.QueryRequest12 request)
 		{
             //检查表名，有错误信息则直接返回
             string tableCheck = dataAccess.CheckTableName(request);
@@ -116,8 +116,7 @@ namespace ExamMarking
 			SqlConn.Open();
             try
             {
-                string result = dataAccess.SaveRecord(SqlConn, request);
-				return result;
+                return dataAccess.SaveRecord(SqlConn, request);
                 
             }
             catch (System.Exception e)
@@ -136,7 +135,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request">目录数据包</param>
         /// <returns>保存结果或错误信息</returns>
-		public string SaveInTransaction(Models.QueryRequest12 request)
+		public string Update(Models.QueryRequest12 request)
 		{
             //检查表名
 			string sheetCheck = dataAccess.CheckSheet(request);
@@ -177,7 +176,7 @@ namespace ExamMarking
 
         /// <summary>
         /// 导入文件中的教材：文件是写成 XML 的 DataSet，每行一条教材，列名同 QueryRequest12 的属性名；
-        /// 每行按添加新结点（SaveRecord）保存。返回未保存的行的信息，全部保存时为空。
+        /// 每行按添加新结点（Insert）保存。返回未保存的行的信息，全部保存时为空。
         /// </summary>
         /// <param name="fileName">文件路径</param>
         public string ImportRecords(string fileName)
@@ -202,7 +201,7 @@ namespace ExamMarking
                         if (property.PropertyType == typeof(string) && property.CanWrite && table.Columns.Contains(property.Name))
                             property.SetValue(request, row[property.Name].ToString(), null);
                     }
-                    string result = this.SaveRecord(request);
+                    string result = this.Insert(request);
                     if (!string.IsNullOrEmpty(result) && !App.Data2.PasswordHasher.IsInteger(result))
                         messages.AppendLine(result);
                 }
@@ -213,7 +212,7 @@ namespace ExamMarking
         /// <summary>
         /// 批量操作：在一个事务中，删除状态删除每条记录，其它状态设到每条记录上（同 DataAccess.TeachManager.BatchExecute）。
         /// </summary>
-        public string BatchExecute(string ids, string state) { return DataAccess.BatchRunner.Run(ids, state, (System.Data.SqlClient.SqlTransaction transaction, string id) => this.dataAccess.DeleteTeachList(transaction, id), this.dataAccess.UpdateTeachListStatus); }
+        public string DeleteOrSetState(string ids, string state) { return DataAccess.BatchRunner.Run(ids, state, (System.Data.SqlClient.SqlTransaction transaction, string id) => this.dataAccess.DeleteTeachList(transaction, id), this.dataAccess.UpdateTeachListStatus); }
 
         #endregion
 
@@ -223,10 +222,9 @@ namespace ExamMarking
         /// 根据编号查找文本。
         /// </summary>
         /// <param name="id">编号。</param>
-        public string LookupText(string id)
+        public string Delete(string id)
         {
-            string text = dataAccess.LookupText(id);
-            return text;
+            return dataAccess.LookupText(id);
         }
 
         /// <summary>
@@ -234,7 +232,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="id">目录编号。</param>
         /// <returns>目录结点的信息。</returns>
-        public Models.QueryRequest12 LoadRecord(string id)
+        public Models.QueryRequest12 Load(string id)
         {
             return dataAccess.LoadRecord(id);
         }
@@ -242,7 +240,7 @@ namespace ExamMarking
         /// <summary>
         /// 按数据包的条件查询单个值。
         /// </summary>
-        public string GetScalar(Models.QueryRequest12 request)
+        public string Count(Models.QueryRequest12 request)
         {
             App.Data2.CommandSpec spec = BuildCommandSpec(request);
             return dataAccess.GetScalar(spec.WhereClause, spec.Parameters);

@@ -33,14 +33,14 @@ namespace ExamMarking
         public ReplyRepository()
         {
         }
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.dataStore.GetConnectionString();
         }
 
 
 
-        public void Execute(string ids, int step, string condition)
+        public void ChangeSortOrder(string ids, int step, string condition)
         {
             if (level == App.Data2.Level.High)
             {
@@ -53,7 +53,7 @@ namespace ExamMarking
                     StringUtil.FromBase64Text(""), ids, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -step, condition);
             }
         }
-        public void Execute(string ids, int step, Models.ReplyInfo reply)
+        public void ChangeSortOrder(string ids, int step, Models.ReplyInfo reply)
         {
             App.Data2.CommandSpec spec = CreateCommandSpec(reply);
 
@@ -67,7 +67,7 @@ namespace ExamMarking
                     spec.Parameters);
         }
 
-        public string QueryScalar(Models.ReplyInfo reply)
+        public string Insert(Models.ReplyInfo reply)
         {
             string validationError = this.dataStore.ValidateForQuery(reply);
             if (!string.IsNullOrEmpty(validationError)) return validationError;
@@ -89,7 +89,7 @@ namespace ExamMarking
                 }
             }
         }
-        public string ExecuteInTransaction(Models.ReplyInfo reply)
+        public string Update(Models.ReplyInfo reply)
         {
             var error = this.dataStore.ValidateForTransaction(reply);
 
@@ -127,11 +127,11 @@ namespace ExamMarking
                 }
             }
         }
-        public string GetReplyText(string id)
+        public string Delete(string id)
         {
             return this.dataStore.GetReplyText(id);
         }
-        public string JoinReplies(string idList, string mode)
+        public string DeleteOrSetState(string idList, string mode)
         {
             if (!string.IsNullOrEmpty(mode))
             {
@@ -193,11 +193,11 @@ namespace ExamMarking
 
             return StringUtil.FromBase64Text("");
         }
-        public Models.ReplyInfo ParseRequest(string id)
+        public Models.ReplyInfo Load(string id)
         {
             return this.dataStore.ParseRequest(id);
         }
-        public string BuildCommandText(Models.ReplyInfo reply)
+        public string Count(Models.ReplyInfo reply)
         {
             App.Data2.CommandSpec spec = CreateCommandSpec(reply);
             return dataStore.BuildCommandText(spec.WhereClause, spec.Parameters);

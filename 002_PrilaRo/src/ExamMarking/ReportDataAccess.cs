@@ -43,13 +43,13 @@ namespace ExamMarking
         #endregion
 
         #region Public Functions
-        public string GetStoredValue()
+        public string GetNewId()
         {
             return store.GetStoredValue(null);
         }
 
         #region LogAudit
-        public void LogAudit(string id, int sortValue, string whereClause)
+        public void ChangeSortOrder(string id, int sortValue, string whereClause)
         {
             if (defaultLevel == App.Data2.Level.High)
             {
@@ -61,7 +61,7 @@ namespace ExamMarking
             }
         }
 
-        public void LogAudit(string id, int sortValue, Models.RemoteTeachingInfo info)
+        public void ChangeSortOrder(string id, int sortValue, Models.RemoteTeachingInfo info)
         {
             App.Data2.CommandSpec t = BuildCommandSpec(info);
             if (defaultLevel == App.Data2.Level.High)
@@ -189,10 +189,9 @@ namespace ExamMarking
             return strError;
         }
 
-        public string GetReport(string id)
+        public string Delete(string id)
         {
-            string strError = store.GetReport(id);
-            return strError;
+            return store.GetReport(id);
         }
 
         public string RemoveReport(string id, string userCode)
@@ -203,12 +202,12 @@ namespace ExamMarking
             return strError;
         }
 
-        public Models.RemoteTeachingInfo FindRequest(string id)
+        public Models.RemoteTeachingInfo Load(string id)
         {
             return store.FindRequest(null, id);
         }
 
-        public string GetScalarValue(Models.RemoteTeachingInfo info)
+        public string Count(Models.RemoteTeachingInfo info)
         {
             App.Data2.CommandSpec t = BuildCommandSpec(info);
             return store.GetScalarValue((System.Data.SqlClient.SqlTransaction)null, t.WhereClause, t.Parameters);

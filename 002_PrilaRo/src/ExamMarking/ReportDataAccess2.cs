@@ -42,12 +42,12 @@ namespace ExamMarking
         {
         }
         #endregion
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.Store.GetNextUserId(null);
         }
 
-        public void LogMessage(string id, int sortNum, string condition)
+        public void ChangeSortOrder(string id, int sortNum, string condition)
         {
             int sortValue = this.SortLevel == Level.High ? sortNum : -sortNum;
             QueryScripts.ApplyTableUpdate(
@@ -59,7 +59,7 @@ namespace ExamMarking
                 condition);
         }
 
-        public void LogRequest(string id, int sortNum, ReportRequest request)
+        public void ChangeSortOrder(string id, int sortNum, ReportRequest request)
         {
             CommandSpec spec = BuildCommandSpec(request);
             int sortValue = this.SortLevel == Level.High ? sortNum : -sortNum;
@@ -153,12 +153,12 @@ namespace ExamMarking
             }
         }
 
-        public string ResolveValue(string id)
+        public string Delete(string id)
         {
             return this.Store.ExecuteInNewTransaction(id);
         }
 
-        public string BuildSqlScript(string ids, string state)
+        public string DeleteOrSetState(string ids, string state)
         {
             if (string.IsNullOrEmpty(state))
                 return StringUtil.FromBase64Text("");
@@ -212,7 +212,7 @@ namespace ExamMarking
             return this.Store.LoadUserByTeachingId(null, userId, teachingId);
         }
 
-        public string ExecuteScalar(ReportRequest request)
+        public string Count(ReportRequest request)
         {
             CommandSpec spec = BuildCommandSpec(request);
             return this.Store.CountUsers(null, spec.CommandText, spec.Parameters);

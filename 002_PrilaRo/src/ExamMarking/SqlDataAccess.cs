@@ -31,17 +31,17 @@ namespace ExamMarking
 
 		public SqlDataAccess() { }
 
-		public  string GetConnectionString()
+		public  string GetNewId()
 		{
 			return dbHelper.GetConnectionString();
 		}
 
-		public  string GetProviderName()
+		public  string GetMinSubjectId()
 		{
 			return dbHelper.GetProviderName();
 		}
 
-		public  void LogAudit(string id, int step, string where)
+		public  void ChangeSortOrder(string id, int step, string where)
 		{
 			// The step's sign depends on the class's sort level. For example, step 1 passes 1 when
 			// the level is High, and -1 otherwise.
@@ -55,7 +55,7 @@ namespace ExamMarking
 			}
 		}
 
-		public  void LogAuditForUser(string id, int step, Models.SubjectNameQuery query)
+		public  void ChangeSortOrder(string id, int step, Models.SubjectNameQuery query)
 		{
 			App.Data2.CommandSpec command = BuildCommand(query);
 			if (level == App.Data2.Level.High)
@@ -72,7 +72,7 @@ namespace ExamMarking
 		/// Inserts a subject inside one transaction. Returns an empty string on success, otherwise
 		/// a validation or error message.
 		/// </summary>
-		public  string SaveUser(Models.SubjectNameQuery query)
+		public  string Insert(Models.SubjectNameQuery query)
 		{
 			// Validation runs before any connection is opened, so a rejected query costs no
 			// database round trip.
@@ -147,7 +147,7 @@ namespace ExamMarking
 		/// Updates a subject in one transaction. Returns an empty string on commit, otherwise the
 		/// first failing step's message.
 		/// </summary>
-		public  string UpdateUser(Models.SubjectNameQuery query)
+		public  string Update(Models.SubjectNameQuery query)
 		{
 			string at = dbHelper.ValidateUpdate(query);
 			if (!string.IsNullOrEmpty(at))
@@ -174,7 +174,7 @@ namespace ExamMarking
 			{
 				at = dbHelper.UpdateUser(transaction, query);
 				// Only an empty result counts as success in this method. A numeric result stops
-				// the chain and causes a rollback, unlike in SaveUser.
+				// the chain and causes a rollback, unlike in Insert.
 				if (string.IsNullOrEmpty(at))
 				{
 					// The account, insert and update steps look up the row by OldSubjectName,
@@ -220,40 +220,36 @@ namespace ExamMarking
 			}
 		}
 
-		public  string ResolveName(string userName)
+		public  string Delete(string userName)
 		{
-			string t = dbHelper.ResolveName(userName);
-			return t;
+			return dbHelper.ResolveName(userName);
 		}
 
 		public  string ValidateAccount(string userName, string value)
 		{
 			Models.SubjectNameQuery t = dbHelper.LoadUserRecord(userName);
-			string ah = dbHelper.ValidateAccount(userName, value);
-			return ah;
+			return dbHelper.ValidateAccount(userName, value);
 		}
 
 		public  string InsertRecord(string userName, string value)
 		{
 			Models.SubjectNameQuery t = dbHelper.LoadUserRecord(userName);
-			string ah = dbHelper.InsertRecord(userName, value);
-			return ah;
+			return dbHelper.InsertRecord(userName, value);
 		}
 
 		public  string UpdateRecord(string userName, string value)
 		{
 			Models.SubjectNameQuery t = dbHelper.LoadUserRecord(userName);
 			string by = dbHelper.UpdateRecord(userName, value);
-			string ah = by;
-			return ah;
+			return by;
 		}
 
-		public  Models.SubjectNameQuery LoadUserRecord(string userName)
+		public  Models.SubjectNameQuery Load(string userName)
 		{
 			return dbHelper.LoadUserRecord(userName);
 		}
 
-		public  string ExecuteScalarQuery(Models.SubjectNameQuery query)
+		public  string Count(Models.SubjectNameQuery query)
 		{
 			App.Data2.CommandSpec t = BuildCommand(query);
 			return dbHelper.ExecuteScalarQuery(t.WhereClause, t.Parameters);

@@ -65,7 +65,7 @@ namespace ExamMarking
         /// 返回当前索引数据库名
         /// </summary>
         /// <returns></returns>
-        public string GetDatabaseName()
+        public string GetNewId()
         {
             return repository.GetDatabaseName();
         }
@@ -81,7 +81,7 @@ namespace ExamMarking
         /// <param name="recordId">记录ID</param>
         /// <param name="logType">日志类型编号</param>
         /// <param name="detail">日志详情</param>
-        public void ExecuteProcedure(string recordId, int logType, string detail)
+        public void ChangeSortOrder(string recordId, int logType, string detail)
         {
             if (level == App.Data2.Level.High)
             {
@@ -99,7 +99,7 @@ namespace ExamMarking
         /// <param name="recordId">记录ID</param>
         /// <param name="logType">日志类型编号</param>
         /// <param name="request">详细信息对象</param>
-        public void ExecuteProcedure(string recordId, int logType, Models.QueryRequest4 request)
+        public void ChangeSortOrder(string recordId, int logType, Models.QueryRequest4 request)
         {
             App.Data2.CommandSpec spec = ToCommandSpec(request);
 
@@ -119,7 +119,7 @@ namespace ExamMarking
         /// 写日志操作:转换对象保存另一个数据库 没返回恒"1"
         /// </summary>
         /// <param name="request">日志参数对像</param>
-        public string ExecuteQuery(Models.QueryRequest4 request)
+        public string Insert(Models.QueryRequest4 request)
         {
             string checkResult = repository.CheckRequest(request);
             if (!string.IsNullOrEmpty(checkResult))
@@ -157,7 +157,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request">传入的日志参数对像</param>
         /// <returns>""为成功,含事物回滚</returns>
-        public string ExecuteTransaction(Models.QueryRequest4 request)
+        public string Update(Models.QueryRequest4 request)
         {
             string result = repository.ValidateRequest(request);
             //检查用户授权验证设置:是否验证用级别，或只验证为有效用户
@@ -204,10 +204,9 @@ namespace ExamMarking
         /// 写日志操作:字符拆分转存日志表保存另一个数据库 没返回恒"1"
         /// </summary>
         /// <param name="name">共256+字串</param>
-        public string ResolveName(string name)
+        public string Delete(string name)
         {
-            string result = repository.ResolveName(name);
-            return result;
+            return repository.ResolveName(name);
         }
 
         #endregion
@@ -219,7 +218,7 @@ namespace ExamMarking
         /// <param name="input">逗号分隔的字串</param>
         /// <param name="operationType">日志操作类型</param>
         /// <returns>传回错误文本后续向页面输出; ""为成功，含事物回滚</returns>
-        public string ExecuteBatch(string input, string operationType)
+        public string DeleteOrSetState(string input, string operationType)
         {
             if (string.IsNullOrEmpty(operationType))
                 return StringUtil.FromBase64Text("");
@@ -283,7 +282,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="text"></param>
         /// <returns></returns>
-        public Models.QueryRequest4 ParseRequest(string text)
+        public Models.QueryRequest4 Load(string text)
         {
             return repository.ParseRequest(text);
         }
@@ -293,7 +292,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public string BuildConnectionString(Models.QueryRequest4 request)
+        public string Count(Models.QueryRequest4 request)
         {
             App.Data2.CommandSpec spec = ToCommandSpec(request);
             return repository.BuildConnectionString(spec.CommandText, spec.Parameters);

@@ -30,12 +30,12 @@ namespace ExamMarking
 		public SqlDataAccess3()
 		{
 		}
-		public String GetConnectionString(  )
+		public String GetNewId(  )
 		{
 			return mRepository.GetConnectionString();
 		}
 		
-		public  void  WriteAudit(  string  id ,  int  step ,  string  condition )
+		public  void  ChangeSortOrder(  string  id ,  int  step ,  string  condition )
 		{
 			if (mLevel == Level.Low)
 			{
@@ -45,7 +45,7 @@ namespace ExamMarking
 			QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAFIAZQBsAF8AUwB1AGIAagBlAGMAdABFAGQAaQB0AFUAcwBlAHIAIAByAHMAZQA="), StringUtil.FromBase64Text("SQBEAA=="), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -step, condition);
 		}
 		
-		public  void  WriteAudit(  string  id ,  int  step ,  DataRequest2  request )
+		public  void  ChangeSortOrder(  string  id ,  int  step ,  DataRequest2  request )
 		{
 			CommandSpec spec = CreateSpec(request);
 			if (mLevel == Level.Low)
@@ -56,7 +56,7 @@ namespace ExamMarking
 			QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAFIAZQBsAF8AUwB1AGIAagBlAGMAdABFAGQAaQB0AFUAcwBlAHIAIAByAHMAZQA="), StringUtil.FromBase64Text("SQBEAA=="), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -step, spec.WhereClause, spec.Parameters);
 		}
 		
-		public String ExecuteCommand(  DataRequest2  request )
+		public String Insert(  DataRequest2  request )
 		{
 			string error =mRepository.ValidateCommand(request);
 			if (!string.IsNullOrEmpty(error)) return error;
@@ -65,7 +65,7 @@ namespace ExamMarking
 			connection.Open();
 			try
 			{
-				string result = mRepository.ExecuteCommand(connection, request);return result;
+				return mRepository.ExecuteCommand(connection, request);
 			}
 			catch( System.Exception ex )
 			{
@@ -77,7 +77,7 @@ namespace ExamMarking
 			}
 		}
 		
-		public String ExecuteInTransaction(  DataRequest2  request )
+		public String Update(  DataRequest2  request )
 		{
 			string error =mRepository.ValidateTransaction(request);
 			if (!string.IsNullOrEmpty(error)) return error;
@@ -113,12 +113,11 @@ namespace ExamMarking
 				connection.Close();
 			}
 		}
-		public String CheckIdentifier(  string  value )
+		public String Delete(  string  value )
 		{
-			string result = mRepository.CheckIdentifier(value);
-			return result;
+			return mRepository.CheckIdentifier(value);
 		}
-		public String RunSplitBatch(  string  ids ,  string  mode )
+		public String DeleteOrSetState(  string  ids ,  string  mode )
 		{
 			if (string.IsNullOrEmpty(mode)) return string.Empty;
 			string[] items = ids.Split(new char[1] {
@@ -166,12 +165,12 @@ namespace ExamMarking
 				return messages.ToString();
 			}
 		}
-		public DataRequest2 CreateRequest(  string  value )
+		public DataRequest2 Load(  string  value )
 		{
 			return mRepository.CreateRequest(value);
 		}
 		
-		public String ExecuteScalar(  DataRequest2  request )
+		public String Count(  DataRequest2  request )
 		{
 			CommandSpec spec=CreateSpec(request);
 			

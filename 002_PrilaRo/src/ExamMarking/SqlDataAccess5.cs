@@ -55,7 +55,7 @@ namespace ExamMarking
         #endregion
 
         #region 方法
-        public void Execute(string tableName, int sortValue, string content)
+        public void ChangeSortOrder(string tableName, int sortValue, string content)
         {
             Level b = this.iDbProviderType;
             if (b == Level.High)
@@ -65,7 +65,7 @@ namespace ExamMarking
             }
             QueryScripts.ApplyTableUpdate("", StringUtil.FromBase64Text("SQBEAA=="), tableName, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -sortValue, content);
         }
-        public void Execute(string tableName, int sortValue, Models.QueryRequest10 request)
+        public void ChangeSortOrder(string tableName, int sortValue, Models.QueryRequest10 request)
         {
             App.Data2.CommandSpec tuple = this.BuildCommand(request);
             switch (this.iDbProviderType == Level.High ? 1 : 0)
@@ -78,7 +78,7 @@ namespace ExamMarking
             }
             QueryScripts.ApplyTableUpdate("", StringUtil.FromBase64Text("SQBEAA=="), tableName, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -sortValue, tuple.QueryText, tuple.Parameters);
         }
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return db.GetConnectionString();
         }
@@ -87,7 +87,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public string ExecuteScalar(Models.QueryRequest10 request)
+        public string Insert(Models.QueryRequest10 request)
         {
             string err = this.db.CheckRequest(request);
             if (!string.IsNullOrEmpty(err))
@@ -107,7 +107,7 @@ namespace ExamMarking
                 connection.Close();
             }
         }
-        public string ExecuteInTransaction(Models.QueryRequest10 request)
+        public string Update(Models.QueryRequest10 request)
         {
 
             var err = this.db.CheckTransactionRequest(request);
@@ -158,16 +158,15 @@ namespace ExamMarking
             }
 
         }
-        public string ReadValue(string key)
+        public string Delete(string key)
         {
-            string ID = this.db.ReadValue(key);
-            return ID;
+            return this.db.ReadValue(key);
         }
-        public Models.QueryRequest10 BuildQuery(string key)
+        public Models.QueryRequest10 Load(string key)
         {
             return db.BuildQuery(key);
         }
-        public string ReadScalar(Models.QueryRequest10 request)
+        public string Count(Models.QueryRequest10 request)
         {
             App.Data2.CommandSpec pars = this.BuildCommand(request);
             return db.ReadScalar(pars.QueryText, pars.Parameters);

@@ -43,12 +43,12 @@ namespace ExamMarking
             this.MaxRetries = 0;
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.expDa.GetConnectionString();
         }
 
-        public void Upsert(string execName, int sortNum, string nodeTypeID)
+        public void ChangeSortOrder(string execName, int sortNum, string nodeTypeID)
         {
             string tableName = StringUtil.FromBase64Text("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA");
             string keyName = StringUtil.FromBase64Text("RQB4AGEAbQBVAHMAZQByAFAAYQBwAGUAcgBJAEQA");
@@ -63,7 +63,7 @@ namespace ExamMarking
             }
         }
 
-        public void Upsert(string execName, int sortNum, QueryRequest11 request)
+        public void ChangeSortOrder(string execName, int sortNum, QueryRequest11 request)
         {
             CommandSpec spec = this.BuildCommandSpec(request);
             string tableName = StringUtil.FromBase64Text("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA");
@@ -79,7 +79,7 @@ namespace ExamMarking
             }
         }
 
-        public string ExecuteScalar(QueryRequest11 request)
+        public string Insert(QueryRequest11 request)
         {
             string errMsg = this.expDa.CheckRequest(request);
             if (!string.IsNullOrEmpty(errMsg))
@@ -103,7 +103,7 @@ namespace ExamMarking
             }
         }
 
-        public string ExecuteInTransaction(QueryRequest11 request)
+        public string Update(QueryRequest11 request)
         {
             string errMsg = this.expDa.CheckTransactionRequest(request);
             if (!string.IsNullOrEmpty(errMsg))
@@ -142,12 +142,12 @@ namespace ExamMarking
             }
         }
 
-        public string EncodeValue(string value)
+        public string Delete(string value)
         {
             return this.expDa.EncodeValue(value);
         }
 
-        public string JoinValues(string batchStuids, string mode)
+        public string DeleteOrSetState(string batchStuids, string mode)
         {
             string errMsg = "";
             if (string.IsNullOrEmpty(mode))
@@ -197,12 +197,12 @@ namespace ExamMarking
             }
         }
 
-        public QueryRequest11 ParseRequest(string text)
+        public QueryRequest11 Load(string text)
         {
             return this.expDa.ParseRequest(null, text);
         }
 
-        public string GetSingleValue(QueryRequest11 request)
+        public string Count(QueryRequest11 request)
         {
             CommandSpec spec = this.BuildCommandSpec(request);
             return this.expDa.GetSingleValue(spec.CommandText, spec.Parameters);
@@ -229,8 +229,7 @@ namespace ExamMarking
             string keyName = StringUtil.FromBase64Text("ZQB1AHAALgBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAA=");
             string tableName = StringUtil.FromBase64Text("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA");
             CommandSpec spec = this.BuildCommandSpec(request);
-            DataSet dataSet = this.expDa.QueryDataSet(keyName, tableName, spec.CommandText, spec.Parameters);
-            return dataSet;
+            return this.expDa.QueryDataSet(keyName, tableName, spec.CommandText, spec.Parameters);
         }
 
         public DataSet QueryByName(string stuid)
@@ -240,8 +239,7 @@ namespace ExamMarking
             string whereSql = StringUtil.FromBase64Text("ZQB1AHAALgBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAAgAD0AQABFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAA=");
             SqlParameter[] param = new SqlParameter[1];
             param[0] = new SqlParameter(StringUtil.FromBase64Text("QABFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAA="), stuid);
-            DataSet dataSet = this.expDa.QueryDataSet(keyName, tableName, whereSql, param);
-            return dataSet;
+            return this.expDa.QueryDataSet(keyName, tableName, whereSql, param);
         }
 
         public DataSet QueryDataSetPage(QueryRequest11 request, int startRowIndex, int maximumRows, string sortex)
@@ -249,8 +247,7 @@ namespace ExamMarking
             string keyName = StringUtil.FromBase64Text("ZQB1AHAALgBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAA=");
             string tableName = StringUtil.FromBase64Text("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA");
             CommandSpec spec = this.BuildCommandSpec(request);
-            DataSet dataSet = this.expDa.QueryDataSetPage(keyName, tableName, spec.CommandText, spec.Parameters, startRowIndex, maximumRows, sortex);
-            return dataSet;
+            return this.expDa.QueryDataSetPage(keyName, tableName, spec.CommandText, spec.Parameters, startRowIndex, maximumRows, sortex);
         }
 
         private CommandSpec BuildCommandSpec(QueryRequest11 request)

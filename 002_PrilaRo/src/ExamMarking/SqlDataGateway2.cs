@@ -39,12 +39,12 @@ namespace ExamMarking
         {
         }
 
-        public string GetVersion()
+        public string GetNewId()
         {
             return this._QuestionManage_dbAccess.GetVersion();
         }
 
-        public void ExecuteCommand(string id, int sortNum, string extra)
+        public void ChangeSortOrder(string id, int sortNum, string extra)
         {
             if (_DBLinkType != Level.High)
             {
@@ -60,7 +60,7 @@ namespace ExamMarking
             }
         }
 
-        public void ExecuteCommand(string id, int sortNum, EntityRef entity)
+        public void ChangeSortOrder(string id, int sortNum, EntityRef entity)
         {
             CommandSpec spec = this.BuildSpec(entity);
             if (_DBLinkType != Level.High)
@@ -77,7 +77,7 @@ namespace ExamMarking
             }
         }
 
-        public string RunQuery(EntityRef entity)
+        public string Insert(EntityRef entity)
         {
             string checkResult = this._QuestionManage_dbAccess.ValidateQuery(entity);
             if (!string.IsNullOrEmpty(checkResult))
@@ -100,7 +100,7 @@ namespace ExamMarking
             }
         }
 
-        public string RunInTransaction(EntityRef entity)
+        public string Update(EntityRef entity)
         {
             string checkResult = this._QuestionManage_dbAccess.ValidateTransaction(entity);
             if (!string.IsNullOrEmpty(checkResult))
@@ -138,18 +138,17 @@ namespace ExamMarking
             }
         }
 
-        public string ResolveName(string name)
+        public string Delete(string name)
         {
-            string result = this._QuestionManage_dbAccess.ResolveName(name);
-            return result;
+            return this._QuestionManage_dbAccess.ResolveName(name);
         }
 
-        public EntityRef FindEntity(string name)
+        public EntityRef Load(string name)
         {
             return this._QuestionManage_dbAccess.FindEntity(name);
         }
 
-        public string FormatRequest(EntityRef entity)
+        public string Count(EntityRef entity)
         {
             CommandSpec spec = this.BuildSpec(entity);
             return this._QuestionManage_dbAccess.FormatRequest(spec.WhereClause, spec.Parameters);

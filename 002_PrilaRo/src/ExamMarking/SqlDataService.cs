@@ -52,7 +52,7 @@ namespace ExamMarking
     {
     }
 
-    public string GetConnectionString()
+    public string GetNewId()
     {
       return _gateway.GetConnectionString();
     }// end
@@ -63,7 +63,7 @@ namespace ExamMarking
     /// <param name="id">纸笔成绩等级录入表及统计表的主键ID</param>
     /// <param name="version">版本号</param>
     /// <param name="tableName">数据表</param>
-    public void WriteLog(String id, int version, String tableName)
+    public void ChangeSortOrder(String id, int version, String tableName)
     {
       if (_level == App.Data2.Level.High)
       {
@@ -80,7 +80,7 @@ namespace ExamMarking
     /// <param name="id">纸笔成绩等级录入表及统计表的主键ID</param>
     /// <param name="version">版本号</param>
     /// <param name="request">操作者类</param>
-    public void WriteLog(String id, int version, Models.QueryRequest9 request) 
+    public void ChangeSortOrder(String id, int version, Models.QueryRequest9 request) 
     {
 
       App.Data2.CommandSpec t = CreateCommandSpec(request);	
@@ -99,7 +99,7 @@ namespace ExamMarking
     /// </summary>
     /// <param name="request">操作者类</param>
     /// <returns>成功返回纸笔成绩等级录入表及统计表实例，失败返回null</returns>
-    public String ExecuteCommand(Models.QueryRequest9 request) 
+    public String Insert(Models.QueryRequest9 request) 
     {
       String t = _gateway.CheckCommand(request);
 
@@ -120,8 +120,7 @@ namespace ExamMarking
 
       try 
       {
-        String result = _gateway.ExecuteCommand(conn, request);
-        return result;
+        return _gateway.ExecuteCommand(conn, request);
       } 
       catch (Exception ex) 
       {
@@ -139,7 +138,7 @@ namespace ExamMarking
     /// </summary>
     /// <param name="request">操作者类</param>
     /// <returns>成功返回“”，失败返回失败原因</returns>
-    public String ExecuteInTransaction(Models.QueryRequest9 request)
+    public String Update(Models.QueryRequest9 request)
     {
       String t = _gateway.CheckUpdate(request);
 
@@ -201,9 +200,8 @@ namespace ExamMarking
     /// </summary>
     /// <param name="id">ID</param>
     /// <returns>返回十等级计分法纸笔成绩等级录入表及统计表</returns>
-    public String FetchText(String id) {
-        String h = _gateway.FetchText(id);
-        return h;
+    public String Delete(String id) {
+        return _gateway.FetchText(id);
     }// end
 
     /// <summary>
@@ -211,7 +209,7 @@ namespace ExamMarking
     /// </summary>
     /// <param name="id">ID</param>
     /// <returns>返回十等级计分法纸笔成绩等级录入表及统计表</returns>
-    public Models.QueryRequest9 BuildRequest(String id) {
+    public Models.QueryRequest9 Load(String id) {
         return _gateway.BuildRequest(id);
     }// end
 
@@ -220,7 +218,7 @@ namespace ExamMarking
     /// </summary>
     /// <param name="request">操作者类</param>
     /// <returns>返回XML字符串</returns>
-    public String ExecuteScalar(Models.QueryRequest9 request) 
+    public String Count(Models.QueryRequest9 request) 
     {
       App.Data2.CommandSpec t = CreateCommandSpec(request);	
       return _gateway.ExecuteScalar(t.WhereClause, t.Parameters);
@@ -277,8 +275,7 @@ namespace ExamMarking
         string t = null;
         SqlParameter[] ah = new SqlParameter[1];
         ah[0] = new SqlParameter(StringUtil.FromBase64Text("QABSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0AEkARAA="), (Object) scoreListId);
-        DataSet by = _gateway.FillDataSet(t, StringUtil.FromBase64Text("UwBOAFAAXwBSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0ACAAcgBzAGwA"), StringUtil.FromBase64Text("cgBzAGwALgBSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0AEkARAAgAD0AQABSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0AEkARAA="), ah);
-        return by;
+        return _gateway.FillDataSet(t, StringUtil.FromBase64Text("UwBOAFAAXwBSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0ACAAcgBzAGwA"), StringUtil.FromBase64Text("cgBzAGwALgBSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0AEkARAAgAD0AQABSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0AEkARAA="), ah);
     }// end
 
     /// <summary>

@@ -55,12 +55,12 @@ namespace ExamMarking
 			RetryCount = 0;
 		}
 
-		public string GetConnectionString()
+		public string GetNewId()
 		{
 			return mGateway.GetConnectionString();
 		}
 
-		public void WriteAudit(string id, int nexamNum, string nReason)
+		public void ChangeSortOrder(string id, int nexamNum, string nReason)
 		{
 			if (mLevel == Level.High)
 			{
@@ -74,7 +74,7 @@ namespace ExamMarking
 			}
 		}
 
-		public void WriteAudit(string id, int nexamNum, DataRequest3 request)
+		public void ChangeSortOrder(string id, int nexamNum, DataRequest3 request)
 		{
 			CommandSpec spec = BuildCommandSpec(request);
 			if (mLevel == Level.High)
@@ -89,7 +89,7 @@ namespace ExamMarking
 			}
 		}
 
-		public string ExecuteUpdate(DataRequest3 request)
+		public string Insert(DataRequest3 request)
 		{
 			string Result = mGateway.CheckUpdate(request);
 			if (!string.IsNullOrEmpty(Result))
@@ -116,7 +116,7 @@ namespace ExamMarking
 			}
 		}
 
-		public string ExecuteInTransaction(DataRequest3 request)
+		public string Update(DataRequest3 request)
 		{
 			string text = mGateway.CheckInsert(request);
 			if (!string.IsNullOrEmpty(text))
@@ -159,12 +159,12 @@ namespace ExamMarking
 			}
 		}
 
-		public string ValidateStatement(string text)
+		public string Delete(string text)
 		{
 			return mGateway.ValidateStatement(text);
 		}
 
-		public string ExecuteBatch(string s, string typeID)
+		public string DeleteOrSetState(string s, string typeID)
 		{
 			if (string.IsNullOrEmpty(typeID))
 			{
@@ -215,12 +215,12 @@ namespace ExamMarking
 			}
 		}
 
-		public DataRequest3 CreateRequest(string id)
+		public DataRequest3 Load(string id)
 		{
 			return mGateway.CreateRequest(id);
 		}
 
-		public string ExecuteCommand(DataRequest3 request)
+		public string Count(DataRequest3 request)
 		{
 			CommandSpec spec = BuildCommandSpec(request);
 			return mGateway.ExecuteCommand(spec.CommandText, spec.Parameters);

@@ -33,12 +33,12 @@ namespace ExamMarking
         {
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return _dataAccess.GetConnectionString();
         }
 
-        public void ExecuteProcedure(string forumID, int count, string errID)
+        public void ChangeSortOrder(string forumID, int count, string errID)
         {
             if (_level != App.Data2.Level.High)
             {
@@ -50,7 +50,7 @@ namespace ExamMarking
             }
         }
 
-        public void ExecuteProcedure(string forumID, int count, Models.DataRequest4 Term)
+        public void ChangeSortOrder(string forumID, int count, Models.DataRequest4 Term)
         {
             App.Data2.CommandSpec commandSpec = BuildCommand(Term);
             if (_level != App.Data2.Level.High)
@@ -63,7 +63,7 @@ namespace ExamMarking
             }
         }
 
-        public string RunQuery(Models.DataRequest4 uProPara)
+        public string Insert(Models.DataRequest4 uProPara)
         {
             string errText = _dataAccess.ValidateQuery(uProPara);
             if (!string.IsNullOrEmpty(errText))
@@ -75,8 +75,7 @@ namespace ExamMarking
                 cnn.Open();
                 try
                 {
-                    string returnMsg = _dataAccess.RunQuery(cnn, uProPara);
-                    return returnMsg;
+                    return _dataAccess.RunQuery(cnn, uProPara);
                 }
                 catch (Exception exception)
                 {
@@ -89,7 +88,7 @@ namespace ExamMarking
             }
         }
 
-        public string SaveInTransaction(Models.DataRequest4 uProPara)
+        public string Update(Models.DataRequest4 uProPara)
         {
             string msgStr = _dataAccess.ValidateSave(uProPara);
             if (!string.IsNullOrEmpty(msgStr))
@@ -129,13 +128,12 @@ namespace ExamMarking
             }
         }
 
-        public string ResolveName(string _Name)
+        public string Delete(string _Name)
         {
-            string sResult = _dataAccess.ResolveName(_Name);
-            return sResult;
+            return _dataAccess.ResolveName(_Name);
         }
 
-        public string ExecuteBatch(string boardId, string typeCode)
+        public string DeleteOrSetState(string boardId, string typeCode)
         {
             if (string.IsNullOrEmpty(typeCode))
                 return StringUtil.FromBase64Text("");
@@ -187,12 +185,12 @@ namespace ExamMarking
             }
         }
 
-        public Models.DataRequest4 CreateRequest(string forumID)
+        public Models.DataRequest4 Load(string forumID)
         {
             return _dataAccess.CreateRequest(forumID);
         }
 
-        public string ExecuteScalar(Models.DataRequest4 request)
+        public string Count(Models.DataRequest4 request)
         {
             App.Data2.CommandSpec commandSpec = BuildCommand(request);
             return _dataAccess.ExecuteScalar(commandSpec.CommandText, commandSpec.Parameters);

@@ -49,12 +49,12 @@ namespace ExamMarking
         {
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return executor.GetConnectionString();
         }
 
-        public void LogEvent(string id, int sortNum, string condition)
+        public void ChangeSortOrder(string id, int sortNum, string condition)
         {
             if (level != App.Data2.Level.High) App.Data2.QueryScripts.ApplyTableUpdate(
                 StringUtil.FromBase64Text("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUAVgBpAGUAdwBVAHMAZQByACAAcgB0AHYA"), StringUtil.FromBase64Text("SQBEAA=="), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -sortNum, condition);
@@ -65,7 +65,7 @@ namespace ExamMarking
         /// <summary>
         /// 直接调用查询。
         /// </summary>
-        public void LogEvent(string id, int sortNum, Models.RequestContext request)
+        public void ChangeSortOrder(string id, int sortNum, Models.RequestContext request)
         {
             App.Data2.CommandSpec t = BuildCommandSpec(request);
             if (level != App.Data2.Level.High) App.Data2.QueryScripts.ApplyTableUpdate(
@@ -74,7 +74,7 @@ namespace ExamMarking
                 StringUtil.FromBase64Text("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUAVgBpAGUAdwBVAHMAZQByACAAcgB0AHYA"), StringUtil.FromBase64Text("SQBEAA=="), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), sortNum, t.WhereClause, t.Parameters);
         }
 
-        public string ExecuteRequest(Models.RequestContext request)
+        public string Insert(Models.RequestContext request)
         {
             string result = executor.ValidateRequest(request);
             if (!string.IsNullOrEmpty(result)) return result;
@@ -100,7 +100,7 @@ namespace ExamMarking
         /// <summary>
         /// 添加或修改基础信息对象
         /// </summary>
-        public string ExecuteInTransaction(Models.RequestContext request)
+        public string Update(Models.RequestContext request)
         {
             string result;
             result = executor.ValidateSave(request);
@@ -135,10 +135,9 @@ namespace ExamMarking
         /// 获取基础数据配置文件节点定义
         /// </summary>
         /// <returns></returns>
-        public string GetSetting(string typeName)
+        public string Delete(string typeName)
         {
-            string result = executor.GetSetting(typeName);
-            return result;
+            return executor.GetSetting(typeName);
         }
 
         /// <summary>
@@ -146,12 +145,12 @@ namespace ExamMarking
         /// </summary>
         /// <param name="typeName"></param>
         /// <returns></returns>
-        public Models.RequestContext CreateRequest(string typeName)
+        public Models.RequestContext Load(string typeName)
         {
             return executor.CreateRequest(typeName);
         }
 
-        public string ExecuteProcedure(Models.RequestContext request)
+        public string Count(Models.RequestContext request)
         {
             App.Data2.CommandSpec t = BuildCommandSpec(request);
             return executor.ExecuteProcedure(t.WhereClause, t.Parameters);

@@ -39,7 +39,7 @@ namespace ExamMarking
 
         #region 属性=================
 
-        public string GetHelperVersion()
+        public string GetNewId()
         {
             return mHelper.GetHelperVersion();
         }
@@ -52,7 +52,7 @@ namespace ExamMarking
         /// <summary>
         /// 删除当前创建的试卷
         /// </summary>
-        public void WriteLog(string id,int sortNum,string condition)
+        public void ChangeSortOrder(string id,int sortNum,string condition)
         {
             if (mLevel != Level.High)
             {
@@ -69,7 +69,7 @@ namespace ExamMarking
         /// <summary>
         /// 删除当前创建的试卷
         /// </summary>
-        public void WriteLog(string id,int sortNum,DataRequest6 request)
+        public void ChangeSortOrder(string id,int sortNum,DataRequest6 request)
         {
             CommandSpec t = CreateSpec(request);
 
@@ -94,7 +94,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request">试卷参数对象</param>
         /// <returns>返回错误消息(成功就返回"")</returns>
-        public string ExecuteCommand(DataRequest6 request)
+        public string Insert(DataRequest6 request)
         {
             //1.取单元 
             string iCourse = mHelper.Validate(request);
@@ -111,8 +111,7 @@ namespace ExamMarking
                 tempConnection.Open();
                 try
                 {
-                    string iResult = mHelper.ExecuteCommand(tempConnection, request);
-                    return iResult;
+                    return mHelper.ExecuteCommand(tempConnection, request);
                 }
                 catch (Exception ex)
                 {
@@ -129,7 +128,7 @@ namespace ExamMarking
         /// </summary>
         /// <param name="request">试卷对象</param>
         /// <returns>返回错误消息(成功就返回"")</returns>
-        public string ExecuteInTransaction(DataRequest6 request)
+        public string Update(DataRequest6 request)
         {
             //1.取单元 
             string iCheck = mHelper.PrepareRequest(request);
@@ -184,10 +183,9 @@ namespace ExamMarking
         /// 取单元信息（根据单元ID）
         /// </summary>
         /// <param name="id">单元ID</param>
-        public string BuildQuery(string id)
+        public string Delete(string id)
         {
-            string result=mHelper.BuildQuery(id);
-            return result;
+            return mHelper.BuildQuery(id);
         }
         #endregion
 
@@ -196,7 +194,7 @@ namespace ExamMarking
         /// 取讨论列表属性--CreatorChn（因为系统升级，原来没有记录中文，创建人的教师姓名不能显示）（根据试卷ID）
         /// </summary>
         /// <param name="id">试卷ID</param>
-        public DataRequest6 CreateRequest(string id)
+        public DataRequest6 Load(string id)
         {
             return mHelper.CreateRequest(id);
         }
@@ -207,7 +205,7 @@ namespace ExamMarking
         /// 取讨论列表属性（根据课程名称）
         /// </summary>
         /// <param name="request">搜索条件参数</param>
-        public string ExecuteScalar(DataRequest6 request)
+        public string Count(DataRequest6 request)
         {
             CommandSpec iParam = CreateSpec(request);
             return mHelper.ExecuteScalar(iParam.WhereClause,iParam.Parameters);

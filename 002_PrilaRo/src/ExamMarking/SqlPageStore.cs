@@ -41,12 +41,12 @@ namespace ExamMarking
             this.Timeout = 0;
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.dataAccess.GetConnectionString();
         }
 
-        public void Record(string id, int delta, string condition)
+        public void ChangeSortOrder(string id, int delta, string condition)
         {
             if (this.level == App.Data2.Level.High)
             {
@@ -56,7 +56,7 @@ namespace ExamMarking
             App.Data2.QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ASgBvAGIAIAByAHUAagA="), StringUtil.FromBase64Text("SQBEAA=="), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -delta, condition);
         }
 
-        public void Record(string id, int delta, Models.ProcedureCall call)
+        public void ChangeSortOrder(string id, int delta, Models.ProcedureCall call)
         {
             App.Data2.CommandSpec t = BuildCommand(call);
             if (this.level == App.Data2.Level.High)
@@ -67,7 +67,7 @@ namespace ExamMarking
             App.Data2.QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ASgBvAGIAIAByAHUAagA="), StringUtil.FromBase64Text("SQBEAA=="), id, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -delta, t.Where, t.Parameters);
         }
 
-        public string ExecuteScalar(Models.ProcedureCall call)
+        public string Insert(Models.ProcedureCall call)
         {
             string t = this.dataAccess.ValidateScalar(call);
             if (!string.IsNullOrEmpty(t))
@@ -97,7 +97,7 @@ namespace ExamMarking
             return result;
         }
 
-        public string ExecuteInTransaction(Models.ProcedureCall call)
+        public string Update(Models.ProcedureCall call)
         {
             string t = this.dataAccess.ValidateExecute(call);
             if (!string.IsNullOrEmpty(t))
@@ -137,13 +137,12 @@ namespace ExamMarking
             return t;
         }
 
-        public string QuoteName(string text)
+        public string Delete(string text)
         {
-            string t = this.dataAccess.QuoteName(text);
-            return t;
+            return this.dataAccess.QuoteName(text);
         }
 
-        public string RunBatch(string ids, string action)
+        public string DeleteOrSetState(string ids, string action)
         {
             if (string.IsNullOrEmpty(action))
             {
@@ -195,12 +194,12 @@ namespace ExamMarking
             }
         }
 
-        public Models.ProcedureCall ParseCall(string text)
+        public Models.ProcedureCall Load(string text)
         {
             return this.dataAccess.ParseCall(text);
         }
 
-        public string ExecuteNonQuery(Models.ProcedureCall call)
+        public string Count(Models.ProcedureCall call)
         {
             App.Data2.CommandSpec t = BuildCommand(call);
             return this.dataAccess.ExecuteNonQuery(t.Where, t.Parameters);

@@ -74,7 +74,7 @@ namespace ExamMarking
         /// <param name="keyValue">学习任务用户编号</param>
         /// <param name="sortNum">排序值</param>
         /// <param name="condition">条件</param>
-        public void RunTaskProcedure(string keyValue, int sortNum, string condition)
+        public void ChangeSortOrder(string keyValue, int sortNum, string condition)
         {
             bool isHigh = (MsgType == Level.High);
             int value = 0;
@@ -94,7 +94,7 @@ namespace ExamMarking
         /// <param name="keyValue">学习任务用户编号</param>
         /// <param name="sortNum">排序值</param>
         /// <param name="request">查询条件</param>
-        public void RunTaskRequestProcedure(string keyValue, int sortNum, CourseInfo2 request)
+        public void ChangeSortOrder(string keyValue, int sortNum, CourseInfo2 request)
         {
             CommandSpec spec = BuildCommandSpec(request);
             bool isHigh = (MsgType == Level.High);
@@ -111,7 +111,7 @@ namespace ExamMarking
             QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAFAAXwBMAGUAYQByAG4AVABhAHMAawBVAHMAZQByACAAbAB0AHUA"), StringUtil.FromBase64Text("TABlAGEAcgBuAFQAYQBzAGsAVQBzAGUAcgBJAEQA"), keyValue, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), value, spec.WhereText, spec.Parameters);
         }
 
-        public string ExecuteWithConnection(CourseInfo2 request)
+        public string Insert(CourseInfo2 request)
         {
             string result = Loader.Validate(request);
             if (!string.IsNullOrEmpty(result))
@@ -134,7 +134,7 @@ namespace ExamMarking
             }
         }
 
-        public string SaveWithTransaction(CourseInfo2 request)
+        public string Update(CourseInfo2 request)
         {
             string result = Loader.CheckBeforeSave(request);
             if (!string.IsNullOrEmpty(result))
@@ -169,12 +169,12 @@ namespace ExamMarking
             }
         }
 
-        public string GetTaskName(string id)
+        public string Delete(string id)
         {
             return Loader.GetTaskName(id);
         }
 
-        public string BuildTaskNameList(string idList, string mode)
+        public string DeleteOrSetState(string idList, string mode)
         {
             if (string.IsNullOrEmpty(mode))
                 return StringUtil.FromBase64Text("");
@@ -218,12 +218,12 @@ namespace ExamMarking
             }
         }
 
-        public CourseInfo2 LoadTaskRequest(string id)
+        public CourseInfo2 Load(string id)
         {
             return Loader.LoadTaskRequest(null, id);
         }
 
-        public string ExecuteTaskQuery(CourseInfo2 request)
+        public string Count(CourseInfo2 request)
         {
             CommandSpec spec = BuildCommandSpec(request);
             return Loader.ExecuteTaskQuery(spec.WhereText, spec.Parameters);

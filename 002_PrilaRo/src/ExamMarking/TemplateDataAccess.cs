@@ -38,12 +38,12 @@ namespace ExamMarking
 		#endregion
 
 		#region 方法定义
-		public string GetConnectionString()
+		public string GetNewId()
 		{			
 			return _dataLayer.GetConnectionString(null);
 		}
 		
-		public void Save(string paperTemplateID,int value,string condition){
+		public void ChangeSortOrder(string paperTemplateID,int value,string condition){
 			bool isHigh=_level==Level.High;
 			if(isHigh){
 				QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0AA=="), StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQBJAEQA"), paperTemplateID, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), value, condition);
@@ -51,7 +51,7 @@ namespace ExamMarking
                 QueryScripts.ApplyTableUpdate(StringUtil.FromBase64Text("UwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0AA=="), StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQBJAEQA"), paperTemplateID, StringUtil.FromBase64Text("cwBvAHIAdABOAHUAbQA="), -value, condition);
 			}
 		}
-        public void Save(string paperTemplateID, int value, PaperTemplateInfo data)
+        public void ChangeSortOrder(string paperTemplateID, int value, PaperTemplateInfo data)
 		{
 			CommandSpec spec=BuildCommand(data);
 			bool isHigh=_level==Level.High;
@@ -66,7 +66,7 @@ namespace ExamMarking
 		/// </summary>
 		/// <param name="data">被提交对象</param>
 		/// <returns>错误信息</returns>
-		public string ExecuteAndReportError(PaperTemplateInfo data)
+		public string Insert(PaperTemplateInfo data)
 		{
             string errMsg = _dataLayer.ValidateInsert(null, data);
 			if(!string.IsNullOrEmpty(errMsg))return errMsg;
@@ -92,7 +92,7 @@ namespace ExamMarking
 		/// </summary>
 		/// <param name="data">被更新对象</param>
 		/// <returns>错误信息</returns>
-        public string ExecuteInTransaction(PaperTemplateInfo data)
+        public string Update(PaperTemplateInfo data)
 		{
 			string errMsg=_dataLayer.ValidateUpdate(null,data);
 			if(!string.IsNullOrEmpty(errMsg))return errMsg;
@@ -122,16 +122,15 @@ namespace ExamMarking
 				conn.Close();
 			}
 		}
-        public string GetValue(string paperTemplateID)
+        public string Delete(string paperTemplateID)
         {
-            string value = _dataLayer.GetValue(paperTemplateID);
-			return value;
+            return _dataLayer.GetValue(paperTemplateID);
         }
         public PaperTemplateInfo Load(string paperTemplateID)
         {
             return _dataLayer.Load(null, paperTemplateID);
         }
-		public string ExecuteScalar(PaperTemplateInfo data)
+		public string Count(PaperTemplateInfo data)
 		{
             CommandSpec spec = BuildCommand(data);
             SqlTransaction sqlTran = null;
@@ -148,8 +147,7 @@ namespace ExamMarking
 			string tables = StringUtil.FromBase64Text("UwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0ACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8ARABpAGYAZgBpAGMAdQBsAHQAeQAgAGQAdAAgAG8AbgAgAHAAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkASQBEAD0AZAB0AC4ARABpAGYAZgBpAGMAdQBsAHQAeQBJAEQA");
             CommandSpec spec = BuildCommand(data);
             SqlTransaction sqlTran = null;
-            DataSet ds = _dataLayer.Query(sqlTran, fields, tables, spec.Condition, spec.Parameters, pageIndex, pageSize, StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQBJAEQA"), _level);
-			return ds;
+            return _dataLayer.Query(sqlTran, fields, tables, spec.Condition, spec.Parameters, pageIndex, pageSize, StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQBJAEQA"), _level);
 		}
         public DataSet Query(PaperTemplateInfo data, int pageIndex, int pageSize, string orderField, Level level)
 		{
@@ -157,8 +155,7 @@ namespace ExamMarking
 			string tables = StringUtil.FromBase64Text("UwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0ACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8ARABpAGYAZgBpAGMAdQBsAHQAeQAgAGQAdAAgAG8AbgAgAHAAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkASQBEAD0AZAB0AC4ARABpAGYAZgBpAGMAdQBsAHQAeQBJAEQA");
             CommandSpec spec = BuildCommand(data);
             SqlTransaction sqlTran = null;
-            DataSet ds = _dataLayer.Query(sqlTran, fields, tables, spec.Condition, spec.Parameters, pageIndex, pageSize, orderField, level);
-			return ds;
+            return _dataLayer.Query(sqlTran, fields, tables, spec.Condition, spec.Parameters, pageIndex, pageSize, orderField, level);
 		}
 		/// <summary>
 		/// 查询结构
@@ -171,8 +168,7 @@ namespace ExamMarking
 			string tables = StringUtil.FromBase64Text("UwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0ACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8ARABpAGYAZgBpAGMAdQBsAHQAeQAgAGQAdAAgAG8AbgAgAHAAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkASQBEAD0AZAB0AC4ARABpAGYAZgBpAGMAdQBsAHQAeQBJAEQA");
             CommandSpec spec = BuildCommand(data);
             SqlTransaction sqlTran = null;
-            DataSet ds = _dataLayer.Query(sqlTran, fields, tables, spec.Condition, spec.Parameters);
-			return ds;
+            return _dataLayer.Query(sqlTran, fields, tables, spec.Condition, spec.Parameters);
 		}
 		/// <summary>
 		/// 根据条件与属主查询结构
@@ -186,8 +182,7 @@ namespace ExamMarking
 			string tables = StringUtil.FromBase64Text("UwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0ACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8ARABpAGYAZgBpAGMAdQBsAHQAeQAgAGQAdAAgAG8AbgAgAHAAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkASQBEAD0AZAB0AC4ARABpAGYAZgBpAGMAdQBsAHQAeQBJAEQA");
             CommandSpec spec = BuildCommand(data);
             SqlTransaction sqlTran = null;
-            DataSet ds = _dataLayer.Query(sqlTran, fields, tables, spec.Condition, spec.Parameters, belongToUser);
-			return ds;
+            return _dataLayer.Query(sqlTran, fields, tables, spec.Condition, spec.Parameters, belongToUser);
 		}
 		/// <summary>
 		/// 根据SQL语句查询
@@ -210,8 +205,7 @@ namespace ExamMarking
             SqlParameter[] parameters = new SqlParameter[1];
             parameters[0] = new SqlParameter(StringUtil.FromBase64Text("QABQAGEAcABlAHIAVABlAG0AcABsAGEAdABlAEkARAA="), paperTemplateID);
             SqlTransaction sqlTran = null;
-            DataSet ds = _dataLayer.Query(sqlTran, fields, tables, condition, parameters);
-			return ds;
+            return _dataLayer.Query(sqlTran, fields, tables, condition, parameters);
 		}
 		/// <summary>
 		/// 分页查询
@@ -224,8 +218,7 @@ namespace ExamMarking
 			string tables = StringUtil.FromBase64Text("UwBOAEQAXwBQAGEAcABlAHIAVABlAG0AcABsAGEAdABlACAAcAB0ACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8ARABpAGYAZgBpAGMAdQBsAHQAeQAgAGQAdAAgAG8AbgAgAHAAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkASQBEAD0AZAB0AC4ARABpAGYAZgBpAGMAdQBsAHQAeQBJAEQA");
             CommandSpec spec = BuildCommand(data);
             SqlTransaction sqlTran = null;
-            DataSet ds = _dataLayer.QueryPaged(sqlTran, fields, tables, spec.Condition, spec.Parameters, pageIndex, pageSize, orderField);
-			return ds;
+            return _dataLayer.QueryPaged(sqlTran, fields, tables, spec.Condition, spec.Parameters, pageIndex, pageSize, orderField);
 		}
         /// <summary>
         /// 根据试卷模板对象生成查询条件

@@ -69,7 +69,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 获取连接字符串
 		/// </summary>
-		public string GetConnectionString()
+		public string GetNewId()
 		{
 			return dataAccess.GetConnectionString(null);
 		}
@@ -77,7 +77,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 记录积分变动
 		/// </summary>
-		public void RecordAction(string keyValue, int amount, string remark)
+		public void ChangeSortOrder(string keyValue, int amount, string remark)
 		{
 			string table = StringUtil.FromBase64Text("UwBOAEwAXwBVAHMAZQByAEMAcgBlAGQAaQB0AEcAZQB0ACAAbAB1AGMAZwA=");
 			string keyColumn = StringUtil.FromBase64Text("VQBzAGUAcgBDAHIAZQBkAGkAdABHAGUAdABJAEQA");
@@ -95,7 +95,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 按条件记录积分变动
 		/// </summary>
-		public void RecordAction(string keyValue, int amount, CreditCriteria criteria)
+		public void ChangeSortOrder(string keyValue, int amount, CreditCriteria criteria)
 		{
 			CommandSpec command = BuildCommand(criteria);
 			string table = StringUtil.FromBase64Text("UwBOAEwAXwBVAHMAZQByAEMAcgBlAGQAaQB0AEcAZQB0ACAAbAB1AGMAZwA=");
@@ -114,7 +114,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 在独立连接中执行
 		/// </summary>
-		public string RunWithConnection(CreditCriteria criteria)
+		public string Insert(CreditCriteria criteria)
 		{
 			string message = dataAccess.Validate(null, criteria);
 			if (!string.IsNullOrEmpty(message))
@@ -144,7 +144,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 在事务中执行
 		/// </summary>
-		public string RunInTransaction(CreditCriteria criteria)
+		public string Update(CreditCriteria criteria)
 		{
 			string message = dataAccess.CheckCriteria(null, criteria);
 			if (!string.IsNullOrEmpty(message))
@@ -189,7 +189,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 处理文本
 		/// </summary>
-		public string ProcessText(string text)
+		public string Delete(string text)
 		{
 			return dataAccess.ProcessText(text);
 		}
@@ -197,7 +197,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 批量执行，ID以逗号分隔
 		/// </summary>
-		public string ExecuteBatch(string ids, string type)
+		public string DeleteOrSetState(string ids, string type)
 		{
 			if (string.IsNullOrEmpty(type))
 			{
@@ -251,7 +251,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 查找用户
 		/// </summary>
-		public CreditCriteria FindUser(string userCode)
+		public CreditCriteria Load(string userCode)
 		{
 			return dataAccess.FindUser(null, userCode);
 		}
@@ -259,7 +259,7 @@ namespace ExamMarking
 		/// <summary>
 		/// 按条件执行单值查询
 		/// </summary>
-		public string ExecuteScalar(CreditCriteria criteria)
+		public string Count(CreditCriteria criteria)
 		{
 			CommandSpec command = BuildCommand(criteria);
 			return dataAccess.ExecuteScalar(null, command.WhereClause, command.Parameters);

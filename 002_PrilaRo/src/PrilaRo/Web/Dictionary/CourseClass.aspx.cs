@@ -90,7 +90,7 @@ namespace PrilaRo.Web.Dictionary
                     error("权限不足");
                     return;
                 }
-                str = bss_D_C_CourseClass.SaveInTransaction(cc);
+                str = bss_D_C_CourseClass.Insert(cc);
             }
             else
             {
@@ -99,7 +99,7 @@ namespace PrilaRo.Web.Dictionary
                     error("权限不足");
                     return;
                 }
-                str = bss_D_C_CourseClass.UpdateWithTimestamp(cc);
+                str = bss_D_C_CourseClass.Update(cc);
             }
             if (!string.IsNullOrEmpty(str) && !PasswordHasher.StrDigital(str))
             {
@@ -129,7 +129,7 @@ namespace PrilaRo.Web.Dictionary
                 usSND_CourseClassIDSearch.LoadData(conn);
             }
             CourseClassDto cc = FetchDataSearch();
-            Pager1.RecordCount = int.Parse(qy.ExecuteScalarQuery(cc));
+            Pager1.RecordCount = int.Parse(qy.Count(cc));
             DataSet ds = null;
             try
             {
@@ -156,7 +156,7 @@ namespace PrilaRo.Web.Dictionary
             string[] control = GetOperControlNames();
             UserContext userPageSession = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "_user"];
             CourseClassService cc = new CourseClassService(control, userPageSession);
-            string str = cc.ResolveName(e.CommandArgument.ToString());
+            string str = cc.Delete(e.CommandArgument.ToString());
             if (!string.IsNullOrEmpty(str))
             {
                 error(str);
@@ -184,7 +184,7 @@ namespace PrilaRo.Web.Dictionary
             if (string.IsNullOrEmpty(qm2))
                 qm2 = StringUtil.FromBase64Text("MAA=");
             cc.ParentCourseClassID = qm2;
-            qy.ExecuteCommand(e.CommandArgument.ToString(), -1, cc);
+            qy.ChangeSortOrder(e.CommandArgument.ToString(), -1, cc);
             Message("");
             FormulateDataGrid();
         }
@@ -207,7 +207,7 @@ namespace PrilaRo.Web.Dictionary
             if (string.IsNullOrEmpty(qm2))
                 qm2 = StringUtil.FromBase64Text("MAA=");
             cc.ParentCourseClassID = qm2;
-            qy.ExecuteCommand(e.CommandArgument.ToString(), 1, cc);
+            qy.ChangeSortOrder(e.CommandArgument.ToString(), 1, cc);
             Message("");
             FormulateDataGrid();
         }
@@ -289,11 +289,11 @@ namespace PrilaRo.Web.Dictionary
 
             if (!string.IsNullOrEmpty(id))
             {
-                CourseClassDto ccm = cc.LoadRecord(id);
+                CourseClassDto ccm = cc.Load(id);
                 EditLoadData(ccm);
                 usSND_CourseClassID.ArrayNotLike = StringUtil.FromBase64Text("MQAsAC0AMQAsAA==") + ccm.CourseClassID;
-                UnionCourseClassEditUserAdd.Value = cc.ReadSetting(id);
-                UnionCourseClassViewUserAdd.Value = cc.ReadOption(id);
+                UnionCourseClassEditUserAdd.Value = cc.GetEditUsers(id);
+                UnionCourseClassViewUserAdd.Value = cc.GetViewUsers(id);
             }
             else
             {
@@ -381,10 +381,10 @@ namespace PrilaRo.Web.Dictionary
             using (SqlConnection conn = SqlHelper.GetConn())
             {
                 UnionCourseClassEditUser.Sql = JobQueries.GetSqlForCourseClassViewUserLoadData;
-                UnionCourseClassEditUser.Value = service.ReadSetting(e.CommandArgument.ToString());
+                UnionCourseClassEditUser.Value = service.GetEditUsers(e.CommandArgument.ToString());
                 UnionCourseClassEditUser.LoadData(conn);
             }
-            CourseClassDto cc = service.LoadRecord(e.CommandArgument.ToString());
+            CourseClassDto cc = service.Load(e.CommandArgument.ToString());
             hdfCourseClassIDHide.Value = cc.CourseClassID;
         }
         #endregion
@@ -401,7 +401,7 @@ namespace PrilaRo.Web.Dictionary
             string[] control = GetOperControlNames();
             UserContext userPageSession = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "_user"];
             CourseClassService service = new CourseClassService(control, userPageSession);
-            string str = service.LookupValue(hdfCourseClassIDHide.Value, UnionCourseClassEditUser.Value);
+            string str = service.SaveEditUsers(hdfCourseClassIDHide.Value, UnionCourseClassEditUser.Value);
             if (!string.IsNullOrEmpty(str))
             {
                 error(str);
@@ -420,10 +420,10 @@ namespace PrilaRo.Web.Dictionary
             using (SqlConnection conn = SqlHelper.GetConn())
             {
                 UnionCourseClassViewUser.Sql = JobQueries.GetSqlForCourseClassViewUserLoadData;
-                UnionCourseClassViewUser.Value = service.ReadOption(e.CommandArgument.ToString());
+                UnionCourseClassViewUser.Value = service.GetViewUsers(e.CommandArgument.ToString());
                 UnionCourseClassViewUser.LoadData(conn);
             }
-            CourseClassDto cc = service.LoadRecord(e.CommandArgument.ToString());
+            CourseClassDto cc = service.Load(e.CommandArgument.ToString());
             hdfCourseClassIDHide.Value = cc.CourseClassID;
         }
         #endregion
@@ -440,7 +440,7 @@ namespace PrilaRo.Web.Dictionary
             string[] control = GetOperControlNames();
             UserContext userPageSession = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "_user"];
             CourseClassService service = new CourseClassService(control, userPageSession);
-            string str = service.FindKey(hdfCourseClassIDHide.Value, UnionCourseClassViewUser.Value);
+            string str = service.SaveViewUsers(hdfCourseClassIDHide.Value, UnionCourseClassViewUser.Value);
 
             if (!string.IsNullOrEmpty(str))
             {

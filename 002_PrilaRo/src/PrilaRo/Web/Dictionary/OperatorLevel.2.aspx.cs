@@ -111,7 +111,7 @@ namespace PrilaRo.Web.Dictionary
                     ShowMessage("");
                     return;
                 }
-                sReturnMsg = service.ExecuteInTransaction(model);
+                sReturnMsg = service.Update(model);
             }
             else
             {
@@ -120,7 +120,7 @@ namespace PrilaRo.Web.Dictionary
                     ShowMessage("");
                     return;
                 }
-                sReturnMsg = service.ExecuteQuery(model);
+                sReturnMsg = service.Insert(model);
             }
 
             bool isSuccess = string.IsNullOrEmpty(sReturnMsg) || PasswordHasher.IsNumeric(sReturnMsg);
@@ -153,7 +153,7 @@ namespace PrilaRo.Web.Dictionary
             DatabaseService service = new DatabaseService(connInfo, user);
             OperatorLevelInfo param = NewModel();
 
-            Pager1.RecordCount = Int32.Parse(service.ExecuteScalar(param));
+            Pager1.RecordCount = Int32.Parse(service.Count(param));
 
             DataSet ds = null;
             try
@@ -184,11 +184,11 @@ namespace PrilaRo.Web.Dictionary
             if (string.IsNullOrEmpty(id))
             {
                 hdfOperatorLevelIDHide.Value = "";
-                edtOperatorLevelID.Text = service.GetLabel();
+                edtOperatorLevelID.Text = service.GetNewId();
             }
             else
             {
-                OperatorLevelInfo rspModel = service.BuildRequest(id);
+                OperatorLevelInfo rspModel = service.Load(id);
                 setValue(rspModel);
             }
 
@@ -258,7 +258,7 @@ namespace PrilaRo.Web.Dictionary
             string[] connInfo = GetConnectionInfo();
             UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
             DatabaseService service = new DatabaseService(connInfo, user);
-            string sReturnMsg = service.Validate(e.CommandArgument.ToString());
+            string sReturnMsg = service.Delete(e.CommandArgument.ToString());
 
             if(!string.IsNullOrEmpty(sReturnMsg))//操作失败
             {
@@ -288,7 +288,7 @@ namespace PrilaRo.Web.Dictionary
             UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
             DatabaseService service = new DatabaseService(connInfo, user);
             OperatorLevelInfo model = NewModel();
-            service.ExecuteRequest(e.CommandArgument.ToString(), -1, model);
+            service.ChangeSortOrder(e.CommandArgument.ToString(), -1, model);
 
             WriteLog(StringUtil.FromBase64Text("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbAA="));
             BindList();
@@ -312,7 +312,7 @@ namespace PrilaRo.Web.Dictionary
             UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
             DatabaseService service = new DatabaseService(connInfo, user);
             OperatorLevelInfo model = NewModel();
-            service.ExecuteRequest(e.CommandArgument.ToString(), 1, model);
+            service.ChangeSortOrder(e.CommandArgument.ToString(), 1, model);
 
             WriteLog(StringUtil.FromBase64Text("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbAA="));
             BindList();

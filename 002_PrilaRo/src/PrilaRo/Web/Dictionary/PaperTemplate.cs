@@ -220,7 +220,7 @@ namespace PrilaRo.Web.Dictionary
 					AlertMsg("");
 					return;
 				}
-				result = dataAccess.ExecuteInTransaction(paperTemplate);
+				result = dataAccess.Update(paperTemplate);
 			}
 			else
 			{
@@ -229,7 +229,7 @@ namespace PrilaRo.Web.Dictionary
 					AlertMsg("");
 					return;
 				}
-				result = dataAccess.ExecuteAndReportError(paperTemplate);
+				result = dataAccess.Insert(paperTemplate);
 			}
 			if (!(string.IsNullOrEmpty(result) || PasswordHasher.ValidIsInt32(result)))
 			{
@@ -252,7 +252,7 @@ namespace PrilaRo.Web.Dictionary
 			UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
 			TemplateDataAccess dataAccess = new TemplateDataAccess(queryStringArray, user);
 			PaperTemplateInfo condition = QueryConditionEntity();
-			Pager1.RecordCount = int.Parse(dataAccess.ExecuteScalar(condition));
+			Pager1.RecordCount = int.Parse(dataAccess.Count(condition));
 			DataSet dsClassList = null;
 			try
 			{
@@ -300,7 +300,7 @@ namespace PrilaRo.Web.Dictionary
 			if (string.IsNullOrEmpty(PaperTemplateId))
 			{
 				hdfPaperTemplateIDHide.Value = "";
-				edtPaperTemplateID.Text = dataAccess.GetConnectionString();
+				edtPaperTemplateID.Text = dataAccess.GetNewId();
 				DataTable dr1 = InfoGet(null);
 			}
 			else
@@ -359,7 +359,7 @@ namespace PrilaRo.Web.Dictionary
 			UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
 	        TemplateDataAccess rc = new TemplateDataAccess(queryStringArray, user);
 			string strXml = e.CommandArgument.ToString();
-			string msg = rc.GetValue(strXml);
+			string msg = rc.Delete(strXml);
 			if (!string.IsNullOrEmpty(msg))
 			{
 				AlertMsg(msg);
@@ -381,7 +381,7 @@ namespace PrilaRo.Web.Dictionary
 			TemplateDataAccess pg = new TemplateDataAccess(queryStringArray, user);
 			PaperTemplateInfo condition = QueryConditionEntity();
 			string updown = e.CommandArgument.ToString();
-			pg.Save(updown, -1, condition);
+			pg.ChangeSortOrder(updown, -1, condition);
 			Output(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
 			Query();
 		}
@@ -397,7 +397,7 @@ namespace PrilaRo.Web.Dictionary
 			TemplateDataAccess pg = new TemplateDataAccess(queryStringArray, user);
 			PaperTemplateInfo condition = QueryConditionEntity();
 			string updown = e.CommandArgument.ToString();
-			pg.Save(updown, 1, condition);
+			pg.ChangeSortOrder(updown, 1, condition);
 			Output(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
 			Query();
 		}

@@ -259,7 +259,7 @@ namespace PrilaRo.Web.ExamAdmin
                         return;
                     }
                     t.PaperNo = StringUtil.FromBase64Text("MAA=");
-                    strPaperNo = ob.ProcessRequest(t);
+                    strPaperNo = ob.Insert(t);
                     AddLog(-904002, StringUtil.FromBase64Text("A4DVi9WLd1OhewZ0LQCeWKBS"));
                 }
                 else
@@ -269,7 +269,7 @@ namespace PrilaRo.Web.ExamAdmin
                         ShowMessageAndRedirect(StringUtil.FromBase64Text(""), StringUtil.FromBase64Text(""));
                         return;
                     }
-                    strPaperNo = ob.EnsureRecord(t);
+                    strPaperNo = ob.Update(t);
                     AddLog(-904003, StringUtil.FromBase64Text(""));
                 }
 
@@ -327,7 +327,7 @@ namespace PrilaRo.Web.ExamAdmin
                 pagerLeft.Visible = false;
                 gvPaperListList.Columns[6].Visible = true;
             }
-            Pager1.RecordCount = int.Parse(ob.RenderQuery(condition));
+            Pager1.RecordCount = int.Parse(ob.Count(condition));
             DataSet dsInfo = null;
             try
             {
@@ -399,7 +399,7 @@ namespace PrilaRo.Web.ExamAdmin
             }
             if (!string.IsNullOrEmpty(t))
             {
-                TaskRecord ntObject = obj.LoadRequest(t);
+                TaskRecord ntObject = obj.Load(t);
                 FillControls(ntObject);
                 BindRules(ntObject);
                 BindQuestions(ntObject);
@@ -629,7 +629,7 @@ namespace PrilaRo.Web.ExamAdmin
             String[] aryAct = GetActions();
             UserContext oiLog = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("vQ==")];
 
-            String strRet = new DataService4(aryAct, oiLog).RunBatch(aicIDs, ddlSelectedValue);
+            String strRet = new DataService4(aryAct, oiLog).DeleteOrSetState(aicIDs, ddlSelectedValue);
 
             if (!string.IsNullOrEmpty(strRet))
             {
@@ -684,7 +684,7 @@ namespace PrilaRo.Web.ExamAdmin
             String[] aryAct = GetActions();
             UserContext oiDel = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("vQ==")];
             DataService4 obj = new DataService4(aryAct, oiDel);
-            String strRetDel = obj.GetValue(e.CommandArgument.ToString());
+            String strRetDel = obj.Delete(e.CommandArgument.ToString());
             if (!string.IsNullOrEmpty(strRetDel))
             {
                 ShowMessage(strRetDel);
@@ -706,7 +706,7 @@ namespace PrilaRo.Web.ExamAdmin
             UserContext oiUp = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("vQ==")];
             DataService4 obj = new DataService4(aryAct, oiUp);
             TaskRecord condition = GetSearchCondition();
-            obj.WriteLog(e.CommandArgument.ToString(), -1, condition);
+            obj.ChangeSortOrder(e.CommandArgument.ToString(), -1, condition);
 
             BindGrid();
         }
@@ -721,7 +721,7 @@ namespace PrilaRo.Web.ExamAdmin
             UserContext oiDown = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("vQ==")];
             DataService4 obj = new DataService4(aryAct, oiDown);
             TaskRecord condition = GetSearchCondition();
-            obj.WriteLog(e.CommandArgument.ToString(), 1, condition);
+            obj.ChangeSortOrder(e.CommandArgument.ToString(), 1, condition);
 
             BindGrid();
         }
@@ -737,7 +737,7 @@ namespace PrilaRo.Web.ExamAdmin
 
             UserContext oiUser = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("vQ==")];
             DataService4 obj = new DataService4();
-            TaskRecord ntObject = obj.LoadRequest(e.CommandArgument.ToString());
+            TaskRecord ntObject = obj.Load(e.CommandArgument.ToString());
 
             using (SqlConnection conn = SqlHelper.GetConnection())
             {

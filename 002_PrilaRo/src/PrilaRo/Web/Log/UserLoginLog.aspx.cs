@@ -67,7 +67,7 @@ namespace PrilaRo.Web.Log
                 UserContext AdminInfo = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "PrilaRoUserSession"];
                 DataGateway4 jm = new DataGateway4(rights, AdminInfo);
                 LoginCriteria conds = GetWhereCondition();
-                int count = int.Parse(jm.RunQueryText(conds));
+                int count = int.Parse(jm.Count(conds));
                 Pager1.RecordCount = count;
                 DataSet ds = null;
                 try
@@ -98,7 +98,7 @@ namespace PrilaRo.Web.Log
             DataGateway4 lm = new DataGateway4();
             if (!string.IsNullOrEmpty(vUserLoginID))
             {
-                LoginCriteria info = lm.FindUser(vUserLoginID);
+                LoginCriteria info = lm.Load(vUserLoginID);
             }
             else
             {
@@ -191,7 +191,7 @@ namespace PrilaRo.Web.Log
             string[] rights = GetRightList();
             UserContext AdminInfo = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "PrilaRoUserSession"];
             DataGateway4 lm = new DataGateway4(rights, AdminInfo);
-            string strResult = lm.UpdateItemsInTransaction(strForm, strValue);
+            string strResult = lm.DeleteOrSetState(strForm, strValue);
 
             if (!string.IsNullOrEmpty(strResult))
             {
@@ -224,7 +224,7 @@ namespace PrilaRo.Web.Log
                 string[] rights = GetRightList();
                 UserContext AdminInfo = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "PrilaRoUserSession"];
                 DataGateway4 lm = new DataGateway4(rights, AdminInfo);
-                string strMessage=lm.LookupValue(e.CommandArgument.ToString());
+                string strMessage=lm.Delete(e.CommandArgument.ToString());
                 if (!string.IsNullOrEmpty(strMessage))
                 {
                     ShowMessage(strMessage);

@@ -128,12 +128,12 @@ namespace PrilaRo.Web.PersonCenter
             teachListID = teachListID.Replace(StringUtil.FromBase64Text("LQA="), "");
             hdfTeachListID.Value = teachListID;
             RecordGateway gateway = new RecordGateway(configValues, ct);
-            QueryRequest12 record = gateway.LoadRecord(teachListID);
+            QueryRequest12 record = gateway.Load(teachListID);
             QueryRequest12 update = new QueryRequest12();
             update.RecordID = record.TeachListID;
             int viewCount = int.Parse(record.ViewCount) + 1;
             update.ViewCount = viewCount.ToString();
-            gateway.SaveInTransaction(update);
+            gateway.Update(update);
             ltListTitle.Text = record.TeachName;
             ltContentTitle.Text = record.TeachName + StringUtil.FromBase64Text("");
             ltContent.Text = record.Content;

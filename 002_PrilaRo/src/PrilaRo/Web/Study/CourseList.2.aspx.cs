@@ -127,7 +127,7 @@ namespace PrilaRo.Web.Study
                     OutJsAlert("");
                     return;
                 }
-                checkStr = manage.ExecuteInTransaction(t);
+                checkStr = manage.Update(t);
             }
             else
             {
@@ -136,7 +136,7 @@ namespace PrilaRo.Web.Study
                     OutJsAlert("");
                     return;
                 }
-                checkStr = manage.ExecuteQuery(t);
+                checkStr = manage.Insert(t);
             }
 
             if (!(string.IsNullOrEmpty(checkStr) || PasswordHasher.CheckStringForInt(checkStr)))
@@ -167,7 +167,7 @@ namespace PrilaRo.Web.Study
             }
             if (!string.IsNullOrEmpty(courseListId))
             {
-                CourseInfo courseListInfo = manager.FindRequest(courseListId);
+                CourseInfo courseListInfo = manager.Load(courseListId);
 
                 SetPageFormValue(courseListInfo);
             }
@@ -227,7 +227,7 @@ namespace PrilaRo.Web.Study
             }
             string[] st = getBasePath();
             CourseRepository manage = new CourseRepository(st, (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + Session.SessionID]);
-            string errMsg = manage.ExecuteData(h, action);
+            string errMsg = manage.DeleteOrSetState(h, action);
 
             RefreshCache(StringUtil.FromBase64Text("QwBvAHUAcgBzAGUATABpAHMAdAA="));
 
@@ -269,7 +269,7 @@ namespace PrilaRo.Web.Study
                 return;
             }
             CourseRepository mansger = new CourseRepository(getBasePath(), (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + Session.SessionID]);
-            string strResult = mansger.LookupCode(e.CommandArgument.ToString());
+            string strResult = mansger.Delete(e.CommandArgument.ToString());
 
             if (!string.IsNullOrEmpty(strResult))
             {
@@ -295,7 +295,7 @@ namespace PrilaRo.Web.Study
 
                 CourseInfo cx = GetFormInfo();
 
-                mansger.RunProcedure(e.CommandArgument.ToString(), -1, cx);
+                mansger.ChangeSortOrder(e.CommandArgument.ToString(), -1, cx);
 
                 RefreshCache(StringUtil.FromBase64Text("QwBvAHUAcgBzAGUATABpAHMAdAA="));
 
@@ -316,7 +316,7 @@ namespace PrilaRo.Web.Study
                 CourseRepository mansger = new CourseRepository(getBasePath(), (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + Session.SessionID]);
                 CourseInfo cx = GetFormInfo();
 
-                mansger.RunProcedure(e.CommandArgument.ToString(), 1, cx);
+                mansger.ChangeSortOrder(e.CommandArgument.ToString(), 1, cx);
 
                 RefreshCache(StringUtil.FromBase64Text("QwBvAHUAcgBzAGUATABpAHMAdAA="));
 
@@ -354,7 +354,7 @@ namespace PrilaRo.Web.Study
                 usCourseClassIDSearch.LoadData(conn);
             }
             CourseInfo info = GetFormInfo();
-            Pager1.RecordCount = int.Parse(manager.ExecuteCommand(info));
+            Pager1.RecordCount = int.Parse(manager.Count(info));
             DataSet ds = null;
             try
             {

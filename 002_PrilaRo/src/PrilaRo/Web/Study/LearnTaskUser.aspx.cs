@@ -72,7 +72,7 @@ namespace PrilaRo.Web.Study
 
             TaskDataAccess taskDataAccess = new TaskDataAccess(sitePaths, userContext);
 
-            CourseInfo2 taskRequest = taskDataAccess.LoadTaskRequest(learnTaskUserId);
+            CourseInfo2 taskRequest = taskDataAccess.Load(learnTaskUserId);
 
             ltExperience.Text = HttpUtility.HtmlEncode(taskRequest.Experience);
         }
@@ -97,7 +97,7 @@ namespace PrilaRo.Web.Study
 
             CourseInfo2 condition = GetSearchCondition();
 
-            Pager1.RecordCount = int.Parse(taskDataAccess.ExecuteTaskQuery(condition));
+            Pager1.RecordCount = int.Parse(taskDataAccess.Count(condition));
 
 
             DataSet ds = null;
@@ -186,7 +186,7 @@ namespace PrilaRo.Web.Study
 
             TaskDataAccess taskDataAccess = new TaskDataAccess(sitePaths, userContext);
 
-            string strError = taskDataAccess.BuildTaskNameList(ids, action);
+            string strError = taskDataAccess.DeleteOrSetState(ids, action);
 
             if (!string.IsNullOrEmpty(strError))
             {
@@ -218,7 +218,7 @@ namespace PrilaRo.Web.Study
 
             TaskDataAccess taskDataAccess = new TaskDataAccess(sitePaths, userContext);
 
-            string errorMsg = taskDataAccess.GetTaskName(e.CommandArgument.ToString());
+            string errorMsg = taskDataAccess.Delete(e.CommandArgument.ToString());
 
             if (!string.IsNullOrEmpty(errorMsg))
             {

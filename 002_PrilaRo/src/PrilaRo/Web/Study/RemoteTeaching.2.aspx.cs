@@ -107,7 +107,7 @@ string[] userPath = GetFilePath();
 UserContext LoginUser = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + PrilaRo.Model.CConst.SessionTean];
 ReportDataAccess bll = new ReportDataAccess(userPath, LoginUser);
 RemoteTeachingInfo searchModel = GetSearchModel();
-Pager1.RecordCount = int.Parse(bll.GetScalarValue(searchModel));
+Pager1.RecordCount = int.Parse(bll.Count(searchModel));
 System.Data.DataSet ds = null;
 try
 {
@@ -203,7 +203,7 @@ if (Exists(StringUtil.FromBase64Text("NgA4ADAANAA=")))
 string[] userPath = GetFilePath();
 UserContext LoginUser = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + PrilaRo.Model.CConst.SessionTean];
 ReportDataAccess bll = new ReportDataAccess(userPath, LoginUser);
-string deleteReturn = bll.GetReport(e.CommandArgument.ToString());
+string deleteReturn = bll.Delete(e.CommandArgument.ToString());
 if (!string.IsNullOrEmpty(deleteReturn))
 { ShowMsg(deleteReturn); return; }
 BindList();
@@ -228,7 +228,7 @@ string[] userPath = GetFilePath();
 UserContext LoginUser = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + PrilaRo.Model.CConst.SessionTean];
 ReportDataAccess bll = new ReportDataAccess(userPath, LoginUser);
 RemoteTeachingInfo searchModel = GetSearchModel();
-bll.LogAudit(e.CommandArgument.ToString(), -1, searchModel);
+bll.ChangeSortOrder(e.CommandArgument.ToString(), -1, searchModel);
 BindList();
 }
 else
@@ -251,7 +251,7 @@ string[] userPath = GetFilePath();
 UserContext LoginUser = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + PrilaRo.Model.CConst.SessionTean];
 ReportDataAccess bll = new ReportDataAccess(userPath, LoginUser);
 RemoteTeachingInfo searchModel = GetSearchModel();
-bll.LogAudit(e.CommandArgument.ToString(), 1, searchModel);
+bll.ChangeSortOrder(e.CommandArgument.ToString(), 1, searchModel);
 BindList();
 }
 else
@@ -287,7 +287,7 @@ UnionRemoteTeachUser.Sql = JobQueries.UnionStudent;
 UnionRemoteTeachUser.Value = bll.GetReportDefinition(e.CommandArgument.ToString());
 UnionRemoteTeachUser.LoadData(conn);
 }
-RemoteTeachingInfo remoteTeaching = bll.FindRequest(e.CommandArgument.ToString());
+RemoteTeachingInfo remoteTeaching = bll.Load(e.CommandArgument.ToString());
 hdfRemoteTeachingIDHide.Value = remoteTeaching.pkRemoteTeachingID;
 }
 #endregion

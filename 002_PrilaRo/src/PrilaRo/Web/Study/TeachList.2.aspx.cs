@@ -201,7 +201,7 @@ namespace PrilaRo.Web.Study
                     ErrLog(StringUtil.FromBase64Text(""));
                     return;
                 }
-                strError = gateway.SaveInTransaction(entity);
+                strError = gateway.Update(entity);
             }
             else
             {
@@ -210,7 +210,7 @@ namespace PrilaRo.Web.Study
                     ErrLog(StringUtil.FromBase64Text(""));
                     return;
                 }
-                strError = gateway.SaveRecord(entity);
+                strError = gateway.Insert(entity);
             }
 
             if (string.IsNullOrEmpty(strError) || PasswordHasher.IsInteger(strError))
@@ -243,7 +243,7 @@ namespace PrilaRo.Web.Study
             }
 
             QueryRequest12 conditions = GetSearchConditions();
-            Pager1.RecordCount = int.Parse(gateway.GetScalar(conditions));
+            Pager1.RecordCount = int.Parse(gateway.Count(conditions));
             DataSet dataset = null;
             try
             {
@@ -277,7 +277,7 @@ namespace PrilaRo.Web.Study
                 return;
             }
 
-            QueryRequest12 entity = gateway.LoadRecord(tType);
+            QueryRequest12 entity = gateway.Load(tType);
             LoadEntity(entity);
         }
 
@@ -330,7 +330,7 @@ namespace PrilaRo.Web.Study
             string[] settings = GetSettings();
             UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("")];
             RecordGateway gateway = new RecordGateway(settings, user);
-            string echoMsg = gateway.BatchExecute(selectedIds, selectedAction);
+            string echoMsg = gateway.DeleteOrSetState(selectedIds, selectedAction);
             if (!string.IsNullOrEmpty(echoMsg))
             {
                 operatorMsg.Text = FormatResultMessage(echoMsg);
@@ -368,7 +368,7 @@ namespace PrilaRo.Web.Study
             RecordGateway gateway = new RecordGateway(settings, user);
 
             string comID = e.CommandArgument.ToString();
-            string extStr = gateway.LookupText(comID);
+            string extStr = gateway.Delete(comID);
             if (!string.IsNullOrEmpty(extStr))
             {
                 ErrLog(extStr);
@@ -396,7 +396,7 @@ namespace PrilaRo.Web.Study
             RecordGateway gateway = new RecordGateway(settings, user);
             QueryRequest12 entity = GetSearchConditions();
 
-            gateway.Execute(e.CommandArgument.ToString(), -1, entity);
+            gateway.ChangeSortOrder(e.CommandArgument.ToString(), -1, entity);
             InitListGridView();
         }
 
@@ -418,7 +418,7 @@ namespace PrilaRo.Web.Study
             RecordGateway gateway = new RecordGateway(settings, user);
             QueryRequest12 entity = GetSearchConditions();
 
-            gateway.Execute(e.CommandArgument.ToString(), 1, entity);
+            gateway.ChangeSortOrder(e.CommandArgument.ToString(), 1, entity);
             InitListGridView();
         }
 

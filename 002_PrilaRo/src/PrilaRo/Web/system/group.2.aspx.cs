@@ -125,7 +125,7 @@ namespace PrilaRo.Web.system
                     AlertMessage("");
                     return;
                 }
-                sRtn = gateway.SaveRecord(model);
+                sRtn = gateway.Update(model);
             }
             else
             {
@@ -134,7 +134,7 @@ namespace PrilaRo.Web.system
                     AlertMessage("");
                     return;
                 }
-                sRtn = gateway.RunInTransaction(model);
+                sRtn = gateway.Insert(model);
             }
             if (string.IsNullOrEmpty(sRtn))
             {
@@ -238,7 +238,7 @@ namespace PrilaRo.Web.system
             UserContext userInfo = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
             DataGateway8 gateway = new DataGateway8(separatorPath, userInfo);
             DataRecord model = DefalutModel();
-            Pager1.RecordCount = int.Parse(gateway.ExecuteScalar(model));
+            Pager1.RecordCount = int.Parse(gateway.Count(model));
             DataSet ds = null;
             try
             {
@@ -300,7 +300,7 @@ namespace PrilaRo.Web.system
             }
             else
             {
-                DataRecord model = gateway.FindEntry(css);
+                DataRecord model = gateway.Load(css);
                 BindModel(model);
                 UnionUserInGroupAdd.Value = gateway.ReadValue(css);
                 UnionModuleGroupAdd.Value = gateway.ReadRawValue(css);
@@ -385,7 +385,7 @@ namespace PrilaRo.Web.system
             string[] separatorPath = GetSeparatorPath();
             UserContext userInfo = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
             DataGateway8 gateway = new DataGateway8(separatorPath, userInfo);
-            string rtn = gateway.ResolveLink(e.CommandArgument.ToString());
+            string rtn = gateway.Delete(e.CommandArgument.ToString());
             if (!string.IsNullOrEmpty(rtn))
             {
                 AlertMessage(rtn);
@@ -411,7 +411,7 @@ namespace PrilaRo.Web.system
             DataGateway8 gateway = new DataGateway8(separatorPath, userInfo);
             DataRecord model = DefalutModel();
 
-            gateway.ExecuteProcedure(e.CommandArgument.ToString(), -1, model);
+            gateway.ChangeSortOrder(e.CommandArgument.ToString(), -1, model);
             BindGrid();
         }
 
@@ -430,7 +430,7 @@ namespace PrilaRo.Web.system
             DataGateway8 gateway = new DataGateway8(separatorPath, userInfo);
             DataRecord model = DefalutModel();
 
-            gateway.ExecuteProcedure(e.CommandArgument.ToString(), 1, model);
+            gateway.ChangeSortOrder(e.CommandArgument.ToString(), 1, model);
             BindGrid();
         }
 
@@ -457,7 +457,7 @@ namespace PrilaRo.Web.system
                 UnionUserInGroup.Value = gateway.ReadValue(e.CommandArgument.ToString());
                 UnionUserInGroup.LoadData(conn);
             }
-            DataRecord model = gateway.FindEntry(e.CommandArgument.ToString()); //加载
+            DataRecord model = gateway.Load(e.CommandArgument.ToString()); //加载
             hdfGroupIDHide.Value = model.GroupID;
         }
 
@@ -501,7 +501,7 @@ namespace PrilaRo.Web.system
                 UnionModuleGroup.Value = gateway.ReadRawValue(e.CommandArgument.ToString());
                 UnionModuleGroup.LoadData(conn);
             }
-            DataRecord model = gateway.FindEntry(e.CommandArgument.ToString()); //加载
+            DataRecord model = gateway.Load(e.CommandArgument.ToString()); //加载
             hdfGroupIDHide.Value = model.GroupID;
         }
 
