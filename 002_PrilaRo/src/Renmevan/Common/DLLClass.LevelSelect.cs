@@ -262,7 +262,7 @@ namespace  Renmevan.Common
 
         // TreeRender stands twice: DLLClass.cs holds the same method (same parameters, same output);
         // that copy is the one built.
-#if DLLCLASS_2_TREERENDER
+#if DLLCLASS_LEVELSELECT_TREERENDER
         public static void TreeRender(HtmlTextWriter writer, string containerId, string scriptFile, string scriptContent, string objName, string iconPath, string cssClass, string title, string scriptBody, bool showCheckbox, bool fillContainer, string initValue, string callback, string treeCssClass, string filterField)
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
