@@ -25,7 +25,7 @@ namespace Renmevan.Common
             return true;
         } 
 		
-		private static string BuildArrayScript(string strID, string arrayName, string rootValue, string includeValues, string excludeValues, string likeValues, string listValues, string notLikeValues, int level, int levelMenu, int selectedIndex, bool autoSelect, string dataPath)
+		private static string BuildArrayScript(string strID, string arrayName, string rootValue, string includeValues, string excludeValues, string likeValues, string listValues, string notLikeValues, int levelCount, int listFrom, int currentLevel, bool autoSelect, string dataPath)
 		{
         StringBuilder it = new StringBuilder();
 
@@ -87,14 +87,14 @@ namespace Renmevan.Common
 
         it.Append(string.Concat(new object[] {
             TextCodec.DecodeBase64("dgBhAHIAIAA="), strID,
-            TextCodec.DecodeBase64("bABpAHMAdABGAHIAbwBtAD0A"), levelMenu,
-            TextCodec.DecodeBase64("OwBDAHUAcgByAGUAbgB0AE8AYgBqAD0A"), selectedIndex,
+            TextCodec.DecodeBase64("bABpAHMAdABGAHIAbwBtAD0A"), listFrom,
+            TextCodec.DecodeBase64("OwBDAHUAcgByAGUAbgB0AE8AYgBqAD0A"), currentLevel,
             TextCodec.DecodeBase64(""), arrayName,
             TextCodec.DecodeBase64("WwAwAF0ALgBsAGUAbgBnAHQAaAA7AGkAKwArACkAewBkAG8AYwB1AG0AZQBuAHQALgB3AHIAaQB0AGUAKAAiADwAaQBuAHAAdQB0ACAAdAB5AHAAZQA9ACcAaABpAGQAZABlAG4AJwAgAG4AYQBtAGUAPQAnAA=="), strID,
             TextCodec.DecodeBase64(""), strID,
             TextCodec.DecodeBase64(""), strID,
             TextCodec.DecodeBase64("IgAsACIA"), dataPath,
-            TextCodec.DecodeBase64("IgAsAA=="), level,
+            TextCodec.DecodeBase64("IgAsAA=="), levelCount,
             TextCodec.DecodeBase64("LAAnAA=="), arrayName,
             TextCodec.DecodeBase64("") }));
         it.Append(TextCodec.DecodeBase64("PAAvAHMAYwByAGkAcAB0AD4A"));
@@ -107,9 +107,9 @@ namespace Renmevan.Common
 		/// titles, id, name, attributes, class, whether to write the selects); with a tree icon given, the
 		/// tree picker script that the one-level select writes goes in before the closing tag.
 		/// </summary>
-		private static string RenderLevelSelect(int level, int levelMenu, int autoPostBack, string strWidth, string strID, string valuePath, string strClass, string iconName, bool showFileExtension, string strHeight, bool showFullPath, string nodeOpenIconName, string nodeCloseIconName, string treeDataPath, int selectedIndex)
+		private static string RenderLevelSelect(int levelCount, int listFrom, int layout, string levelTitles, string strID, string controlName, string extraAttributes, string cssClass, bool renderSelects, string rootValue, bool autoSelect, string nodeOpenIconName, string nodeCloseIconName, string treeDataPath, int currentLevel)
 		{
-                string selects = BuildLevelSelects(level, levelMenu, autoPostBack, strWidth, strID, valuePath, strClass, iconName, showFileExtension);
+                string selects = BuildLevelSelects(levelCount, listFrom, layout, levelTitles, strID, controlName, extraAttributes, cssClass, renderSelects);
                 if (string.IsNullOrEmpty(nodeOpenIconName))
                 {
                 return selects;
@@ -123,10 +123,10 @@ namespace Renmevan.Common
                     TextCodec.DecodeBase64("IgAsACIA"), nodeCloseIconName,
                     TextCodec.DecodeBase64("IgAsACIA"), WebHelpers.EncryptText(treeDataPath, KeyStore.PublicKey),
                     TextCodec.DecodeBase64("IgAsAA==") }));
-                string item = WebHelpers.EncodeUtf8Hex(TextCodec.DecodeBase64("") + strID + TextCodec.DecodeBase64("") + valuePath + TextCodec.DecodeBase64(""));
+                string item = WebHelpers.EncodeUtf8Hex(TextCodec.DecodeBase64("") + strID + TextCodec.DecodeBase64("") + controlName + TextCodec.DecodeBase64(""));
                 it.AppendLine(string.Concat(new string[] {
-                    TextCodec.DecodeBase64("IgA="), valuePath,
-                    TextCodec.DecodeBase64("IgAsACIA"), strHeight,
+                    TextCodec.DecodeBase64("IgA="), controlName,
+                    TextCodec.DecodeBase64("IgAsACIA"), rootValue,
                     TextCodec.DecodeBase64("IgAsACIA"), item,
                     TextCodec.DecodeBase64("IgApADsA") }));
                 it.Append(TextCodec.DecodeBase64(""));
@@ -135,7 +135,7 @@ namespace Renmevan.Common
                 return it.ToString();
 		}
 
-		public static void SelectRender(HtmlTextWriter output, string strID, string valuePath,  int level, int levelMenu, int selectedIndex,bool multiple, bool noOneVisible, string onChange, int autoPostBack, string strWidth, string strHeight, string strClass, string iconName, string defaultCaption, string defaultValuePath, string baseDirPath, string dropDownStyle, string dropDownClass, string dropDownStylePath, bool showFileExtension, int maxRecords, int nodeLevel, bool showFullPath, string nodeOpenIconName, string nodeCloseIconName, string treeDataPath)
+		public static void SelectRender(HtmlTextWriter output, string strID, string controlName,  int levelCount, int listFrom, int currentLevel,bool skipScript, bool skipHiddenValue, string appendHtml, int layout, string levelTitles, string rootValue, string extraAttributes, string cssClass, string includeList, string excludeList, string likeList, string valueList, string notLikeList, string dataUrl, bool renderSelects, int minLevel, int maxLevel, bool autoSelect, string nodeOpenIconName, string nodeCloseIconName, string treeDataPath)
         {
     		string strName = strID;
             if (HttpContext.Current == null)
@@ -146,68 +146,68 @@ namespace Renmevan.Common
 
             StringBuilder it = new StringBuilder();
 
-            if (level > 1)
+            if (levelCount > 1)
             {
-                if (!(multiple))
+                if (!(skipScript))
                 {
-                    it.Append(RenderLevelSelect(level, levelMenu, autoPostBack, strWidth, strID, valuePath, strClass, iconName, showFileExtension, strHeight, showFullPath, nodeOpenIconName, nodeCloseIconName, treeDataPath, selectedIndex));
+                    it.Append(RenderLevelSelect(levelCount, listFrom, layout, levelTitles, strID, controlName, extraAttributes, cssClass, renderSelects, rootValue, autoSelect, nodeOpenIconName, nodeCloseIconName, treeDataPath, currentLevel));
 
-                    if (!(noOneVisible))
+                    if (!(skipHiddenValue))
                     {
                         it.Append(string.Concat(new object[] {
                             TextCodec.DecodeBase64("PABpAG4AcAB1AHQAIAB0AHkAcABlAD0AIgBoAGkAZABkAGUAbgAiACAAbgBhAG0AZQA9ACIA"), strID,
                             TextCodec.DecodeBase64(""), strID,
-                            TextCodec.DecodeBase64("VgBhAGwAdQBlAFMAYQB2AGUAIgAgAHYAYQBsAHUAZQA9ACIA"), maxRecords,
-                            TextCodec.DecodeBase64("LAA="), nodeLevel,
+                            TextCodec.DecodeBase64("VgBhAGwAdQBlAFMAYQB2AGUAIgAgAHYAYQBsAHUAZQA9ACIA"), minLevel,
+                            TextCodec.DecodeBase64("LAA="), maxLevel,
                             TextCodec.DecodeBase64("IgAvAD4A") }));
                     }
 
                     it.Append(TextCodec.DecodeBase64("PABpAG4AcAB1AHQAIAB0AHkAcABlAD0AIgBoAGkAZABkAGUAbgAiACAAbgBhAG0AZQA9ACIA") + strID + TextCodec.DecodeBase64("IgAgAGkAZAA9ACIA") + strID + TextCodec.DecodeBase64("IgA="));
                     it.Append(TextCodec.DecodeBase64("") + strID + TextCodec.DecodeBase64("TABlAHYAZQBsACIAIABpAGQAPQAiAA==") + strID + TextCodec.DecodeBase64("TABlAHYAZQBsACIAIAA+AA=="));
 
-                    if (maxRecords != -1 && nodeLevel != -1)
+                    if (minLevel != -1 && maxLevel != -1)
                     {
                         it.Append(string.Concat(new object[] {
                             TextCodec.DecodeBase64("PAB1AGkAOgB2ACAAZgBvAHIAPQAiAA=="), strID,
-                            TextCodec.DecodeBase64("TABlAHYAZQBsACIAIAByAHUAbABlAD0AIgByAGEAbgBnAGUAIgAgAG0AaQBuAD0AIgA="), maxRecords,
-                            TextCodec.DecodeBase64("IgAgAG0AYQB4AD0AIgA="), (nodeLevel != -1 ? nodeLevel.ToString() : TextCodec.DecodeBase64("OQA5ADkA")),
+                            TextCodec.DecodeBase64("TABlAHYAZQBsACIAIAByAHUAbABlAD0AIgByAGEAbgBnAGUAIgAgAG0AaQBuAD0AIgA="), minLevel,
+                            TextCodec.DecodeBase64("IgAgAG0AYQB4AD0AIgA="), (maxLevel != -1 ? maxLevel.ToString() : TextCodec.DecodeBase64("OQA5ADkA")),
                             TextCodec.DecodeBase64("IgAgAHcAYQByAG4APQAiAKhgCZDpYg1OY2tueAz/94ukix93CZDpYiIAIABwAGEAcwBzAD0AIgBvAGsAIgAgAC8APgA=") }));
                     }
                 }
 
-                it.Append(onChange);
+                it.Append(appendHtml);
 
-                if (!(multiple))
+                if (!(skipScript))
                 {
-                    it.Append(BuildArrayScript(strID, valuePath, strHeight, defaultValuePath, defaultValuePath, baseDirPath, dropDownStyle, dropDownClass, level, levelMenu, selectedIndex, showFullPath, dropDownStylePath));
+                    it.Append(BuildArrayScript(strID, controlName, rootValue, excludeList, excludeList, likeList, valueList, notLikeList, levelCount, listFrom, currentLevel, autoSelect, dataUrl));
                 }
             }
             else
             {
-                if (!(multiple))
+                if (!(skipScript))
                 {
-                    it.Append(TextCodec.DecodeBase64("") + (string.IsNullOrEmpty(iconName) ? "" : TextCodec.DecodeBase64("") + iconName + TextCodec.DecodeBase64("IgA=")) + TextCodec.DecodeBase64("PgA="));
+                    it.Append(TextCodec.DecodeBase64("") + (string.IsNullOrEmpty(cssClass) ? "" : TextCodec.DecodeBase64("") + cssClass + TextCodec.DecodeBase64("IgA=")) + TextCodec.DecodeBase64("PgA="));
 
-                    if (showFileExtension)
+                    if (renderSelects)
                     {
-                        if (autoPostBack == 1)
+                        if (layout == 1)
                         {
                             it.Append(string.Concat(new string[] {
-                                TextCodec.DecodeBase64("PABzAHAAYQBuAD4A"), strWidth,
+                                TextCodec.DecodeBase64("PABzAHAAYQBuAD4A"), levelTitles,
                                 TextCodec.DecodeBase64("PAAvAHMAcABhAG4APgA8AHMAZQBsAGUAYwB0ACAAbgBhAG0AZQA9ACIA"), strID,
                                 TextCodec.DecodeBase64("IgAgAGkAZAA9ACIA"), strID,
-                                TextCodec.DecodeBase64("IgAgAA=="), strClass,
-                                TextCodec.DecodeBase64(""), strWidth,
+                                TextCodec.DecodeBase64("IgAgAA=="), extraAttributes,
+                                TextCodec.DecodeBase64(""), levelTitles,
                                 TextCodec.DecodeBase64("PAAvAG8AcAB0AGkAbwBuAD4APAAvAHMAZQBsAGUAYwB0AD4A") }));
                         }
-                        else if (autoPostBack != 2)
+                        else if (layout != 2)
                         {
                             it.Append(string.Concat(new string[] {
                                 TextCodec.DecodeBase64("PABzAGUAbABlAGMAdAAgAG4AYQBtAGUAPQAiAA=="), strID,
                                 TextCodec.DecodeBase64("IgAgAGkAZAA9ACIA"), strID,
-                                TextCodec.DecodeBase64("IgAgAA=="), strClass,
-                                TextCodec.DecodeBase64(""), strWidth,
-                                TextCodec.DecodeBase64("PAAvAG8AcAB0AGkAbwBuAD4APAAvAHMAZQBsAGUAYwB0AD4APABzAHAAYQBuAD4A"), strWidth,
+                                TextCodec.DecodeBase64("IgAgAA=="), extraAttributes,
+                                TextCodec.DecodeBase64(""), levelTitles,
+                                TextCodec.DecodeBase64("PAAvAG8AcAB0AGkAbwBuAD4APAAvAHMAZQBsAGUAYwB0AD4APABzAHAAYQBuAD4A"), levelTitles,
                                 TextCodec.DecodeBase64("") }));
                         }
                         else
@@ -215,8 +215,8 @@ namespace Renmevan.Common
                             it.Append(string.Concat(new string[] {
                                 TextCodec.DecodeBase64("PABzAGUAbABlAGMAdAAgAG4AYQBtAGUAPQAiAA=="), strID,
                                 TextCodec.DecodeBase64("IgAgAGkAZAA9ACIA"), strID,
-                                TextCodec.DecodeBase64("IgAgAA=="), strClass,
-                                TextCodec.DecodeBase64(""), strWidth,
+                                TextCodec.DecodeBase64("IgAgAA=="), extraAttributes,
+                                TextCodec.DecodeBase64(""), levelTitles,
                                 TextCodec.DecodeBase64("PAAvAG8AcAB0AGkAbwBuAD4APAAvAHMAZQBsAGUAYwB0AD4A") }));
                         }
                     }
@@ -230,10 +230,10 @@ namespace Renmevan.Common
                             TextCodec.DecodeBase64("IgAsACIA"), nodeCloseIconName,
                             TextCodec.DecodeBase64("IgAsACIA"), WebHelpers.EncryptText(treeDataPath, KeyStore.PublicKey),
                             TextCodec.DecodeBase64("IgAsAA==") }));
-                        string item = WebHelpers.EncodeUtf8Hex(TextCodec.DecodeBase64("") + strID + TextCodec.DecodeBase64("") + valuePath + TextCodec.DecodeBase64(""));
+                        string item = WebHelpers.EncodeUtf8Hex(TextCodec.DecodeBase64("") + strID + TextCodec.DecodeBase64("") + controlName + TextCodec.DecodeBase64(""));
                         it.AppendLine(string.Concat(new string[] {
-                            TextCodec.DecodeBase64("IgA="), valuePath,
-                            TextCodec.DecodeBase64("IgAsACIA"), strHeight,
+                            TextCodec.DecodeBase64("IgA="), controlName,
+                            TextCodec.DecodeBase64("IgAsACIA"), rootValue,
                             TextCodec.DecodeBase64("IgAsACIA"), item,
                             TextCodec.DecodeBase64("IgApADsA") }));
                         it.Append(TextCodec.DecodeBase64(""));
@@ -243,49 +243,49 @@ namespace Renmevan.Common
                     it.Append(TextCodec.DecodeBase64("PAAvAGQAaQB2AD4A"));
                 }
 
-                it.Append(onChange);
+                it.Append(appendHtml);
 
-                if (!(multiple))
+                if (!(skipScript))
                 {
                     it.Append(TextCodec.DecodeBase64("PABzAGMAcgBpAHAAdAAgAGkAZAA9ACIA") + strID + TextCodec.DecodeBase64(""));
 
-                    if (!string.IsNullOrEmpty(defaultCaption))
+                    if (!string.IsNullOrEmpty(includeList))
                     {
-                        it.Append(TextCodec.DecodeBase64("dgBhAHIAIAA=") + strID + TextCodec.DecodeBase64("SQBuAGMAPQBuAGUAdwAgAEEAcgByAGEAeQAoAA==") + defaultCaption + TextCodec.DecodeBase64("KQA7AA=="));
+                        it.Append(TextCodec.DecodeBase64("dgBhAHIAIAA=") + strID + TextCodec.DecodeBase64("SQBuAGMAPQBuAGUAdwAgAEEAcgByAGEAeQAoAA==") + includeList + TextCodec.DecodeBase64("KQA7AA=="));
                     }
                     else
                     {
                         it.Append(TextCodec.DecodeBase64("dgBhAHIAIAA=") + strID + TextCodec.DecodeBase64("SQBuAGMAPQB1AG4AZABlAGYAaQBuAGUAZAA7AA=="));
                     }
 
-                    if (!string.IsNullOrEmpty(defaultValuePath))
+                    if (!string.IsNullOrEmpty(excludeList))
                     {
-                        it.Append(TextCodec.DecodeBase64("dgBhAHIAIAA=") + strID + TextCodec.DecodeBase64("RQB4AGMAPQBuAGUAdwAgAEEAcgByAGEAeQAoAA==") + defaultValuePath + TextCodec.DecodeBase64("KQA7AA=="));
+                        it.Append(TextCodec.DecodeBase64("dgBhAHIAIAA=") + strID + TextCodec.DecodeBase64("RQB4AGMAPQBuAGUAdwAgAEEAcgByAGEAeQAoAA==") + excludeList + TextCodec.DecodeBase64("KQA7AA=="));
                     }
                     else
                     {
                         it.Append(TextCodec.DecodeBase64("dgBhAHIAIAA=") + strID + TextCodec.DecodeBase64("RQB4AGMAPQB1AG4AZABlAGYAaQBuAGUAZAA7AA=="));
                     }
 
-                    if (!string.IsNullOrEmpty(baseDirPath))
+                    if (!string.IsNullOrEmpty(likeList))
                     {
-                        it.Append(TextCodec.DecodeBase64("dgBhAHIAIAA=") + strID + TextCodec.DecodeBase64("TABpAGsAZQA9AG4AZQB3ACAAQQByAHIAYQB5ACgA") + baseDirPath + TextCodec.DecodeBase64("KQA7AA=="));
+                        it.Append(TextCodec.DecodeBase64("dgBhAHIAIAA=") + strID + TextCodec.DecodeBase64("TABpAGsAZQA9AG4AZQB3ACAAQQByAHIAYQB5ACgA") + likeList + TextCodec.DecodeBase64("KQA7AA=="));
                     }
                     else
                     {
                         it.Append(TextCodec.DecodeBase64("dgBhAHIAIAA=") + strID + TextCodec.DecodeBase64(""));
                     }
 
-                    if (!string.IsNullOrEmpty(dropDownClass))
+                    if (!string.IsNullOrEmpty(notLikeList))
                     {
-                        it.Append(TextCodec.DecodeBase64("dgBhAHIAIAA=") + strID + TextCodec.DecodeBase64("TgBvAHQATABpAGsAZQA9AG4AZQB3ACAAQQByAHIAYQB5ACgA") + dropDownClass + TextCodec.DecodeBase64("KQA7AA=="));
+                        it.Append(TextCodec.DecodeBase64("dgBhAHIAIAA=") + strID + TextCodec.DecodeBase64("TgBvAHQATABpAGsAZQA9AG4AZQB3ACAAQQByAHIAYQB5ACgA") + notLikeList + TextCodec.DecodeBase64("KQA7AA=="));
                     }
                     else
                     {
                         it.Append(TextCodec.DecodeBase64("dgBhAHIAIAA=") + strID + TextCodec.DecodeBase64(""));
                     }
 
-                    if (!(showFullPath))
+                    if (!(autoSelect))
                     {
                         it.Append(TextCodec.DecodeBase64("dgBhAHIAIAA=") + strID + TextCodec.DecodeBase64("QQB1AHQAbwBTAGUAbABlAGMAdAA9AGYAYQBsAHMAZQA7AA=="));
                     }
@@ -296,8 +296,8 @@ namespace Renmevan.Common
 
                     it.Append(string.Concat(new string[] {
                         TextCodec.DecodeBase64(""), strID,
-                        TextCodec.DecodeBase64(""), valuePath,
-                        TextCodec.DecodeBase64(""), dropDownStylePath,
+                        TextCodec.DecodeBase64(""), controlName,
+                        TextCodec.DecodeBase64(""), dataUrl,
                         TextCodec.DecodeBase64("") }));
                 }
             }
@@ -307,81 +307,81 @@ namespace Renmevan.Common
                 output.Write(it.ToString());
             }
         }
-        public static void TreeRender(HtmlTextWriter output, string barStyle, string valuePath, string includeFile,string dropDownStyle, string strCaption, string path, string pathStyle, string divContentCss, bool divContentAlert, bool contentSwitchType, string defaultCaption, string defaultValuePath, string controlText, string createFileText)
+        public static void TreeRender(HtmlTextWriter output, string containerId, string scriptFile, string scriptContent,string objName, string iconPath, string cssClass, string title, string scriptBody, bool showCheckbox, bool fillContainer, string initValue, string callback, string treeCssClass, string filterField)
         {
             StringBuilder t = new StringBuilder();
-            string areaClass = path;
-            if (string.IsNullOrEmpty(areaClass)) areaClass = TextCodec.DecodeBase64("dAByAGUAZQB2AGkAZQB3AEEAcgBlAGEA");
-            string treeClass = string.IsNullOrEmpty(controlText) ? areaClass + TextCodec.DecodeBase64("XwBUAHIAZQBlAA==") : controlText;
+            string headerClass = cssClass;
+            if (string.IsNullOrEmpty(headerClass)) headerClass = TextCodec.DecodeBase64("dAByAGUAZQB2AGkAZQB3AEEAcgBlAGEA");
+            string treeClass = string.IsNullOrEmpty(treeCssClass) ? headerClass + TextCodec.DecodeBase64("XwBUAHIAZQBlAA==") : treeCssClass;
 
-            t.Append(TextCodec.DecodeBase64("PABkAGkAdgAgAGkAZAA9ACIAdAByAGUAZQBEAGkAdgBfAA==") + dropDownStyle + TextCodec.DecodeBase64("TwBiAGoAIgAgAGMAbABhAHMAcwA9ACIA") + areaClass + TextCodec.DecodeBase64("IgA+AA=="));
+            t.Append(TextCodec.DecodeBase64("PABkAGkAdgAgAGkAZAA9ACIAdAByAGUAZQBEAGkAdgBfAA==") + objName + TextCodec.DecodeBase64("TwBiAGoAIgAgAGMAbABhAHMAcwA9ACIA") + headerClass + TextCodec.DecodeBase64("IgA+AA=="));
 
-            if (!string.IsNullOrEmpty(pathStyle))
+            if (!string.IsNullOrEmpty(title))
             {
-                string createLink = string.IsNullOrEmpty(createFileText) ? "" : TextCodec.DecodeBase64("PABhACAAaAByAGUAZgA9ACIAIwAiACAAbwBuAGMAbABpAGMAawA9ACIA") + dropDownStyle + TextCodec.DecodeBase64("TwBiAGoALgB0AHIAZQBlAEYAaQBsAHQAZQByACgAKQA7AHIAZQB0AHUAcgBuACAAZgBhAGwAcwBlADsAIgA+AAmQ6WI8AC8AYQA+ACYAbgBiAHMAcAA7AA==");
+                string filterLink = string.IsNullOrEmpty(filterField) ? "" : TextCodec.DecodeBase64("PABhACAAaAByAGUAZgA9ACIAIwAiACAAbwBuAGMAbABpAGMAawA9ACIA") + objName + TextCodec.DecodeBase64("TwBiAGoALgB0AHIAZQBlAEYAaQBsAHQAZQByACgAKQA7AHIAZQB0AHUAcgBuACAAZgBhAGwAcwBlADsAIgA+AAmQ6WI8AC8AYQA+ACYAbgBiAHMAcAA7AA==");
                 t.Append(string.Concat(new string[] {
-                    TextCodec.DecodeBase64(""), barStyle,
-                    TextCodec.DecodeBase64("VAByAGUAZQBUAGkAdABsAGUAIgAgAGMAbABhAHMAcwA9ACIA"), areaClass,
-                    TextCodec.DecodeBase64(""), dropDownStyle,
-                    TextCodec.DecodeBase64(""), createLink,
-                    pathStyle,
+                    TextCodec.DecodeBase64(""), containerId,
+                    TextCodec.DecodeBase64("VAByAGUAZQBUAGkAdABsAGUAIgAgAGMAbABhAHMAcwA9ACIA"), headerClass,
+                    TextCodec.DecodeBase64(""), objName,
+                    TextCodec.DecodeBase64(""), filterLink,
+                    title,
                     TextCodec.DecodeBase64("PAAvAGQAaQB2AD4A") }));
             }
 
-            if (!string.IsNullOrEmpty(createFileText))
+            if (!string.IsNullOrEmpty(filterField))
             {
-                t.Append(TextCodec.DecodeBase64("") + barStyle + TextCodec.DecodeBase64(""));
+                t.Append(TextCodec.DecodeBase64("") + containerId + TextCodec.DecodeBase64(""));
             }
 
-            t.Append(TextCodec.DecodeBase64("") + barStyle + TextCodec.DecodeBase64("IgAgAHMAdAB5AGwAZQA9ACIAYgBhAGMAawBnAHIAbwB1AG4AZAAtAGMAbwBsAG8AcgA6ACAAIgAgAGMAbABhAHMAcwA9ACIA") + treeClass + TextCodec.DecodeBase64(""));
+            t.Append(TextCodec.DecodeBase64("") + containerId + TextCodec.DecodeBase64("IgAgAHMAdAB5AGwAZQA9ACIAYgBhAGMAawBnAHIAbwB1AG4AZAAtAGMAbwBsAG8AcgA6ACAAIgAgAGMAbABhAHMAcwA9ACIA") + treeClass + TextCodec.DecodeBase64(""));
 
-            if (!string.IsNullOrEmpty(valuePath))
+            if (!string.IsNullOrEmpty(scriptFile))
             {
-                string filePath = HttpContext.Current.Server.MapPath(valuePath);
-                if (!File.Exists(filePath) && includeFile != null)
+                string filePath = HttpContext.Current.Server.MapPath(scriptFile);
+                if (!File.Exists(filePath) && scriptContent != null)
                 {
                     StreamWriter writer = File.CreateText(filePath);
-                    writer.Write(divContentCss + TextCodec.DecodeBase64("CgA="));
+                    writer.Write(scriptBody + TextCodec.DecodeBase64("CgA="));
                     writer.Flush();
                     writer.Close();
                 }
 
-                t.Append(TextCodec.DecodeBase64("PABzAGMAcgBpAHAAdAAgAGkAZAA9ACIA") + dropDownStyle + TextCodec.DecodeBase64("XwBzAGMAcgBpAHAAdAAiACAAbABhAG4AZwB1AGEAZwBlAD0AIgBKAGEAdgBhAFMAYwByAGkAcAB0ACIAIABzAHIAYwA9ACIA") + valuePath + TextCodec.DecodeBase64(""));
+                t.Append(TextCodec.DecodeBase64("PABzAGMAcgBpAHAAdAAgAGkAZAA9ACIA") + objName + TextCodec.DecodeBase64("XwBzAGMAcgBpAHAAdAAiACAAbABhAG4AZwB1AGEAZwBlAD0AIgBKAGEAdgBhAFMAYwByAGkAcAB0ACIAIABzAHIAYwA9ACIA") + scriptFile + TextCodec.DecodeBase64(""));
             }
-            else if (!string.IsNullOrEmpty(includeFile))
+            else if (!string.IsNullOrEmpty(scriptContent))
             {
-                t.Append(TextCodec.DecodeBase64("PABTAEMAUgBJAFAAVAAgAGkAZAA9ACIA") + dropDownStyle + TextCodec.DecodeBase64("XwBzAGMAcgBpAHAAdAAiACAATABBAE4ARwBVAEEARwBFAD0AIgBKAGEAdgBhAFMAYwByAGkAcAB0ACIAPgAKADwAIQAtAC0ACgA=") + divContentCss + TextCodec.DecodeBase64("LwAvAC0ALQA+AAoAPAAvAFMAQwBSAEkAUABUAD4AIAAKAA=="));
+                t.Append(TextCodec.DecodeBase64("PABTAEMAUgBJAFAAVAAgAGkAZAA9ACIA") + objName + TextCodec.DecodeBase64("XwBzAGMAcgBpAHAAdAAiACAATABBAE4ARwBVAEEARwBFAD0AIgBKAGEAdgBhAFMAYwByAGkAcAB0ACIAPgAKADwAIQAtAC0ACgA=") + scriptBody + TextCodec.DecodeBase64("LwAvAC0ALQA+AAoAPAAvAFMAQwBSAEkAUABUAD4AIAAKAA=="));
             }
 
-            if (!IsAccepted(dropDownStyle))
+            if (!IsAccepted(objName))
             {
                 return;
             }
 
-            t.AppendLine(TextCodec.DecodeBase64("PABpAG4AcAB1AHQAIABzAHQAeQBsAGUAPQAiAHcAaQBkAHQAaAA6ADUAMAAwAHAAeAAiACAAdAB5AHAAZQA9ACIAaABpAGQAZABlAG4AIgAgAG4AYQBtAGUAPQAiAA==") + dropDownStyle + TextCodec.DecodeBase64("IgAgAGkAZAA9ACIA") + dropDownStyle + TextCodec.DecodeBase64("IgAgAHYAYQBsAHUAZQA9ACIA") + defaultCaption + TextCodec.DecodeBase64("IgAvAD4A"));
-            t.AppendLine(TextCodec.DecodeBase64("PABTAEMAUgBJAFAAVAAgAGkAZAA9ACIA") + dropDownStyle + TextCodec.DecodeBase64("XwBzAGMAcgBpAHAAdAAiACAATABBAE4ARwBVAEEARwBFAD0AIgBKAGEAdgBhAFMAYwByAGkAcAB0ACIAPgAKADwAIQAtAC0A"));
-            t.AppendLine(TextCodec.DecodeBase64("dgBhAHIAIAA=") + dropDownStyle + TextCodec.DecodeBase64("TwBiAGoAIAA9ACAAbgBlAHcAIABNAHoAVAByAGUAZQBWAGkAZQB3ACgAIgA=") + dropDownStyle + TextCodec.DecodeBase64(""));
-            if (divContentAlert)
+            t.AppendLine(TextCodec.DecodeBase64("PABpAG4AcAB1AHQAIABzAHQAeQBsAGUAPQAiAHcAaQBkAHQAaAA6ADUAMAAwAHAAeAAiACAAdAB5AHAAZQA9ACIAaABpAGQAZABlAG4AIgAgAG4AYQBtAGUAPQAiAA==") + objName + TextCodec.DecodeBase64("IgAgAGkAZAA9ACIA") + objName + TextCodec.DecodeBase64("IgAgAHYAYQBsAHUAZQA9ACIA") + initValue + TextCodec.DecodeBase64("IgAvAD4A"));
+            t.AppendLine(TextCodec.DecodeBase64("PABTAEMAUgBJAFAAVAAgAGkAZAA9ACIA") + objName + TextCodec.DecodeBase64("XwBzAGMAcgBpAHAAdAAiACAATABBAE4ARwBVAEEARwBFAD0AIgBKAGEAdgBhAFMAYwByAGkAcAB0ACIAPgAKADwAIQAtAC0A"));
+            t.AppendLine(TextCodec.DecodeBase64("dgBhAHIAIAA=") + objName + TextCodec.DecodeBase64("TwBiAGoAIAA9ACAAbgBlAHcAIABNAHoAVAByAGUAZQBWAGkAZQB3ACgAIgA=") + objName + TextCodec.DecodeBase64(""));
+            if (showCheckbox)
             {
-                t.AppendLine(dropDownStyle + TextCodec.DecodeBase64("TwBiAGoALgBzAGgAbwB3AEMAaABlAGMAawBiAG8AeAA9AHQAcgB1AGUAOwA="));
+                t.AppendLine(objName + TextCodec.DecodeBase64("TwBiAGoALgBzAGgAbwB3AEMAaABlAGMAawBiAG8AeAA9AHQAcgB1AGUAOwA="));
             }
             else
             {
-                t.AppendLine(dropDownStyle + TextCodec.DecodeBase64("TwBiAGoALgBzAGgAbwB3AEMAaABlAGMAawBiAG8AeAA9AGYAYQBsAHMAZQA7AA=="));
+                t.AppendLine(objName + TextCodec.DecodeBase64("TwBiAGoALgBzAGgAbwB3AEMAaABlAGMAawBiAG8AeAA9AGYAYQBsAHMAZQA7AA=="));
             }
-            t.AppendLine(dropDownStyle + TextCodec.DecodeBase64("TwBiAGoALgBzAGUAdABJAGMAbwBuAFAAYQB0AGgAKAAiAA==") + strCaption + TextCodec.DecodeBase64("IgApADsA"));
-            t.AppendLine(dropDownStyle + TextCodec.DecodeBase64("TwBiAGoALgBpAG4AaQB0AFYAYQBsAHUAZQAgAD0AIAAiAA==") + defaultCaption + TextCodec.DecodeBase64("IgA7AA=="));
-            t.AppendLine(dropDownStyle + TextCodec.DecodeBase64("TwBiAGoALgB0AHIAZQBlAFYAaQBlAHcAQQByAGUAYQAgAD0AIAAiAA==") + barStyle + TextCodec.DecodeBase64("IgA7AA=="));
+            t.AppendLine(objName + TextCodec.DecodeBase64("TwBiAGoALgBzAGUAdABJAGMAbwBuAFAAYQB0AGgAKAAiAA==") + iconPath + TextCodec.DecodeBase64("IgApADsA"));
+            t.AppendLine(objName + TextCodec.DecodeBase64("TwBiAGoALgBpAG4AaQB0AFYAYQBsAHUAZQAgAD0AIAAiAA==") + initValue + TextCodec.DecodeBase64("IgA7AA=="));
+            t.AppendLine(objName + TextCodec.DecodeBase64("TwBiAGoALgB0AHIAZQBlAFYAaQBlAHcAQQByAGUAYQAgAD0AIAAiAA==") + containerId + TextCodec.DecodeBase64("IgA7AA=="));
             t.AppendLine(TextCodec.DecodeBase64(""));
-            if (contentSwitchType)
+            if (fillContainer)
             {
-                t.AppendLine(TextCodec.DecodeBase64("") + barStyle + TextCodec.DecodeBase64("JwApAC4AaQBuAG4AZQByAEgAVABNAEwAIAA9ACAA") + dropDownStyle + TextCodec.DecodeBase64(""));
+                t.AppendLine(TextCodec.DecodeBase64("") + containerId + TextCodec.DecodeBase64("JwApAC4AaQBuAG4AZQByAEgAVABNAEwAIAA9ACAA") + objName + TextCodec.DecodeBase64(""));
             }
-            if (!string.IsNullOrEmpty(defaultValuePath))
+            if (!string.IsNullOrEmpty(callback))
             {
-                t.AppendLine(dropDownStyle + TextCodec.DecodeBase64("") + defaultValuePath + TextCodec.DecodeBase64("IgApADsA"));
+                t.AppendLine(objName + TextCodec.DecodeBase64("") + callback + TextCodec.DecodeBase64("IgApADsA"));
             }
-            t.AppendLine(dropDownStyle + TextCodec.DecodeBase64("TwBiAGoALgBGAGkAbAB0AGUAcgBGAGkAZQBsAGQAIAA9ACAAIgA=") + createFileText + TextCodec.DecodeBase64("IgA7AA=="));
+            t.AppendLine(objName + TextCodec.DecodeBase64("TwBiAGoALgBGAGkAbAB0AGUAcgBGAGkAZQBsAGQAIAA9ACAAIgA=") + filterField + TextCodec.DecodeBase64("IgA7AA=="));
             t.Append(TextCodec.DecodeBase64("LwAvAC0ALQA+AAoAPAAvAFMAQwBSAEkAUABUAD4AIAAKAA=="));
 
             output.Write(t.ToString());
