@@ -10,7 +10,7 @@ namespace App.Data2
 
         public static void ApplyTableUpdate(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
         {
-            SqlConnection connection = SqlHelper.xc2f01cb70e7380c2();
+            SqlConnection connection = SqlHelper.CreateConnection();
             try
             {
                 string leftBracket = StringUtil.FromBase64Text("WwA=");
@@ -22,9 +22,9 @@ namespace App.Data2
                     condition = " and " + condition;
                 }
 
-                string currentId = SqlHelper.x9f27f896f05e0d04(connection, CommandType.Text, "select " + idField + StringUtil.FromBase64Text("IABmAHIAbwBtACAA") + tableName + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + matchField + StringUtil.FromBase64Text("PQA=") + matchValue).ToString();
+                string currentId = SqlHelper.ExecuteScalar(connection, CommandType.Text, "select " + idField + StringUtil.FromBase64Text("IABmAHIAbwBtACAA") + tableName + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + matchField + StringUtil.FromBase64Text("PQA=") + matchValue).ToString();
 
-                object countValue = SqlHelper.x9f27f896f05e0d04(connection, CommandType.Text,
+                object countValue = SqlHelper.ExecuteScalar(connection, CommandType.Text,
                     "select temp1 from "
                     + tableName
                     + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + idField + StringUtil.FromBase64Text("PQA=") + currentId);
@@ -32,7 +32,7 @@ namespace App.Data2
                 int recordCount = int.Parse(countValue.ToString());
                 if (recordCount > 1)
                 {
-                    SqlHelper.xec8928bbcf2e5e60(connection, CommandType.Text, StringUtil.FromBase64Text("dQBwAGQAYQB0AGUAIAA=") + tableName
+                    SqlHelper.ExecuteNonQuery(connection, CommandType.Text, StringUtil.FromBase64Text("dQBwAGQAYQB0AGUAIAA=") + tableName
                         + StringUtil.FromBase64Text("IABzAGUAdAAgAA==") + idField + StringUtil.FromBase64Text("PQA=") + idField
                         + StringUtil.FromBase64Text("KwAxACAAdwBoAGUAcgBlACAA") + idField + StringUtil.FromBase64Text("PgA9AA==") + currentId
                         + StringUtil.FromBase64Text("IABhAG4AZAAgAA==") + matchField + StringUtil.FromBase64Text("PAA+AA==") + matchValue);
@@ -41,14 +41,14 @@ namespace App.Data2
                 object neighborValue;
                 if (direction == 1)
                 {
-                    neighborValue = SqlHelper.x9f27f896f05e0d04(connection, CommandType.Text,
+                    neighborValue = SqlHelper.ExecuteScalar(connection, CommandType.Text,
                         StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIAB0AG8AcAAgADEAIAA=") + idField + StringUtil.FromBase64Text("IABmAHIAbwBtACAA") + tableName
                         + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + idField + StringUtil.FromBase64Text("PAA=") + currentId + condition
                         + StringUtil.FromBase64Text("IABvAHIAZABlAHIAIABiAHkAIAA=") + idField + StringUtil.FromBase64Text("IABkAGUAcwBjAA=="), parameters);
                 }
                 else
                 {
-                    neighborValue = SqlHelper.x9f27f896f05e0d04(connection, CommandType.Text,
+                    neighborValue = SqlHelper.ExecuteScalar(connection, CommandType.Text,
                         StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIAB0AG8AcAAgADEAIAA=") + idField + StringUtil.FromBase64Text("IABmAHIAbwBtACAA") + tableName
                         + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + idField + StringUtil.FromBase64Text("PgA=") + currentId + condition
                         + StringUtil.FromBase64Text("IABvAHIAZABlAHIAIABiAHkAIAA=") + idField + StringUtil.FromBase64Text("IAA="), parameters);
@@ -60,11 +60,11 @@ namespace App.Data2
                 }
                 string neighborId = neighborValue.ToString();
 
-                SqlHelper.xec8928bbcf2e5e60(connection, CommandType.Text, StringUtil.FromBase64Text("dQBwAGQAYQB0AGUAIAA=") + tableName
+                SqlHelper.ExecuteNonQuery(connection, CommandType.Text, StringUtil.FromBase64Text("dQBwAGQAYQB0AGUAIAA=") + tableName
                     + StringUtil.FromBase64Text("IABzAGUAdAAgAA==") + idField + StringUtil.FromBase64Text("PQAgAA==") + currentId
                     + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + idField + StringUtil.FromBase64Text("PQA=") + neighborId);
 
-                SqlHelper.xec8928bbcf2e5e60(connection, CommandType.Text, StringUtil.FromBase64Text("dQBwAGQAYQB0AGUAIAA=") + tableName
+                SqlHelper.ExecuteNonQuery(connection, CommandType.Text, StringUtil.FromBase64Text("dQBwAGQAYQB0AGUAIAA=") + tableName
                     + StringUtil.FromBase64Text("IABzAGUAdAAgAA==") + idField + StringUtil.FromBase64Text("PQAgAA==") + neighborId
                     + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + matchField + StringUtil.FromBase64Text("PQA=") + matchValue);
             }

@@ -81,11 +81,6 @@ namespace App.Data2
             return CreateConnection();
         }
 
-        public static SqlConnection xc2f01cb70e7380c2()
-        {
-            return CreateConnection();
-        }
-
         #endregion
 
         #region commands
@@ -266,11 +261,6 @@ namespace App.Data2
             return ExecuteNonQuery(transaction, commandType, commandText, commandParameters);
         }
 
-        public static int xec8928bbcf2e5e60(SqlConnection connection, CommandType commandType, string commandText, params SqlParameter[] commandParameters)
-        {
-            return ExecuteNonQuery(connection, commandType, commandText, commandParameters);
-        }
-
         #endregion
 
         #region ExecuteScalar
@@ -291,11 +281,6 @@ namespace App.Data2
         public static object ExecuteScalar(SqlTransaction transaction, CommandType commandType, string commandText, params SqlParameter[] commandParameters)
         {
             return ExecuteScalar(transaction.Connection, transaction, commandType, commandText, commandParameters);
-        }
-
-        public static object x9f27f896f05e0d04(SqlConnection connection, CommandType commandType, string commandText, params SqlParameter[] commandParameters)
-        {
-            return ExecuteScalar(connection, commandType, commandText, commandParameters);
         }
 
         #endregion

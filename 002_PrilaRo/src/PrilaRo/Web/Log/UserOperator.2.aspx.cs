@@ -96,7 +96,7 @@ namespace PrilaRo.Web.Log
             string sessionKey = ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("");
             UserContext user = (UserContext)Session[sessionKey];
             UserOperatorBLL bll = new UserOperatorBLL(connectionInfo, user);
-            using (SqlConnection conn = SqlHelper.xc2f01cb70e7380c2())
+            using (SqlConnection conn = SqlHelper.CreateConnection())
             {
                 usModuleIDSearch.Sql = JobQueries.x3be09486db95d64f;
                 usModuleIDSearch.LoadData(conn);
