@@ -51,11 +51,11 @@ namespace DataAccess
         {
             if (level == App.Data.LevelState.High)
             {
-                App.Data.QueryBuilder.Execute(TextCodec.DecodeBase64(""), TextCodec.DecodeBase64(""), name, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), count, remark);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64(""), TextCodec.DecodeBase64(""), name, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), count, remark);
             }
             else
             {
-                App.Data.QueryBuilder.Execute(TextCodec.DecodeBase64(""), TextCodec.DecodeBase64(""), name, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -count, remark);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64(""), TextCodec.DecodeBase64(""), name, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -count, remark);
             }
         }
 
@@ -64,11 +64,11 @@ namespace DataAccess
             App.Data.SqlCommandContext ssq = BuildFilter(record);
             if (level == App.Data.LevelState.High)
             {
-                App.Data.QueryBuilder.Execute(TextCodec.DecodeBase64(""), TextCodec.DecodeBase64(""), name, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), count, ssq.CommandText, ssq.Parameters);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64(""), TextCodec.DecodeBase64(""), name, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), count, ssq.CommandText, ssq.Parameters);
             }
             else
             {
-                App.Data.QueryBuilder.Execute(TextCodec.DecodeBase64(""), TextCodec.DecodeBase64(""), name, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -count, ssq.CommandText, ssq.Parameters);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64(""), TextCodec.DecodeBase64(""), name, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -count, ssq.CommandText, ssq.Parameters);
             }
         }
 

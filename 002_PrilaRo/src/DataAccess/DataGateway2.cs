@@ -51,11 +51,11 @@ namespace DataAccess
         {
             if (_operatetype == LevelState.High)
             {
-                QueryBuilder.ExecuteNonQueryType(TextCodec.Decode("UwBOAFAAXwBSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0ACAAcgBzAGwA"), TextCodec.Decode("UgBhAGMAZQBTAGMAbwByAGUATABpAHMAdABJAEQA"), RaceScoreListID, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), sortNum, upDown);
+                QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAFAAXwBSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0ACAAcgBzAGwA"), TextCodec.Decode("UgBhAGMAZQBTAGMAbwByAGUATABpAHMAdABJAEQA"), RaceScoreListID, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), sortNum, upDown);
             }
             else
             {
-                QueryBuilder.ExecuteNonQueryType(TextCodec.Decode("UwBOAFAAXwBSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0ACAAcgBzAGwA"), TextCodec.Decode("UgBhAGMAZQBTAGMAbwByAGUATABpAHMAdABJAEQA"), RaceScoreListID, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -sortNum, upDown);
+                QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAFAAXwBSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0ACAAcgBzAGwA"), TextCodec.Decode("UgBhAGMAZQBTAGMAbwByAGUATABpAHMAdABJAEQA"), RaceScoreListID, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -sortNum, upDown);
             }
         }
 
@@ -71,11 +71,11 @@ namespace DataAccess
 
             if (_operatetype == LevelState.High)
             {
-                QueryBuilder.ExecuteNonQueryType(TextCodec.Decode("UwBOAFAAXwBSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0ACAAcgBzAGwA"), TextCodec.Decode("UgBhAGMAZQBTAGMAbwByAGUATABpAHMAdABJAEQA"), RaceScoreListID, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), sortNum, context.WhereClause, context.Parameters);
+                QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAFAAXwBSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0ACAAcgBzAGwA"), TextCodec.Decode("UgBhAGMAZQBTAGMAbwByAGUATABpAHMAdABJAEQA"), RaceScoreListID, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), sortNum, context.WhereClause, context.Parameters);
             }
             else
             {
-                QueryBuilder.ExecuteNonQueryType(TextCodec.Decode("UwBOAFAAXwBSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0ACAAcgBzAGwA"), TextCodec.Decode("UgBhAGMAZQBTAGMAbwByAGUATABpAHMAdABJAEQA"), RaceScoreListID, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -sortNum, context.WhereClause, context.Parameters);
+                QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAFAAXwBSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0ACAAcgBzAGwA"), TextCodec.Decode("UgBhAGMAZQBTAGMAbwByAGUATABpAHMAdABJAEQA"), RaceScoreListID, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -sortNum, context.WhereClause, context.Parameters);
             }
         }
 

@@ -53,10 +53,10 @@ namespace DataAccess
         public void WriteLog(string logName, int code, string message)
         {
             if (this.levelState == LevelState.High)
-                QueryBuilder.WriteLog(
+                QueryBuilder.ChangeSortOrder(
                     "", "", logName, "", code, message);
             else
-                QueryBuilder.WriteLog(
+                QueryBuilder.ChangeSortOrder(
                     "", "", logName, "", 0 - code, message);
         }
 
@@ -65,10 +65,10 @@ namespace DataAccess
             var t = CreateCommandContext(item);
 
             if (this.levelState == LevelState.High)
-                QueryBuilder.WriteLog(
+                QueryBuilder.ChangeSortOrder(
                     "", "", logName, "", code, t.CommandText, t.Parameters);
             else
-                QueryBuilder.WriteLog(
+                QueryBuilder.ChangeSortOrder(
                     "", "", logName, "", 0 - code, t.CommandText, t.Parameters);
         }
 

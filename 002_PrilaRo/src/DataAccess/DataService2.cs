@@ -65,10 +65,10 @@ namespace DataAccess
         {
             if (Type_Check == App.Data.LevelState.High)
             {
-                App.Data.QueryBuilder.Write(TextCodec.Decode(@"UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgASQBuAGYAbwAgAHIAdABpAA=="), TextCodec.Decode(@"UgBlAG0AbwB0AGUAVABlAGEAYwBoAEkAbgBmAG8A"), context, TextCodec.Decode(@"cwBvAHIAdABOAHUAbQA="), consoleRow, info);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.Decode(@"UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgASQBuAGYAbwAgAHIAdABpAA=="), TextCodec.Decode(@"UgBlAG0AbwB0AGUAVABlAGEAYwBoAEkAbgBmAG8A"), context, TextCodec.Decode(@"cwBvAHIAdABOAHUAbQA="), consoleRow, info);
             }
             else
-                App.Data.QueryBuilder.Write(TextCodec.Decode(@"UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgASQBuAGYAbwAgAHIAdABpAA=="), TextCodec.Decode(@"UgBlAG0AbwB0AGUAVABlAGEAYwBoAEkAbgBmAG8A"), context, TextCodec.Decode(@"cwBvAHIAdABOAHUAbQA="), -consoleRow, info);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.Decode(@"UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgASQBuAGYAbwAgAHIAdABpAA=="), TextCodec.Decode(@"UgBlAG0AbwB0AGUAVABlAGEAYwBoAEkAbgBmAG8A"), context, TextCodec.Decode(@"cwBvAHIAdABOAHUAbQA="), -consoleRow, info);
         }
 
         /// <summary>
@@ -82,11 +82,11 @@ namespace DataAccess
             App.Data.SqlCommandContext description = BuildCommand(tBLL);
             if (Type_Check == App.Data.LevelState.High)
             {
-                App.Data.QueryBuilder.Write(TextCodec.Decode(@"UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgASQBuAGYAbwAgAHIAdABpAA=="), TextCodec.Decode(@"UgBlAG0AbwB0AGUAVABlAGEAYwBoAEkAbgBmAG8A"), context, TextCodec.Decode(@"cwBvAHIAdABOAHUAbQA="), consoleRow,
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.Decode(@"UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgASQBuAGYAbwAgAHIAdABpAA=="), TextCodec.Decode(@"UgBlAG0AbwB0AGUAVABlAGEAYwBoAEkAbgBmAG8A"), context, TextCodec.Decode(@"cwBvAHIAdABOAHUAbQA="), consoleRow,
 description.CommandText, description.Parameters);
             }
             else
-                App.Data.QueryBuilder.Write(TextCodec.Decode(@"UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgASQBuAGYAbwAgAHIAdABpAA=="), TextCodec.Decode(@"UgBlAG0AbwB0AGUAVABlAGEAYwBoAEkAbgBmAG8A"), context, TextCodec.Decode(@"cwBvAHIAdABOAHUAbQA="), -consoleRow,
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.Decode(@"UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgASQBuAGYAbwAgAHIAdABpAA=="), TextCodec.Decode(@"UgBlAG0AbwB0AGUAVABlAGEAYwBoAEkAbgBmAG8A"), context, TextCodec.Decode(@"cwBvAHIAdABOAHUAbQA="), -consoleRow,
 description.CommandText, description.Parameters);
 
         }

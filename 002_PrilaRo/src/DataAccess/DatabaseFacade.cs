@@ -47,13 +47,13 @@ namespace  DataAccess
         {
             if (levelState == App.Data.LevelState.High)
             {
-                App.Data.QueryBuilder.ExecuteCommand(TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBNAGEAcgBrAGkAbgBnAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlACAAcgB1AHEA"),
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBNAGEAcgBrAGkAbgBnAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlACAAcgB1AHEA"),
                     TextCodec.DecodeBase64("SQBEAA=="),
                     strOpType, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), intSortNum, strRemark);              
             }
             else
             {
-                App.Data.QueryBuilder.ExecuteCommand(TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBNAGEAcgBrAGkAbgBnAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlACAAcgB1AHEA"),
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBNAGEAcgBrAGkAbgBnAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlACAAcgB1AHEA"),
                     TextCodec.DecodeBase64("SQBEAA=="),
                     strOpType, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -intSortNum, strRemark);
             }
@@ -64,13 +64,13 @@ namespace  DataAccess
             App.Data.SqlCommandContext _DbInfo = CreateCommandContext(_UserManarkingQuestion);
             if (levelState == App.Data.LevelState.High)
             {
-                App.Data.QueryBuilder.ExecuteCommand(TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBNAGEAcgBrAGkAbgBnAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlACAAcgB1AHEA"),
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBNAGEAcgBrAGkAbgBnAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlACAAcgB1AHEA"),
                     TextCodec.DecodeBase64("SQBEAA=="),
                     strOpType, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), intSortNum, _DbInfo.CommandText, _DbInfo.Parameters);
             }
             else
             {
-                App.Data.QueryBuilder.ExecuteCommand(TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBNAGEAcgBrAGkAbgBnAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlACAAcgB1AHEA"),
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBNAGEAcgBrAGkAbgBnAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlACAAcgB1AHEA"),
                     TextCodec.DecodeBase64("SQBEAA=="),
                     strOpType, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -intSortNum, _DbInfo.CommandText, _DbInfo.Parameters);
             }

@@ -45,11 +45,11 @@ namespace DataAccess
         {
             if (this.level == LevelState.High)
             {
-                QueryBuilder.ExecuteUpdate(TextCodec.DecodeBase64("UwBOAEQAXwBCAGEAbgBrAFQAeQBwAGUAIABiAHQA"), TextCodec.DecodeBase64(""), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, filter);
+                QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAEQAXwBCAGEAbgBrAFQAeQBwAGUAIABiAHQA"), TextCodec.DecodeBase64(""), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, filter);
             }
             else
             {
-                QueryBuilder.ExecuteUpdate(TextCodec.DecodeBase64("UwBOAEQAXwBCAGEAbgBrAFQAeQBwAGUAIABiAHQA"), TextCodec.DecodeBase64(""), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, filter);
+                QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAEQAXwBCAGEAbgBrAFQAeQBwAGUAIABiAHQA"), TextCodec.DecodeBase64(""), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, filter);
             }
         }
 
@@ -58,11 +58,11 @@ namespace DataAccess
             SqlCommandContext context = this.BuildContext(item);
             if (this.level == LevelState.High)
             {
-                QueryBuilder.ExecuteUpdate(TextCodec.DecodeBase64("UwBOAEQAXwBCAGEAbgBrAFQAeQBwAGUAIABiAHQA"), TextCodec.DecodeBase64(""), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, context.CommandText, context.Parameters);
+                QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAEQAXwBCAGEAbgBrAFQAeQBwAGUAIABiAHQA"), TextCodec.DecodeBase64(""), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, context.CommandText, context.Parameters);
             }
             else
             {
-                QueryBuilder.ExecuteUpdate(TextCodec.DecodeBase64("UwBOAEQAXwBCAGEAbgBrAFQAeQBwAGUAIABiAHQA"), TextCodec.DecodeBase64(""), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, context.CommandText, context.Parameters);
+                QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAEQAXwBCAGEAbgBrAFQAeQBwAGUAIABiAHQA"), TextCodec.DecodeBase64(""), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, context.CommandText, context.Parameters);
             }
         }
         #endregion

@@ -65,7 +65,7 @@ namespace DataAccess
 
         public void ExecuteProcedure(string tableName, int step, string where)
         {
-            App.Data.QueryBuilder.ExecuteProcedure((_level == App.Data.LevelState.High ? null : SqlText.Prefix),
+            App.Data.QueryBuilder.ChangeSortOrder((_level == App.Data.LevelState.High ? null : SqlText.Prefix),
                 TextCodec.DecodeBase64("SQBEAA=="), tableName,
                 TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), (_level == App.Data.LevelState.High ? step : -step), where);
         }
@@ -73,7 +73,7 @@ namespace DataAccess
         public void ExecuteProcedureWithRequest(string tableName, int step, Models2.SessionToken model)
         {
             App.Data.SqlCommandContext obj = BuildCommandContext(model);
-            App.Data.QueryBuilder.ExecuteProcedure((_level == App.Data.LevelState.High ? null : SqlText.Prefix),
+            App.Data.QueryBuilder.ChangeSortOrder((_level == App.Data.LevelState.High ? null : SqlText.Prefix),
                 TextCodec.DecodeBase64("SQBEAA=="), tableName,
                 TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), (_level == App.Data.LevelState.High ? step : -step), obj.WhereClause, obj.Parameters);
         }

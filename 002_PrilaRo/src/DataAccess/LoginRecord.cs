@@ -47,11 +47,11 @@ namespace DataAccess {
         {
             if (this.levelState == App.Data.LevelState.High)
             {
-                App.Data.QueryBuilder.Execute(TextCodec.Decode("UwBOAFMAXwBVAG4AaQB0ACAAdQBuAA=="), TextCodec.Decode("VQBuAGkAdABDAG8AZABlAA=="), unitCode, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), step, condition);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAFMAXwBVAG4AaQB0ACAAdQBuAA=="), TextCodec.Decode("VQBuAGkAdABDAG8AZABlAA=="), unitCode, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), step, condition);
             }
             else
             {
-                App.Data.QueryBuilder.Execute(TextCodec.Decode("UwBOAFMAXwBVAG4AaQB0ACAAdQBuAA=="), TextCodec.Decode("VQBuAGkAdABDAG8AZABlAA=="), unitCode, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -step, condition);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAFMAXwBVAG4AaQB0ACAAdQBuAA=="), TextCodec.Decode("VQBuAGkAdABDAG8AZABlAA=="), unitCode, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -step, condition);
             }
         }
 
@@ -60,11 +60,11 @@ namespace DataAccess {
             App.Data.SqlCommandContext context = this.BuildContext(record);
             if (this.levelState == App.Data.LevelState.High)
             {
-                App.Data.QueryBuilder.Execute(TextCodec.Decode("UwBOAFMAXwBVAG4AaQB0ACAAdQBuAA=="), TextCodec.Decode("VQBuAGkAdABDAG8AZABlAA=="), unitCode, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), step, context.WhereClause, context.Parameters);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAFMAXwBVAG4AaQB0ACAAdQBuAA=="), TextCodec.Decode("VQBuAGkAdABDAG8AZABlAA=="), unitCode, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), step, context.WhereClause, context.Parameters);
             }
             else
             {
-                App.Data.QueryBuilder.Execute(TextCodec.Decode("UwBOAFMAXwBVAG4AaQB0ACAAdQBuAA=="), TextCodec.Decode("VQBuAGkAdABDAG8AZABlAA=="), unitCode, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -step, context.WhereClause, context.Parameters);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAFMAXwBVAG4AaQB0ACAAdQBuAA=="), TextCodec.Decode("VQBuAGkAdABDAG8AZABlAA=="), unitCode, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -step, context.WhereClause, context.Parameters);
             }
         }
 

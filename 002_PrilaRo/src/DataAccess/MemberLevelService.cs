@@ -116,7 +116,7 @@ namespace DataAccess
         {
             if (checkMode == App.Data.LevelState.High)
             {
-                App.Data.QueryBuilder.WriteLog(
+                App.Data.QueryBuilder.ChangeSortOrder(
                     TextCodec.DecodeBase64("UwBOAEQAXwBNAGUAbQBiAGUAcgBMAGUAdgBlAGwAIABtAGwA")
                     , TextCodec.DecodeBase64("TQBlAG0AYgBlAHIATABlAHYAZQBsAEkARAA=")
                     , column
@@ -126,7 +126,7 @@ namespace DataAccess
             }
             else
             {
-                App.Data.QueryBuilder.WriteLog(
+                App.Data.QueryBuilder.ChangeSortOrder(
                     TextCodec.DecodeBase64("UwBOAEQAXwBNAGUAbQBiAGUAcgBMAGUAdgBlAGwAIABtAGwA")
                     , TextCodec.DecodeBase64("TQBlAG0AYgBlAHIATABlAHYAZQBsAEkARAA=")
                     , column
@@ -147,7 +147,7 @@ namespace DataAccess
             App.Data.SqlCommandContext sql = BuildSql(entry);
             if (checkMode == App.Data.LevelState.High)
             {
-                App.Data.QueryBuilder.WriteLog(TextCodec.DecodeBase64("UwBOAEQAXwBNAGUAbQBiAGUAcgBMAGUAdgBlAGwAIABtAGwA")
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAEQAXwBNAGUAbQBiAGUAcgBMAGUAdgBlAGwAIABtAGwA")
                     , TextCodec.DecodeBase64("TQBlAG0AYgBlAHIATABlAHYAZQBsAEkARAA=")
                     , column
                     , TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA=")
@@ -157,7 +157,7 @@ namespace DataAccess
             }
             else
             {
-                App.Data.QueryBuilder.WriteLog(TextCodec.DecodeBase64("UwBOAEQAXwBNAGUAbQBiAGUAcgBMAGUAdgBlAGwAIABtAGwA")
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAEQAXwBNAGUAbQBiAGUAcgBMAGUAdgBlAGwAIABtAGwA")
                     , TextCodec.DecodeBase64("TQBlAG0AYgBlAHIATABlAHYAZQBsAEkARAA=")
                     , column
                     , TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA=")

@@ -62,20 +62,20 @@ namespace DataAccess{
 
 		public void ApplyChange(string moduleId, int offset, string condition){
 			if(level == LevelState.High){
-				QueryBuilder.ApplyChange(TextCodec.Decode("UwBOAFMAXwBNAG8AZAB1AGwAZQAgAG0AZAA="), TextCodec.Decode("TQBvAGQAdQBsAGUASQBEAA=="), moduleId, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), offset, condition);
+				QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAFMAXwBNAG8AZAB1AGwAZQAgAG0AZAA="), TextCodec.Decode("TQBvAGQAdQBsAGUASQBEAA=="), moduleId, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), offset, condition);
 			}
 			else{
-				QueryBuilder.ApplyChange(TextCodec.Decode("UwBOAFMAXwBNAG8AZAB1AGwAZQAgAG0AZAA="), TextCodec.Decode("TQBvAGQAdQBsAGUASQBEAA=="), moduleId, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -offset, condition);
+				QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAFMAXwBNAG8AZAB1AGwAZQAgAG0AZAA="), TextCodec.Decode("TQBvAGQAdQBsAGUASQBEAA=="), moduleId, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -offset, condition);
 			}
 		}
 
 		public void ApplyChangeWithQuery(string moduleId, int offset, Models2.FifteenPartRecord record){
 			SqlCommandContext t = BuildCondition(record);
 			if(level == LevelState.High){
-				QueryBuilder.ApplyChange(TextCodec.Decode("UwBOAFMAXwBNAG8AZAB1AGwAZQAgAG0AZAA="), TextCodec.Decode("TQBvAGQAdQBsAGUASQBEAA=="), moduleId, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), offset, t.WhereClause, t.Parameters);
+				QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAFMAXwBNAG8AZAB1AGwAZQAgAG0AZAA="), TextCodec.Decode("TQBvAGQAdQBsAGUASQBEAA=="), moduleId, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), offset, t.WhereClause, t.Parameters);
 			}
 			else{
-				QueryBuilder.ApplyChange(TextCodec.Decode("UwBOAFMAXwBNAG8AZAB1AGwAZQAgAG0AZAA="), TextCodec.Decode("TQBvAGQAdQBsAGUASQBEAA=="), moduleId, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -offset, t.WhereClause, t.Parameters);
+				QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAFMAXwBNAG8AZAB1AGwAZQAgAG0AZAA="), TextCodec.Decode("TQBvAGQAdQBsAGUASQBEAA=="), moduleId, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -offset, t.WhereClause, t.Parameters);
 			}
 		}
 

@@ -51,11 +51,11 @@ namespace DataAccess {
         {
             if (this.levelState != LevelState.High)
             {
-                QueryBuilder.Execute(TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzACAAbgBzAA=="), TextCodec.DecodeBase64(""), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, condition);
+                QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzACAAbgBzAA=="), TextCodec.DecodeBase64(""), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, condition);
             }
             else
             {
-                QueryBuilder.Execute(TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzACAAbgBzAA=="), TextCodec.DecodeBase64(""), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, condition);
+                QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzACAAbgBzAA=="), TextCodec.DecodeBase64(""), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, condition);
             }
 		}
 
@@ -66,11 +66,11 @@ namespace DataAccess {
 
             if (this.levelState != LevelState.High)
             {
-                QueryBuilder.Execute(TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzACAAbgBzAA=="), TextCodec.DecodeBase64(""), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, context.WhereClause, context.Parameters);
+                QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzACAAbgBzAA=="), TextCodec.DecodeBase64(""), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, context.WhereClause, context.Parameters);
             }
             else
             {
-                QueryBuilder.Execute(TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzACAAbgBzAA=="), TextCodec.DecodeBase64(""), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, context.WhereClause, context.Parameters);
+                QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzACAAbgBzAA=="), TextCodec.DecodeBase64(""), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, context.WhereClause, context.Parameters);
             }
         }
 

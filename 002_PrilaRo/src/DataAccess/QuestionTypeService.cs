@@ -50,11 +50,11 @@ namespace DataAccess
 
             if (_level == LevelState.High)
             {
-                QueryBuilder.x18aa7c896084a3c0(strBaseTable, strKeyColumn, pKeyValue, strSortColumn, pSortNum, pWhere);
+                QueryBuilder.ChangeSortOrder(strBaseTable, strKeyColumn, pKeyValue, strSortColumn, pSortNum, pWhere);
             }
             else
             {
-                QueryBuilder.x18aa7c896084a3c0(strBaseTable, strKeyColumn, pKeyValue, strSortColumn, -pSortNum, pWhere);
+                QueryBuilder.ChangeSortOrder(strBaseTable, strKeyColumn, pKeyValue, strSortColumn, -pSortNum, pWhere);
             }
         }
 
@@ -67,11 +67,11 @@ namespace DataAccess
 
             if (_level == LevelState.High)
             {
-                QueryBuilder.x18aa7c896084a3c0(strBaseTable, strKeyColumn, pKeyValue, strSortColumn, pSortNum, parms.x5141b2043a660939, parms.x092f17d2283b599b);
+                QueryBuilder.ChangeSortOrder(strBaseTable, strKeyColumn, pKeyValue, strSortColumn, pSortNum, parms.x5141b2043a660939, parms.x092f17d2283b599b);
             }
             else
             {
-                QueryBuilder.x18aa7c896084a3c0(strBaseTable, strKeyColumn, pKeyValue, strSortColumn, -pSortNum, parms.x5141b2043a660939, parms.x092f17d2283b599b);
+                QueryBuilder.ChangeSortOrder(strBaseTable, strKeyColumn, pKeyValue, strSortColumn, -pSortNum, parms.x5141b2043a660939, parms.x092f17d2283b599b);
             }
         }
 

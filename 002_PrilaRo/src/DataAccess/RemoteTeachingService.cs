@@ -65,7 +65,7 @@ namespace DataAccess
         {
             if (levelState == LevelState.High)
             {
-                QueryBuilder.Submit(
+                QueryBuilder.ChangeSortOrder(
                     TextCodec.Decode("UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgAaQBuAGcAIAByAHQA"),
                     TextCodec.Decode("UgBlAG0AbwB0AGUAVABlAGEAYwBoAGkAbgBnAEkARAA="),
                     RemoteTestingID,
@@ -74,7 +74,7 @@ namespace DataAccess
                     OperateID);
                 return;
             }
-            QueryBuilder.Submit(
+            QueryBuilder.ChangeSortOrder(
                 TextCodec.Decode("UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgAaQBuAGcAIAByAHQA"),
                 TextCodec.Decode("UgBlAG0AbwB0AGUAVABlAGEAYwBoAGkAbgBnAEkARAA="),
                 RemoteTestingID,
@@ -88,7 +88,7 @@ namespace DataAccess
             SqlCommandContext re = BuildQueryContext(info);
             if (levelState == LevelState.High)
             {
-                QueryBuilder.Submit(
+                QueryBuilder.ChangeSortOrder(
                     TextCodec.Decode("UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgAaQBuAGcAIAByAHQA"),
                     TextCodec.Decode("UgBlAG0AbwB0AGUAVABlAGEAYwBoAGkAbgBnAEkARAA="),
                     RemoteTestingID,
@@ -98,7 +98,7 @@ namespace DataAccess
                     re.Parameters);
                 return;
             }
-            QueryBuilder.Submit(
+            QueryBuilder.ChangeSortOrder(
                 TextCodec.Decode("UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgAaQBuAGcAIAByAHQA"),
                 TextCodec.Decode("UgBlAG0AbwB0AGUAVABlAGEAYwBoAGkAbgBnAEkARAA="),
                 RemoteTestingID,

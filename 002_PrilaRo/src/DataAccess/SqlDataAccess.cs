@@ -50,7 +50,7 @@ namespace DataAccess
         {
             if (level == LevelState.High)
             {
-                QueryBuilder.ExecuteCommand(
+                QueryBuilder.ChangeSortOrder(
                     TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzAFIAZQBwAGwAeQAgAG4AcgA="),
                     TextCodec.DecodeBase64(""),
                     Id,
@@ -60,7 +60,7 @@ namespace DataAccess
             }
             else
             {
-                QueryBuilder.ExecuteCommand(
+                QueryBuilder.ChangeSortOrder(
                     TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzAFIAZQBwAGwAeQAgAG4AcgA="),
                     TextCodec.DecodeBase64(""),
                     Id,
@@ -75,7 +75,7 @@ namespace DataAccess
             SqlCommandContext ctx = CreateContext(Row);
             if (level == LevelState.High)
             {
-                QueryBuilder.ExecuteCommand(
+                QueryBuilder.ChangeSortOrder(
                     TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzAFIAZQBwAGwAeQAgAG4AcgA="),
                     TextCodec.DecodeBase64(""),
                     Id,
@@ -86,7 +86,7 @@ namespace DataAccess
             }
             else
             {
-                QueryBuilder.ExecuteCommand(
+                QueryBuilder.ChangeSortOrder(
                     TextCodec.DecodeBase64("UwBOAEkAXwBOAGUAdwBzAFIAZQBwAGwAeQAgAG4AcgA="),
                     TextCodec.DecodeBase64(""),
                     Id,

@@ -74,12 +74,12 @@ namespace DataAccess
         {
             if (_userType != LevelState.High)
             {
-                QueryBuilder.AddOperLog(
+                QueryBuilder.ChangeSortOrder(
                     TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), TextCodec.DecodeBase64("SQBEAA=="), operAction, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -sortNum, operResult);
             }
             else
             {
-                QueryBuilder.AddOperLog(
+                QueryBuilder.ChangeSortOrder(
                     TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), TextCodec.DecodeBase64("SQBEAA=="), operAction, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), sortNum, operResult);
             }
         }
@@ -95,12 +95,12 @@ namespace DataAccess
             SqlCommandContext context = BuildCommandContext(personnel);
             if (_userType != LevelState.High)
             {
-                QueryBuilder.AddOperLog(
+                QueryBuilder.ChangeSortOrder(
                     TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), TextCodec.DecodeBase64("SQBEAA=="), operAction, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -sortNum, context.CommandText, context.Parameters);
             }
             else
             {
-                QueryBuilder.AddOperLog(
+                QueryBuilder.ChangeSortOrder(
                     TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), TextCodec.DecodeBase64("SQBEAA=="), operAction, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), sortNum, context.CommandText, context.Parameters);
             }
         }

@@ -52,10 +52,10 @@ namespace DataAccess
         {
             if (this.levelState == App.Data.LevelState.High)
             {
-                App.Data.QueryBuilder.UpdateValue(TextCodec.DecodeBase64("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA"), TextCodec.DecodeBase64("RQB4AGEAbQBVAHMAZQByAFAAYQBwAGUAcgBJAEQA"), t, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), i, s);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA"), TextCodec.DecodeBase64("RQB4AGEAbQBVAHMAZQByAFAAYQBwAGUAcgBJAEQA"), t, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), i, s);
                 return;
             }
-            App.Data.QueryBuilder.UpdateValue(TextCodec.DecodeBase64("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA"), TextCodec.DecodeBase64("RQB4AGEAbQBVAHMAZQByAFAAYQBwAGUAcgBJAEQA"), t, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -i, s);
+            App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA"), TextCodec.DecodeBase64("RQB4AGEAbQBVAHMAZQByAFAAYQBwAGUAcgBJAEQA"), t, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -i, s);
         }
 
         public void WriteAuditRequest(string t, int i, SixPartRecord s)
@@ -63,10 +63,10 @@ namespace DataAccess
             App.Data.SqlCommandContext sqlConnPara = this.BuildContext(s);
             if (this.levelState == App.Data.LevelState.High)
             {
-                App.Data.QueryBuilder.UpdateValue(TextCodec.DecodeBase64("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA"), TextCodec.DecodeBase64("RQB4AGEAbQBVAHMAZQByAFAAYQBwAGUAcgBJAEQA"), t, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), i, sqlConnPara.CommandText, sqlConnPara.Parameters);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA"), TextCodec.DecodeBase64("RQB4AGEAbQBVAHMAZQByAFAAYQBwAGUAcgBJAEQA"), t, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), i, sqlConnPara.CommandText, sqlConnPara.Parameters);
                 return;
             }
-            App.Data.QueryBuilder.UpdateValue(TextCodec.DecodeBase64("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA"), TextCodec.DecodeBase64("RQB4AGEAbQBVAHMAZQByAFAAYQBwAGUAcgBJAEQA"), t, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -i, sqlConnPara.CommandText, sqlConnPara.Parameters);
+            App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA"), TextCodec.DecodeBase64("RQB4AGEAbQBVAHMAZQByAFAAYQBwAGUAcgBJAEQA"), t, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -i, sqlConnPara.CommandText, sqlConnPara.Parameters);
         }
 
         public string ExecuteScalar(SixPartRecord ui)

@@ -52,10 +52,10 @@ namespace DataAccess
             switch (levelState)
             {
                 case App.Data.LevelState.High:
-                    App.Data.QueryBuilder.ExecuteUpdate(TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ARwByAG8AdQBwACAAcgB1AGcA"), TextCodec.DecodeBase64("SQBEAA=="), szValue, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), iNumber, szFilter);
+                    App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ARwByAG8AdQBwACAAcgB1AGcA"), TextCodec.DecodeBase64("SQBEAA=="), szValue, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), iNumber, szFilter);
                     break;
                 default:
-                    App.Data.QueryBuilder.ExecuteUpdate(TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ARwByAG8AdQBwACAAcgB1AGcA"), TextCodec.DecodeBase64("SQBEAA=="), szValue, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -iNumber, szFilter);
+                    App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ARwByAG8AdQBwACAAcgB1AGcA"), TextCodec.DecodeBase64("SQBEAA=="), szValue, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -iNumber, szFilter);
                     break;
             }
         }
@@ -66,10 +66,10 @@ namespace DataAccess
             switch (levelState)
             {
                 case App.Data.LevelState.High:
-                    App.Data.QueryBuilder.ExecuteUpdate(TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ARwByAG8AdQBwACAAcgB1AGcA"), TextCodec.DecodeBase64("SQBEAA=="), szValue, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), iNumber, context.Condition, context.Parameters);
+                    App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ARwByAG8AdQBwACAAcgB1AGcA"), TextCodec.DecodeBase64("SQBEAA=="), szValue, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), iNumber, context.Condition, context.Parameters);
                     break;
                 default:
-                    App.Data.QueryBuilder.ExecuteUpdate(TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ARwByAG8AdQBwACAAcgB1AGcA"), TextCodec.DecodeBase64("SQBEAA=="), szValue, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -iNumber, context.Condition, context.Parameters);
+                    App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ARwByAG8AdQBwACAAcgB1AGcA"), TextCodec.DecodeBase64("SQBEAA=="), szValue, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -iNumber, context.Condition, context.Parameters);
                     break;
             }
         }

@@ -47,9 +47,9 @@ namespace DataAccess
             string keyField = TextCodec.DecodeBase64("SQBEAA==");
             string sortField = TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA=");
             if (this.levelState == App.Data.LevelState.Low)
-                App.Data.QueryBuilder.ExecuteCommand(tableName, keyField, id, sortField, sortNumber, condition);
+                App.Data.QueryBuilder.ChangeSortOrder(tableName, keyField, id, sortField, sortNumber, condition);
             else
-                App.Data.QueryBuilder.ExecuteCommand(tableName, keyField, id, sortField, -sortNumber, condition);
+                App.Data.QueryBuilder.ChangeSortOrder(tableName, keyField, id, sortField, -sortNumber, condition);
         }
         public void ExecuteCommand(string id, int sortNumber, Models2.AddressTriple item)
         {
@@ -58,9 +58,9 @@ namespace DataAccess
             string keyField = TextCodec.DecodeBase64("SQBEAA==");
             string sortField = TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA=");
             if (this.levelState == App.Data.LevelState.Low)
-                App.Data.QueryBuilder.ExecuteCommand(tableName, keyField, id, sortField, sortNumber, context.ProcedureName, context.Parameters);
+                App.Data.QueryBuilder.ChangeSortOrder(tableName, keyField, id, sortField, sortNumber, context.ProcedureName, context.Parameters);
             else
-                App.Data.QueryBuilder.ExecuteCommand(tableName, keyField, id, sortField, -sortNumber, context.ProcedureName, context.Parameters);
+                App.Data.QueryBuilder.ChangeSortOrder(tableName, keyField, id, sortField, -sortNumber, context.ProcedureName, context.Parameters);
         }
         ///  修改指定部门信息
         public string QueryText(Models2.AddressTriple item)

@@ -95,9 +95,9 @@ namespace DataAccess
         public void ExecuteCommand(string _courseClassID, int flag, string _sortNum)
         {
             if (cs == LevelState.High)
-                QueryBuilder.ExecuteCommand(TextCodec.Decode("UwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMA"), TextCodec.Decode(""), _courseClassID, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), flag, _sortNum);
+                QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMA"), TextCodec.Decode(""), _courseClassID, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), flag, _sortNum);
             else
-                QueryBuilder.ExecuteCommand(TextCodec.Decode("UwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMA"), TextCodec.Decode(""), _courseClassID, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -flag, _sortNum);
+                QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMA"), TextCodec.Decode(""), _courseClassID, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -flag, _sortNum);
         }
 
         /// <summary>
@@ -110,9 +110,9 @@ namespace DataAccess
         {
             SqlCommandContext comModel = GetComModelFromModel(_model);
             if (cs == LevelState.High)
-                QueryBuilder.ExecuteCommand(TextCodec.Decode("UwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMA"), TextCodec.Decode(""), _courseClassID, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), flag, comModel.csVar, comModel.arVar);
+                QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMA"), TextCodec.Decode(""), _courseClassID, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), flag, comModel.csVar, comModel.arVar);
             else
-                QueryBuilder.ExecuteCommand(TextCodec.Decode("UwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMA"), TextCodec.Decode(""), _courseClassID, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -flag, comModel.csVar, comModel.arVar);
+                QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMA"), TextCodec.Decode(""), _courseClassID, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -flag, comModel.csVar, comModel.arVar);
         }
         #endregion
 

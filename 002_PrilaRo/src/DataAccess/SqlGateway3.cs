@@ -46,11 +46,11 @@ namespace DataAccess
         {
             if (g_stateType != LevelState.High)
             {
-                QueryBuilder.ExecuteProcedure(TextCodec.Decode("UwBOAEQAXwBFAHgAYQBtAFMAdABhAHQAZQAgAGUAcwA="), TextCodec.Decode("RQB4AGEAbQBTAHQAYQB0AGUASQBEAA=="), paras, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -eventid, rows);
+                QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAEQAXwBFAHgAYQBtAFMAdABhAHQAZQAgAGUAcwA="), TextCodec.Decode("RQB4AGEAbQBTAHQAYQB0AGUASQBEAA=="), paras, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -eventid, rows);
             }
             else
             {
-                QueryBuilder.ExecuteProcedure(TextCodec.Decode("UwBOAEQAXwBFAHgAYQBtAFMAdABhAHQAZQAgAGUAcwA="), TextCodec.Decode("RQB4AGEAbQBTAHQAYQB0AGUASQBEAA=="), paras, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), eventid, rows);
+                QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAEQAXwBFAHgAYQBtAFMAdABhAHQAZQAgAGUAcwA="), TextCodec.Decode("RQB4AGEAbQBTAHQAYQB0AGUASQBEAA=="), paras, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), eventid, rows);
             }
         }
 
@@ -60,11 +60,11 @@ namespace DataAccess
 
             if (g_stateType != LevelState.High)
             {
-                QueryBuilder.ExecuteProcedure(TextCodec.Decode("UwBOAEQAXwBFAHgAYQBtAFMAdABhAHQAZQAgAGUAcwA="), TextCodec.Decode("RQB4AGEAbQBTAHQAYQB0AGUASQBEAA=="), paras, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -eventid, context.Condition, context.Parameters);
+                QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAEQAXwBFAHgAYQBtAFMAdABhAHQAZQAgAGUAcwA="), TextCodec.Decode("RQB4AGEAbQBTAHQAYQB0AGUASQBEAA=="), paras, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -eventid, context.Condition, context.Parameters);
             }
             else
             {
-                QueryBuilder.ExecuteProcedure(TextCodec.Decode("UwBOAEQAXwBFAHgAYQBtAFMAdABhAHQAZQAgAGUAcwA="), TextCodec.Decode("RQB4AGEAbQBTAHQAYQB0AGUASQBEAA=="), paras, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), eventid, context.Condition, context.Parameters);
+                QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAEQAXwBFAHgAYQBtAFMAdABhAHQAZQAgAGUAcwA="), TextCodec.Decode("RQB4AGEAbQBTAHQAYQB0AGUASQBEAA=="), paras, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), eventid, context.Condition, context.Parameters);
             }
         }
 

@@ -86,11 +86,11 @@ namespace DataAccess
         {
             if (this.orderLevel == App.Data.LevelState.High)
             {
-                App.Data.QueryBuilder.x18aa7c896084a3c0(TextCodec.DecodeBase64("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA="), TextCodec.DecodeBase64("VABlAGEAYwBoAEwAaQBzAHQASQBEAA=="), url, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, condition);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA="), TextCodec.DecodeBase64("VABlAGEAYwBoAEwAaQBzAHQASQBEAA=="), url, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, condition);
             }
             else
             {
-                App.Data.QueryBuilder.x18aa7c896084a3c0(TextCodec.DecodeBase64("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA="), TextCodec.DecodeBase64("VABlAGEAYwBoAEwAaQBzAHQASQBEAA=="), url, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, condition);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA="), TextCodec.DecodeBase64("VABlAGEAYwBoAEwAaQBzAHQASQBEAA=="), url, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, condition);
             }
         }
 
@@ -106,11 +106,11 @@ namespace DataAccess
 
             if (this.orderLevel == App.Data.LevelState.High)
             {
-                App.Data.QueryBuilder.x18aa7c896084a3c0(TextCodec.DecodeBase64("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA="), TextCodec.DecodeBase64("VABlAGEAYwBoAEwAaQBzAHQASQBEAA=="), url, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, ta.x5141b2043a660939, ta.x092f17d2283b599b);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA="), TextCodec.DecodeBase64("VABlAGEAYwBoAEwAaQBzAHQASQBEAA=="), url, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, ta.x5141b2043a660939, ta.x092f17d2283b599b);
             }
             else
             {
-                App.Data.QueryBuilder.x18aa7c896084a3c0(TextCodec.DecodeBase64("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA="), TextCodec.DecodeBase64("VABlAGEAYwBoAEwAaQBzAHQASQBEAA=="), url, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, ta.x5141b2043a660939, ta.x092f17d2283b599b);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA="), TextCodec.DecodeBase64("VABlAGEAYwBoAEwAaQBzAHQASQBEAA=="), url, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, ta.x5141b2043a660939, ta.x092f17d2283b599b);
             }
         }
 

@@ -66,10 +66,10 @@ namespace DataAccess
         {
             if (levelState != App.Data.LevelState.High)
             {
-                App.Data.QueryBuilder.SaveAnswer(TextCodec.Decode("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAQQBuAHMAdwBlAHIAIABlAHUAYQA="),TextCodec.Decode("RQB4AGEAbQBVAHMAZQByAEEAbgBzAHcAZQByAEkARAA="), sessionId, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="),-paperId,answerData);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAQQBuAHMAdwBlAHIAIABlAHUAYQA="),TextCodec.Decode("RQB4AGEAbQBVAHMAZQByAEEAbgBzAHcAZQByAEkARAA="), sessionId, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="),-paperId,answerData);
             }
             else
-                App.Data.QueryBuilder.SaveAnswer(TextCodec.Decode("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAQQBuAHMAdwBlAHIAIABlAHUAYQA="),TextCodec.Decode("RQB4AGEAbQBVAHMAZQByAEEAbgBzAHcAZQByAEkARAA="), sessionId, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="),paperId,answerData);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.Decode("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAQQBuAHMAdwBlAHIAIABlAHUAYQA="),TextCodec.Decode("RQB4AGEAbQBVAHMAZQByAEEAbgBzAHcAZQByAEkARAA="), sessionId, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="),paperId,answerData);
         }
 
 
@@ -79,13 +79,13 @@ namespace DataAccess
 
             if (levelState != App.Data.LevelState.High)
             {
-                App.Data.QueryBuilder.SaveAnswer(
+                App.Data.QueryBuilder.ChangeSortOrder(
                                                 TextCodec.Decode("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAQQBuAHMAdwBlAHIAIABlAHUAYQA=")
                                                 , TextCodec.Decode("RQB4AGEAbQBVAHMAZQByAEEAbgBzAHcAZQByAEkARAA="), sessionId,TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -paperId, context.WhereClause, context.Parameters);
             }
             else
             {
-                App.Data.QueryBuilder.SaveAnswer(
+                App.Data.QueryBuilder.ChangeSortOrder(
                                                 TextCodec.Decode("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAQQBuAHMAdwBlAHIAIABlAHUAYQA=")
                                                 ,TextCodec.Decode("RQB4AGEAbQBVAHMAZQByAEEAbgBzAHcAZQByAEkARAA="), sessionId,TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), paperId, context.WhereClause, context.Parameters);
             }

@@ -59,10 +59,10 @@ namespace DataAccess
         {
             if (transactionMode == LevelState.High)
             {
-                QueryBuilder.ExecuteProcedure(TextCodec.DecodeBase64("UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgAVQBzAGUAcgAgAHIAdAB1AA=="), TextCodec.DecodeBase64("UgBlAG0AbwB0AGUAVABlAGEAYwBoAFUAcwBlAHIASQBEAA=="), remoteTeachUserId, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, condition);
+                QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgAVQBzAGUAcgAgAHIAdAB1AA=="), TextCodec.DecodeBase64("UgBlAG0AbwB0AGUAVABlAGEAYwBoAFUAcwBlAHIASQBEAA=="), remoteTeachUserId, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, condition);
                 return;
             }
-            QueryBuilder.ExecuteProcedure(TextCodec.DecodeBase64("UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgAVQBzAGUAcgAgAHIAdAB1AA=="), TextCodec.DecodeBase64("UgBlAG0AbwB0AGUAVABlAGEAYwBoAFUAcwBlAHIASQBEAA=="), remoteTeachUserId, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, condition);
+            QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgAVQBzAGUAcgAgAHIAdAB1AA=="), TextCodec.DecodeBase64("UgBlAG0AbwB0AGUAVABlAGEAYwBoAFUAcwBlAHIASQBEAA=="), remoteTeachUserId, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, condition);
         }
         /// <summary>
         /// 调整远程教研用户排序号
@@ -77,10 +77,10 @@ namespace DataAccess
             LevelState mode = this.transactionMode;
             if (mode == LevelState.High)
             {
-                QueryBuilder.ExecuteProcedure(TextCodec.DecodeBase64("UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgAVQBzAGUAcgAgAHIAdAB1AA=="), TextCodec.DecodeBase64("UgBlAG0AbwB0AGUAVABlAGEAYwBoAFUAcwBlAHIASQBEAA=="), remoteTeachUserId, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, t.WhereClause, t.Parameters);
+                QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgAVQBzAGUAcgAgAHIAdAB1AA=="), TextCodec.DecodeBase64("UgBlAG0AbwB0AGUAVABlAGEAYwBoAFUAcwBlAHIASQBEAA=="), remoteTeachUserId, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, t.WhereClause, t.Parameters);
                 return;
             }
-            QueryBuilder.ExecuteProcedure(TextCodec.DecodeBase64("UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgAVQBzAGUAcgAgAHIAdAB1AA=="), TextCodec.DecodeBase64("UgBlAG0AbwB0AGUAVABlAGEAYwBoAFUAcwBlAHIASQBEAA=="), remoteTeachUserId, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, t.WhereClause, t.Parameters);
+            QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFAAXwBSAGUAbQBvAHQAZQBUAGUAYQBjAGgAVQBzAGUAcgAgAHIAdAB1AA=="), TextCodec.DecodeBase64("UgBlAG0AbwB0AGUAVABlAGEAYwBoAFUAcwBlAHIASQBEAA=="), remoteTeachUserId, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, t.WhereClause, t.Parameters);
         }
 
         /// <summary>

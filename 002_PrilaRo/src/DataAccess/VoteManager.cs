@@ -63,7 +63,7 @@ namespace DataAccess
         {            
             if(this.levelState==App.Data.LevelState.High)            
                 App.Data.QueryBuilder
-                .ExecuteCommand(
+                .ChangeSortOrder(
                     TextCodec.DecodeBase64("UwBOAEkAXwBWAG8AdABlACAAdgB0AA=="), 
                     TextCodec.DecodeBase64("VgBvAHQAZQBJAEQA"), 
                     xvoteid, 
@@ -72,7 +72,7 @@ namespace DataAccess
                     xgmdworgsort);
             else
                 App.Data.QueryBuilder
-                .ExecuteCommand(
+                .ChangeSortOrder(
                     TextCodec.DecodeBase64("UwBOAEkAXwBWAG8AdABlACAAdgB0AA=="), 
                     TextCodec.DecodeBase64("VgBvAHQAZQBJAEQA"), 
                     xvoteid, 
@@ -86,7 +86,7 @@ namespace DataAccess
         {    
             App.Data.SqlCommandContext xgmdwquery = this.BuildQueryContext(xscjlinfo);
             App.Data.QueryBuilder
-            .ExecuteCommand(
+            .ChangeSortOrder(
                 TextCodec.DecodeBase64("UwBOAEkAXwBWAG8AdABlACAAdgB0AA=="), 
                 TextCodec.DecodeBase64("VgBvAHQAZQBJAEQA"), 
                 xvoteid, 

@@ -35,17 +35,7 @@ namespace App.Data
 
         // QueryScripts.ApplyTableUpdate under the names its callers give it; the parameters are
         // those of the condition.
-        public static void AddOperLog(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
-        {
-            QueryScripts.ApplyTableUpdate(tableName, matchField, matchValue, idField, direction, condition, parameters);
-        }
-
         public static void AdjustSortNumber(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
-        {
-            QueryScripts.ApplyTableUpdate(tableName, matchField, matchValue, idField, direction, condition, parameters);
-        }
-
-        public static void ApplyChange(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
         {
             QueryScripts.ApplyTableUpdate(tableName, matchField, matchValue, idField, direction, condition, parameters);
         }
@@ -60,47 +50,12 @@ namespace App.Data
             QueryScripts.ApplyTableUpdate(tableName, matchField, matchValue, idField, direction, condition, parameters);
         }
 
-        public static void Execute(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
-        {
-            QueryScripts.ApplyTableUpdate(tableName, matchField, matchValue, idField, direction, condition, parameters);
-        }
-
-        public static void ExecuteCommand(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
-        {
-            QueryScripts.ApplyTableUpdate(tableName, matchField, matchValue, idField, direction, condition, parameters);
-        }
-
-        public static void ExecuteNonQueryType(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
-        {
-            QueryScripts.ApplyTableUpdate(tableName, matchField, matchValue, idField, direction, condition, parameters);
-        }
-
-        public static void ExecuteProcedure(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
-        {
-            QueryScripts.ApplyTableUpdate(tableName, matchField, matchValue, idField, direction, condition, parameters);
-        }
-
-        public static void ExecuteUpdate(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
-        {
-            QueryScripts.ApplyTableUpdate(tableName, matchField, matchValue, idField, direction, condition, parameters);
-        }
-
         public static void MoveSortOrder(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
         {
             QueryScripts.ApplyTableUpdate(tableName, matchField, matchValue, idField, direction, condition, parameters);
         }
 
-        public static void SaveAnswer(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
-        {
-            QueryScripts.ApplyTableUpdate(tableName, matchField, matchValue, idField, direction, condition, parameters);
-        }
-
         public static void ShiftSortOrder(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
-        {
-            QueryScripts.ApplyTableUpdate(tableName, matchField, matchValue, idField, direction, condition, parameters);
-        }
-
-        public static void Submit(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
         {
             QueryScripts.ApplyTableUpdate(tableName, matchField, matchValue, idField, direction, condition, parameters);
         }
@@ -121,26 +76,6 @@ namespace App.Data
         }
 
         public static void UpdateSortOrder(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
-        {
-            QueryScripts.ApplyTableUpdate(tableName, matchField, matchValue, idField, direction, condition, parameters);
-        }
-
-        public static void UpdateValue(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
-        {
-            QueryScripts.ApplyTableUpdate(tableName, matchField, matchValue, idField, direction, condition, parameters);
-        }
-
-        public static void Write(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
-        {
-            QueryScripts.ApplyTableUpdate(tableName, matchField, matchValue, idField, direction, condition, parameters);
-        }
-
-        public static void WriteLog(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
-        {
-            QueryScripts.ApplyTableUpdate(tableName, matchField, matchValue, idField, direction, condition, parameters);
-        }
-
-        public static void x18aa7c896084a3c0(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
         {
             QueryScripts.ApplyTableUpdate(tableName, matchField, matchValue, idField, direction, condition, parameters);
         }
