@@ -67,11 +67,11 @@ namespace DataAccess
 
             if (_level == LevelState.High)
             {
-                QueryBuilder.ChangeSortOrder(strBaseTable, strKeyColumn, pKeyValue, strSortColumn, pSortNum, parms.x5141b2043a660939, parms.x092f17d2283b599b);
+                QueryBuilder.ChangeSortOrder(strBaseTable, strKeyColumn, pKeyValue, strSortColumn, pSortNum, parms.CommandText, parms.Parameters);
             }
             else
             {
-                QueryBuilder.ChangeSortOrder(strBaseTable, strKeyColumn, pKeyValue, strSortColumn, -pSortNum, parms.x5141b2043a660939, parms.x092f17d2283b599b);
+                QueryBuilder.ChangeSortOrder(strBaseTable, strKeyColumn, pKeyValue, strSortColumn, -pSortNum, parms.CommandText, parms.Parameters);
             }
         }
 
@@ -223,7 +223,7 @@ namespace DataAccess
         public string BuildCommandText(DetailRecord tHSQUESTIONTYPE)
         {
             SqlCommandContext parms = ToData(tHSQUESTIONTYPE);
-            return _dac.CountQuestionTypes(parms.x5141b2043a660939, parms.x092f17d2283b599b);
+            return _dac.CountQuestionTypes(parms.CommandText, parms.Parameters);
         }
 
         public DataSet SelectDataSet(DetailRecord tHSQUESTIONTYPE, int iFrom, int iCount)
@@ -231,7 +231,7 @@ namespace DataAccess
             string strMainSQL = TextCodec.DecodeBase64("cQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEACwAcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATgBhAG0AZQAsAHEAdAAuAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlAFMAdQBmAGYAaQB4ACwAcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATQBlAG0AbwA=");
             string strBaseTable = TextCodec.DecodeBase64("UwBOAEQAXwBRAHUAZQBzAHQAaQBvAG4AVAB5AHAAZQAgAHEAdAA=");
             SqlCommandContext parms = ToData(tHSQUESTIONTYPE);
-            return _dac.LoadQuestionTypeDataSet(strMainSQL, strBaseTable, parms.x5141b2043a660939, parms.x092f17d2283b599b, iFrom, iCount, TextCodec.DecodeBase64("UQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEAA=="), _level);
+            return _dac.LoadQuestionTypeDataSet(strMainSQL, strBaseTable, parms.CommandText, parms.Parameters, iFrom, iCount, TextCodec.DecodeBase64("UQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEAA=="), _level);
         }
 
         public DataSet SelectDataSetWithKind(DetailRecord tHSQUESTIONTYPE, int iFrom, int iCount, string sSortColumn, LevelState iSortType)
@@ -239,7 +239,7 @@ namespace DataAccess
             string strMainSQL = TextCodec.DecodeBase64("cQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEACwAcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATgBhAG0AZQAsAHEAdAAuAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlAFMAdQBmAGYAaQB4ACwAcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATQBlAG0AbwA=");
             string strBaseTable = TextCodec.DecodeBase64("UwBOAEQAXwBRAHUAZQBzAHQAaQBvAG4AVAB5AHAAZQAgAHEAdAA=");
             SqlCommandContext parms = ToData(tHSQUESTIONTYPE);
-            return _dac.LoadQuestionTypeDataSet(strMainSQL, strBaseTable, parms.x5141b2043a660939, parms.x092f17d2283b599b, iFrom, iCount, sSortColumn, iSortType);
+            return _dac.LoadQuestionTypeDataSet(strMainSQL, strBaseTable, parms.CommandText, parms.Parameters, iFrom, iCount, sSortColumn, iSortType);
         }
 
         public DataSet SelectAllDataSet(DetailRecord tHSQUESTIONTYPE)
@@ -254,17 +254,17 @@ namespace DataAccess
             sqlParts[1] = strMainSQL;
             sqlParts[2] = TextCodec.DecodeBase64("IABmAHIAbwBtACAA");
             sqlParts[3] = strBaseTable;
-            if (string.IsNullOrEmpty(sqlParms.x5141b2043a660939))
+            if (string.IsNullOrEmpty(sqlParms.CommandText))
             {
                 sqlParts[4] = "";
             }
             else
             {
-                sqlParts[4] = string.Concat(TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA="), sqlParms.x5141b2043a660939);
+                sqlParts[4] = string.Concat(TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA="), sqlParms.CommandText);
             }
             sqlParts[5] = TextCodec.DecodeBase64("IABvAHIAZABlAHIAIABiAHkAIABRAHUAZQBzAHQAaQBvAG4AVAB5AHAAZQBJAEQA");
 
-            return SqlHelper.ExecuteDataSet(strConnection, CommandType.Text, string.Concat(sqlParts), sqlParms.x092f17d2283b599b);
+            return SqlHelper.ExecuteDataSet(strConnection, CommandType.Text, string.Concat(sqlParts), sqlParms.Parameters);
         }
 
         public DataSet SelectByKey(string sQUESTIONTYPEID)
@@ -281,7 +281,7 @@ namespace DataAccess
             string strMainSQL = TextCodec.DecodeBase64("cQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEACwAcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATgBhAG0AZQAsAHEAdAAuAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlAFMAdQBmAGYAaQB4ACwAcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATQBlAG0AbwA=");
             string strBaseTable = TextCodec.DecodeBase64("UwBOAEQAXwBRAHUAZQBzAHQAaQBvAG4AVAB5AHAAZQAgAHEAdAA=");
             SqlCommandContext parms = ToData(tHSQUESTIONTYPE);
-            return _dac.LoadQuestionTypePage(strMainSQL, strBaseTable, parms.x5141b2043a660939, parms.x092f17d2283b599b, iFrom, iCount, sSortColumn);
+            return _dac.LoadQuestionTypePage(strMainSQL, strBaseTable, parms.CommandText, parms.Parameters, iFrom, iCount, sSortColumn);
         }
 
         #region Convert POCO into ParameterStructure (SqlCommandContext)
@@ -305,9 +305,9 @@ namespace DataAccess
 
             SqlCommandContext rv = new SqlCommandContext();
 
-            rv.x5141b2043a660939 = sqlText.ToString();
+            rv.CommandText = sqlText.ToString();
             parms.TrimToSize();
-            rv.x092f17d2283b599b = (SqlParameter[])(parms.ToArray(typeof(SqlParameter)));
+            rv.Parameters = (SqlParameter[])(parms.ToArray(typeof(SqlParameter)));
             parms.Clear();
             return rv;
         }

@@ -106,11 +106,11 @@ namespace DataAccess
 
             if (this.orderLevel == App.Data.LevelState.High)
             {
-                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA="), TextCodec.DecodeBase64("VABlAGEAYwBoAEwAaQBzAHQASQBEAA=="), url, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, ta.x5141b2043a660939, ta.x092f17d2283b599b);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA="), TextCodec.DecodeBase64("VABlAGEAYwBoAEwAaQBzAHQASQBEAA=="), url, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, ta.CommandText, ta.Parameters);
             }
             else
             {
-                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA="), TextCodec.DecodeBase64("VABlAGEAYwBoAEwAaQBzAHQASQBEAA=="), url, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, ta.x5141b2043a660939, ta.x092f17d2283b599b);
+                App.Data.QueryBuilder.ChangeSortOrder(TextCodec.DecodeBase64("UwBOAFAAXwBUAGUAYQBjAGgATABpAHMAdAAgAHQAbAA="), TextCodec.DecodeBase64("VABlAGEAYwBoAEwAaQBzAHQASQBEAA=="), url, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, ta.CommandText, ta.Parameters);
             }
         }
 
@@ -273,7 +273,7 @@ namespace DataAccess
             App.Data.SqlCommandContext t = this.eSurdUxFm(record);
 
             // 返回结果
-            return this.repository.CountTeachLists(t.x5141b2043a660939, t.x092f17d2283b599b);
+            return this.repository.CountTeachLists(t.CommandText, t.Parameters);
         }
 
         /// <summary>
@@ -295,7 +295,7 @@ namespace DataAccess
             App.Data.SqlCommandContext t = this.eSurdUxFm(record);
 
             // 返回结果
-            return this.repository.GetTeachListDataSet(selectText, fromText, t.x5141b2043a660939, t.x092f17d2283b599b, startIndex, count, TextCodec.DecodeBase64("dABsAC4AcwBvAHIAdABOAHUAbQA="), this.orderLevel);
+            return this.repository.GetTeachListDataSet(selectText, fromText, t.CommandText, t.Parameters, startIndex, count, TextCodec.DecodeBase64("dABsAC4AcwBvAHIAdABOAHUAbQA="), this.orderLevel);
         }
 
         /// <summary>
@@ -319,7 +319,7 @@ namespace DataAccess
             App.Data.SqlCommandContext t = this.eSurdUxFm(record);
 
             // 返回结果
-            return this.repository.GetTeachListDataSet(selectText, fromText, t.x5141b2043a660939, t.x092f17d2283b599b, startIndex, count, orderField, orderLevel);
+            return this.repository.GetTeachListDataSet(selectText, fromText, t.CommandText, t.Parameters, startIndex, count, orderField, orderLevel);
         }
 
         /// <summary>
@@ -339,7 +339,7 @@ namespace DataAccess
             App.Data.SqlCommandContext t = this.eSurdUxFm(record);
 
             // 返回结果
-            return this.repository.GetTeachListDataSet(selectText, fromText, t.x5141b2043a660939, t.x092f17d2283b599b);
+            return this.repository.GetTeachListDataSet(selectText, fromText, t.CommandText, t.Parameters);
         }
 
         /// <summary>
@@ -391,7 +391,7 @@ namespace DataAccess
             App.Data.SqlCommandContext t = this.eSurdUxFm(record);
 
             // 返回结果
-            return this.repository.GetTeachListDataSetOrdered(selectText, fromText, t.x5141b2043a660939, t.x092f17d2283b599b, startIndex, count, fieldName);
+            return this.repository.GetTeachListDataSetOrdered(selectText, fromText, t.CommandText, t.Parameters, startIndex, count, fieldName);
         }
 
         /// <summary>

@@ -48,14 +48,12 @@ namespace App.Data
 		public string WhereSql { get { return this.CommandText; } set { this.CommandText = value; } }
 		public string csVar { get { return this.CommandText; } set { this.CommandText = value; } }
 		public string sql { get { return this.CommandText; } set { this.CommandText = value; } }
-		public string x5141b2043a660939 { get { return this.CommandText; } set { this.CommandText = value; } }
 
 		/// <summary>
 		/// The parameters under the other names callers give them.
 		/// </summary>
 		public SqlParameter[] arVar { get { return this.Parameters; } set { this.Parameters = value; } }
 		public SqlParameter[] parms { get { return this.Parameters; } set { this.Parameters = value; } }
-		public SqlParameter[] x092f17d2283b599b { get { return this.Parameters; } set { this.Parameters = value; } }
 
 		public SqlCommandContext()
 		{
