@@ -7,7 +7,7 @@ namespace App.Data
     {
         public const string CourseClassQuery = JobQueries.SqlForData;
         public const string ExamStateQuery = "select ExamStateName, ExamStateID from SND_ExamState order by SortNum";
-        public const string ModuleListQuery = JobQueries.x3be09486db95d64f;
+        public const string ModuleListQuery = JobQueries.ModuleListSql;
         public const string ModuleOrderQuery = JobQueries.ModuleGroupSql;
         public const string PlaceholderQuery = JobQueries.TypedBankSql;
         public const string StateQuery = JobQueries.StateSql;

@@ -23,7 +23,7 @@ namespace App.Data2
         public const string UnitCodeSql = UnitSql;
 
         public const string ModuleGroupSql = "select ModuleName, ModuleID from SNS_Module order by SortNum";
-        public const string x3be09486db95d64f = ModuleGroupSql;
+        public const string ModuleListSql = ModuleGroupSql;
 
         public const string StateSql = "select StateName, StateID from SND_State order by SortNum";
         public const string StateListSql = StateSql;

@@ -98,7 +98,7 @@ namespace PrilaRo.Web.Log
             UserOperatorBLL bll = new UserOperatorBLL(connectionInfo, user);
             using (SqlConnection conn = SqlHelper.CreateConnection())
             {
-                usModuleIDSearch.Sql = JobQueries.x3be09486db95d64f;
+                usModuleIDSearch.Sql = JobQueries.ModuleListSql;
                 usModuleIDSearch.LoadData(conn);
             }
             UserOperatorModel where = BuildSearchModel();
