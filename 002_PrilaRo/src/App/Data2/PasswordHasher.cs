@@ -29,7 +29,6 @@ namespace App.Data2
         public static bool IsValidId(string value) { return IsInteger(value); }
         public static bool StrDigital(string value) { return IsInteger(value); }
         public static bool ValidIsInt32(string value) { return IsInteger(value); }
-        public static bool x20cfc521944513f8(string value) { return IsInteger(value); }
 
         /// <summary>A non-negative integer: 0 or above (IsNonNegativeInteger(value, false) is a negative one).</summary>
         public static bool IsNonNegInt(string value) { return IsInteger(value) && !IsNonNegativeInteger(value, false); }

@@ -97,7 +97,6 @@ namespace App.MarkupPages
         public string[] GetSitePaths() { return GetCachedList(); }
         public string[] GetUserRights() { return GetCachedList(); }
         public string[] getBasePath() { return GetCachedList(); }
-        public string[] x969f0a77700cd983() { return GetCachedList(); }
 
         #endregion
 
@@ -144,7 +143,6 @@ namespace App.MarkupPages
         public void ShowSuccessMessage(string message) { AlertText(message, ""); }
         public void webScriptInfo(string message) { AlertText(message, ""); }
         public void webScriptMsg(string message) { AlertText(message, ""); }
-        public void xa2775a0e5064eef2(string message) { AlertText(message, ""); }
 
         /// <summary>Shows the message and goes back to the previous page when goBack is set.</summary>
         public void ShowInfo(string message, bool goBack)
@@ -188,7 +186,6 @@ namespace App.MarkupPages
         public string FormatOperatorMessage(string message) { return ToHtmlText(message); }
         public string FormatResultMessage(string message) { return ToHtmlText(message); }
         public string replacesafestr(string message) { return ToHtmlText(message); }
-        public string xf83495008ac3803b(string message) { return ToHtmlText(message); }
 
         #endregion
 
@@ -214,7 +211,6 @@ namespace App.MarkupPages
         public string JsPuls(string script) { return ToScriptBlock(script); }
         public string ScriptBlock(string script) { return ToScriptBlock(script); }
         public string ShowTimer(string script) { return ToScriptBlock(script); }
-        public string xbd42e02cbcd933d5(string script) { return ToScriptBlock(script); }
 
         #endregion
 
@@ -253,7 +249,6 @@ namespace App.MarkupPages
         public bool rchkIsLogin(string code) { return HasRightCode(code); }
         public bool ValRight(string code) { return HasRightCode(code); }
         public bool WriteOper(string code) { return HasRightCode(code); }
-        public bool x95a9c9b7c7403bbf(string code) { return HasRightCode(code); }
 
         /// <summary>Turns a list link off: it can no longer be clicked nor run its script.</summary>
         private static void DisableListLink(LinkButton button)
@@ -276,7 +271,6 @@ namespace App.MarkupPages
         public void rEditUser(LinkButton button) { DisableListLink(button); }
         public void SetDelColumnVisible(LinkButton button) { DisableListLink(button); }
         public void SetTransControl(LinkButton button) { DisableListLink(button); }
-        public void x088dea1b7e56f3ec(LinkButton button) { DisableListLink(button); }
 
         #endregion
 
@@ -311,7 +305,6 @@ namespace App.MarkupPages
         public void SetRowStyle(ref GridViewRowEventArgs e) { HighlightRow(e); }
         public void SetTransContainer(ref GridViewRowEventArgs e) { HighlightRow(e); }
         public void statOperatorMsg(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void x49187dc2a25d83d9(ref GridViewRowEventArgs e) { HighlightRow(e); }
 
         #endregion
 

@@ -45,9 +45,9 @@ namespace PrilaRo.Web.Log
             {
                 BindList();
             }
-            else if (!x95a9c9b7c7403bbf(StringUtil.FromBase64Text("NwAwADAAMgA=")))
+            else if (!HasRight(StringUtil.FromBase64Text("NwAwADAAMgA=")))
             {
-                xa2775a0e5064eef2(StringUtil.FromBase64Text(""));
+                ShowMessage(StringUtil.FromBase64Text(""));
             }
         }
 
@@ -63,20 +63,20 @@ namespace PrilaRo.Web.Log
             {
                 return;
             }
-            string[] connectionInfo = x969f0a77700cd983();
+            string[] connectionInfo = GetCachedList();
             UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("")];
             UserOperatorBLL bll = new UserOperatorBLL(connectionInfo, user);
             string message = null;
             string permission = isEdit ? StringUtil.FromBase64Text("NwAwADAAMwA=") : StringUtil.FromBase64Text("NwAwADAAMgA=");
-            if (!x95a9c9b7c7403bbf(permission))
+            if (!HasRight(permission))
             {
-                xa2775a0e5064eef2(StringUtil.FromBase64Text(""));
+                ShowMessage(StringUtil.FromBase64Text(""));
                 return;
             }
-            bool succeeded = String.IsNullOrEmpty(message) || PasswordHasher.x20cfc521944513f8(message);
+            bool succeeded = String.IsNullOrEmpty(message) || PasswordHasher.IsInteger(message);
             if (!succeeded)
             {
-                xa2775a0e5064eef2(message);
+                ShowMessage(message);
                 return;
             }
             BindList();
@@ -84,15 +84,15 @@ namespace PrilaRo.Web.Log
 
         private void BindList()
         {
-            if (!x95a9c9b7c7403bbf(StringUtil.FromBase64Text("NwAwADAAMQA=")))
+            if (!HasRight(StringUtil.FromBase64Text("NwAwADAAMQA=")))
             {
-                xa2775a0e5064eef2(StringUtil.FromBase64Text(""));
+                ShowMessage(StringUtil.FromBase64Text(""));
                 return;
             }
             ShowPanel(plList);
             ClientScriptManager clientScript = ClientScript;
-            clientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), xbd42e02cbcd933d5(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
-            string[] connectionInfo = x969f0a77700cd983();
+            clientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
+            string[] connectionInfo = GetCachedList();
             string sessionKey = ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("");
             UserContext user = (UserContext)Session[sessionKey];
             UserOperatorBLL bll = new UserOperatorBLL(connectionInfo, user);
@@ -110,7 +110,7 @@ namespace PrilaRo.Web.Log
             }
             catch (Exception ex)
             {
-                xa2775a0e5064eef2(StringUtil.FromBase64Text("") + ex.Message);
+                ShowMessage(StringUtil.FromBase64Text("") + ex.Message);
                 return;
             }
             gvUserOperatorList.DataSource = ds.Tables[0];
@@ -121,12 +121,12 @@ namespace PrilaRo.Web.Log
         {
             if (e.Row.RowType == DataControlRowType.DataRow)
             {
-                if (!x95a9c9b7c7403bbf(StringUtil.FromBase64Text("NwAwADAANAA=")))
+                if (!HasRight(StringUtil.FromBase64Text("NwAwADAANAA=")))
                 {
-                    x088dea1b7e56f3ec((LinkButton)e.Row.FindControl(StringUtil.FromBase64Text("")));
+                    DisableLink((LinkButton)e.Row.FindControl(StringUtil.FromBase64Text("")));
                 }
             }
-            x49187dc2a25d83d9(ref e);
+            ApplyRowHighlight(ref e);
         }
 
         protected void ExecuteBatch(object sender, EventArgs e)
@@ -167,19 +167,19 @@ namespace PrilaRo.Web.Log
             {
                 permission = StringUtil.FromBase64Text("MAA=");
             }
-            if (!x95a9c9b7c7403bbf(permission))
+            if (!HasRight(permission))
             {
-                xa2775a0e5064eef2(StringUtil.FromBase64Text(""));
+                ShowMessage(StringUtil.FromBase64Text(""));
                 return;
             }
-            string[] connectionInfo = x969f0a77700cd983();
+            string[] connectionInfo = GetCachedList();
             string sessionKey = string.Concat(ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")], StringUtil.FromBase64Text(""));
             UserContext user = (UserContext)Session[sessionKey];
             UserOperatorBLL bll = new UserOperatorBLL(connectionInfo, user);
             string result = bll.updateState(ids, action);
             if (!String.IsNullOrEmpty(result))
             {
-                operatorMsg.Text = xf83495008ac3803b(result);
+                operatorMsg.Text = FormatMessage(result);
             }
             BindList();
         }
@@ -193,26 +193,26 @@ namespace PrilaRo.Web.Log
         protected void HideList(object sender, CommandEventArgs e)
         {
             plList.Visible = false;
-            if (!x95a9c9b7c7403bbf(StringUtil.FromBase64Text("NwAwADAAMwA=")))
+            if (!HasRight(StringUtil.FromBase64Text("NwAwADAAMwA=")))
             {
-                xa2775a0e5064eef2(StringUtil.FromBase64Text(""));
+                ShowMessage(StringUtil.FromBase64Text(""));
             }
         }
 
         protected void DeleteOperator(object sender, CommandEventArgs e)
         {
-            if (!x95a9c9b7c7403bbf(StringUtil.FromBase64Text("NwAwADAANAA=")))
+            if (!HasRight(StringUtil.FromBase64Text("NwAwADAANAA=")))
             {
-                xa2775a0e5064eef2(StringUtil.FromBase64Text(""));
+                ShowMessage(StringUtil.FromBase64Text(""));
                 return;
             }
-            string[] connectionInfo = x969f0a77700cd983();
+            string[] connectionInfo = GetCachedList();
             UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("")];
             UserOperatorBLL bll = new UserOperatorBLL(connectionInfo, user);
             string result = bll.DeleteByID(e.CommandArgument.ToString());
             if (!String.IsNullOrEmpty(result))
             {
-                xa2775a0e5064eef2(result);
+                ShowMessage(result);
                 return;
             }
             BindList();
