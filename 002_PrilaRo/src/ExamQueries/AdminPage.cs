@@ -34,6 +34,5 @@ namespace ExamQueries
         public void GridViewListAdjust(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
 
         public void RefreshDictionaryCache(string name) { RefreshCache(name); }
-        public void SetCmdArgument(string name) { RefreshCache(name); }
     }
 }

@@ -350,13 +350,9 @@ namespace App.MarkupPages
             Application.UnLock();
         }
 
-        public void Message(string name) { DropCache(name); }
-        public void Output(string name) { DropCache(name); }
         public void RefreshCache(string name) { DropCache(name); }
         public void RefreshDictionary(string name) { DropCache(name); }
         public void ResetCache(string name) { DropCache(name); }
-        public void UpdateModule(string name) { DropCache(name); }
-        public void WriteLog(string name) { DropCache(name); }
 
         /// <summary>Marks the time the form was handed out, against a form posted twice.</summary>
         public void NoHttpHackTime_Generate()

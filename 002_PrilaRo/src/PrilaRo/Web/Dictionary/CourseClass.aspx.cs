@@ -106,7 +106,7 @@ namespace PrilaRo.Web.Dictionary
                 error(str);
                 return;
             }
-            Message("");
+            RefreshCache("");
             FormulateDataGrid();
         }
         #endregion
@@ -162,7 +162,7 @@ namespace PrilaRo.Web.Dictionary
                 error(str);
                 return;
             }
-            Message("");
+            RefreshCache("");
 
             FormulateDataGrid();
         }
@@ -185,7 +185,7 @@ namespace PrilaRo.Web.Dictionary
                 qm2 = StringUtil.FromBase64Text("MAA=");
             cc.ParentCourseClassID = qm2;
             qy.ExecuteCommand(e.CommandArgument.ToString(), -1, cc);
-            Message("");
+            RefreshCache("");
             FormulateDataGrid();
         }
         #endregion
@@ -208,7 +208,7 @@ namespace PrilaRo.Web.Dictionary
                 qm2 = StringUtil.FromBase64Text("MAA=");
             cc.ParentCourseClassID = qm2;
             qy.ExecuteCommand(e.CommandArgument.ToString(), 1, cc);
-            Message("");
+            RefreshCache("");
             FormulateDataGrid();
         }
         #endregion

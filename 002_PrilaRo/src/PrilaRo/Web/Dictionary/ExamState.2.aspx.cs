@@ -85,7 +85,7 @@ namespace PrilaRo.Web.Dictionary
                 return;
             }
 
-            UpdateModule(StringUtil.FromBase64Text("RQB4AGEAbQBTAHQAYQB0AGUA"));
+            RefreshCache(StringUtil.FromBase64Text("RQB4AGEAbQBTAHQAYQB0AGUA"));
             LoadList();
         }
 
@@ -195,7 +195,7 @@ namespace PrilaRo.Web.Dictionary
             CtrackerType.ExecuteProcedureWithRequest(e.CommandArgument.ToString(), -1, CreateCondition());
 
             //addmodule
-            UpdateModule(StringUtil.FromBase64Text("RQB4AGEAbQBTAHQAYQB0AGUA"));
+            RefreshCache(StringUtil.FromBase64Text("RQB4AGEAbQBTAHQAYQB0AGUA"));
             LoadList();
 
         }
@@ -216,7 +216,7 @@ namespace PrilaRo.Web.Dictionary
             cTrackerType.ExecuteProcedureWithRequest(e.CommandArgument.ToString(), 1, CreateCondition());
 
             //addmodule
-            UpdateModule(StringUtil.FromBase64Text("RQB4AGEAbQBTAHQAYQB0AGUA"));
+            RefreshCache(StringUtil.FromBase64Text("RQB4AGEAbQBTAHQAYQB0AGUA"));
             LoadList();
 
         }

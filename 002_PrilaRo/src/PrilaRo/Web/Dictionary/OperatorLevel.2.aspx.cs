@@ -130,7 +130,7 @@ namespace PrilaRo.Web.Dictionary
                 return;
             }
 
-            WriteLog(StringUtil.FromBase64Text("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbAA="));
+            RefreshCache(StringUtil.FromBase64Text("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbAA="));
             BindList();
         }
 
@@ -266,7 +266,7 @@ namespace PrilaRo.Web.Dictionary
                 return;
             }
 
-            WriteLog(StringUtil.FromBase64Text("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbAA="));
+            RefreshCache(StringUtil.FromBase64Text("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbAA="));
 
             BindList();
         }
@@ -290,7 +290,7 @@ namespace PrilaRo.Web.Dictionary
             OperatorLevelInfo model = NewModel();
             service.ExecuteRequest(e.CommandArgument.ToString(), -1, model);
 
-            WriteLog(StringUtil.FromBase64Text("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbAA="));
+            RefreshCache(StringUtil.FromBase64Text("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbAA="));
             BindList();
         }
 
@@ -314,7 +314,7 @@ namespace PrilaRo.Web.Dictionary
             OperatorLevelInfo model = NewModel();
             service.ExecuteRequest(e.CommandArgument.ToString(), 1, model);
 
-            WriteLog(StringUtil.FromBase64Text("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbAA="));
+            RefreshCache(StringUtil.FromBase64Text("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbAA="));
             BindList();
 
         }

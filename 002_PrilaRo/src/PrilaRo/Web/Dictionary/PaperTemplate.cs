@@ -236,7 +236,7 @@ namespace PrilaRo.Web.Dictionary
 				AlertMsg(result);
 				return;
 			}
-			Output(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
+			RefreshCache(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
 			Query();
 		}
 		private void Query()
@@ -365,7 +365,7 @@ namespace PrilaRo.Web.Dictionary
 				AlertMsg(msg);
 				return;
 			}
-			Output(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
+			RefreshCache(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
 			Query();
 		}
 
@@ -382,7 +382,7 @@ namespace PrilaRo.Web.Dictionary
 			PaperTemplateInfo condition = QueryConditionEntity();
 			string updown = e.CommandArgument.ToString();
 			pg.Save(updown, -1, condition);
-			Output(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
+			RefreshCache(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
 			Query();
 		}
 		protected void ibDown_Command(object sender, System.Web.UI.WebControls.CommandEventArgs e)
@@ -398,7 +398,7 @@ namespace PrilaRo.Web.Dictionary
 			PaperTemplateInfo condition = QueryConditionEntity();
 			string updown = e.CommandArgument.ToString();
 			pg.Save(updown, 1, condition);
-			Output(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
+			RefreshCache(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
 			Query();
 		}
         protected void Pager1_PageChanged(object sender, CommUI.PageChangedEventArgs e)

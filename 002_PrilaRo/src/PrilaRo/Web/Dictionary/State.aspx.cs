@@ -91,7 +91,7 @@ namespace PrilaRo.Web.Dictionary
                 return;
             }
 
-            SetCmdArgument(TextCodec.DecodeBase64("UwB0AGEAdABlAA=="));
+            RefreshCache(TextCodec.DecodeBase64("UwB0AGEAdABlAA=="));
             BindData();
         
         }
@@ -200,7 +200,7 @@ namespace PrilaRo.Web.Dictionary
             ConfigurationRecord curU = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.DecodeBase64("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "User"];
             StateManager bllState = new StateManager(curN, curU);
             bllState.MoveToSort(e.CommandArgument.ToString(), -1, GetQuery());
-            SetCmdArgument(TextCodec.DecodeBase64("UwB0AGEAdABlAA=="));
+            RefreshCache(TextCodec.DecodeBase64("UwB0AGEAdABlAA=="));
             BindData();
         
         }
@@ -217,7 +217,7 @@ namespace PrilaRo.Web.Dictionary
             StateManager
              bllState = new StateManager(curN, (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.DecodeBase64("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "User"]);
             bllState.MoveToSort(e.CommandArgument.ToString(), 1, GetQuery());
-            SetCmdArgument(TextCodec.DecodeBase64("UwB0AGEAdABlAA=="));
+            RefreshCache(TextCodec.DecodeBase64("UwB0AGEAdABlAA=="));
             BindData();
         
         }
