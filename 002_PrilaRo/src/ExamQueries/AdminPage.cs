@@ -27,7 +27,6 @@ namespace ExamQueries
         public string autoJs(string script) { return BuildScript(script); }
         public string CodeRow(string script) { return BuildScript(script); }
 
-        public bool CheckInputParameter(string code) { return HasRight(code); }
         public bool HasUserRight(string code) { return HasRight(code); }
 
         public void ChangeRowColor(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }

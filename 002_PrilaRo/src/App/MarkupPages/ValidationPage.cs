@@ -237,18 +237,13 @@ namespace App.MarkupPages
         public bool CheckPermission(string code) { return HasRightCode(code); }
         public bool CheckPower(string code) { return HasRightCode(code); }
         public bool checkRights(string code) { return HasRightCode(code); }
-        public bool Exists(string code) { return HasRightCode(code); }
-        public bool GetPower(string code) { return HasRightCode(code); }
         public bool hasAuth(string code) { return HasRightCode(code); }
         public bool HasPermission(string code) { return HasRightCode(code); }
         public bool HasPower(string code) { return HasRightCode(code); }
         public bool HasPrivilege(string code) { return HasRightCode(code); }
         public bool HasRight(string code) { return HasRightCode(code); }
         public bool IsAuthority(string code) { return HasRightCode(code); }
-        public bool IsUserAddRight(string code) { return HasRightCode(code); }
-        public bool rchkIsLogin(string code) { return HasRightCode(code); }
         public bool ValRight(string code) { return HasRightCode(code); }
-        public bool WriteOper(string code) { return HasRightCode(code); }
 
         /// <summary>Turns a list link off: it can no longer be clicked nor run its script.</summary>
         private static void DisableListLink(LinkButton button)

@@ -23,7 +23,7 @@ namespace PrilaRo.Web.Dictionary
                 SessionUserOper(-903102, "DictionaryMgr/CourseClass.aspx");
                 if (Request.QueryString["oper"] == StringUtil.FromBase64Text("YQBkAGQA"))
                 {
-                    if (!WriteOper(StringUtil.FromBase64Text("MwAxADAAMgA=")))
+                    if (!HasRight(StringUtil.FromBase64Text("MwAxADAAMgA=")))
                     {
                         error("权限不足");
                         return;
@@ -85,7 +85,7 @@ namespace PrilaRo.Web.Dictionary
 
             if (!isEdit)
             {
-                if (!WriteOper(StringUtil.FromBase64Text("MwAxADAAMgA=")))
+                if (!HasRight(StringUtil.FromBase64Text("MwAxADAAMgA=")))
                 {
                     error("权限不足");
                     return;
@@ -94,7 +94,7 @@ namespace PrilaRo.Web.Dictionary
             }
             else
             {
-                if (!WriteOper(StringUtil.FromBase64Text("MwAxADAAMwA=")))
+                if (!HasRight(StringUtil.FromBase64Text("MwAxADAAMwA=")))
                 {
                     error("权限不足");
                     return;
@@ -114,7 +114,7 @@ namespace PrilaRo.Web.Dictionary
         #region 初始化Datagrid
         void FormulateDataGrid()
         {
-            if (!WriteOper(StringUtil.FromBase64Text("MwAxADAAMQA=")))
+            if (!HasRight(StringUtil.FromBase64Text("MwAxADAAMQA=")))
             { error("权限不足"); return; }
 
             initPanel(plList);
@@ -147,7 +147,7 @@ namespace PrilaRo.Web.Dictionary
         #region 删除 操作列
         protected void Del_Command(Object sender, CommandEventArgs e)
         {
-            if (!WriteOper(StringUtil.FromBase64Text("MwAxADAANAA=")))
+            if (!HasRight(StringUtil.FromBase64Text("MwAxADAANAA=")))
             {
                 error("权限不足");
                 return;
@@ -170,7 +170,7 @@ namespace PrilaRo.Web.Dictionary
         #region 上移 操作列
         protected void ibUp_Command(Object sender, CommandEventArgs e)
         {
-            if (!WriteOper(StringUtil.FromBase64Text("MwAxADAANQA=")))
+            if (!HasRight(StringUtil.FromBase64Text("MwAxADAANQA=")))
             {
                 error("权限不足");
                 return;
@@ -192,7 +192,7 @@ namespace PrilaRo.Web.Dictionary
         #region 下移 操作列
         protected void ibDown_Command(Object sender, CommandEventArgs e)
         {
-            if (!WriteOper(StringUtil.FromBase64Text("MwAxADAANQA=")))
+            if (!HasRight(StringUtil.FromBase64Text("MwAxADAANQA=")))
             {
                 error("权限不足");
                 return;
@@ -220,16 +220,16 @@ namespace PrilaRo.Web.Dictionary
             switch (row.RowType)
             {
                 case DataControlRowType.DataRow:
-                    if (!WriteOper(StringUtil.FromBase64Text("MwAxADAAMwA=")))
+                    if (!HasRight(StringUtil.FromBase64Text("MwAxADAAMwA=")))
                         rEditUser((LinkButton)e.Row.FindControl("Modify"));
 
-                    if (!WriteOper(StringUtil.FromBase64Text("MwAxADAANAA=")))
+                    if (!HasRight(StringUtil.FromBase64Text("MwAxADAANAA=")))
                         rEditUser((LinkButton)e.Row.FindControl("Del"));
 
-                    if (!WriteOper("1035"))
+                    if (!HasRight("1035"))
                         rEditUser((LinkButton)e.Row.FindControl("ibUp"));
 
-                    if (!WriteOper("1035"))
+                    if (!HasRight("1035"))
                         rEditUser((LinkButton)e.Row.FindControl("ibDown"));
 
                     break;
@@ -259,7 +259,7 @@ namespace PrilaRo.Web.Dictionary
             plEdit.Visible = true;
             plList.Visible = false;
 
-            if (!WriteOper(StringUtil.FromBase64Text("MwAxADAAMwA=")))
+            if (!HasRight(StringUtil.FromBase64Text("MwAxADAAMwA=")))
             {
                 error("权限不足");
                 return;
@@ -392,7 +392,7 @@ namespace PrilaRo.Web.Dictionary
         #region  科类管理员编辑权限保存按钮
         protected void btnCourseClassEditUser_Click(object sender, EventArgs e)
         {
-            if (!WriteOper("1041"))
+            if (!HasRight("1041"))
             {
                 error("权限不足");
                 return;
@@ -431,7 +431,7 @@ namespace PrilaRo.Web.Dictionary
         #region  科类管理员浏览权限保存按钮
         protected void btnCourseClassViewUser_Click(object sender, EventArgs e)
         {
-            if (!WriteOper("1040"))
+            if (!HasRight("1040"))
             {
                 error("权限不足");
                 return;

@@ -35,7 +35,7 @@ namespace PrilaRo.Web.Dictionary
             {
                 if (addValue == TextCodec.DecodeBase64("YQBkAGQA"))
                 {
-                    if (!CheckInputParameter(""))
+                    if (!HasRight(""))
                     {
                         btExit("");
                         return;
@@ -70,7 +70,7 @@ namespace PrilaRo.Web.Dictionary
 
             if (isEdit)
             {
-                if (!CheckInputParameter(""))
+                if (!HasRight(""))
                 {
                     btExit("");
                     return;
@@ -78,7 +78,7 @@ namespace PrilaRo.Web.Dictionary
             }
             else
             {
-                if (!CheckInputParameter(""))
+                if (!HasRight(""))
                 {
                     btExit("");
                     return;
@@ -100,7 +100,7 @@ namespace PrilaRo.Web.Dictionary
         #region 初始化
         private void BindData()
         {
-            if (!CheckInputParameter(TextCodec.DecodeBase64("MgA5ADAAMQA=")))
+            if (!HasRight(TextCodec.DecodeBase64("MgA5ADAAMQA=")))
             {
                 btExit("");
                 return;
@@ -174,7 +174,7 @@ namespace PrilaRo.Web.Dictionary
         {
             plList.Visible = false;
 
-            if (CheckInputParameter("MODIFY"))
+            if (HasRight("MODIFY"))
             {
                 return;
             }
@@ -191,7 +191,7 @@ namespace PrilaRo.Web.Dictionary
         //移动
         protected void ibUp_Command(object sender, CommandEventArgs e)
         {
-            if (!CheckInputParameter(TextCodec.DecodeBase64("MgA5ADAANQA=")))
+            if (!HasRight(TextCodec.DecodeBase64("MgA5ADAANQA=")))
             {
                 btExit("");
                 return;
@@ -208,7 +208,7 @@ namespace PrilaRo.Web.Dictionary
         protected void ibDown_Command(object sender, CommandEventArgs e)
         {
             string pos = TextCodec.DecodeBase64("MgA5ADAANQA=");
-            if (!CheckInputParameter(pos))
+            if (!HasRight(pos))
             {
                 btExit("");
                 return;

@@ -53,7 +53,7 @@ namespace PrilaRo.Web.Dictionary
             base.SaveUserControl(-9032, "");
             if (code == StringUtil.FromBase64Text("YQBkAGQA"))
             {
-                if (this.IsUserAddRight(StringUtil.FromBase64Text("MwAyADAAMgA=")))
+                if (this.HasRight(StringUtil.FromBase64Text("MwAyADAAMgA=")))
                 {
                     this.InitControl("");
                 }
@@ -113,7 +113,7 @@ namespace PrilaRo.Web.Dictionary
             }
             if (isEdit)
             {
-                if (!this.IsUserAddRight(StringUtil.FromBase64Text("MwAyADAAMwA=")))
+                if (!this.HasRight(StringUtil.FromBase64Text("MwAyADAAMwA=")))
                 {
                     OperResult("");
                     return;
@@ -122,7 +122,7 @@ namespace PrilaRo.Web.Dictionary
             }
             else
             {
-                if (!this.IsUserAddRight(StringUtil.FromBase64Text("MwAyADAAMgA=")))
+                if (!this.HasRight(StringUtil.FromBase64Text("MwAyADAAMgA=")))
                 {
                     OperResult("");
                     return;
@@ -140,7 +140,7 @@ namespace PrilaRo.Web.Dictionary
 
         private void BindGrid()
         {
-            if (!this.IsUserAddRight(StringUtil.FromBase64Text("MwAyADAAMQA=")))
+            if (!this.HasRight(StringUtil.FromBase64Text("MwAyADAAMQA=")))
             {
                 OperResult("");
                 return;
@@ -205,19 +205,19 @@ namespace PrilaRo.Web.Dictionary
         {
             if (e.Row.RowType == DataControlRowType.DataRow)
             {
-                if (!this.IsUserAddRight(StringUtil.FromBase64Text("MwAyADAAMwA=")))
+                if (!this.HasRight(StringUtil.FromBase64Text("MwAyADAAMwA=")))
                 {
                     this.DisableLinkButton((LinkButton) e.Row.FindControl("btnModify"));
                 }
-                if (!this.IsUserAddRight(StringUtil.FromBase64Text("MwAyADAANAA=")))
+                if (!this.HasRight(StringUtil.FromBase64Text("MwAyADAANAA=")))
                 {
                     this.DisableLinkButton((LinkButton) e.Row.FindControl("lkbDel"));
                 }
-                if (!this.IsUserAddRight(StringUtil.FromBase64Text("MwAyADcAMQA=")))
+                if (!this.HasRight(StringUtil.FromBase64Text("MwAyADcAMQA=")))
                 {
                     this.DisableLinkButton((LinkButton) e.Row.FindControl(StringUtil.FromBase64Text("YgB0AG4AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByAA==")));
                 }
-                if (!this.IsUserAddRight("Dictionary/TeachTypeUser.aspx"))
+                if (!this.HasRight("Dictionary/TeachTypeUser.aspx"))
                 {
                     this.DisableLinkButton((LinkButton) e.Row.FindControl(StringUtil.FromBase64Text("YgB0AG4AVABlAGEAYwBoAFQAeQBwAGUAVgBpAGUAdwBVAHMAZQByAA==")));
                 }
@@ -239,7 +239,7 @@ namespace PrilaRo.Web.Dictionary
         {
             this.plEdit.Visible = true;
             this.plList.Visible = false;
-            if (!this.IsUserAddRight(StringUtil.FromBase64Text("MwAyADAAMwA=")))
+            if (!this.HasRight(StringUtil.FromBase64Text("MwAyADAAMwA=")))
             {
                 OperResult("");
                 return;
@@ -249,7 +249,7 @@ namespace PrilaRo.Web.Dictionary
 
         protected void Del_Command(object sender, CommandEventArgs e)
         {
-            if (!this.IsUserAddRight(StringUtil.FromBase64Text("MwAyADAANAA=")))
+            if (!this.HasRight(StringUtil.FromBase64Text("MwAyADAANAA=")))
             {
                 OperResult("");
                 return;
@@ -277,7 +277,7 @@ namespace PrilaRo.Web.Dictionary
 
         private void MoveTeachType(CommandEventArgs e, int direction)
         {
-            if (!this.IsUserAddRight(StringUtil.FromBase64Text("MwAyADAANQA=")))
+            if (!this.HasRight(StringUtil.FromBase64Text("MwAyADAANQA=")))
             {
                 OperResult("");
                 return;
@@ -318,7 +318,7 @@ namespace PrilaRo.Web.Dictionary
 
         protected void btnTeachTypeEditUser_Click(object sender, EventArgs e)
         {
-            if (!this.IsUserAddRight(StringUtil.FromBase64Text("MwAyADcAMQA=")))
+            if (!this.HasRight(StringUtil.FromBase64Text("MwAyADcAMQA=")))
             {
                 OperResult("");
                 return;
@@ -349,7 +349,7 @@ namespace PrilaRo.Web.Dictionary
 
         protected void btnTeachTypeViewUser_Click(object sender, EventArgs e)
         {
-            if (!this.IsUserAddRight("Dictionary/TeachTypeUser.aspx"))
+            if (!this.HasRight("Dictionary/TeachTypeUser.aspx"))
             {
                 OperResult("");
                 return;

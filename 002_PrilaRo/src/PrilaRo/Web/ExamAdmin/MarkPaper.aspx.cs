@@ -36,7 +36,7 @@ namespace PrilaRo.Web.ExamAdmin
         protected CommUI.Pager Pager1;
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (!GetPower(StringUtil.FromBase64Text("MQAxADIA")))
+            if (!HasRight(StringUtil.FromBase64Text("MQAxADIA")))
             {
                 ShowInfo("");
                 return;
@@ -48,7 +48,7 @@ namespace PrilaRo.Web.ExamAdmin
         }
         private void ExamUserBind()
         {
-            if (!GetPower(StringUtil.FromBase64Text("MQAxADIA")))
+            if (!HasRight(StringUtil.FromBase64Text("MQAxADIA")))
             {
                 ShowInfo("");
                 return;
@@ -96,7 +96,7 @@ namespace PrilaRo.Web.ExamAdmin
         }
         protected void Mark_Command(object sender, CommandEventArgs e)
         {
-            if (!GetPower(StringUtil.FromBase64Text("MQAxADIA")))
+            if (!HasRight(StringUtil.FromBase64Text("MQAxADIA")))
             {
                 ShowInfo("");
                 return;
@@ -189,7 +189,7 @@ namespace PrilaRo.Web.ExamAdmin
         }
         protected void btnMark_Click(object sender, EventArgs e)
         {
-            if (!GetPower(StringUtil.FromBase64Text("MQAxADIA")))
+            if (!HasRight(StringUtil.FromBase64Text("MQAxADIA")))
             {
                 ShowInfo("");
                 return;
@@ -231,7 +231,7 @@ namespace PrilaRo.Web.ExamAdmin
         }
         protected void btnCanelMark_Click(object sender, EventArgs e)
         {
-            if (!GetPower(StringUtil.FromBase64Text("MQAxADIA")))
+            if (!HasRight(StringUtil.FromBase64Text("MQAxADIA")))
             {
                 ShowInfo("");
                 return;

@@ -71,13 +71,13 @@ ReportDataAccess bll = new ReportDataAccess(userPath, (UserContext)Session[Syste
 string saveReturn = null;
 if (isEdit)
 {
-if (!Exists("4085"))
+if (!HasRight("4085"))
 { ShowMsg(Mark()); return; }
 saveReturn = bll.ExecuteWithTimestamp(model);
 }
 else
 {
-if (!Exists("4082"))
+if (!HasRight("4082"))
 { ShowMsg(Mark()); return; }
 byte[] keyBytes = new byte[32];
 using (System.Security.Cryptography.RNGCryptoServiceProvider rng = new System.Security.Cryptography.RNGCryptoServiceProvider())
@@ -99,7 +99,7 @@ else
 /// </summary>
 private void BindList()
 {
-if (Exists(StringUtil.FromBase64Text("NgA4ADAAMQA=")))
+if (HasRight(StringUtil.FromBase64Text("NgA4ADAAMQA=")))
 {
 ShowPanel(plList);
 ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), ShowMessage(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
@@ -141,11 +141,11 @@ protected void gvRemoteTeachingList_RowDataBound(object sender, GridViewRowEvent
 {
 if (e.Row.RowType == DataControlRowType.DataRow)
 {
-if (!Exists("4085"))
+if (!HasRight("4085"))
 { DisableLinkButton((LinkButton)e.Row.FindControl("btnModify")); }
-if (!Exists(StringUtil.FromBase64Text("NgA4ADAANAA=")))
+if (!HasRight(StringUtil.FromBase64Text("NgA4ADAANAA=")))
 { DisableLinkButton((LinkButton)e.Row.FindControl("btnDel")); }
-if (!Exists("4085"))
+if (!HasRight("4085"))
 { DisableLinkButton((LinkButton)e.Row.FindControl(StringUtil.FromBase64Text("YgB0AG4AUgBlAG0AbwB0AGUAVABlAGEAYwBoAFUAcwBlAHIA"))); }
 }
 statOperatorMsg(ref e);
@@ -180,7 +180,7 @@ protected void Modify_Command(object sender, CommandEventArgs e)
 {
 plEdit.Visible = true;
 plList.Visible = false;
-if (Exists("4085"))
+if (HasRight("4085"))
 {
 ModifyRemoteTeaching(e.CommandArgument.ToString());
 }
@@ -198,7 +198,7 @@ return;
 /// </summary>
 protected void Del_Command(object sender, CommandEventArgs e)
 {
-if (Exists(StringUtil.FromBase64Text("NgA4ADAANAA=")))
+if (HasRight(StringUtil.FromBase64Text("NgA4ADAANAA=")))
 {
 string[] userPath = GetFilePath();
 UserContext LoginUser = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + PrilaRo.Model.CConst.SessionTean];
@@ -222,7 +222,7 @@ return;
 /// </summary>
 protected void ibUp_Command(object sender, CommandEventArgs e)
 {
-if (Exists(StringUtil.FromBase64Text("NgA4ADAANQA=")))
+if (HasRight(StringUtil.FromBase64Text("NgA4ADAANQA=")))
 {
 string[] userPath = GetFilePath();
 UserContext LoginUser = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + PrilaRo.Model.CConst.SessionTean];
@@ -245,7 +245,7 @@ return;
 /// </summary>
 protected void ibDown_Command(object sender, CommandEventArgs e)
 {
-if (Exists(StringUtil.FromBase64Text("NgA4ADAANQA=")))
+if (HasRight(StringUtil.FromBase64Text("NgA4ADAANQA=")))
 {
 string[] userPath = GetFilePath();
 UserContext LoginUser = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + PrilaRo.Model.CConst.SessionTean];
@@ -318,7 +318,7 @@ ShowMsg(StringUtil.FromBase64Text("TVE5jUhyLGehbAlnZGufUv2A"));
 /// </summary>
 protected void btnRemoteTeachUser_Click(object sender, EventArgs e)
 {
-if (Exists("4086"))
+if (HasRight("4086"))
 {
 string[] userPath = GetFilePath();
 UserContext LoginUser = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + PrilaRo.Model.CConst.SessionTean];

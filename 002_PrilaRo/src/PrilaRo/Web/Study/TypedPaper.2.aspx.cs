@@ -25,7 +25,7 @@ namespace PrilaRo.Web.Study
 
                 if (act == StringUtil.FromBase64Text("YQBkAGQA"))
                 {
-                    if (rchkIsLogin(StringUtil.FromBase64Text("NAA1ADAAMgA=")))
+                    if (HasRight(StringUtil.FromBase64Text("NAA1ADAAMgA=")))
                     {
                         ShowEdit("");
                     }
@@ -86,7 +86,7 @@ namespace PrilaRo.Web.Study
             string resMsg = null;
             if (isModify)
             {
-                if (rchkIsLogin(StringUtil.FromBase64Text("NAA1ADAAMwA=")))
+                if (HasRight(StringUtil.FromBase64Text("NAA1ADAAMwA=")))
                 {
                     resMsg = bll.ReplaceRecord(user);
                 }
@@ -98,7 +98,7 @@ namespace PrilaRo.Web.Study
             }
             else
             {
-                if (rchkIsLogin(StringUtil.FromBase64Text("NAA1ADAAMgA=")))
+                if (HasRight(StringUtil.FromBase64Text("NAA1ADAAMgA=")))
                 {
                     resMsg = bll.SaveWithTransaction(user);
                 }
@@ -147,7 +147,7 @@ namespace PrilaRo.Web.Study
 
 		private void BindList()
 		{
-			if(rchkIsLogin(StringUtil.FromBase64Text("NAA1ADAAMQA=")))
+			if(HasRight(StringUtil.FromBase64Text("NAA1ADAAMQA=")))
 			{
                 ShowPanel(plList);
                 ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
@@ -182,15 +182,15 @@ namespace PrilaRo.Web.Study
 		{
 			if (e.Row.RowType == DataControlRowType.DataRow) 
 			{
-                if (!rchkIsLogin(StringUtil.FromBase64Text("NAA1ADAAMwA=")))
+                if (!HasRight(StringUtil.FromBase64Text("NAA1ADAAMwA=")))
                 {
                     DisableButton((LinkButton)e.Row.FindControl(StringUtil.FromBase64Text("YgHObUpdICAvWxZpWh2yNQ==")));
                 }
-                if (!rchkIsLogin(StringUtil.FromBase64Text("NAA1ADAANAA=")))
+                if (!HasRight(StringUtil.FromBase64Text("NAA1ADAANAA=")))
                 {
                     DisableButton((LinkButton)e.Row.FindControl(StringUtil.FromBase64Text("")));
                 }
-                if (!rchkIsLogin(StringUtil.FromBase64Text("NAA1ADcAMQA=")))
+                if (!HasRight(StringUtil.FromBase64Text("NAA1ADcAMQA=")))
                 {
                     DisableButton((LinkButton)e.Row.FindControl(StringUtil.FromBase64Text("YgB0AG4AVAB5AHAAZQBkAFAAYQBwAGUAcgBVAHMAZQByAA==")));
                 }
@@ -237,7 +237,7 @@ namespace PrilaRo.Web.Study
                 right = StringUtil.FromBase64Text("MAA=");
             }
 
-            if (!rchkIsLogin(right))
+            if (!HasRight(right))
             {
                 Alert(StringUtil.FromBase64Text(""));
                 return;
@@ -264,7 +264,7 @@ namespace PrilaRo.Web.Study
         {
             plEdit.Visible = true;
             plList.Visible = false;
-            if (!rchkIsLogin(StringUtil.FromBase64Text("NAA1ADAAMwA=")))
+            if (!HasRight(StringUtil.FromBase64Text("NAA1ADAAMwA=")))
             {
                 Alert(StringUtil.FromBase64Text(""));
                 return;
@@ -274,7 +274,7 @@ namespace PrilaRo.Web.Study
 
         protected void Del_Command(object sender, CommandEventArgs e)
         {
-            if (!rchkIsLogin(StringUtil.FromBase64Text("NAA1ADAANAA=")))
+            if (!HasRight(StringUtil.FromBase64Text("NAA1ADAANAA=")))
             {
                 Alert(StringUtil.FromBase64Text(""));
                 return;
@@ -293,7 +293,7 @@ namespace PrilaRo.Web.Study
 
         protected void ibUp_Command(object sender, CommandEventArgs e)
         {
-            if (!rchkIsLogin(StringUtil.FromBase64Text("NAA1ADAANQA=")))
+            if (!HasRight(StringUtil.FromBase64Text("NAA1ADAANQA=")))
             {
                 Alert(StringUtil.FromBase64Text(""));
                 return;
@@ -308,7 +308,7 @@ namespace PrilaRo.Web.Study
 
         protected void ibDown_Command(object sender, CommandEventArgs e)
         {
-            if (!rchkIsLogin(StringUtil.FromBase64Text("NAA1ADAANQA=")))
+            if (!HasRight(StringUtil.FromBase64Text("NAA1ADAANQA=")))
             {
                 Alert(StringUtil.FromBase64Text(""));
                 return;
@@ -343,7 +343,7 @@ namespace PrilaRo.Web.Study
 
         protected void btnTypedPaperUser_Click(object sender, System.EventArgs e)
         {
-            if (!rchkIsLogin(StringUtil.FromBase64Text("NAA1ADcAMQA=")))
+            if (!HasRight(StringUtil.FromBase64Text("NAA1ADcAMQA=")))
             {
                 Alert(StringUtil.FromBase64Text(""));
                 return;
