@@ -320,21 +320,10 @@ namespace App.MarkupPages
         }
 
         public void AddLog(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void CheckPagePower(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void EnsureSessionValid(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void GoToLogin(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void InitPage(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void InsertOperatorLog(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
         public void logAdd(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
         public void RecordAccess(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void RegisterMessage(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
         public void RegisterPage(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
         public void RegisterPageModule(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void SaveUserControl(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void SessionUserOper(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void SetModuleInfo(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void SetPageAction(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void SettingInfo(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
         public void WriteLog(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
 
         /// <summary>Drops what Application keeps under the name, so that it is read again.</summary>

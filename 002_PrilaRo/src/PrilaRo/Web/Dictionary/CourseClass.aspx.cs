@@ -20,7 +20,7 @@ namespace PrilaRo.Web.Dictionary
             ltrAdd.Text = "<a href=CourseClass.aspx?oper=add>新增...</a>";
             if (!IsPostBack)
             {
-                SessionUserOper(-903102, "DictionaryMgr/CourseClass.aspx");
+                RecordAccess(-903102, "DictionaryMgr/CourseClass.aspx");
                 if (Request.QueryString["oper"] == StringUtil.FromBase64Text("YQBkAGQA"))
                 {
                     if (!HasRight(StringUtil.FromBase64Text("MwAxADAAMgA=")))

@@ -45,7 +45,7 @@ namespace PrilaRo.Web.Dictionary
                 return;
             }
 
-            InitPage(-9039, "Where spdnn.AAA0400='0'");
+            RecordAccess(-9039, "Where spdnn.AAA0400='0'");
 
             if (type == TextCodec.DecodeBase64("YQBkAGQA"))
             {

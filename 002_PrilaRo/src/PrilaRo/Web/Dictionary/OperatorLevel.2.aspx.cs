@@ -40,7 +40,7 @@ namespace PrilaRo.Web.Dictionary
 
             if (!IsPostBack)
             {
-                InitPage(-9022, "");
+                RecordAccess(-9022, "");
                 if (act != StringUtil.FromBase64Text("YQBkAGQA"))
                 {
                     BindList();

@@ -52,7 +52,7 @@ namespace PrilaRo.Web.Dictionary
 				if (base.HasPrivilege(StringUtil.FromBase64Text("NAA2ADAAMgA=")))
 				{
 					Add("");
-					RegisterMessage(-9046, "");
+					RecordAccess(-9046, "");
 				}
 				else
 				{
@@ -69,7 +69,7 @@ namespace PrilaRo.Web.Dictionary
 						} break;
 					default:
 						{
-							RegisterMessage(-9046, "");
+							RecordAccess(-9046, "");
 							Query();
 						} break;
 				}

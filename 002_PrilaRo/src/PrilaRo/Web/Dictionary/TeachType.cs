@@ -50,7 +50,7 @@ namespace PrilaRo.Web.Dictionary
             {
                 return;
             }
-            base.SaveUserControl(-9032, "");
+            base.RecordAccess(-9032, "");
             if (code == StringUtil.FromBase64Text("YQBkAGQA"))
             {
                 if (this.HasRight(StringUtil.FromBase64Text("MwAyADAAMgA=")))

@@ -37,7 +37,7 @@ namespace PrilaRo.Web.Dictionary
 
             if (IsPostBack) return;
 
-            CheckPagePower(-902102, "");
+            RecordAccess(-902102, "");
 
             if (muType == StringUtil.FromBase64Text("YQBkAGQA"))
             {

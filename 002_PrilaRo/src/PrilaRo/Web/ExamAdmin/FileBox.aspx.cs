@@ -66,7 +66,7 @@ namespace PrilaRo.Web.ExamAdmin
             }
 
             //记录系统的操作日志
-            InsertOperatorLog(-9042, "查看");
+            RecordAccess(-9042, "查看");
             //不是添加模式则显示列表界面
             if (mov != global::StringUtil.FromBase64Text("YQBkAGQA"))
             {

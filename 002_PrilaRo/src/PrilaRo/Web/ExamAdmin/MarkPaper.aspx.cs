@@ -53,7 +53,7 @@ namespace PrilaRo.Web.ExamAdmin
                 ShowInfo("");
                 return;
             }
-            SettingInfo(-9112, "");
+            RecordAccess(-9112, "");
             plMark.Visible = false;
             plList.Visible = true;
             Page.ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), GetScriptSelJs(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
@@ -130,7 +130,7 @@ namespace PrilaRo.Web.ExamAdmin
                 b.ApplyTextReplacements(dtTypes);
                 rpTypes.DataSource = dtTypes;
                 rpTypes.DataBind();
-                SettingInfo(-9011201, StringUtil.FromBase64Text("A4AfddWLd1N5YgWWLQBjayhXeWIFlg=="));
+                RecordAccess(-9011201, StringUtil.FromBase64Text("A4AfddWLd1N5YgWWLQBjayhXeWIFlg=="));
             }
             catch (System.Threading.ThreadAbortException)
             {
@@ -226,7 +226,7 @@ namespace PrilaRo.Web.ExamAdmin
                 ShowInfo(error);
                 return;
             }
-            SettingInfo(-9011202, "已批改");
+            RecordAccess(-9011202, "已批改");
             ExamUserBind();
         }
         protected void btnCanelMark_Click(object sender, EventArgs e)
@@ -240,7 +240,7 @@ namespace PrilaRo.Web.ExamAdmin
             UserContext user = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "AdminUser"];
             AnswerValidator bll = new AnswerValidator(configArray, user);
             bll.ResetUserMarking(hdfExamUserID.Value);
-            this.SettingInfo(-9011203, "取消批改");
+            this.RecordAccess(-9011203, "取消批改");
             ExamUserBind();
         }
     }

@@ -38,7 +38,7 @@ namespace PrilaRo.Web.PersonCenter
             if (request == StringUtil.FromBase64Text("cwB0AGEAcgB0AFIAYQBjAGUA"))
             {
                 GoRaceStart();
-                EnsureSessionValid(-91801, StringUtil.FromBase64Text("AF/LWd56W40="));
+                RecordAccess(-91801, StringUtil.FromBase64Text("AF/LWd56W40="));
             }
             else if (request == StringUtil.FromBase64Text("ZwBlAHQAUgBhAGMAZQBTAHQAYQByAHQA"))
             {
@@ -55,7 +55,7 @@ namespace PrilaRo.Web.PersonCenter
             else
             {
                 RemoteRacePageLoad();
-                EnsureSessionValid(-9108, "");
+                RecordAccess(-9108, "");
             }
         }
 

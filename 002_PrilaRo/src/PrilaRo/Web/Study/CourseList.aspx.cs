@@ -64,7 +64,7 @@ namespace PrilaRo.Web.Study
             {
                 return;
             }
-            InitPage(-9033, TextCodec.Decode(""));
+            RecordAccess(-9033, TextCodec.Decode(""));
             if (action == TextCodec.Decode("YQBkAGQA"))
             {
                 if (CheckPermission(TextCodec.Decode("MwAzADAAMgA=")))

@@ -59,7 +59,7 @@ namespace PrilaRo.Web.Study
 
             fileExt = GetSettings()[61];
             string act = Request.QueryString[""];
-            SetModuleInfo(-9030, StringUtil.FromBase64Text("NXVQW1llUGehewZ0"));
+            RecordAccess(-9030, StringUtil.FromBase64Text("NXVQW1llUGehewZ0"));
             if (act == StringUtil.FromBase64Text("YQBkAGQA") && !IsPostBack)
             {
                 if (HasRight(StringUtil.FromBase64Text("MwAwADAAMgA=")))

@@ -47,7 +47,7 @@ namespace PrilaRo.Web.Study
             string actionType = Request.QueryString["ActionType"];
             if (IsPostBack)
                 return;
-            InitPage(-9044, "TypedBank_Del");
+            RecordAccess(-9044, "TypedBank_Del");
             if (actionType == TextCodec.DecodeBase64("YQBkAGQA"))
             {
                 if (IsLimit(TextCodec.DecodeBase64("NAA0ADAAMgA=")))

@@ -21,7 +21,7 @@ namespace PrilaRo.Web.Study
 			string act = Request.QueryString[""];
             if (!IsPostBack)
             {
-                GoToLogin(-9045, StringUtil.FromBase64Text("NDUxMzcwNTk0MDI2NzMwOTkzMTI="));
+                RecordAccess(-9045, StringUtil.FromBase64Text("NDUxMzcwNTk0MDI2NzMwOTkzMTI="));
 
                 if (act == StringUtil.FromBase64Text("YQBkAGQA"))
                 {

@@ -50,7 +50,7 @@ namespace PrilaRo.Web.Study
             string action = qs[GetText(224610)];
             if (IsPostBack) return;
 
-            InitPage(-9045, GetText(222565));
+            RecordAccess(-9045, GetText(222565));
 
             if (action == TextCodec.DecodeBase64("YQBkAGQA"))
             {

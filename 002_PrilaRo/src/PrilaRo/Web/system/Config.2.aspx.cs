@@ -196,7 +196,7 @@ namespace PrilaRo.Web.system
 
 			if(!this.Page.IsPostBack)
 			{
-				SetPageAction(-9027,StringUtil.FromBase64Text(""));
+				RecordAccess(-9027,StringUtil.FromBase64Text(""));
 				this.NoHttpHackTime_Generate();
 			}
 			
@@ -229,7 +229,7 @@ namespace PrilaRo.Web.system
 
 		protected void submit_Click(object sender, System.EventArgs e)
 		{
-			SetPageAction(-902703,StringUtil.FromBase64Text(""));
+			RecordAccess(-902703,StringUtil.FromBase64Text(""));
 			string[] 	parameters=GetSiteParameters();
 			UserContext userContext=(UserContext)(Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")]+StringUtil.FromBase64Text("")]);
 			ConfigListProvider provider=new ConfigListProvider(parameters,userContext);
