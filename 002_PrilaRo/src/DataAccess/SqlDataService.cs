@@ -44,7 +44,7 @@ namespace DataAccess
 
         public string GetConnectionInfo()
         {
-            return userDataAccess.QueryDefaultValue();
+            return userDataAccess.GetNextSortNumber();
         }
 
         public void ExecuteUpdate(string szValue, int iNumber, string szFilter)
@@ -79,7 +79,7 @@ namespace DataAccess
         /// </summary>
         public string ExecuteQuery(Models2.TokenRequest t)
         {
-            string szMessage = userDataAccess.ValidateUserId(t);
+            string szMessage = userDataAccess.ValidateInsert(t);
             if (!string.IsNullOrEmpty(szMessage))
             {
                 return szMessage;
@@ -93,7 +93,7 @@ namespace DataAccess
                 tSqlConnection.Open();
                 try
                 {
-                    return userDataAccess.SaveUser(tSqlConnection, t);
+                    return userDataAccess.Insert(tSqlConnection, t);
                 }
                 catch (System.Exception fTmpErr)
                 {
@@ -111,7 +111,7 @@ namespace DataAccess
         /// </summary>
         public string ExecuteInTransaction(Models2.TokenRequest t)
         {
-            string result = userDataAccess.ValidateUserGroup(t);
+            string result = userDataAccess.ValidateUpdate(t);
             bool isValid = string.IsNullOrEmpty(result);
             if (!isValid)
             {
@@ -129,10 +129,10 @@ namespace DataAccess
 
                 try
                 {
-                    result = userDataAccess.ModifyUser(transaction, t);
+                    result = userDataAccess.Update(transaction, t);
                     if (t.OldCode != t.Code && string.IsNullOrEmpty(result))
                     {
-                        result = userDataAccess.CheckTransactionState(transaction, t.OldCode, t.Code);
+                        result = userDataAccess.RemoveUserGroup(transaction, t.OldCode, t.Code);
                     }
                     if (string.IsNullOrEmpty(result))
                     {
@@ -158,7 +158,7 @@ namespace DataAccess
 
         public string ResolveName(string t)
         {
-            string result = userDataAccess.ExecuteInTransaction(t);
+            string result = userDataAccess.Delete(t);
             return (result);
         }
 
@@ -183,7 +183,7 @@ namespace DataAccess
                         {
                             if (szType == TextCodec.DecodeBase64("OQA5AA=="))
                             {
-                                result = userDataAccess.ExecuteInTransaction(nRowsArray[i]);
+                                result = userDataAccess.Delete(nRowsArray[i]);
                                 if (!string.IsNullOrEmpty(result))
                                 {
                                     transaction.Rollback();
@@ -222,7 +222,7 @@ namespace DataAccess
 
         public Models2.TokenRequest CreateRequest(string szId)
         {
-            return (userDataAccess.FindUserById(szId));
+            return (userDataAccess.Load(szId));
         }
 
         public string GetDataValue(Models2.TokenRequest t)
@@ -235,34 +235,34 @@ namespace DataAccess
             string szCmdText = string.Empty;
             string Title = TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ARwByAG8AdQBwACAAcgB1AGcA");
             App.Data.SqlCommandContext context = BuildCommandContext(t);
-            return (userDataAccess.FetchPage(szCmdText, Title, context.Condition, context.Parameters, pageIndex, pageSize, TextCodec.DecodeBase64("SQBEAA=="), this.levelState));
+            return (userDataAccess.GetPage(szCmdText, Title, context.Condition, context.Parameters, pageIndex, pageSize, TextCodec.DecodeBase64("SQBEAA=="), this.levelState));
         }
         public DataSet FillDataSet(Models2.TokenRequest t, int Index, int RecordCount, string FieldList, App.Data.LevelState DBLibraryType)
         {
             string szCmdText = string.Empty;
             string Title = TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ARwByAG8AdQBwACAAcgB1AGcA");
             App.Data.SqlCommandContext context = BuildCommandContext(t);
-            return (userDataAccess.FetchPage(szCmdText, Title, context.Condition, context.Parameters, Index, RecordCount, FieldList, DBLibraryType));
+            return (userDataAccess.GetPage(szCmdText, Title, context.Condition, context.Parameters, Index, RecordCount, FieldList, DBLibraryType));
         }
         public DataSet FillDataSet(Models2.TokenRequest t)
         {
             string szCmdText = string.Empty;
             string Title = TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ARwByAG8AdQBwACAAcgB1AGcA");
             App.Data.SqlCommandContext context = BuildCommandContext(t);
-            return (userDataAccess.FetchPage(szCmdText, Title, context.Condition, context.Parameters));
+            return (userDataAccess.GetList(szCmdText, Title, context.Condition, context.Parameters));
         }
         public DataSet FillDataSetById(string szId)
         {
             string szCmdText = string.Empty;
             string Title = TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ARwByAG8AdQBwACAAcgB1AGcA");
-            return (userDataAccess.FetchPage(szCmdText, Title, TextCodec.DecodeBase64("cgB1AGcALgBJAEQAIAA9AEAASQBEAA=="), new SqlParameter[] { new SqlParameter(TextCodec.DecodeBase64("QABJAEQA"), (object)szId) }));
+            return (userDataAccess.GetList(szCmdText, Title, TextCodec.DecodeBase64("cgB1AGcALgBJAEQAIAA9AEAASQBEAA=="), new SqlParameter[] { new SqlParameter(TextCodec.DecodeBase64("QABJAEQA"), (object)szId) }));
         }
         public DataSet FillDataSetWithFilter(Models2.TokenRequest t, int pageIndex, int pageSize, string szFilter)
         {
             string szCmdText = string.Empty;
             string Title = TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ARwByAG8AdQBwACAAcgB1AGcA");
             App.Data.SqlCommandContext context = BuildCommandContext(t);
-            return (userDataAccess.FetchPageSql(szCmdText, Title, context.Condition, context.Parameters, pageIndex, pageSize, szFilter));
+            return (userDataAccess.GetPage(szCmdText, Title, context.Condition, context.Parameters, pageIndex, pageSize, szFilter));
         }
         #endregion
         private App.Data.SqlCommandContext BuildCommandContext(Models2.TokenRequest request)

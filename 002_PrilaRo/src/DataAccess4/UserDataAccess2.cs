@@ -11,42 +11,32 @@ namespace DataAccess4
     /// </summary>
     public class UserDataAccess2 : global::UserDataAccess.DataRepository2
     {
-        public string QueryDefaultValue()
-        {
-            return this.GetNextSortNumber();
-        }
-
         /// <summary>Before adding.</summary>
-        public string ValidateUserId(TokenRequest request)
+        public string ValidateInsert(TokenRequest request)
         {
             return this.ValidateUniqueId(ToGroup(request));
         }
 
         /// <summary>Adds the row.</summary>
-        public string SaveUser(SqlConnection connection, TokenRequest request)
+        public string Insert(SqlConnection connection, TokenRequest request)
         {
             return this.AddUserToGroup(connection, ToGroup(request));
         }
 
         /// <summary>Before changing.</summary>
-        public string ValidateUserGroup(TokenRequest request)
+        public string ValidateUpdate(TokenRequest request)
         {
             return this.ValidateUserGroupLink(ToGroup(request));
         }
 
         /// <summary>Changes the row whose id was OldCode.</summary>
-        public string ModifyUser(SqlTransaction transaction, TokenRequest request)
+        public string Update(SqlTransaction transaction, TokenRequest request)
         {
             return this.SaveUserGroup(transaction, ToGroup(request));
         }
 
-        public string CheckTransactionState(SqlTransaction transaction, string id, string value)
-        {
-            return this.RemoveUserGroup(transaction, id, value);
-        }
-
         /// <summary>Deletes the row.</summary>
-        public string ExecuteInTransaction(string id)
+        public string Delete(string id)
         {
             return this.DeleteUserGroups(id);
         }
@@ -56,7 +46,7 @@ namespace DataAccess4
             return this.UpdateUserGroupState(transaction, id, state);
         }
 
-        public TokenRequest FindUserById(string id)
+        public TokenRequest Load(string id)
         {
             CommandRequest3 group = this.GetUserGroup(id);
             TokenRequest request = new TokenRequest();
@@ -71,18 +61,18 @@ namespace DataAccess4
             return this.GetScalarByWhere(where, parameters);
         }
 
-        public DataSet FetchPage(string fields, string tables, string where, SqlParameter[] parameters)
+        public DataSet GetList(string fields, string tables, string where, SqlParameter[] parameters)
         {
             return this.GetUserGroupDataSet(fields, tables, where, parameters);
         }
 
-        public DataSet FetchPage(string fields, string tables, string where, SqlParameter[] parameters,
+        public DataSet GetPage(string fields, string tables, string where, SqlParameter[] parameters,
             int pageIndex, int pageSize, string orderBy, App.Data.LevelState level)
         {
             return this.GetUserGroupDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data2.Level)level);
         }
 
-        public DataSet FetchPageSql(string fields, string tables, string where, SqlParameter[] parameters,
+        public DataSet GetPage(string fields, string tables, string where, SqlParameter[] parameters,
             int pageIndex, int pageSize, string orderBy)
         {
             return this.GetPagedUserGroupData(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
