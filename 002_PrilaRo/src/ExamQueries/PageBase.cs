@@ -55,7 +55,6 @@ namespace ExamQueries
         public void AlertAndRedirect(string message, string url) { ShowMessageAndRedirect(message, url); }
 
         /// <summary>Shows the message in place of the page.</summary>
-        public void SetPageTitle(string message) { RenderBackPage(message); }
 
         public string GetRedMsgHTML(string message) { return FormatMessage(message); }
         public string GetResultStr(string message) { return FormatMessage(message); }
@@ -155,17 +154,9 @@ namespace ExamQueries
 
         #region visit log and caches
 
-        public void InitializePage(int moduleId, string pageName) { AddLog(moduleId, pageName); }
-        public void InitOperation(int moduleId, string pageName) { AddLog(moduleId, pageName); }
-        public void InitPageRight(int moduleId, string pageName) { AddLog(moduleId, pageName); }
-        public void RegisterAction(int moduleId, string pageName) { AddLog(moduleId, pageName); }
-        public void SetPageInfo(int moduleId, string pageName) { AddLog(moduleId, pageName); }
-        public void SetSysParameter(int moduleId, string pageName) { AddLog(moduleId, pageName); }
         public void WriteOperationLog(int moduleId, string pageName) { AddLog(moduleId, pageName); }
 
         public void ClearCache(string name) { RefreshCache(name); }
-        public void JumpToParentPage(string name) { RefreshCache(name); }
-        public void LogOperation(string name) { RefreshCache(name); }
 
         #endregion
     }

@@ -40,7 +40,7 @@ namespace PrilaRo.Web.Dictionary
             if (IsPostBack)
             { return; }
 
-            InitializePage(-9022, TextCodec.DecodeBase64("chHrkqXmntpul0c="));
+            RecordAccess(-9022, TextCodec.DecodeBase64("chHrkqXmntpul0c="));
             if (action == TextCodec.DecodeBase64("YQBkAGQA"))
             {
                 if (HasRight(TextCodec.DecodeBase64("MgAyADAAMgA=")) == false)

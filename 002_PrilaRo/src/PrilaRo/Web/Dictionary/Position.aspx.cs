@@ -43,7 +43,7 @@ namespace PrilaRo.Web.Dictionary
             {
                 return;
             }
-            SetSysParameter(-9051, TextCodec.DecodeBase64(""));//page_load    
+            RecordAccess(-9051, TextCodec.DecodeBase64(""));//page_load    
             if (action == TextCodec.DecodeBase64("YQBkAGQA"))
             {
                 if (!HasPermission(TextCodec.DecodeBase64("NQAxADAAMgA=")))
@@ -120,7 +120,7 @@ namespace PrilaRo.Web.Dictionary
                 ShowErrorInfo(TransferResult);
                 return;
             }
-            JumpToParentPage(TextCodec.DecodeBase64("UABvAHMAaQB0AGkAbwBuAA=="));
+            RefreshCache(TextCodec.DecodeBase64("UABvAHMAaQB0AGkAbwBuAA=="));
             BindGrid();
         }
 
@@ -220,7 +220,7 @@ namespace PrilaRo.Web.Dictionary
                 ShowErrorInfo(Result);
                 return;
             }
-            JumpToParentPage(TextCodec.DecodeBase64("UABvAHMAaQB0AGkAbwBuAA=="));
+            RefreshCache(TextCodec.DecodeBase64("UABvAHMAaQB0AGkAbwBuAA=="));
             BindGrid();
         }
 
@@ -234,7 +234,7 @@ namespace PrilaRo.Web.Dictionary
             SqlDataGateway t = CreateGateway();
             FourPartRecordAlt model = CreateModel();
             t.ExecuteProcedure(e.CommandArgument.ToString(), -1, model);
-            JumpToParentPage(TextCodec.DecodeBase64("UABvAHMAaQB0AGkAbwBuAA=="));
+            RefreshCache(TextCodec.DecodeBase64("UABvAHMAaQB0AGkAbwBuAA=="));
             BindGrid();
         }
         protected void ibDown_Command(object sender, CommandEventArgs e)
@@ -247,7 +247,7 @@ namespace PrilaRo.Web.Dictionary
             SqlDataGateway t = CreateGateway();
             FourPartRecordAlt model = CreateModel();
             t.ExecuteProcedure(e.CommandArgument.ToString(), 1, model);
-            JumpToParentPage(TextCodec.DecodeBase64("UABvAHMAaQB0AGkAbwBuAA=="));
+            RefreshCache(TextCodec.DecodeBase64("UABvAHMAaQB0AGkAbwBuAA=="));
             BindGrid();
         }
 

@@ -38,7 +38,7 @@ namespace PrilaRo.Web.Dictionary
             if (IsPostBack)
                 return;
 
-            InitOperation(-9063, TextCodec.DecodeBase64("votuf5iYi1dXW3hR"));
+            RecordAccess(-9063, TextCodec.DecodeBase64("votuf5iYi1dXW3hR"));
 
             if (action == TextCodec.DecodeBase64("YQBkAGQA"))
             {

@@ -64,7 +64,7 @@ namespace PrilaRo.Web.Info
                 else if (cmd == TextCodec.DecodeBase64("dgBvAHQAZQA="))
                 {
                     ShowVote();
-                    RegisterAction(-9057, TextCodec.DecodeBase64(""));
+                    RecordAccess(-9057, TextCodec.DecodeBase64(""));
                 }
                 else
                 {

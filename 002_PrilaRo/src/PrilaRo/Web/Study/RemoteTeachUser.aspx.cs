@@ -33,7 +33,7 @@ namespace PrilaRo.Web.Study
         {
             // This runs on every request, postbacks included, since nothing checks IsPostBack. The
             // title is stored as Base64 and decoded on each load.
-            SetPageTitle(TextCodec.DecodeBase64("TVE5jUhyLGehbAlnZGufUv2A"));
+            RenderBackPage(TextCodec.DecodeBase64("TVE5jUhyLGehbAlnZGufUv2A"));
         }
 
         protected void submit_Click(object sender, EventArgs e)

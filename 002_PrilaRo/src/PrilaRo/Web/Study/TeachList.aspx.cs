@@ -85,7 +85,7 @@ namespace PrilaRo.Web.Study
             fileExt = GetUserRights()[61];
 
             string strOperatorType = Request.QueryString["operatorType"];
-            SetPageInfo(-9030, TextCodec.DecodeBase64("NXVQW1llUGehewZ0"));
+            RecordAccess(-9030, TextCodec.DecodeBase64("NXVQW1llUGehewZ0"));
 
             if (strOperatorType == TextCodec.DecodeBase64("YQBkAGQA") && !IsPostBack)
             {

@@ -136,7 +136,7 @@ namespace PrilaRo.Web.Study
                 return;
             }
 
-            LogOperation(TextCodec.DecodeBase64("VAB5AHAAZQBkAEIAYQBuAGsA"));
+            RefreshCache(TextCodec.DecodeBase64("VAB5AHAAZQBkAEIAYQBuAGsA"));
             Grid_Bind();
         }
 

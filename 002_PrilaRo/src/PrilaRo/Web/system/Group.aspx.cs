@@ -150,7 +150,7 @@ namespace PrilaRo.Web.system
                 return;
             }
 
-            this.InitPageRight(-9025, ""); //调用基类方法
+            this.RecordAccess(-9025, ""); //调用基类方法
 
             if (addAct == TextCodec.DecodeBase64("YQBkAGQA"))
             {
