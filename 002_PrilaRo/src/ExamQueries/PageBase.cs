@@ -142,13 +142,8 @@ namespace ExamQueries
         public void GridView1_RowDataBound(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
         public void GridView_RowDataBound(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
         public void gvRowDataBound(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
-        public void ifhideCell(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
         public void InitializeRow(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
         public void JscriptPrint(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
-        public void litIndex(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
-        public void OnRepeaterItemDataBound(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
-        public void SetLinkButton(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
-        public void SetRowOperations(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
 
         #endregion
 

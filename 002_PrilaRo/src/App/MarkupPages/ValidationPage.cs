@@ -283,23 +283,13 @@ namespace App.MarkupPages
 
         public void AfterRowBound(ref GridViewRowEventArgs e) { HighlightRow(e); }
         public void ApplyRowHighlight(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void BindAllCheckBox(ref GridViewRowEventArgs e) { HighlightRow(e); }
         public void DataRowBound(ref GridViewRowEventArgs e) { HighlightRow(e); }
         public void FormatGridRow(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void FormateUrlToLink(ref GridViewRowEventArgs e) { HighlightRow(e); }
         public void GridView_RowDataBoundEx(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void IndexColumn_RowDataBound(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void LegibilityCtrling(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void ProtectAPage(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void QxProc(ref GridViewRowEventArgs e) { HighlightRow(e); }
         public void ResetDataRowStyle(ref GridViewRowEventArgs e) { HighlightRow(e); }
         public void RowDataBoundHandle(ref GridViewRowEventArgs e) { HighlightRow(e); }
         public void RowDataBoundStyle(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void SetGridViewHead(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void SetRowClickMouseEvent(ref GridViewRowEventArgs e) { HighlightRow(e); }
         public void SetRowStyle(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void SetTransContainer(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void statOperatorMsg(ref GridViewRowEventArgs e) { HighlightRow(e); }
 
         #endregion
 

@@ -147,7 +147,7 @@ namespace PrilaRo.Web.Dictionary
             {
             }
             
-            FormateUrlToLink(ref e);
+            ApplyRowHighlight(ref e);
         }
 
         //Event

@@ -325,7 +325,7 @@ namespace PrilaRo.Web.Dictionary
                     DisableButton((LinkButton)e.Row.FindControl(""));
                 }
             }
-            LegibilityCtrling(ref e);
+            ApplyRowHighlight(ref e);
         }
 
 		protected void btnExecute_Click(object sender, System.EventArgs e)

@@ -188,7 +188,7 @@ namespace PrilaRo.Web.Dictionary
             }
 
             //处理是否能操作某个权限
-            SetRowOperations(ref e);
+            ApplyRowHighlight(ref e);
 
         }//end method
 

@@ -222,7 +222,7 @@ namespace PrilaRo.Web.Dictionary
                     this.DisableLinkButton((LinkButton) e.Row.FindControl(StringUtil.FromBase64Text("YgB0AG4AVABlAGEAYwBoAFQAeQBwAGUAVgBpAGUAdwBVAHMAZQByAA==")));
                 }
             }
-            this.SetRowClickMouseEvent(ref e);
+            this.ApplyRowHighlight(ref e);
         }
 
         protected void btnExecute_Click(object sender, EventArgs e)

@@ -218,7 +218,7 @@ namespace PrilaRo.Web.Dictionary
                 }
             }
 
-            SetTransContainer(ref e);
+            ApplyRowHighlight(ref e);
         }
 
         #endregion

@@ -87,7 +87,7 @@ namespace PrilaRo.Web.ExamAdmin
         }
         protected void gvExamUserList_RowDataBound(object sender, GridViewRowEventArgs e)
         {
-            SetGridViewHead(ref e);
+            ApplyRowHighlight(ref e);
         }
         protected void Pager1_PageChanged(object sender, CommUI.PageChangedEventArgs e)
         {

@@ -185,7 +185,7 @@ namespace PrilaRo.Web.Info
 
         protected void gvHelpListList_RowDataBound(object sender, GridViewRowEventArgs e)
         {
-            QxProc(ref e);
+            ApplyRowHighlight(ref e);
         }
 
         protected void btnExecute_Click(object sender, EventArgs e)

@@ -228,7 +228,7 @@ namespace PrilaRo.Web.Info
 
         protected void gvHelpListList_RowDataBound(object sender, GridViewRowEventArgs e)
         {
-            ifhideCell(ref e);
+            ApplyRowHighlight(ref e);
         }
 
         protected void btnExecute_Click(object sender, EventArgs e)

@@ -44,7 +44,7 @@ namespace PrilaRo.Web.Log
                     HideControl((LinkButton)e.Row.FindControl("btnEdit"));
                 }
             }
-            litIndex(ref e);
+            ApplyRowHighlight(ref e);
         }
         protected void OnBatchExecute(object sender, EventArgs e)
         {

@@ -168,7 +168,7 @@ namespace PrilaRo.Web.Log
                     SetDeleteButton((LinkButton)e.Row.FindControl("lbnDelete"));
                 }
             }
-            SetLinkButton(ref e);
+            ApplyRowHighlight(ref e);
         }
 
         protected void btnExecute_Click(object sender, EventArgs e)

@@ -331,7 +331,7 @@ namespace PrilaRo.Web.PersonCenter
 
         protected void gvExamUserList_RowDataBound(object sender, GridViewRowEventArgs e)
         {
-            OnRepeaterItemDataBound(ref e);
+            ApplyRowHighlight(ref e);
         }
 
 		/// <summary>

@@ -196,7 +196,7 @@ namespace PrilaRo.Web.Study
 
             }
 
-            IndexColumn_RowDataBound(ref e);
+            ApplyRowHighlight(ref e);
         }
 
         protected void btnExecute_Click(object sender, EventArgs e)

@@ -127,7 +127,7 @@ namespace PrilaRo.Web.Study
                     HideButton((LinkButton)e.Row.FindControl("hlkReview"));
                 }
             }
-            BindAllCheckBox(ref e);
+            ApplyRowHighlight(ref e);
         }
 
         protected void btnExecute_Click(object sender, EventArgs e)

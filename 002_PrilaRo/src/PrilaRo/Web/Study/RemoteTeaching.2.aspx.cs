@@ -148,7 +148,7 @@ if (!HasRight(StringUtil.FromBase64Text("NgA4ADAANAA=")))
 if (!HasRight("4085"))
 { DisableLinkButton((LinkButton)e.Row.FindControl(StringUtil.FromBase64Text("YgB0AG4AUgBlAG0AbwB0AGUAVABlAGEAYwBoAFUAcwBlAHIA"))); }
 }
-statOperatorMsg(ref e);
+ApplyRowHighlight(ref e);
 }
 #endregion
 

@@ -338,7 +338,7 @@ namespace PrilaRo.Web.system
                     }
                     break;
             }
-            ProtectAPage(ref e);
+            ApplyRowHighlight(ref e);
         }
 
         #region 事件
