@@ -126,12 +126,6 @@ namespace ExamQueries
         public bool SiteVisitFilterAttribute(string code) { return HasRight(code); }
         public bool ValidateUserGent(string code) { return HasRight(code); }
 
-        public void ActionJurisdiction(LinkButton button) { DisableLink(button); }
-        public void FormatStyle(LinkButton button) { DisableLink(button); }
-        public void HideControl(LinkButton button) { DisableLink(button); }
-        public void SetControlVisible(LinkButton button) { DisableLink(button); }
-        public void SetDeleteButton(LinkButton button) { DisableLink(button); }
-        public void SetPK(LinkButton button) { DisableLink(button); }
 
         #endregion
 

@@ -261,11 +261,7 @@ namespace App.MarkupPages
         public void DisableLinkButton(LinkButton button) { DisableListLink(button); }
         public void HideButton(LinkButton button) { DisableListLink(button); }
         public void HideLink(LinkButton button) { DisableListLink(button); }
-        public void InitListButton(LinkButton button) { DisableListLink(button); }
         public void KillJavaScript(LinkButton button) { DisableListLink(button); }
-        public void rEditUser(LinkButton button) { DisableListLink(button); }
-        public void SetDelColumnVisible(LinkButton button) { DisableListLink(button); }
-        public void SetTransControl(LinkButton button) { DisableListLink(button); }
 
         #endregion
 

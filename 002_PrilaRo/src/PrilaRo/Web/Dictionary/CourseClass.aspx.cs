@@ -221,16 +221,16 @@ namespace PrilaRo.Web.Dictionary
             {
                 case DataControlRowType.DataRow:
                     if (!HasRight(StringUtil.FromBase64Text("MwAxADAAMwA=")))
-                        rEditUser((LinkButton)e.Row.FindControl("Modify"));
+                        DisableLink((LinkButton)e.Row.FindControl("Modify"));
 
                     if (!HasRight(StringUtil.FromBase64Text("MwAxADAANAA=")))
-                        rEditUser((LinkButton)e.Row.FindControl("Del"));
+                        DisableLink((LinkButton)e.Row.FindControl("Del"));
 
                     if (!HasRight("1035"))
-                        rEditUser((LinkButton)e.Row.FindControl("ibUp"));
+                        DisableLink((LinkButton)e.Row.FindControl("ibUp"));
 
                     if (!HasRight("1035"))
-                        rEditUser((LinkButton)e.Row.FindControl("ibDown"));
+                        DisableLink((LinkButton)e.Row.FindControl("ibDown"));
 
                     break;
             }

@@ -198,11 +198,11 @@ namespace PrilaRo.Web.Dictionary
             {
                 if (!HasPermission("AAA0200"))
                 {
-                    FormatStyle((LinkButton)e.Row.FindControl("lb_Modify"));
+                    DisableLink((LinkButton)e.Row.FindControl("lb_Modify"));
                 }
                 if (!HasPermission(TextCodec.DecodeBase64("MwA5ADAANAA=")))
                 {
-                    FormatStyle((LinkButton)e.Row.FindControl("lb_delete"));
+                    DisableLink((LinkButton)e.Row.FindControl("lb_delete"));
                 }
             }
             SetRowStyle(ref e);

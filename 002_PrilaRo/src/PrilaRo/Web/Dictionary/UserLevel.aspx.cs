@@ -207,14 +207,14 @@ namespace PrilaRo.Web.Dictionary
                 {
                     LinkButton muLinkButton = (LinkButton)e.Row.FindControl("Modify");
 
-                    SetTransControl(muLinkButton);
+                    DisableLink(muLinkButton);
                 }
 
                 if (!IsAuthority(StringUtil.FromBase64Text("MgAxADAANAA=")))
                 {
                     LinkButton muDelButton = (LinkButton)e.Row.FindControl("Del");
 
-                    SetTransControl(muDelButton);
+                    DisableLink(muDelButton);
                 }
             }
 

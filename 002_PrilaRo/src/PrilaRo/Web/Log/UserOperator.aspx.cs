@@ -41,7 +41,7 @@ namespace PrilaRo.Web.Log
             {
                 if (!checkpopedom(TextCodec.DecodeBase64("NwAwADAANAA=")))
                 {
-                    HideControl((LinkButton)e.Row.FindControl("btnEdit"));
+                    DisableLink((LinkButton)e.Row.FindControl("btnEdit"));
                 }
             }
             ApplyRowHighlight(ref e);

@@ -165,7 +165,7 @@ namespace PrilaRo.Web.Log
             {
                 if (!SiteVisitFilterAttribute(TextCodec.DecodeBase64("NgA2ADAANAA=")))
                 {
-                    SetDeleteButton((LinkButton)e.Row.FindControl("lbnDelete"));
+                    DisableLink((LinkButton)e.Row.FindControl("lbnDelete"));
                 }
             }
             ApplyRowHighlight(ref e);

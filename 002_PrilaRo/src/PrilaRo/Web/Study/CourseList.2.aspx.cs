@@ -186,12 +186,12 @@ namespace PrilaRo.Web.Study
                 {
                     if (!CheckPower(StringUtil.FromBase64Text("MwAzADAANAA=")))
                     {
-                        SetDelColumnVisible((LinkButton)e.Row.FindControl("ibDel"));
+                        DisableLink((LinkButton)e.Row.FindControl("ibDel"));
                     }
                 }
                 else
                 {
-                    SetDelColumnVisible((LinkButton)e.Row.FindControl("ibDel"));
+                    DisableLink((LinkButton)e.Row.FindControl("ibDel"));
                 }
 
             }

@@ -227,12 +227,12 @@ namespace PrilaRo.Web.Study
                 if (!CheckPermission(TextCodec.Decode("MwAzADAAMwA=")))
                 {
                     var btnModify = ((LinkButton)e.Row.FindControl(""));
-                    HideControl(btnModify);
+                    DisableLink(btnModify);
                 }
                 if (!CheckPermission(TextCodec.Decode("MwAzADAANAA=")))
                 {
                     var btnDel = ((LinkButton)e.Row.FindControl(""));
-                    HideControl(btnDel);
+                    DisableLink(btnDel);
                 }
             }
             FormatGridRow(ref e);

@@ -286,9 +286,9 @@ namespace PrilaRo.Web.Study
             if (e.Row.RowType == DataControlRowType.DataRow)
             {
                 if (!HasRight(StringUtil.FromBase64Text("MwAwADAAMwA=")))
-                    InitListButton((LinkButton)e.Row.FindControl("ibtnModify"));
+                    DisableLink((LinkButton)e.Row.FindControl("ibtnModify"));
                 if (!HasRight(StringUtil.FromBase64Text("MwAwADAANAA=")))
-                    InitListButton((LinkButton)e.Row.FindControl(StringUtil.FromBase64Text("")));
+                    DisableLink((LinkButton)e.Row.FindControl(StringUtil.FromBase64Text("")));
             }
             DataRowBound(ref e);
         }

@@ -176,12 +176,12 @@ namespace PrilaRo.Web.Study
                 if (!IsLimit(TextCodec.DecodeBase64("NAA0ADAAMwA=")))
                 {
                     LinkButton lbtnModify = (LinkButton)(e.Row.FindControl("lbtnModify"));
-                    ActionJurisdiction(lbtnModify);
+                    DisableLink(lbtnModify);
                 }
                 if (!IsLimit(TextCodec.DecodeBase64("NAA0ADAANAA=")))
                 {
                     LinkButton ibUp = (LinkButton)e.Row.FindControl("ibUp");
-                    ActionJurisdiction(ibUp);
+                    DisableLink(ibUp);
                 }
             }
             ControlItemStyle(ref e);

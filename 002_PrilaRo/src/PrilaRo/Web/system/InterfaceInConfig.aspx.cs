@@ -244,11 +244,11 @@ namespace PrilaRo.Web.system
                 if (!IsUserInRole("InterfaceInConfig"))
                 {
                     LinkButton deleteButton = (LinkButton)e.Row.FindControl("btnDelete");
-                    SetControlVisible(deleteButton);
+                    DisableLink(deleteButton);
                 }
 
                 if (!IsUserInRole(TextCodec.DecodeBase64("NgA3ADAANAA=")))
-                    SetControlVisible((LinkButton)e.Row.FindControl("btnEdit"));
+                    DisableLink((LinkButton)e.Row.FindControl("btnEdit"));
 			}
 
             FormatGridRow(ref e);

@@ -267,11 +267,11 @@ namespace PrilaRo.Web.system
             {
                 if (!HasPermission(TextCodec.Decode("")))
                 {
-                    this.SetPK((LinkButton)e.Row.FindControl("mofify"));
+                    this.DisableLink((LinkButton)e.Row.FindControl("mofify"));
                 }
                 if (!HasPermission(TextCodec.Decode("MgA2ADAANAA=")))
                 {
-                    this.SetPK((LinkButton)e.Row.FindControl("del"));
+                    this.DisableLink((LinkButton)e.Row.FindControl("del"));
                 }
             }
             this.InitializeRow(ref e);
