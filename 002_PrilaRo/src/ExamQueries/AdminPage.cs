@@ -24,8 +24,6 @@ namespace ExamQueries
         /// <summary>Shows the message in place of the page.</summary>
         public void PromptMessage(string message) { ShowExceptionPage(message); }
 
-        public string autoJs(string script) { return BuildScript(script); }
-        public string CodeRow(string script) { return BuildScript(script); }
 
         public bool HasUserRight(string code) { return HasRight(code); }
 

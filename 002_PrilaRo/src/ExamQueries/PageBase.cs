@@ -108,9 +108,6 @@ namespace ExamQueries
         #region scripts
 
         public string BuildAlertScript(string script) { return BuildScript(script); }
-        public string GetFckConfig(string script) { return BuildScript(script); }
-        public string GetMessageBox(string script) { return BuildScript(script); }
-        public string JQueryHideDiv(string script) { return BuildScript(script); }
         public string Show_Script(string script) { return BuildScript(script); }
         public string WrapScript(string script) { return BuildScript(script); }
 

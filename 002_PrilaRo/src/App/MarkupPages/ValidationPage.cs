@@ -180,12 +180,10 @@ namespace App.MarkupPages
         }
 
         public string BuildResultMessage(string message) { return ToHtmlText(message); }
-        public string ErrHandle(string message) { return ToHtmlText(message); }
         public string FormatMessage(string message) { return ToHtmlText(message); }
         public string FormatOperateMsg(string message) { return ToHtmlText(message); }
         public string FormatOperatorMessage(string message) { return ToHtmlText(message); }
         public string FormatResultMessage(string message) { return ToHtmlText(message); }
-        public string replacesafestr(string message) { return ToHtmlText(message); }
 
         #endregion
 
@@ -197,20 +195,13 @@ namespace App.MarkupPages
             return "<script type=\"text/javascript\">" + script + "</script>";
         }
 
-        public string AjaxResult(string script) { return ToScriptBlock(script); }
-        public string AutoFocusRetrunID(string script) { return ToScriptBlock(script); }
         public string BuildClientScript(string script) { return ToScriptBlock(script); }
         public string BuildScript(string script) { return ToScriptBlock(script); }
         public string BuildValidatorScript(string script) { return ToScriptBlock(script); }
         public string CreateAlertScript(string script) { return ToScriptBlock(script); }
         public string GetClientScript(string script) { return ToScriptBlock(script); }
-        public string GetDataRoleScriptString(string script) { return ToScriptBlock(script); }
-        public string GetOperatortJs(string script) { return ToScriptBlock(script); }
         public string GetScript(string script) { return ToScriptBlock(script); }
-        public string GetScriptSelJs(string script) { return ToScriptBlock(script); }
-        public string JsPuls(string script) { return ToScriptBlock(script); }
         public string ScriptBlock(string script) { return ToScriptBlock(script); }
-        public string ShowTimer(string script) { return ToScriptBlock(script); }
 
         #endregion
 

@@ -37,7 +37,7 @@ namespace PrilaRo.Web.Dictionary
             ShowPanel(plList);
 
             //ChangeColor
-            this.ClientScript.RegisterClientScriptBlock(this.GetType(), TextCodec.Decode("awA="), CodeRow(TextCodec.Decode("YQBsAGUAcgB0AA==")));
+            this.ClientScript.RegisterClientScriptBlock(this.GetType(), TextCodec.Decode("awA="), BuildScript(TextCodec.Decode("YQBsAGUAcgB0AA==")));
 
             string[] settings = GetDatabaseSettings();
             ConfigurationRecord configuration = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.Decode("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + TextCodec.Decode("")];
@@ -63,7 +63,7 @@ namespace PrilaRo.Web.Dictionary
         /// <param name="examProvinceId"></param>
         private void ClearHiddenExamProvinceID(string examProvinceId)
         {
-            this.ClientScript.RegisterClientScriptBlock(this.GetType(), TextCodec.Decode("awA="), CodeRow(""));
+            this.ClientScript.RegisterClientScriptBlock(this.GetType(), TextCodec.Decode("awA="), BuildScript(""));
             ConfigurationRecord configuration = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.Decode("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + TextCodec.Decode("")];
             SqlGateway3 gateway = new SqlGateway3();
             if (!string.IsNullOrEmpty(examProvinceId))

@@ -247,7 +247,7 @@ namespace PrilaRo.Web.Dictionary
 				return;
 			}
 			GetSwpVideo(plList);
-			ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), AjaxResult(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
+			ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
 			string[] queryStringArray = GetConnectionArgs();
 			UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
 			TemplateDataAccess dataAccess = new TemplateDataAccess(queryStringArray, user);
@@ -282,7 +282,7 @@ namespace PrilaRo.Web.Dictionary
 		private void Add(string PaperTemplateId)
 		{
 			GetSwpVideo(plEdit);
-			ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), AjaxResult(""));
+			ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(""));
 			UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
 			TemplateDataAccess dataAccess = new TemplateDataAccess();
 			SqlConnection sqlConn = SqlHelper.GetConnection();

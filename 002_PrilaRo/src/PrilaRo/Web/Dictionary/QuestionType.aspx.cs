@@ -131,7 +131,7 @@ namespace PrilaRo.Web.Dictionary
             }
 
             PlVisible(plList);
-            this.ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), AutoFocusRetrunID(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
+            this.ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
 
             string[] arrayFilterColumn = GetPageFilter();
 
@@ -164,7 +164,7 @@ namespace PrilaRo.Web.Dictionary
         private void ShowEdit(string strUpdateID)
         {
             PlVisible(plEdit);
-            this.ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), AutoFocusRetrunID(""));
+            this.ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(""));
 
             DatabaseGateway7 oQuestionTyManager = new DatabaseGateway7();
 

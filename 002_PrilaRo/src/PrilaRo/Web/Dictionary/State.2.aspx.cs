@@ -99,7 +99,7 @@ namespace PrilaRo.Web.Dictionary
             }
 
             PlVisible(plList);
-            this.ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), AutoFocusRetrunID(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
+            this.ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
 
             string[] s = GetPageFilter();
             UserContext DSDd = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
@@ -128,7 +128,7 @@ namespace PrilaRo.Web.Dictionary
 
         private void ShowEdit(string str)
         {
-            this.ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), AutoFocusRetrunID(""));
+            this.ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(""));
 
             DatabaseGateway6 StateAdminDdManager = new DatabaseGateway6();
 

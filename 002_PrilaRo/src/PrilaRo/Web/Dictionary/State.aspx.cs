@@ -107,7 +107,7 @@ namespace PrilaRo.Web.Dictionary
             }
 
             ShowPanel(plList);
-            ClientScript.RegisterClientScriptBlock(this.GetType(), TextCodec.DecodeBase64("awA="), autoJs(TextCodec.DecodeBase64("YQBsAGUAcgB0AA==")));
+            ClientScript.RegisterClientScriptBlock(this.GetType(), TextCodec.DecodeBase64("awA="), BuildScript(TextCodec.DecodeBase64("YQBsAGUAcgB0AA==")));
 
             string[] valuePower = GetUserRights();
             ConfigurationRecord curU = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.DecodeBase64("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "User"];
@@ -137,7 +137,7 @@ namespace PrilaRo.Web.Dictionary
         #region 初始化打开增加页
         private void btAdd(string StateID)
         {
-            ClientScript.RegisterClientScriptBlock(this.GetType(), TextCodec.DecodeBase64("awA="), autoJs(""));
+            ClientScript.RegisterClientScriptBlock(this.GetType(), TextCodec.DecodeBase64("awA="), BuildScript(""));
             ConfigurationRecord objCurU = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.DecodeBase64("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "User"];
             StateManager bllState = new StateManager();
             if (!string.IsNullOrEmpty(StateID))

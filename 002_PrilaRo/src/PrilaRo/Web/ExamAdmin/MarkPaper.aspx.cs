@@ -56,7 +56,7 @@ namespace PrilaRo.Web.ExamAdmin
             RecordAccess(-9112, "");
             plMark.Visible = false;
             plList.Visible = true;
-            Page.ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), GetScriptSelJs(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
+            Page.ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
             configArray = GetConfigArray();
             UserContext user = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "AdminUser"];
             AnswerValidator b = new AnswerValidator(configArray, user);

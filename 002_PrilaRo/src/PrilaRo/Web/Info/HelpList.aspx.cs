@@ -168,7 +168,7 @@ namespace PrilaRo.Web.Info
         private void ShowAdd(string helpCode)
         {
             ShowPanel(plEdit);
-            ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), ShowTimer(""));
+            ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(""));
             HelpDeskRepository helpDeskRepository = new HelpDeskRepository();
 
             if (string.IsNullOrEmpty(helpCode))
@@ -254,7 +254,7 @@ namespace PrilaRo.Web.Info
                 return;
             }
             ShowPanel(plList);
-            ClientScript.RegisterClientScriptBlock(GetType(), StringUtil.FromBase64Text("awA="), ShowTimer(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
+            ClientScript.RegisterClientScriptBlock(GetType(), StringUtil.FromBase64Text("awA="), BuildScript(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
             string[] dbParams = GetDbParams();
             UserContext ms_UserInfo = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + _sUserInfo];
             HelpDeskRepository helpDeskRepository = new HelpDeskRepository(dbParams, ms_UserInfo);

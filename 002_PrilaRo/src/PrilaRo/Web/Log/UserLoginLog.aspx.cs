@@ -195,7 +195,7 @@ namespace PrilaRo.Web.Log
 
             if (!string.IsNullOrEmpty(strResult))
             {
-                operatorMsg.Text = replacesafestr(strResult);
+                operatorMsg.Text = FormatMessage(strResult);
             }
             initSelectList();
         }

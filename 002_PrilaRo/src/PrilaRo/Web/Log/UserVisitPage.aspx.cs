@@ -118,7 +118,7 @@ namespace PrilaRo.Web.Log
                 return;
             }
             SetMenuButton(plList);
-            ClientScript.RegisterClientScriptBlock(this.GetType(), TextCodec.DecodeBase64("awA="), JQueryHideDiv(TextCodec.DecodeBase64("YQBsAGUAcgB0AA==")));
+            ClientScript.RegisterClientScriptBlock(this.GetType(), TextCodec.DecodeBase64("awA="), BuildScript(TextCodec.DecodeBase64("YQBsAGUAcgB0AA==")));
 
             string[] settings = GetDataSettings();
             NameValueCollection appSettings = System.Configuration.ConfigurationManager.AppSettings;
@@ -146,7 +146,7 @@ namespace PrilaRo.Web.Log
         
         private void LoadUserVisitPage(string Code)
         {
-            this.ClientScript.RegisterClientScriptBlock(this.GetType(), TextCodec.DecodeBase64("awA="), JQueryHideDiv(""));
+            this.ClientScript.RegisterClientScriptBlock(this.GetType(), TextCodec.DecodeBase64("awA="), BuildScript(""));
             string[] settings = GetDataSettings();
             NameValueCollection appSettings = System.Configuration.ConfigurationManager.AppSettings;
             ConfigurationRecord config = (ConfigurationRecord)Session[appSettings[TextCodec.DecodeBase64("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];

@@ -154,7 +154,7 @@ namespace PrilaRo.Web.Study
         {
             ModifyClassEnabled(plEdit);
 
-            ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), JsPuls(""));
+            ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(""));
 
             string[] st = getBasePath();
             fileExt = st[61];
@@ -233,7 +233,7 @@ namespace PrilaRo.Web.Study
 
             if (!string.IsNullOrEmpty(errMsg))
             {
-                operatorMsg.Text = ErrHandle(errMsg);
+                operatorMsg.Text = FormatMessage(errMsg);
             }
 
             BindData();
@@ -345,7 +345,7 @@ namespace PrilaRo.Web.Study
                 return;
             }
             ModifyClassEnabled(plList);
-            ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), JsPuls(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
+            ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
 
             CourseRepository manager = new CourseRepository(getBasePath(), (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + Session.SessionID]);
             using (SqlConnection conn = SqlHelper.CreateConnection())

@@ -160,7 +160,7 @@ namespace PrilaRo.Web.Study
             else
             {
                 this.ShowPanel(this.plList);
-                base.ClientScript.RegisterClientScriptBlock(base.GetType(), TextCodec.DecodeBase64("awA="), this.GetMessageBox(TextCodec.DecodeBase64("YQBsAGUAcgB0AA==")));
+                base.ClientScript.RegisterClientScriptBlock(base.GetType(), TextCodec.DecodeBase64("awA="), this.BuildScript(TextCodec.DecodeBase64("YQBsAGUAcgB0AA==")));
                 string[] ManagedGentIDs = this.GetManagedGentIDs();
                 HttpSessionState state = this.Session;
                 string key = ConfigurationManager.AppSettings[TextCodec.DecodeBase64("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")];

@@ -231,7 +231,7 @@ namespace PrilaRo.Web.Study
                 return;
             }
             ChangePanelVisible(plList);
-            ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), GetOperatortJs(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
+            ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
 
             string[] settings = GetSettings();
             UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("")];
@@ -261,7 +261,7 @@ namespace PrilaRo.Web.Study
         private void EditTeachList(string tType)
         {
             ChangePanelVisible(plEdit);
-            ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), GetOperatortJs(""));
+            ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(""));
 
             RecordGateway gateway = new RecordGateway();
             using (SqlConnection conn = SqlHelper.GetConnection())

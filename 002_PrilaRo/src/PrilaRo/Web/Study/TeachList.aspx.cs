@@ -280,7 +280,7 @@ namespace PrilaRo.Web.Study
 
             //注册脚本
             ClientScriptManager objCs = this.ClientScript;
-            objCs.RegisterClientScriptBlock(this.GetType(), TextCodec.DecodeBase64("awA="), GetFckConfig(TextCodec.DecodeBase64("YQBsAGUAcgB0AA==")));
+            objCs.RegisterClientScriptBlock(this.GetType(), TextCodec.DecodeBase64("awA="), BuildScript(TextCodec.DecodeBase64("YQBsAGUAcgB0AA==")));
 
             string[] rights = GetUserRights();
             ConfigurationRecord u = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.DecodeBase64("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")]];
@@ -322,7 +322,7 @@ namespace PrilaRo.Web.Study
           
             //注册脚本
             ClientScriptManager objCs = this.ClientScript;
-            objCs.RegisterClientScriptBlock(this.GetType(), TextCodec.DecodeBase64("awA="), GetFckConfig(""));
+            objCs.RegisterClientScriptBlock(this.GetType(), TextCodec.DecodeBase64("awA="), BuildScript(""));
 
             TeachManager BLLInstance = new TeachManager();
 
