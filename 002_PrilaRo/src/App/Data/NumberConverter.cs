@@ -95,7 +95,7 @@ namespace App.Data {
             int result = -1;
             label = label.Trim();
             int num;
-            if ((num = (int)label.ToUpper()[0]) >= 65 && num <= 90) {
+            if ((num = label.ToUpper()[0]) >= 65 && num <= 90) {
                 int num2 = 0;
                 if (label.Length > 1) {
                     label = label.Substring(1);
@@ -118,7 +118,7 @@ namespace App.Data {
             int num = 0;
             int result;
             int num2;
-            if ((num2 = (int)label[0]) >= 97 && num2 <= 122) {
+            if ((num2 = label[0]) >= 97 && num2 <= 122) {
                 if (label.Length > 1) {
                     label = label.Substring(1);
                     num = 26 * int.Parse(label);
@@ -305,7 +305,7 @@ namespace App.Data {
                 count++;
                 index = integerPart.IndexOf(TextCodec.DecodeBase64("v04="), index) + 1;
             }
-            decimal sign = (decimal)(negative ? (-1) : 1);
+            decimal sign = negative ? -1 : 1;
             if (count == 0) {
                 @decimal = sign * (GroupedWordsToDecimal(integerPart) + fraction);
             } else if (count == 1) {

@@ -615,8 +615,7 @@ namespace App.Data
                 }
                 if ((maxLength < 0))
                 {
-                    string truncated = text.Substring(0, startIndex - 1) + suffix;
-                    return truncated;
+                    return text.Substring(0, startIndex - 1) + suffix;
                 }
                 return text.Substring(0, startIndex);
             }
@@ -909,9 +908,9 @@ namespace App.Data
         public static string IntToBinary(int value)
         {
             string str = "";
-            for (int i = 0; Math.Pow(2.0, (double) i) <= value; i++)
+            for (int i = 0; Math.Pow(2.0, i) <= value; i++)
             {
-                int num2 = (int) Math.Pow(2.0, (double) i);
+                int num2 = (int) Math.Pow(2.0, i);
                 if ((value & num2) == num2)
                 {
                     if (string.IsNullOrEmpty(str))
