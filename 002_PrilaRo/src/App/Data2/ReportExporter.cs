@@ -42,7 +42,7 @@ namespace App.Data2
         /// Whether the text is a list of IP rules: addresses or address ranges ("a-b"), separated by
         /// commas. Empty text holds no rule and is accepted.
         /// </summary>
-        public static bool IsPresent(string rules)
+        public static bool IsIpRuleList(string rules)
         {
             if (string.IsNullOrEmpty(rules))
             {
@@ -70,7 +70,7 @@ namespace App.Data2
         /// Whether the text is a list of time ranges ("8:00-11:30"), separated by commas. Empty text
         /// holds no range and is accepted.
         /// </summary>
-        public static bool AcceptAny(string ranges)
+        public static bool IsTimeRangeList(string ranges)
         {
             if (string.IsNullOrEmpty(ranges))
             {

@@ -989,11 +989,11 @@ namespace PrilaRo.Web.ExamAdmin
             {
                 return StringUtil.FromBase64Text("");
             }
-            if (!ReportExporter.IsPresent(edtAllowIP.Text))
+            if (!ReportExporter.IsIpRuleList(edtAllowIP.Text))
             {
                 return StringUtil.FromBase64Text("QVG4iwOA1YuEdmkAcAADg/RWPGgPXw1OY2tueA==");
             }
-            if (!ReportExporter.IsPresent(edtForbidIP.Text))
+            if (!ReportExporter.IsIpRuleList(edtForbidIP.Text))
             {
                 return StringUtil.FromBase64Text("gXliawOA1YuEdmkAcAADg/RWPGgPXw1OY2tueA==");
             }

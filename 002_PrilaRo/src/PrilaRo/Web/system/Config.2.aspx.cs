@@ -247,7 +247,7 @@ namespace PrilaRo.Web.system
 				if(index==72||index==80)
 				{
 					value=value.Replace('，',',').Replace('－','-');
-					if(!ReportExporter.IsPresent(value))
+					if(!ReportExporter.IsIpRuleList(value))
 					{
 						ShowMessage(StringUtil.FromBase64Text("")+(index==72?StringUtil.FromBase64Text("QVG4iw=="):StringUtil.FromBase64Text("gXliaw=="))+StringUtil.FromBase64Text("v4vulYR2SQBQAB0gPGgPXw1OY2tueA=="));
 						return;
@@ -279,7 +279,7 @@ namespace PrilaRo.Web.system
 				if(index==90)
 				{
 					value=value.Replace('－','-').Replace('：',':');
-					if(!ReportExporter.AcceptAny(value))
+					if(!ReportExporter.IsTimeRangeList(value))
 					{
 						ShowMessage(StringUtil.FromBase64Text(""));
 						return;
