@@ -19,7 +19,6 @@ namespace ExamQueries
 
         public string[] GetDatabaseSettings() { return GetCachedList(); }
 
-        public void btExit(string message) { ShowMessage(message); }
 
         /// <summary>Shows the message in place of the page.</summary>
         public void PromptMessage(string message) { ShowExceptionPage(message); }

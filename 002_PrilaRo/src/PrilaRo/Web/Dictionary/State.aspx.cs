@@ -37,7 +37,7 @@ namespace PrilaRo.Web.Dictionary
                 {
                     if (!HasRight(""))
                     {
-                        btExit("");
+                        ShowMessage("");
                         return;
                     }
                 }
@@ -72,7 +72,7 @@ namespace PrilaRo.Web.Dictionary
             {
                 if (!HasRight(""))
                 {
-                    btExit("");
+                    ShowMessage("");
                     return;
                 }
             }
@@ -80,14 +80,14 @@ namespace PrilaRo.Web.Dictionary
             {
                 if (!HasRight(""))
                 {
-                    btExit("");
+                    ShowMessage("");
                     return;
                 }
             }
 
             if (!string.IsNullOrEmpty(sqlPower) && !WebHelpers.IsInteger(sqlPower))
             {
-                btExit(sqlPower);
+                ShowMessage(sqlPower);
                 return;
             }
 
@@ -102,7 +102,7 @@ namespace PrilaRo.Web.Dictionary
         {
             if (!HasRight(TextCodec.DecodeBase64("MgA5ADAAMQA=")))
             {
-                btExit("");
+                ShowMessage("");
                 return;
             }
 
@@ -122,7 +122,7 @@ namespace PrilaRo.Web.Dictionary
             }
             catch (Exception ex)
             {
-                btExit("" + ex.Message);
+                ShowMessage("" + ex.Message);
                 return;
             }
 
@@ -178,7 +178,7 @@ namespace PrilaRo.Web.Dictionary
             {
                 return;
             }
-            btExit("");
+            ShowMessage("");
         }
 
         protected void Del_Command(object sender, CommandEventArgs e)
@@ -193,7 +193,7 @@ namespace PrilaRo.Web.Dictionary
         {
             if (!HasRight(TextCodec.DecodeBase64("MgA5ADAANQA=")))
             {
-                btExit("");
+                ShowMessage("");
                 return;
             }
             string[] curN = GetUserRights();
@@ -210,7 +210,7 @@ namespace PrilaRo.Web.Dictionary
             string pos = TextCodec.DecodeBase64("MgA5ADAANQA=");
             if (!HasRight(pos))
             {
-                btExit("");
+                ShowMessage("");
                 return;
             }
             string[] curN = GetUserRights();
