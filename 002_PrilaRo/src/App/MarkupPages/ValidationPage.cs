@@ -168,7 +168,7 @@ namespace App.MarkupPages
         }
 
         /// <summary>The message for an action the user has no right to.</summary>
-        public string Mark()
+        public string GetNoRightMessage()
         {
             return NoAccessRight;
         }

@@ -72,13 +72,13 @@ string saveReturn = null;
 if (isEdit)
 {
 if (!HasRight("4085"))
-{ ShowMsg(Mark()); return; }
+{ ShowMsg(GetNoRightMessage()); return; }
 saveReturn = bll.ExecuteWithTimestamp(model);
 }
 else
 {
 if (!HasRight("4082"))
-{ ShowMsg(Mark()); return; }
+{ ShowMsg(GetNoRightMessage()); return; }
 byte[] keyBytes = new byte[32];
 using (System.Security.Cryptography.RNGCryptoServiceProvider rng = new System.Security.Cryptography.RNGCryptoServiceProvider())
 { rng.GetBytes(keyBytes); }
@@ -115,14 +115,14 @@ ds = bll.QueryPage(searchModel, Pager1.CurrentPageIndex, Pager1.PageSize);
 }
 catch (Exception ex)
 {
-ShowMsg(Mark() + ex.Message);
+ShowMsg(GetNoRightMessage() + ex.Message);
 return;
 }
 gvRemoteTeachingList.DataSource = ds.Tables[0];
 gvRemoteTeachingList.DataBind();
 }
 else
-{ ShowMsg(Mark()); }
+{ ShowMsg(GetNoRightMessage()); }
 }
 #endregion
 
@@ -186,7 +186,7 @@ ModifyRemoteTeaching(e.CommandArgument.ToString());
 }
 else
 {
-ShowMsg(Mark());
+ShowMsg(GetNoRightMessage());
 return;
 }
 }
@@ -210,7 +210,7 @@ BindList();
 }
 else
 {
-ShowMsg(Mark());
+ShowMsg(GetNoRightMessage());
 return;
 }
 }
@@ -233,7 +233,7 @@ BindList();
 }
 else
 {
-ShowMsg(Mark());
+ShowMsg(GetNoRightMessage());
 return;
 }
 }
@@ -256,7 +256,7 @@ BindList();
 }
 else
 {
-ShowMsg(Mark());
+ShowMsg(GetNoRightMessage());
 return;
 }
 }
@@ -330,7 +330,7 @@ BindList();
 }
 else
 {
-ShowMsg(Mark());
+ShowMsg(GetNoRightMessage());
 return;
 }
 }
