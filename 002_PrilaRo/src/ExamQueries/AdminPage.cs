@@ -19,21 +19,16 @@ namespace ExamQueries
 
         public string[] GetDatabaseSettings() { return GetCachedList(); }
 
-        public void btExit(string message) { ShowMessage(message); }
 
         /// <summary>Shows the message in place of the page.</summary>
         public void PromptMessage(string message) { ShowExceptionPage(message); }
 
-        public string autoJs(string script) { return BuildScript(script); }
-        public string CodeRow(string script) { return BuildScript(script); }
 
-        public bool CheckInputParameter(string code) { return HasRight(code); }
         public bool HasUserRight(string code) { return HasRight(code); }
 
         public void ChangeRowColor(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
         public void GridViewListAdjust(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
 
         public void RefreshDictionaryCache(string name) { RefreshCache(name); }
-        public void SetCmdArgument(string name) { RefreshCache(name); }
     }
 }

@@ -55,7 +55,6 @@ namespace ExamQueries
         public void AlertAndRedirect(string message, string url) { ShowMessageAndRedirect(message, url); }
 
         /// <summary>Shows the message in place of the page.</summary>
-        public void SetPageTitle(string message) { RenderBackPage(message); }
 
         public string GetRedMsgHTML(string message) { return FormatMessage(message); }
         public string GetResultStr(string message) { return FormatMessage(message); }
@@ -109,9 +108,6 @@ namespace ExamQueries
         #region scripts
 
         public string BuildAlertScript(string script) { return BuildScript(script); }
-        public string GetFckConfig(string script) { return BuildScript(script); }
-        public string GetMessageBox(string script) { return BuildScript(script); }
-        public string JQueryHideDiv(string script) { return BuildScript(script); }
         public string Show_Script(string script) { return BuildScript(script); }
         public string WrapScript(string script) { return BuildScript(script); }
 
@@ -127,12 +123,6 @@ namespace ExamQueries
         public bool SiteVisitFilterAttribute(string code) { return HasRight(code); }
         public bool ValidateUserGent(string code) { return HasRight(code); }
 
-        public void ActionJurisdiction(LinkButton button) { DisableLink(button); }
-        public void FormatStyle(LinkButton button) { DisableLink(button); }
-        public void HideControl(LinkButton button) { DisableLink(button); }
-        public void SetControlVisible(LinkButton button) { DisableLink(button); }
-        public void SetDeleteButton(LinkButton button) { DisableLink(button); }
-        public void SetPK(LinkButton button) { DisableLink(button); }
 
         #endregion
 
@@ -143,29 +133,16 @@ namespace ExamQueries
         public void GridView1_RowDataBound(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
         public void GridView_RowDataBound(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
         public void gvRowDataBound(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
-        public void ifhideCell(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
         public void InitializeRow(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
         public void JscriptPrint(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
-        public void litIndex(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
-        public void OnRepeaterItemDataBound(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
-        public void SetLinkButton(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
-        public void SetRowOperations(ref GridViewRowEventArgs e) { FormatGridRow(ref e); }
 
         #endregion
 
         #region visit log and caches
 
-        public void InitializePage(int moduleId, string pageName) { AddLog(moduleId, pageName); }
-        public void InitOperation(int moduleId, string pageName) { AddLog(moduleId, pageName); }
-        public void InitPageRight(int moduleId, string pageName) { AddLog(moduleId, pageName); }
-        public void RegisterAction(int moduleId, string pageName) { AddLog(moduleId, pageName); }
-        public void SetPageInfo(int moduleId, string pageName) { AddLog(moduleId, pageName); }
-        public void SetSysParameter(int moduleId, string pageName) { AddLog(moduleId, pageName); }
         public void WriteOperationLog(int moduleId, string pageName) { AddLog(moduleId, pageName); }
 
         public void ClearCache(string name) { RefreshCache(name); }
-        public void JumpToParentPage(string name) { RefreshCache(name); }
-        public void LogOperation(string name) { RefreshCache(name); }
 
         #endregion
     }

@@ -97,7 +97,6 @@ namespace App.MarkupPages
         public string[] GetSitePaths() { return GetCachedList(); }
         public string[] GetUserRights() { return GetCachedList(); }
         public string[] getBasePath() { return GetCachedList(); }
-        public string[] x969f0a77700cd983() { return GetCachedList(); }
 
         #endregion
 
@@ -144,7 +143,6 @@ namespace App.MarkupPages
         public void ShowSuccessMessage(string message) { AlertText(message, ""); }
         public void webScriptInfo(string message) { AlertText(message, ""); }
         public void webScriptMsg(string message) { AlertText(message, ""); }
-        public void xa2775a0e5064eef2(string message) { AlertText(message, ""); }
 
         /// <summary>Shows the message and goes back to the previous page when goBack is set.</summary>
         public void ShowInfo(string message, bool goBack)
@@ -170,7 +168,7 @@ namespace App.MarkupPages
         }
 
         /// <summary>The message for an action the user has no right to.</summary>
-        public string Mark()
+        public string GetNoRightMessage()
         {
             return NoAccessRight;
         }
@@ -182,13 +180,10 @@ namespace App.MarkupPages
         }
 
         public string BuildResultMessage(string message) { return ToHtmlText(message); }
-        public string ErrHandle(string message) { return ToHtmlText(message); }
         public string FormatMessage(string message) { return ToHtmlText(message); }
         public string FormatOperateMsg(string message) { return ToHtmlText(message); }
         public string FormatOperatorMessage(string message) { return ToHtmlText(message); }
         public string FormatResultMessage(string message) { return ToHtmlText(message); }
-        public string replacesafestr(string message) { return ToHtmlText(message); }
-        public string xf83495008ac3803b(string message) { return ToHtmlText(message); }
 
         #endregion
 
@@ -200,21 +195,13 @@ namespace App.MarkupPages
             return "<script type=\"text/javascript\">" + script + "</script>";
         }
 
-        public string AjaxResult(string script) { return ToScriptBlock(script); }
-        public string AutoFocusRetrunID(string script) { return ToScriptBlock(script); }
         public string BuildClientScript(string script) { return ToScriptBlock(script); }
         public string BuildScript(string script) { return ToScriptBlock(script); }
         public string BuildValidatorScript(string script) { return ToScriptBlock(script); }
         public string CreateAlertScript(string script) { return ToScriptBlock(script); }
         public string GetClientScript(string script) { return ToScriptBlock(script); }
-        public string GetDataRoleScriptString(string script) { return ToScriptBlock(script); }
-        public string GetOperatortJs(string script) { return ToScriptBlock(script); }
         public string GetScript(string script) { return ToScriptBlock(script); }
-        public string GetScriptSelJs(string script) { return ToScriptBlock(script); }
-        public string JsPuls(string script) { return ToScriptBlock(script); }
         public string ScriptBlock(string script) { return ToScriptBlock(script); }
-        public string ShowTimer(string script) { return ToScriptBlock(script); }
-        public string xbd42e02cbcd933d5(string script) { return ToScriptBlock(script); }
 
         #endregion
 
@@ -241,19 +228,13 @@ namespace App.MarkupPages
         public bool CheckPermission(string code) { return HasRightCode(code); }
         public bool CheckPower(string code) { return HasRightCode(code); }
         public bool checkRights(string code) { return HasRightCode(code); }
-        public bool Exists(string code) { return HasRightCode(code); }
-        public bool GetPower(string code) { return HasRightCode(code); }
         public bool hasAuth(string code) { return HasRightCode(code); }
         public bool HasPermission(string code) { return HasRightCode(code); }
         public bool HasPower(string code) { return HasRightCode(code); }
         public bool HasPrivilege(string code) { return HasRightCode(code); }
         public bool HasRight(string code) { return HasRightCode(code); }
         public bool IsAuthority(string code) { return HasRightCode(code); }
-        public bool IsUserAddRight(string code) { return HasRightCode(code); }
-        public bool rchkIsLogin(string code) { return HasRightCode(code); }
         public bool ValRight(string code) { return HasRightCode(code); }
-        public bool WriteOper(string code) { return HasRightCode(code); }
-        public bool x95a9c9b7c7403bbf(string code) { return HasRightCode(code); }
 
         /// <summary>Turns a list link off: it can no longer be clicked nor run its script.</summary>
         private static void DisableListLink(LinkButton button)
@@ -271,12 +252,7 @@ namespace App.MarkupPages
         public void DisableLinkButton(LinkButton button) { DisableListLink(button); }
         public void HideButton(LinkButton button) { DisableListLink(button); }
         public void HideLink(LinkButton button) { DisableListLink(button); }
-        public void InitListButton(LinkButton button) { DisableListLink(button); }
         public void KillJavaScript(LinkButton button) { DisableListLink(button); }
-        public void rEditUser(LinkButton button) { DisableListLink(button); }
-        public void SetDelColumnVisible(LinkButton button) { DisableListLink(button); }
-        public void SetTransControl(LinkButton button) { DisableListLink(button); }
-        public void x088dea1b7e56f3ec(LinkButton button) { DisableListLink(button); }
 
         #endregion
 
@@ -294,24 +270,13 @@ namespace App.MarkupPages
 
         public void AfterRowBound(ref GridViewRowEventArgs e) { HighlightRow(e); }
         public void ApplyRowHighlight(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void BindAllCheckBox(ref GridViewRowEventArgs e) { HighlightRow(e); }
         public void DataRowBound(ref GridViewRowEventArgs e) { HighlightRow(e); }
         public void FormatGridRow(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void FormateUrlToLink(ref GridViewRowEventArgs e) { HighlightRow(e); }
         public void GridView_RowDataBoundEx(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void IndexColumn_RowDataBound(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void LegibilityCtrling(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void ProtectAPage(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void QxProc(ref GridViewRowEventArgs e) { HighlightRow(e); }
         public void ResetDataRowStyle(ref GridViewRowEventArgs e) { HighlightRow(e); }
         public void RowDataBoundHandle(ref GridViewRowEventArgs e) { HighlightRow(e); }
         public void RowDataBoundStyle(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void SetGridViewHead(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void SetRowClickMouseEvent(ref GridViewRowEventArgs e) { HighlightRow(e); }
         public void SetRowStyle(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void SetTransContainer(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void statOperatorMsg(ref GridViewRowEventArgs e) { HighlightRow(e); }
-        public void x49187dc2a25d83d9(ref GridViewRowEventArgs e) { HighlightRow(e); }
 
         #endregion
 
@@ -332,21 +297,10 @@ namespace App.MarkupPages
         }
 
         public void AddLog(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void CheckPagePower(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void EnsureSessionValid(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void GoToLogin(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void InitPage(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void InsertOperatorLog(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
         public void logAdd(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
         public void RecordAccess(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void RegisterMessage(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
         public void RegisterPage(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
         public void RegisterPageModule(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void SaveUserControl(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void SessionUserOper(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void SetModuleInfo(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void SetPageAction(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
-        public void SettingInfo(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
         public void WriteLog(int moduleId, string pageName) { LogVisit(moduleId, pageName); }
 
         /// <summary>Drops what Application keeps under the name, so that it is read again.</summary>
@@ -357,13 +311,9 @@ namespace App.MarkupPages
             Application.UnLock();
         }
 
-        public void Message(string name) { DropCache(name); }
-        public void Output(string name) { DropCache(name); }
         public void RefreshCache(string name) { DropCache(name); }
         public void RefreshDictionary(string name) { DropCache(name); }
         public void ResetCache(string name) { DropCache(name); }
-        public void UpdateModule(string name) { DropCache(name); }
-        public void WriteLog(string name) { DropCache(name); }
 
         /// <summary>Marks the time the form was handed out, against a form posted twice.</summary>
         public void NoHttpHackTime_Generate()

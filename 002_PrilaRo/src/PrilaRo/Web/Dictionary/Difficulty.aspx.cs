@@ -45,7 +45,7 @@ namespace PrilaRo.Web.Dictionary
                 return;
             }
 
-            InitPage(-9039, "Where spdnn.AAA0400='0'");
+            RecordAccess(-9039, "Where spdnn.AAA0400='0'");
 
             if (type == TextCodec.DecodeBase64("YQBkAGQA"))
             {
@@ -198,11 +198,11 @@ namespace PrilaRo.Web.Dictionary
             {
                 if (!HasPermission("AAA0200"))
                 {
-                    FormatStyle((LinkButton)e.Row.FindControl("lb_Modify"));
+                    DisableLink((LinkButton)e.Row.FindControl("lb_Modify"));
                 }
                 if (!HasPermission(TextCodec.DecodeBase64("MwA5ADAANAA=")))
                 {
-                    FormatStyle((LinkButton)e.Row.FindControl("lb_delete"));
+                    DisableLink((LinkButton)e.Row.FindControl("lb_delete"));
                 }
             }
             SetRowStyle(ref e);

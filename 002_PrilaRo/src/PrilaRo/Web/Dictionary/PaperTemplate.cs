@@ -52,7 +52,7 @@ namespace PrilaRo.Web.Dictionary
 				if (base.HasPrivilege(StringUtil.FromBase64Text("NAA2ADAAMgA=")))
 				{
 					Add("");
-					RegisterMessage(-9046, "");
+					RecordAccess(-9046, "");
 				}
 				else
 				{
@@ -69,7 +69,7 @@ namespace PrilaRo.Web.Dictionary
 						} break;
 					default:
 						{
-							RegisterMessage(-9046, "");
+							RecordAccess(-9046, "");
 							Query();
 						} break;
 				}
@@ -236,7 +236,7 @@ namespace PrilaRo.Web.Dictionary
 				AlertMsg(result);
 				return;
 			}
-			Output(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
+			RefreshCache(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
 			Query();
 		}
 		private void Query()
@@ -247,7 +247,7 @@ namespace PrilaRo.Web.Dictionary
 				return;
 			}
 			GetSwpVideo(plList);
-			ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), AjaxResult(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
+			ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
 			string[] queryStringArray = GetConnectionArgs();
 			UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
 			TemplateDataAccess dataAccess = new TemplateDataAccess(queryStringArray, user);
@@ -282,7 +282,7 @@ namespace PrilaRo.Web.Dictionary
 		private void Add(string PaperTemplateId)
 		{
 			GetSwpVideo(plEdit);
-			ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), AjaxResult(""));
+			ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(""));
 			UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
 			TemplateDataAccess dataAccess = new TemplateDataAccess();
 			SqlConnection sqlConn = SqlHelper.GetConnection();
@@ -325,7 +325,7 @@ namespace PrilaRo.Web.Dictionary
                     DisableButton((LinkButton)e.Row.FindControl(""));
                 }
             }
-            LegibilityCtrling(ref e);
+            ApplyRowHighlight(ref e);
         }
 
 		protected void btnExecute_Click(object sender, System.EventArgs e)
@@ -365,7 +365,7 @@ namespace PrilaRo.Web.Dictionary
 				AlertMsg(msg);
 				return;
 			}
-			Output(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
+			RefreshCache(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
 			Query();
 		}
 
@@ -382,7 +382,7 @@ namespace PrilaRo.Web.Dictionary
 			PaperTemplateInfo condition = QueryConditionEntity();
 			string updown = e.CommandArgument.ToString();
 			pg.ChangeSortOrder(updown, -1, condition);
-			Output(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
+			RefreshCache(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
 			Query();
 		}
 		protected void ibDown_Command(object sender, System.Web.UI.WebControls.CommandEventArgs e)
@@ -398,7 +398,7 @@ namespace PrilaRo.Web.Dictionary
 			PaperTemplateInfo condition = QueryConditionEntity();
 			string updown = e.CommandArgument.ToString();
 			pg.ChangeSortOrder(updown, 1, condition);
-			Output(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
+			RefreshCache(StringUtil.FromBase64Text("UABhAHAAZQByAFQAZQBtAHAAbABhAHQAZQA="));
 			Query();
 		}
         protected void Pager1_PageChanged(object sender, CommUI.PageChangedEventArgs e)

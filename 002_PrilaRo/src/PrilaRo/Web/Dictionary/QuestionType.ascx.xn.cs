@@ -38,7 +38,7 @@ namespace PrilaRo.Web.Dictionary
             if (IsPostBack)
                 return;
 
-            InitOperation(-9063, TextCodec.DecodeBase64("votuf5iYi1dXW3hR"));
+            RecordAccess(-9063, TextCodec.DecodeBase64("votuf5iYi1dXW3hR"));
 
             if (action == TextCodec.DecodeBase64("YQBkAGQA"))
             {
@@ -188,7 +188,7 @@ namespace PrilaRo.Web.Dictionary
             }
 
             //处理是否能操作某个权限
-            SetRowOperations(ref e);
+            ApplyRowHighlight(ref e);
 
         }//end method
 

@@ -35,9 +35,9 @@ namespace PrilaRo.Web.Dictionary
             {
                 if (addValue == TextCodec.DecodeBase64("YQBkAGQA"))
                 {
-                    if (!CheckInputParameter(""))
+                    if (!HasRight(""))
                     {
-                        btExit("");
+                        ShowMessage("");
                         return;
                     }
                 }
@@ -70,28 +70,28 @@ namespace PrilaRo.Web.Dictionary
 
             if (isEdit)
             {
-                if (!CheckInputParameter(""))
+                if (!HasRight(""))
                 {
-                    btExit("");
+                    ShowMessage("");
                     return;
                 }
             }
             else
             {
-                if (!CheckInputParameter(""))
+                if (!HasRight(""))
                 {
-                    btExit("");
+                    ShowMessage("");
                     return;
                 }
             }
 
             if (!string.IsNullOrEmpty(sqlPower) && !WebHelpers.IsInteger(sqlPower))
             {
-                btExit(sqlPower);
+                ShowMessage(sqlPower);
                 return;
             }
 
-            SetCmdArgument(TextCodec.DecodeBase64("UwB0AGEAdABlAA=="));
+            RefreshCache(TextCodec.DecodeBase64("UwB0AGEAdABlAA=="));
             BindData();
         
         }
@@ -100,14 +100,14 @@ namespace PrilaRo.Web.Dictionary
         #region 初始化
         private void BindData()
         {
-            if (!CheckInputParameter(TextCodec.DecodeBase64("MgA5ADAAMQA=")))
+            if (!HasRight(TextCodec.DecodeBase64("MgA5ADAAMQA=")))
             {
-                btExit("");
+                ShowMessage("");
                 return;
             }
 
             ShowPanel(plList);
-            ClientScript.RegisterClientScriptBlock(this.GetType(), TextCodec.DecodeBase64("awA="), autoJs(TextCodec.DecodeBase64("YQBsAGUAcgB0AA==")));
+            ClientScript.RegisterClientScriptBlock(this.GetType(), TextCodec.DecodeBase64("awA="), BuildScript(TextCodec.DecodeBase64("YQBsAGUAcgB0AA==")));
 
             string[] valuePower = GetUserRights();
             ConfigurationRecord curU = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.DecodeBase64("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "User"];
@@ -122,7 +122,7 @@ namespace PrilaRo.Web.Dictionary
             }
             catch (Exception ex)
             {
-                btExit("" + ex.Message);
+                ShowMessage("" + ex.Message);
                 return;
             }
 
@@ -137,7 +137,7 @@ namespace PrilaRo.Web.Dictionary
         #region 初始化打开增加页
         private void btAdd(string StateID)
         {
-            ClientScript.RegisterClientScriptBlock(this.GetType(), TextCodec.DecodeBase64("awA="), autoJs(""));
+            ClientScript.RegisterClientScriptBlock(this.GetType(), TextCodec.DecodeBase64("awA="), BuildScript(""));
             ConfigurationRecord objCurU = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.DecodeBase64("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "User"];
             StateManager bllState = new StateManager();
             if (!string.IsNullOrEmpty(StateID))
@@ -174,11 +174,11 @@ namespace PrilaRo.Web.Dictionary
         {
             plList.Visible = false;
 
-            if (CheckInputParameter("MODIFY"))
+            if (HasRight("MODIFY"))
             {
                 return;
             }
-            btExit("");
+            ShowMessage("");
         }
 
         protected void Del_Command(object sender, CommandEventArgs e)
@@ -191,16 +191,16 @@ namespace PrilaRo.Web.Dictionary
         //移动
         protected void ibUp_Command(object sender, CommandEventArgs e)
         {
-            if (!CheckInputParameter(TextCodec.DecodeBase64("MgA5ADAANQA=")))
+            if (!HasRight(TextCodec.DecodeBase64("MgA5ADAANQA=")))
             {
-                btExit("");
+                ShowMessage("");
                 return;
             }
             string[] curN = GetUserRights();
             ConfigurationRecord curU = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.DecodeBase64("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "User"];
             StateManager bllState = new StateManager(curN, curU);
             bllState.MoveToSort(e.CommandArgument.ToString(), -1, GetQuery());
-            SetCmdArgument(TextCodec.DecodeBase64("UwB0AGEAdABlAA=="));
+            RefreshCache(TextCodec.DecodeBase64("UwB0AGEAdABlAA=="));
             BindData();
         
         }
@@ -208,16 +208,16 @@ namespace PrilaRo.Web.Dictionary
         protected void ibDown_Command(object sender, CommandEventArgs e)
         {
             string pos = TextCodec.DecodeBase64("MgA5ADAANQA=");
-            if (!CheckInputParameter(pos))
+            if (!HasRight(pos))
             {
-                btExit("");
+                ShowMessage("");
                 return;
             }
             string[] curN = GetUserRights();
             StateManager
              bllState = new StateManager(curN, (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.DecodeBase64("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "User"]);
             bllState.MoveToSort(e.CommandArgument.ToString(), 1, GetQuery());
-            SetCmdArgument(TextCodec.DecodeBase64("UwB0AGEAdABlAA=="));
+            RefreshCache(TextCodec.DecodeBase64("UwB0AGEAdABlAA=="));
             BindData();
         
         }

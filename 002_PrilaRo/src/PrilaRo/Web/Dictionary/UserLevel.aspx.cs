@@ -37,7 +37,7 @@ namespace PrilaRo.Web.Dictionary
 
             if (IsPostBack) return;
 
-            CheckPagePower(-902102, "");
+            RecordAccess(-902102, "");
 
             if (muType == StringUtil.FromBase64Text("YQBkAGQA"))
             {
@@ -147,7 +147,7 @@ namespace PrilaRo.Web.Dictionary
 
             visiblePanel(plList);
 
-            ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), GetDataRoleScriptString(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
+            ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
 
             UserContext mu = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
 
@@ -180,7 +180,7 @@ namespace PrilaRo.Web.Dictionary
         {
             visiblePanel(plEdit);
 
-            ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), GetDataRoleScriptString(""));
+            ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(""));
 
             UserContext muUserInfo = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + ""];
 
@@ -207,18 +207,18 @@ namespace PrilaRo.Web.Dictionary
                 {
                     LinkButton muLinkButton = (LinkButton)e.Row.FindControl("Modify");
 
-                    SetTransControl(muLinkButton);
+                    DisableLink(muLinkButton);
                 }
 
                 if (!IsAuthority(StringUtil.FromBase64Text("MgAxADAANAA=")))
                 {
                     LinkButton muDelButton = (LinkButton)e.Row.FindControl("Del");
 
-                    SetTransControl(muDelButton);
+                    DisableLink(muDelButton);
                 }
             }
 
-            SetTransContainer(ref e);
+            ApplyRowHighlight(ref e);
         }
 
         #endregion

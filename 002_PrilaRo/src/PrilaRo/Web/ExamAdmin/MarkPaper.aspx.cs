@@ -36,7 +36,7 @@ namespace PrilaRo.Web.ExamAdmin
         protected CommUI.Pager Pager1;
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (!GetPower(StringUtil.FromBase64Text("MQAxADIA")))
+            if (!HasRight(StringUtil.FromBase64Text("MQAxADIA")))
             {
                 ShowInfo("");
                 return;
@@ -48,15 +48,15 @@ namespace PrilaRo.Web.ExamAdmin
         }
         private void ExamUserBind()
         {
-            if (!GetPower(StringUtil.FromBase64Text("MQAxADIA")))
+            if (!HasRight(StringUtil.FromBase64Text("MQAxADIA")))
             {
                 ShowInfo("");
                 return;
             }
-            SettingInfo(-9112, "");
+            RecordAccess(-9112, "");
             plMark.Visible = false;
             plList.Visible = true;
-            Page.ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), GetScriptSelJs(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
+            Page.ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
             configArray = GetConfigArray();
             UserContext user = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "AdminUser"];
             AnswerValidator b = new AnswerValidator(configArray, user);
@@ -87,7 +87,7 @@ namespace PrilaRo.Web.ExamAdmin
         }
         protected void gvExamUserList_RowDataBound(object sender, GridViewRowEventArgs e)
         {
-            SetGridViewHead(ref e);
+            ApplyRowHighlight(ref e);
         }
         protected void Pager1_PageChanged(object sender, CommUI.PageChangedEventArgs e)
         {
@@ -96,7 +96,7 @@ namespace PrilaRo.Web.ExamAdmin
         }
         protected void Mark_Command(object sender, CommandEventArgs e)
         {
-            if (!GetPower(StringUtil.FromBase64Text("MQAxADIA")))
+            if (!HasRight(StringUtil.FromBase64Text("MQAxADIA")))
             {
                 ShowInfo("");
                 return;
@@ -130,7 +130,7 @@ namespace PrilaRo.Web.ExamAdmin
                 b.ApplyTextReplacements(dtTypes);
                 rpTypes.DataSource = dtTypes;
                 rpTypes.DataBind();
-                SettingInfo(-9011201, StringUtil.FromBase64Text("A4AfddWLd1N5YgWWLQBjayhXeWIFlg=="));
+                RecordAccess(-9011201, StringUtil.FromBase64Text("A4AfddWLd1N5YgWWLQBjayhXeWIFlg=="));
             }
             catch (System.Threading.ThreadAbortException)
             {
@@ -189,7 +189,7 @@ namespace PrilaRo.Web.ExamAdmin
         }
         protected void btnMark_Click(object sender, EventArgs e)
         {
-            if (!GetPower(StringUtil.FromBase64Text("MQAxADIA")))
+            if (!HasRight(StringUtil.FromBase64Text("MQAxADIA")))
             {
                 ShowInfo("");
                 return;
@@ -226,12 +226,12 @@ namespace PrilaRo.Web.ExamAdmin
                 ShowInfo(error);
                 return;
             }
-            SettingInfo(-9011202, "已批改");
+            RecordAccess(-9011202, "已批改");
             ExamUserBind();
         }
         protected void btnCanelMark_Click(object sender, EventArgs e)
         {
-            if (!GetPower(StringUtil.FromBase64Text("MQAxADIA")))
+            if (!HasRight(StringUtil.FromBase64Text("MQAxADIA")))
             {
                 ShowInfo("");
                 return;
@@ -240,7 +240,7 @@ namespace PrilaRo.Web.ExamAdmin
             UserContext user = (UserContext)Session[System.Configuration.ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "AdminUser"];
             AnswerValidator bll = new AnswerValidator(configArray, user);
             bll.ResetUserMarking(hdfExamUserID.Value);
-            this.SettingInfo(-9011203, "取消批改");
+            this.RecordAccess(-9011203, "取消批改");
             ExamUserBind();
         }
     }

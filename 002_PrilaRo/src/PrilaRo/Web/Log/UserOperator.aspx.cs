@@ -41,10 +41,10 @@ namespace PrilaRo.Web.Log
             {
                 if (!checkpopedom(TextCodec.DecodeBase64("NwAwADAANAA=")))
                 {
-                    HideControl((LinkButton)e.Row.FindControl("btnEdit"));
+                    DisableLink((LinkButton)e.Row.FindControl("btnEdit"));
                 }
             }
-            litIndex(ref e);
+            ApplyRowHighlight(ref e);
         }
         protected void OnBatchExecute(object sender, EventArgs e)
         {

@@ -64,7 +64,7 @@ namespace PrilaRo.Web.Study
             {
                 return;
             }
-            InitPage(-9033, TextCodec.Decode(""));
+            RecordAccess(-9033, TextCodec.Decode(""));
             if (action == TextCodec.Decode("YQBkAGQA"))
             {
                 if (CheckPermission(TextCodec.Decode("MwAzADAAMgA=")))
@@ -227,12 +227,12 @@ namespace PrilaRo.Web.Study
                 if (!CheckPermission(TextCodec.Decode("MwAzADAAMwA=")))
                 {
                     var btnModify = ((LinkButton)e.Row.FindControl(""));
-                    HideControl(btnModify);
+                    DisableLink(btnModify);
                 }
                 if (!CheckPermission(TextCodec.Decode("MwAzADAANAA=")))
                 {
                     var btnDel = ((LinkButton)e.Row.FindControl(""));
-                    HideControl(btnDel);
+                    DisableLink(btnDel);
                 }
             }
             FormatGridRow(ref e);

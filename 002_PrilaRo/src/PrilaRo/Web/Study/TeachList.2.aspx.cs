@@ -59,7 +59,7 @@ namespace PrilaRo.Web.Study
 
             fileExt = GetSettings()[61];
             string act = Request.QueryString[""];
-            SetModuleInfo(-9030, StringUtil.FromBase64Text("NXVQW1llUGehewZ0"));
+            RecordAccess(-9030, StringUtil.FromBase64Text("NXVQW1llUGehewZ0"));
             if (act == StringUtil.FromBase64Text("YQBkAGQA") && !IsPostBack)
             {
                 if (HasRight(StringUtil.FromBase64Text("MwAwADAAMgA=")))
@@ -231,7 +231,7 @@ namespace PrilaRo.Web.Study
                 return;
             }
             ChangePanelVisible(plList);
-            ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), GetOperatortJs(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
+            ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(StringUtil.FromBase64Text("YQBsAGUAcgB0AA==")));
 
             string[] settings = GetSettings();
             UserContext user = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + StringUtil.FromBase64Text("")];
@@ -261,7 +261,7 @@ namespace PrilaRo.Web.Study
         private void EditTeachList(string tType)
         {
             ChangePanelVisible(plEdit);
-            ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), GetOperatortJs(""));
+            ClientScript.RegisterClientScriptBlock(this.GetType(), StringUtil.FromBase64Text("awA="), BuildScript(""));
 
             RecordGateway gateway = new RecordGateway();
             using (SqlConnection conn = SqlHelper.GetConnection())
@@ -286,9 +286,9 @@ namespace PrilaRo.Web.Study
             if (e.Row.RowType == DataControlRowType.DataRow)
             {
                 if (!HasRight(StringUtil.FromBase64Text("MwAwADAAMwA=")))
-                    InitListButton((LinkButton)e.Row.FindControl("ibtnModify"));
+                    DisableLink((LinkButton)e.Row.FindControl("ibtnModify"));
                 if (!HasRight(StringUtil.FromBase64Text("MwAwADAANAA=")))
-                    InitListButton((LinkButton)e.Row.FindControl(StringUtil.FromBase64Text("")));
+                    DisableLink((LinkButton)e.Row.FindControl(StringUtil.FromBase64Text("")));
             }
             DataRowBound(ref e);
         }

@@ -47,7 +47,7 @@ namespace PrilaRo.Web.Study
             string actionType = Request.QueryString["ActionType"];
             if (IsPostBack)
                 return;
-            InitPage(-9044, "TypedBank_Del");
+            RecordAccess(-9044, "TypedBank_Del");
             if (actionType == TextCodec.DecodeBase64("YQBkAGQA"))
             {
                 if (IsLimit(TextCodec.DecodeBase64("NAA0ADAAMgA=")))
@@ -136,7 +136,7 @@ namespace PrilaRo.Web.Study
                 return;
             }
 
-            LogOperation(TextCodec.DecodeBase64("VAB5AHAAZQBkAEIAYQBuAGsA"));
+            RefreshCache(TextCodec.DecodeBase64("VAB5AHAAZQBkAEIAYQBuAGsA"));
             Grid_Bind();
         }
 
@@ -176,12 +176,12 @@ namespace PrilaRo.Web.Study
                 if (!IsLimit(TextCodec.DecodeBase64("NAA0ADAAMwA=")))
                 {
                     LinkButton lbtnModify = (LinkButton)(e.Row.FindControl("lbtnModify"));
-                    ActionJurisdiction(lbtnModify);
+                    DisableLink(lbtnModify);
                 }
                 if (!IsLimit(TextCodec.DecodeBase64("NAA0ADAANAA=")))
                 {
                     LinkButton ibUp = (LinkButton)e.Row.FindControl("ibUp");
-                    ActionJurisdiction(ibUp);
+                    DisableLink(ibUp);
                 }
             }
             ControlItemStyle(ref e);

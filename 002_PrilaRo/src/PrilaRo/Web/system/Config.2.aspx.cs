@@ -196,7 +196,7 @@ namespace PrilaRo.Web.system
 
 			if(!this.Page.IsPostBack)
 			{
-				SetPageAction(-9027,StringUtil.FromBase64Text(""));
+				RecordAccess(-9027,StringUtil.FromBase64Text(""));
 				this.NoHttpHackTime_Generate();
 			}
 			
@@ -229,7 +229,7 @@ namespace PrilaRo.Web.system
 
 		protected void submit_Click(object sender, System.EventArgs e)
 		{
-			SetPageAction(-902703,StringUtil.FromBase64Text(""));
+			RecordAccess(-902703,StringUtil.FromBase64Text(""));
 			string[] 	parameters=GetSiteParameters();
 			UserContext userContext=(UserContext)(Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")]+StringUtil.FromBase64Text("")]);
 			ConfigListProvider provider=new ConfigListProvider(parameters,userContext);
@@ -247,7 +247,7 @@ namespace PrilaRo.Web.system
 				if(index==72||index==80)
 				{
 					value=value.Replace('，',',').Replace('－','-');
-					if(!ReportExporter.IsPresent(value))
+					if(!ReportExporter.IsIpRuleList(value))
 					{
 						ShowMessage(StringUtil.FromBase64Text("")+(index==72?StringUtil.FromBase64Text("QVG4iw=="):StringUtil.FromBase64Text("gXliaw=="))+StringUtil.FromBase64Text("v4vulYR2SQBQAB0gPGgPXw1OY2tueA=="));
 						return;
@@ -279,7 +279,7 @@ namespace PrilaRo.Web.system
 				if(index==90)
 				{
 					value=value.Replace('－','-').Replace('：',':');
-					if(!ReportExporter.AcceptAny(value))
+					if(!ReportExporter.IsTimeRangeList(value))
 					{
 						ShowMessage(StringUtil.FromBase64Text(""));
 						return;
