@@ -41,7 +41,7 @@ namespace ExamMarking
 
         public string GetVersion()
         {
-            return this._QuestionManage_dbAccess.GetVersion();
+            return this._QuestionManage_dbAccess.GetNextSortNumber();
         }
 
         public void ExecuteCommand(string id, int sortNum, string extra)
@@ -79,7 +79,7 @@ namespace ExamMarking
 
         public string RunQuery(EntityRef entity)
         {
-            string checkResult = this._QuestionManage_dbAccess.ValidateQuery(entity);
+            string checkResult = this._QuestionManage_dbAccess.ValidateInsert(entity);
             if (!string.IsNullOrEmpty(checkResult))
             {
                 return checkResult;
@@ -88,7 +88,7 @@ namespace ExamMarking
             _Conn.Open();
             try
             {
-                return this._QuestionManage_dbAccess.RunQuery(_Conn, entity);
+                return this._QuestionManage_dbAccess.Insert(_Conn, entity);
             }
             catch (Exception ex)
             {
@@ -102,7 +102,7 @@ namespace ExamMarking
 
         public string RunInTransaction(EntityRef entity)
         {
-            string checkResult = this._QuestionManage_dbAccess.ValidateTransaction(entity);
+            string checkResult = this._QuestionManage_dbAccess.ValidateUpdate(entity);
             if (!string.IsNullOrEmpty(checkResult))
             {
                 return checkResult;
@@ -112,10 +112,10 @@ namespace ExamMarking
             SqlTransaction tran = _Conn.BeginTransaction();
             try
             {
-                string result = this._QuestionManage_dbAccess.RunInTransaction(tran, entity);
+                string result = this._QuestionManage_dbAccess.Update(tran, entity);
                 if (entity.OriginalId != entity.TargetId && string.IsNullOrEmpty(result))
                 {
-                    result = this._QuestionManage_dbAccess.MoveEntity(tran, entity.OriginalId, entity.TargetId);
+                    result = this._QuestionManage_dbAccess.ChangeId(tran, entity.OriginalId, entity.TargetId);
                 }
                 if (string.IsNullOrEmpty(result))
                 {
@@ -140,19 +140,19 @@ namespace ExamMarking
 
         public string ResolveName(string name)
         {
-            string result = this._QuestionManage_dbAccess.ResolveName(name);
+            string result = this._QuestionManage_dbAccess.Delete(name);
             return result;
         }
 
         public EntityRef FindEntity(string name)
         {
-            return this._QuestionManage_dbAccess.FindEntity(name);
+            return this._QuestionManage_dbAccess.Load(name);
         }
 
         public string FormatRequest(EntityRef entity)
         {
             CommandSpec spec = this.BuildSpec(entity);
-            return this._QuestionManage_dbAccess.FormatRequest(spec.WhereClause, spec.Parameters);
+            return this._QuestionManage_dbAccess.Count(spec.WhereClause, spec.Parameters);
         }
 
         /// <summary>

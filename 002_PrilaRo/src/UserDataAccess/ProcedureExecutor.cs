@@ -10,48 +10,48 @@ namespace UserDataAccess
     /// </summary>
     public class ProcedureExecutor : global::DataAccess.QuestionRuleRepository
     {
-        public string GetVersion()
+        public string GetNextSortNumber()
         {
             return this.ReadNextIdentityValue();
         }
 
         /// <summary>Before adding.</summary>
-        public string ValidateQuery(Models.EntityRef entity)
+        public string ValidateInsert(Models.EntityRef entity)
         {
             return this.ValidateRuleUnique(ToRecord(entity));
         }
 
         /// <summary>Adds the rule on the open connection.</summary>
-        public string RunQuery(SqlConnection connection, Models.EntityRef entity)
+        public string Insert(SqlConnection connection, Models.EntityRef entity)
         {
             return this.SaveRule(connection, ToRecord(entity));
         }
 
         /// <summary>Before changing.</summary>
-        public string ValidateTransaction(Models.EntityRef entity)
+        public string ValidateUpdate(Models.EntityRef entity)
         {
             return this.ValidateRuleReference(ToRecord(entity));
         }
 
         /// <summary>Changes the rule whose id was OriginalId.</summary>
-        public string RunInTransaction(SqlTransaction transaction, Models.EntityRef entity)
+        public string Update(SqlTransaction transaction, Models.EntityRef entity)
         {
             return this.UpdateRule(transaction, ToRecord(entity));
         }
 
         /// <summary>After a rule's id changed.</summary>
-        public string MoveEntity(SqlTransaction transaction, string id, string value)
+        public string ChangeId(SqlTransaction transaction, string id, string value)
         {
             return this.RemoveRuleLinks(transaction, id, value);
         }
 
         /// <summary>Deletes the rule.</summary>
-        public string ResolveName(string id)
+        public string Delete(string id)
         {
             return this.DeleteQuestionRules(id);
         }
 
-        public Models.EntityRef FindEntity(string id)
+        public Models.EntityRef Load(string id)
         {
             Models2.ProfileRecord record = this.LoadQuestionRule(id);
             Models.EntityRef entity = new Models.EntityRef();
@@ -61,7 +61,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of rules that match the condition.</summary>
-        public string FormatRequest(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.ExecuteRuleText(where, parameters);
         }
