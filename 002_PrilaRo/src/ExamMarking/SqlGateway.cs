@@ -51,7 +51,7 @@ namespace ExamMarking
 
         public string GetConnectionString()
         {
-            return executor.GetConnectionString();
+            return executor.GetNextSortNumber();
         }
 
         public void LogEvent(string id, int sortNum, string condition)
@@ -76,7 +76,7 @@ namespace ExamMarking
 
         public string ExecuteRequest(Models.RequestContext request)
         {
-            string result = executor.ValidateRequest(request);
+            string result = executor.ValidateInsert(request);
             if (!string.IsNullOrEmpty(result)) return result;
             if (string.IsNullOrEmpty(request.LoginName)) request.LoginName = user.LoginName;
             using (SqlConnection connection = App.Data2.SqlHelper.CreateConnection())
@@ -84,7 +84,7 @@ namespace ExamMarking
                 connection.Open();
                 try
                 {
-                    return executor.ExecuteRequest(connection, request);
+                    return executor.Insert(connection, request);
                 }
                 catch (Exception ex)
                 {
@@ -103,7 +103,7 @@ namespace ExamMarking
         public string ExecuteInTransaction(Models.RequestContext request)
         {
             string result;
-            result = executor.ValidateSave(request);
+            result = executor.ValidateUpdate(request);
             if (!string.IsNullOrEmpty(result)) return result;
             if (string.IsNullOrEmpty(request.LoginName)) request.LoginName = user.LoginName;
             using (SqlConnection connection = App.Data2.SqlHelper.CreateConnection())
@@ -112,9 +112,9 @@ namespace ExamMarking
                 SqlTransaction transaction = connection.BeginTransaction();
                 try
                 {
-                    result = executor.ExecuteInTransaction(transaction, request);
+                    result = executor.Update(transaction, request);
                     if (request.OriginalId != request.Id && string.IsNullOrEmpty(result))
-                        result = executor.UpdateKey(transaction, request.OriginalId, request.Id);
+                        result = executor.ChangeId(transaction, request.OriginalId, request.Id);
                     if (string.IsNullOrEmpty(result)) transaction.Commit();
                     else transaction.Rollback();
                     return result;
@@ -137,7 +137,7 @@ namespace ExamMarking
         /// <returns></returns>
         public string GetSetting(string typeName)
         {
-            string result = executor.GetSetting(typeName);
+            string result = executor.Delete(typeName);
             return result;
         }
 
@@ -148,13 +148,13 @@ namespace ExamMarking
         /// <returns></returns>
         public Models.RequestContext CreateRequest(string typeName)
         {
-            return executor.CreateRequest(typeName);
+            return executor.Load(typeName);
         }
 
         public string ExecuteProcedure(Models.RequestContext request)
         {
             App.Data2.CommandSpec t = BuildCommandSpec(request);
-            return executor.ExecuteProcedure(t.WhereClause, t.Parameters);
+            return executor.Count(t.WhereClause, t.Parameters);
         }
 
         public DataSet LoadDataSet(Models.RequestContext request, int pageSize, int pageIndex)

@@ -10,48 +10,48 @@ namespace UserDataAccess
     /// </summary>
     public class QueryExecutor : global::DataAccess.RecordRepository
     {
-        public string GetConnectionString()
+        public string GetNextSortNumber()
         {
             return this.RunEmptyScalar();
         }
 
         /// <summary>Before adding.</summary>
-        public string ValidateRequest(Models.RequestContext request)
+        public string ValidateInsert(Models.RequestContext request)
         {
             return this.CheckIdUnused(ToRecord(request));
         }
 
         /// <summary>Adds the row on the open connection.</summary>
-        public string ExecuteRequest(SqlConnection connection, Models.RequestContext request)
+        public string Insert(SqlConnection connection, Models.RequestContext request)
         {
             return this.SaveRecord(connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
-        public string ValidateSave(Models.RequestContext request)
+        public string ValidateUpdate(Models.RequestContext request)
         {
             return this.ValidateUniqueKeys(ToRecord(request));
         }
 
         /// <summary>Changes the row whose id was OriginalId.</summary>
-        public string ExecuteInTransaction(SqlTransaction transaction, Models.RequestContext request)
+        public string Update(SqlTransaction transaction, Models.RequestContext request)
         {
             return this.UpdateRecord(transaction, ToRecord(request));
         }
 
         /// <summary>After a row's id changed.</summary>
-        public string UpdateKey(SqlTransaction transaction, string id, string value)
+        public string ChangeId(SqlTransaction transaction, string id, string value)
         {
             return this.ValidateSlot(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
-        public string GetSetting(string id)
+        public string Delete(string id)
         {
             return this.DeleteRecord(id);
         }
 
-        public Models.RequestContext CreateRequest(string id)
+        public Models.RequestContext Load(string id)
         {
             Models2.RecordInfo record = this.LoadRecord(id);
             Models.RequestContext request = new Models.RequestContext();
@@ -62,7 +62,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of rows that match the condition.</summary>
-        public string ExecuteProcedure(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.CountRecords(where, parameters);
         }
