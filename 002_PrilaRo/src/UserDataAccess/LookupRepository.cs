@@ -252,7 +252,7 @@ namespace UserDataAccess
                 dr.Close();
                 NameQuery oName = new NameQuery();
                 NameExecutor oExecutor = new NameExecutor();
-                oName.Id = oExecutor.NewId();
+                oName.Id = oExecutor.GetNewId();
                 oName.Name = Name.Trim();
                 String strError = oExecutor.Insert(sqlTran, oName);
                 if (!PasswordHasher.IsSuccess(strError))
@@ -289,7 +289,7 @@ namespace UserDataAccess
                 dr.Close();
                 SubjectNameQuery oSubject = new SubjectNameQuery();
                 SubjectExecutor oExecutor = new SubjectExecutor();
-                oSubject.SubjectId = oExecutor.NewId();
+                oSubject.SubjectId = oExecutor.GetNewId();
                 oSubject.SubjectName = SubjectName.Trim();
                 oSubject.KeyValue = oSubject.SubjectId;
                 oSubject.UserId = ActiveContext.UserId;
@@ -369,7 +369,7 @@ namespace UserDataAccess
                 dr.Close();
                 PositionQuery oPosition = new PositionQuery();
                 PositionExecutor oExecutor = new PositionExecutor();
-                oPosition.PositionId = oExecutor.NewId();
+                oPosition.PositionId = oExecutor.GetNewId();
                 oPosition.PositionName = PositionName.Trim();
                 oPosition.KeyValue = oPosition.PositionId;
                 String strError = oExecutor.Insert(sqlTran, oPosition);

@@ -9,7 +9,7 @@ namespace UserDataAccess
     public class NameExecutor : DataProvider2
     {
         /// <summary>The next difficulty id.</summary>
-        public string NewId()
+        public string GetNewId()
         {
             return this.ExecuteBlankQueryValue();
         }

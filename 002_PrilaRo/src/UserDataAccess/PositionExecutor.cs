@@ -10,7 +10,7 @@ namespace UserDataAccess
     public class PositionExecutor : global::DataAccess2.PositionRepository
     {
         /// <summary>The next position id.</summary>
-        public string NewId()
+        public string GetNewId()
         {
             return this.GetNextPositionId();
         }

@@ -10,7 +10,7 @@ namespace UserDataAccess
     public class SubjectExecutor : global::DataAccess2.SubjectRepository
     {
         /// <summary>The next subject id.</summary>
-        public string NewId()
+        public string GetNewId()
         {
             return this.QueryNextSubjectId();
         }
