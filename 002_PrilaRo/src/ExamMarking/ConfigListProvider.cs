@@ -40,7 +40,7 @@ namespace ExamMarking
 					int num = items.Length;
 					for (int i = 0; i < num; i++)
 					{
-						string text = this.procedureAccess.ExecuteInTransaction(sqlTransaction, items[i]);
+						string text = this.procedureAccess.Update(sqlTransaction, items[i]);
 						if (!string.IsNullOrEmpty(text))
 						{
 							sqlTransaction.Rollback();

@@ -9,7 +9,7 @@ namespace UserDataAccess
     /// </summary>
     public class ProcedureAccess : global::DataAccess.ConfigurationWriter
     {
-        public string ExecuteInTransaction(SqlTransaction transaction, Models.BatchItem item)
+        public string Update(SqlTransaction transaction, Models.BatchItem item)
         {
             Models2.NameRecord record = new Models2.NameRecord();
             record.Value01 = item.Name;
