@@ -134,7 +134,7 @@ namespace ExamMarking
             this.store.UpdateAnswer(request);
             request.Standard = (string)accessor.ExecuteScalar(StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABUAHkAcABlAGQAUwB0AGEAbgBkAGEAcgBkACAAZgByAG8AbQAgAFMATgBQAF8AVAB5AHAAZQBkAFMAdABhAG4AZABhAHIAZAAgAHcAaABlAHIAZQAgAFQAeQBwAGUAZABTAHQAYQBuAGQAYQByAGQASQBEAD0A") + ToSqlInteger(standardId));
             SqlRecordStore recordStore = new SqlRecordStore();
-            RecordRequest paper = recordStore.FindRecord(null, examUser.PaperId);
+            RecordRequest paper = recordStore.Load(null, examUser.PaperId);
             TaskRepository repository = new TaskRepository();
             SqlTransaction transaction = null;
             SqlConnection connection = null;
@@ -149,7 +149,7 @@ namespace ExamMarking
                 return StringUtil.FromBase64Text("");
             }
             SqlRecordStore recordStore = new SqlRecordStore();
-            RecordRequest paper = recordStore.FindRecord(null, examUser.PaperId);
+            RecordRequest paper = recordStore.Load(null, examUser.PaperId);
             DateTime periodStart = DateTime.Parse(paper.PeriodStart);
             DateTime periodEnd = DateTime.Parse(paper.PeriodEnd);
             DateTime now = DateTime.Now;

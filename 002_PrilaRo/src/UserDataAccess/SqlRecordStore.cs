@@ -8,7 +8,7 @@ namespace UserDataAccess
     /// </summary>
     public class SqlRecordStore : global::DataAccess.PageDataAccess
     {
-        public Models.RecordRequest FindRecord(SqlTransaction transaction, string typedPaperId)
+        public Models.RecordRequest Load(SqlTransaction transaction, string typedPaperId)
         {
             Models2.TextSet paper = this.GetPage(transaction, typedPaperId);
             Models.RecordRequest request = new Models.RecordRequest();
