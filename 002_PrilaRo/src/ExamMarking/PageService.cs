@@ -58,7 +58,7 @@ namespace ExamMarking
             {
                 eRecord.StateID = this.intCheckLogSave.ToString();
             }
-            string errMsg = ePageDataAccess.CheckInsert(null, eRecord);
+            string errMsg = ePageDataAccess.ValidateInsert(null, eRecord);
             if (!String.IsNullOrEmpty(errMsg))
             {
                 return errMsg;
@@ -67,7 +67,7 @@ namespace ExamMarking
             conn.Open();
             try
             {
-                return ePageDataAccess.DataInsert(null, conn, eRecord);
+                return ePageDataAccess.Insert(null, conn, eRecord);
             }
             catch (Exception Err)
             {
@@ -86,7 +86,7 @@ namespace ExamMarking
         /// <returns></returns>
         public string SaveEntityInTransaction(PageRecord eRecord)
         {
-            string checkMsg = ePageDataAccess.CheckUpdate(null, eRecord);
+            string checkMsg = ePageDataAccess.ValidateUpdate(null, eRecord);
             if (!String.IsNullOrEmpty(checkMsg))
             {
                 return checkMsg;
@@ -96,10 +96,10 @@ namespace ExamMarking
             SqlTransaction trans = conn.BeginTransaction();
             try
             {
-                string errMsg = ePageDataAccess.DataUpdate(trans, null, eRecord);
+                string errMsg = ePageDataAccess.Update(trans, null, eRecord);
                 if (eRecord.InterfaceID != eRecord.OldInterfaceID && String.IsNullOrEmpty(errMsg))
                 {
-                    errMsg = ePageDataAccess.DataCascadeUpdate(trans, eRecord.InterfaceID, eRecord.OldInterfaceID);
+                    errMsg = ePageDataAccess.ChangeId(trans, eRecord.InterfaceID, eRecord.OldInterfaceID);
                 }
                 if (String.IsNullOrEmpty(errMsg))
                     trans.Commit();
@@ -120,20 +120,20 @@ namespace ExamMarking
 
         public string GetSequenceValue(string strName)
         {
-            return ePageDataAccess.GetSequenceValue(strName);
+            return ePageDataAccess.Delete(strName);
         }
 
         public string DeleteEntity(PageRecord eRecord)
         {
             CommandSpec spec = BuildCommandSpec(eRecord);
-            return ePageDataAccess.DataDelete(null, spec.WhereClause, spec.Parameters);
+            return ePageDataAccess.CountInterfaces(null, spec.WhereClause, spec.Parameters);
         }
         #endregion
 
         #region 数据查询
         public PageRecord LoadEntity(string strInterfaceID)
         {
-            return ePageDataAccess.LoadEntity(null, strInterfaceID);
+            return ePageDataAccess.Load(null, strInterfaceID);
         }
 
         public DataSet QueryPage(PageRecord eRecord, int intPageSize, int intCurrnetPageIndex)

@@ -13,48 +13,48 @@ namespace UserDataAccess
     public class PageDataAccess : global::DataAccess.SqlRecordStore
     {
         /// <summary>Before adding.</summary>
-        public string CheckInsert(SqlTransaction transaction, Models.PageRecord record)
+        public string ValidateInsert(SqlTransaction transaction, Models.PageRecord record)
         {
             return this.CheckInterfaceCode(transaction, record);
         }
 
         /// <summary>Adds the interface.</summary>
-        public string DataInsert(SqlTransaction transaction, SqlConnection connection, Models.PageRecord record)
+        public string Insert(SqlTransaction transaction, SqlConnection connection, Models.PageRecord record)
         {
             return this.BuildInterfaceCommand(transaction, connection, record);
         }
 
         /// <summary>Before changing.</summary>
-        public string CheckUpdate(SqlTransaction transaction, Models.PageRecord record)
+        public string ValidateUpdate(SqlTransaction transaction, Models.PageRecord record)
         {
             return this.CheckInterfaceCodeAndId(transaction, record);
         }
 
         /// <summary>Changes the interface whose id was OldInterfaceID.</summary>
-        public string DataUpdate(SqlTransaction transaction, SqlConnection connection, Models.PageRecord record)
+        public string Update(SqlTransaction transaction, SqlConnection connection, Models.PageRecord record)
         {
             return this.BuildInterfaceUpdateCommand(transaction, connection, record);
         }
 
         /// <summary>After an interface's id changed.</summary>
-        public string DataCascadeUpdate(SqlTransaction transaction, string id, string value)
+        public string ChangeId(SqlTransaction transaction, string id, string value)
         {
             return this.ValidateTransaction(transaction, id, value);
         }
 
         /// <summary>Deletes the interface.</summary>
-        public string GetSequenceValue(string id)
+        public string Delete(string id)
         {
             return this.RunInTransaction(id);
         }
 
         /// <summary>The count of interfaces that match the condition.</summary>
-        public string DataDelete(SqlTransaction transaction, string where, SqlParameter[] parameters)
+        public string CountInterfaces(SqlTransaction transaction, string where, SqlParameter[] parameters)
         {
             return this.ExecuteStringScalarWithParams(transaction, where, parameters);
         }
 
-        public Models.PageRecord LoadEntity(SqlTransaction transaction, string id)
+        public Models.PageRecord Load(SqlTransaction transaction, string id)
         {
             Models2.EndpointConfig config = this.ReadInterfaceRecord(transaction, id);
             Models.PageRecord record = new Models.PageRecord();
