@@ -34,7 +34,7 @@ namespace ExamMarking
 		}
 		
 		public string GetConnectionString(  ){
-			return gateway.GetConnectionString( null );
+			return gateway.GetNewId( null );
 		}
 		public void LogPageAccess( string id, int sortNum, string condition ){
 			if( sortLevel == Level.High ){
@@ -84,7 +84,7 @@ namespace ExamMarking
 						return "";
 					}
 					reader.Close( );
-					gateway.UpsertUserPage( null, connection, request );
+					gateway.Insert( null, connection, request );
 					return "";
 				}catch( Exception ex ){
 					return ex.Message;
@@ -98,7 +98,7 @@ namespace ExamMarking
 			return "";
 		}
 		public string SaveWithTransaction( Models.PageRequest request ){
-			string message = gateway.CheckPage( null, request );
+			string message = gateway.ValidateUpdate( null, request );
 			if( !string.IsNullOrEmpty( message ) ){
 				return message;
 			}
@@ -110,9 +110,9 @@ namespace ExamMarking
 			connection.Open( );
 			SqlTransaction transaction = connection.BeginTransaction( );
 			try{
-				string result = gateway.Save( transaction, null, request );
+				string result = gateway.Update( transaction, null, request );
 				if( request.OldSortNum != request.NewSortNum && string.IsNullOrEmpty( result ) ){
-					result = gateway.MoveSortNum( transaction, request.OldSortNum, request.NewSortNum );
+					result = gateway.ChangeId( transaction, request.OldSortNum, request.NewSortNum );
 				}
 				
 				if( !string.IsNullOrEmpty( result ) ){
@@ -129,17 +129,17 @@ namespace ExamMarking
 			}
 		}
 		public string GetPageName( string pageId ){
-			string name = gateway.GetPageName( pageId );
+			string name = gateway.Delete( pageId );
 			return name;
 		}
 		public Models.PageRequest GetPageRequest( string pageId ){
-			return gateway.GetPageRequest( null, pageId );
+			return gateway.Load( null, pageId );
 		}
 		public string ExecutePageCommand( Models.PageRequest request ){
 			CommandSpec spec = BuildCommand( request );
 			string commandText = spec.CommandText;
 			SqlParameter[] parameters = spec.Parameters;
-			return gateway.ExecutePageCommand( null, commandText, parameters );
+			return gateway.CountVisits( null, commandText, parameters );
 		}
 
 		public DataSet QueryPages(Models.PageRequest request, int pageIndex, int pageSize){

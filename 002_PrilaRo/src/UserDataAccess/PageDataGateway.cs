@@ -11,42 +11,42 @@ namespace UserDataAccess
     /// </summary>
     public class PageDataGateway : global::DataAccess.UserVisitRepository
     {
-        public string GetConnectionString(SqlTransaction transaction)
+        public string GetNewId(SqlTransaction transaction)
         {
             return this.GetNextVisitPageId(transaction);
         }
 
         /// <summary>Adds the visit on the connection or within the transaction.</summary>
-        public string UpsertUserPage(SqlTransaction transaction, SqlConnection connection, Models.PageRequest request)
+        public string Insert(SqlTransaction transaction, SqlConnection connection, Models.PageRequest request)
         {
             return this.SaveUserVisitPage(transaction, connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
-        public string CheckPage(SqlTransaction transaction, Models.PageRequest request)
+        public string ValidateUpdate(SqlTransaction transaction, Models.PageRequest request)
         {
             return this.BuildUpdateSql(transaction, ToRecord(request));
         }
 
         /// <summary>Changes the visit whose id was NewSortNum.</summary>
-        public string Save(SqlTransaction transaction, SqlConnection connection, Models.PageRequest request)
+        public string Update(SqlTransaction transaction, SqlConnection connection, Models.PageRequest request)
         {
             return this.UpdateUserVisitPage(transaction, connection, ToRecord(request));
         }
 
         /// <summary>After a visit's id changed.</summary>
-        public string MoveSortNum(SqlTransaction transaction, string id, string value)
+        public string ChangeId(SqlTransaction transaction, string id, string value)
         {
             return this.ValidateTransaction(transaction, id, value);
         }
 
         /// <summary>Deletes the visit.</summary>
-        public string GetPageName(string id)
+        public string Delete(string id)
         {
             return this.RemoveUserVisitPage(id);
         }
 
-        public Models.PageRequest GetPageRequest(SqlTransaction transaction, string id)
+        public Models.PageRequest Load(SqlTransaction transaction, string id)
         {
             Models2.ContactRecord2 record = this.GetUserVisitPage(transaction, id);
             Models.PageRequest request = new Models.PageRequest();
@@ -62,7 +62,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of visits that match the condition.</summary>
-        public string ExecutePageCommand(SqlTransaction transaction, string where, SqlParameter[] parameters)
+        public string CountVisits(SqlTransaction transaction, string where, SqlParameter[] parameters)
         {
             return this.CountUserVisitPages(transaction, where, parameters);
         }
