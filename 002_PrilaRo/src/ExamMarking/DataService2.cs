@@ -112,7 +112,7 @@ namespace ExamMarking
 			{
 				request.StateId = intQnTyp.ToString();
 			}
-			string message = manage.ValidateQuestion(request);
+			string message = manage.ValidateInsert(request);
 			if (!string.IsNullOrEmpty(message))
 			{
 				return message;
@@ -127,7 +127,7 @@ namespace ExamMarking
 			string result;
 			try
 			{
-				result = manage.SaveQuestion(null, connection, request);
+				result = manage.Insert(null, connection, request);
 				if (request.BelongQuestionBankId != StringUtil.FromBase64Text("MAA="))
 				{
 					result = result + manage.RecalculateBankScore(null, connection, request.BelongQuestionBankId);
@@ -151,7 +151,7 @@ namespace ExamMarking
 		/// <returns>错误信息，成功为空</returns>
 		public string SaveInTransaction(QueryRequest13 request)
 		{
-			string result = manage.ValidateAnswer(request);
+			string result = manage.ValidateUpdate(request);
 			if (!string.IsNullOrEmpty(result))
 			{
 				return result;
@@ -162,10 +162,10 @@ namespace ExamMarking
 			SqlTransaction transaction = connection.BeginTransaction();
 			try
 			{
-				result = manage.InsertQuestion(transaction, null, request);
+				result = manage.Update(transaction, null, request);
 				if (string.IsNullOrEmpty(result) && request.QuestionBankId != request.OriginalQuestionBankId)
 				{
-					result = manage.DeleteQuestionItem(transaction, request.QuestionBankId, request.OriginalQuestionBankId);
+					result = manage.ChangeId(transaction, request.QuestionBankId, request.OriginalQuestionBankId);
 				}
 				if (request.BelongQuestionBankId != StringUtil.FromBase64Text("MAA="))
 				{
@@ -219,7 +219,7 @@ namespace ExamMarking
 					return StringUtil.FromBase64Text("qGANTv2AIFJklitSuk6EdpiYk14=");
 				}
 			}
-			return manage.RunInTransaction(questionBankId);
+			return manage.Delete(questionBankId);
 		}
 
 		/// <summary>
@@ -227,7 +227,7 @@ namespace ExamMarking
 		/// </summary>
 		public string BuildQueryText(string questionBankId, string belongQuestionBankId)
 		{
-			string result = manage.DeleteQuestionBank(null, questionBankId, belongQuestionBankId);
+			string result = manage.DeleteBankItems(null, questionBankId, belongQuestionBankId);
 			result = result + manage.RecalculateBankScore(null, null, belongQuestionBankId);
 			return result;
 		}

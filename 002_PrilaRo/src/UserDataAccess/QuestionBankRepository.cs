@@ -16,13 +16,13 @@ namespace UserDataAccess
         }
 
         /// <summary>Before adding.</summary>
-        public string ValidateQuestion(Models.QueryRequest13 request)
+        public string ValidateInsert(Models.QueryRequest13 request)
         {
             return this.ValidateQuestion(ToRecord(request));
         }
 
         /// <summary>Adds the question on the connection or within the transaction.</summary>
-        public string SaveQuestion(SqlTransaction transaction, SqlConnection connection, Models.QueryRequest13 request)
+        public string Insert(SqlTransaction transaction, SqlConnection connection, Models.QueryRequest13 request)
         {
             return this.SaveQuestion(transaction, connection, ToRecord(request));
         }
@@ -34,19 +34,19 @@ namespace UserDataAccess
         }
 
         /// <summary>Before changing.</summary>
-        public string ValidateAnswer(Models.QueryRequest13 request)
+        public string ValidateUpdate(Models.QueryRequest13 request)
         {
             return this.PreviewQuestion(ToRecord(request));
         }
 
         /// <summary>Changes the question whose id was OriginalQuestionBankId.</summary>
-        public string InsertQuestion(SqlTransaction transaction, SqlConnection connection, Models.QueryRequest13 request)
+        public string Update(SqlTransaction transaction, SqlConnection connection, Models.QueryRequest13 request)
         {
             return this.UpdateQuestion(transaction, connection, ToRecord(request));
         }
 
         /// <summary>After a question's id changed.</summary>
-        public string DeleteQuestionItem(SqlTransaction transaction, string questionBankId, string referenceId)
+        public string ChangeId(SqlTransaction transaction, string questionBankId, string referenceId)
         {
             return this.RemoveQuestionReference(transaction, questionBankId, referenceId);
         }
@@ -69,13 +69,13 @@ namespace UserDataAccess
         }
 
         /// <summary>Deletes the question.</summary>
-        public string RunInTransaction(string questionBankId)
+        public string Delete(string questionBankId)
         {
             return this.ExecuteInTransaction(questionBankId);
         }
 
         /// <summary>Deletes the items of the question from the bank it belongs to.</summary>
-        public string DeleteQuestionBank(SqlTransaction transaction, string questionBankId, string belongQuestionBankId)
+        public string DeleteBankItems(SqlTransaction transaction, string questionBankId, string belongQuestionBankId)
         {
             return this.DeleteQuestionBankItems(transaction, questionBankId, belongQuestionBankId);
         }
