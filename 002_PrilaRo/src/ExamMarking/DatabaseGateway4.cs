@@ -49,7 +49,7 @@ namespace ExamMarking
 
     public string GetVersionText()
     {
-      return SC.GetVersionText();
+      return SC.CountUnits();
     }
 
     public void ExecuteUpdate(string strUserCode, int iMonth, string strApName)
@@ -87,14 +87,14 @@ namespace ExamMarking
       {
         return StringUtil.FromBase64Text("");
       }
-      string check = SC.CheckCode(row);
+      string check = SC.ValidateInsert(row);
       if (!string.IsNullOrEmpty(check))
       {
         return check;
       }
       if (string.IsNullOrEmpty(row.SortNum))
       {
-        row.SortNum = SC.GetNextSortNum();
+        row.SortNum = SC.GetNextSortNumber();
       }
       if (string.IsNullOrEmpty(row.ParentCode))
       {
@@ -104,7 +104,7 @@ namespace ExamMarking
       conn.Open();
       try
       {
-        string code = SC.GenerateCode(conn, row);
+        string code = SC.Insert(conn, row);
         if (!string.IsNullOrEmpty(code) && !PasswordHasher.IsInvalid(code))
         {
           return code;
@@ -128,14 +128,14 @@ namespace ExamMarking
       {
         return StringUtil.FromBase64Text("");
       }
-      ContentQuery current = SC.FindSettings(row.Code);
+      ContentQuery current = SC.Load(row.Code);
       string currentParent = current.ParentCode;
       bool allowed = currentParent.IndexOf(Config.RootCode) == 0 && current.ParentCode != Config.RootCode;
       if (!allowed)
       {
         return StringUtil.FromBase64Text("");
       }
-      string check = SC.Validate(row);
+      string check = SC.ValidateUpdate(row);
       if (!string.IsNullOrEmpty(check))
       {
         return check;
@@ -149,10 +149,10 @@ namespace ExamMarking
       SqlTransaction trans = conn.BeginTransaction();
       try
       {
-        string ret = SC.SaveWithTransaction(trans, row);
+        string ret = SC.Update(trans, row);
         if (row.ParentCode != row.Code && string.IsNullOrEmpty(ret))
         {
-          ret = SC.UpdateParent(trans, row.ParentCode, row.Code);
+          ret = SC.ChangeCode(trans, row.ParentCode, row.Code);
         }
         if (string.IsNullOrEmpty(ret))
         {
@@ -177,7 +177,7 @@ namespace ExamMarking
 
     public string ResolveLabel(string Code)
     {
-      ContentQuery row = SC.FindSettings(Code);
+      ContentQuery row = SC.Load(Code);
       string parentCode = row.ParentCode;
       bool allowed;
       if (parentCode.IndexOf(Config.RootCode) != 0)
@@ -190,20 +190,20 @@ namespace ExamMarking
       }
       if (allowed)
       {
-        return SC.ResolveLabel(Code);
+        return SC.Delete(Code);
       }
       return StringUtil.FromBase64Text("");
     }
 
     public ContentQuery FindSettings(string Code)
     {
-      return SC.FindSettings(Code);
+      return SC.Load(Code);
     }
 
     public string ResolveFilter(ContentQuery row)
     {
       CommandSpec spec = BuildCommand(row);
-      return SC.ResolveFilter(spec.WhereClause, spec.Parameters);
+      return SC.Count(spec.WhereClause, spec.Parameters);
     }
 
     public System.Data.DataSet LoadRecords(ContentQuery row)

@@ -13,54 +13,54 @@ namespace UserDataAccess
     /// </summary>
     public class RecordStore : global::DataAccess2.UnitRepository
     {
-        public string GetVersionText()
+        public string CountUnits()
         {
             return this.ExecuteScalarAll();
         }
 
-        public string GetNextSortNum()
+        public string GetNextSortNumber()
         {
             return this.ExecuteScalarNumber();
         }
 
         /// <summary>Before adding: the code must be free.</summary>
-        public string CheckCode(ContentQuery row)
+        public string ValidateInsert(ContentQuery row)
         {
             return this.BuildUnitSql(ToUnit(row));
         }
 
         /// <summary>Before changing: the new code must be free unless it is the unit's own.</summary>
-        public string Validate(ContentQuery row)
+        public string ValidateUpdate(ContentQuery row)
         {
             return this.BuildUnitCodeSql(ToUnit(row));
         }
 
         /// <summary>Adds the unit on the open connection.</summary>
-        public string GenerateCode(SqlConnection connection, ContentQuery row)
+        public string Insert(SqlConnection connection, ContentQuery row)
         {
             return this.Save(connection, ToUnit(row));
         }
 
         /// <summary>Changes the unit whose code was row.Code.</summary>
-        public string SaveWithTransaction(SqlTransaction transaction, ContentQuery row)
+        public string Update(SqlTransaction transaction, ContentQuery row)
         {
             return this.Update(transaction, ToUnit(row));
         }
 
         /// <summary>After a unit's code changed: its lower units and its users follow.</summary>
-        public string UpdateParent(SqlTransaction transaction, string unitCode, string originalCode)
+        public string ChangeCode(SqlTransaction transaction, string unitCode, string originalCode)
         {
             return this.SyncUnitCodes(transaction, unitCode, originalCode);
         }
 
         /// <summary>Deletes the unit.</summary>
-        public string ResolveLabel(string unitCode)
+        public string Delete(string unitCode)
         {
             return this.SaveInTransaction(unitCode);
         }
 
         /// <summary>The unit, in the fields DatabaseGateway4 reads.</summary>
-        public ContentQuery FindSettings(string unitCode)
+        public ContentQuery Load(string unitCode)
         {
             Models2.FourteenSlotRecord unit = this.GetUnit(unitCode);
             ContentQuery row = new ContentQuery();
@@ -74,7 +74,7 @@ namespace UserDataAccess
             return row;
         }
 
-        public string ResolveFilter(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.ExecuteCountQuery(where, parameters);
         }
