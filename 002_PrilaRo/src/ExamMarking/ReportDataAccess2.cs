@@ -44,7 +44,7 @@ namespace ExamMarking
         #endregion
         public string GetConnectionString()
         {
-            return this.Store.GetNextUserId(null);
+            return this.Store.GetNewId(null);
         }
 
         public void LogMessage(string id, int sortNum, string condition)
@@ -75,7 +75,7 @@ namespace ExamMarking
 
         public string RunReport(ReportRequest request)
         {
-            string error = this.Store.BuildEmptyInsertClause(null, request);
+            string error = this.Store.ValidateInsert(null, request);
             if (!string.IsNullOrEmpty(error))
                 return error;
             if (string.IsNullOrEmpty(request.OrgId))
@@ -84,7 +84,7 @@ namespace ExamMarking
             conn.Open();
             try
             {
-                return this.Store.BuildSaveUserCommand(null, conn, request);
+                return this.Store.Insert(null, conn, request);
             }
             catch (Exception ex)
             {
@@ -103,7 +103,7 @@ namespace ExamMarking
             SqlTransaction tran = conn.BeginTransaction();
             try
             {
-                string result = this.Store.BuildWhereClause(tran, null, request);
+                string result = this.Store.InsertReturningMessage(tran, null, request);
                 if (string.IsNullOrEmpty(result))
                     tran.Commit();
                 else
@@ -123,7 +123,7 @@ namespace ExamMarking
 
         public string SaveWithTransaction(ReportRequest request)
         {
-            string error = this.Store.BuildEmptyUpdateClause(null, request);
+            string error = this.Store.ValidateUpdate(null, request);
             if (!string.IsNullOrEmpty(error))
                 return error;
             if (string.IsNullOrEmpty(request.OrgId))
@@ -133,9 +133,9 @@ namespace ExamMarking
             SqlTransaction tran = conn.BeginTransaction();
             try
             {
-                string result = this.Store.BuildUpdateUserCommand(tran, null, request);
+                string result = this.Store.Update(tran, null, request);
                 if (request.OriginalCode != request.Code && string.IsNullOrEmpty(result))
-                    result = this.Store.ValidateTransaction(tran, request.OriginalCode, request.Code);
+                    result = this.Store.ChangeId(tran, request.OriginalCode, request.Code);
                 if (string.IsNullOrEmpty(result))
                     tran.Commit();
                 else
@@ -155,7 +155,7 @@ namespace ExamMarking
 
         public string ResolveValue(string id)
         {
-            return this.Store.ExecuteInNewTransaction(id);
+            return this.Store.Delete(id);
         }
 
         public string BuildSqlScript(string ids, string state)
@@ -175,7 +175,7 @@ namespace ExamMarking
                     {
                         if (state == StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            string error = this.Store.ExecuteInNewTransaction(idList[i]);
+                            string error = this.Store.Delete(idList[i]);
                             if (!string.IsNullOrEmpty(error))
                             {
                                 tran.Rollback();
@@ -204,7 +204,7 @@ namespace ExamMarking
 
         public ReportRequest FindUser(string id)
         {
-            return this.Store.LoadUserById(null, id);
+            return this.Store.Load(null, id);
         }
 
         public ReportRequest FindUserByCredentials(string userId, string teachingId)

@@ -11,53 +11,53 @@ namespace UserDataAccess
     /// </summary>
     public class ReportStore : global::DataAccess.UserRepository2
     {
-        public string GetNextUserId(SqlTransaction transaction)
+        public string GetNewId(SqlTransaction transaction)
         {
             return this.GetNextRemoteId(transaction);
         }
 
         /// <summary>Before adding.</summary>
-        public string BuildEmptyInsertClause(SqlTransaction transaction, Models2.ReportRequest request)
+        public string ValidateInsert(SqlTransaction transaction, Models2.ReportRequest request)
         {
             return this.BuildUserSelectSql(transaction, ToRecord(request));
         }
 
         /// <summary>Adds the row.</summary>
-        public string BuildSaveUserCommand(SqlTransaction transaction, SqlConnection connection, Models2.ReportRequest request)
+        public string Insert(SqlTransaction transaction, SqlConnection connection, Models2.ReportRequest request)
         {
             return this.BuildInsertUserSql(transaction, connection, ToRecord(request));
         }
 
-        public string BuildWhereClause(SqlTransaction transaction, SqlConnection connection, Models2.ReportRequest request)
+        public string InsertReturningMessage(SqlTransaction transaction, SqlConnection connection, Models2.ReportRequest request)
         {
             return this.BuildUserLoginSql(transaction, connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
-        public string BuildEmptyUpdateClause(SqlTransaction transaction, Models2.ReportRequest request)
+        public string ValidateUpdate(SqlTransaction transaction, Models2.ReportRequest request)
         {
             return this.BuildUserDeleteSql(transaction, ToRecord(request));
         }
 
         /// <summary>Changes the row whose id was Code.</summary>
-        public string BuildUpdateUserCommand(SqlTransaction transaction, SqlConnection connection, Models2.ReportRequest request)
+        public string Update(SqlTransaction transaction, SqlConnection connection, Models2.ReportRequest request)
         {
             return this.BuildUpdateUserSql(transaction, connection, ToRecord(request));
         }
 
         /// <summary>After a row's id changed.</summary>
-        public string ValidateTransaction(SqlTransaction transaction, string id, string value)
+        public string ChangeId(SqlTransaction transaction, string id, string value)
         {
             return this.RequireTransaction(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
-        public string ExecuteInNewTransaction(string id)
+        public string Delete(string id)
         {
             return this.ExecuteInTransaction(id);
         }
 
-        public Models2.ReportRequest LoadUserById(SqlTransaction transaction, string id)
+        public Models2.ReportRequest Load(SqlTransaction transaction, string id)
         {
             return ToRequest(this.GetUserByRemoteId(transaction, id));
         }
