@@ -43,7 +43,7 @@ namespace ExamMarking
 
         public string GetConnectionString()
         {
-            return _dbAeu.GetConnectionString();
+            return _dbAeu.GetNewId();
         }
 
         public void WriteLog(string strAnswerLettr, int defaltOrNum, string strDimInfo)
@@ -69,12 +69,12 @@ namespace ExamMarking
 
         public string ReadValue(AnswerSheet answerSheet)
         {
-            return _dbAeu.ReadValue(answerSheet);
+            return _dbAeu.Insert(answerSheet);
         }
 
         public string ResolveValue(string strUserAnswerId)
         {
-            string result = _dbAeu.ResolveValue(strUserAnswerId);
+            string result = _dbAeu.Delete(strUserAnswerId);
             return result;
         }
 
@@ -102,7 +102,7 @@ namespace ExamMarking
                         string errorMess_;
                         if (strOrNum == StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            errorMess_ = _dbAeu.ResolveValue(userAnswerIds[j]);
+                            errorMess_ = _dbAeu.Delete(userAnswerIds[j]);
                             if (!string.IsNullOrEmpty(errorMess_))
                             {
                                 tran.Rollback();
@@ -111,7 +111,7 @@ namespace ExamMarking
                             continue;
                         }
 
-                        errorMess_ = _dbAeu.ExecuteBatch(tran, userAnswerIds[j], strOrNum);
+                        errorMess_ = _dbAeu.UpdateState(tran, userAnswerIds[j], strOrNum);
                         if (!string.IsNullOrEmpty(errorMess_))
 
                         {
@@ -140,13 +140,13 @@ namespace ExamMarking
 
         public AnswerSheet CreateRequest(string strXML)
         {
-            return _dbAeu.CreateRequest(null, strXML);
+            return _dbAeu.Load(null, strXML);
         }
 
         public string ExecuteScalar(AnswerSheet answerSheet)
         {
             CommandSpec spec = BuildCommandSpec(answerSheet);
-            return _dbAeu.ExecuteScalar(spec.CommandText, spec.Parameters);
+            return _dbAeu.Count(spec.CommandText, spec.Parameters);
         }
 
         public DataSet QueryDataSet(AnswerSheet answerSheet, int pageIndex, int pageSize)

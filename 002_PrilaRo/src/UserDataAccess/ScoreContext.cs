@@ -11,29 +11,29 @@ namespace UserDataAccess
     /// </summary>
     public class ScoreContext : global::DataAccess2.ExamAnswerRepository
     {
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.NextExamUserId();
         }
 
         /// <summary>Adds the answer row.</summary>
-        public string ReadValue(Models.AnswerSheet answerSheet)
+        public string Insert(Models.AnswerSheet answerSheet)
         {
             return this.SaveScore(ToCollection(answerSheet));
         }
 
         /// <summary>Deletes the answer row.</summary>
-        public string ResolveValue(string id)
+        public string Delete(string id)
         {
             return this.ExecuteInTransaction(id);
         }
 
-        public string ExecuteBatch(SqlTransaction transaction, string id, string state)
+        public string UpdateState(SqlTransaction transaction, string id, string state)
         {
             return this.UpdateExamState(transaction, id, state);
         }
 
-        public Models.AnswerSheet CreateRequest(SqlTransaction transaction, string id)
+        public Models.AnswerSheet Load(SqlTransaction transaction, string id)
         {
             return ToSheet(this.LoadScore(transaction, id));
         }
@@ -44,7 +44,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of answer rows that match the condition.</summary>
-        public string ExecuteScalar(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.CountRows(where, parameters);
         }
