@@ -101,14 +101,14 @@ namespace ExamMarking
 		public string SaveRecord(Models.QueryRequest12 request)
 		{
             //检查表名，有错误信息则直接返回
-            string tableCheck = dataAccess.CheckTableName(request);
+            string tableCheck = dataAccess.ValidateInsert(request);
             if (!string.IsNullOrEmpty(tableCheck))
             {
                 return tableCheck;
             }
 
 			if(string.IsNullOrEmpty(request.ItemId)) 
-					request.ItemId = dataAccess.NextId();
+					request.ItemId = dataAccess.GetNextSortNumber();
 			if(string.IsNullOrEmpty(request.OwnerCode))
 					request.OwnerCode = this.userContext.OwnerCode;
 
@@ -116,7 +116,7 @@ namespace ExamMarking
 			SqlConn.Open();
             try
             {
-                string result = dataAccess.SaveRecord(SqlConn, request);
+                string result = dataAccess.Insert(SqlConn, request);
 				return result;
                 
             }
@@ -139,7 +139,7 @@ namespace ExamMarking
 		public string SaveInTransaction(Models.QueryRequest12 request)
 		{
             //检查表名
-			string sheetCheck = dataAccess.CheckSheet(request);
+			string sheetCheck = dataAccess.ValidateUpdate(request);
 			if(!string.IsNullOrEmpty(sheetCheck))
                 return sheetCheck;
 
@@ -151,13 +151,13 @@ namespace ExamMarking
             System.Data.SqlClient.SqlTransaction SqlTran = SqlConn.BeginTransaction();//事务
 			try
 			{
-				string res = dataAccess.SaveInTransaction(SqlTran, request);
+				string res = dataAccess.Update(SqlTran, request);
 
                 bool skipHeader = request.SourceTable == request.TargetTable || !string.IsNullOrEmpty(res);
                 if (!skipHeader)
 				{
 					//添加数据表头
-					res = dataAccess.AddTableHeader(SqlTran, request.SourceTable, request.TargetTable);
+					res = dataAccess.ChangeId(SqlTran, request.SourceTable, request.TargetTable);
                 }
                 if (string.IsNullOrEmpty(res))
                     SqlTran.Commit();
@@ -225,7 +225,7 @@ namespace ExamMarking
         /// <param name="id">编号。</param>
         public string LookupText(string id)
         {
-            string text = dataAccess.LookupText(id);
+            string text = dataAccess.Delete(id);
             return text;
         }
 
@@ -245,7 +245,7 @@ namespace ExamMarking
         public string GetScalar(Models.QueryRequest12 request)
         {
             App.Data2.CommandSpec spec = BuildCommandSpec(request);
-            return dataAccess.GetScalar(spec.WhereClause, spec.Parameters);
+            return dataAccess.Count(spec.WhereClause, spec.Parameters);
         }
 
 		/// <summary>

@@ -17,43 +17,43 @@ namespace UserDataAccess
         }
 
         /// <summary>The next sort number.</summary>
-        public string NextId()
+        public string GetNextSortNumber()
         {
             return this.ReadNextSortValue();
         }
 
         /// <summary>Before adding.</summary>
-        public string CheckTableName(Models.QueryRequest12 request)
+        public string ValidateInsert(Models.QueryRequest12 request)
         {
             return this.ValidateTeachListCode(ToRecord(request));
         }
 
         /// <summary>Adds the teach list on the open connection.</summary>
-        public string SaveRecord(SqlConnection connection, Models.QueryRequest12 request)
+        public string Insert(SqlConnection connection, Models.QueryRequest12 request)
         {
             return this.SaveTeachList(connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
-        public string CheckSheet(Models.QueryRequest12 request)
+        public string ValidateUpdate(Models.QueryRequest12 request)
         {
             return this.ValidateTeachListHeader(ToRecord(request));
         }
 
         /// <summary>Changes the teach list whose id was TeachListKey.</summary>
-        public string SaveInTransaction(SqlTransaction transaction, Models.QueryRequest12 request)
+        public string Update(SqlTransaction transaction, Models.QueryRequest12 request)
         {
             return this.SaveTeachListChecked(transaction, ToRecord(request));
         }
 
         /// <summary>After a teach list's id changed: its contents follow.</summary>
-        public string AddTableHeader(SqlTransaction transaction, string teachListId, string teachListIdHide)
+        public string ChangeId(SqlTransaction transaction, string teachListId, string teachListIdHide)
         {
             return this.UpdateTeachListContent(transaction, teachListId, teachListIdHide);
         }
 
         /// <summary>Deletes the teach list.</summary>
-        public string LookupText(string teachListId)
+        public string Delete(string teachListId)
         {
             return this.DeleteTeachList(teachListId);
         }
@@ -85,7 +85,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of teach lists that match the condition.</summary>
-        public string GetScalar(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.CountTeachLists(where, parameters);
         }
