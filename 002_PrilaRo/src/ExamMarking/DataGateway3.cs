@@ -42,7 +42,7 @@ namespace ExamMarking
 
         public string GetConnectionString()
         {
-            return this.dataAccess.GetConnectionString();
+            return this.dataAccess.GetNewId();
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace ExamMarking
         /// </summary>
         public string ExecuteAndReport(Models.PositionQuery query)
         {
-            string error = this.dataAccess.CheckAdd(query);
+            string error = this.dataAccess.ValidateInsert(query);
             if (string.IsNullOrEmpty(error))
             {
                 if (string.IsNullOrEmpty(query.PositionId))
@@ -106,7 +106,7 @@ namespace ExamMarking
                     connection.Open();
                     try
                     {
-                        string result = this.dataAccess.ExecuteAndReport(connection, query);
+                        string result = this.dataAccess.Insert(connection, query);
                         return result;
                     }
                     catch (Exception ex)
@@ -131,7 +131,7 @@ namespace ExamMarking
         /// </summary>
         public string ExecuteInTransaction(Models.PositionQuery query)
         {
-            string error = this.dataAccess.CheckUpdate(query);
+            string error = this.dataAccess.ValidateUpdate(query);
             if (string.IsNullOrEmpty(error))
             {
                 SqlConnection connection;
@@ -143,13 +143,13 @@ namespace ExamMarking
                     {
                         try
                         {
-                            string result = this.dataAccess.ExecuteInTransaction(transaction, query);
+                            string result = this.dataAccess.Update(transaction, query);
 
                             // Related records are moved to the new key only when the key actually
                             // changed and the update itself reported no error. The cascade's
                             // result then replaces the update's result.
                             if (query.OriginalId != query.CurrentId && string.IsNullOrEmpty(result))
-                                result = this.dataAccess.CascadeChange(transaction, query.OriginalId,
+                                result = this.dataAccess.ChangeId(transaction, query.OriginalId,
                                     query.CurrentId);
 
                             // A non-empty result means failure, so nothing from this call is
@@ -183,13 +183,13 @@ namespace ExamMarking
 
         public string LookupValue(string key)
         {
-            string value = this.dataAccess.LookupValue(key);
+            string value = this.dataAccess.Delete(key);
             return value;
         }
 
         public Models.PositionQuery BuildCommand(string key)
         {
-            return this.dataAccess.BuildCommand(key);
+            return this.dataAccess.Load(key);
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace ExamMarking
         public string ReadScalar(Models.PositionQuery query)
         {
             App.Data2.CommandSpec spec = this.CreateCommandSpec(query);
-            return this.dataAccess.ReadScalar(spec.Where, spec.Parameters);
+            return this.dataAccess.Count(spec.Where, spec.Parameters);
         }
 
         /// <summary>
@@ -267,7 +267,7 @@ namespace ExamMarking
 
         public string GetSetting(string key)
         {
-            return this.dataAccess.GetSetting(key);
+            return this.dataAccess.GetPositionUserNames(key);
         }
 
         private App.Data2.CommandSpec CreateCommandSpec(Models.PositionQuery query)
@@ -278,7 +278,7 @@ namespace ExamMarking
 
         public string ResolveValue(string key, string defaultValue)
         {
-            string value = this.dataAccess.ResolveValue(key, defaultValue);
+            string value = this.dataAccess.DeleteReassigningUsers(key, defaultValue);
             return value;
         }
     }

@@ -10,7 +10,7 @@ namespace UserDataAccess
     /// </summary>
     public class SqlDataAccess3 : global::DataAccess2.PositionRepository
     {
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.GetNextPositionId();
         }
@@ -21,42 +21,42 @@ namespace UserDataAccess
         }
 
         /// <summary>Before adding.</summary>
-        public string CheckAdd(Models.PositionQuery query)
+        public string ValidateInsert(Models.PositionQuery query)
         {
             return this.ValidatePosition(ToRecord(query));
         }
 
         /// <summary>Adds the position on the open connection.</summary>
-        public string ExecuteAndReport(SqlConnection connection, Models.PositionQuery query)
+        public string Insert(SqlConnection connection, Models.PositionQuery query)
         {
             return this.SavePosition(connection, ToRecord(query));
         }
 
         /// <summary>Before changing.</summary>
-        public string CheckUpdate(Models.PositionQuery query)
+        public string ValidateUpdate(Models.PositionQuery query)
         {
             return this.CheckPositionUnique(ToRecord(query));
         }
 
         /// <summary>Changes the position whose id was OriginalId.</summary>
-        public string ExecuteInTransaction(SqlTransaction transaction, Models.PositionQuery query)
+        public string Update(SqlTransaction transaction, Models.PositionQuery query)
         {
             return this.UpdatePosition(transaction, ToRecord(query));
         }
 
         /// <summary>After a position's id changed: its users follow.</summary>
-        public string CascadeChange(SqlTransaction transaction, string newPositionId, string oldPositionId)
+        public string ChangeId(SqlTransaction transaction, string newPositionId, string oldPositionId)
         {
             return this.UpdateUserPosition(transaction, newPositionId, oldPositionId);
         }
 
         /// <summary>Deletes the position.</summary>
-        public string LookupValue(string positionId)
+        public string Delete(string positionId)
         {
             return this.DeletePosition(positionId);
         }
 
-        public Models.PositionQuery BuildCommand(string positionId)
+        public Models.PositionQuery Load(string positionId)
         {
             Models2.FourPartRecordAlt record = this.LoadPosition(positionId);
             Models.PositionQuery query = new Models.PositionQuery();
@@ -68,7 +68,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of positions that match the condition.</summary>
-        public string ReadScalar(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.CountPositions(where, parameters);
         }
@@ -89,13 +89,13 @@ namespace UserDataAccess
         }
 
         /// <summary>The names of the position's users.</summary>
-        public string GetSetting(string positionId)
+        public string GetPositionUserNames(string positionId)
         {
             return this.GetUserNames(positionId);
         }
 
         /// <summary>Deletes the position, its users moving to targetId.</summary>
-        public string ResolveValue(string positionId, string targetId)
+        public string DeleteReassigningUsers(string positionId, string targetId)
         {
             return this.ReassignAndDeletePosition(positionId, targetId);
         }
