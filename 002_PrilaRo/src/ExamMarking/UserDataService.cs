@@ -116,7 +116,7 @@ namespace ExamMarking
 		/// </summary>
 		public string RunWithConnection(CreditCriteria criteria)
 		{
-			string message = dataAccess.Validate(null, criteria);
+			string message = dataAccess.ValidateInsert(null, criteria);
 			if (!string.IsNullOrEmpty(message))
 			{
 				return message;
@@ -129,7 +129,7 @@ namespace ExamMarking
 			connection.Open();
 			try
 			{
-				return dataAccess.RunWithConnection(null, connection, criteria);
+				return dataAccess.Insert(null, connection, criteria);
 			}
 			catch (Exception ex)
 			{
@@ -146,7 +146,7 @@ namespace ExamMarking
 		/// </summary>
 		public string RunInTransaction(CreditCriteria criteria)
 		{
-			string message = dataAccess.CheckCriteria(null, criteria);
+			string message = dataAccess.ValidateUpdate(null, criteria);
 			if (!string.IsNullOrEmpty(message))
 			{
 				return message;
@@ -160,10 +160,10 @@ namespace ExamMarking
 			SqlTransaction transaction = connection.BeginTransaction();
 			try
 			{
-				string result = dataAccess.RunInTransaction(transaction, null, criteria);
+				string result = dataAccess.Update(transaction, null, criteria);
 				if (criteria.OldValue != criteria.NewValue && string.IsNullOrEmpty(result))
 				{
-					result = dataAccess.UpdateValue(transaction, criteria.OldValue, criteria.NewValue);
+					result = dataAccess.ChangeId(transaction, criteria.OldValue, criteria.NewValue);
 				}
 				if (string.IsNullOrEmpty(result))
 				{
@@ -191,7 +191,7 @@ namespace ExamMarking
 		/// </summary>
 		public string ProcessText(string text)
 		{
-			return dataAccess.ProcessText(text);
+			return dataAccess.Delete(text);
 		}
 
 		/// <summary>
@@ -217,7 +217,7 @@ namespace ExamMarking
 						string message;
 						if (type == StringUtil.FromBase64Text("OQA5AA=="))
 						{
-							message = dataAccess.ProcessText(items[i]);
+							message = dataAccess.Delete(items[i]);
 							if (!string.IsNullOrEmpty(message))
 							{
 								transaction.Rollback();
@@ -226,7 +226,7 @@ namespace ExamMarking
 						}
 						else
 						{
-							message = dataAccess.ExecuteBatch(transaction, items[i], type);
+							message = dataAccess.UpdateState(transaction, items[i], type);
 						}
 						if (!string.IsNullOrEmpty(message))
 						{
@@ -253,7 +253,7 @@ namespace ExamMarking
 		/// </summary>
 		public CreditCriteria FindUser(string userCode)
 		{
-			return dataAccess.FindUser(null, userCode);
+			return dataAccess.Load(null, userCode);
 		}
 
 		/// <summary>
@@ -262,7 +262,7 @@ namespace ExamMarking
 		public string ExecuteScalar(CreditCriteria criteria)
 		{
 			CommandSpec command = BuildCommand(criteria);
-			return dataAccess.ExecuteScalar(null, command.WhereClause, command.Parameters);
+			return dataAccess.Count(null, command.WhereClause, command.Parameters);
 		}
 
 		/// <summary>

@@ -17,48 +17,48 @@ namespace UserDataAccess
         }
 
         /// <summary>Before adding.</summary>
-        public string Validate(SqlTransaction transaction, Models.CreditCriteria criteria)
+        public string ValidateInsert(SqlTransaction transaction, Models.CreditCriteria criteria)
         {
             return this.GetEmptyInsertMessage(transaction, ToRecord(criteria));
         }
 
         /// <summary>Adds the row.</summary>
-        public string RunWithConnection(SqlTransaction transaction, SqlConnection connection, Models.CreditCriteria criteria)
+        public string Insert(SqlTransaction transaction, SqlConnection connection, Models.CreditCriteria criteria)
         {
             return this.InsertCredential(transaction, connection, ToRecord(criteria));
         }
 
         /// <summary>Before changing.</summary>
-        public string CheckCriteria(SqlTransaction transaction, Models.CreditCriteria criteria)
+        public string ValidateUpdate(SqlTransaction transaction, Models.CreditCriteria criteria)
         {
             return this.GetEmptyUpdateMessage(transaction, ToRecord(criteria));
         }
 
         /// <summary>Changes the row whose id was OldValue.</summary>
-        public string RunInTransaction(SqlTransaction transaction, SqlConnection connection, Models.CreditCriteria criteria)
+        public string Update(SqlTransaction transaction, SqlConnection connection, Models.CreditCriteria criteria)
         {
             return this.UpdateCredential(transaction, connection, ToRecord(criteria));
         }
 
         /// <summary>After a row's id changed.</summary>
-        public string UpdateValue(SqlTransaction transaction, string oldValue, string newValue)
+        public string ChangeId(SqlTransaction transaction, string oldValue, string newValue)
         {
             return this.ValidateTransaction(transaction, oldValue, newValue);
         }
 
         /// <summary>Deletes the row in its own transaction.</summary>
-        public string ProcessText(string id)
+        public string Delete(string id)
         {
             return this.DeleteWithTransaction(id);
         }
 
         /// <summary>Adds the change to the row's state flags.</summary>
-        public string ExecuteBatch(SqlTransaction transaction, string id, string state)
+        public string UpdateState(SqlTransaction transaction, string id, string state)
         {
             return this.AdjustState(transaction, id, state);
         }
 
-        public Models.CreditCriteria FindUser(SqlTransaction transaction, string id)
+        public Models.CreditCriteria Load(SqlTransaction transaction, string id)
         {
             Models2.ItemSummaryRecord record = this.GetCredential(transaction, id);
             Models.CreditCriteria criteria = new Models.CreditCriteria();
@@ -71,7 +71,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of rows that match the condition.</summary>
-        public string ExecuteScalar(SqlTransaction transaction, string whereClause, SqlParameter[] parameters)
+        public string Count(SqlTransaction transaction, string whereClause, SqlParameter[] parameters)
         {
             return this.CountCredentialsWithParameters(transaction, whereClause, parameters);
         }
