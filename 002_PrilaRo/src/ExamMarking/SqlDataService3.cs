@@ -65,7 +65,7 @@ namespace ExamMarking
 
         public string RunQuery(Models.DataRequest4 uProPara)
         {
-            string errText = _dataAccess.ValidateQuery(uProPara);
+            string errText = _dataAccess.ValidateInsert(uProPara);
             if (!string.IsNullOrEmpty(errText))
             {
                 return errText;
@@ -75,7 +75,7 @@ namespace ExamMarking
                 cnn.Open();
                 try
                 {
-                    string returnMsg = _dataAccess.RunQuery(cnn, uProPara);
+                    string returnMsg = _dataAccess.Insert(cnn, uProPara);
                     return returnMsg;
                 }
                 catch (Exception exception)
@@ -91,7 +91,7 @@ namespace ExamMarking
 
         public string SaveInTransaction(Models.DataRequest4 uProPara)
         {
-            string msgStr = _dataAccess.ValidateSave(uProPara);
+            string msgStr = _dataAccess.ValidateUpdate(uProPara);
             if (!string.IsNullOrEmpty(msgStr))
             {
                 return msgStr;
@@ -102,11 +102,11 @@ namespace ExamMarking
             System.Data.SqlClient.SqlTransaction sqlTran = cnn.BeginTransaction();
             try
             {
-                msgStr = _dataAccess.SaveInTransaction(sqlTran, uProPara);
+                msgStr = _dataAccess.Update(sqlTran, uProPara);
 
                 if (uProPara.SourceId != uProPara.TargetId && string.IsNullOrEmpty(msgStr))
                 {
-                    msgStr = _dataAccess.UpdateLink(sqlTran, uProPara.SourceId, uProPara.TargetId);
+                    msgStr = _dataAccess.ChangeId(sqlTran, uProPara.SourceId, uProPara.TargetId);
                 }
                 if (string.IsNullOrEmpty(msgStr))
                 {
@@ -131,7 +131,7 @@ namespace ExamMarking
 
         public string ResolveName(string _Name)
         {
-            string sResult = _dataAccess.ResolveName(_Name);
+            string sResult = _dataAccess.Delete(_Name);
             return sResult;
         }
 
@@ -156,7 +156,7 @@ namespace ExamMarking
                         string sErr;
                         if (typeCode == StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            sErr = _dataAccess.ResolveName(sList[i]);
+                            sErr = _dataAccess.Delete(sList[i]);
                             if (!string.IsNullOrEmpty(sErr))
                             {
                                 sqlTran.Rollback();
@@ -165,7 +165,7 @@ namespace ExamMarking
                         }
                         else
                         {
-                            sErr = _dataAccess.ExecuteBatch(sqlTran, sList[i], typeCode);
+                            sErr = _dataAccess.UpdateState(sqlTran, sList[i], typeCode);
                             if (!string.IsNullOrEmpty(sErr))
                                 sBulder.AppendLine(string.Concat(StringUtil.FromBase64Text("cGVuYw=="), sList[i], StringUtil.FromBase64Text(""), sErr));
                         }
@@ -189,13 +189,13 @@ namespace ExamMarking
 
         public Models.DataRequest4 CreateRequest(string forumID)
         {
-            return _dataAccess.CreateRequest(forumID);
+            return _dataAccess.Load(forumID);
         }
 
         public string ExecuteScalar(Models.DataRequest4 request)
         {
             App.Data2.CommandSpec commandSpec = BuildCommand(request);
-            return _dataAccess.ExecuteScalar(commandSpec.CommandText, commandSpec.Parameters);
+            return _dataAccess.Count(commandSpec.CommandText, commandSpec.Parameters);
         }
 
         public System.Data.DataSet GetDataSet(Models.DataRequest4 request, int startNo, int maxPageNum)

@@ -17,47 +17,47 @@ namespace UserDataAccess
         }
 
         /// <summary>Before adding.</summary>
-        public string ValidateQuery(Models2.DataRequest4 request)
+        public string ValidateInsert(Models2.DataRequest4 request)
         {
             return this.ValidateForum(ToRecord(request));
         }
 
         /// <summary>Adds the forum on the open connection.</summary>
-        public string RunQuery(SqlConnection connection, Models2.DataRequest4 request)
+        public string Insert(SqlConnection connection, Models2.DataRequest4 request)
         {
             return this.SaveForum(connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
-        public string ValidateSave(Models2.DataRequest4 request)
+        public string ValidateUpdate(Models2.DataRequest4 request)
         {
             return this.ValidatePost(ToRecord(request));
         }
 
         /// <summary>Changes the forum whose id was SourceId.</summary>
-        public string SaveInTransaction(SqlTransaction transaction, Models2.DataRequest4 request)
+        public string Update(SqlTransaction transaction, Models2.DataRequest4 request)
         {
             return this.UpdateForum(transaction, ToRecord(request));
         }
 
         /// <summary>After a forum's id changed.</summary>
-        public string UpdateLink(SqlTransaction transaction, string id, string value)
+        public string ChangeId(SqlTransaction transaction, string id, string value)
         {
             return this.ChangeForumId(transaction, id, value);
         }
 
         /// <summary>Deletes the forum.</summary>
-        public string ResolveName(string forumId)
+        public string Delete(string forumId)
         {
             return this.DeleteForum(forumId);
         }
 
-        public string ExecuteBatch(SqlTransaction transaction, string forumId, string stateChange)
+        public string UpdateState(SqlTransaction transaction, string forumId, string stateChange)
         {
             return this.SetForumState(transaction, forumId, stateChange);
         }
 
-        public Models.DataRequest4 CreateRequest(string forumId)
+        public Models.DataRequest4 Load(string forumId)
         {
             Models2.ContactRecord forum = this.FindForum(forumId);
             Models.DataRequest4 request = new Models.DataRequest4();
@@ -70,7 +70,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of forums that match the condition.</summary>
-        public new string ExecuteScalar(string condition, SqlParameter[] parameters)
+        public string Count(string condition, SqlParameter[] parameters)
         {
             return this.CountPosts(condition, parameters);
         }
