@@ -35,7 +35,7 @@ namespace ExamMarking
         }
         public string GetConnectionString()
         {
-            return this.dataStore.GetConnectionString();
+            return this.dataStore.GetNextSortNumber();
         }
 
 
@@ -69,7 +69,7 @@ namespace ExamMarking
 
         public string QueryScalar(Models.ReplyInfo reply)
         {
-            string validationError = this.dataStore.ValidateForQuery(reply);
+            string validationError = this.dataStore.ValidateInsert(reply);
             if (!string.IsNullOrEmpty(validationError)) return validationError;
             using (
                 SqlConnection connection = App.Data2.SqlHelper.CreateConnection())
@@ -77,7 +77,7 @@ namespace ExamMarking
                 connection.Open();
                 try
                 {
-                    return this.dataStore.QueryScalar(connection, reply);
+                    return this.dataStore.Insert(connection, reply);
                 }
                 catch (Exception ex)
                 {
@@ -91,7 +91,7 @@ namespace ExamMarking
         }
         public string ExecuteInTransaction(Models.ReplyInfo reply)
         {
-            var error = this.dataStore.ValidateForTransaction(reply);
+            var error = this.dataStore.ValidateUpdate(reply);
 
             if (!string.IsNullOrEmpty(error)) return error;
 
@@ -102,12 +102,12 @@ namespace ExamMarking
 
                 try
                 {
-                    error = this.dataStore.ExecuteInTransaction(transaction, reply);
+                    error = this.dataStore.Update(transaction, reply);
 
                     string sourceId = reply.SourceId;
                     if (sourceId != reply.TargetId && string.IsNullOrEmpty(error))
                     {
-                        error = this.dataStore.MoveReply(transaction, reply.SourceId,
+                        error = this.dataStore.ChangeId(transaction, reply.SourceId,
                             reply.TargetId);
                     }
 
@@ -129,7 +129,7 @@ namespace ExamMarking
         }
         public string GetReplyText(string id)
         {
-            return this.dataStore.GetReplyText(id);
+            return this.dataStore.Delete(id);
         }
         public string JoinReplies(string idList, string mode)
         {
@@ -156,7 +156,7 @@ namespace ExamMarking
 
                             if (mode == StringUtil.FromBase64Text("OQA5AA=="))
                             {
-                                error = this.dataStore.GetReplyText(ids[j]);
+                                error = this.dataStore.Delete(ids[j]);
 
                                 if (!string.IsNullOrEmpty(error))
                                 {
@@ -166,7 +166,7 @@ namespace ExamMarking
                             }
                             else
                             {
-                                error = this.dataStore.JoinReplies(transaction, ids[j], mode);
+                                error = this.dataStore.UpdateState(transaction, ids[j], mode);
                             }
 
                             if (!string.IsNullOrEmpty(error))
@@ -195,12 +195,12 @@ namespace ExamMarking
         }
         public Models.ReplyInfo ParseRequest(string id)
         {
-            return this.dataStore.ParseRequest(id);
+            return this.dataStore.Load(id);
         }
         public string BuildCommandText(Models.ReplyInfo reply)
         {
             App.Data2.CommandSpec spec = CreateCommandSpec(reply);
-            return dataStore.BuildCommandText(spec.WhereClause, spec.Parameters);
+            return dataStore.Count(spec.WhereClause, spec.Parameters);
         }
 
 

@@ -10,53 +10,53 @@ namespace UserDataAccess
     /// </summary>
     public class SqlDataStore : global::DataAccess.ReplyDataAccess
     {
-        public string GetConnectionString()
+        public string GetNextSortNumber()
         {
             return this.ExecuteDefaultQuery();
         }
 
         /// <summary>Before adding.</summary>
-        public string ValidateForQuery(Models.ReplyInfo reply)
+        public string ValidateInsert(Models.ReplyInfo reply)
         {
             return this.CheckReplyUniqueness(ToRow(reply));
         }
 
         /// <summary>Adds the reply on the open connection.</summary>
-        public string QueryScalar(SqlConnection connection, Models.ReplyInfo reply)
+        public string Insert(SqlConnection connection, Models.ReplyInfo reply)
         {
             return this.SaveReplyOnConnection(connection, ToRow(reply));
         }
 
         /// <summary>Before changing.</summary>
-        public string ValidateForTransaction(Models.ReplyInfo reply)
+        public string ValidateUpdate(Models.ReplyInfo reply)
         {
             return this.CheckReplyUniquenessExcludingSelf(ToRow(reply));
         }
 
         /// <summary>Changes the reply whose id was TargetId.</summary>
-        public string ExecuteInTransaction(SqlTransaction transaction, Models.ReplyInfo reply)
+        public string Update(SqlTransaction transaction, Models.ReplyInfo reply)
         {
             return this.InsertReplyInTransaction(transaction, ToRow(reply));
         }
 
         /// <summary>After a reply's id changed.</summary>
-        public string MoveReply(SqlTransaction transaction, string id, string value)
+        public string ChangeId(SqlTransaction transaction, string id, string value)
         {
             return this.DeleteReplyInTransaction(transaction, id, value);
         }
 
         /// <summary>Deletes the reply.</summary>
-        public string GetReplyText(string id)
+        public string Delete(string id)
         {
             return this.SaveReplyAndCommit(id);
         }
 
-        public string JoinReplies(SqlTransaction transaction, string id, string state)
+        public string UpdateState(SqlTransaction transaction, string id, string state)
         {
             return this.ShiftReplySortOrder(transaction, id, state);
         }
 
-        public Models.ReplyInfo ParseRequest(string id)
+        public Models.ReplyInfo Load(string id)
         {
             Models2.DetailRow row = this.GetReplyById(id);
             Models.ReplyInfo reply = new Models.ReplyInfo();
@@ -66,7 +66,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of replies that match the condition.</summary>
-        public string BuildCommandText(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.ExecuteFilteredQuery(where, parameters);
         }
