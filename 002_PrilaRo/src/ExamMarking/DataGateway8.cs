@@ -42,7 +42,7 @@ namespace ExamMarking
 
 		public string GetServerName()
 		{
-			return _executor.GetServerName();
+			return _executor.GetNextSortNumber();
 		}
 
 		public void ExecuteProcedure(string key,int sortNum,string value)
@@ -73,7 +73,7 @@ namespace ExamMarking
 		public string RunInTransaction(DataRecord record)
 		{
 			if (string.IsNullOrEmpty(record.Rank)) record.Rank=_defaultRank.ToString();
-			string error=_executor.ValidateNew(record);
+			string error=_executor.ValidateInsert(record);
 			if (!string.IsNullOrEmpty(error)) return error;
 			if (string.IsNullOrEmpty(record.GroupID)) record.GroupID=_executor.NewGroupID();
 			if (string.IsNullOrEmpty(record.UnitCode)) record.UnitCode=_user.UnitCode;
@@ -83,13 +83,13 @@ namespace ExamMarking
 			SqlTransaction exetran=sqlconn.BeginTransaction();
 			try
 			{
-				string result=_executor.RunInTransaction(exetran,record);
+				string result=_executor.Insert(exetran,record);
 				if (PasswordHasher.IsNumber(result)) record.RecordID=result;
 
-				string message=_executor.ResolveSegment(exetran,record.RecordID,record.Segment,StringUtil.FromBase64Text("LQAxAA=="));
+				string message=_executor.ReplaceUsers(exetran,record.RecordID,record.Segment,StringUtil.FromBase64Text("LQAxAA=="));
 				if (string.IsNullOrEmpty(message) || PasswordHasher.IsNumber(message))
 				{
-					message=_executor.ResolvePath(exetran,record.RecordID,record.ParentPath,StringUtil.FromBase64Text("LQAxAA=="));
+					message=_executor.ReplaceModules(exetran,record.RecordID,record.ParentPath,StringUtil.FromBase64Text("LQAxAA=="));
 				}
 				if (!string.IsNullOrEmpty(message) && !PasswordHasher.IsNumber(message)) result=message;
 
@@ -114,7 +114,7 @@ namespace ExamMarking
 
 		public string SaveRecord(DataRecord record)
 		{
-			DataRecord entry=_executor.FindEntry(record.OriginalID);
+			DataRecord entry=_executor.Load(record.OriginalID);
 			if (entry.UnitCode.IndexOf(_user.UnitScope)!=0) return StringUtil.FromBase64Text("");
 
 			string error=_executor.ValidateUpdate(record);
@@ -128,13 +128,13 @@ namespace ExamMarking
 			SqlTransaction exetran=sqlconn.BeginTransaction();
 			try
 			{
-				string result=_executor.SaveRecord(exetran,record);
+				string result=_executor.Update(exetran,record);
 				if (string.IsNullOrEmpty(result))
-					result=_executor.ResolveSegment(exetran,record.RecordID,record.Segment,record.OriginalID);
+					result=_executor.ReplaceUsers(exetran,record.RecordID,record.Segment,record.OriginalID);
 				if (string.IsNullOrEmpty(result))
-					result=_executor.ResolvePath(exetran,record.RecordID,record.ParentPath,record.OriginalID);
+					result=_executor.ReplaceModules(exetran,record.RecordID,record.ParentPath,record.OriginalID);
 				if (string.IsNullOrEmpty(result) && record.RecordID!=record.OriginalID)
-					result=_executor.ReassignRecord(exetran,record.RecordID,record.OriginalID);
+					result=_executor.ChangeId(exetran,record.RecordID,record.OriginalID);
 
 				if (string.IsNullOrEmpty(result))
 					exetran.Commit();
@@ -155,26 +155,26 @@ namespace ExamMarking
 
 		public string ResolveLink(string id)
 		{
-			DataRecord entry=_executor.FindEntry(id);
+			DataRecord entry=_executor.Load(id);
 			if (entry.UnitCode.IndexOf(_user.UnitScope)==0)
 			{
-				return _executor.ResolveLink(id);
+				return _executor.Delete(id);
 			}
 			return StringUtil.FromBase64Text("");
 		}
 
 		public string ResolveSegment(string id,string segment)
 		{
-			DataRecord entry=_executor.FindEntry(id);
+			DataRecord entry=_executor.Load(id);
 			if (entry.UnitCode.IndexOf(_user.UnitScope)!=0) return StringUtil.FromBase64Text("");
-			return _executor.ResolveSegment(id,segment);
+			return _executor.ReplaceUsers(id,segment);
 		}
 
 		public string ResolvePath(string id,string path)
 		{
-			DataRecord entry=_executor.FindEntry(id);
+			DataRecord entry=_executor.Load(id);
 			if (entry.UnitCode.IndexOf(_user.UnitScope)!=0) return StringUtil.FromBase64Text("");
-			return _executor.ResolvePath(id,path);
+			return _executor.ReplaceModules(id,path);
 		}
 
 		public string BuildCommandScript(string ids,string mode)
@@ -191,7 +191,7 @@ namespace ExamMarking
 				{
 					for (int i=0;i<count;i++)
 					{
-						DataRecord entry=_executor.FindEntry(exetran,items[i]);
+						DataRecord entry=_executor.Load(exetran,items[i]);
 						if (entry.UnitCode.IndexOf(_user.UnitScope)!=0)
 						{
 							script.AppendLine(StringUtil.FromBase64Text("cGVuYw==")+items[i]+StringUtil.FromBase64Text(""));
@@ -201,11 +201,11 @@ namespace ExamMarking
 						string text;
 						if (mode!=StringUtil.FromBase64Text("OQA5AA=="))
 						{
-							text=_executor.BuildCommandScript(exetran,items[i],mode);
+							text=_executor.UpdateState(exetran,items[i],mode);
 						}
 						else
 						{
-							text=_executor.ResolveLink(items[i]);
+							text=_executor.Delete(items[i]);
 							if (!string.IsNullOrEmpty(text))
 							{
 								exetran.Rollback();
@@ -230,13 +230,13 @@ namespace ExamMarking
 
 		public DataRecord FindEntry(string id)
 		{
-			return _executor.FindEntry(id);
+			return _executor.Load(id);
 		}
 
 		public string ExecuteScalar(DataRecord record)
 		{
 			CommandSpec spec=BuildScopeSpec(record);
-			return _executor.ExecuteScalar(spec.Where,spec.Parameters);
+			return _executor.Count(spec.Where,spec.Parameters);
 		}
 
 		public DataSet QueryDataSet(DataRecord record,int pageIndex,int pageSize)
@@ -272,12 +272,12 @@ namespace ExamMarking
 
 		public string ReadValue(string id)
 		{
-			return _executor.ReadValue(id);
+			return _executor.GetUserIds(id);
 		}
 
 		public string ReadRawValue(string id)
 		{
-			return _executor.ReadRawValue(id);
+			return _executor.GetModuleIds(id);
 		}
 
 		private CommandSpec BuildScopeSpec(DataRecord record)

@@ -26,7 +26,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The next sort number.</summary>
-        public string GetServerName()
+        public string GetNextSortNumber()
         {
             return this.NextValue(null, "SortNum");
         }
@@ -38,13 +38,13 @@ namespace UserDataAccess
         }
 
         /// <summary>Before adding: the id must be free.</summary>
-        public string ValidateNew(Models.DataRecord record)
+        public string ValidateInsert(Models.DataRecord record)
         {
             return this.CheckUnique(this.KeyColumn, record.GroupID, null, "编号已存在。");
         }
 
         /// <summary>Adds the group; its id when it is added, else the message.</summary>
-        public string RunInTransaction(SqlTransaction transaction, Models.DataRecord record)
+        public string Insert(SqlTransaction transaction, Models.DataRecord record)
         {
             string result = this.Insert(null, transaction, Columns, Values(record));
             return PasswordHasher.IsNumber(result) ? record.GroupID : result;
@@ -57,58 +57,58 @@ namespace UserDataAccess
         }
 
         /// <summary>Changes the group whose id was OriginalID.</summary>
-        public string SaveRecord(SqlTransaction transaction, Models.DataRecord record)
+        public string Update(SqlTransaction transaction, Models.DataRecord record)
         {
             return this.Update(null, transaction, Columns, Values(record), record.OriginalID);
         }
 
         /// <summary>The users of the group with id oldId become userIds under groupId.</summary>
-        public string ResolveSegment(SqlTransaction transaction, string groupId, string userIds, string oldId)
+        public string ReplaceUsers(SqlTransaction transaction, string groupId, string userIds, string oldId)
         {
             return ReplaceRelation(transaction, UserTable, "GroupID", "UserID", groupId, userIds, oldId);
         }
 
         /// <summary>The modules of the group with id oldId become moduleIds under groupId.</summary>
-        public string ResolvePath(SqlTransaction transaction, string groupId, string moduleIds, string oldId)
+        public string ReplaceModules(SqlTransaction transaction, string groupId, string moduleIds, string oldId)
         {
             return ReplaceRelation(transaction, ModuleTable, "GroupID", "ModuleID", groupId, moduleIds, oldId);
         }
 
-        public string ResolveSegment(string groupId, string userIds)
+        public string ReplaceUsers(string groupId, string userIds)
         {
             return ReplaceRelationInTransaction(UserTable, "GroupID", "UserID", groupId, userIds);
         }
 
-        public string ResolvePath(string groupId, string moduleIds)
+        public string ReplaceModules(string groupId, string moduleIds)
         {
             return ReplaceRelationInTransaction(ModuleTable, "GroupID", "ModuleID", groupId, moduleIds);
         }
 
         /// <summary>After a group's id changed: its users keep the new id.</summary>
-        public string ReassignRecord(SqlTransaction transaction, string groupId, string oldId)
+        public string ChangeId(SqlTransaction transaction, string groupId, string oldId)
         {
             return this.ChangeValue(transaction, "SNS_User", "GroupID", groupId, oldId);
         }
 
         /// <summary>Deletes the group.</summary>
-        public string ResolveLink(string groupId)
+        public string Delete(string groupId)
         {
             return this.DeleteInTransaction(groupId);
         }
 
         /// <summary>Adds the change to the group's state flags.</summary>
-        public string BuildCommandScript(SqlTransaction transaction, string groupId, string state)
+        public string UpdateState(SqlTransaction transaction, string groupId, string state)
         {
             return this.ChangeState(transaction, groupId, state);
         }
 
         /// <summary>The group; its values stay null when there is none.</summary>
-        public Models.DataRecord FindEntry(string groupId)
+        public Models.DataRecord Load(string groupId)
         {
-            return this.FindEntry(null, groupId);
+            return this.Load(null, groupId);
         }
 
-        public Models.DataRecord FindEntry(SqlTransaction transaction, string groupId)
+        public Models.DataRecord Load(SqlTransaction transaction, string groupId)
         {
             Models.DataRecord record = new Models.DataRecord();
             Fill(record, this.LoadRow(transaction, groupId));
@@ -116,7 +116,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of groups the condition selects.</summary>
-        public string ExecuteScalar(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.Count(null, where, parameters);
         }
@@ -137,13 +137,13 @@ namespace UserDataAccess
         }
 
         /// <summary>The ids of the group's users, comma separated.</summary>
-        public string ReadValue(string groupId)
+        public string GetUserIds(string groupId)
         {
             return RelationIds(UserTable, "GroupID", "UserID", groupId);
         }
 
         /// <summary>The ids of the group's modules, comma separated.</summary>
-        public string ReadRawValue(string groupId)
+        public string GetModuleIds(string groupId)
         {
             return RelationIds(ModuleTable, "GroupID", "ModuleID", groupId);
         }
