@@ -35,7 +35,7 @@ namespace ExamMarking
                 return filter;
             }
 
-            TaskRecord task = userExamOperator.LoadRequest(null, filter.TaskId);
+            TaskRecord task = userExamOperator.Load(null, filter.TaskId);
             if (task.IsPublished == StringUtil.FromBase64Text("MAA=") && task.Status != StringUtil.FromBase64Text("MAA="))
             {
                 filter.Result = "";

@@ -70,7 +70,7 @@ namespace ExamMarking
 
         public string GetSummary()
         {
-            return this.gateway.GetSummary();
+            return this.gateway.GetNextSortNumber();
         }
 
         public void WriteLog(string paperListId, int sortNumber, string whereClause)
@@ -100,7 +100,7 @@ namespace ExamMarking
             {
                 record.StateId = this.defaultState.ToString();
             }
-            string validation = this.gateway.Validate(record);
+            string validation = this.gateway.ValidateInsert(record);
             if (!string.IsNullOrEmpty(validation))
             {
                 return validation;
@@ -117,7 +117,7 @@ namespace ExamMarking
                 DatabaseHelper helper = new DatabaseHelper();
                 record.SubjectCodes = helper.ConvertCodes(transaction, record.SubjectText, StringUtil.FromBase64Text(SubjectSeparator));
                 record.ExtraFilter = this.settings[2].Trim();
-                string result = this.gateway.ProcessRequest(transaction, (SqlConnection) null, record);
+                string result = this.gateway.Insert(transaction, (SqlConnection) null, record);
                 if (PasswordHasher.IsNumeric(result))
                 {
                     record.PaperListId = result;
@@ -125,11 +125,11 @@ namespace ExamMarking
                 string message = this.gateway.SaveSections(transaction, record.PaperListId, record.Sections, StringUtil.FromBase64Text(NoValue));
                 if (!IsError(message))
                 {
-                    message = this.gateway.SaveParameters(transaction, record.PaperListId, record.Parameters, StringUtil.FromBase64Text(NoValue));
+                    message = this.gateway.ReplaceRules(transaction, record.PaperListId, record.Parameters, StringUtil.FromBase64Text(NoValue));
                 }
                 if (!IsError(message))
                 {
-                    message = this.gateway.Lookup(transaction, record.PaperListId, record.Options, StringUtil.FromBase64Text(NoValue));
+                    message = this.gateway.SetExamUsers(transaction, record.PaperListId, record.Options, StringUtil.FromBase64Text(NoValue));
                 }
                 if (!IsError(message) && record.ResetFlag == StringUtil.FromBase64Text("MQA="))
                 {
@@ -266,11 +266,11 @@ namespace ExamMarking
             SqlTransaction transaction = connection.BeginTransaction();
             try
             {
-                string result = this.gateway.EnsureRecord(transaction, (SqlConnection) null, record);
+                string result = this.gateway.Update(transaction, (SqlConnection) null, record);
                 ExecuteCommand(connection, transaction, string.Concat(StringUtil.FromBase64Text("dQBwAGQAYQB0AGUAIABzAG4AZQBfAGUAeABhAG0AdQBzAGUAcgAgAHMAZQB0ACAAVABpAG0AZQBMAGUAbgBnAHQAaAA9AA=="), "@TimeLength", StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIABQAGEAcABlAHIATABpAHMAdABJAEQAPQA="), "@PaperListID"), new SqlParameter("@TimeLength", record.TimeLength), new SqlParameter("@PaperListID", record.PaperListId));
                 if (string.IsNullOrEmpty(result))
                 {
-                    result = this.gateway.SaveParameters(transaction, record.PaperListId, record.Parameters, record.SourcePaperListId);
+                    result = this.gateway.ReplaceRules(transaction, record.PaperListId, record.Parameters, record.SourcePaperListId);
                 }
                 if (string.IsNullOrEmpty(result))
                 {
@@ -295,12 +295,12 @@ namespace ExamMarking
 
         public string EnsureRecord(TaskRecord record)
         {
-            string message = this.gateway.CheckRecord(record);
+            string message = this.gateway.ValidateUpdate(record);
             if (!string.IsNullOrEmpty(message))
             {
                 return message;
             }
-            if (!this.gateway.HasValue(record.PaperListId))
+            if (!this.gateway.HasNoExaminees(record.PaperListId))
             {
                 return StringUtil.FromBase64Text("");
             }
@@ -319,10 +319,10 @@ namespace ExamMarking
             {
                 DatabaseHelper helper = new DatabaseHelper();
                 record.SubjectCodes = helper.ConvertCodes(transaction, record.SubjectText, StringUtil.FromBase64Text(SubjectSeparator));
-                string result = this.gateway.EnsureRecord(transaction, (SqlConnection) null, record);
+                string result = this.gateway.Update(transaction, (SqlConnection) null, record);
                 if (record.PaperListId != record.SourcePaperListId && string.IsNullOrEmpty(result))
                 {
-                    result = this.gateway.CopyFrom(transaction, record.PaperListId, record.SourcePaperListId);
+                    result = this.gateway.ChangeId(transaction, record.PaperListId, record.SourcePaperListId);
                 }
                 if (string.IsNullOrEmpty(result))
                 {
@@ -330,11 +330,11 @@ namespace ExamMarking
                 }
                 if (string.IsNullOrEmpty(result))
                 {
-                    result = this.gateway.SaveParameters(transaction, record.PaperListId, record.Parameters, record.SourcePaperListId);
+                    result = this.gateway.ReplaceRules(transaction, record.PaperListId, record.Parameters, record.SourcePaperListId);
                 }
                 if (string.IsNullOrEmpty(result))
                 {
-                    result = this.gateway.Lookup(transaction, record.PaperListId, record.Options, record.SourcePaperListId);
+                    result = this.gateway.SetExamUsers(transaction, record.PaperListId, record.Options, record.SourcePaperListId);
                 }
                 if (record.ResetFlag == StringUtil.FromBase64Text("MQA="))
                 {
@@ -365,21 +365,21 @@ namespace ExamMarking
 
         public string GetValue(string key)
         {
-            if (!this.gateway.HasValue(key))
+            if (!this.gateway.HasNoExaminees(key))
             {
                 return StringUtil.FromBase64Text("");
             }
-            return this.gateway.GetValue(key);
+            return this.gateway.Delete(key);
         }
 
         public bool HasValue(string key)
         {
-            return this.gateway.HasValue(key);
+            return this.gateway.HasNoExaminees(key);
         }
 
         public string Lookup(string key, string option)
         {
-            return this.gateway.Lookup(key, option);
+            return this.gateway.SetExamUsers(key, option);
         }
 
         public string RunBatch(string keys, string batchType)
@@ -401,7 +401,7 @@ namespace ExamMarking
                         string result;
                         if (batchType == StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            result = this.gateway.GetValue(items[i]);
+                            result = this.gateway.Delete(items[i]);
                             if (!string.IsNullOrEmpty(result))
                             {
                                 transaction.Rollback();
@@ -410,7 +410,7 @@ namespace ExamMarking
                         }
                         else
                         {
-                            result = this.gateway.RunBatch(transaction, items[i], batchType);
+                            result = this.gateway.UpdateState(transaction, items[i], batchType);
                         }
                         if (!string.IsNullOrEmpty(result))
                         {
@@ -434,13 +434,13 @@ namespace ExamMarking
         public TaskRecord LoadRequest(string key)
         {
             this.gateway.IsRegisteredUser = this.isRegisteredUser;
-            return this.gateway.LoadRequest((SqlTransaction) null, key);
+            return this.gateway.Load((SqlTransaction) null, key);
         }
 
         public string RenderQuery(TaskRecord record)
         {
             CommandSpec spec = this.BuildCommand(record);
-            return this.gateway.RenderQuery(spec.WhereClause, spec.Parameters);
+            return this.gateway.Count(spec.WhereClause, spec.Parameters);
         }
 
         public DataSet QueryDataSet(TaskRecord record, int startRow, int pageSize)
@@ -494,7 +494,7 @@ namespace ExamMarking
 
         public string Translate(string key)
         {
-            return this.gateway.Translate(key);
+            return this.gateway.GetPaperName(key);
         }
 
         private CommandSpec BuildCommand(TaskRecord record)

@@ -26,37 +26,37 @@ namespace UserDataAccess
         public bool IsRegisteredUser { get; set; }
 
         /// <summary>The next sort number.</summary>
-        public string GetSummary()
+        public string GetNextSortNumber()
         {
             return this.NextValue(null, "SortNum");
         }
 
         /// <summary>Before adding: the id must be free.</summary>
-        public string Validate(Models.TaskRecord record)
+        public string ValidateInsert(Models.TaskRecord record)
         {
             return this.CheckUnique(this.KeyColumn, record.PaperListId, null, "编号已存在。");
         }
 
         /// <summary>Adds the paper list; its new id, or the message.</summary>
-        public string ProcessRequest(SqlTransaction transaction, SqlConnection connection, Models.TaskRecord record)
+        public string Insert(SqlTransaction transaction, SqlConnection connection, Models.TaskRecord record)
         {
             return this.SavePaperRecord(transaction, connection, ToSettings(record));
         }
 
         /// <summary>Before changing: the new id must be free unless it is the paper's own.</summary>
-        public string CheckRecord(Models.TaskRecord record)
+        public string ValidateUpdate(Models.TaskRecord record)
         {
             return this.CheckUnique(this.KeyColumn, record.PaperListId, record.SourcePaperListId, "编号已存在。");
         }
 
         /// <summary>Changes the paper list whose id was SourcePaperListId.</summary>
-        public string EnsureRecord(SqlTransaction transaction, SqlConnection connection, Models.TaskRecord record)
+        public string Update(SqlTransaction transaction, SqlConnection connection, Models.TaskRecord record)
         {
             return this.SaveRecordSimple(transaction, connection, ToSettings(record));
         }
 
         /// <summary>True while no examinee has the paper list (it may still be changed or deleted).</summary>
-        public bool HasValue(string paperListId)
+        public bool HasNoExaminees(string paperListId)
         {
             string count = Scalar(null, "select count(*) from " + ExamUserTable + " where PaperListID=@PaperListID",
                 Parameter("@PaperListID", paperListId));
@@ -64,10 +64,10 @@ namespace UserDataAccess
         }
 
         /// <summary>
-        /// After a paper's id changed: the examinees and the rules that keep it follow HasValue and
-        /// SaveParameters, so nothing follows here.
+        /// After a paper's id changed: the examinees and the rules that keep it follow SetExamUsers and
+        /// ReplaceRules, so nothing follows here.
         /// </summary>
-        public string CopyFrom(SqlTransaction transaction, string paperListId, string oldPaperListId)
+        public string ChangeId(SqlTransaction transaction, string paperListId, string oldPaperListId)
         {
             return "";
         }
@@ -86,7 +86,7 @@ namespace UserDataAccess
         /// The rules of the paper with id oldPaperListId become those given ("types;knowledges;difficulties;
         /// percents", each a comma list) under paperListId.
         /// </summary>
-        public string SaveParameters(SqlTransaction transaction, string paperListId, string parameters, string oldPaperListId)
+        public string ReplaceRules(SqlTransaction transaction, string paperListId, string parameters, string oldPaperListId)
         {
             if (parameters == null)
                 return "";
@@ -110,14 +110,14 @@ namespace UserDataAccess
         }
 
         /// <summary>Sets the paper's examinees (a comma list of user ids).</summary>
-        public string Lookup(SqlTransaction transaction, string paperListId, string examUsers, string oldPaperListId)
+        public string SetExamUsers(SqlTransaction transaction, string paperListId, string examUsers, string oldPaperListId)
         {
             if (examUsers == null)
                 return "";
             return this.Update(null, transaction, new string[] { "ExamUsers" }, new string[] { examUsers }, paperListId);
         }
 
-        public string Lookup(string paperListId, string examUsers)
+        public string SetExamUsers(string paperListId, string examUsers)
         {
             using (SqlConnection connection = App.Data2.SqlHelper.CreateConnection())
             {
@@ -125,7 +125,7 @@ namespace UserDataAccess
                 SqlTransaction transaction = connection.BeginTransaction();
                 try
                 {
-                    string result = this.Lookup(transaction, paperListId, examUsers, paperListId);
+                    string result = this.SetExamUsers(transaction, paperListId, examUsers, paperListId);
                     if (string.IsNullOrEmpty(result))
                         transaction.Commit();
                     else
@@ -141,19 +141,19 @@ namespace UserDataAccess
         }
 
         /// <summary>Deletes the paper list.</summary>
-        public string GetValue(string paperListId)
+        public string Delete(string paperListId)
         {
             return this.DeleteInTransaction(paperListId);
         }
 
         /// <summary>Adds the change to the paper's state flags.</summary>
-        public string RunBatch(SqlTransaction transaction, string paperListId, string state)
+        public string UpdateState(SqlTransaction transaction, string paperListId, string state)
         {
             return this.ChangeState(transaction, paperListId, state);
         }
 
         /// <summary>The paper list; its values stay null when there is none.</summary>
-        public Models.TaskRecord LoadRequest(SqlTransaction transaction, string paperListId)
+        public Models.TaskRecord Load(SqlTransaction transaction, string paperListId)
         {
             Models.TaskRecord record = new Models.TaskRecord();
             Fill(record, this.LoadRow(transaction, paperListId));
@@ -161,7 +161,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of paper lists the condition selects ("0" when the answer has no row).</summary>
-        public string RenderQuery(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             string count = this.Count(null, where, parameters);
             return count == "" ? "0" : count;
@@ -183,7 +183,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The paper's name.</summary>
-        public string Translate(string paperListId)
+        public string GetPaperName(string paperListId)
         {
             return Scalar(null, "select PaperName from " + this.TableName + " where " + this.KeyColumn + "=@PaperListID",
                 Parameter("@PaperListID", paperListId));
