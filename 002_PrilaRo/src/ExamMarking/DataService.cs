@@ -66,7 +66,7 @@ namespace ExamMarking
         /// <returns>连接字符串</returns>
         public string GetConnectionString()
         {
-            return m_DB.GetConnectionString();
+            return m_DB.GetNextSortNumber();
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace ExamMarking
         /// <returns>执行结果或错误信息</returns>
         public string RunCommand(QueryRequest5 request)
         {
-            string error = m_DB.Validate(request);
+            string error = m_DB.ValidateInsert(request);
             if (!string.IsNullOrEmpty(error))
             {
                 return error;
@@ -122,7 +122,7 @@ namespace ExamMarking
             conn.Open();
             try
             {
-                return m_DB.RunCommand(conn, request);
+                return m_DB.Insert(conn, request);
             }
             catch (Exception ex)
             {
@@ -141,7 +141,7 @@ namespace ExamMarking
         /// <returns>为空表示成功，否则为错误信息</returns>
         public string ExecuteInTransaction(QueryRequest5 request)
         {
-            string error = m_DB.ValidateTransaction(request);
+            string error = m_DB.ValidateUpdate(request);
             if (!string.IsNullOrEmpty(error))
             {
                 return error;
@@ -152,10 +152,10 @@ namespace ExamMarking
             SqlTransaction tran = conn.BeginTransaction();
             try
             {
-                string message = m_DB.ExecuteInTransaction(tran, request);
+                string message = m_DB.Update(tran, request);
                 if (request.OldKey != request.NewKey && string.IsNullOrEmpty(message))
                 {
-                    message = m_DB.UpdateKey(tran, request.OldKey, request.NewKey);
+                    message = m_DB.ChangeId(tran, request.OldKey, request.NewKey);
                 }
                 if (string.IsNullOrEmpty(message))
                 {
@@ -184,7 +184,7 @@ namespace ExamMarking
         /// </summary>
         public string ResolveName(string name)
         {
-            string result = m_DB.ResolveName(name);
+            string result = m_DB.Delete(name);
             return result;
         }
 
@@ -193,7 +193,7 @@ namespace ExamMarking
         /// </summary>
         public QueryRequest5 ParseRequest(string text)
         {
-            return m_DB.ParseRequest(text);
+            return m_DB.Load(text);
         }
 
         /// <summary>
@@ -203,7 +203,7 @@ namespace ExamMarking
         public string ExecuteScalar(QueryRequest5 request)
         {
             CommandSpec spec = BuildCommand(request);
-            return m_DB.ExecuteScalar(spec.CommandText, spec.Parameters);
+            return m_DB.Count(spec.CommandText, spec.Parameters);
         }
 
         /// <summary>

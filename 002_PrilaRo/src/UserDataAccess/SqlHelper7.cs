@@ -11,48 +11,48 @@ namespace UserDataAccess
     /// </summary>
     public class SqlHelper7 : global::DataAccess.QuestionRuleRepository
     {
-        public string GetConnectionString()
+        public string GetNextSortNumber()
         {
             return this.ReadNextIdentityValue();
         }
 
         /// <summary>Before adding.</summary>
-        public string Validate(Models.QueryRequest5 request)
+        public string ValidateInsert(Models.QueryRequest5 request)
         {
             return this.ValidateRuleUnique(ToRecord(request));
         }
 
         /// <summary>Adds the rule on the open connection.</summary>
-        public string RunCommand(SqlConnection connection, Models.QueryRequest5 request)
+        public string Insert(SqlConnection connection, Models.QueryRequest5 request)
         {
             return this.SaveRule(connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
-        public string ValidateTransaction(Models.QueryRequest5 request)
+        public string ValidateUpdate(Models.QueryRequest5 request)
         {
             return this.ValidateRuleReference(ToRecord(request));
         }
 
         /// <summary>Changes the rule whose id was OldKey.</summary>
-        public string ExecuteInTransaction(SqlTransaction transaction, Models.QueryRequest5 request)
+        public string Update(SqlTransaction transaction, Models.QueryRequest5 request)
         {
             return this.UpdateRule(transaction, ToRecord(request));
         }
 
         /// <summary>After a rule's id changed.</summary>
-        public string UpdateKey(SqlTransaction transaction, string oldKey, string newKey)
+        public string ChangeId(SqlTransaction transaction, string oldKey, string newKey)
         {
             return this.RemoveRuleLinks(transaction, oldKey, newKey);
         }
 
         /// <summary>Deletes the rule.</summary>
-        public string ResolveName(string id)
+        public string Delete(string id)
         {
             return this.DeleteQuestionRules(id);
         }
 
-        public Models.QueryRequest5 ParseRequest(string id)
+        public Models.QueryRequest5 Load(string id)
         {
             Models2.ProfileRecord record = this.LoadQuestionRule(id);
             Models.QueryRequest5 request = new Models.QueryRequest5();
@@ -62,7 +62,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of rules that match the condition.</summary>
-        public string ExecuteScalar(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.ExecuteRuleText(where, parameters);
         }
