@@ -55,7 +55,7 @@ namespace ExamMarking
 
 		public string GetConnectionString()
 		{
-			return (executor.GetConnectionString());
+			return (executor.GetNewId());
 		}
 
 		public void SaveLevel(string levelId, int sortNum, string operatorId)
@@ -82,14 +82,14 @@ namespace ExamMarking
 		{
 			SqlQueryExecutor queryExecutor = executor;
 			LevelRequest levelRequest = request;
-			string error = queryExecutor.ValidateQuery(levelRequest);
+			string error = queryExecutor.ValidateInsert(levelRequest);
 			if (string.IsNullOrEmpty(error))
 			{
 				System.Data.SqlClient.SqlConnection sqlConn = SqlHelper.GetConnection(); 	
 				sqlConn.Open();
 				try
 				{
-					return (executor.QueryText(sqlConn, request));		
+					return (executor.Insert(sqlConn, request));		
 				}
 				catch(System.Exception eee)
 				{
@@ -105,7 +105,7 @@ namespace ExamMarking
 
 		public string SaveWithTransaction(LevelRequest request)
 		{
-			string result = executor.ValidateSave(request);
+			string result = executor.ValidateUpdate(request);
 			if(string.IsNullOrEmpty(result))
 			{
 				System.Data.SqlClient.SqlConnection sqlConn = SqlHelper.GetConnection(); 	
@@ -115,11 +115,11 @@ namespace ExamMarking
 					
 				try
 				{		
-					result = executor.SaveWithTransaction(sqlTrans,request);
+					result = executor.Update(sqlTrans,request);
 					string oldLevelId = request.OldLevelId;
 					if((oldLevelId != request.NewLevelId)&&(string.IsNullOrEmpty(result)))
 					{
-						result = this.executor.ChangeLevel(sqlTrans,request.OldLevelId,request.NewLevelId);
+						result = this.executor.ChangeId(sqlTrans,request.OldLevelId,request.NewLevelId);
 					}
 					if(!string.IsNullOrEmpty(result))
 					{
@@ -146,7 +146,7 @@ namespace ExamMarking
 
 		public string EncodeValue(string value)
 		{
-			string result = executor.EncodeValue(value);
+			string result = executor.DeleteLevel(value);
 			return (result);
 		}
 
@@ -167,7 +167,7 @@ namespace ExamMarking
 						string result;
 						if(value == StringUtil.FromBase64Text("OQA5AA=="))
 						{
-							result = executor.EncodeValue(ids[i]);
+							result = executor.DeleteLevel(ids[i]);
 							if (!string.IsNullOrEmpty(result))
 							{
 								sqlTrans.Rollback();
@@ -176,7 +176,7 @@ namespace ExamMarking
 						}
 						else
 						{
-							result = executor.JoinEncodedValues(sqlTrans, ids[i], value);
+							result = executor.UpdateState(sqlTrans, ids[i], value);
 						}
 						if(!(string.IsNullOrEmpty(result)))
 						{ 
@@ -199,13 +199,13 @@ namespace ExamMarking
 
 		public LevelRequest FindMember(string value)
 		{
-			return executor.FindMember(value);
+			return executor.Load(value);
 		}
 
 		public string CountMembers(LevelRequest request)
 		{
 			CommandSpec t = BuildCommandSpec(request);
-			return (executor.CountMembers(t.WhereClause, t.Parameters));
+			return (executor.Count(t.WhereClause, t.Parameters));
 		}
 
 		public System.Data.DataSet LoadMemberLevels(LevelRequest request, int pageIndex, int pageSize)

@@ -11,53 +11,53 @@ namespace UserDataAccess
     /// </summary>
     public class SqlQueryExecutor : global::DataAccess2.MemberLevelRepository
     {
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.GetNextMemberLevelId();
         }
 
         /// <summary>Before adding.</summary>
-        public string ValidateQuery(Models.LevelRequest request)
+        public string ValidateInsert(Models.LevelRequest request)
         {
             return this.ValidateForInsert(ToEntry(request));
         }
 
         /// <summary>Adds the level on the open connection.</summary>
-        public string QueryText(SqlConnection connection, Models.LevelRequest request)
+        public string Insert(SqlConnection connection, Models.LevelRequest request)
         {
             return this.Insert(connection, ToEntry(request));
         }
 
         /// <summary>Before changing.</summary>
-        public string ValidateSave(Models.LevelRequest request)
+        public string ValidateUpdate(Models.LevelRequest request)
         {
             return this.ValidateForUpdate(ToEntry(request));
         }
 
         /// <summary>Changes the level whose id was OldLevelId.</summary>
-        public string SaveWithTransaction(SqlTransaction transaction, Models.LevelRequest request)
+        public string Update(SqlTransaction transaction, Models.LevelRequest request)
         {
             return this.Update(transaction, ToEntry(request));
         }
 
         /// <summary>After a level's id changed: its users follow.</summary>
-        public string ChangeLevel(SqlTransaction transaction, string id, string value)
+        public string ChangeId(SqlTransaction transaction, string id, string value)
         {
             return this.MigrateUserLevel(transaction, id, value);
         }
 
         /// <summary>Deletes the level.</summary>
-        public string EncodeValue(string id)
+        public string DeleteLevel(string id)
         {
             return this.Delete(id);
         }
 
-        public string JoinEncodedValues(SqlTransaction transaction, string id, string state)
+        public string UpdateState(SqlTransaction transaction, string id, string state)
         {
             return this.ShiftSortNumbers(transaction, id, state);
         }
 
-        public Models.LevelRequest FindMember(string id)
+        public Models.LevelRequest Load(string id)
         {
             Models2.CodeEntry entry = this.GetById(id);
             Models.LevelRequest request = new Models.LevelRequest();
@@ -67,7 +67,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of levels that match the condition.</summary>
-        public string CountMembers(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.ExecuteScalarText(where, parameters);
         }
