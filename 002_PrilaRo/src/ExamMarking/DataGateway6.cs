@@ -43,7 +43,7 @@ namespace ExamMarking
         #region 连接信息
         public string GetConnectionInfo()
         {
-            return repository.GetConnectionInfo();
+            return repository.GetNewId();
         }
         #endregion
 
@@ -77,7 +77,7 @@ namespace ExamMarking
         #region 执行查询
         public string ExecuteQuery(RaceSearchQuery query)
         {
-            string error = repository.Validate(query);
+            string error = repository.ValidateInsert(query);
             if (!string.IsNullOrEmpty(error))
             {
                 return error;
@@ -90,7 +90,7 @@ namespace ExamMarking
             conn.Open();
             try
             {
-                return repository.ExecuteQuery(conn, query);
+                return repository.Insert(conn, query);
             }
             catch (Exception ex)
             {
@@ -106,7 +106,7 @@ namespace ExamMarking
         #region 事务执行
         public string ExecuteInTransaction(RaceSearchQuery query)
         {
-            string error = repository.ValidateForTransaction(query);
+            string error = repository.ValidateUpdate(query);
             if (!string.IsNullOrEmpty(error))
             {
                 return error;
@@ -120,7 +120,7 @@ namespace ExamMarking
             SqlTransaction tran = conn.BeginTransaction();
             try
             {
-                string result = repository.ExecuteInTransaction(tran, query);
+                string result = repository.Update(tran, query);
                 bool skipLink;
                 if (query.RaceListId != query.TargetId)
                 {
@@ -132,7 +132,7 @@ namespace ExamMarking
                 }
                 if (!skipLink)
                 {
-                    result = repository.UpdateLink(tran, query.RaceListId, query.TargetId);
+                    result = repository.ChangeId(tran, query.RaceListId, query.TargetId);
                 }
                 if (string.IsNullOrEmpty(result))
                 {
@@ -158,19 +158,19 @@ namespace ExamMarking
 
         public string ResolveName(string id)
         {
-            string name = repository.ResolveName(id);
+            string name = repository.Delete(id);
             return name;
         }
 
         public RaceSearchQuery LoadRequest(string id)
         {
-            return repository.LoadRequest(id);
+            return repository.Load(id);
         }
 
         public string BuildFilter(RaceSearchQuery query)
         {
             CommandSpec spec = BuildCommandSpec(query);
-            return repository.BuildFilter(spec.Filter, spec.Parameters);
+            return repository.Count(spec.Filter, spec.Parameters);
         }
 
         #region 获取数据

@@ -11,48 +11,48 @@ namespace UserDataAccess
     /// </summary>
     public class SqlRepository : global::DataAccess.RaceListRepository
     {
-        public string GetConnectionInfo()
+        public string GetNewId()
         {
             return this.NextRaceListId();
         }
 
         /// <summary>Before adding.</summary>
-        public string Validate(Models.RaceSearchQuery query)
+        public string ValidateInsert(Models.RaceSearchQuery query)
         {
             return this.ValidateRecord(ToRecord(query));
         }
 
         /// <summary>Adds the entry on the open connection.</summary>
-        public string ExecuteQuery(SqlConnection connection, Models.RaceSearchQuery query)
+        public string Insert(SqlConnection connection, Models.RaceSearchQuery query)
         {
             return this.SaveAnswers(connection, ToRecord(query));
         }
 
         /// <summary>Before changing.</summary>
-        public string ValidateForTransaction(Models.RaceSearchQuery query)
+        public string ValidateUpdate(Models.RaceSearchQuery query)
         {
             return this.ValidateUpdate(ToRecord(query));
         }
 
         /// <summary>Changes the entry whose id was TargetId.</summary>
-        public string ExecuteInTransaction(SqlTransaction transaction, Models.RaceSearchQuery query)
+        public string Update(SqlTransaction transaction, Models.RaceSearchQuery query)
         {
             return this.SaveUserAnswers(transaction, ToRecord(query));
         }
 
         /// <summary>After an entry's id changed.</summary>
-        public string UpdateLink(SqlTransaction transaction, string id, string value)
+        public string ChangeId(SqlTransaction transaction, string id, string value)
         {
             return this.DeleteRaceList(transaction, id, value);
         }
 
         /// <summary>Deletes the entry.</summary>
-        public string ResolveName(string id)
+        public string Delete(string id)
         {
             return this.SaveRaceBatch(id);
         }
 
-        public Models.RaceSearchQuery LoadRequest(string id)
+        public Models.RaceSearchQuery Load(string id)
         {
             Models2.DocumentRecord record = this.LoadRecord(id);
             Models.RaceSearchQuery query = new Models.RaceSearchQuery();
@@ -65,7 +65,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of entries that match the condition.</summary>
-        public string BuildFilter(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.CountRaceLists(where, parameters);
         }
