@@ -77,11 +77,11 @@ namespace ExamMarking {
         public string ChangePassword(Models.NewsInfo info) {
             string error = repository.ValidateInsert(info);
             if (string.IsNullOrEmpty(error)) {
-                if (string.IsNullOrEmpty(info.Key)) info.Key = repository.NewKey();
+                if (string.IsNullOrEmpty(info.Key)) info.Key = repository.GetNextSortNumber();
                 SqlConnection connection = App.Data2.SqlHelper.CreateConnection();
                 connection.Open();
                 try {
-                    string result = repository.ChangePassword(connection, info);
+                    string result = repository.Insert(connection, info);
                     return result;
                 } catch (Exception ex) {
                     return ex.Message;
@@ -106,9 +106,9 @@ namespace ExamMarking {
             connection.Open();
             SqlTransaction transaction = connection.BeginTransaction();
             try {
-                string result = repository.SaveWithTransaction(transaction, info);
+                string result = repository.Update(transaction, info);
                 if (info.Id != info.OriginalId && string.IsNullOrEmpty(result)) {
-                    result = repository.UpdateKey(transaction, info.Id, info.OriginalId);
+                    result = repository.ChangeId(transaction, info.Id, info.OriginalId);
                 }
                 if (string.IsNullOrEmpty(result)) {
                     transaction.Commit();
@@ -130,7 +130,7 @@ namespace ExamMarking {
 		/// <param name="key">The key.</param>
 		/// <returns>System.String.</returns>
 		public string LookupValue(string key) {
-			string value = repository.LookupValue(key);
+			string value = repository.Delete(key);
 			return value;
 		}
 
@@ -140,7 +140,7 @@ namespace ExamMarking {
         /// <param name="key">primary key</param>
         /// <returns>NewsInfo</returns>
         public Models.NewsInfo LoadUserContext(string key) {
-            return repository.LoadUserContext(key);
+            return repository.Load(key);
         }
         /// <summary>
         /// Runs the command for the record's conditions.
@@ -149,7 +149,7 @@ namespace ExamMarking {
         /// <returns>System.String.</returns>
         public string ExecuteScalar(Models.NewsInfo info) {
             App.Data2.CommandSpec spec = BuildCondition(info);
-            return repository.ExecuteScalar(spec.Where, spec.Parameters);
+            return repository.Count(spec.Where, spec.Parameters);
         }
         /// <summary>
         /// Gets a page of records matching the record's conditions.
@@ -164,7 +164,7 @@ namespace ExamMarking {
                 texts[46] + texts[36] + userContext.UserId + texts[0];
             string tables = StringUtil.FromBase64Text("UwBOAEkAXwBOAGUAdwBzACAAbgBzACAAbABlAGYAdAAgAGoAbwBpAG4AIABzAG4AcwBfAHUAcwBlAHIAIAB1AHMAIABvAG4AIABuAHMALgBBAGQAZABVAHMAZQByAEkARAA9AHUAcwAuAHUAcwBlAHIAaQBkAA==");
             App.Data2.CommandSpec spec = BuildCondition(info);
-            return repository.QueryUserDataWithMode(fields, tables, spec.Where, spec.Parameters, pageIndex, pageSize, StringUtil.FromBase64Text("bgBzAC4AcwBvAHIAdABOAHUAbQA="), level);
+            return repository.GetPage(fields, tables, spec.Where, spec.Parameters, pageIndex, pageSize, StringUtil.FromBase64Text("bgBzAC4AcwBvAHIAdABOAHUAbQA="), level);
         }
         /// <summary>
         /// Gets the dataset of records by conditions.
@@ -179,7 +179,7 @@ namespace ExamMarking {
             string fields = "";
             string tables = StringUtil.FromBase64Text("UwBOAEkAXwBOAGUAdwBzACAAbgBzAA==");
             App.Data2.CommandSpec spec = BuildCondition(info);
-            return repository.QueryUserDataWithMode(fields, tables, spec.Where, spec.Parameters, pageIndex, pageSize, orderBy, mode);
+            return repository.GetPage(fields, tables, spec.Where, spec.Parameters, pageIndex, pageSize, orderBy, mode);
         }
         /// <summary>
         /// Get the data set by condition
@@ -190,7 +190,7 @@ namespace ExamMarking {
             string fields = StringUtil.FromBase64Text("bgBzAC4ATgBlAHcAcwBJAEQALABuAHMALgBOAGUAdwBzAFQAaQB0AGwAZQAsAGkAcwB0AG8AcAA9AGMAYQBzAGUAIABuAHMALgBpAHMAdABvAHAAIAB3AGgAZQBuACAAMQAgAHQAaABlAG4AIAAnAG5/dpgnACAAZQBsAHMAZQAgACcAbmYakCcAZQBuAGQALAB1AHMALgB1AHMAZQByAG4AYQBtAGUALABjAG8AbgB2AGUAcgB0ACgAdgBhAHIAYwBoAGEAcgAoADEAOAApACwAbgBzAC4AaQBuAHQAaQBtAGUALAAxADIAMAApAGkAbgB0AGkAbQBlACwAbgBlAHcAcwBjAG8AbgB0AGUAbgB0ACwAbgBzAC4AQQBsAGwAbwB3AEMAbwBtAG0AZQBuAHQAcwA=");
             string tables = StringUtil.FromBase64Text("UwBOAEkAXwBOAGUAdwBzACAAbgBzACAAbABlAGYAdAAgAGoAbwBpAG4AIABzAG4AcwBfAHUAcwBlAHIAIAB1AHMAIABvAG4AIABuAHMALgBBAGQAZABVAHMAZQByAEkARAA9AHUAcwAuAHUAcwBlAHIAaQBkAA==");
             App.Data2.CommandSpec spec = BuildCondition(info);
-            return repository.QueryUser(fields, tables, spec.Where, spec.Parameters);
+            return repository.GetList(fields, tables, spec.Where, spec.Parameters);
         }
         /// <summary>
         /// Gets the dataset of records by conditions.
@@ -210,7 +210,7 @@ namespace ExamMarking {
                 texts[53] + texts[41] + texts[33];
             string tables = StringUtil.FromBase64Text("UwBOAEkAXwBOAGUAdwBzACAAbgBzAA==");
             App.Data2.CommandSpec spec = BuildCondition(info);
-            return repository.QueryUserDataByFilter(fields, tables, spec.Where, spec.Parameters, pageIndex, pageSize, filter);
+            return repository.GetPage(fields, tables, spec.Where, spec.Parameters, pageIndex, pageSize, filter);
         }
         /// <summary>
         /// Get the whole data set.
@@ -218,7 +218,7 @@ namespace ExamMarking {
         /// <param name="key">The key.</param>
         /// <returns>A DataSet for the retrieved records from database.</returns>
         public System.Data.DataSet QueryByName(string key) {
-            return repository.QueryByName(key);
+            return repository.GetRepliedUsers(key);
         }
         
         private App.Data2.CommandSpec BuildCondition(Models.NewsInfo info) {

@@ -16,7 +16,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The next sort number.</summary>
-        public string NewKey()
+        public string GetNextSortNumber()
         {
             return this.GetNextSortNum();
         }
@@ -28,7 +28,7 @@ namespace UserDataAccess
         }
 
         /// <summary>Adds the news on the open connection.</summary>
-        public string ChangePassword(SqlConnection connection, Models.NewsInfo info)
+        public string Insert(SqlConnection connection, Models.NewsInfo info)
         {
             return this.SaveNews(connection, ToShipment(info));
         }
@@ -40,24 +40,24 @@ namespace UserDataAccess
         }
 
         /// <summary>Changes the news whose id was OriginalId.</summary>
-        public string SaveWithTransaction(SqlTransaction transaction, Models.NewsInfo info)
+        public string Update(SqlTransaction transaction, Models.NewsInfo info)
         {
             return this.UpdateNews(transaction, ToShipment(info));
         }
 
         /// <summary>After a news id changed: its replies follow.</summary>
-        public string UpdateKey(SqlTransaction transaction, string newsId, string newsIdHide)
+        public string ChangeId(SqlTransaction transaction, string newsId, string newsIdHide)
         {
             return this.MoveReplies(transaction, newsId, newsIdHide);
         }
 
         /// <summary>Deletes the news.</summary>
-        public string LookupValue(string newsId)
+        public string Delete(string newsId)
         {
             return this.DeleteNews(newsId);
         }
 
-        public Models.NewsInfo LoadUserContext(string newsId)
+        public Models.NewsInfo Load(string newsId)
         {
             Models2.Shipment news = this.GetNews(newsId);
             Models.NewsInfo info = new Models.NewsInfo();
@@ -69,28 +69,28 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of news that match the condition.</summary>
-        public string ExecuteScalar(string condition, SqlParameter[] parameters)
+        public string Count(string condition, SqlParameter[] parameters)
         {
             return this.QueryNews(condition, parameters);
         }
 
-        public DataSet QueryUserDataWithMode(string fields, string tableName, string condition, SqlParameter[] parameters, int startRecord, int endRecord, string keyField, Level level)
+        public DataSet GetPage(string fields, string tableName, string condition, SqlParameter[] parameters, int startRecord, int endRecord, string keyField, Level level)
         {
             return this.FillNewsDataSet(fields, tableName, condition, parameters, startRecord, endRecord, keyField, (App.Data.LevelState)level);
         }
 
-        public DataSet QueryUser(string fields, string tableName, string condition, SqlParameter[] parameters)
+        public DataSet GetList(string fields, string tableName, string condition, SqlParameter[] parameters)
         {
             return this.FillNewsDataSet(fields, tableName, condition, parameters);
         }
 
-        public DataSet QueryUserDataByFilter(string fields, string tableName, string condition, SqlParameter[] parameters, int startRecord, int endRecord, string orderBy)
+        public DataSet GetPage(string fields, string tableName, string condition, SqlParameter[] parameters, int startRecord, int endRecord, string orderBy)
         {
             return this.FillPagedNews(fields, tableName, condition, parameters, startRecord, endRecord, orderBy);
         }
 
         /// <summary>The users who replied to the news.</summary>
-        public DataSet QueryByName(string newsId)
+        public DataSet GetRepliedUsers(string newsId)
         {
             return this.GetReplyUsers(newsId);
         }
