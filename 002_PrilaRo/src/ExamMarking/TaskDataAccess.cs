@@ -113,7 +113,7 @@ namespace ExamMarking
 
         public string ExecuteWithConnection(CourseInfo2 request)
         {
-            string result = Loader.Validate(request);
+            string result = Loader.ValidateInsert(request);
             if (!string.IsNullOrEmpty(result))
                 return result;
             if (string.IsNullOrEmpty(request.UserID))
@@ -122,7 +122,7 @@ namespace ExamMarking
             conn.Open();
             try
             {
-                return Loader.ExecuteWithConnection(null, conn, request);
+                return Loader.Insert(null, conn, request);
             }
             catch (Exception ex)
             {
@@ -136,7 +136,7 @@ namespace ExamMarking
 
         public string SaveWithTransaction(CourseInfo2 request)
         {
-            string result = Loader.CheckBeforeSave(request);
+            string result = Loader.ValidateUpdate(request);
             if (!string.IsNullOrEmpty(result))
                 return result;
             if (string.IsNullOrEmpty(request.UserID))
@@ -146,12 +146,12 @@ namespace ExamMarking
             SqlTransaction trans = conn.BeginTransaction();
             try
             {
-                result = Loader.SaveWithTransaction(trans, null, request);
+                result = Loader.Update(trans, null, request);
                 bool skipUpdate = true;
                 if (request.LearnTaskUserID != request.TaskID)
                     skipUpdate = !string.IsNullOrEmpty(result);
                 if (!skipUpdate)
-                    result = Loader.UpdateTaskID(trans, request.LearnTaskUserID, request.TaskID);
+                    result = Loader.ChangeId(trans, request.LearnTaskUserID, request.TaskID);
                 if (string.IsNullOrEmpty(result))
                     trans.Commit();
                 else
@@ -171,7 +171,7 @@ namespace ExamMarking
 
         public string GetTaskName(string id)
         {
-            return Loader.GetTaskName(id);
+            return Loader.Delete(id);
         }
 
         public string BuildTaskNameList(string idList, string mode)
@@ -192,7 +192,7 @@ namespace ExamMarking
                         string msg;
                         if (mode == StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            msg = Loader.GetTaskName(ids[i]);
+                            msg = Loader.Delete(ids[i]);
                             if (!string.IsNullOrEmpty(msg))
                             {
                                 trans.Rollback();
@@ -201,7 +201,7 @@ namespace ExamMarking
                         }
                         else
                         {
-                            msg = Loader.BuildTaskNameList(trans, ids[i], mode);
+                            msg = Loader.UpdateState(trans, ids[i], mode);
                             if (!string.IsNullOrEmpty(msg))
                                 sb.AppendLine(string.Concat(StringUtil.FromBase64Text("cGVuYw=="), ids[i], StringUtil.FromBase64Text(""), msg));
                         }
@@ -220,13 +220,13 @@ namespace ExamMarking
 
         public CourseInfo2 LoadTaskRequest(string id)
         {
-            return Loader.LoadTaskRequest(null, id);
+            return Loader.Load(null, id);
         }
 
         public string ExecuteTaskQuery(CourseInfo2 request)
         {
             CommandSpec spec = BuildCommandSpec(request);
-            return Loader.ExecuteTaskQuery(spec.WhereText, spec.Parameters);
+            return Loader.Count(spec.WhereText, spec.Parameters);
         }
 
         public DataSet QueryTaskPage(CourseInfo2 request, int pageIndex, int pageSize)
@@ -313,7 +313,7 @@ namespace ExamMarking
 
         public string ValidateAndStartTask(CourseInfo2 request)
         {
-            CourseInfo2 taskUser = Loader.LoadTaskRequest(null, request.LearnTaskUserID);
+            CourseInfo2 taskUser = Loader.Load(null, request.LearnTaskUserID);
             SqlDataLayer2 taskLayer = new SqlDataLayer2();
             LearnTaskInfo task = taskLayer.LoadTask(taskUser.LearnTaskID);
             if (string.IsNullOrEmpty(task.LearnTaskID))

@@ -16,47 +16,47 @@ namespace UserDataAccess
         }
 
         /// <summary>Before adding.</summary>
-        public string Validate(Models.CourseInfo2 request)
+        public string ValidateInsert(Models.CourseInfo2 request)
         {
             return this.ValidateNewTaskUser(ToRecord(request));
         }
 
         /// <summary>Adds the task user.</summary>
-        public string ExecuteWithConnection(SqlTransaction transaction, SqlConnection connection, Models.CourseInfo2 request)
+        public string Insert(SqlTransaction transaction, SqlConnection connection, Models.CourseInfo2 request)
         {
             return this.AddTaskUser(transaction, connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
-        public string CheckBeforeSave(Models.CourseInfo2 request)
+        public string ValidateUpdate(Models.CourseInfo2 request)
         {
             return this.ValidateTaskUserForEdit(ToRecord(request));
         }
 
         /// <summary>Changes the task user whose id was TaskID.</summary>
-        public string SaveWithTransaction(SqlTransaction transaction, SqlConnection connection, Models.CourseInfo2 request)
+        public string Update(SqlTransaction transaction, SqlConnection connection, Models.CourseInfo2 request)
         {
             return this.EditTaskUser(transaction, connection, ToRecord(request));
         }
 
         /// <summary>After a task user's id changed.</summary>
-        public string UpdateTaskID(SqlTransaction transaction, string learnTaskUserId, string value)
+        public string ChangeId(SqlTransaction transaction, string learnTaskUserId, string value)
         {
             return this.ValidateTaskUser(transaction, learnTaskUserId, value);
         }
 
         /// <summary>Deletes the task user.</summary>
-        public string GetTaskName(string learnTaskUserId)
+        public string Delete(string learnTaskUserId)
         {
             return this.RemoveTaskUser(learnTaskUserId);
         }
 
-        public string BuildTaskNameList(SqlTransaction transaction, string learnTaskUserId, string stateValue)
+        public string UpdateState(SqlTransaction transaction, string learnTaskUserId, string stateValue)
         {
             return this.UpdateTaskUserState(transaction, learnTaskUserId, stateValue);
         }
 
-        public Models.CourseInfo2 LoadTaskRequest(SqlTransaction transaction, string learnTaskUserId)
+        public Models.CourseInfo2 Load(SqlTransaction transaction, string learnTaskUserId)
         {
             Models2.TwelveSlotRecord record = this.LoadTaskUser(transaction, learnTaskUserId);
             Models.CourseInfo2 request = new Models.CourseInfo2();
@@ -72,7 +72,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of task users that match the condition.</summary>
-        public string ExecuteTaskQuery(string whereClause, SqlParameter[] parameters)
+        public string Count(string whereClause, SqlParameter[] parameters)
         {
             return this.CountTaskUsers(whereClause, parameters);
         }
