@@ -118,7 +118,7 @@ namespace ExamMarking
 
 		public string Encrypt( string id )
 		{
-			String result = mSaver.Encrypt( null, id );
+			String result = mSaver.DeleteLog( null, id );
 
 			return result;
 		}
@@ -150,11 +150,11 @@ namespace ExamMarking
 
 						if ( flag != StringUtil.FromBase64Text("OQA5AA==") )
                         {
-							result = mSaver.JoinEncodedValues( transaction, ids[ i ], flag );
+							result = mSaver.UpdateState( transaction, ids[ i ], flag );
 						}
 						else
                         {
-							result = mSaver.Encrypt( null, ids[ i ] );
+							result = mSaver.DeleteLog( null, ids[ i ] );
 
 							if ( !string.IsNullOrEmpty( result ) )
                             {
@@ -195,7 +195,7 @@ namespace ExamMarking
 
 		public Models.LogEntry FindUser( string id )
 		{
-			return mSaver.FindUser( id );
+			return mSaver.Load( id );
 		}
 		#endregion
 
@@ -204,7 +204,7 @@ namespace ExamMarking
 		{
 			App.Data2.CommandSpec command = BuildCommand( entry );
 
-			return mSaver.RunScalar( command.WhereClause, command.Parameters );
+			return mSaver.Count( command.WhereClause, command.Parameters );
 		}
 
 		public DataSet QueryUsers( Models.LogEntry entry, int pageIndex, int pageSize )
@@ -213,7 +213,7 @@ namespace ExamMarking
 
 			string tables = StringUtil.FromBase64Text("UwBOAEwAXwBVAHMAZQByAE4AZQB0AE0AbwBuAGUAeQBMAG8AZwAgAHUAbgBsACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBTAF8AVQBuAGkAdAAgAHUAbgAgAG8AbgAgAHUAbgBsAC4AVQBuAGkAdABDAG8AZABlAD0AdQBuAC4AVQBuAGkAdABDAG8AZABlACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBTAF8AVQBzAGUAcgAgAHUAcwAgAG8AbgAgAHUAbgBsAC4AVQBzAGUAcgBJAEQAPQB1AHMALgBVAHMAZQByAEkARAA=");
 			App.Data2.CommandSpec command = BuildCommand( entry );
-			return mSaver.QueryUsers( fields, tables, command.WhereClause, command.Parameters, pageIndex, pageSize, StringUtil.FromBase64Text("VQBzAGUAcgBOAGUAdABNAG8AbgBlAHkATABvAGcASQBEAA=="), mLevel );
+			return mSaver.GetPage( fields, tables, command.WhereClause, command.Parameters, pageIndex, pageSize, StringUtil.FromBase64Text("VQBzAGUAcgBOAGUAdABNAG8AbgBlAHkATABvAGcASQBEAA=="), mLevel );
 		}
 
 		public DataSet QueryUsersWithMode( Models.LogEntry entry, int pageIndex, int pageSize, string orderBy, App.Data2.Level level )
@@ -222,7 +222,7 @@ namespace ExamMarking
 
 			string tables = StringUtil.FromBase64Text("UwBOAEwAXwBVAHMAZQByAE4AZQB0AE0AbwBuAGUAeQBMAG8AZwAgAHUAbgBsACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBTAF8AVQBuAGkAdAAgAHUAbgAgAG8AbgAgAHUAbgBsAC4AVQBuAGkAdABDAG8AZABlAD0AdQBuAC4AVQBuAGkAdABDAG8AZABlACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBTAF8AVQBzAGUAcgAgAHUAcwAgAG8AbgAgAHUAbgBsAC4AVQBzAGUAcgBJAEQAPQB1AHMALgBVAHMAZQByAEkARAA=");
 
-			return mSaver.QueryUsers( fields, tables, BuildCommand( entry ).WhereClause, BuildCommand( entry ).Parameters, pageIndex, pageSize, orderBy, level );
+			return mSaver.GetPage( fields, tables, BuildCommand( entry ).WhereClause, BuildCommand( entry ).Parameters, pageIndex, pageSize, orderBy, level );
 		}
 
 		public DataSet QueryAllUsers( Models.LogEntry entry )
@@ -231,7 +231,7 @@ namespace ExamMarking
 
 			string tables = StringUtil.FromBase64Text("UwBOAEwAXwBVAHMAZQByAE4AZQB0AE0AbwBuAGUAeQBMAG8AZwAgAHUAbgBsACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBTAF8AVQBuAGkAdAAgAHUAbgAgAG8AbgAgAHUAbgBsAC4AVQBuAGkAdABDAG8AZABlAD0AdQBuAC4AVQBuAGkAdABDAG8AZABlACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBTAF8AVQBzAGUAcgAgAHUAcwAgAG8AbgAgAHUAbgBsAC4AVQBzAGUAcgBJAEQAPQB1AHMALgBVAHMAZQByAEkARAA=");
 
-			return mSaver.QueryUsers( fields, tables, BuildCommand( entry ).WhereClause, BuildCommand( entry ).Parameters );
+			return mSaver.GetList( fields, tables, BuildCommand( entry ).WhereClause, BuildCommand( entry ).Parameters );
 		}
 
 		public DataSet QueryUserById( String id )
@@ -240,7 +240,7 @@ namespace ExamMarking
 
 			string tables = StringUtil.FromBase64Text("UwBOAEwAXwBVAHMAZQByAE4AZQB0AE0AbwBuAGUAeQBMAG8AZwAgAHUAbgBsACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBTAF8AVQBuAGkAdAAgAHUAbgAgAG8AbgAgAHUAbgBsAC4AVQBuAGkAdABDAG8AZABlAD0AdQBuAC4AVQBuAGkAdABDAG8AZABlACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBTAF8AVQBzAGUAcgAgAHUAcwAgAG8AbgAgAHUAbgBsAC4AVQBzAGUAcgBJAEQAPQB1AHMALgBVAHMAZQByAEkARAA=");
 
-			return mSaver.QueryUsers( fields, tables, StringUtil.FromBase64Text("dQBuAGwALgBVAHMAZQByAE4AZQB0AE0AbwBuAGUAeQBMAG8AZwBJAEQAIAA9AEAAVQBzAGUAcgBOAGUAdABNAG8AbgBlAHkATABvAGcASQBEAA=="), new SqlParameter[] { new SqlParameter( StringUtil.FromBase64Text("QABVAHMAZQByAE4AZQB0AE0AbwBuAGUAeQBMAG8AZwBJAEQA"), ( object )id ) } );
+			return mSaver.GetList( fields, tables, StringUtil.FromBase64Text("dQBuAGwALgBVAHMAZQByAE4AZQB0AE0AbwBuAGUAeQBMAG8AZwBJAEQAIAA9AEAAVQBzAGUAcgBOAGUAdABNAG8AbgBlAHkATABvAGcASQBEAA=="), new SqlParameter[] { new SqlParameter( StringUtil.FromBase64Text("QABVAHMAZQByAE4AZQB0AE0AbwBuAGUAeQBMAG8AZwBJAEQA"), ( object )id ) } );
 		}
 
 		public DataSet QueryUsersByName(Models.LogEntry entry,int pageIndex,int pageSize,string name)
@@ -252,7 +252,7 @@ namespace ExamMarking
             App.Data2.CommandSpec command = BuildCommand(entry);
             string where = command.WhereClause;
             SqlParameter[] parameters = command.Parameters;
-            return mSaver.QueryUsersByName(fields, tables, where, parameters, pageIndex, pageSize, name);
+            return mSaver.GetPage(fields, tables, where, parameters, pageIndex, pageSize, name);
 		}
 		#endregion
 

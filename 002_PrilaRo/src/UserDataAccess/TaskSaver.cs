@@ -48,17 +48,17 @@ namespace UserDataAccess
         }
 
         /// <summary>Deletes the log row.</summary>
-        public string Encrypt(SqlTransaction transaction, string id)
+        public string DeleteLog(SqlTransaction transaction, string id)
         {
             return this.DeleteLogById(transaction, id);
         }
 
-        public string JoinEncodedValues(SqlTransaction transaction, string id, string state)
+        public string UpdateState(SqlTransaction transaction, string id, string state)
         {
             return this.AdjustStatedAmount(transaction, id, state);
         }
 
-        public Models.LogEntry FindUser(string id)
+        public Models.LogEntry Load(string id)
         {
             Models2.SessionRecord record = this.LoadLog(id);
             Models.LogEntry entry = new Models.LogEntry();
@@ -77,22 +77,22 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of log rows that match the condition.</summary>
-        public string RunScalar(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.CountLogs(where, parameters);
         }
 
-        public DataSet QueryUsers(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
+        public DataSet GetPage(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
         {
             return this.QueryLogs(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
         }
 
-        public DataSet QueryUsers(string fields, string tables, string where, SqlParameter[] parameters)
+        public DataSet GetList(string fields, string tables, string where, SqlParameter[] parameters)
         {
             return this.QueryLogs(fields, tables, where, parameters);
         }
 
-        public DataSet QueryUsersByName(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy)
+        public DataSet GetPage(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy)
         {
             return this.QueryLogsPaged(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
         }
