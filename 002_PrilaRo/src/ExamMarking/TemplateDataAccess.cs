@@ -40,7 +40,7 @@ namespace ExamMarking
 		#region 方法定义
 		public string GetConnectionString()
 		{			
-			return _dataLayer.GetConnectionString(null);
+			return _dataLayer.GetNewId(null);
 		}
 		
 		public void Save(string paperTemplateID,int value,string condition){
@@ -103,7 +103,7 @@ namespace ExamMarking
 			{
 				string result=_dataLayer.Update(sqlTransaction,null,data);
 				if(data.Total!=data.StrucTotal && string.IsNullOrEmpty(result)){
-					result=_dataLayer.AdjustTotals(sqlTransaction,data.Total,data.StrucTotal);
+					result=_dataLayer.ChangeId(sqlTransaction,data.Total,data.StrucTotal);
 				}
 				if(!string.IsNullOrEmpty(result)){
 					sqlTransaction.Rollback();
@@ -124,7 +124,7 @@ namespace ExamMarking
 		}
         public string GetValue(string paperTemplateID)
         {
-            string value = _dataLayer.GetValue(paperTemplateID);
+            string value = _dataLayer.Delete(paperTemplateID);
 			return value;
         }
         public PaperTemplateInfo Load(string paperTemplateID)
@@ -135,7 +135,7 @@ namespace ExamMarking
 		{
             CommandSpec spec = BuildCommand(data);
             SqlTransaction sqlTran = null;
-            return _dataLayer.ExecuteScalar(sqlTran, spec.Condition, spec.Parameters);
+            return _dataLayer.Count(sqlTran, spec.Condition, spec.Parameters);
 		}
 		/// <summary>
 		/// 查询

@@ -687,15 +687,15 @@ namespace UserDataAccess
 		#endregion   
 
 		#region The names ExamMarking.TemplateDataAccess calls these members by
-		public string GetConnectionString( System.Data.SqlClient.SqlTransaction trans ) { return GetNextTemplateId( trans ); }
+		public string GetNewId( System.Data.SqlClient.SqlTransaction trans ) { return GetNextTemplateId( trans ); }
 		public string ValidateInsert( System.Data.SqlClient.SqlTransaction trans, Models.PaperTemplateInfo model ) { return CheckTemplateAvailable( trans, model ); }
 		public string Insert( System.Data.SqlClient.SqlTransaction trans, System.Data.SqlClient.SqlConnection conn, Models.PaperTemplateInfo model ) { return InsertTemplate( trans, conn, model ); }
 		public string ValidateUpdate( System.Data.SqlClient.SqlTransaction trans, Models.PaperTemplateInfo model ) { return ValidateTemplateId( trans, model ); }
 		public string Update( System.Data.SqlClient.SqlTransaction trans, System.Data.SqlClient.SqlConnection conn, Models.PaperTemplateInfo model ) { return UpdateTemplate( trans, conn, model ); }
-		public string AdjustTotals( System.Data.SqlClient.SqlTransaction trans, string paperTemplateID, string value ) { return RequireTransaction( trans, paperTemplateID, value ); }
-		public string GetValue( string paperTemplateID ) { return DeleteTemplate( paperTemplateID ); }
+		public string ChangeId( System.Data.SqlClient.SqlTransaction trans, string paperTemplateID, string value ) { return RequireTransaction( trans, paperTemplateID, value ); }
+		public string Delete( string paperTemplateID ) { return DeleteTemplate( paperTemplateID ); }
 		public Models.PaperTemplateInfo Load( System.Data.SqlClient.SqlTransaction trans, string paperTemplateID ) { return GetTemplate( trans, paperTemplateID ); }
-		public string ExecuteScalar( System.Data.SqlClient.SqlTransaction trans, string whereSql, System.Data.SqlClient.SqlParameter[] paras ) { return CountTemplates( trans, whereSql, paras ); }
+		public string Count( System.Data.SqlClient.SqlTransaction trans, string whereSql, System.Data.SqlClient.SqlParameter[] paras ) { return CountTemplates( trans, whereSql, paras ); }
 		public DataSet Query( System.Data.SqlClient.SqlTransaction trans, string fldName, string tblName, string whereSql, System.Data.SqlClient.SqlParameter[] paras, int pageIndex, int pageSize, string orderby, App.Data2.Level level ) { return FillTemplates( trans, fldName, tblName, whereSql, paras, pageIndex, pageSize, orderby, level ); }
 		public DataSet Query( System.Data.SqlClient.SqlTransaction trans, string fldName, string tblName, string whereSql, System.Data.SqlClient.SqlParameter[] paras ) { return FillTemplates( trans, fldName, tblName, whereSql, paras ); }
 		public DataSet Query( System.Data.SqlClient.SqlTransaction trans, string fldName, string tblName, string whereSql, System.Data.SqlClient.SqlParameter[] paras, string orderby ) { return FillTemplates( trans, fldName, tblName, whereSql, paras, orderby ); }
