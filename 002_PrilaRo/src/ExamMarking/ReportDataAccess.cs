@@ -77,7 +77,7 @@ namespace ExamMarking
 
         public string ExecuteInTransaction(Models.RemoteTeachingInfo info)
         {
-            string strError = store.Validate((System.Data.SqlClient.SqlTransaction)null, info);
+            string strError = store.ValidateInsert((System.Data.SqlClient.SqlTransaction)null, info);
             if (string.IsNullOrEmpty(strError))
             {
                 if (string.IsNullOrEmpty(info.UserID))
@@ -91,12 +91,12 @@ namespace ExamMarking
                     try
                     {
                         //insert master
-                        strError = store.ExecuteInTransaction(trans, (System.Data.SqlClient.SqlParameter[])null, info);
+                        strError = store.Insert(trans, (System.Data.SqlClient.SqlParameter[])null, info);
                         string masterResult = strError;
                         if (string.IsNullOrEmpty(strError) || App.Data2.PasswordHasher.IsNumeric(strError))
                         {
                             //Insert Associate
-                            strError = store.RemoveReport(trans, strError, info.Associates, StringUtil.FromBase64Text("LQAxAA=="));
+                            strError = store.ReplaceUsers(trans, strError, info.Associates, StringUtil.FromBase64Text("LQAxAA=="));
                         }
                         if (string.IsNullOrEmpty(strError) || App.Data2.PasswordHasher.IsNumeric(strError))
                         {
@@ -123,7 +123,7 @@ namespace ExamMarking
         {
             UserDataAccess.ReportStore2 reportStore = store;
 
-            string strError = reportStore.ValidateNew((System.Data.SqlClient.SqlTransaction)null, info);
+            string strError = reportStore.ValidateUpdate((System.Data.SqlClient.SqlTransaction)null, info);
             if (!string.IsNullOrEmpty(strError))
                 return strError;
 
@@ -142,11 +142,11 @@ namespace ExamMarking
                     do
                     {
                         //insert master
-                        strError = reportStore.ExecuteWithTimestamp(trans, (System.Data.SqlClient.SqlParameter[])null, info);
+                        strError = reportStore.Update(trans, (System.Data.SqlClient.SqlParameter[])null, info);
                         if (!string.IsNullOrEmpty(strError))
                             break;
 
-                        strError = reportStore.RemoveReport(trans,
+                        strError = reportStore.ReplaceUsers(trans,
                             info.RemoteTeachingID,
                             info.Associates,
                             info.TakenBy);
@@ -162,7 +162,7 @@ namespace ExamMarking
 
                     if (info.RemoteTeachingID != info.TakenBy && string.IsNullOrEmpty(strError))
                     {
-                        strError = reportStore.InsertLink(trans,
+                        strError = reportStore.ChangeId(trans,
                              info.RemoteTeachingID,
                              info.TakenBy);
                     }
@@ -197,21 +197,21 @@ namespace ExamMarking
 
         public string RemoveReport(string id, string userCode)
         {
-            Models.RemoteTeachingInfo request = store.FindRequest(null, id);
-            string strError = store.RemoveReport(id, userCode);
+            Models.RemoteTeachingInfo request = store.Load(null, id);
+            string strError = store.ReplaceUsers(id, userCode);
 
             return strError;
         }
 
         public Models.RemoteTeachingInfo FindRequest(string id)
         {
-            return store.FindRequest(null, id);
+            return store.Load(null, id);
         }
 
         public string GetScalarValue(Models.RemoteTeachingInfo info)
         {
             App.Data2.CommandSpec t = BuildCommandSpec(info);
-            return store.GetScalarValue((System.Data.SqlClient.SqlTransaction)null, t.WhereClause, t.Parameters);
+            return store.Count((System.Data.SqlClient.SqlTransaction)null, t.WhereClause, t.Parameters);
         }
 
         public DataSet QueryPage(Models.RemoteTeachingInfo info, int currentPage, int pageSize)
@@ -258,7 +258,7 @@ namespace ExamMarking
 
         public string GetReportDefinition(string id)
         {
-            return store.GetReportDefinition(id);
+            return store.GetUserIds(id);
         }
 
         private App.Data2.CommandSpec BuildCommandSpec(Models.RemoteTeachingInfo t)

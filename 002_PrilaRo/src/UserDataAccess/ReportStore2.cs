@@ -610,23 +610,23 @@ namespace UserDataAccess {
 
         #region The names the ExamMarking classes call these members by
         public string GetStoredValue(SqlTransaction tran) { return RunScalarDefaultQuery(tran); }
-        public string Validate(SqlTransaction tran, RemoteTeachingInfo ri) { return ValidateRecord(tran, ri); }
-        public string ValidateNew(SqlTransaction tran, RemoteTeachingInfo ri) { return ValidateRecordUpdate(tran, ri); }
-        public string ExecuteInTransaction(SqlTransaction tran, SqlParameter[] cmdParams, RemoteTeachingInfo ri) { return SaveRecord(tran, null, ri); }
-        public string ExecuteWithTimestamp(SqlTransaction tran, SqlParameter[] cmdParams, RemoteTeachingInfo ri) { return UpdateRecord(tran, null, ri); }
-        public string RemoveReport(SqlTransaction tran, string remoteTeachingId, string userIds, string previousId) { return ExecuteNestedTransaction(tran, remoteTeachingId, userIds, previousId); }
-        public string RemoveReport(string remoteTeachingId, string userIds) { return ExecuteNestedTransaction(remoteTeachingId, userIds); }
+        public string ValidateInsert(SqlTransaction tran, RemoteTeachingInfo ri) { return ValidateRecord(tran, ri); }
+        public string ValidateUpdate(SqlTransaction tran, RemoteTeachingInfo ri) { return ValidateRecordUpdate(tran, ri); }
+        public string Insert(SqlTransaction tran, SqlParameter[] cmdParams, RemoteTeachingInfo ri) { return SaveRecord(tran, null, ri); }
+        public string Update(SqlTransaction tran, SqlParameter[] cmdParams, RemoteTeachingInfo ri) { return UpdateRecord(tran, null, ri); }
+        public string ReplaceUsers(SqlTransaction tran, string remoteTeachingId, string userIds, string previousId) { return ExecuteNestedTransaction(tran, remoteTeachingId, userIds, previousId); }
+        public string ReplaceUsers(string remoteTeachingId, string userIds) { return ExecuteNestedTransaction(remoteTeachingId, userIds); }
         public string InsertItems(SqlTransaction tran, string remoteTeachingId, QueryRequest14[] items, string previousId) { return SaveRecordBatch(tran, remoteTeachingId, items, previousId); }
-        public string InsertLink(SqlTransaction tran, string remoteTeachingId, string remoteTeachingIdHide) { return UpdateRecordIdentifier(tran, remoteTeachingId, remoteTeachingIdHide); }
+        public string ChangeId(SqlTransaction tran, string remoteTeachingId, string remoteTeachingIdHide) { return UpdateRecordIdentifier(tran, remoteTeachingId, remoteTeachingIdHide); }
         public string GetReport(string remoteTeachingId) { return RunInNewTransaction(remoteTeachingId); }
-        public Models.RemoteTeachingInfo FindRequest(SqlTransaction tran, string remoteTeachingId) { return LoadRecord(tran, remoteTeachingId); }
-        public string GetScalarValue(SqlTransaction tran, string sWhere, SqlParameter[] cmdParams) { return CountRecordsWithParameters(tran, sWhere, cmdParams); }
+        public Models.RemoteTeachingInfo Load(SqlTransaction tran, string remoteTeachingId) { return LoadRecord(tran, remoteTeachingId); }
+        public string Count(SqlTransaction tran, string sWhere, SqlParameter[] cmdParams) { return CountRecordsWithParameters(tran, sWhere, cmdParams); }
         public DataSet Query(SqlTransaction tran, string fields, string table, string sWhere, SqlParameter[] cmdParams, int pageIndex, int pageSize, string orderBy, Level level) { return FillPagedDataSet(tran, fields, table, sWhere, cmdParams, pageIndex, pageSize, orderBy, level); }
         public DataSet Query(SqlTransaction tran, string fields, string table, string sWhere, SqlParameter[] cmdParams) { return FillDataSet(tran, fields, table, sWhere, cmdParams); }
         public DataSet Query(SqlTransaction tran, string fields, string table, string sWhere, SqlParameter[] cmdParams, string orderBy) { return FillDataSetWithOrder(tran, fields, table, sWhere, cmdParams, orderBy); }
         public DataSet Query(SqlTransaction tran, string sql, SqlParameter[] cmdParams) { return FillDataSet(tran, sql, cmdParams); }
         public DataSet QueryPageSorted(SqlTransaction tran, string fields, string table, string sWhere, SqlParameter[] cmdParams, int pageIndex, int pageSize, string orderBy) { return FillPagedDataSetByCommand(tran, fields, table, sWhere, cmdParams, pageIndex, pageSize, orderBy); }
-        public string GetReportDefinition(string remoteTeachingId) { return GetUserIdList(remoteTeachingId); }
+        public string GetUserIds(string remoteTeachingId) { return GetUserIdList(remoteTeachingId); }
         #endregion
     }
 }
