@@ -19,7 +19,7 @@ namespace DataAccess2
         /// <summary>Before adding.</summary>
         public string CheckInfoExists(SqlTransaction transaction, TextSeptet info)
         {
-            return this.FindIdByKey(transaction, ToInfo(info));
+            return this.ValidateInsertKey(transaction, ToInfo(info));
         }
 
         /// <summary>Adds the information.</summary>
@@ -31,7 +31,7 @@ namespace DataAccess2
         /// <summary>Before changing.</summary>
         public string GetInfoIdentity(SqlTransaction transaction, TextSeptet info)
         {
-            return this.InsertOrUpdateInfo(transaction, ToInfo(info));
+            return this.ValidateUpdateKey(transaction, ToInfo(info));
         }
 
         /// <summary>Changes the information whose id was OldCode.</summary>

@@ -84,7 +84,7 @@ namespace ExamMarking
 
         public string GetDatabaseName()
         {
-            return _accessor.GetDatabaseName(null);
+            return _accessor.GetNewId(null);
         }
 
         public void SubmitOperation(string TermCode, int sortingNumber, string condition)
@@ -175,7 +175,7 @@ namespace ExamMarking
             sqlConn.Open();
             try
             {
-                return _accessor.ExecuteQuery(null, sqlConn, request);
+                return _accessor.Insert(null, sqlConn, request);
             }
             catch (Exception err)
             {
@@ -209,11 +209,11 @@ namespace ExamMarking
 
             try
             {
-                errMessage = _accessor.ExecuteInTransaction(sqlTran, null, request);
+                errMessage = _accessor.Update(sqlTran, null, request);
 
                 if (request.OriginalKey != request.CurrentKey && string.IsNullOrEmpty(errMessage))
                 {
-                    errMessage = _accessor.CheckConflict(sqlTran, request.OriginalKey, request.CurrentKey);
+                    errMessage = _accessor.ChangeId(sqlTran, request.OriginalKey, request.CurrentKey);
                 }
 
                 if (!string.IsNullOrEmpty(errMessage))
@@ -241,7 +241,7 @@ namespace ExamMarking
         /// <returns>返回错误消息，如果为空字符串表示进行到没有错误发生。</returns>
         public string ResolveName(string name)
         {
-            return _accessor.ResolveName(name);
+            return _accessor.Delete(name);
         }
 
         /// <returns>返回错误消息，如果为空字符串表示进行到没有错误发生。</returns>
@@ -271,7 +271,7 @@ namespace ExamMarking
 
                         if (code == StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            msg = _accessor.ResolveName(itemArray[cntInner]);
+                            msg = _accessor.Delete(itemArray[cntInner]);
 
                             if (!string.IsNullOrEmpty(msg))
                             {
@@ -281,7 +281,7 @@ namespace ExamMarking
                         }
                         else
                         {
-                            msg = _accessor.ExecuteEachItem(sqlTran, itemArray[cntInner], code);
+                            msg = _accessor.ChangeState(sqlTran, itemArray[cntInner], code);
                         }
 
                         if (!string.IsNullOrEmpty(msg))
@@ -309,7 +309,7 @@ namespace ExamMarking
 
         public QueryRequest14 BuildRequest(string name)
         {
-            return _accessor.BuildRequest(null, name);
+            return _accessor.Load(null, name);
         }
 
         public string ExecuteScalar(QueryRequest14 request)

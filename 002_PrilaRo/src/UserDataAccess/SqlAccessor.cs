@@ -463,7 +463,7 @@ namespace UserDataAccess
             return "";
         }
 
-        public string FindIdByKey(SqlTransaction tran, QueryRequest14 remoteTeachInfo)
+        public string ValidateInsertKey(SqlTransaction tran, QueryRequest14 remoteTeachInfo)
         {
             string where = StringUtil.FromBase64Text("UgBlAG0AbwB0AGUAVABlAGEAYwBoAEkAbgBmAG8APQBAAFIAZQBtAG8AdABlAFQAZQBhAGMAaABJAG4AZgBvAA==");
             SqlParameter[] prarams = new SqlParameter[1];
@@ -475,7 +475,7 @@ namespace UserDataAccess
             return "";
         }
 
-        public string InsertOrUpdateInfo(SqlTransaction tran, QueryRequest14 remoteTeachInfo)
+        public string ValidateUpdateKey(SqlTransaction tran, QueryRequest14 remoteTeachInfo)
         {
             string where = StringUtil.FromBase64Text("UgBlAG0AbwB0AGUAVABlAGEAYwBoAEkAbgBmAG8APQBAAFIAZQBtAG8AdABlAFQAZQBhAGMAaABJAG4AZgBvACAAYQBuAGQAIABSAGUAbQBvAHQAZQBUAGUAYQBjAGgASQBuAGYAbwA8AD4AQABSAGUAbQBvAHQAZQBUAGUAYQBjAGgASQBuAGYAbwBIAGkAZABlAA==");
             SqlParameter[] prarams = new SqlParameter[2];
@@ -491,15 +491,15 @@ namespace UserDataAccess
         }
 
         #region The names ExamMarking.DatabaseGateway3 calls these members by
-        public string GetDatabaseName(SqlTransaction tran) { return GetNextIdText(tran); }
-        public string ValidateInsert(SqlTransaction tran, QueryRequest14 remoteTeachInfo) { return FindIdByKey(tran, remoteTeachInfo); }
-        public string ExecuteQuery(SqlTransaction tran, SqlConnection conn, QueryRequest14 remoteTeachInfo) { return SaveInfo(tran, conn, remoteTeachInfo); }
-        public string ValidateUpdate(SqlTransaction tran, QueryRequest14 remoteTeachInfo) { return InsertOrUpdateInfo(tran, remoteTeachInfo); }
-        public string ExecuteInTransaction(SqlTransaction tran, SqlConnection conn, QueryRequest14 remoteTeachInfo) { return UpdateInfo(tran, conn, remoteTeachInfo); }
-        public string CheckConflict(SqlTransaction tran, string remoteTeachInfoID, string value) { return CheckTransaction(tran, remoteTeachInfoID, value); }
-        public string ResolveName(string remoteTeachInfoID) { return ExecuteInTransaction(remoteTeachInfoID); }
-        public string ExecuteEachItem(SqlTransaction tran, string remoteTeachInfoID, string stateid) { return UpdateState(tran, remoteTeachInfoID, stateid); }
-        public Models.QueryRequest14 BuildRequest(SqlTransaction tran, string remoteTeachInfoID) { return LoadInfo(tran, remoteTeachInfoID); }
+        public string GetNewId(SqlTransaction tran) { return GetNextIdText(tran); }
+        public string ValidateInsert(SqlTransaction tran, QueryRequest14 remoteTeachInfo) { return ValidateInsertKey(tran, remoteTeachInfo); }
+        public string Insert(SqlTransaction tran, SqlConnection conn, QueryRequest14 remoteTeachInfo) { return SaveInfo(tran, conn, remoteTeachInfo); }
+        public string ValidateUpdate(SqlTransaction tran, QueryRequest14 remoteTeachInfo) { return ValidateUpdateKey(tran, remoteTeachInfo); }
+        public string Update(SqlTransaction tran, SqlConnection conn, QueryRequest14 remoteTeachInfo) { return UpdateInfo(tran, conn, remoteTeachInfo); }
+        public string ChangeId(SqlTransaction tran, string remoteTeachInfoID, string value) { return CheckTransaction(tran, remoteTeachInfoID, value); }
+        public string Delete(string remoteTeachInfoID) { return ExecuteInTransaction(remoteTeachInfoID); }
+        public string ChangeState(SqlTransaction tran, string remoteTeachInfoID, string stateid) { return UpdateState(tran, remoteTeachInfoID, stateid); }
+        public Models.QueryRequest14 Load(SqlTransaction tran, string remoteTeachInfoID) { return LoadInfo(tran, remoteTeachInfoID); }
         public DataSet QueryDataSet(SqlTransaction tran, string sqlSelect, string sqlFrom, string sqlWhere, SqlParameter[] prarams, int top, int pageIndex, string orderBy, Level level) { return QueryDataSetPagedWithSort(tran, sqlSelect, sqlFrom, sqlWhere, prarams, top, pageIndex, orderBy, level); }
         public DataSet QueryDataSet(SqlTransaction tran, string sqlSelect, string sqlFrom, string sqlWhere, SqlParameter[] prarams, string orderBy) { return QueryDataSetWithOrder(tran, sqlSelect, sqlFrom, sqlWhere, prarams, orderBy); }
         public DataSet QueryPage(SqlTransaction tran, string sqlSelect, string sqlFrom, string sqlWhere, SqlParameter[] prarams, int top, int pageIndex, string orderBy) { return QueryDataSetPagedByText(tran, sqlSelect, sqlFrom, sqlWhere, prarams, top, pageIndex, orderBy); }
