@@ -75,20 +75,20 @@ namespace ExamMarking
             {
                 request.SortNum = defaultSortNum.ToString();
             }
-            string s = sqlHelper.ValidateRequest(request);
+            string s = sqlHelper.ValidateInsert(request);
             if (!String.IsNullOrEmpty(s))
             {
                 return s;
             }
             if (String.IsNullOrEmpty(request.StateId))
             {
-                request.StateId = sqlHelper.GenerateStateId();
+                request.StateId = sqlHelper.GetNextSortNumber();
             }
             SqlConnection myConnection = App.Data2.SqlHelper.CreateConnection();
             myConnection.Open();
             try
             {
-                s = sqlHelper.ExecuteWithConnection(myConnection, request);
+                s = sqlHelper.InsertOnConnection(myConnection, request);
                 return s;
             }
             catch (Exception ex)
@@ -103,7 +103,7 @@ namespace ExamMarking
 
         public string ExecuteInTransaction(CommandRequest request)
         {
-            string error = sqlHelper.ValidateTransactionRequest(request);
+            string error = sqlHelper.ValidateUpdate(request);
             if (string.IsNullOrEmpty(error))
             {
                 SqlConnection myConnection = App.Data2.SqlHelper.CreateConnection();
@@ -111,7 +111,7 @@ namespace ExamMarking
                 SqlTransaction _trans = myConnection.BeginTransaction();
                 try
                 {
-                    error = sqlHelper.ExecuteInTransaction(_trans, request);
+                    error = sqlHelper.UpdateInTransaction(_trans, request);
                     if (request.SortNum != request.OriginalSortNum && string.IsNullOrEmpty(error))
                     {
                         error = sqlHelper.UpdateStateId(_trans, request.SortNum, request.OriginalSortNum);
@@ -140,19 +140,19 @@ namespace ExamMarking
 
         public string ResolveName(string name)
         {
-            string s = sqlHelper.ResolveName(name);
+            string s = sqlHelper.DeleteInOwnTransaction(name);
             return s;
         }
 
         public CommandRequest CreateRequest(string name)
         {
-            return sqlHelper.CreateRequest(name);
+            return sqlHelper.Load(name);
         }
 
         public string ExecuteCommand(CommandRequest request)
         {
             CommandSpec _param = BuildCondition(request);
-            return sqlHelper.ExecuteCommand(_param.Sql, _param.Parameters);
+            return sqlHelper.CountMatching(_param.Sql, _param.Parameters);
         }
 
         public DataSet GetDataSet(CommandRequest request, int pageIndex, int pageSize)

@@ -461,14 +461,14 @@ namespace UserDataAccess {
         }
 
         #region The names ExamMarking.DatabaseGateway6 calls these members by
-        public string ValidateRequest(Models2.CommandRequest model) { return ValidateUniqueStateKeys(model); }
-        public string GenerateStateId() { return GetNextSortNum(); }
-        public string ExecuteWithConnection(System.Data.SqlClient.SqlConnection conn, Models2.CommandRequest model) { return Insert(conn, model); }
-        public string ValidateTransactionRequest(Models2.CommandRequest model) { return ValidateStateIdUnique(model); }
-        public string ExecuteInTransaction(System.Data.SqlClient.SqlTransaction tran, Models2.CommandRequest model) { return Update(tran, model); }
-        public string ResolveName(string stateId) { return Delete(stateId); }
-        public Models.CommandRequest CreateRequest(string stateId) { return GetById(stateId); }
-        public string ExecuteCommand(string where, System.Data.SqlClient.SqlParameter[] parms) { return Count(where, parms); }
+        public string ValidateInsert(Models2.CommandRequest model) { return ValidateUniqueStateKeys(model); }
+        public string GetNextSortNumber() { return GetNextSortNum(); }
+        public string InsertOnConnection(System.Data.SqlClient.SqlConnection conn, Models2.CommandRequest model) { return Insert(conn, model); }
+        public string ValidateUpdate(Models2.CommandRequest model) { return ValidateStateIdUnique(model); }
+        public string UpdateInTransaction(System.Data.SqlClient.SqlTransaction tran, Models2.CommandRequest model) { return Update(tran, model); }
+        public string DeleteInOwnTransaction(string stateId) { return Delete(stateId); }
+        public Models.CommandRequest Load(string stateId) { return GetById(stateId); }
+        public string CountMatching(string where, System.Data.SqlClient.SqlParameter[] parms) { return Count(where, parms); }
         public System.Data.DataSet GetDataSet(string fields, string tableName, string where, System.Data.SqlClient.SqlParameter[] parms, int pageIndex,
 			int pageSize, string orderBy, App.Data2.Level level) { return GetPagedDataSet(fields, tableName, where, parms, pageIndex, pageSize, orderBy, level); }
         #endregion
