@@ -97,7 +97,7 @@ namespace ExamMarking
         public string ExecuteCommand(DataRequest6 request)
         {
             //1.取单元 
-            string iCourse = mHelper.Validate(request);
+            string iCourse = mHelper.ValidateInsert(request);
             if (!string.IsNullOrEmpty(iCourse))
             {
                 return iCourse;
@@ -111,7 +111,7 @@ namespace ExamMarking
                 tempConnection.Open();
                 try
                 {
-                    string iResult = mHelper.ExecuteCommand(tempConnection, request);
+                    string iResult = mHelper.Insert(tempConnection, request);
                     return iResult;
                 }
                 catch (Exception ex)
@@ -132,7 +132,7 @@ namespace ExamMarking
         public string ExecuteInTransaction(DataRequest6 request)
         {
             //1.取单元 
-            string iCheck = mHelper.PrepareRequest(request);
+            string iCheck = mHelper.ValidateUpdate(request);
             if (!string.IsNullOrEmpty(iCheck))
             {
                 return iCheck;
@@ -150,10 +150,10 @@ namespace ExamMarking
                     try
                     {
                         //4.新加或更新单元 
-                        string iResult=mHelper.ExecuteInTransaction(trans, request);
+                        string iResult=mHelper.Update(trans, request);
                         //2.保存是否存在排序
                         if (request.SortNum != request.OldSortNum && string.IsNullOrEmpty(iResult)) 
-                            iResult=mHelper.UpdateSortOrder(trans, request.SortNum, request.OldSortNum);
+                            iResult=mHelper.ChangeId(trans, request.SortNum, request.OldSortNum);
                         if (string.IsNullOrEmpty(iResult))
                            
                             trans.Commit();
@@ -186,7 +186,7 @@ namespace ExamMarking
         /// <param name="id">单元ID</param>
         public string BuildQuery(string id)
         {
-            string result=mHelper.BuildQuery(id);
+            string result=mHelper.Delete(id);
             return result;
         }
         #endregion
@@ -198,7 +198,7 @@ namespace ExamMarking
         /// <param name="id">试卷ID</param>
         public DataRequest6 CreateRequest(string id)
         {
-            return mHelper.CreateRequest(id);
+            return mHelper.Load(id);
         }
         #endregion
 
@@ -210,7 +210,7 @@ namespace ExamMarking
         public string ExecuteScalar(DataRequest6 request)
         {
             CommandSpec iParam = CreateSpec(request);
-            return mHelper.ExecuteScalar(iParam.WhereClause,iParam.Parameters);
+            return mHelper.Count(iParam.WhereClause,iParam.Parameters);
         }
         #endregion
         #region 查询ForumList（学生）========================================

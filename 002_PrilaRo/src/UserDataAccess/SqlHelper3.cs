@@ -534,14 +534,14 @@ namespace UserDataAccess
 
         #region The names ExamMarking.SqlGateway2 calls these members by
         public string GetHelperVersion() { return ExecuteEmptyScalar(); }
-        public string Validate(Models2.DataRequest6 request) { return CheckKeyUnique(request); }
-        public string ExecuteCommand(SqlConnection connection, Models2.DataRequest6 request) { return InsertRecord(connection, request); }
-        public string PrepareRequest(Models2.DataRequest6 request) { return ValidateRecordUpdate(request); }
-        public string ExecuteInTransaction(SqlTransaction transaction, Models2.DataRequest6 request) { return UpdateRecord(transaction, request); }
-        public string UpdateSortOrder(SqlTransaction transaction, string id, string checkValue) { return CheckRecordAllowed(transaction, id, checkValue); }
-        public string BuildQuery(string id) { return DeleteRecordInTransaction(id); }
-        public Models.DataRequest6 CreateRequest(string id) { return LoadRecord(id); }
-        public string ExecuteScalar(string strWhere, SqlParameter[] parameters) { return CountRecords(strWhere, parameters); }
+        public string ValidateInsert(Models2.DataRequest6 request) { return CheckKeyUnique(request); }
+        public string Insert(SqlConnection connection, Models2.DataRequest6 request) { return InsertRecord(connection, request); }
+        public string ValidateUpdate(Models2.DataRequest6 request) { return ValidateRecordUpdate(request); }
+        public string Update(SqlTransaction transaction, Models2.DataRequest6 request) { return UpdateRecord(transaction, request); }
+        public string ChangeId(SqlTransaction transaction, string id, string checkValue) { return CheckRecordAllowed(transaction, id, checkValue); }
+        public string Delete(string id) { return DeleteRecordInTransaction(id); }
+        public Models.DataRequest6 Load(string id) { return LoadRecord(id); }
+        public string Count(string strWhere, SqlParameter[] parameters) { return CountRecords(strWhere, parameters); }
         public DataSet FetchDataSet(string selFileds, string tabName, string strWhere, SqlParameter[] parameters, int beginNum, int endNum, string queryKey, Level level) { return FetchRecords(selFileds, tabName, strWhere, parameters, beginNum, endNum, queryKey, level); }
         public DataSet FetchDataSet(string selFileds, string tabName, string strWhere, SqlParameter[] parameters) { return FetchRecords(selFileds, tabName, strWhere, parameters); }
         public DataSet FetchPage(string selFileds, string tabName, string strWhere, SqlParameter[] parameters, int beginNum, int endNum, string queryKey) { return FetchPagedRecords(selFileds, tabName, strWhere, parameters, beginNum, endNum, queryKey); }
