@@ -67,7 +67,7 @@ namespace ExamMarking
         /// <returns></returns>
         public string GetDatabaseName()
         {
-            return repository.GetDatabaseName();
+            return repository.GetNewId();
         }
 
 
@@ -121,7 +121,7 @@ namespace ExamMarking
         /// <param name="request">日志参数对像</param>
         public string ExecuteQuery(Models.QueryRequest4 request)
         {
-            string checkResult = repository.CheckRequest(request);
+            string checkResult = repository.ValidateInsert(request);
             if (!string.IsNullOrEmpty(checkResult))
                 return checkResult;
             //Check UserInfo
@@ -135,7 +135,7 @@ namespace ExamMarking
                     connection.Open();
                     try
                     {
-                        return repository.ExecuteQuery(connection, request);
+                        return repository.Insert(connection, request);
                     }
                     catch(Exception ex)
                     {
@@ -159,7 +159,7 @@ namespace ExamMarking
         /// <returns>""为成功,含事物回滚</returns>
         public string ExecuteTransaction(Models.QueryRequest4 request)
         {
-            string result = repository.ValidateRequest(request);
+            string result = repository.ValidateUpdate(request);
             //检查用户授权验证设置:是否验证用级别，或只验证为有效用户
             if (string.IsNullOrEmpty(result))
             {
@@ -172,9 +172,9 @@ namespace ExamMarking
                     {
                         try
                         {
-                            result = repository.ExecuteTransaction(transaction, request);
+                            result = repository.Update(transaction, request);
                             if (request.OldKey != request.NewKey && string.IsNullOrEmpty(result))
-                                result = repository.UpdateKey(transaction, request.OldKey, request.NewKey);
+                                result = repository.ChangeId(transaction, request.OldKey, request.NewKey);
 
                             if (!string.IsNullOrEmpty(result))
                             {
@@ -206,7 +206,7 @@ namespace ExamMarking
         /// <param name="name">共256+字串</param>
         public string ResolveName(string name)
         {
-            string result = repository.ResolveName(name);
+            string result = repository.Delete(name);
             return result;
         }
 
@@ -241,7 +241,7 @@ namespace ExamMarking
 
                             if (isQuery)
                             {
-                                result = repository.ResolveName(items[i]);
+                                result = repository.Delete(items[i]);
                                 if (!string.IsNullOrEmpty(result))
                                 {
 
@@ -251,7 +251,7 @@ namespace ExamMarking
                                 continue;
                             }
 
-                            result = repository.ExecuteBatch(transaction, items[i], operationType);
+                            result = repository.UpdateState(transaction, items[i], operationType);
                             if (!string.IsNullOrEmpty(result))
                             {
                                 sb.AppendLine(StringUtil.FromBase64Text("cGVuYw==") + items[i] + StringUtil.FromBase64Text("") + result);
@@ -285,7 +285,7 @@ namespace ExamMarking
         /// <returns></returns>
         public Models.QueryRequest4 ParseRequest(string text)
         {
-            return repository.ParseRequest(text);
+            return repository.Load(text);
         }
 
         /// <summary>
@@ -296,7 +296,7 @@ namespace ExamMarking
         public string BuildConnectionString(Models.QueryRequest4 request)
         {
             App.Data2.CommandSpec spec = ToCommandSpec(request);
-            return repository.BuildConnectionString(spec.CommandText, spec.Parameters);
+            return repository.Count(spec.CommandText, spec.Parameters);
         }
 
         /// <summary>

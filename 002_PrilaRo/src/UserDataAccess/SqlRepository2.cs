@@ -193,7 +193,7 @@ namespace UserDataAccess
             return "";
         }
 
-        public string SaveInTransaction(string id)
+        public string DeleteInOwnTransaction(string id)
         {
             SqlConnection sqlConnection = App.Data2.SqlHelper.GetConnection();
             SqlTransaction sqlTransaction = null;
@@ -492,16 +492,16 @@ namespace UserDataAccess
         }
 
         #region The names ExamMarking.SqlDataAccess2 calls these members by
-        public string GetDatabaseName() { return GetNextId(); }
-        public string CheckRequest(Models2.QueryRequest4 request) { return CreateIdParameter(request); }
-        public string ExecuteQuery(SqlConnection connection, Models2.QueryRequest4 request) { return SaveSubjectDetail(connection, request); }
-        public string ValidateRequest(Models2.QueryRequest4 request) { return ValidateSubjectExists(request); }
-        public string ExecuteTransaction(SqlTransaction transaction, Models2.QueryRequest4 request) { return SaveSubjectUser(transaction, request); }
-        public string UpdateKey(SqlTransaction transaction, string id, string value) { return PlaceholderCheck(transaction, id, value); }
-        public string ResolveName(string id) { return SaveInTransaction(id); }
-        public string ExecuteBatch(SqlTransaction transaction, string id, string state) { return UpdateSubjectStatus(transaction, id, state); }
-        public Models.QueryRequest4 ParseRequest(string id) { return LoadSubjectDetail(id); }
-        public string BuildConnectionString(string where, SqlParameter[] parameters) { return CountSubjectUsers(where, parameters); }
+        public string GetNewId() { return GetNextId(); }
+        public string ValidateInsert(Models2.QueryRequest4 request) { return CreateIdParameter(request); }
+        public string Insert(SqlConnection connection, Models2.QueryRequest4 request) { return SaveSubjectDetail(connection, request); }
+        public string ValidateUpdate(Models2.QueryRequest4 request) { return ValidateSubjectExists(request); }
+        public string Update(SqlTransaction transaction, Models2.QueryRequest4 request) { return SaveSubjectUser(transaction, request); }
+        public string ChangeId(SqlTransaction transaction, string id, string value) { return PlaceholderCheck(transaction, id, value); }
+        public string Delete(string id) { return DeleteInOwnTransaction(id); }
+        public string UpdateState(SqlTransaction transaction, string id, string state) { return UpdateSubjectStatus(transaction, id, state); }
+        public Models.QueryRequest4 Load(string id) { return LoadSubjectDetail(id); }
+        public string Count(string where, SqlParameter[] parameters) { return CountSubjectUsers(where, parameters); }
         public DataSet Query(string fields, string table, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, App.Data2.Level level) { return FillDataSet(fields, table, where, parameters, pageIndex, pageSize, orderBy, level); }
         public DataSet Query(string fields, string table, string where, SqlParameter[] parameters) { return FillDataSet(fields, table, where, parameters); }
         public DataSet QueryPageFor(string fields, string table, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy) { return FillDataSetPaged(fields, table, where, parameters, pageIndex, pageSize, orderBy); }
