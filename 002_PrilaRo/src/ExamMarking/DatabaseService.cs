@@ -46,7 +46,7 @@ namespace ExamMarking
 
         public string GetLabel()
         {
-            return repository.GetLabel();
+            return repository.GetNewId();
         }
 
         public void Execute(string id, int sortNum, string value)
@@ -89,7 +89,7 @@ t.Where,
 
         public string ExecuteQuery(OperatorLevelInfo info)
         {
-            string t = repository.CheckUpdate(info);
+            string t = repository.ValidateInsert(info);
             if (string.IsNullOrEmpty(t))
             {
                 if (info.LevelId == "" || info.LevelId == null)
@@ -104,7 +104,7 @@ t.Where,
                 sqlConnection.Open();
                 try
                 {
-                    return repository.ExecuteQuery(sqlConnection, info);
+                    return repository.Insert(sqlConnection, info);
                 }
                 catch (Exception ex)
                 {
@@ -119,7 +119,7 @@ t.Where,
 
         public string ExecuteInTransaction(OperatorLevelInfo info)
         {
-            string t = repository.CheckInsert(info);
+            string t = repository.ValidateUpdate(info);
             if (string.IsNullOrEmpty(t))
             {
                 using (SqlConnection sqlConnection = SqlHelper.GetConnection())
@@ -129,7 +129,7 @@ t.Where,
                     {
                         try
                         {
-                            t = repository.ExecuteInTransaction(sqlTransaction, info);
+                            t = repository.Update(sqlTransaction, info);
                             if (info.PreviousId != info.CurrentId && string.IsNullOrEmpty(t))
                             {
                                 t = repository.ChangeId(sqlTransaction, info.PreviousId, info.CurrentId);
@@ -162,7 +162,7 @@ t.Where,
 
         public string Validate(string id)
         {
-            string t = repository.Validate(id);
+            string t = repository.Delete(id);
             return t;
         }
 
@@ -183,7 +183,7 @@ t.Where,
                         {
                             if (mode == StringUtil.FromBase64Text("OQA5AA=="))
                             {
-                                string error = repository.Validate(t[i]);
+                                string error = repository.Delete(t[i]);
                                 if (!string.IsNullOrEmpty(error))
                                 {
                                     sqlTransaction.Rollback();
@@ -191,7 +191,7 @@ t.Where,
                                 }
                                 continue;
                             }
-                            string result = repository.ExecuteBatch(sqlTransaction, t[i], mode);
+                            string result = repository.UpdateState(sqlTransaction, t[i], mode);
                             if (!string.IsNullOrEmpty(result))
                             {
                                 sb.AppendLine(StringUtil.FromBase64Text("cGVuYw==") + t[i] + "e" + result);
@@ -215,7 +215,7 @@ t.Where,
 
         public OperatorLevelInfo BuildRequest(string id)
         {
-            return repository.BuildRequest(id);
+            return repository.Load(id);
         }
 
         public string ExecuteScalar(OperatorLevelInfo info)

@@ -644,16 +644,16 @@ namespace UserDataAccess
         #endregion
 
         #region The names ExamMarking.DatabaseService calls these members by
-        public string GetLabel() { return GetNextId(); }
+        public string GetNewId() { return GetNextId(); }
         public string NewId() { return GetNextId(); }
-        public string CheckUpdate(OperatorLevelInfo info) { return ValidateForSave(info); }
-        public string ExecuteQuery(SqlConnection connection, OperatorLevelInfo info) { return InsertOperatorLevel(connection, info); }
-        public string CheckInsert(OperatorLevelInfo info) { return ValidateForUpdate(info); }
-        public string ExecuteInTransaction(SqlTransaction transaction, OperatorLevelInfo info) { return UpdateOperatorLevel(transaction, info); }
+        public string ValidateInsert(OperatorLevelInfo info) { return ValidateForSave(info); }
+        public string Insert(SqlConnection connection, OperatorLevelInfo info) { return InsertOperatorLevel(connection, info); }
+        public string ValidateUpdate(OperatorLevelInfo info) { return ValidateForUpdate(info); }
+        public string Update(SqlTransaction transaction, OperatorLevelInfo info) { return UpdateOperatorLevel(transaction, info); }
         public string ChangeId(SqlTransaction transaction, string hideId, string operatorLevelId) { return SetHideId(transaction, operatorLevelId, hideId); }
-        public string Validate(string operatorLevelId) { return DeleteOperatorLevel(operatorLevelId); }
-        public string ExecuteBatch(SqlTransaction transaction, string operatorLevelId, string stateValue) { return AdjustState(transaction, operatorLevelId, stateValue); }
-        public Models.OperatorLevelInfo BuildRequest(string operatorLevelId) { return GetOperatorLevel(operatorLevelId); }
+        public string Delete(string operatorLevelId) { return DeleteOperatorLevel(operatorLevelId); }
+        public string UpdateState(SqlTransaction transaction, string operatorLevelId, string stateValue) { return AdjustState(transaction, operatorLevelId, stateValue); }
+        public Models.OperatorLevelInfo Load(string operatorLevelId) { return GetOperatorLevel(operatorLevelId); }
         public DataSet GetDataSet(string fields, string table, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level) { return FillDataSetPaged(fields, table, where, parameters, pageIndex, pageSize, orderBy, level); }
         public DataSet GetDataSet(string fields, string table, string where, SqlParameter[] parameters) { return FillDataSet(fields, table, where, parameters); }
         public DataSet GetPagedDataSet(string fields, string table, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string sortField) { return FillSortedDataSet(fields, table, where, parameters, pageIndex, pageSize, sortField); }
