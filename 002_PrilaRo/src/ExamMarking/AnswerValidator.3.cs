@@ -18,7 +18,7 @@ namespace ExamMarking
     {
         public ReportFilter SubmitTask(string examUserId, string loginIp)
         {
-            ReportFilter filter = textFormatter.GetFilter(examUserId);
+            ReportFilter filter = textFormatter.Load(examUserId);
             if (string.IsNullOrEmpty(filter.AccountId))
             {
                 filter.Result = "";
@@ -253,7 +253,7 @@ namespace ExamMarking
                         return filter;
                     }
 
-                    filter = textFormatter.GetFilter(transaction, examUserId);
+                    filter = textFormatter.Load(transaction, examUserId);
                     filter.Task = task;
                     filter.TimeLimit = task.TimeLimit;
                     filter.TaskTitle = task.TaskTitle;

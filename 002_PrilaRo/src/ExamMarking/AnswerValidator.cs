@@ -75,7 +75,7 @@ namespace ExamMarking {
         /// 检索题库是否正常
         /// </summary>
         /// <returns>返回值为null表示正常</returns>
-        public string GetConnectionString() { return textFormatter.GetConnectionString(); }
+        public string GetConnectionString() { return textFormatter.GetNewId(); }
         public void UpdateOrder(string id, int step, string where)
         {
             if (connectionMode == Level.High)
@@ -105,7 +105,7 @@ namespace ExamMarking {
         /// <returns>返回成功与否</returns>
         public string AddUserExam(Models.ReportFilter model)
         {
-            string error = textFormatter.ValidateAdd(model);
+            string error = textFormatter.ValidateInsert(model);
             if (!string.IsNullOrEmpty(error)) return error;
             if (string.IsNullOrEmpty(model.UnitCode)) model.UnitCode = this.userContext.UnitCode;
 
@@ -123,7 +123,7 @@ namespace ExamMarking {
         /// <returns>返回成功与否</returns>
         public string ModifyUserExam(Models.ReportFilter model)
         {
-            var error = textFormatter.ValidateModify(model);
+            var error = textFormatter.ValidateUpdate(model);
             if (!string.IsNullOrEmpty(error))
                 return error;
             if (string.IsNullOrEmpty(model.UnitCode)) model.UnitCode = this.userContext.UnitCode;
@@ -146,7 +146,7 @@ namespace ExamMarking {
         public string GetRandomString(string where)
         {
             textFormatter.SetAliases(aliases);
-            var result = textFormatter.GetRandomString(where);
+            var result = textFormatter.Delete(where);
             return result;
         }
         /// <param name="where">传入的WHERE条件</param>
@@ -239,7 +239,7 @@ namespace ExamMarking {
         public string GetModelFromDatabase(Models.ReportFilter model)
         {
             var command = BuildCommand(model);
-            return textFormatter.GetModelFromDatabase(command.Where, command.Parameters);
+            return textFormatter.Count(command.Where, command.Parameters);
         }
         #endregion
         #region 获取人员信息

@@ -981,24 +981,24 @@ namespace UserDataAccess {
             get { return UseTablePrefix; }
             set { UseTablePrefix = value; }
         }
-        public string GetConnectionString() { return GetNextExamUserId(); }
-        public string ValidateAdd(ReportFilter model) { return GetInsertSqlFragment(model); }
-        public string ValidateModify(ReportFilter model) { return GetUpdateSqlFragment(model); }
+        public string GetNewId() { return GetNextExamUserId(); }
+        public string ValidateInsert(ReportFilter model) { return GetInsertSqlFragment(model); }
+        public string ValidateUpdate(ReportFilter model) { return GetUpdateSqlFragment(model); }
         public void SetAliases(string[] values) { SetConfigValues(values); }
-        public string GetRandomString(string examUserId) { return DeleteExamUser(examUserId); }
+        public string Delete(string examUserId) { return DeleteExamUser(examUserId); }
         public string GetFieldValue(SqlTransaction trans, string examUserId, string action) { return ProcessExamUserPaper(trans, examUserId, action); }
         public string CheckAction(SqlTransaction trans, string examUserId, string action) { return ProcessExamUserPaper(trans, examUserId, action); }
         public string GetAnswerState(SqlTransaction trans, string examUserId) { return SaveExamUserPaper(trans, examUserId); }
         public ReportFilter GetModelByUserID(string examUserId) { return LoadExamUserModel(examUserId); }
-        public ReportFilter GetFilter(string examUserId) { return LoadExamUserModel(examUserId); }
-        public ReportFilter GetFilter(SqlTransaction trans, string examUserId) { return LoadExamUserModel(trans, examUserId); }
+        public ReportFilter Load(string examUserId) { return LoadExamUserModel(examUserId); }
+        public ReportFilter Load(SqlTransaction trans, string examUserId) { return LoadExamUserModel(trans, examUserId); }
         public string GetStatus(SqlConnection conn, string examUserId) { return GetExamUserStatus(conn, examUserId); }
         public string ResetAnswers(SqlTransaction trans, string examUserId) { return ClearExamUserPaper(trans, examUserId); }
         public string PrepareTask(SqlTransaction trans, string paperListId, string userId, TaskRecord record) { return GetExamUserQuestionList(trans, paperListId, userId, record); }
         public string UpdateState(SqlTransaction trans, string paperListId, string userId, string mustGenerate) { return GenerateExamUserPaper(trans, paperListId, userId, mustGenerate); }
         public string ResetState(SqlTransaction trans, string paperListId, string userId, string mustGenerate) { return GenerateExamUserPaper(trans, paperListId, userId, mustGenerate); }
         public string QueryText(SqlTransaction trans, string examUserIds, string paperListId, string userId) { return SaveExamUserAnswer(trans, examUserIds, paperListId, userId); }
-        public string GetModelFromDatabase(string where, SqlParameter[] parameters) { return CountExamUsers(where, parameters); }
+        public string Count(string where, SqlParameter[] parameters) { return CountExamUsers(where, parameters); }
         public DataSet GetDataSet(string fields, string table, string where, SqlParameter[] parameters, int pageSize, int pageIndex, string orderBy, Level level) { return QueryDataSet(fields, table, where, parameters, pageSize, pageIndex, orderBy, level); }
         public DataSet GetDataSet(string fields, string table, string where, SqlParameter[] parameters) { return QueryDataSet(fields, table, where, parameters); }
         public DataSet GetFilteredDataSet(string fields, string table, string where, SqlParameter[] parameters, int pageSize, int pageIndex, string keyField) { return QueryDataSetPaged(fields, table, where, parameters, pageSize, pageIndex, keyField); }
