@@ -32,7 +32,7 @@ namespace DataAccess2
         /// <summary>Before changing.</summary>
         public string CheckTransaction(SixPartRecord paper)
         {
-            return this.SaveUserPaperIfAbsent(ToPaper(paper));
+            return this.ValidateUserPaperUpdate(ToPaper(paper));
         }
 
         /// <summary>Changes the paper whose id was SourceKey.</summary>
@@ -49,7 +49,7 @@ namespace DataAccess2
         /// <summary>Deletes the paper.</summary>
         public string FormatArgument(string examUserPaperId)
         {
-            return this.ExecuteWithTransaction(examUserPaperId);
+            return this.DeleteInOwnTransaction(examUserPaperId);
         }
 
         public string ProcessItem(SqlTransaction transaction, string examUserPaperId, string state)

@@ -45,7 +45,7 @@ namespace ExamMarking
 
         public string GetConnectionString()
         {
-            return this.expDa.GetConnectionString();
+            return this.expDa.GetNewId();
         }
 
         public void Upsert(string execName, int sortNum, string nodeTypeID)
@@ -81,7 +81,7 @@ namespace ExamMarking
 
         public string ExecuteScalar(QueryRequest11 request)
         {
-            string errMsg = this.expDa.CheckRequest(request);
+            string errMsg = this.expDa.ValidateInsert(request);
             if (!string.IsNullOrEmpty(errMsg))
             {
                 return errMsg;
@@ -91,7 +91,7 @@ namespace ExamMarking
             conn.Open();
             try
             {
-                return this.expDa.ExecuteScalar(null, conn, request);
+                return this.expDa.Insert(null, conn, request);
             }
             catch (Exception ex)
             {
@@ -105,7 +105,7 @@ namespace ExamMarking
 
         public string ExecuteInTransaction(QueryRequest11 request)
         {
-            string errMsg = this.expDa.CheckTransactionRequest(request);
+            string errMsg = this.expDa.ValidateUpdate(request);
             if (!string.IsNullOrEmpty(errMsg))
             {
                 return errMsg;
@@ -116,10 +116,10 @@ namespace ExamMarking
             SqlTransaction transaction = conn.BeginTransaction();
             try
             {
-                errMsg = this.expDa.ExecuteInTransaction(transaction, null, request);
+                errMsg = this.expDa.Update(transaction, null, request);
                 if (request.SourceKey != request.TargetKey && string.IsNullOrEmpty(errMsg))
                 {
-                    errMsg = this.expDa.CopyRecords(transaction, request.SourceKey, request.TargetKey);
+                    errMsg = this.expDa.ChangeId(transaction, request.SourceKey, request.TargetKey);
                 }
                 if (string.IsNullOrEmpty(errMsg))
                 {
@@ -144,7 +144,7 @@ namespace ExamMarking
 
         public string EncodeValue(string value)
         {
-            return this.expDa.EncodeValue(value);
+            return this.expDa.Delete(value);
         }
 
         public string JoinValues(string batchStuids, string mode)
@@ -167,11 +167,11 @@ namespace ExamMarking
                     {
                         if (mode != StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            errMsg = this.expDa.JoinValues(transaction, stuId[i], mode);
+                            errMsg = this.expDa.UpdateState(transaction, stuId[i], mode);
                         }
                         else
                         {
-                            errMsg = this.expDa.EncodeValue(stuId[i]);
+                            errMsg = this.expDa.Delete(stuId[i]);
                             if (!string.IsNullOrEmpty(errMsg))
                             {
                                 transaction.Rollback();
@@ -199,13 +199,13 @@ namespace ExamMarking
 
         public QueryRequest11 ParseRequest(string text)
         {
-            return this.expDa.ParseRequest(null, text);
+            return this.expDa.Load(null, text);
         }
 
         public string GetSingleValue(QueryRequest11 request)
         {
             CommandSpec spec = this.BuildCommandSpec(request);
-            return this.expDa.GetSingleValue(spec.CommandText, spec.Parameters);
+            return this.expDa.Count(spec.CommandText, spec.Parameters);
         }
 
         public DataSet QueryDataSet(QueryRequest11 request, int startRowIndex, int maximumRows)

@@ -131,7 +131,7 @@ public string UpdateExamUserPaperField(global::System.Data.SqlClient.SqlTransact
 App.Data2.SqlHelper.ExecuteNonQuery(transaction, System.Data.CommandType.Text, StringUtil.FromBase64Text("IAAgACAAIAAgACAAIAAgACAAIAAgACAAIAAgACAAIAB1AHAAZABhAHQAZQAgAFMATgBFAF8ARQB4AGEAbQBVAHMAZQByACAAcwBlAHQAIABFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAA9AEAARQB4AGEAbQBVAHMAZQByAFAAYQBwAGUAcgBJAEQAIAB3AGgAZQByAGUAIABFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAA9AEAARQB4AGEAbQBVAHMAZQByAFAAYQBwAGUAcgBJAEQASABpAGQAZQA="), new global::System.Data.SqlClient.SqlParameter[] {new global::System.Data.SqlClient.SqlParameter(StringUtil.FromBase64Text("QABFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAA="), examUserPaperId), new global::System.Data.SqlClient.SqlParameter(StringUtil.FromBase64Text("QABFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARABIAGkAZABlAA=="), examUserPaperIdHide)});
 return "";
 }
-public string ExecuteWithTransaction(string examUserPaperId) {
+public string DeleteInOwnTransaction(string examUserPaperId) {
 var connection = App.Data2.SqlHelper.GetConnection();
 global::System.Data.SqlClient.SqlTransaction sqlTransaction = null;
 try {
@@ -265,7 +265,7 @@ return count != StringUtil.FromBase64Text("MAA=") ? StringUtil.FromBase64Text("A
 public string ValidateUserPaper(global::Models2.QueryRequest11 paper) {
 return this.CountRows(StringUtil.FromBase64Text("RQB4AGEAbQBVAHMAZQByAFAAYQBwAGUAcgBJAEQAPQBAAEUAeABhAG0AVQBzAGUAcgBQAGEAcABlAHIASQBEAA=="), new System.Data.SqlClient.SqlParameter[] { new System.Data.SqlClient.SqlParameter(StringUtil.FromBase64Text("QABFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAA="), System.Data.SqlDbType.BigInt, 32) { Value = paper.ExamUserPaperId } }) != StringUtil.FromBase64Text("MAA=") ? StringUtil.FromBase64Text("A4DViyh1N2JYWyhXFV8odQz/DU79gCBSZJbli3BlbmM=") : "";
 }
-public string SaveUserPaperIfAbsent(global::Models2.QueryRequest11 paper) {
+public string ValidateUserPaperUpdate(global::Models2.QueryRequest11 paper) {
 var where = StringUtil.FromBase64Text("RQB4AGEAbQBVAHMAZQByAFAAYQBwAGUAcgBJAEQAPQBAAEUAeABhAG0AVQBzAGUAcgBQAGEAcABlAHIASQBEACAAYQBuAGQAIABFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAA8AD4AQABFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARABIAGkAZABlAA==");
 var parameters = new System.Data.SqlClient.SqlParameter[] {
 new System.Data.SqlClient.SqlParameter(StringUtil.FromBase64Text("QABFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAA="), System.Data.SqlDbType.BigInt, 32) { Value = paper.ExamUserPaperId },
@@ -274,16 +274,16 @@ new System.Data.SqlClient.SqlParameter(StringUtil.FromBase64Text("QABFAHgAYQBtAF
 return this.CountRows(where, parameters) != StringUtil.FromBase64Text("MAA=") ? StringUtil.FromBase64Text("") : "";
 }
 #region The names ExamMarking.SqlDataAccess6 calls these members by
-public string GetConnectionString() { return NextExamUserPaperId(); }
-public string CheckRequest(global::Models2.QueryRequest11 paper) { return ValidateUserPaper(paper); }
-public string ExecuteScalar(global::System.Data.SqlClient.SqlTransaction transaction, global::System.Data.SqlClient.SqlConnection connection, global::Models2.QueryRequest11 paper) { return SaveUserPaper(transaction, connection, paper); }
-public string CheckTransactionRequest(global::Models2.QueryRequest11 paper) { return SaveUserPaperIfAbsent(paper); }
-public string ExecuteInTransaction(global::System.Data.SqlClient.SqlTransaction transaction, global::System.Data.SqlClient.SqlConnection connection, global::Models2.QueryRequest11 paper) { return UpdateUserPaper(transaction, connection, paper); }
-public string CopyRecords(global::System.Data.SqlClient.SqlTransaction transaction, string examUserPaperId, string examUserPaperIdHide) { return UpdateExamUserPaperField(transaction, examUserPaperId, examUserPaperIdHide); }
-public string EncodeValue(string examUserPaperId) { return ExecuteWithTransaction(examUserPaperId); }
-public string JoinValues(global::System.Data.SqlClient.SqlTransaction transaction, string examUserPaperId, string stateValue) { return UpdateUserPaperState(transaction, examUserPaperId, stateValue); }
-public global::Models.QueryRequest11 ParseRequest(global::System.Data.SqlClient.SqlTransaction transaction, string examUserPaperId) { return GetUserPaper(transaction, examUserPaperId); }
-public string GetSingleValue(string where, System.Data.SqlClient.SqlParameter[] parameters) { return CountRows(where, parameters); }
+public string GetNewId() { return NextExamUserPaperId(); }
+public string ValidateInsert(global::Models2.QueryRequest11 paper) { return ValidateUserPaper(paper); }
+public string Insert(global::System.Data.SqlClient.SqlTransaction transaction, global::System.Data.SqlClient.SqlConnection connection, global::Models2.QueryRequest11 paper) { return SaveUserPaper(transaction, connection, paper); }
+public string ValidateUpdate(global::Models2.QueryRequest11 paper) { return ValidateUserPaperUpdate(paper); }
+public string Update(global::System.Data.SqlClient.SqlTransaction transaction, global::System.Data.SqlClient.SqlConnection connection, global::Models2.QueryRequest11 paper) { return UpdateUserPaper(transaction, connection, paper); }
+public string ChangeId(global::System.Data.SqlClient.SqlTransaction transaction, string examUserPaperId, string examUserPaperIdHide) { return UpdateExamUserPaperField(transaction, examUserPaperId, examUserPaperIdHide); }
+public string Delete(string examUserPaperId) { return DeleteInOwnTransaction(examUserPaperId); }
+public string UpdateState(global::System.Data.SqlClient.SqlTransaction transaction, string examUserPaperId, string stateValue) { return UpdateUserPaperState(transaction, examUserPaperId, stateValue); }
+public global::Models.QueryRequest11 Load(global::System.Data.SqlClient.SqlTransaction transaction, string examUserPaperId) { return GetUserPaper(transaction, examUserPaperId); }
+public string Count(string where, System.Data.SqlClient.SqlParameter[] parameters) { return CountRows(where, parameters); }
 public System.Data.DataSet QueryDataSet(string fields, string table, string where, System.Data.SqlClient.SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, global::App.Data2.Level level) { return ExecuteDataSetPaged(fields, table, where, parameters, pageIndex, pageSize, orderBy, level); }
 public System.Data.DataSet QueryDataSet(string fields, string table, string where, System.Data.SqlClient.SqlParameter[] parameters) { return ExecuteDataSetPaged(fields, table, where, parameters); }
 public System.Data.DataSet QueryDataSetPage(string fields, string table, string where, System.Data.SqlClient.SqlParameter[] parameters, int pageIndex, int pageSize, string key) { return ExecuteDataSetPagedByKey(fields, table, where, parameters, pageIndex, pageSize, key); }
