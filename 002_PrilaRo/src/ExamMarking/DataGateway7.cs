@@ -19,7 +19,7 @@ namespace ExamMarking
         public DataGateway7(UserContext userContext) { this.userContext = userContext; }
         public DataGateway7(string[] settings, UserContext userContext) { this.settings = settings; this.userContext = userContext; }
         public DataGateway7() { }
-        public string GetConnectionString() { return this.helper.GetConnectionString(); }
+        public string GetConnectionString() { return this.helper.GetNewId(); }
         public void SaveRecord(string keyValue, int sortValue, string operatorName)
         {
             if (this.level == Level.High)
@@ -45,7 +45,7 @@ namespace ExamMarking
         }
         public string ExecuteQuery(Request2 request)
         {
-            string error = this.helper.ValidateRequest(request);
+            string error = this.helper.ValidateInsert(request);
             if (!string.IsNullOrEmpty(error))
             {
                 return error;
@@ -58,7 +58,7 @@ namespace ExamMarking
             sqlConnection.Open();
             try
             {
-                string result = this.helper.ExecuteQuery(sqlConnection, request);
+                string result = this.helper.Insert(sqlConnection, request);
                 return result;
             }
             catch (Exception ex)
@@ -72,7 +72,7 @@ namespace ExamMarking
         }
         public string SaveInTransaction(Request2 request)
         {
-            string error = this.helper.ValidateForSave(request);
+            string error = this.helper.ValidateUpdate(request);
             if (!string.IsNullOrEmpty(error))
             {
                 return error;
@@ -86,10 +86,10 @@ namespace ExamMarking
             SqlTransaction sqlTransaction = sqlConnection.BeginTransaction();
             try
             {
-                string text = this.helper.SaveInTransaction(sqlTransaction, request);
+                string text = this.helper.Update(sqlTransaction, request);
                 if (request.OldValue != request.NewValue && string.IsNullOrEmpty(text))
                 {
-                    text = this.helper.ApplyChange(sqlTransaction, request.OldValue, request.NewValue);
+                    text = this.helper.ChangeId(sqlTransaction, request.OldValue, request.NewValue);
                 }
                 if (!string.IsNullOrEmpty(text))
                 {
@@ -111,17 +111,17 @@ namespace ExamMarking
         }
         public string GetSetting(string key)
         {
-            string t = this.helper.GetSetting(key);
+            string t = this.helper.Delete(key);
             return t;
         }
         public Request2 ResolveRequest(string key)
         {
-            return this.helper.ResolveRequest(key);
+            return this.helper.Load(key);
         }
         public string ExecuteScalar(Request2 request)
         {
             CommandSpec t = this.CreateCommandSpec(request);
-            return this.helper.ExecuteScalar(t.WhereClause, t.Parameters);
+            return this.helper.Count(t.WhereClause, t.Parameters);
         }
         public DataSet FetchDataSet(Request2 request, int pageIndex, int pageSize)
         {

@@ -592,7 +592,7 @@ namespace UserDataAccess
         /// </summary>
         /// <param name="m"></param>
         /// <returns></returns>
-        public string SaveRelationWithId(Request2 m)
+        public string CheckDuplicateExceptSelf(Request2 m)
         {
             string strWhere = StringUtil.FromBase64Text("SQBEAD0AQABJAEQAIABhAG4AZAAgAEkARAA8AD4AQABJAEQASABpAGQAZQA=");
             SqlParameter[] parameter = new SqlParameter[2];
@@ -611,15 +611,15 @@ namespace UserDataAccess
         #endregion
 
         #region The names ExamMarking.DataGateway7 calls these members by
-        public string GetConnectionString() { return NextId(); }
-        public string ValidateRequest(Request2 m) { return CheckDuplicate(m); }
-        public string ExecuteQuery(SqlConnection conn, Request2 m) { return SaveRelation(conn, m); }
-        public string ValidateForSave(Request2 m) { return SaveRelationWithId(m); }
-        public string SaveInTransaction(SqlTransaction tr, Request2 m) { return UpdateRelation(tr, m); }
-        public string ApplyChange(SqlTransaction tr, string id, string value) { return RemoveRelationStub(tr, id, value); }
-        public string GetSetting(string id) { return DeleteRelation(id); }
-        public Models.Request2 ResolveRequest(string id) { return LoadRelation(id); }
-        public string ExecuteScalar(string strWhere, SqlParameter[] parameters) { return CountRelations(strWhere, parameters); }
+        public string GetNewId() { return NextId(); }
+        public string ValidateInsert(Request2 m) { return CheckDuplicate(m); }
+        public string Insert(SqlConnection conn, Request2 m) { return SaveRelation(conn, m); }
+        public string ValidateUpdate(Request2 m) { return CheckDuplicateExceptSelf(m); }
+        public string Update(SqlTransaction tr, Request2 m) { return UpdateRelation(tr, m); }
+        public string ChangeId(SqlTransaction tr, string id, string value) { return RemoveRelationStub(tr, id, value); }
+        public string Delete(string id) { return DeleteRelation(id); }
+        public Models.Request2 Load(string id) { return LoadRelation(id); }
+        public string Count(string strWhere, SqlParameter[] parameters) { return CountRelations(strWhere, parameters); }
         public DataSet FetchDataSet(string strFields, string strTable, string strWhere, SqlParameter[] parameters, int pageIndex, int pageSize, string strOrder, Level level) { return QueryDataSet(strFields, strTable, strWhere, parameters, pageIndex, pageSize, strOrder, level); }
         public DataSet FetchDataSet(string strFields, string strTable, string strWhere, SqlParameter[] parameters) { return QueryDataSet(strFields, strTable, strWhere, parameters); }
         public DataSet FetchFiltered(string strFields, string strTable, string strWhere, SqlParameter[] parameters, int pageIndex, int pageSize, string strOrder) { return QueryDataSetPaged(strFields, strTable, strWhere, parameters, pageIndex, pageSize, strOrder); }
