@@ -41,7 +41,7 @@ namespace DataAccess2
 
         public string CheckRecordState(SqlTransaction transaction, string helpListId, string value)
         {
-            return this.ClearHelpInTransaction(transaction, helpListId, value);
+            return this.ChangeId(transaction, helpListId, value);
         }
 
         /// <summary>Deletes the help.</summary>
@@ -69,7 +69,7 @@ namespace DataAccess2
         /// <summary>The count of helps the condition selects.</summary>
         public string QueryWithFilter(string where, SqlParameter[] parameters)
         {
-            return this.ExecuteTextCommand(where, parameters);
+            return this.Count(where, parameters);
         }
 
         public DataSet FillRecordPage(string fields, string tables, string where, SqlParameter[] parameters)

@@ -314,7 +314,7 @@ namespace UserDataAccess
 			return "";
 		}
 
-		public string ClearHelpInTransaction(SqlTransaction transaction, string helpListId, string value)
+		public string ChangeId(SqlTransaction transaction, string helpListId, string value)
 		{
 			return "";
 		}
@@ -476,7 +476,7 @@ namespace UserDataAccess
 			return help;
 		}
 
-		public string ExecuteTextCommand(string where, SqlParameter[] parameters)
+		public string Count(string where, SqlParameter[] parameters)
 		{
 			string text = SqlHelper.GetConnectionString();
 			string text2;
@@ -491,7 +491,7 @@ namespace UserDataAccess
 			return SqlHelper.ExecuteScalar(text, CommandType.Text, StringUtil.FromBase64Text("") + text2, parameters).ToString();
 		}
 
-		public string ExecuteTextCommandInTransaction(SqlTransaction transaction, string where, SqlParameter[] parameters)
+		public string Count(SqlTransaction transaction, string where, SqlParameter[] parameters)
 		{
 			SqlTransaction sqlTransaction = transaction;
 			string text = StringUtil.FromBase64Text("");
@@ -507,7 +507,7 @@ namespace UserDataAccess
 			return SqlHelper.ExecuteScalar(sqlTransaction, CommandType.Text, text + text2, parameters).ToString();
 		}
 
-		public string ExecuteTextQuery(string where)
+		public string Count(string where)
 		{
 			string text = StringUtil.FromBase64Text("");
 			string text2;
@@ -523,7 +523,7 @@ namespace UserDataAccess
 			return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, text3).ToString();
 		}
 
-		public string ExecuteTextQueryInTransaction(SqlTransaction transaction, string where)
+		public string Count(SqlTransaction transaction, string where)
 		{
 			SqlTransaction sqlTransaction = transaction;
 			string text = StringUtil.FromBase64Text("");
