@@ -25,7 +25,7 @@ namespace DataAccess2
         /// <summary>Deletes the login.</summary>
         public string RunInTransaction(string userLoginId)
         {
-            return this.ExecuteWithTransaction(userLoginId);
+            return this.Delete(userLoginId);
         }
 
         public ItemPageRecord GetLoginRecord(string userLoginId)

@@ -213,7 +213,7 @@ namespace UserDataAccess
         /// 删除用户登录记录
         /// </summary>
         /// <returns>string</returns>
-        public string ExecuteWithTransaction(string UserLoginid)
+        public string Delete(string UserLoginid)
         {
             SqlConnection trans = SqlHelper.GetConnection();
             SqlTransaction tran = null;
@@ -221,7 +221,7 @@ namespace UserDataAccess
             {
                 trans.Open();
                 tran = trans.BeginTransaction();
-                string strSql = ExecuteWithTransaction(tran, UserLoginid);
+                string strSql = Delete(tran, UserLoginid);
                 if (string.IsNullOrEmpty(strSql))
                     tran.Commit();
                 else
@@ -246,9 +246,9 @@ namespace UserDataAccess
         /// <param name="tran">数据库事务处理</param>
         /// <param name="UserLoginID">登录ID</param>
         /// <returns>string</returns>
-        public string ExecuteWithTransaction(SqlTransaction tran, string UserLoginID)
+        public string Delete(SqlTransaction tran, string UserLoginID)
         {
-            string strSql = BuildUserFilter(tran, UserLoginID);
+            string strSql = CheckBeforeDelete(tran, UserLoginID);
             if (!string.IsNullOrEmpty(strSql))
                 return strSql;
 
@@ -578,7 +578,7 @@ namespace UserDataAccess
             return LoadLogDataSet(getTxt, parametersNew);    
         }
 
-        public string BuildUserFilter(SqlTransaction tran, string UserLoginID)
+        public string CheckBeforeDelete(SqlTransaction tran, string UserLoginID)
         {
             return "";
         }
