@@ -37,18 +37,18 @@ namespace DataAccess
         /// <summary>Changes the row whose id was OriginalName.</summary>
         public string SaveHiddenFileBox(SqlTransaction transaction, ItemRecord record)
         {
-            return this.InsertRecord(transaction, ToRequest(record));
+            return this.UpdateRecord(transaction, ToRequest(record));
         }
 
         public string ValidateFileBox(SqlTransaction transaction, string id, string linkId)
         {
-            return this.LinkRecords(transaction, id, linkId);
+            return this.ChangeId(transaction, id, linkId);
         }
 
         /// <summary>Deletes the row.</summary>
         public string RunInTransaction(string id)
         {
-            return this.SaveInTransaction(id);
+            return this.DeleteRecord(id);
         }
 
         public ItemRecord LoadFileBoxRecord(string id)

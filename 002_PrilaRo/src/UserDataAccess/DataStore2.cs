@@ -37,18 +37,18 @@ namespace UserDataAccess
         /// <summary>Changes the row whose id was OldKey.</summary>
         public string ExecuteInTransaction(SqlTransaction transaction, Models.QueryRequest10 request)
         {
-            return this.InsertRecord(transaction, ToRequest(request));
+            return this.UpdateRecord(transaction, ToRequest(request));
         }
 
         public string MoveRecord(SqlTransaction transaction, string oldKey, string newKey)
         {
-            return this.LinkRecords(transaction, oldKey, newKey);
+            return this.ChangeId(transaction, oldKey, newKey);
         }
 
         /// <summary>Deletes the row.</summary>
         public string ReadValue(string id)
         {
-            return this.SaveInTransaction(id);
+            return this.DeleteRecord(id);
         }
 
         public Models.QueryRequest10 BuildQuery(string id)

@@ -145,13 +145,13 @@ namespace UserDataAccess
         /// 修改文件夹用户关联记录
         /// </summary>
         /// <returns></returns>
-        public string InsertRecord(QueryRequest2 request)
+        public string UpdateRecord(QueryRequest2 request)
         {
             SqlConnection conn = SqlHelper.GetConnection();
             try
             {
                 conn.Open();
-                string retval = InsertRecord(conn, request);
+                string retval = UpdateRecord(conn, request);
                 return retval;
             }
             catch (Exception ex)
@@ -167,7 +167,7 @@ namespace UserDataAccess
         /// 修改文件夹用户关联记录
         /// </summary>
         /// <returns></returns>
-        public string InsertRecord(SqlConnection conn, QueryRequest2 request)
+        public string UpdateRecord(SqlConnection conn, QueryRequest2 request)
         {
             StringBuilder sql = new StringBuilder();
             SqlParameter[] param = new SqlParameter[4];
@@ -201,7 +201,7 @@ namespace UserDataAccess
             }
             return "";
         }
-        public string InsertRecord(SqlTransaction trans, QueryRequest2 request)
+        public string UpdateRecord(SqlTransaction trans, QueryRequest2 request)
         {
             StringBuilder sql = new StringBuilder();
             SqlParameter[] param = new SqlParameter[4];
@@ -236,13 +236,13 @@ namespace UserDataAccess
             return "";
         }
 
-        public string LinkRecords(SqlTransaction trans, string id, string linkId)
+        public string ChangeId(SqlTransaction trans, string id, string linkId)
         {
             return "";
         }
         #endregion
 
-        public string SaveInTransaction(string id)
+        public string DeleteRecord(string id)
         {
             SqlConnection conn = SqlHelper.GetConnection();
             SqlTransaction myTrans = null;
@@ -250,7 +250,7 @@ namespace UserDataAccess
             {
                 conn.Open();
                 myTrans = conn.BeginTransaction();
-                string retval = SaveInTransaction(myTrans, id);
+                string retval = DeleteRecord(myTrans, id);
                 if (string.IsNullOrEmpty(retval))
                 {
                     myTrans.Commit();
@@ -270,7 +270,7 @@ namespace UserDataAccess
                 conn.Close();
             }
         }
-        public string SaveInTransaction(SqlTransaction trans, string id)
+        public string DeleteRecord(SqlTransaction trans, string id)
         {
             SqlTransaction myTrans = trans;
             string retval = FindExistingId(myTrans, id);
@@ -296,7 +296,7 @@ namespace UserDataAccess
         /// 更新记录状态
         /// </summary>
         /// <returns></returns>
-        public string UpdateRecordField(SqlTransaction trans, string id, string state)
+        public string UpdateRecordState(SqlTransaction trans, string id, string state)
         {
             StringBuilder sql = new StringBuilder();
             sql.Append("UPDATE SN_ReFileBox SET sum = '" + state + StringUtil.FromBase64Text("KQAgAHcAaABlAHIAZQAgAA=="));
