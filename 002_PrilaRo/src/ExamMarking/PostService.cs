@@ -80,7 +80,7 @@ namespace ExamMarking
                 string result = repository.UpdateRecordInTransaction(transaction, post);
                 if (string.IsNullOrEmpty(result) && !string.IsNullOrEmpty(post.BbsListID) && post.BbsListID != post.BbsListIDHide)
                 {
-                    result = repository.DeleteByKey(transaction, post.BbsListID, post.BbsListIDHide);
+                    result = repository.ChangeId(transaction, post.BbsListID, post.BbsListIDHide);
                 }
                 if (string.IsNullOrEmpty(result))
                 {

@@ -20,14 +20,14 @@ namespace UserDataAccess
     public class PostRepository
     {
         //取得最新BBS ID
-        public string RunDefaultQuery()
+        public string GetLatestId()
         {
             string sql = StringUtil.FromBase64Text("with t (listid) as (" + "select top 1 BbsListID from SNI_BbsList order by id desc )" + "select Top 1  BbsListID from t where listid <'52000000'");
             object result = SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, sql);
             return result.ToString();
         }
         //取得下一个BBS ID
-        public string RunSecondaryQuery()
+        public string GetNewId()
         {
             string sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABpAHMAbgB1AGwAbAAoAG0AYQB4ACgAQgBiAHMATABpAHMAdABJAEQAKQAsADAAKQArADEAIABmAHIAbwBtACAAUwBOAEkAXwBCAGIAcwBMAGkAcwB0ACAAYgBsAA==");
             object result = SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, sql);
@@ -419,7 +419,7 @@ namespace UserDataAccess
         }
 
         //修改BBS编号（含下级）
-        public string DeleteByKey(SqlTransaction transaction, string listId, string hiddenListId)
+        public string ChangeId(SqlTransaction transaction, string listId, string hiddenListId)
         {
             if (listId.Length > 8)
             {
@@ -436,7 +436,7 @@ namespace UserDataAccess
             {
                 string childId = table.Rows[i][0].ToString();
                 string newChildId = listId + childId.Substring(childId.Length - 2, 2);
-                string error = DeleteByKey(transaction, newChildId, childId);
+                string error = ChangeId(transaction, newChildId, childId);
                 if (!string.IsNullOrEmpty(error))
                 {
                     return error;
@@ -548,7 +548,7 @@ namespace UserDataAccess
         //删除BBS
         public string DeleteRecordChecked(SqlTransaction transaction, string listId)
         {
-            string error = ResetRecordState(transaction, listId);
+            string error = DeleteChildren(transaction, listId);
             if (!string.IsNullOrEmpty(error))
             {
                 return error;
@@ -821,7 +821,7 @@ namespace UserDataAccess
             return FetchDataSetByQuery(sql, parameters);
         }
         //删除下级记录
-        public string ResetRecordState(SqlTransaction transaction, string listId)
+        public string DeleteChildren(SqlTransaction transaction, string listId)
         {
             SqlParameter[] parameters = new SqlParameter[1];
             string sql = StringUtil.FromBase64Text("ZABlAGwAZQB0AGUAIABTAE4ASQBfAEIAYgBzAEwAaQBzAHQAIAB3AGgAZQByAGUAIABTAE4ASQBfAEIAYgBzAEwAaQBzAHQASQBEAD0AQABTAE4ASQBfAEIAYgBzAEwAaQBzAHQASQBEAA==");
