@@ -318,7 +318,7 @@ namespace UserDataAccess
 
 
       //删除试题类型
-        public String SaveInTransaction(String i_strTypeID)
+        public String DeleteQuestionType(String i_strTypeID)
         {
             SqlConnection vConnShareHD = SqlHelper.GetNewConnection();
 
@@ -331,7 +331,7 @@ namespace UserDataAccess
                 SqlConnection vConnHD = vConnShareHD;
 
                 vtran = vConnHD.BeginTransaction();  //开启事务
-                otErr = SaveInTransaction(vtran, i_strTypeID);
+                otErr = DeleteQuestionType(vtran, i_strTypeID);
                 if (String.IsNullOrEmpty(otErr))
                 {
                     vtran.Commit();  //提交
@@ -356,7 +356,7 @@ namespace UserDataAccess
         }
         
       //删除试题类型 --重载1
-        public String SaveInTransaction(SqlTransaction i_SqlTran, String i_strTypeID)
+        public String DeleteQuestionType(SqlTransaction i_SqlTran, String i_strTypeID)
         {
             //判断该类型是否已被使用
             string v_strResult = CheckQuestionRule(i_SqlTran, i_strTypeID);
