@@ -43,7 +43,7 @@ namespace DataAccess2
 
         public string NoOpDelete(SqlTransaction transaction, string id, string value)
         {
-            return this.DeleteLink(transaction, id, value);
+            return this.ChangeId(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
@@ -65,7 +65,7 @@ namespace DataAccess2
 
         public string QueryScalar(string where, SqlParameter[] parameters)
         {
-            return this.ScalarQuery(where, parameters);
+            return this.Count(where, parameters);
         }
 
         public DataSet QueryDataSetPaged(string fields, string tables, string where, SqlParameter[] parameters,

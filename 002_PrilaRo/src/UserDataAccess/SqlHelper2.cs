@@ -247,7 +247,7 @@ namespace UserDataAccess
 			return "";
 		}
 		
-		public string DeleteLink(SqlTransaction sqlTran, string ClassID, string userId)
+		public string ChangeId(SqlTransaction sqlTran, string ClassID, string userId)
 		{
 			return "";
 		}
@@ -409,7 +409,7 @@ namespace UserDataAccess
 			return a;
 		}
 		
-		public string ScalarQuery(string strWhere, SqlParameter[] strParam)
+		public string Count(string strWhere, SqlParameter[] strParam)
 		{
 			string sql = App.Data2.SqlHelper.GetConnectionString();
 			Object total = App.Data2.SqlHelper.ExecuteScalar(sql, CommandType.Text, StringUtil.FromBase64Text("") + (string.IsNullOrEmpty(strWhere) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + strWhere), strParam);
@@ -417,7 +417,7 @@ namespace UserDataAccess
 			return total.ToString();
 		}
 		
-		public string ScalarQuery(SqlTransaction sqlTran, string strWhere, SqlParameter[] strParam)
+		public string Count(SqlTransaction sqlTran, string strWhere, SqlParameter[] strParam)
 		{
 			string sql = StringUtil.FromBase64Text("") + (string.IsNullOrEmpty(strWhere) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + strWhere);
 			
@@ -425,14 +425,14 @@ namespace UserDataAccess
 			return total.ToString();
 		}
 		
-		public string ScalarQuery(string strWhere)
+		public string Count(string strWhere)
 		{
 			string sql = App.Data2.SqlHelper.GetConnectionString();
 			Object total = App.Data2.SqlHelper.ExecuteScalar(sql, CommandType.Text, StringUtil.FromBase64Text("") + (string.IsNullOrEmpty(strWhere) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + strWhere));
 			return total.ToString();
 		}
 		
-		public string ScalarQuery(SqlTransaction sqlTran, string strWhere)
+		public string Count(SqlTransaction sqlTran, string strWhere)
 		{
 			string sql = StringUtil.FromBase64Text("") + (string.IsNullOrEmpty(strWhere) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + strWhere);
 			
@@ -550,7 +550,7 @@ namespace UserDataAccess
 			sqlP.Value = au.ID;
 			sqlParam[0] = sqlP;
 			
-			if (ScalarQuery(sql, sqlParam) != StringUtil.FromBase64Text("MAA="))
+			if (Count(sql, sqlParam) != StringUtil.FromBase64Text("MAA="))
 			{
 				return StringUtil.FromBase64Text("");
 			}
@@ -573,7 +573,7 @@ namespace UserDataAccess
 			sqlP.Value = au.IDHide;
 			sqlParam[1] = sqlP;
 			
-			if (ScalarQuery(sql, sqlParam) != StringUtil.FromBase64Text("MAA="))
+			if (Count(sql, sqlParam) != StringUtil.FromBase64Text("MAA="))
 			{
 				return StringUtil.FromBase64Text("");
 			}
