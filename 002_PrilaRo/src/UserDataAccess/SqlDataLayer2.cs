@@ -730,7 +730,7 @@ namespace UserDataAccess
 		}
 	      
 
-		public	string SaveTaskTransactional(string learnTaskId,string data)
+		public	string SetTaskUsers(string learnTaskId,string data)
 		{
 			using( SqlConnection conn = App.Data2.SqlHelper.CreateConnection()  )
 			{
@@ -741,7 +741,7 @@ namespace UserDataAccess
 				{
 					Models2.LearnTaskInfo oLearnTask = LoadLearnTask(learnTaskId);
 
-					string err = SaveTaskTransactional(oSqlTransaction,learnTaskId,data,learnTaskId,oLearnTask);
+					string err = SetTaskUsers(oSqlTransaction,learnTaskId,data,learnTaskId,oLearnTask);
 
 					if(string.IsNullOrEmpty(err))
 						oSqlTransaction.Commit();
@@ -768,7 +768,7 @@ namespace UserDataAccess
 		/// users of previousId that have not started (RemoveUnstartedTaskUsers) go first, and a user the task
 		/// holds already is not added twice.
 		/// </summary>
-		public	string SaveTaskTransactional(SqlTransaction trans,string learnTaskId,string userIds,string previousId,Models2.LearnTaskInfo task)
+		public	string SetTaskUsers(SqlTransaction trans,string learnTaskId,string userIds,string previousId,Models2.LearnTaskInfo task)
 		{
 			string ret = RemoveUnstartedTaskUsers(trans,previousId);
 			if(!string.IsNullOrEmpty(ret))
