@@ -42,8 +42,7 @@ namespace UserDataAccess
             {
                 connection.Open();
 
-                string result = SaveRecordOnConnection(connection, post);
-                return result;
+                return SaveRecordOnConnection(connection, post);
             }
             catch (Exception ex)
             {
@@ -268,8 +267,7 @@ namespace UserDataAccess
             try
             {
                 connection.Open();
-                string result = UpdateRecordOnConnection(connection, post);
-                return result;
+                return UpdateRecordOnConnection(connection, post);
             }
             catch (Exception ex)
             {
@@ -681,8 +679,7 @@ namespace UserDataAccess
             {
                 where = StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereClause;
             }
-            string count = (SqlHelper.ExecuteScalar(connectionString, CommandType.Text, sql + where, parameters) ?? 0).ToString();
-            return count;
+            return (SqlHelper.ExecuteScalar(connectionString, CommandType.Text, sql + where, parameters) ?? 0).ToString();
         }
 
         //取得记录数
@@ -709,8 +706,7 @@ namespace UserDataAccess
                 where = StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereClause;
 
             }
-            string count = SqlHelper.ExecuteScalar(connectionString, CommandType.Text, sql + where).ToString();
-            return count;
+            return SqlHelper.ExecuteScalar(connectionString, CommandType.Text, sql + where).ToString();
         }
         //取得记录数
         public string CountRecordsByFilter(SqlTransaction transaction, string whereClause)

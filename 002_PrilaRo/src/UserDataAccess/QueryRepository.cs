@@ -45,8 +45,7 @@ namespace UserDataAccess
             try
             {
                 vConnHD.Open();
-                String vstrResult = SaveQuestionType(vConnHD, i_QstTypeEntity);
-                return vstrResult;
+                return SaveQuestionType(vConnHD, i_QstTypeEntity);
             }
             catch (Exception vEx)
             {
@@ -187,8 +186,7 @@ namespace UserDataAccess
             try
             {
                 vConnHD.Open();
-                String vstrResult = UpdateQuestionType(vConnHD, i_QstTypeEntity);
-                return vstrResult;
+                return UpdateQuestionType(vConnHD, i_QstTypeEntity);
             }
             catch (Exception vEx)
             {
@@ -539,8 +537,7 @@ namespace UserDataAccess
             }
             #endregion
 
-            SqlDataReader vSqlRead = SqlHelper.ExecuteReader(lstrDCL, CommandType.Text, vstrSql, i_SqlParameter);
-            return vSqlRead;
+            return SqlHelper.ExecuteReader(lstrDCL, CommandType.Text, vstrSql, i_SqlParameter);
         }
 
 

@@ -56,8 +56,7 @@ namespace UserDataAccess
 			try
 			{
 				conn.Open();
-				string sRet = SaveLearnTask(conn,taskInfo);
-				return sRet;
+				return SaveLearnTask(conn,taskInfo);
 			}
 			catch(Exception te)
 			{
@@ -401,8 +400,7 @@ namespace UserDataAccess
 			try
 			{
 				conn.Open();
-				string sRet = UpdateLearnTask(conn,taskInfo);
-				return sRet;
+				return UpdateLearnTask(conn,taskInfo);
 			}
 			catch(Exception te)
 			{
@@ -1113,15 +1111,13 @@ namespace UserDataAccess
 		public	DataSet FillTaskDataSet(string columns,string tableName,string where,SqlParameter[] parameters,int pageIndex,int pageSize,string orderBy,App.Data2.Level level)
 		{
 			string sSQL = App.Data2.QueryScripts.BuildSortedPagedQuery(tableName,columns,where,pageIndex,pageSize,orderBy,level);
-			DataSet ret = FillTaskDataSet(sSQL,parameters);
-			return ret;
+			return FillTaskDataSet(sSQL,parameters);
 		}
 
 		public	DataSet FillTaskDataSet(string columns,string tableName,string where,SqlParameter[] parameters,int pageIndex,int pageSize,string orderBy)
 		{
 			string sSQL = App.Data2.QueryScripts.BuildPagedQuery(tableName,columns,where,pageIndex,pageSize,orderBy);
-			DataSet ret = FillTaskDataSet(sSQL,parameters);
-			return ret;
+			return FillTaskDataSet(sSQL,parameters);
 		}
 
 		public	DataSet FillTaskDataSet(string columns,string tableName,string where,SqlParameter[] parameters)
@@ -1163,8 +1159,7 @@ namespace UserDataAccess
 		public	DataSet BuildTaskDataSet(string columns,string tableName,string where,SqlParameter[] parameters,int pageIndex,int pageSize,string orderBy)
 		{ 
 			string sSQL = App.Data2.QueryScripts.BuildSearchQuery(tableName,columns,where,pageIndex,pageSize,orderBy);
-			DataSet ret = FillTaskDataSet(sSQL,parameters);
-			return ret;
+			return FillTaskDataSet(sSQL,parameters);
 		}
 
 		public	string GetTaskUserIds(string learnTaskId)

@@ -42,8 +42,7 @@ namespace UserDataAccess
             try
             {
                 trans.Open();
-                string strSql = SaveLoginInfo(trans, parUser);
-                return strSql;
+                return SaveLoginInfo(trans, parUser);
             }
             catch (System.Exception ex)
             {
@@ -85,8 +84,7 @@ namespace UserDataAccess
             try
             {
                 conn.Open();
-                string strSql = UpdateLoginInfo(conn, parUser);
-                return strSql;
+                return UpdateLoginInfo(conn, parUser);
             }
             catch (System.Exception ex)
             {

@@ -33,8 +33,7 @@ namespace UserDataAccess
 			{
 				mylConn.Open();
 				
-				string msg = Insert(mylConn, au);
-				return msg;
+				return Insert(mylConn, au);
 			}
 			catch (Exception err)
 			{
@@ -147,8 +146,7 @@ namespace UserDataAccess
 			{
 				myConn.Open();
 				
-				string msg = Update(myConn, au);
-				return msg;
+				return Update(myConn, au);
 			}
 			catch (Exception err)
 			{
@@ -555,8 +553,7 @@ namespace UserDataAccess
 				return StringUtil.FromBase64Text("");
 			}
 			
-			string msg = "";
-			return msg;
+			return "";
 		}
 
 		public string ValidateUserPair(Models2.QueryRequest7 au)
@@ -578,8 +575,7 @@ namespace UserDataAccess
 				return StringUtil.FromBase64Text("");
 			}
 			
-			string msg = "";
-			return msg;
+			return "";
 		}
 		
 	}

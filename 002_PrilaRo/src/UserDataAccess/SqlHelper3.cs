@@ -34,8 +34,7 @@ namespace UserDataAccess
             try
             {
                 connection.Open();
-                string result = InsertRecord(connection, request);
-                return result;
+                return InsertRecord(connection, request);
             }
             catch (Exception err)
             {
@@ -151,8 +150,7 @@ namespace UserDataAccess
             try
             {
                 connection.Open();
-                string result = UpdateRecord(connection, request);
-                return result;
+                return UpdateRecord(connection, request);
             }
             catch (Exception err)
             {

@@ -49,8 +49,7 @@ namespace UserDataAccess
             try
             {
                 conn.Open();
-                string strResult = SaveRelation(conn, m);
-                return strResult;
+                return SaveRelation(conn, m);
             }
             catch (Exception myError)
             {
@@ -160,8 +159,7 @@ namespace UserDataAccess
             try
             {
                 conn.Open();
-                string strResult = UpdateRelation(conn, m);
-                return strResult;
+                return UpdateRelation(conn, m);
             }
             catch (Exception myError)
             {
@@ -523,8 +521,7 @@ namespace UserDataAccess
         public DataSet QueryDataSet(string strFields, string strTable, string strWhere, SqlParameter[] parameters, int pageIndex, int pageSize, string strOrder)
         {
             string strSql = QueryScripts.BuildPagedQuery(strTable, strFields, strWhere, pageIndex, pageSize, strOrder);
-            DataSet ds = QueryDataSet(strSql, parameters);
-            return ds;
+            return QueryDataSet(strSql, parameters);
         }
 
         /// <summary>

@@ -36,8 +36,7 @@ namespace UserDataAccess
             try
             {
                 connection.Open();
-                string result = InsertOperatorLevel(connection, info);
-                return result;
+                return InsertOperatorLevel(connection, info);
             }
             catch (Exception ex)
             {
@@ -154,8 +153,7 @@ namespace UserDataAccess
             try
             {
                 connection.Open();
-                string result = UpdateOperatorLevel(connection, info);
-                return result;
+                return UpdateOperatorLevel(connection, info);
             }
             catch (Exception ex)
             {
@@ -484,15 +482,13 @@ namespace UserDataAccess
 
             string connectionString = SqlHelper.GetConnectionString();
             CommandType commandType = System.Data.CommandType.Text;
-            Object result = SqlHelper.ExecuteScalar(connectionString, commandType, sql, parameters);
-            return result;
+            return SqlHelper.ExecuteScalar(connectionString, commandType, sql, parameters);
         }
         public object ExecuteScalar(string sql)
         {
             string connectionString = SqlHelper.GetConnectionString();
             CommandType commandType = System.Data.CommandType.Text;
-            Object result = SqlHelper.ExecuteScalar(connectionString, commandType, sql);
-            return result;
+            return SqlHelper.ExecuteScalar(connectionString, commandType, sql);
         }
         
         public DataSet FillDataSet(string fields, string table, string where, SqlParameter[] parameters)

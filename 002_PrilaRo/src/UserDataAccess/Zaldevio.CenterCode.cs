@@ -45,8 +45,7 @@ namespace UserDataAccess
             try
             {
                 conn.Open();
-                string retval = SaveRecord(conn, request);
-                return retval;
+                return SaveRecord(conn, request);
             }
             catch (Exception ex)
             {
@@ -151,8 +150,7 @@ namespace UserDataAccess
             try
             {
                 conn.Open();
-                string retval = UpdateRecord(conn, request);
-                return retval;
+                return UpdateRecord(conn, request);
             }
             catch (Exception ex)
             {
@@ -537,8 +535,7 @@ namespace UserDataAccess
         {
             string query = table;
             string ss = QueryScripts.BuildSortedPagedQuery(query, columns, strWhere, pageIndex, pageSize, orderBy, level);
-            DataSet ds = FillDataSet(ss, parameters);
-            return ds;
+            return FillDataSet(ss, parameters);
         }
 
 
@@ -599,8 +596,7 @@ namespace UserDataAccess
         {
             string query = table;
             string ss = QueryScripts.BuildSearchQuery(query, columns, strWhere, pageIndex, pageSize, orderBy);
-            DataSet ds = FillDataSet(ss, parameters);
-            return ds;
+            return FillDataSet(ss, parameters);
         }
 
 
