@@ -89,7 +89,7 @@ namespace ExamMarking
         }
 
         /// <summary>
-        /// A non-empty message from CheckAdd is returned unchanged and no connection is opened. An
+        /// A non-empty message from ValidateInsert is returned unchanged and no connection is opened. An
         /// id is generated only when the query has none, so a caller-supplied id is kept. The new
         /// id is written back into the query object, so the caller can read it after the call.
         /// </summary>
