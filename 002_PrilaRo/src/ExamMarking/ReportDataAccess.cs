@@ -191,7 +191,7 @@ namespace ExamMarking
 
         public string GetReport(string id)
         {
-            string strError = store.GetReport(id);
+            string strError = store.Delete(id);
             return strError;
         }
 

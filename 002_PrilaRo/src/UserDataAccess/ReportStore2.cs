@@ -618,7 +618,7 @@ namespace UserDataAccess {
         public string ReplaceUsers(string remoteTeachingId, string userIds) { return ExecuteNestedTransaction(remoteTeachingId, userIds); }
         public string InsertItems(SqlTransaction tran, string remoteTeachingId, QueryRequest14[] items, string previousId) { return SaveRecordBatch(tran, remoteTeachingId, items, previousId); }
         public string ChangeId(SqlTransaction tran, string remoteTeachingId, string remoteTeachingIdHide) { return UpdateRecordIdentifier(tran, remoteTeachingId, remoteTeachingIdHide); }
-        public string GetReport(string remoteTeachingId) { return RunInNewTransaction(remoteTeachingId); }
+        public string Delete(string remoteTeachingId) { return RunInNewTransaction(remoteTeachingId); }
         public Models.RemoteTeachingInfo Load(SqlTransaction tran, string remoteTeachingId) { return LoadRecord(tran, remoteTeachingId); }
         public string Count(SqlTransaction tran, string sWhere, SqlParameter[] cmdParams) { return CountRecordsWithParameters(tran, sWhere, cmdParams); }
         public DataSet Query(SqlTransaction tran, string fields, string table, string sWhere, SqlParameter[] cmdParams, int pageIndex, int pageSize, string orderBy, Level level) { return FillPagedDataSet(tran, fields, table, sWhere, cmdParams, pageIndex, pageSize, orderBy, level); }
