@@ -455,7 +455,7 @@ namespace UserDataAccess
             return "";
         }
 
-        public string CreateIdParameter(Models2.QueryRequest4 request)
+        public string CheckIdUnused(Models2.QueryRequest4 request)
         {
             string cmdText = StringUtil.FromBase64Text("SQBEAD0AQABJAEQA");
             SqlParameter[] array = new SqlParameter[1];
@@ -493,7 +493,7 @@ namespace UserDataAccess
 
         #region The names ExamMarking.SqlDataAccess2 calls these members by
         public string GetNewId() { return GetNextId(); }
-        public string ValidateInsert(Models2.QueryRequest4 request) { return CreateIdParameter(request); }
+        public string ValidateInsert(Models2.QueryRequest4 request) { return CheckIdUnused(request); }
         public string Insert(SqlConnection connection, Models2.QueryRequest4 request) { return SaveSubjectDetail(connection, request); }
         public string ValidateUpdate(Models2.QueryRequest4 request) { return ValidateSubjectExists(request); }
         public string Update(SqlTransaction transaction, Models2.QueryRequest4 request) { return SaveSubjectUser(transaction, request); }
