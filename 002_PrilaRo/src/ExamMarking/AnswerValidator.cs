@@ -74,7 +74,7 @@ namespace ExamMarking {
         /// <summary>
         /// The id for a new exam user row (TaskRepository.GetNextExamUserId).
         /// </summary>
-        public string GetNewId() { return textFormatter.GetConnectionString(); }
+        public string GetNewId() { return textFormatter.GetNewId(); }
         public void ChangeSortOrder(string id, int step, string where)
         {
             if (connectionMode == Level.High)
@@ -104,7 +104,7 @@ namespace ExamMarking {
         /// <returns>返回成功与否</returns>
         public string AddUserExam(Models.ReportFilter model)
         {
-            string error = textFormatter.ValidateAdd(model);
+            string error = textFormatter.ValidateInsert(model);
             if (!string.IsNullOrEmpty(error)) return error;
             if (string.IsNullOrEmpty(model.UnitCode)) model.UnitCode = this.userContext.UnitCode;
 
@@ -122,7 +122,7 @@ namespace ExamMarking {
         /// <returns>返回成功与否</returns>
         public string ModifyUserExam(Models.ReportFilter model)
         {
-            var error = textFormatter.ValidateModify(model);
+            var error = textFormatter.ValidateUpdate(model);
             if (!string.IsNullOrEmpty(error))
                 return error;
             if (string.IsNullOrEmpty(model.UnitCode)) model.UnitCode = this.userContext.UnitCode;
@@ -145,7 +145,7 @@ namespace ExamMarking {
         public string GetRandomString(string where)
         {
             textFormatter.SetAliases(aliases);
-            return textFormatter.GetRandomString(where);
+            return textFormatter.Delete(where);
         }
         /// <param name="where">传入的WHERE条件</param>
         public string ClearMarkers(string where)
@@ -237,7 +237,7 @@ namespace ExamMarking {
         public string Count(Models.ReportFilter model)
         {
             var command = BuildCommand(model);
-            return textFormatter.GetModelFromDatabase(command.Where, command.Parameters);
+            return textFormatter.Count(command.Where, command.Parameters);
         }
         #endregion
         #region 获取人员信息

@@ -42,7 +42,7 @@ namespace ExamMarking
 
         public string GetNewId()
         {
-            return this.dataAccess.GetConnectionString();
+            return this.dataAccess.GetNewId();
         }
 
         /// <summary>
@@ -89,13 +89,13 @@ namespace ExamMarking
         }
 
         /// <summary>
-        /// A non-empty message from CheckAdd is returned unchanged and no connection is opened. An
+        /// A non-empty message from ValidateInsert is returned unchanged and no connection is opened. An
         /// id is generated only when the query has none, so a caller-supplied id is kept. The new
         /// id is written back into the query object, so the caller can read it after the call.
         /// </summary>
         public string Insert(Models.PositionQuery query)
         {
-            string error = this.dataAccess.CheckAdd(query);
+            string error = this.dataAccess.ValidateInsert(query);
             if (string.IsNullOrEmpty(error))
             {
                 if (string.IsNullOrEmpty(query.PositionId))
@@ -106,7 +106,7 @@ namespace ExamMarking
                     connection.Open();
                     try
                     {
-                        return this.dataAccess.ExecuteAndReport(connection, query);
+                        return this.dataAccess.Insert(connection, query);
                     }
                     catch (Exception ex)
                     {
@@ -130,7 +130,7 @@ namespace ExamMarking
         /// </summary>
         public string Update(Models.PositionQuery query)
         {
-            string error = this.dataAccess.CheckUpdate(query);
+            string error = this.dataAccess.ValidateUpdate(query);
             if (string.IsNullOrEmpty(error))
             {
                 SqlConnection connection;
@@ -142,13 +142,13 @@ namespace ExamMarking
                     {
                         try
                         {
-                            string result = this.dataAccess.ExecuteInTransaction(transaction, query);
+                            string result = this.dataAccess.Update(transaction, query);
 
                             // Related records are moved to the new key only when the key actually
                             // changed and the update itself reported no error. The cascade's
                             // result then replaces the update's result.
                             if (query.OriginalId != query.CurrentId && string.IsNullOrEmpty(result))
-                                result = this.dataAccess.CascadeChange(transaction, query.OriginalId,
+                                result = this.dataAccess.ChangeId(transaction, query.OriginalId,
                                     query.CurrentId);
 
                             // A non-empty result means failure, so nothing from this call is
@@ -182,12 +182,12 @@ namespace ExamMarking
 
         public string Delete(string key)
         {
-            return this.dataAccess.LookupValue(key);
+            return this.dataAccess.Delete(key);
         }
 
         public Models.PositionQuery Load(string key)
         {
-            return this.dataAccess.BuildCommand(key);
+            return this.dataAccess.Load(key);
         }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace ExamMarking
         public string Count(Models.PositionQuery query)
         {
             App.Data2.CommandSpec spec = this.CreateCommandSpec(query);
-            return this.dataAccess.ReadScalar(spec.Where, spec.Parameters);
+            return this.dataAccess.Count(spec.Where, spec.Parameters);
         }
 
         /// <summary>
@@ -265,7 +265,7 @@ namespace ExamMarking
 
         public string GetSetting(string key)
         {
-            return this.dataAccess.GetSetting(key);
+            return this.dataAccess.GetPositionUserNames(key);
         }
 
         private App.Data2.CommandSpec CreateCommandSpec(Models.PositionQuery query)
@@ -276,7 +276,7 @@ namespace ExamMarking
 
         public string ResolveValue(string key, string defaultValue)
         {
-            return this.dataAccess.ResolveValue(key, defaultValue);
+            return this.dataAccess.DeleteReassigningUsers(key, defaultValue);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace ExamMarking
         public DataGateway7(UserContext userContext) { this.userContext = userContext; }
         public DataGateway7(string[] settings, UserContext userContext) { this.settings = settings; this.userContext = userContext; }
         public DataGateway7() { }
-        public string GetNewId() { return this.helper.GetConnectionString(); }
+        public string GetNewId() { return this.helper.GetNewId(); }
         public void ChangeSortOrder(string keyValue, int sortValue, string operatorName)
         {
             if (this.level == Level.High)
@@ -45,7 +45,7 @@ namespace ExamMarking
         }
         public string Insert(Request2 request)
         {
-            string error = this.helper.ValidateRequest(request);
+            string error = this.helper.ValidateInsert(request);
             if (!string.IsNullOrEmpty(error))
             {
                 return error;
@@ -58,7 +58,7 @@ namespace ExamMarking
             sqlConnection.Open();
             try
             {
-                return this.helper.ExecuteQuery(sqlConnection, request);
+                return this.helper.Insert(sqlConnection, request);
             }
             catch (Exception ex)
             {
@@ -71,7 +71,7 @@ namespace ExamMarking
         }
         public string Update(Request2 request)
         {
-            string error = this.helper.ValidateForSave(request);
+            string error = this.helper.ValidateUpdate(request);
             if (!string.IsNullOrEmpty(error))
             {
                 return error;
@@ -85,10 +85,10 @@ namespace ExamMarking
             SqlTransaction sqlTransaction = sqlConnection.BeginTransaction();
             try
             {
-                string text = this.helper.SaveInTransaction(sqlTransaction, request);
+                string text = this.helper.Update(sqlTransaction, request);
                 if (request.OldValue != request.NewValue && string.IsNullOrEmpty(text))
                 {
-                    text = this.helper.ApplyChange(sqlTransaction, request.OldValue, request.NewValue);
+                    text = this.helper.ChangeId(sqlTransaction, request.OldValue, request.NewValue);
                 }
                 if (!string.IsNullOrEmpty(text))
                 {
@@ -110,16 +110,16 @@ namespace ExamMarking
         }
         public string Delete(string key)
         {
-            return this.helper.GetSetting(key);
+            return this.helper.Delete(key);
         }
         public Request2 Load(string key)
         {
-            return this.helper.ResolveRequest(key);
+            return this.helper.Load(key);
         }
         public string Count(Request2 request)
         {
             CommandSpec t = this.CreateCommandSpec(request);
-            return this.helper.ExecuteScalar(t.WhereClause, t.Parameters);
+            return this.helper.Count(t.WhereClause, t.Parameters);
         }
         public DataSet FetchDataSet(Request2 request, int pageIndex, int pageSize)
         {

@@ -101,14 +101,14 @@ namespace ExamMarking
 		public string Insert(Models.QueryRequest12 request)
 		{
             //检查表名，有错误信息则直接返回
-            string tableCheck = dataAccess.CheckTableName(request);
+            string tableCheck = dataAccess.ValidateInsert(request);
             if (!string.IsNullOrEmpty(tableCheck))
             {
                 return tableCheck;
             }
 
 			if(string.IsNullOrEmpty(request.ItemId)) 
-					request.ItemId = dataAccess.NextId();
+					request.ItemId = dataAccess.GetNextSortNumber();
 			if(string.IsNullOrEmpty(request.OwnerCode))
 					request.OwnerCode = this.userContext.OwnerCode;
 
@@ -116,7 +116,7 @@ namespace ExamMarking
 			SqlConn.Open();
             try
             {
-                return dataAccess.SaveRecord(SqlConn, request);
+                return dataAccess.Insert(SqlConn, request);
                 
             }
             catch (System.Exception e)
@@ -138,7 +138,7 @@ namespace ExamMarking
 		public string Update(Models.QueryRequest12 request)
 		{
             //检查表名
-			string sheetCheck = dataAccess.CheckSheet(request);
+			string sheetCheck = dataAccess.ValidateUpdate(request);
 			if(!string.IsNullOrEmpty(sheetCheck))
                 return sheetCheck;
 
@@ -150,13 +150,13 @@ namespace ExamMarking
             System.Data.SqlClient.SqlTransaction SqlTran = SqlConn.BeginTransaction();//事务
 			try
 			{
-				string res = dataAccess.SaveInTransaction(SqlTran, request);
+				string res = dataAccess.Update(SqlTran, request);
 
                 bool skipHeader = request.SourceTable == request.TargetTable || !string.IsNullOrEmpty(res);
                 if (!skipHeader)
 				{
 					//添加数据表头
-					res = dataAccess.AddTableHeader(SqlTran, request.SourceTable, request.TargetTable);
+					res = dataAccess.ChangeId(SqlTran, request.SourceTable, request.TargetTable);
                 }
                 if (string.IsNullOrEmpty(res))
                     SqlTran.Commit();
@@ -224,7 +224,7 @@ namespace ExamMarking
         /// <param name="id">编号。</param>
         public string Delete(string id)
         {
-            return dataAccess.LookupText(id);
+            return dataAccess.Delete(id);
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace ExamMarking
         public string Count(Models.QueryRequest12 request)
         {
             App.Data2.CommandSpec spec = BuildCommandSpec(request);
-            return dataAccess.GetScalar(spec.WhereClause, spec.Parameters);
+            return dataAccess.Count(spec.WhereClause, spec.Parameters);
         }
 
 		/// <summary>

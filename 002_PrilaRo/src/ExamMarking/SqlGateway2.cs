@@ -97,7 +97,7 @@ namespace ExamMarking
         public string Insert(DataRequest6 request)
         {
             //1.取单元 
-            string iCourse = mHelper.Validate(request);
+            string iCourse = mHelper.ValidateInsert(request);
             if (!string.IsNullOrEmpty(iCourse))
             {
                 return iCourse;
@@ -111,7 +111,7 @@ namespace ExamMarking
                 tempConnection.Open();
                 try
                 {
-                    return mHelper.ExecuteCommand(tempConnection, request);
+                    return mHelper.Insert(tempConnection, request);
                 }
                 catch (Exception ex)
                 {
@@ -131,7 +131,7 @@ namespace ExamMarking
         public string Update(DataRequest6 request)
         {
             //1.取单元 
-            string iCheck = mHelper.PrepareRequest(request);
+            string iCheck = mHelper.ValidateUpdate(request);
             if (!string.IsNullOrEmpty(iCheck))
             {
                 return iCheck;
@@ -149,10 +149,10 @@ namespace ExamMarking
                     try
                     {
                         //4.新加或更新单元 
-                        string iResult=mHelper.ExecuteInTransaction(trans, request);
+                        string iResult=mHelper.Update(trans, request);
                         //2.保存是否存在排序
                         if (request.SortNum != request.OldSortNum && string.IsNullOrEmpty(iResult)) 
-                            iResult=mHelper.UpdateSortOrder(trans, request.SortNum, request.OldSortNum);
+                            iResult=mHelper.ChangeId(trans, request.SortNum, request.OldSortNum);
                         if (string.IsNullOrEmpty(iResult))
                            
                             trans.Commit();
@@ -185,7 +185,7 @@ namespace ExamMarking
         /// <param name="id">单元ID</param>
         public string Delete(string id)
         {
-            return mHelper.BuildQuery(id);
+            return mHelper.Delete(id);
         }
         #endregion
 
@@ -196,7 +196,7 @@ namespace ExamMarking
         /// <param name="id">试卷ID</param>
         public DataRequest6 Load(string id)
         {
-            return mHelper.CreateRequest(id);
+            return mHelper.Load(id);
         }
         #endregion
 
@@ -208,7 +208,7 @@ namespace ExamMarking
         public string Count(DataRequest6 request)
         {
             CommandSpec iParam = CreateSpec(request);
-            return mHelper.ExecuteScalar(iParam.WhereClause,iParam.Parameters);
+            return mHelper.Count(iParam.WhereClause,iParam.Parameters);
         }
         #endregion
         #region 查询ForumList（学生）========================================

@@ -40,7 +40,7 @@ namespace ExamMarking
 		#region 方法定义
 		public string GetNewId()
 		{			
-			return _dataLayer.GetConnectionString(null);
+			return _dataLayer.GetNewId(null);
 		}
 		
 		public void ChangeSortOrder(string paperTemplateID,int value,string condition){
@@ -103,7 +103,7 @@ namespace ExamMarking
 			{
 				string result=_dataLayer.Update(sqlTransaction,null,data);
 				if(data.Total!=data.StrucTotal && string.IsNullOrEmpty(result)){
-					result=_dataLayer.AdjustTotals(sqlTransaction,data.Total,data.StrucTotal);
+					result=_dataLayer.ChangeId(sqlTransaction,data.Total,data.StrucTotal);
 				}
 				if(!string.IsNullOrEmpty(result)){
 					sqlTransaction.Rollback();
@@ -124,7 +124,7 @@ namespace ExamMarking
 		}
         public string Delete(string paperTemplateID)
         {
-            return _dataLayer.GetValue(paperTemplateID);
+            return _dataLayer.Delete(paperTemplateID);
         }
         public PaperTemplateInfo Load(string paperTemplateID)
         {
@@ -134,7 +134,7 @@ namespace ExamMarking
 		{
             CommandSpec spec = BuildCommand(data);
             SqlTransaction sqlTran = null;
-            return _dataLayer.ExecuteScalar(sqlTran, spec.Condition, spec.Parameters);
+            return _dataLayer.Count(sqlTran, spec.Condition, spec.Parameters);
 		}
 		/// <summary>
 		/// 查询

@@ -20,14 +20,14 @@ namespace UserDataAccess
     public class PostRepository
     {
         //取得最新BBS ID
-        public string RunDefaultQuery()
+        public string GetLatestId()
         {
             string sql = StringUtil.FromBase64Text("with t (listid) as (" + "select top 1 BbsListID from SNI_BbsList order by id desc )" + "select Top 1  BbsListID from t where listid <'52000000'");
             object result = SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, sql);
             return result.ToString();
         }
         //取得下一个BBS ID
-        public string RunSecondaryQuery()
+        public string GetNewId()
         {
             string sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABpAHMAbgB1AGwAbAAoAG0AYQB4ACgAQgBiAHMATABpAHMAdABJAEQAKQAsADAAKQArADEAIABmAHIAbwBtACAAUwBOAEkAXwBCAGIAcwBMAGkAcwB0ACAAYgBsAA==");
             object result = SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, sql);
@@ -42,8 +42,7 @@ namespace UserDataAccess
             {
                 connection.Open();
 
-                string result = SaveRecordOnConnection(connection, post);
-                return result;
+                return SaveRecordOnConnection(connection, post);
             }
             catch (Exception ex)
             {
@@ -268,8 +267,7 @@ namespace UserDataAccess
             try
             {
                 connection.Open();
-                string result = UpdateRecordOnConnection(connection, post);
-                return result;
+                return UpdateRecordOnConnection(connection, post);
             }
             catch (Exception ex)
             {
@@ -419,7 +417,7 @@ namespace UserDataAccess
         }
 
         //修改BBS编号（含下级）
-        public string DeleteByKey(SqlTransaction transaction, string listId, string hiddenListId)
+        public string ChangeId(SqlTransaction transaction, string listId, string hiddenListId)
         {
             if (listId.Length > 8)
             {
@@ -436,7 +434,7 @@ namespace UserDataAccess
             {
                 string childId = table.Rows[i][0].ToString();
                 string newChildId = listId + childId.Substring(childId.Length - 2, 2);
-                string error = DeleteByKey(transaction, newChildId, childId);
+                string error = ChangeId(transaction, newChildId, childId);
                 if (!string.IsNullOrEmpty(error))
                 {
                     return error;
@@ -548,7 +546,7 @@ namespace UserDataAccess
         //删除BBS
         public string DeleteRecordChecked(SqlTransaction transaction, string listId)
         {
-            string error = ResetRecordState(transaction, listId);
+            string error = DeleteChildren(transaction, listId);
             if (!string.IsNullOrEmpty(error))
             {
                 return error;
@@ -681,8 +679,7 @@ namespace UserDataAccess
             {
                 where = StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereClause;
             }
-            string count = (SqlHelper.ExecuteScalar(connectionString, CommandType.Text, sql + where, parameters) ?? 0).ToString();
-            return count;
+            return (SqlHelper.ExecuteScalar(connectionString, CommandType.Text, sql + where, parameters) ?? 0).ToString();
         }
 
         //取得记录数
@@ -709,8 +706,7 @@ namespace UserDataAccess
                 where = StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereClause;
 
             }
-            string count = SqlHelper.ExecuteScalar(connectionString, CommandType.Text, sql + where).ToString();
-            return count;
+            return SqlHelper.ExecuteScalar(connectionString, CommandType.Text, sql + where).ToString();
         }
         //取得记录数
         public string CountRecordsByFilter(SqlTransaction transaction, string whereClause)
@@ -821,7 +817,7 @@ namespace UserDataAccess
             return FetchDataSetByQuery(sql, parameters);
         }
         //删除下级记录
-        public string ResetRecordState(SqlTransaction transaction, string listId)
+        public string DeleteChildren(SqlTransaction transaction, string listId)
         {
             SqlParameter[] parameters = new SqlParameter[1];
             string sql = StringUtil.FromBase64Text("ZABlAGwAZQB0AGUAIABTAE4ASQBfAEIAYgBzAEwAaQBzAHQAIAB3AGgAZQByAGUAIABTAE4ASQBfAEIAYgBzAEwAaQBzAHQASQBEAD0AQABTAE4ASQBfAEIAYgBzAEwAaQBzAHQASQBEAA==");

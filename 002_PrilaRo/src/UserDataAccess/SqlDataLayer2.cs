@@ -56,8 +56,7 @@ namespace UserDataAccess
 			try
 			{
 				conn.Open();
-				string sRet = SaveLearnTask(conn,taskInfo);
-				return sRet;
+				return SaveLearnTask(conn,taskInfo);
 			}
 			catch(Exception te)
 			{
@@ -401,8 +400,7 @@ namespace UserDataAccess
 			try
 			{
 				conn.Open();
-				string sRet = UpdateLearnTask(conn,taskInfo);
-				return sRet;
+				return UpdateLearnTask(conn,taskInfo);
 			}
 			catch(Exception te)
 			{
@@ -730,7 +728,7 @@ namespace UserDataAccess
 		}
 	      
 
-		public	string SaveTaskTransactional(string learnTaskId,string data)
+		public	string SetTaskUsers(string learnTaskId,string data)
 		{
 			using( SqlConnection conn = App.Data2.SqlHelper.CreateConnection()  )
 			{
@@ -741,7 +739,7 @@ namespace UserDataAccess
 				{
 					Models2.LearnTaskInfo oLearnTask = LoadLearnTask(learnTaskId);
 
-					string err = SaveTaskTransactional(oSqlTransaction,learnTaskId,data,learnTaskId,oLearnTask);
+					string err = SetTaskUsers(oSqlTransaction,learnTaskId,data,learnTaskId,oLearnTask);
 
 					if(string.IsNullOrEmpty(err))
 						oSqlTransaction.Commit();
@@ -768,7 +766,7 @@ namespace UserDataAccess
 		/// users of previousId that have not started (RemoveUnstartedTaskUsers) go first, and a user the task
 		/// holds already is not added twice.
 		/// </summary>
-		public	string SaveTaskTransactional(SqlTransaction trans,string learnTaskId,string userIds,string previousId,Models2.LearnTaskInfo task)
+		public	string SetTaskUsers(SqlTransaction trans,string learnTaskId,string userIds,string previousId,Models2.LearnTaskInfo task)
 		{
 			string ret = RemoveUnstartedTaskUsers(trans,previousId);
 			if(!string.IsNullOrEmpty(ret))
@@ -1113,15 +1111,13 @@ namespace UserDataAccess
 		public	DataSet FillTaskDataSet(string columns,string tableName,string where,SqlParameter[] parameters,int pageIndex,int pageSize,string orderBy,App.Data2.Level level)
 		{
 			string sSQL = App.Data2.QueryScripts.BuildSortedPagedQuery(tableName,columns,where,pageIndex,pageSize,orderBy,level);
-			DataSet ret = FillTaskDataSet(sSQL,parameters);
-			return ret;
+			return FillTaskDataSet(sSQL,parameters);
 		}
 
 		public	DataSet FillTaskDataSet(string columns,string tableName,string where,SqlParameter[] parameters,int pageIndex,int pageSize,string orderBy)
 		{
 			string sSQL = App.Data2.QueryScripts.BuildPagedQuery(tableName,columns,where,pageIndex,pageSize,orderBy);
-			DataSet ret = FillTaskDataSet(sSQL,parameters);
-			return ret;
+			return FillTaskDataSet(sSQL,parameters);
 		}
 
 		public	DataSet FillTaskDataSet(string columns,string tableName,string where,SqlParameter[] parameters)
@@ -1163,8 +1159,7 @@ namespace UserDataAccess
 		public	DataSet BuildTaskDataSet(string columns,string tableName,string where,SqlParameter[] parameters,int pageIndex,int pageSize,string orderBy)
 		{ 
 			string sSQL = App.Data2.QueryScripts.BuildSearchQuery(tableName,columns,where,pageIndex,pageSize,orderBy);
-			DataSet ret = FillTaskDataSet(sSQL,parameters);
-			return ret;
+			return FillTaskDataSet(sSQL,parameters);
 		}
 
 		public	string GetTaskUserIds(string learnTaskId)
