@@ -48,7 +48,7 @@ namespace DataAccess
         /// <summary>Deletes the type.</summary>
         public string DeleteQuestionType(string questionTypeId)
         {
-            return this.DeleteQuestionType(questionTypeId);
+            return base.DeleteQuestionType(questionTypeId);
         }
 
         public string ShiftQuestionTypeSortOrder(SqlTransaction transaction, string questionTypeId, string value)
