@@ -77,9 +77,9 @@ namespace DataAccess
         /// 获取当前值
         /// </summary>
         /// <returns></returns>
-        public string GetConnectionString()
+        public string GetLatestArticleId()
         {
-            return d_fac.GetCurrentValueReload();
+            return d_fac.GetLatestArticleId();
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace DataAccess
         /// <param name="id"></param>
         /// <param name="step"></param>
         /// <param name="condition"></param>
-        public void ExecuteProcedure(string id, int step, string condition)
+        public void ChangeSortOrder(string id, int step, string condition)
         {
             if (dbtype == LevelState.High)
             {
@@ -106,7 +106,7 @@ namespace DataAccess
         /// <param name="id"></param>
         /// <param name="step"></param>
         /// <param name="record"></param>
-        public void ExecuteProcedure(string id, int step, ItemRecord record)
+        public void ChangeSortOrder(string id, int step, ItemRecord record)
         {
             SqlCommandContext context = BuildCommandContext(record);
             if (dbtype == LevelState.High)
@@ -124,9 +124,9 @@ namespace DataAccess
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public string RunQuery(ItemRecord record)
+        public string Insert(ItemRecord record)
         {
-            string message = d_fac.CheckFileBoxId(record);
+            string message = d_fac.ValidateInsert(record);
             if (!string.IsNullOrEmpty(message))
             {
                 return message;
@@ -140,7 +140,7 @@ namespace DataAccess
             conn.Open();
             try
             {
-                return d_fac.SaveFileBox(conn, record);
+                return d_fac.Insert(conn, record);
             }
             catch (Exception ex)
             {
@@ -157,9 +157,9 @@ namespace DataAccess
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public string RunInTransaction(ItemRecord record)
+        public string Update(ItemRecord record)
         {
-            string message = d_fac.CheckFileBoxHide(record);
+            string message = d_fac.ValidateUpdate(record);
             if (!string.IsNullOrEmpty(message))
             {
                 return message;
@@ -174,10 +174,10 @@ namespace DataAccess
             SqlTransaction tran = conn.BeginTransaction();
             try
             {
-                string result = d_fac.SaveHiddenFileBox(tran, record);
+                string result = d_fac.Update(tran, record);
                 if (record.OriginalName != record.Name && string.IsNullOrEmpty(result))
                 {
-                    result = d_fac.ValidateFileBox(tran, record.OriginalName, record.Name);
+                    result = d_fac.MoveUsesToNewId(tran, record.OriginalName, record.Name);
                 }
 
                 if (string.IsNullOrEmpty(result))
@@ -206,10 +206,9 @@ namespace DataAccess
         /// </summary>
         /// <param name="ids"></param>
         /// <returns></returns>
-        public string BuildQueryText(string ids)
+        public string Delete(string ids)
         {
-            string result = d_fac.RunInTransaction(ids);
-            return result;
+            return d_fac.Delete(ids);
         }
 
         /// <summary>
@@ -217,9 +216,9 @@ namespace DataAccess
         /// </summary>
         /// <param name="id"></param>
         /// <returns></returns>
-        public ItemRecord CreateRequest(string id)
+        public ItemRecord Load(string id)
         {
-            return d_fac.LoadFileBoxRecord(id);
+            return d_fac.Load(id);
         }
 
         /// <summary>
@@ -227,11 +226,11 @@ namespace DataAccess
         /// </summary>
         /// <param name="record"></param>
         /// <returns></returns>
-        public string SerializeRequest(ItemRecord record)
+        public string Count(ItemRecord record)
         {
             SqlCommandContext context = BuildCommandContext(record);
 
-            return d_fac.CountFileBoxes(context.Condition, context.Parameters);
+            return d_fac.Count(context.Condition, context.Parameters);
         }
 
         /// <summary>

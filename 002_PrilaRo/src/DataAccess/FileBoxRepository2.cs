@@ -11,47 +11,47 @@ namespace DataAccess
     /// </summary>
     public class FileBoxRepository2 : global::UserDataAccess.SqlStore
     {
-        public string GetCurrentValueReload()
+        public string GetLatestArticleId()
         {
             return this.GetDefaultScalarText();
         }
 
         /// <summary>Before adding.</summary>
-        public string CheckFileBoxId(ItemRecord record)
+        public string ValidateInsert(ItemRecord record)
         {
             return this.CheckRecordExists(ToRequest(record));
         }
 
         /// <summary>Adds the row.</summary>
-        public string SaveFileBox(SqlConnection connection, ItemRecord record)
+        public string Insert(SqlConnection connection, ItemRecord record)
         {
             return this.SaveRecord(connection, ToRequest(record));
         }
 
         /// <summary>Before changing.</summary>
-        public string CheckFileBoxHide(ItemRecord record)
+        public string ValidateUpdate(ItemRecord record)
         {
             return this.CheckDuplicateRecord(ToRequest(record));
         }
 
         /// <summary>Changes the row whose id was OriginalName.</summary>
-        public string SaveHiddenFileBox(SqlTransaction transaction, ItemRecord record)
+        public string Update(SqlTransaction transaction, ItemRecord record)
         {
             return this.InsertRecord(transaction, ToRequest(record));
         }
 
-        public string ValidateFileBox(SqlTransaction transaction, string id, string linkId)
+        public string MoveUsesToNewId(SqlTransaction transaction, string id, string linkId)
         {
             return this.LinkRecords(transaction, id, linkId);
         }
 
         /// <summary>Deletes the row.</summary>
-        public string RunInTransaction(string id)
+        public string Delete(string id)
         {
             return this.SaveInTransaction(id);
         }
 
-        public ItemRecord LoadFileBoxRecord(string id)
+        public ItemRecord Load(string id)
         {
             QueryRequest2 request = this.LoadRecord(id);
             ItemRecord record = new ItemRecord();
@@ -61,7 +61,7 @@ namespace DataAccess
             return record;
         }
 
-        public string CountFileBoxes(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.CountRecords(where, parameters);
         }
