@@ -18,55 +18,55 @@ namespace DataAccess
         }
 
         /// <summary>The next sort number.</summary>
-        public string GetDefaultScalar()
+        public string GetNextSortNumber()
         {
             return this.NextValue(null, "SortNum");
         }
 
         /// <summary>Before adding: the id must be free.</summary>
-        public string CheckConfigIdentity(ItemHeaderRecord record)
+        public string ValidateInsert(ItemHeaderRecord record)
         {
             return this.CheckUnique(this.KeyColumn, record.CurrentId, null, "编号已存在。");
         }
 
         /// <summary>Adds the row.</summary>
-        public string SaveConfig(SqlConnection connection, ItemHeaderRecord record)
+        public string Insert(SqlConnection connection, ItemHeaderRecord record)
         {
             return this.Insert(connection, null, Columns, Values(record));
         }
 
         /// <summary>Before changing: the new id must be free unless it is the row's own.</summary>
-        public string ValidateSortNumber(ItemHeaderRecord record)
+        public string ValidateUpdate(ItemHeaderRecord record)
         {
             return this.CheckUnique(this.KeyColumn, record.CurrentId, record.OriginalId, "编号已存在。");
         }
 
         /// <summary>Changes the row whose id it had.</summary>
-        public string InsertConfig(SqlTransaction transaction, ItemHeaderRecord record)
+        public string Update(SqlTransaction transaction, ItemHeaderRecord record)
         {
             return this.Update(null, transaction, Columns, Values(record), record.OriginalId);
         }
 
         /// <summary>After an id changed: no other table keeps this id, so nothing follows.</summary>
-        public string PlaceholderQuery(SqlTransaction transaction, string id, string value)
+        public string MoveUsesToNewId(SqlTransaction transaction, string id, string value)
         {
             return "";
         }
 
         /// <summary>Deletes the row.</summary>
-        public string SaveInTransaction(string id)
+        public string Delete(string id)
         {
             return this.DeleteInTransaction(id);
         }
 
         /// <summary>The row; its values stay null when there is none.</summary>
-        public ItemHeaderRecord LoadConfig(string id)
+        public ItemHeaderRecord Load(string id)
         {
             return ToModel(this.LoadRow(null, id));
         }
 
         /// <summary>The count of rows the condition selects.</summary>
-        public string ExecuteScalarText(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.Count(null, where, parameters);
         }

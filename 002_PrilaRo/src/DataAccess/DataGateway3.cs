@@ -45,12 +45,12 @@ namespace DataAccess
         {
         }
 
-        public string GetConnectionString()
+        public string GetNextSortNumber()
         {
-            return configDataAccess.GetDefaultScalar();
+            return configDataAccess.GetNextSortNumber();
         }
 
-        public void WriteLog(string logName, int code, string message)
+        public void ChangeSortOrder(string logName, int code, string message)
         {
             if (this.levelState == LevelState.High)
                 QueryBuilder.WriteLog(
@@ -60,7 +60,7 @@ namespace DataAccess
                     "", "", logName, "", 0 - code, message);
         }
 
-        public void WriteCommandLog(string logName, int code, ItemHeaderRecord item)
+        public void ChangeSortOrder(string logName, int code, ItemHeaderRecord item)
         {
             var t = CreateCommandContext(item);
 
@@ -72,18 +72,18 @@ namespace DataAccess
                     "", "", logName, "", 0 - code, t.CommandText, t.Parameters);
         }
 
-        public string ExecuteWithMessage(ItemHeaderRecord item)
+        public string Insert(ItemHeaderRecord item)
         {
             string result;
 
-            if (string.IsNullOrEmpty(result = configDataAccess.CheckConfigIdentity(item)))
+            if (string.IsNullOrEmpty(result = configDataAccess.ValidateInsert(item)))
             {
                 SqlConnection connection = SqlHelper.CreateConnection();
 
                 connection.Open();
                 try
                 {
-                    return configDataAccess.SaveConfig(connection, item);
+                    return configDataAccess.Insert(connection, item);
                 }
                 catch (Exception e)
                 {
@@ -98,9 +98,9 @@ namespace DataAccess
             return result;
         }
 
-        public string ExecuteInTransaction(ItemHeaderRecord item)
+        public string Update(ItemHeaderRecord item)
         {
-            string result = configDataAccess.ValidateSortNumber(item);
+            string result = configDataAccess.ValidateUpdate(item);
             if (!string.IsNullOrEmpty(result))
                 return result;
 
@@ -111,14 +111,14 @@ namespace DataAccess
 
             try
             {
-                result = configDataAccess.InsertConfig(transaction, item);
+                result = configDataAccess.Update(transaction, item);
 
                 if (string.IsNullOrEmpty(result))
                 {
                     if (item.OriginalId != item.CurrentId)
                     {
                         result =
-                            configDataAccess.PlaceholderQuery(transaction, item.OriginalId, item.CurrentId);
+                            configDataAccess.MoveUsesToNewId(transaction, item.OriginalId, item.CurrentId);
                         if (string.IsNullOrEmpty(result))
                             transaction.Commit();
                         else
@@ -142,20 +142,20 @@ namespace DataAccess
             }
         }
 
-        public string LookupCommandText(string key)
+        public string Delete(string key)
         {
-            return configDataAccess.SaveInTransaction(key);
+            return configDataAccess.Delete(key);
         }
 
-        public ItemHeaderRecord LoadCommand(string key)
+        public ItemHeaderRecord Load(string key)
         {
-            return configDataAccess.LoadConfig(key);
+            return configDataAccess.Load(key);
         }
 
-        public string GetScalar(ItemHeaderRecord item)
+        public string Count(ItemHeaderRecord item)
         {
             var t = CreateCommandContext(item);
-            return configDataAccess.ExecuteScalarText(
+            return configDataAccess.Count(
                         t.CommandText,
                         t.Parameters);
         }
