@@ -40,12 +40,12 @@ namespace DataAccess
 		{
 		}
 
-		public string GetConnectionString()
+		public string GetNextSortNumber()
 		{
-            return relationService.NextSortOrderDefault();
+            return relationService.GetNextSortNumber();
 		}
 
-		public void ExecuteCommand(string sql, int initTimeout, string parms)
+		public void ChangeSortOrder(string sql, int initTimeout, string parms)
 		{
             if (DBMode == LevelState.High)
             {
@@ -57,7 +57,7 @@ namespace DataAccess
             }
         }
 
-		public void ExecuteCommand(string sql, int initTimeout, NameTriple model)
+		public void ChangeSortOrder(string sql, int initTimeout, NameTriple model)
 		{
             SqlCommandContext myModel = initHX2Model(model);
             if (DBMode == LevelState.High)
@@ -91,7 +91,7 @@ namespace DataAccess
                             string ret;
                             if (strWhere == TextCodec.DecodeBase64("OQA5AA=="))
                             {
-                                ret = relationService.SaveRelationInTransaction(strWhereArr[i]);
+                                ret = relationService.Delete(strWhereArr[i]);
                                 if (!string.IsNullOrEmpty(ret))
                                 {
                                     tran.Rollback();
@@ -123,9 +123,9 @@ namespace DataAccess
             }
         }
 
-        public string ExecuteInTransaction(NameTriple model)
+        public string Update(NameTriple model)
 		{
-            string retValue = relationService.CheckDuplicateRelation(model);
+            string retValue = relationService.ValidateUpdate(model);
             if (!string.IsNullOrEmpty(retValue))
                 return retValue;
             using (SqlConnection conn = SqlHelper.CreateConnection())
@@ -134,10 +134,10 @@ namespace DataAccess
                 SqlTransaction tran = conn.BeginTransaction();
                 try
                 {
-                    retValue = relationService.UpdateSubjectRelation(tran, model);
+                    retValue = relationService.Update(tran, model);
                     if (model.OriginalKey != model.CurrentKey && string.IsNullOrEmpty(retValue))
                     {
-                        retValue = relationService.CheckSubjectRelation(tran, model.OriginalKey, model.CurrentKey);
+                        retValue = relationService.MoveUsesToNewId(tran, model.OriginalKey, model.CurrentKey);
                     }
                     if (string.IsNullOrEmpty(retValue))
                     {
@@ -168,30 +168,29 @@ namespace DataAccess
 
         #region ExtensionMethod
 
-        public string ResolveObjectName(string id)
+        public string Delete(string id)
         {
-            string R1 = relationService.SaveRelationInTransaction(id);
-            return R1;
+            return relationService.Delete(id);
 
         }
 
-        public NameTriple LookupRequest(string id)
+        public NameTriple Load(string id)
         {
-            return relationService.GetSubjectRelation(id);
+            return relationService.Load(id);
         }
 
-        public string ExecuteWithParameters(NameTriple model)
+        public string Count(NameTriple model)
         {
             SqlCommandContext myModel = initHX2Model(model);
-            return relationService.ExecuteWhereScalar(myModel.sql, myModel.parms);
+            return relationService.Count(myModel.sql, myModel.parms);
         }
 
-        #region QueryScalarValue
+        #region Insert
 
-        public string QueryScalarValue(NameTriple model)
+        public string Insert(NameTriple model)
         {
 
-            string retValue = relationService.FindExistingRelationId(model);
+            string retValue = relationService.ValidateInsert(model);
             if (!string.IsNullOrEmpty(retValue))
                 return retValue;
             using (SqlConnection conn = SqlHelper.CreateConnection())
@@ -199,7 +198,7 @@ namespace DataAccess
                 conn.Open();
                 try
                 {
-                    return relationService.SaveSubjectRelation(conn, model);
+                    return relationService.Insert(conn, model);
                 }
                 catch (Exception ex)
                 {

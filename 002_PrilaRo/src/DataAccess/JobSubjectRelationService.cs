@@ -18,43 +18,43 @@ namespace DataAccess
         }
 
         /// <summary>The next sort number.</summary>
-        public string NextSortOrderDefault()
+        public string GetNextSortNumber()
         {
             return this.NextValue(null, "SortNum");
         }
 
         /// <summary>Before adding: the id must be free.</summary>
-        public string FindExistingRelationId(NameTriple record)
+        public string ValidateInsert(NameTriple record)
         {
             return this.CheckUnique(this.KeyColumn, record.CurrentKey, null, "编号已存在。");
         }
 
         /// <summary>Adds the row.</summary>
-        public string SaveSubjectRelation(SqlConnection connection, NameTriple record)
+        public string Insert(SqlConnection connection, NameTriple record)
         {
             return this.Insert(connection, null, Columns, Values(record));
         }
 
         /// <summary>Before changing: the new id must be free unless it is the row's own.</summary>
-        public string CheckDuplicateRelation(NameTriple record)
+        public string ValidateUpdate(NameTriple record)
         {
             return this.CheckUnique(this.KeyColumn, record.CurrentKey, record.OriginalKey, "编号已存在。");
         }
 
         /// <summary>Changes the row whose id it had.</summary>
-        public string UpdateSubjectRelation(SqlTransaction transaction, NameTriple record)
+        public string Update(SqlTransaction transaction, NameTriple record)
         {
             return this.Update(null, transaction, Columns, Values(record), record.OriginalKey);
         }
 
         /// <summary>After an id changed: no other table keeps this id, so nothing follows.</summary>
-        public string CheckSubjectRelation(SqlTransaction transaction, string id, string value)
+        public string MoveUsesToNewId(SqlTransaction transaction, string id, string value)
         {
             return "";
         }
 
         /// <summary>Deletes the row.</summary>
-        public string SaveRelationInTransaction(string id)
+        public string Delete(string id)
         {
             return this.DeleteInTransaction(id);
         }
@@ -66,13 +66,13 @@ namespace DataAccess
         }
 
         /// <summary>The row; its values stay null when there is none.</summary>
-        public NameTriple GetSubjectRelation(string id)
+        public NameTriple Load(string id)
         {
             return ToModel(this.LoadRow(null, id));
         }
 
         /// <summary>The count of rows the condition selects.</summary>
-        public string ExecuteWhereScalar(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.Count(null, where, parameters);
         }

@@ -12,43 +12,43 @@ namespace UserDataAccess
     {
         public string GetConnectionString()
         {
-            return this.NextSortOrderDefault();
+            return this.GetNextSortNumber();
         }
 
         /// <summary>Before adding.</summary>
         public string ValidateRequest(Models.QueryRequest3 request)
         {
-            return this.FindExistingRelationId(ToRecord(request));
+            return this.ValidateInsert(ToRecord(request));
         }
 
         /// <summary>Adds the row on the open connection.</summary>
         public string QueryScalar(SqlConnection connection, Models.QueryRequest3 request)
         {
-            return this.SaveSubjectRelation(connection, ToRecord(request));
+            return this.Insert(connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
         public string CheckRequest(Models.QueryRequest3 request)
         {
-            return this.CheckDuplicateRelation(ToRecord(request));
+            return this.ValidateUpdate(ToRecord(request));
         }
 
         /// <summary>Changes the row whose id was OriginalValue.</summary>
         public string ExecuteInTransaction(SqlTransaction transaction, Models.QueryRequest3 request)
         {
-            return this.UpdateSubjectRelation(transaction, ToRecord(request));
+            return this.Update(transaction, ToRecord(request));
         }
 
         /// <summary>After a row's id changed.</summary>
         public string ApplyChanges(SqlTransaction transaction, string id, string value)
         {
-            return this.CheckSubjectRelation(transaction, id, value);
+            return this.MoveUsesToNewId(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
         public string CheckField(string id)
         {
-            return this.SaveRelationInTransaction(id);
+            return this.Delete(id);
         }
 
         public string JoinValues(SqlTransaction transaction, string id, string state)
@@ -58,7 +58,7 @@ namespace UserDataAccess
 
         public Models.QueryRequest3 ResolveRequest(string id)
         {
-            Models2.NameTriple record = this.GetSubjectRelation(id);
+            Models2.NameTriple record = this.Load(id);
             Models.QueryRequest3 request = new Models.QueryRequest3();
             request.CurrentValue = record.CurrentKey;
             request.OriginalValue = record.OriginalKey;
@@ -68,7 +68,7 @@ namespace UserDataAccess
         /// <summary>The count of rows that match the condition.</summary>
         public string BuildQuery(string where, SqlParameter[] parameters)
         {
-            return this.ExecuteWhereScalar(where, parameters);
+            return this.Count(where, parameters);
         }
 
         public DataSet GetDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
