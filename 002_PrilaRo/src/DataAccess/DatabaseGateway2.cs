@@ -35,13 +35,13 @@ namespace DataAccess
         }
         #region 基本方法
 
-        public string GetServerName()
+        public string GetNewId()
         {
             return this.myDAL.QueryNextId();
         }
 
         #region 排      序
-        public void ExecuteUpdate(string id, int step, string filter)
+        public void ChangeSortOrder(string id, int step, string filter)
         {
             if (this.level == LevelState.High)
             {
@@ -53,7 +53,7 @@ namespace DataAccess
             }
         }
 
-        public void ExecuteUpdate(string id, int step, LookupItem item)
+        public void ChangeSortOrder(string id, int step, LookupItem item)
         {
             SqlCommandContext context = this.BuildContext(item);
             if (this.level == LevelState.High)
@@ -68,7 +68,7 @@ namespace DataAccess
         #endregion
 
         #region 增      加
-        public string ExecuteScalar(LookupItem item)
+        public string Insert(LookupItem item)
         {
             string msg = this.myDAL.CheckNameUnique(item);
             if (!string.IsNullOrEmpty(msg))
@@ -91,7 +91,7 @@ namespace DataAccess
         #endregion
 
         #region 更      新
-        public string ExecuteScalarInTransaction(LookupItem item)
+        public string Update(LookupItem item)
         {
             string msg = this.myDAL.CheckIdentifiers(item);
             if (!string.IsNullOrEmpty(msg))
@@ -130,20 +130,19 @@ namespace DataAccess
         #endregion
 
         #region 删      除
-        public string ResolveName(string IDs)
+        public string Delete(string IDs)
         {
-            string msg = this.myDAL.DeleteRecord(IDs);
-            return msg;
+            return this.myDAL.DeleteRecord(IDs);
         }
         #endregion
 
         #region 查      询
-        public LookupItem LoadRequest(string id)
+        public LookupItem Load(string id)
         {
             return this.myDAL.FindRecord(id);
         }
 
-        public string GetQueryText(LookupItem item)
+        public string Count(LookupItem item)
         {
             SqlCommandContext context = this.BuildContext(item);
             return this.myDAL.CountRecords(context.CommandText, context.Parameters);
