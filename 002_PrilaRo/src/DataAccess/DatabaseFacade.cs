@@ -38,12 +38,12 @@ namespace  DataAccess
         {
             ResultOffset = 0;
         }
-        public string GetConnectionString()
+        public string GetNextId()
         {
             return repository.GetNextId();
         }
 
-        public void ExecuteCommand(string strOpType, int intSortNum, string strRemark)
+        public void ChangeSortOrder(string strOpType, int intSortNum, string strRemark)
         {
             if (levelState == App.Data.LevelState.High)
             {
@@ -59,7 +59,7 @@ namespace  DataAccess
             }
         }
 
-        public void ExecuteCommand(string strOpType, int intSortNum, Models2.TextPair _UserManarkingQuestion)
+        public void ChangeSortOrder(string strOpType, int intSortNum, Models2.TextPair _UserManarkingQuestion)
         {
             App.Data.SqlCommandContext _DbInfo = CreateCommandContext(_UserManarkingQuestion);
             if (levelState == App.Data.LevelState.High)
@@ -77,7 +77,7 @@ namespace  DataAccess
         }
 
         #region 增加方法
-		public string ExecuteRequest(Models2.TextPair  _UserManarkingQuestion)
+		public string Insert(Models2.TextPair  _UserManarkingQuestion)
 		{
 			string strResult = repository.IsUserQuestionTypeUnused(_UserManarkingQuestion);
 			if(!string.IsNullOrEmpty(strResult))
@@ -104,7 +104,7 @@ namespace  DataAccess
         #endregion
 
         #region 修改方法
-        public string ExecuteInTransaction(Models2.TextPair  _UserManarkingQuestion)
+        public string Update(Models2.TextPair  _UserManarkingQuestion)
 		{
 			string strResult = repository.ValidateQuestionType(_UserManarkingQuestion);
 			if(!string.IsNullOrEmpty(strResult))
@@ -147,22 +147,20 @@ namespace  DataAccess
 
         #region 删除方法
         //删除接口
-        public string LoadText(string strId)
+        public string Delete(string strId)
         {
-            string strResult = "";
-            strResult = repository.SaveQuestionTypeInTransaction(strId);
-            return strResult;
+            return repository.SaveQuestionTypeInTransaction(strId);
         }
         #endregion
 
 		#region 获取实体对象
-		public Models2.TextPair GetRequest(string strId)
+		public Models2.TextPair Load(string strId)
 		{
 			return (repository.GetQuestionType(strId));
 		}
 		#endregion
 
-        public string ExecuteScalar(Models2.TextPair _UserManarkingQuestion)
+        public string Count(Models2.TextPair _UserManarkingQuestion)
         {
             App.Data.SqlCommandContext _DbInfo = CreateCommandContext(_UserManarkingQuestion);
             return repository.CountQuestionTypes(_DbInfo.CommandText, _DbInfo.Parameters);
