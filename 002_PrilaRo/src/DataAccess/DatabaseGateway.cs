@@ -46,18 +46,18 @@ namespace DataAccess {
 		
 	}//end of constructor method.
 
-	public string GetConnectionString() {
+	public string GetNewId() {
 		return dbAccess.GetMaxSequenceValue();
 	}
 
-	public void ExecuteProcedure(string operatorLevelID, int step, string condition) {
+	public void ChangeSortOrder(string operatorLevelID, int step, string condition) {
 		if (levelState == LevelState.High)
 			QueryBuilder.MoveSortOrder(TextCodec.DecodeBase64("UwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsAA=="), TextCodec.DecodeBase64("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbABJAEQA"), operatorLevelID, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, condition);
 		else
 			QueryBuilder.MoveSortOrder(TextCodec.DecodeBase64("UwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsAA=="), TextCodec.DecodeBase64("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbABJAEQA"), operatorLevelID, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, condition);
 	}
 
-	public void ExecuteProcedure(string operatorLevelID, int step, TextQuintet operatorLevel) {
+	public void ChangeSortOrder(string operatorLevelID, int step, TextQuintet operatorLevel) {
 		SqlCommandContext context = BuildContext(operatorLevel);
 		if (levelState == LevelState.High)
 			QueryBuilder.MoveSortOrder(TextCodec.DecodeBase64("UwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsAA=="), TextCodec.DecodeBase64("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbABJAEQA"), operatorLevelID, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, context.Condition, context.Parameters);
@@ -65,7 +65,7 @@ namespace DataAccess {
 			QueryBuilder.MoveSortOrder(TextCodec.DecodeBase64("UwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsAA=="), TextCodec.DecodeBase64("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbABJAEQA"), operatorLevelID, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, context.Condition, context.Parameters);
 	}
 
-	public string RunQuery(TextQuintet operatorLevel) {
+	public string Insert(TextQuintet operatorLevel) {
 		string checkStr = dbAccess.ValidateOperatorLevel(operatorLevel);
 		if (!string.IsNullOrEmpty(checkStr))
 			return checkStr;
@@ -84,7 +84,7 @@ namespace DataAccess {
 		}
 	}
 
-	public string RunInTransaction(TextQuintet operatorLevel) {
+	public string Update(TextQuintet operatorLevel) {
 		string checkStr = dbAccess.ValidateOperatorLevelUpdate(operatorLevel);
 		if (!string.IsNullOrEmpty(checkStr))
 			return checkStr;
@@ -110,12 +110,11 @@ namespace DataAccess {
 		}
 	}
 
-	public string LookupValue(string operatorLevelID) {
-		string checkStr = dbAccess.DeleteOperatorLevel(operatorLevelID);
-		return checkStr;
+	public string Delete(string operatorLevelID) {
+		return dbAccess.DeleteOperatorLevel(operatorLevelID);
 	}
 
-	public string JoinValues(string operatorLevelIDs, string state) {
+	public string RunBatch(string operatorLevelIDs, string state) {
 		if (string.IsNullOrEmpty(state))
 			return TextCodec.DecodeBase64("");
 
@@ -153,31 +152,28 @@ namespace DataAccess {
 		}
 	}
 
-	public TextQuintet CreateRequest(string operatorLevelID) {
+	public TextQuintet Load(string operatorLevelID) {
 		return dbAccess.GetOperatorLevel(operatorLevelID);
 	}
 
-	public string ExecuteScalar(TextQuintet operatorLevel) {
+	public string Count(TextQuintet operatorLevel) {
 		SqlCommandContext context = BuildContext(operatorLevel);
 		return dbAccess.CountOperatorLevels(context.Condition, context.Parameters);
 	}
 
 	public DataSet FetchPage(TextQuintet operatorLevel, int startNum, int rowNum){
 		SqlCommandContext context = BuildContext(operatorLevel);
-		DataSet ds = dbAccess.GetPagedOperatorLevels(TextCodec.DecodeBase64("bwBsAC4ATwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbABJAEQALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAEMAbwBkAGUALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAE4AYQBtAGUA"), TextCodec.DecodeBase64("UwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsAA=="), context.Condition, context.Parameters, startNum, rowNum, TextCodec.DecodeBase64("bwBsAC4AcwBvAHIAdABOAHUAbQA="), levelState);
-		return ds;
+		return dbAccess.GetPagedOperatorLevels(TextCodec.DecodeBase64("bwBsAC4ATwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbABJAEQALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAEMAbwBkAGUALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAE4AYQBtAGUA"), TextCodec.DecodeBase64("UwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsAA=="), context.Condition, context.Parameters, startNum, rowNum, TextCodec.DecodeBase64("bwBsAC4AcwBvAHIAdABOAHUAbQA="), levelState);
 	}
 
 	public DataSet FetchPageSorted(TextQuintet operatorLevel, int startNum, int rowNum, string orderBy, LevelState state){
 		SqlCommandContext context = BuildContext(operatorLevel);
-		DataSet ds = dbAccess.GetPagedOperatorLevels(TextCodec.DecodeBase64("bwBsAC4ATwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbABJAEQALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAEMAbwBkAGUALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAE4AYQBtAGUA"), TextCodec.DecodeBase64("UwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsAA=="), context.Condition, context.Parameters, startNum, rowNum, orderBy, state);
-		return ds;
+		return dbAccess.GetPagedOperatorLevels(TextCodec.DecodeBase64("bwBsAC4ATwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbABJAEQALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAEMAbwBkAGUALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAE4AYQBtAGUA"), TextCodec.DecodeBase64("UwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsAA=="), context.Condition, context.Parameters, startNum, rowNum, orderBy, state);
 	}
 
 	public DataSet Fetch(TextQuintet operatorLevel){
 		SqlCommandContext context = BuildContext(operatorLevel);
-		DataSet ds = dbAccess.SearchOperatorLevels(TextCodec.DecodeBase64("bwBsAC4ATwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbABJAEQALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAEMAbwBkAGUALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAE4AYQBtAGUA"), TextCodec.DecodeBase64("UwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsAA=="), context.Condition, context.Parameters);
-		return ds;
+		return dbAccess.SearchOperatorLevels(TextCodec.DecodeBase64("bwBsAC4ATwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbABJAEQALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAEMAbwBkAGUALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAE4AYQBtAGUA"), TextCodec.DecodeBase64("UwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsAA=="), context.Condition, context.Parameters);
 	}
 
 	public DataSet FetchByLevelId(string operatorLevelID){
@@ -190,8 +186,7 @@ namespace DataAccess {
 
 	public DataSet FetchPageFiltered(TextQuintet operatorLevel, int startNum, int rowNum, string orderBy){
 		SqlCommandContext context = BuildContext(operatorLevel);
-		DataSet ds = dbAccess.GetPagedOperatorLevels(TextCodec.DecodeBase64("bwBsAC4ATwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbABJAEQALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAEMAbwBkAGUALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAE4AYQBtAGUA"), TextCodec.DecodeBase64("UwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsAA=="), context.Condition, context.Parameters, startNum, rowNum, orderBy);
-		return ds;
+		return dbAccess.GetPagedOperatorLevels(TextCodec.DecodeBase64("bwBsAC4ATwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbABJAEQALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAEMAbwBkAGUALABvAGwALgBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsAE4AYQBtAGUA"), TextCodec.DecodeBase64("UwBOAEQAXwBPAHAAZQByAGEAdABvAHIATABlAHYAZQBsACAAbwBsAA=="), context.Condition, context.Parameters, startNum, rowNum, orderBy);
 	}
 
 	private SqlCommandContext BuildContext(TextQuintet operatorLevel){

@@ -105,7 +105,7 @@ namespace PrilaRo.Web.Dictionary
                     ShowMessage("Error04");
                     return;
                 }
-                bhExceptionMessage = bh.RunInTransaction(p);
+                bhExceptionMessage = bh.Update(p);
             }
             else
             {
@@ -114,7 +114,7 @@ namespace PrilaRo.Web.Dictionary
                     ShowMessage("Error04");
                     return;
                 }
-                bhExceptionMessage = bh.RunQuery(p);
+                bhExceptionMessage = bh.Insert(p);
             }
 
             if (string.IsNullOrEmpty(bhExceptionMessage) || WebHelpers.IsInteger(bhExceptionMessage))
@@ -142,7 +142,7 @@ namespace PrilaRo.Web.Dictionary
             ConfigurationRecord user = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.DecodeBase64("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + TextCodec.DecodeBase64("7Iee8Inn")];
             DatabaseGateway bh = new DatabaseGateway(connectionInfo, user);
             TextQuintet where = CreateCriteria();
-            string text = bh.ExecuteScalar(where);
+            string text = bh.Count(where);
             Pager1.RecordCount = int.Parse(text);
 
             DataSet DSreturn = null;
@@ -164,10 +164,10 @@ namespace PrilaRo.Web.Dictionary
             if (string.IsNullOrEmpty(strId))
             {
                 hdfOperatorLevelIDHide.Value = "";
-                edtOperatorLevelID.Text = bh.GetConnectionString();
+                edtOperatorLevelID.Text = bh.GetNewId();
                 return;
             }
-            TextQuintet m = bh.CreateRequest(strId);
+            TextQuintet m = bh.Load(strId);
             this.entityToData(m);
         }
 
@@ -232,7 +232,7 @@ namespace PrilaRo.Web.Dictionary
                 ConfigurationRecord user = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.DecodeBase64("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + TextCodec.DecodeBase64("7Iee8Inn")];
                 DatabaseGateway bh = new DatabaseGateway(connectionInfo, user);
 
-                string oString = bh.LookupValue(e.CommandArgument.ToString());
+                string oString = bh.Delete(e.CommandArgument.ToString());
                 if (string.IsNullOrEmpty(oString) == false)
                 {
                     ShowMessage(oString); return;
@@ -259,7 +259,7 @@ namespace PrilaRo.Web.Dictionary
             ConfigurationRecord user = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.DecodeBase64("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + TextCodec.DecodeBase64("7Iee8Inn")];
             DatabaseGateway bh = new DatabaseGateway(connectionInfo, user);
             TextQuintet op = CreateCriteria();
-            bh.ExecuteProcedure(e.CommandArgument.ToString(), -1, op);
+            bh.ChangeSortOrder(e.CommandArgument.ToString(), -1, op);
 
             RefreshCache(TextCodec.DecodeBase64("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbAA="));
             this.BindData();
@@ -277,7 +277,7 @@ namespace PrilaRo.Web.Dictionary
             ConfigurationRecord user = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.DecodeBase64("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + TextCodec.DecodeBase64("7Iee8Inn")];
             DatabaseGateway bh = new DatabaseGateway(connectionInfo, user);
             TextQuintet op = CreateCriteria();
-            bh.ExecuteProcedure(e.CommandArgument.ToString(), 1, op);
+            bh.ChangeSortOrder(e.CommandArgument.ToString(), 1, op);
 
             RefreshCache(TextCodec.DecodeBase64("TwBwAGUAcgBhAHQAbwByAEwAZQB2AGUAbAA="));
             this.BindData();
