@@ -29,12 +29,12 @@ public class DatabaseGateway3
         this.configuration = configuration;
     }
 
-    public string GetConnectionString()
+    public string GetNextSortNumber()
     {
        return helper.RunEmptyScalar();
     }
 
-    public void ExecuteCommand(string id, int offset, string condition)
+    public void ChangeSortOrder(string id, int offset, string condition)
     {
         switch (levelState)
         {
@@ -46,7 +46,7 @@ public class DatabaseGateway3
                 break;
         }
     }
-    public void ExecuteCommand(string id, int offset, Models2.SummaryRecord record)
+    public void ChangeSortOrder(string id, int offset, Models2.SummaryRecord record)
     {
         App.Data.SqlCommandContext context = BuildContext(record);
         switch (levelState)
@@ -59,7 +59,7 @@ public class DatabaseGateway3
                 break;
         }
     }
-    public string ExecuteWithResult(Models2.SummaryRecord record)
+    public string Insert(Models2.SummaryRecord record)
     {
         string result = helper.CheckDuplicateName(record);
         if (!string.IsNullOrEmpty(result)) return result;
@@ -82,7 +82,7 @@ public class DatabaseGateway3
             }
         }
     }
-    public string ExecuteInTransaction(Models2.SummaryRecord record)
+    public string Update(Models2.SummaryRecord record)
 	{
         string result = helper.CheckDuplicateCode(record);
 		if (!string.IsNullOrEmpty(result)) return result;
@@ -117,13 +117,12 @@ public class DatabaseGateway3
         }
     }
 
-    public string ValidateIdentifier(string id)
+    public string Delete(string id)
     {
-        string result = helper.SaveInTransaction(id);
-        return result;
+        return helper.SaveInTransaction(id);
     }
 
-    public string JoinDelimited(string ids, string state)
+    public string RunBatch(string ids, string state)
     {
         if (string.IsNullOrEmpty(state))
             return "";
@@ -171,12 +170,12 @@ public class DatabaseGateway3
         }
     }
 
-    public Models2.SummaryRecord CreateContext(string id)
+    public Models2.SummaryRecord Load(string id)
     {
         return helper.LoadEntity(id);
     }
 
-    public string ExecuteScalar(Models2.SummaryRecord record)
+    public string Count(Models2.SummaryRecord record)
     {
         App.Data.SqlCommandContext context = BuildContext(record);
         return helper.CountRecords(context.WhereClause, context.Parameters);
