@@ -33,11 +33,11 @@ namespace DataAccess
 		{
 		}
 
-		public string GetConnectionString()
+		public string GetNewId()
 		{
 			return SOBLL.NextRaceListId();
 		}
-		public void RecordEntry(string raceListID,int iCount,string errMsg)
+		public void ChangeSortOrder(string raceListID,int iCount,string errMsg)
 		{
 			if(myDBSource==LevelState.High){
 				QueryBuilder.AdjustSortNumber(TextCodec.DecodeBase64("UwBOAFAAXwBSAGEAYwBlAEwAaQBzAHQAIAByAGwA"),TextCodec.DecodeBase64("UgBhAGMAZQBMAGkAcwB0AEkARAA="),raceListID,TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="),iCount,errMsg);
@@ -45,7 +45,7 @@ namespace DataAccess
 			else
 				QueryBuilder.AdjustSortNumber(TextCodec.DecodeBase64("UwBOAFAAXwBSAGEAYwBlAEwAaQBzAHQAIAByAGwA"),TextCodec.DecodeBase64("UgBhAGMAZQBMAGkAcwB0AEkARAA="),raceListID,TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="),-iCount,errMsg);
 		}
-		public void RecordEntryFromRequest(string raceListID,int iCount,DocumentRecord opr)
+		public void ChangeSortOrder(string raceListID,int iCount,DocumentRecord opr)
 		{
 			SqlCommandContext cmd=BuildCommand(opr);
 			if (myDBSource==LevelState.High)
@@ -56,7 +56,7 @@ namespace DataAccess
 				QueryBuilder.AdjustSortNumber(TextCodec.DecodeBase64("UwBOAFAAXwBSAGEAYwBlAEwAaQBzAHQAIAByAGwA"),TextCodec.DecodeBase64("UgBhAGMAZQBMAGkAcwB0AEkARAA="),raceListID,TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="),-iCount,cmd.Condition,cmd.Parameters);
 		}
 
-		public string RunScalar(DocumentRecord opr)
+		public string Insert(DocumentRecord opr)
 		{
 			string errMsg=SOBLL.ValidateRecord(opr);
 			if (!string.IsNullOrEmpty(errMsg)) return errMsg;
@@ -65,8 +65,7 @@ namespace DataAccess
 			conn.Open();
 			try
 			{
-				string rd=SOBLL.SaveAnswers(conn, opr);
-				return rd;
+				return SOBLL.SaveAnswers(conn, opr);
 			}
 			catch (Exception ex)
 			{
@@ -78,7 +77,7 @@ namespace DataAccess
 			}
 		}
 
-		public string RunInTransaction(DocumentRecord opr)
+		public string Update(DocumentRecord opr)
 		{
 			string errMsg=SOBLL.ValidateUpdate(opr);
 			if (!string.IsNullOrEmpty(errMsg)) return errMsg;
@@ -113,18 +112,17 @@ namespace DataAccess
 			}
 		}
 
-		public string ReadValue(string raceListID)
+		public string Delete(string raceListID)
 		{
-			string rd=SOBLL.SaveRaceBatch(raceListID);
-			return rd;
+			return SOBLL.SaveRaceBatch(raceListID);
 		}
 
-		public DocumentRecord LoadRequest(string raceListID)
+		public DocumentRecord Load(string raceListID)
 		{
 			return SOBLL.LoadRecord(raceListID);
 		}
 
-		public string RunScalarWithParameters(DocumentRecord opr)
+		public string Count(DocumentRecord opr)
 		{
 			SqlCommandContext cmd=BuildCommand(opr);
 			return SOBLL.CountRaceLists(cmd.Condition,cmd.Parameters);
