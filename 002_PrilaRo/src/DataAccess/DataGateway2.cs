@@ -36,7 +36,7 @@ namespace DataAccess
         {
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this._dataoperate.ReadSecondScalar();
         }
@@ -47,7 +47,7 @@ namespace DataAccess
         /// <param name="RaceScoreListID"></param>
         /// <param name="sortNum"></param>
         /// <param name="upDown"></param>
-        public void WriteEntry(string RaceScoreListID, int sortNum, string upDown)
+        public void ChangeSortOrder(string RaceScoreListID, int sortNum, string upDown)
         {
             if (_operatetype == LevelState.High)
             {
@@ -65,7 +65,7 @@ namespace DataAccess
         /// <param name="RaceScoreListID"></param>
         /// <param name="sortNum"></param>
         /// <param name="record"></param>
-        public void WriteEntry(string RaceScoreListID, int sortNum, AddressRecord record)
+        public void ChangeSortOrder(string RaceScoreListID, int sortNum, AddressRecord record)
         {
             SqlCommandContext context = BuildCommandContext(record);
 
@@ -84,7 +84,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="record">基本信息</param>
         /// <returns></returns>
-        public string RunCommand(AddressRecord record)
+        public string Insert(AddressRecord record)
         {
             string result = this._dataoperate.ValidateUniqueTime(record);
             if (!string.IsNullOrEmpty(result))
@@ -119,7 +119,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="record">基本信息</param>
         /// <returns></returns>
-        public string SaveWithTransaction(AddressRecord record)
+        public string Update(AddressRecord record)
         {
             string result = this._dataoperate.ValidateRecordUpdate(record);
             if (!string.IsNullOrEmpty(result))
@@ -169,7 +169,7 @@ namespace DataAccess
         /// 
         /// </summary>
         /// <param name="RaceScoreListID"></param>
-        public string ResolveName(string RaceScoreListID)
+        public string Delete(string RaceScoreListID)
         {
             return this._dataoperate.DeleteByKeyInTransaction(RaceScoreListID);
         }
@@ -179,12 +179,12 @@ namespace DataAccess
         /// </summary>
         /// <param name="RaceScoreListID"></param>
         /// <returns></returns>
-        public AddressRecord CreateRequest(string RaceScoreListID)
+        public AddressRecord Load(string RaceScoreListID)
         {
             return this._dataoperate.FetchRecord(RaceScoreListID);
         }
 
-        public string ExecuteCommand(AddressRecord record)
+        public string Count(AddressRecord record)
         {
             SqlCommandContext context = BuildCommandContext(record);
             return this._dataoperate.ExecuteTextScalar(context.WhereClause, context.Parameters);
