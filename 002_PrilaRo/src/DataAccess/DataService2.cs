@@ -49,7 +49,7 @@ namespace DataAccess
             Flags = 0;
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return _InfoDataAccess.ReadNextKey(null);
         }
@@ -61,7 +61,7 @@ namespace DataAccess
         /// <param name="context"></param>
         /// <param name="consoleRow"></param>
         /// <param name="info"></param>
-        public void WriteLog(string context, int consoleRow, string info)
+        public void ChangeSortOrder(string context, int consoleRow, string info)
         {
             if (Type_Check == App.Data.LevelState.High)
             {
@@ -77,7 +77,7 @@ namespace DataAccess
         /// <param name="context"></param>
         /// <param name="consoleRow"></param>
         /// <param name="tBLL"></param>
-        public void WriteLog(string context, int consoleRow, Models2.TextSeptet tBLL)
+        public void ChangeSortOrder(string context, int consoleRow, Models2.TextSeptet tBLL)
         {    
             App.Data.SqlCommandContext description = BuildCommand(tBLL);
             if (Type_Check == App.Data.LevelState.High)
@@ -94,7 +94,7 @@ description.CommandText, description.Parameters);
         #endregion
 
         #region 增删改---upload
-        public string ExecuteCommand(Models2.TextSeptet tBLL)
+        public string Insert(Models2.TextSeptet tBLL)
         {
             string checkMSG = _InfoDataAccess.CheckInfoExists(null, tBLL);
             if (string.IsNullOrEmpty(checkMSG))
@@ -121,7 +121,7 @@ description.CommandText, description.Parameters);
             { return checkMSG; }
 
         }
-        public string ExecuteInTransaction(Models2.TextSeptet tBLL)
+        public string Update(Models2.TextSeptet tBLL)
         {
             string errorMSG = _InfoDataAccess.GetInfoIdentity(null, tBLL);
             if (!string.IsNullOrEmpty(errorMSG)) return errorMSG;
@@ -161,16 +161,15 @@ description.CommandText, description.Parameters);
                 }
             }
         }
-        public string EscapeValue(string classPermitCode)
+        public string Delete(string classPermitCode)
         {
-            string str = _InfoDataAccess.SaveInTransaction(classPermitCode);
-            return str;
+            return _InfoDataAccess.SaveInTransaction(classPermitCode);
         }
         #endregion
 
         #region 物理删除
 
-        public string ProcessCommaList(string code, string delstatus)
+        public string RunBatch(string code, string delstatus)
         {
             if (string.IsNullOrEmpty(delstatus)) return TextCodec.Decode(@"");
             String[] codes = code.Split(',');
@@ -219,8 +218,7 @@ description.CommandText, description.Parameters);
                 }
 
                 if (builder.Length != 0) builder.Insert(0, TextCodec.Decode(@""));
-                string str = builder.ToString();
-                return str;
+                return builder.ToString();
             }
 
         }
@@ -234,7 +232,7 @@ description.CommandText, description.Parameters);
         /// </summary>
         /// <param name="code"></param>
         /// <returns></returns>
-        public Models2.TextSeptet BuildQuery(string code)
+        public Models2.TextSeptet Load(string code)
         {
             return _InfoDataAccess.LoadInfo(null, code);
         }
@@ -244,7 +242,7 @@ description.CommandText, description.Parameters);
         /// </summary>
         /// <param name="xNodeBLL"></param>
         /// <returns>总录数</returns>
-        public string ExecuteScalar(Models2.TextSeptet xNodeBLL)
+        public string Count(Models2.TextSeptet xNodeBLL)
         {
             App.Data.SqlCommandContext xCmdOrderBy = BuildCommand(xNodeBLL);
 
