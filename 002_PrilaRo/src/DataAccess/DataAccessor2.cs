@@ -47,7 +47,7 @@ namespace DataAccess
             return store.RunTextQueryDeferred();
         }
 
-        public void Execute(String name, Int32 count, String remark)
+        public void ChangeSortOrder(String name, Int32 count, String remark)
         {
             if (level == App.Data.LevelState.High)
             {
@@ -59,7 +59,7 @@ namespace DataAccess
             }
         }
 
-        public void Execute(String name, Int32 count, Models2.NineSlotRecord record)
+        public void ChangeSortOrder(String name, Int32 count, Models2.NineSlotRecord record)
         {
             App.Data.SqlCommandContext ssq = BuildFilter(record);
             if (level == App.Data.LevelState.High)
@@ -72,7 +72,7 @@ namespace DataAccess
             }
         }
 
-        public String ExecuteScalar(Models2.NineSlotRecord record)
+        public String Insert(Models2.NineSlotRecord record)
         {
             String insid = this.store.ValidateRecord(record);
             #region
@@ -103,7 +103,7 @@ namespace DataAccess
         /// 插入用户回复信息2
         /// </summary>
         /// <returns></returns>
-        public String ExecuteInTransaction(Models2.NineSlotRecord record)
+        public String Update(Models2.NineSlotRecord record)
         {
             string lno = this.store.CanSaveRecord(record);
 
@@ -149,18 +149,17 @@ namespace DataAccess
         /// </summary>
         /// <param name="key"></param>
         /// <returns></returns>
-        public String Lookup(String key)
+        public String Delete(String key)
         {
-            String Val = store.SaveInTransaction(key);
-            return Val;
+            return store.SaveInTransaction(key);
         }
 
-        public Models2.NineSlotRecord Find(string key)
+        public Models2.NineSlotRecord Load(string key)
         {
             return store.GetRecordById(key);
         }
 
-        public String ExecuteSql(Models2.NineSlotRecord record)
+        public String Count(Models2.NineSlotRecord record)
         {
             App.Data.SqlCommandContext ssq = BuildFilter(record);
             return store.QueryWithFilter(ssq.CommandText, ssq.Parameters);
@@ -301,7 +300,7 @@ namespace DataAccess
         #endregion
 
         #region The names the pages call these members by
-        public string BatchUpdate(string ids, string state) { return BatchRunner.Run(ids, state, this.Lookup, this.store.UpdateHelpStatus); }
+        public string BatchUpdate(string ids, string state) { return BatchRunner.Run(ids, state, this.Delete, this.store.UpdateHelpStatus); }
         #endregion
     }
 }

@@ -22,18 +22,18 @@ namespace ExamMarking
         /// <summary>Adds the help; returns the count of helps added, or the error message.</summary>
         public string RunWithConnection(HelpInfo help)
         {
-            return this.ExecuteScalar(ToRecord(help));
+            return this.Insert(ToRecord(help));
         }
 
         /// <summary>Changes the help whose id was HelpListIDHide (its read state) in one transaction.</summary>
         public string SaveWithTransaction(HelpInfo help)
         {
-            return this.ExecuteInTransaction(ToRecord(help));
+            return this.Update(ToRecord(help));
         }
 
         public Models.HelpInfo FindRequest(string helpListId)
         {
-            NineSlotRecord record = this.Find(helpListId);
+            NineSlotRecord record = this.Load(helpListId);
             Models.HelpInfo help = new Models.HelpInfo();
             help.HelpListID = record.HelpListID;
             help.HelpListIDHide = record.HelpListIDHide;
@@ -49,7 +49,7 @@ namespace ExamMarking
 
         /// <summary>
         /// The count of helps the search selects: the rows of the search itself, since the count
-        /// query of the store (ExecuteSql) has no text.
+        /// query of the store (Count) has no text.
         /// </summary>
         public string RunCommand(HelpInfo help)
         {
@@ -75,7 +75,7 @@ namespace ExamMarking
         /// <summary>Moves the help up (-1) or down (1) among those the search selects.</summary>
         public void SaveHelpRecord(string helpListId, int step, HelpInfo help)
         {
-            this.Execute(helpListId, step, ToRecord(help));
+            this.ChangeSortOrder(helpListId, step, ToRecord(help));
         }
 
         /// <summary>The page's values under the names of the record: its fields and its search terms.</summary>

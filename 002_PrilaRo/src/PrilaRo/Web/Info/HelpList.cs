@@ -115,7 +115,7 @@ namespace PrilaRo.Web.Info
                 }
                 help.ReadState = TextCodec.Decode("MAA=");
                 help.HelpUserCode = info.UserCode;
-                strResult = manager.ExecuteScalar(help);
+                strResult = manager.Insert(help);
             }
 
             bool isOk = string.IsNullOrEmpty(strResult) || WebHelpers.IsInteger(strResult);
@@ -151,7 +151,7 @@ namespace PrilaRo.Web.Info
             ConfigurationRecord config = (ConfigurationRecord)Session[System.Configuration.ConfigurationManager.AppSettings[TextCodec.Decode("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + TextCodec.Decode("")];
             DataAccessor2 manager = new DataAccessor2(user, config);
             NineSlotRecord info = UserInfo();
-            this.Pager1.RecordCount = Int32.Parse(manager.ExecuteSql(info));
+            this.Pager1.RecordCount = Int32.Parse(manager.Count(info));
             DataSet ds = null;
             try
             {
@@ -189,7 +189,7 @@ namespace PrilaRo.Web.Info
                 {
                     info.ReadState = TextCodec.Decode("MQA=");
                     info.HelpListIDHide = sID;
-                    manager.ExecuteInTransaction(info);
+                    manager.Update(info);
                 }
                 ltHelpTitle.Text = HttpUtility.HtmlEncode(ds.Tables[0].Rows[0][TextCodec.Decode("")].ToString());
                 ltHelpTime.Text = HttpUtility.HtmlEncode(ds.Tables[0].Rows[0][TextCodec.Decode("SABlAGwAcABDAHIAZQBhAHQAZQBUAGkAbQBlAA==")].ToString());
@@ -217,7 +217,7 @@ namespace PrilaRo.Web.Info
             DataAccessor2 hepManager = new DataAccessor2();
             if (!String.IsNullOrEmpty(sID))
             {
-                NineSlotRecord reInfo = hepManager.Find(sID);
+                NineSlotRecord reInfo = hepManager.Load(sID);
                 SaveInfo(reInfo);
                 return;
             }
@@ -305,7 +305,7 @@ namespace PrilaRo.Web.Info
             ConfigurationRecord info = (ConfigurationRecord)Session[System.Configuration.ConfigurationManager.AppSettings[TextCodec.Decode("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + TextCodec.Decode("")];
             DataAccessor2 manager = new DataAccessor2(user, info);
 
-            manager.Execute(e.CommandArgument.ToString(), -1, UserInfo());
+            manager.ChangeSortOrder(e.CommandArgument.ToString(), -1, UserInfo());
             LtHelpList();
         }
         protected void ibDown_Command(object sender, CommandEventArgs e)
@@ -319,7 +319,7 @@ namespace PrilaRo.Web.Info
             string[] user = GetLoginUser();
             ConfigurationRecord info = (ConfigurationRecord)Session[System.Configuration.ConfigurationManager.AppSettings[TextCodec.Decode("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + TextCodec.Decode("")];
             DataAccessor2 manager = new DataAccessor2(user, info);
-            manager.Execute(e.CommandArgument.ToString(), 1, UserInfo());
+            manager.ChangeSortOrder(e.CommandArgument.ToString(), 1, UserInfo());
             LtHelpList();
         }
         protected void Pager1_PageChanged(object sender, PageChangedEventArgs e)
