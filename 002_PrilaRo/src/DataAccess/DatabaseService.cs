@@ -58,19 +58,19 @@ namespace DataAccess
 
         #region === General ===
 
-        public string GetConnectionString()
+        public string GetNextSortNumber()
         {
             return _dal.QueryCount();
         }
 
-        public void ExecuteProcedure(string tableName, int step, string where)
+        public void ChangeSortOrder(string tableName, int step, string where)
         {
             App.Data.QueryBuilder.ExecuteProcedure((_level == App.Data.LevelState.High ? null : SqlText.Prefix),
                 TextCodec.DecodeBase64("SQBEAA=="), tableName,
                 TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), (_level == App.Data.LevelState.High ? step : -step), where);
         }
 
-        public void ExecuteProcedureWithRequest(string tableName, int step, Models2.SessionToken model)
+        public void ChangeSortOrder(string tableName, int step, Models2.SessionToken model)
         {
             App.Data.SqlCommandContext obj = BuildCommandContext(model);
             App.Data.QueryBuilder.ExecuteProcedure((_level == App.Data.LevelState.High ? null : SqlText.Prefix),
@@ -84,7 +84,7 @@ namespace DataAccess
 
         #region === Get ===
 
-        public string ExecuteRequest(Models2.SessionToken model)
+        public string Insert(Models2.SessionToken model)
         {
             string check = _dal.IsNameTaken(model);
             if (!string.IsNullOrEmpty(check))
@@ -97,8 +97,7 @@ namespace DataAccess
             conn.Open();
             try
             {
-                var result = _dal.SaveUser(conn, model);
-                return result;
+                return _dal.SaveUser(conn, model);
 
             }
             catch (Exception ex)
@@ -112,7 +111,7 @@ namespace DataAccess
         }
 
         #endregion
-        public string ExecuteInTransaction(Models2.SessionToken model)
+        public string Update(Models2.SessionToken model)
         {
             string check = _dal.ValidateUserId(model);
             if (!string.IsNullOrEmpty(check))
@@ -151,13 +150,12 @@ namespace DataAccess
             return result;
         }
 
-        public string LookupValue(string id)
+        public string Delete(string id)
         {
-            string s = _dal.DeleteUser(id);
-            return s;
+            return _dal.DeleteUser(id);
         }
 
-        public Models2.SessionToken BuildRequest(string id)
+        public Models2.SessionToken Load(string id)
         {
             return _dal.FindUser(id);
         }
@@ -166,7 +164,7 @@ namespace DataAccess
         /// 返回总数
         /// </summary>
         /// <returns></returns>
-        public string ExecuteScalar(Models2.SessionToken model)
+        public string Count(Models2.SessionToken model)
         {
             App.Data.SqlCommandContext obj = BuildCommandContext(model);
             return _dal.QueryScalar(obj.WhereClause, obj.Parameters);
