@@ -47,7 +47,7 @@ namespace DataAccess {
             return this.taskUserService.ExecuteTaskUserScalar();
         }
         
-        public void ExecuteProcedure(string id, int step, string where) {
+        public void ChangeSortOrder(string id, int step, string where) {
             if ((this.level == LevelState.High)) {
                 QueryBuilder.MoveSortOrder(TextCodec.DecodeBase64("UwBOAFAAXwBMAGUAYQByAG4AVABhAHMAawBVAHMAZQByACAAbAB0AHUA"), TextCodec.DecodeBase64("TABlAGEAcgBuAFQAYQBzAGsAVQBzAGUAcgBJAEQA"), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, where);
                 return;
@@ -55,7 +55,7 @@ namespace DataAccess {
             QueryBuilder.MoveSortOrder(TextCodec.DecodeBase64("UwBOAFAAXwBMAGUAYQByAG4AVABhAHMAawBVAHMAZQByACAAbAB0AHUA"), TextCodec.DecodeBase64("TABlAGEAcgBuAFQAYQBzAGsAVQBzAGUAcgBJAEQA"), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, where);
         }
         
-        public void ExecuteProcedure(string id, int step, TwelveSlotRecord record) {
+        public void ChangeSortOrder(string id, int step, TwelveSlotRecord record) {
             SqlCommandContext t = this.BuildWhere(record);
             if ((this.level == LevelState.High)) {
                 QueryBuilder.MoveSortOrder(TextCodec.DecodeBase64("UwBOAFAAXwBMAGUAYQByAG4AVABhAHMAawBVAHMAZQByACAAbAB0AHUA"), TextCodec.DecodeBase64("TABlAGEAcgBuAFQAYQBzAGsAVQBzAGUAcgBJAEQA"), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, t.WhereClause, t.Parameters);
@@ -64,7 +64,7 @@ namespace DataAccess {
             QueryBuilder.MoveSortOrder(TextCodec.DecodeBase64("UwBOAFAAXwBMAGUAYQByAG4AVABhAHMAawBVAHMAZQByACAAbAB0AHUA"), TextCodec.DecodeBase64("TABlAGEAcgBuAFQAYQBzAGsAVQBzAGUAcgBJAEQA"), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, t.WhereClause, t.Parameters);
         }
         
-        public string ExecuteOnConnection(TwelveSlotRecord record) {
+        public string Insert(TwelveSlotRecord record) {
             TaskUserDataService cls = this.taskUserService;
             TwelveSlotRecord info = record;
             string result = cls.ValidateNewTaskUser(info);
@@ -77,8 +77,7 @@ namespace DataAccess {
             SqlConnection conn = SqlHelper.CreateConnection();
             conn.Open();
             try {
-                string str = this.taskUserService.AddTaskUser(null, conn, record);
-                return str;
+                return this.taskUserService.AddTaskUser(null, conn, record);
             }
             catch (Exception exception) {
                 return exception.Message;
@@ -88,7 +87,7 @@ namespace DataAccess {
             }
         }
         
-        public string ExecuteInTransaction(TwelveSlotRecord record) {
+        public string Update(TwelveSlotRecord record) {
             string info = this.taskUserService.ValidateTaskUserForEdit(record);
             if (!string.IsNullOrEmpty(info)) {
                 return info;
@@ -122,12 +121,11 @@ namespace DataAccess {
             }
         }
         
-        public string BuildCondition(string id) {
-            string str = this.taskUserService.RemoveTaskUser(id);
-            return str;
+        public string Delete(string id) {
+            return this.taskUserService.RemoveTaskUser(id);
         }
         
-        public string ExecuteSplitBatch(string ids, string state) {
+        public string RunBatch(string ids, string state) {
             if (string.IsNullOrEmpty(state)) {
                 return TextCodec.DecodeBase64("");
             }
@@ -172,7 +170,7 @@ namespace DataAccess {
             return this.taskUserService.LoadTaskUser(null, id);
         }
         
-        public string ExecuteScalarQuery(TwelveSlotRecord record) {
+        public string Count(TwelveSlotRecord record) {
             TwelveSlotRecord info = record;
             SqlCommandContext t = this.BuildWhere(info);
             return this.taskUserService.CountTaskUsers(t.WhereClause, t.Parameters);
