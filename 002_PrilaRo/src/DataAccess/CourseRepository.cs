@@ -54,7 +54,7 @@ namespace DataAccess
             return repository.GetNextIdScalar();
         }
 
-        public void LogMessage(string IID, int iType, string ipName)
+        public void ChangeSortOrder(string IID, int iType, string ipName)
         {
             if (runMode == LevelState.High)
             {
@@ -66,7 +66,7 @@ namespace DataAccess
             }
         }
 
-        public void LogMessage(string IID, int iType, Models2.OrderDetail p_xUsersPara)
+        public void ChangeSortOrder(string IID, int iType, Models2.OrderDetail p_xUsersPara)
         {
             var DBParameters = BuildCondition(p_xUsersPara);
             if (runMode == LevelState.High)
@@ -79,7 +79,7 @@ namespace DataAccess
             }
         }
 
-        public string ExecuteCommand(Models2.OrderDetail p_xUsersPara)
+        public string Insert(Models2.OrderDetail p_xUsersPara)
         {
             string strResult = repository.CheckDuplicate(p_xUsersPara);
             while (string.IsNullOrEmpty(strResult))
@@ -106,7 +106,7 @@ namespace DataAccess
             return strResult;
         }
 
-        public string ExecuteInTransaction(Models2.OrderDetail p_xUsersPara)
+        public string Update(Models2.OrderDetail p_xUsersPara)
         {
             string strResult = repository.CheckLinkedRecords(p_xUsersPara);
             while (string.IsNullOrEmpty(strResult))
@@ -144,14 +144,13 @@ namespace DataAccess
             return strResult;
         }
 
-		public string ResolveKey( string key )
+		public string Delete( string key )
 		{
-			string result = repository.RunInTransaction( key);
-			return result;
+			return repository.RunInTransaction( key);
 		}
 
         //获取指定CourseClassList绑定的实体类
-        public Models2.OrderDetail LoadRequest(string key)
+        public Models2.OrderDetail Load(string key)
         {
             return repository.FindRecord(key);
         }
@@ -161,7 +160,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="detail"></param>
         /// <returns></returns>
-        public string ExecuteScalar(Models2.OrderDetail detail)
+        public string Count(Models2.OrderDetail detail)
         {
             SqlCommandContext MyDBPara = BuildCondition(detail);
             return repository.CountRecords(MyDBPara.WhereClause, MyDBPara.Parameters);
@@ -274,7 +273,7 @@ namespace DataAccess
         #endregion
 
         #region The names the pages call these members by
-        public string BatchOperate(string ids, string state) { return BatchRunner.Run(ids, state, this.ResolveKey, this.repository.SetCourseState); }
+        public string BatchOperate(string ids, string state) { return BatchRunner.Run(ids, state, this.Delete, this.repository.SetCourseState); }
         #endregion
     }
 }

@@ -138,7 +138,7 @@ namespace PrilaRo.Web.Study
                     JscriptPrint(TextCodec.Decode(""));
                     return;
                 }
-                result = sunnet.ExecuteInTransaction(t);
+                result = sunnet.Update(t);
             }
             else
             {
@@ -147,7 +147,7 @@ namespace PrilaRo.Web.Study
                     JscriptPrint(TextCodec.Decode(""));
                     return;
                 }
-                result = sunnet.ExecuteCommand(t);
+                result = sunnet.Insert(t);
             }
             if (!string.IsNullOrEmpty(result) && !WebHelpers.IsInteger(result))
             {
@@ -175,7 +175,7 @@ namespace PrilaRo.Web.Study
                 usCourseClassIDSearch.LoadData(connection);
             }
             OrderDetail search = GetSearchModel();
-            Pager1.RecordCount = int.Parse(t.ExecuteScalar(search));
+            Pager1.RecordCount = int.Parse(t.Count(search));
             DataSet ds = null;
             try
             {
@@ -207,7 +207,7 @@ namespace PrilaRo.Web.Study
             }
             if (!string.IsNullOrEmpty(t))
             {
-                OrderDetail t1 = it.LoadRequest(t);//给对象赋值
+                OrderDetail t1 = it.Load(t);//给对象赋值
                 ShowModel(t1);
             }
             else
@@ -320,7 +320,7 @@ namespace PrilaRo.Web.Study
             if (CheckPermission(TextCodec.Decode("MwAzADAANAA=")))
             {
                 var t = new CourseRepository(GetOperationPath(), (ConfigurationRecord)Session[System.Configuration.ConfigurationManager.AppSettings[TextCodec.Decode("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + TextCodec.Decode("")]);
-                string errMsg = t.ResolveKey(e.CommandArgument.ToString());
+                string errMsg = t.Delete(e.CommandArgument.ToString());
                 if (!string.IsNullOrEmpty(errMsg))
                 {
                     JscriptPrint(errMsg);
@@ -341,7 +341,7 @@ namespace PrilaRo.Web.Study
             if (CheckPermission(TextCodec.Decode("MwAzADAANQA=")))
             {
                 var t = new CourseRepository(GetOperationPath(), (ConfigurationRecord)Session[System.Configuration.ConfigurationManager.AppSettings[TextCodec.Decode("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + TextCodec.Decode("")]);
-                t.LogMessage(e.CommandArgument.ToString(), -1, GetSearchModel());
+                t.ChangeSortOrder(e.CommandArgument.ToString(), -1, GetSearchModel());
             }
             else
             {
@@ -358,7 +358,7 @@ namespace PrilaRo.Web.Study
             {
                 var t = ((ConfigurationRecord)Session[System.Configuration.ConfigurationManager.AppSettings[TextCodec.Decode("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + TextCodec.Decode("")]);
                 var it = new CourseRepository(GetOperationPath(), t);
-                it.LogMessage(e.CommandArgument.ToString(), 1, GetSearchModel());
+                it.ChangeSortOrder(e.CommandArgument.ToString(), 1, GetSearchModel());
             }
             else
             {
