@@ -84,7 +84,7 @@ namespace DataAccess
         /// <param name="forumId">フォーラムID</param>
         /// <param name="step">移動量</param>
         /// <param name="where">検索条件</param>
-        public void ExecuteCommand(string forumId, int step, string where)
+        public void ChangeSortOrder(string forumId, int step, string where)
         {
             if (_connType == LevelState.High)
             {
@@ -112,7 +112,7 @@ namespace DataAccess
         /// <param name="forumId">フォーラムID</param>
         /// <param name="step">移動量</param>
         /// <param name="record">検索条件</param>
-        public void ExecuteCommand(string forumId, int step, ContactRecord record)
+        public void ChangeSortOrder(string forumId, int step, ContactRecord record)
         {
             SqlCommandContext context = BuildCondition(record);
 
@@ -143,7 +143,7 @@ namespace DataAccess
         /// <summary>フォーラムを登録する。</summary> 
         /// <returns>処理結果</returns> 
         /// <remarks>トランザクションなし</remarks> 
-        public string RunQuery(ContactRecord record)
+        public string Insert(ContactRecord record)
         {
             string error = _dao.ValidateForum(record);
 
@@ -177,7 +177,7 @@ namespace DataAccess
         /// <summary>フォーラムを更新する。</summary>
         /// <returns>処理結果</returns>
         /// <remarks>トランザクションあり</remarks>
-        public string RunInTransaction(ContactRecord record)
+        public string Update(ContactRecord record)
         {
             string error = _dao.ValidatePost(record);
 
@@ -233,10 +233,9 @@ namespace DataAccess
 
         /// <summary>フォーラムを削除する。</summary>
         /// <returns>処理結果</returns>
-        public string Sanitize(string forumId)
+        public string Delete(string forumId)
         {
-            string result = _dao.DeleteForum(forumId);
-            return result;
+            return _dao.DeleteForum(forumId);
         }
 
         /// <summary>複数のフォーラムの状態を一括で変更する。</summary>
@@ -311,13 +310,13 @@ namespace DataAccess
         }
 
         /// <summary>フォーラムを1件取得する。</summary>
-        public ContactRecord CreateRequest(string forumId)
+        public ContactRecord Load(string forumId)
         {
             return _dao.FindForum(forumId);
         }
 
         /// <summary>条件に一致する件数を取得する。</summary>
-        public string ExecuteScalar(ContactRecord record)
+        public string Count(ContactRecord record)
         {
             SqlCommandContext context = BuildCondition(record);
             return _dao.CountPosts(context.WhereClause, context.Parameters);
@@ -425,14 +424,14 @@ namespace DataAccess
         #endregion
 
         #region The names the pages call these members by
-        public string AddForum(ContactRecord record) { return this.RunQuery(ToRecord(record)); }
-        public string UpdateForum(ContactRecord record) { return this.RunInTransaction(ToRecord(record)); }
-        public string DeleteForum(string id) { return this.Sanitize(id); }
-        public ContactRecord GetForum(string id) { return FromRecord(this.CreateRequest(id)); }
-        public string GetForumCount(ContactRecord record) { return this.ExecuteScalar(record); }
+        public string AddForum(ContactRecord record) { return this.Insert(ToRecord(record)); }
+        public string UpdateForum(ContactRecord record) { return this.Update(ToRecord(record)); }
+        public string DeleteForum(string id) { return this.Delete(id); }
+        public ContactRecord GetForum(string id) { return FromRecord(this.Load(id)); }
+        public string GetForumCount(ContactRecord record) { return this.Count(record); }
         public DataSet GetForumList(ContactRecord record, int pageIndex, int pageSize) { return this.QueryDataSet(record, pageIndex, pageSize); }
         public DataSet GetForumList(ContactRecord record) { return this.QueryDataSet(record); }
-        public void MoveForum(string id, int step, ContactRecord record) { this.ExecuteCommand(id, step, record); }
+        public void MoveForum(string id, int step, ContactRecord record) { this.ChangeSortOrder(id, step, record); }
 
         /// <summary>The page's values of the forum (Info/BbsForum) under the names the repository reads.</summary>
         private static ContactRecord ToRecord(ContactRecord record)
