@@ -38,12 +38,12 @@ namespace DataAccess {
         {
         }
 
-        public string GetStoreText()
+        public string CountAll()
         {
             return this.repository.ExecuteScalarAll();
         }
 
-        public void Execute(string unitCode, int step, string condition)
+        public void ChangeSortOrder(string unitCode, int step, string condition)
         {
             if (this.levelState == App.Data.LevelState.High)
             {
@@ -55,7 +55,7 @@ namespace DataAccess {
             }
         }
 
-        public void Execute(string unitCode, int step, Models2.FourteenSlotRecord record)
+        public void ChangeSortOrder(string unitCode, int step, Models2.FourteenSlotRecord record)
         {
             App.Data.SqlCommandContext context = this.BuildContext(record);
             if (this.levelState == App.Data.LevelState.High)
@@ -68,7 +68,7 @@ namespace DataAccess {
             }
         }
 
-        public string Fetch(Models2.FourteenSlotRecord record)
+        public string InsertUnit(Models2.FourteenSlotRecord record)
         {
             if (string.IsNullOrEmpty(record.StateId))
             {
@@ -112,7 +112,7 @@ namespace DataAccess {
             }
         }
 
-        public string Save(Models2.FourteenSlotRecord record)
+        public string UpdateUnit(Models2.FourteenSlotRecord record)
         {
             if (record.ParentCode.IndexOf(record.UnitCode) == 0)
             {
@@ -163,7 +163,7 @@ namespace DataAccess {
             return str;
         }
 
-        public string ReadValue(string unitCode)
+        public string DeleteUnit(string unitCode)
         {
             Models2.FourteenSlotRecord unit = this.repository.GetUnit(unitCode);
             if (unit.UnitCode.IndexOf(this.config.RootCode) == 0 && unit.UnitCode != this.config.RootCode)
@@ -178,7 +178,7 @@ namespace DataAccess {
             return this.repository.GetUnit(unitCode);
         }
 
-        public string RunScalar(Models2.FourteenSlotRecord record)
+        public string Count(Models2.FourteenSlotRecord record)
         {
             App.Data.SqlCommandContext context = this.BuildContext(record);
             return this.repository.ExecuteCountQuery(context.WhereClause, context.Parameters);
@@ -236,15 +236,15 @@ namespace DataAccess {
         }
 
         #region The names the pages call these members by
-        public string Insert(Models2.FourteenSlotRecord record) { return this.Fetch(record); }
-        public string Update(Models2.FourteenSlotRecord record) { return this.Save(record); }
-        public string Delete(string unitCode) { return this.ReadValue(unitCode); }
+        public string Insert(Models2.FourteenSlotRecord record) { return this.InsertUnit(record); }
+        public string Update(Models2.FourteenSlotRecord record) { return this.UpdateUnit(record); }
+        public string Delete(string unitCode) { return this.DeleteUnit(unitCode); }
         public Models2.FourteenSlotRecord GetById(string unitCode) { return this.FindUnit(unitCode); }
-        public string GetCount(Models2.FourteenSlotRecord record) { return this.RunScalar(record); }
+        public string GetCount(Models2.FourteenSlotRecord record) { return this.Count(record); }
         public DataSet GetExportData(Models2.FourteenSlotRecord record) { return this.LoadDataSet(record); }
         public DataSet GetPage(Models2.FourteenSlotRecord record, int pageIndex, int pageSize) { return this.QueryPage(record, pageIndex, pageSize); }
-        public void ChangeOrder(string unitCode, int step, Models2.FourteenSlotRecord record) { this.Execute(unitCode, step, record); }
-        public string BatchUpdate(string unitCodes, string state) { return BatchRunner.Run(unitCodes, state, this.ReadValue, this.repository.UpdateState); }
+        public void ChangeOrder(string unitCode, int step, Models2.FourteenSlotRecord record) { this.ChangeSortOrder(unitCode, step, record); }
+        public string BatchUpdate(string unitCodes, string state) { return BatchRunner.Run(unitCodes, state, this.DeleteUnit, this.repository.UpdateState); }
         #endregion
     }
 }
