@@ -60,7 +60,7 @@ namespace DataAccess{
 			return store.RunDefaultQueryCopy();
 		}
 
-		public void ApplyChange(string moduleId, int offset, string condition){
+		public void ChangeSortOrder(string moduleId, int offset, string condition){
 			if(level == LevelState.High){
 				QueryBuilder.ApplyChange(TextCodec.Decode("UwBOAFMAXwBNAG8AZAB1AGwAZQAgAG0AZAA="), TextCodec.Decode("TQBvAGQAdQBsAGUASQBEAA=="), moduleId, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), offset, condition);
 			}
@@ -69,7 +69,7 @@ namespace DataAccess{
 			}
 		}
 
-		public void ApplyChangeWithQuery(string moduleId, int offset, Models2.FifteenPartRecord record){
+		public void ChangeSortOrder(string moduleId, int offset, Models2.FifteenPartRecord record){
 			SqlCommandContext t = BuildCondition(record);
 			if(level == LevelState.High){
 				QueryBuilder.ApplyChange(TextCodec.Decode("UwBOAFMAXwBNAG8AZAB1AGwAZQAgAG0AZAA="), TextCodec.Decode("TQBvAGQAdQBsAGUASQBEAA=="), moduleId, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), offset, t.WhereClause, t.Parameters);
@@ -82,7 +82,7 @@ namespace DataAccess{
 		/// <summary>
 		/// ③Add entity from multiple ways
 		/// </summary>
-		public string ExecuteCommand(Models2.FifteenPartRecord record){
+		public string Insert(Models2.FifteenPartRecord record){
 			if(string.IsNullOrEmpty(record.StateId)) record.StateId = defaultStateId.ToString();
 			if(record.ParentModuleId.IndexOf(record.ModuleCode) == 0) return TextCodec.Decode("");
 			string g = store.ValidateModuleSortNum(record);
@@ -104,7 +104,7 @@ namespace DataAccess{
 		/// <summary>
 		/// ③Edit entity from multiple ways
 		/// </summary>
-		public string ExecuteInTransaction(Models2.FifteenPartRecord record){
+		public string Update(Models2.FifteenPartRecord record){
 			if(record.ParentModuleId.IndexOf(record.ModuleCode) == 0) return TextCodec.Decode("");
 			string check = store.ValidateModuleIdentity(record);
 			if(!string.IsNullOrEmpty(check)) return check;
@@ -136,16 +136,15 @@ namespace DataAccess{
 		/// <summary>
 		/// ④Clicking delete from multiple ways
 		/// </summary>
-		public string LookupName(string moduleId){
-			string result = store.DeleteModule(moduleId);
-			return result;
+		public string Delete(string moduleId){
+			return store.DeleteModule(moduleId);
 		}
 
 		public Models2.FifteenPartRecord FindModule(string moduleId){
 			return store.GetModule(moduleId);
 		}
 
-		public string ExecuteScalar(Models2.FifteenPartRecord record){
+		public string Count(Models2.FifteenPartRecord record){
 			SqlCommandContext t = BuildCondition(record);
 			return store.CountModules(t.WhereClause, t.Parameters);
 		}
@@ -255,7 +254,7 @@ namespace DataAccess{
 		#endregion
 
 		#region The names the pages call these members by
-		public string BatchUpdate(string ids, string state) { return BatchRunner.Run(ids, state, this.LookupName, this.store.ShiftModuleSortNum); }
+		public string BatchUpdate(string ids, string state) { return BatchRunner.Run(ids, state, this.Delete, this.store.ShiftModuleSortNum); }
 		#endregion
 	}
 }

@@ -119,7 +119,7 @@ namespace PrilaRo.Web.system
                     JavaScriptRun(TextCodec.Decode(""));
                     return;
                 }
-                btnVal = sqlDP.ExecuteInTransaction(theData);
+                btnVal = sqlDP.Update(theData);
             }
             else
             {
@@ -128,7 +128,7 @@ namespace PrilaRo.Web.system
                     JavaScriptRun(TextCodec.Decode(""));
                     return;
                 }
-                btnVal = sqlDP.ExecuteCommand(theData);
+                btnVal = sqlDP.Insert(theData);
             }
 
             if (string.IsNullOrEmpty(btnVal) || WebHelpers.IsInteger(btnVal))
@@ -243,7 +243,7 @@ namespace PrilaRo.Web.system
             }
 
             FifteenPartRecord sqlParams = this.GetSearchCriteria();
-            this.Pager1.RecordCount = int.Parse(mdp.ExecuteScalar(sqlParams));
+            this.Pager1.RecordCount = int.Parse(mdp.Count(sqlParams));
             DataSet ds = null;
             try
             {
@@ -368,7 +368,7 @@ namespace PrilaRo.Web.system
             string[] userContext = GetUserContext();
             ConfigurationRecord userInfo = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.Decode("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "_userInfo"];
             ModuleService sqlDP = new ModuleService(userContext, userInfo);
-            strRetVal = sqlDP.LookupName(e.CommandArgument.ToString());
+            strRetVal = sqlDP.Delete(e.CommandArgument.ToString());
             if (!string.IsNullOrEmpty(strRetVal))
             {
                 JavaScriptRun(strRetVal);
@@ -389,7 +389,7 @@ namespace PrilaRo.Web.system
             ConfigurationRecord userInfo = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.Decode("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "_userInfo"];
 
             ModuleService sqlDP = new ModuleService(userContext, userInfo);
-            sqlDP.ApplyChangeWithQuery(e.CommandArgument.ToString(), -1, this.GetSearchCriteria());
+            sqlDP.ChangeSortOrder(e.CommandArgument.ToString(), -1, this.GetSearchCriteria());
             ShowMessage(TextCodec.Decode(""));
             this.show_List();
         }
@@ -405,7 +405,7 @@ namespace PrilaRo.Web.system
             ConfigurationRecord userInfo = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.Decode("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + "_userInfo"];
 
             ModuleService sqlDP = new ModuleService(userContext, userInfo);
-            sqlDP.ApplyChangeWithQuery(e.CommandArgument.ToString(), 1, this.GetSearchCriteria());
+            sqlDP.ChangeSortOrder(e.CommandArgument.ToString(), 1, this.GetSearchCriteria());
             ShowMessage(TextCodec.Decode(""));
             this.show_List();
         }
