@@ -43,7 +43,7 @@ namespace DataAccess
 
         private int defaultIndex = 0;
 
-        public string Save(EndpointConfig item)
+        public string Insert(EndpointConfig item)
         {
             if (string.IsNullOrEmpty(item.StateId))
             {
@@ -61,8 +61,7 @@ namespace DataAccess
                 conn.Open();
                 try
                 {
-                    string result = this.store.BuildInterfaceCommand(null, conn, item);
-                    return result;
+                    return this.store.BuildInterfaceCommand(null, conn, item);
                 }
                 catch (Exception e)
                 {
@@ -79,7 +78,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="item">实例</param>
         /// <returns></returns>
-        public string SaveInTransaction(EndpointConfig item)
+        public string UpdateInterface(EndpointConfig item)
         {
             string result = this.store.CheckInterfaceCodeAndId(null, item);
             if (!string.IsNullOrEmpty(result))
@@ -123,10 +122,9 @@ namespace DataAccess
             }
         }
 
-        public string Resolve(string id)
+        public string Delete(string id)
         {
-            string result = this.store.RunInTransaction(id);
-            return result;
+            return this.store.RunInTransaction(id);
         }
 
         public EndpointConfig Load(string id)
@@ -134,7 +132,7 @@ namespace DataAccess
             return this.store.ReadInterfaceRecord(null, id);
         }
 
-        public string Delete(EndpointConfig item)
+        public string Count(EndpointConfig item)
         {
             SqlCommandContext wkey = BuildWhere(item);
 
@@ -343,11 +341,11 @@ namespace DataAccess
         }
 
         #region The names the pages call these members by
-        public string Add(EndpointConfig item) { return this.Save(item); }
-        public string Update(EndpointConfig item) { return this.SaveInTransaction(item); }
-        public string Del(string id) { return this.Resolve(id); }
+        public string Add(EndpointConfig item) { return this.Insert(item); }
+        public string Update(EndpointConfig item) { return this.UpdateInterface(item); }
+        public string Del(string id) { return this.Delete(id); }
         public EndpointConfig GetDataInfo(string id) { return this.Load(id); }
-        public string GetInfosCount(EndpointConfig item) { return this.Delete(item); }
+        public string GetInfosCount(EndpointConfig item) { return this.Count(item); }
         public DataSet GetInfos(EndpointConfig item, int pageIndex, int pageSize) { return this.QueryPage(item, pageIndex, pageSize); }
         #endregion
     }
