@@ -68,7 +68,7 @@ namespace DataAccess
             return jobStore.RunSqlText();
         }
 
-        public void SaveRecord(string jobId, Int32 offset, string whereClause)
+        public void ChangeSortOrder(string jobId, Int32 offset, string whereClause)
         {
             switch (levelState)
             {
@@ -82,7 +82,7 @@ namespace DataAccess
             }
         }
 
-        public void SaveRecordItem(string jobId, Int32 offset, OrderRecord record)
+        public void ChangeSortOrder(string jobId, Int32 offset, OrderRecord record)
         {
             SqlCommandContext context = GetCommandContext(record);
 
@@ -98,7 +98,7 @@ namespace DataAccess
             }
         }
 
-        public string SaveWithTransaction(OrderRecord record)
+        public string Insert(OrderRecord record)
 
         {
             string result = jobStore.ValidateJobFields(record);
@@ -144,7 +144,7 @@ namespace DataAccess
                 return result;
             }
         }
-        public string CommitChanges(OrderRecord record)
+        public string Update(OrderRecord record)
 
         {
             string result = jobStore.ValidateJobUniqueness(record);
@@ -192,12 +192,11 @@ namespace DataAccess
                 return result;
             }
         }
-        public string ResolveKey(string key)
+        public string Delete(string key)
         {
-            String result = jobStore.DeleteJob(key);
-            return result;
+            return jobStore.DeleteJob(key);
         }
-        public string ProcessDelimitedList(string strWords, string state)
+        public string RunBatch(string strWords, string state)
         {
             string[] arrWord;
             if (String.IsNullOrEmpty(state) == true)
@@ -249,20 +248,17 @@ namespace DataAccess
             }
         }
 
-        public OrderRecord FindItem(string key)
+        public OrderRecord Load(string key)
         {
 
-            OrderRecord record = jobStore.GetJob(key);
-
-            return record;
+            return jobStore.GetJob(key);
         }
-        public string RunQuery(string key, string value)
+        public string LinkJobSubjects(string key, string value)
         {
             OrderRecord record = jobStore.GetJob(key);
-            String str = jobStore.LinkJobSubjects(key, value);
-            return str;
+            return jobStore.LinkJobSubjects(key, value);
         }
-        public string ExportItem(OrderRecord record)
+        public string Count(OrderRecord record)
         {
             SqlCommandContext context = GetCommandContext(record);
             return jobStore.CountJobs(context.WhereClause, context.Parameters);
@@ -350,10 +346,9 @@ namespace DataAccess
                                                  orderBy);
         }            
 
-        public string LookupValue(string key)
+        public string GetSubjectIds(string key)
         {
-            string str = jobStore.GetSubjectIds(key);
-            return str;
+            return jobStore.GetSubjectIds(key);
         }
 
         #endregion
