@@ -95,7 +95,7 @@ namespace DataAccess
         /// 获得新的流水号
         /// </summary>
         /// <returns>获得的流水号</returns>
-        public string ConnectionString()
+        public string GetNewId()
         {
             return repository.GetNextMemberLevelId();
         }
@@ -110,7 +110,7 @@ namespace DataAccess
         /// <param name="column">栏目</param>
         /// <param name="recordId">记录编号</param>
         /// <param name="operation">操作</param>
-        public void SavePage(string column
+        public void ChangeSortOrder(string column
             , int recordId
             , string operation)
         {
@@ -142,7 +142,7 @@ namespace DataAccess
         /// <param name="column">栏目</param>
         /// <param name="recordId">记录编号</param>
         /// <param name="entry">会员等级表数据对象实体</param>
-        public void SavePage(string column, int recordId, Models2.CodeEntry entry)
+        public void ChangeSortOrder(string column, int recordId, Models2.CodeEntry entry)
         {
             App.Data.SqlCommandContext sql = BuildSql(entry);
             if (checkMode == App.Data.LevelState.High)
@@ -176,7 +176,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="entry">会员等级表数据对象实体</param>
         /// <returns>错误信息</returns>
-        public string ReadPage(Models2.CodeEntry entry)
+        public string Insert(Models2.CodeEntry entry)
         {
             // 经过排他检查
             string checkResult = repository.ValidateForInsert(entry);
@@ -220,7 +220,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="entry">会员等级表数据对象实体</param>
         /// <returns>错误信息</returns>
-        public string WritePage(Models2.CodeEntry entry)
+        public string Update(Models2.CodeEntry entry)
         {
             // 排他检查
             string checkResult = repository.ValidateForUpdate(entry);
@@ -291,7 +291,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="key">会员等级表记录主键</param>
         /// <returns>错误信息</returns>
-        public string ResolveKey(string key)
+        public string Delete(string key)
         {
             string result = repository.Delete(key);
 
@@ -306,7 +306,7 @@ namespace DataAccess
         /// <param name="keys">会员等级表记录主键列表</param>
         /// <param name="userId">用户ID（为负的时候为全体权限）</param>
         /// <returns>错误信息</returns>
-        public string JoinValues(string keys, string userId)
+        public string RunBatch(string keys, string userId)
         {
             // 没有数据的时候
             if (string.IsNullOrEmpty(userId)) return "";
@@ -389,7 +389,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="key">记录主键</param>
         /// <returns>会员等级表数据对象实体</returns>
-        public Models2.CodeEntry ParseRequest(string key)
+        public Models2.CodeEntry Load(string key)
         {
             return repository.GetById(key);
         }
@@ -401,7 +401,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="entry">会员等级表数据对象实体</param>
         /// <returns>查询数量</returns>
-        public string RemovePage(Models2.CodeEntry entry)
+        public string Count(Models2.CodeEntry entry)
         {
             // 取得SQL字符串
             App.Data.SqlCommandContext sql = BuildSql(entry);
