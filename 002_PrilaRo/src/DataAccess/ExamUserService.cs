@@ -62,12 +62,12 @@ namespace DataAccess
             }
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return baseRepository.NextExamUserId();
         }
 
-        public void RunLogProcedure(string examUserId, int step, string where)
+        public void ChangeSortOrder(string examUserId, int step, string where)
         {
             if (connectionMode == LevelState.High)
             {
@@ -77,7 +77,7 @@ namespace DataAccess
             QueryBuilder.MoveSortOrder(TextCodec.Decode("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAIABlAHUA"), TextCodec.Decode("RQB4AGEAbQBVAHMAZQByAEkARAA="), examUserId, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), -step, where);
         }
 
-        public void RunLogProcedureForModel(string examUserId, int step, CatalogEntry model)
+        public void ChangeSortOrder(string examUserId, int step, CatalogEntry model)
         {
             SqlCommandContext command = BuildCommand(model);
             if (connectionMode == LevelState.High)
@@ -153,11 +153,10 @@ namespace DataAccess
             }
         }
 
-        public string QueryWithArguments(string examUserIds)
+        public string Delete(string examUserIds)
         {
             baseRepository.SetConfigValues(SearchTerms);
-            string result = baseRepository.DeleteExamUser(examUserIds);
-            return result;
+            return baseRepository.DeleteExamUser(examUserIds);
         }
 
         public string ResolveUserName(string examUserId)
@@ -178,7 +177,7 @@ namespace DataAccess
             return message;
         }
 
-        public string LoadUserExamData(CatalogEntry model)
+        public string SubmitExamUsers(CatalogEntry model)
         {
             model.StatusFlag = TextCodec.Decode("MAA=");
             SqlCommandContext command = BuildCommand(model);
@@ -277,7 +276,7 @@ namespace DataAccess
             }
         }
 
-        public string QueryUserExamByModel(CatalogEntry model)
+        public string Count(CatalogEntry model)
         {
             SqlCommandContext command = BuildCommand(model);
             return this.baseRepository.CountExamUsers(command.WhereClause, command.Parameters);
@@ -320,7 +319,7 @@ namespace DataAccess
         public bool IsUseConfig { get; set; }
         public CatalogEntry GetUserInfo(string examUserId) { return this.GetModelByUserId(examUserId); }
         public System.Data.DataTable exUserInfoGet(string examUserId) { return this.FetchByExternalId(examUserId).Tables[0]; }
-        public string GetAllExamedCount(CatalogEntry model) { return this.QueryUserExamByModel(model); }
+        public string GetAllExamedCount(CatalogEntry model) { return this.Count(model); }
         public DataSet GetALLExamUserInfoNormal(CatalogEntry model, int pageIndex, int pageSize) { return this.FetchPage(model, pageIndex, pageSize); }
         /// <summary>The question types of the exam user's paper, as its twin ExamMarking.AnswerValidator reads them; null when the paper cannot be read.</summary>
         public System.Data.DataTable GetQuestionTypes(string examUserId) { return this.Twin().LoadPerformanceTable(examUserId); }
