@@ -72,7 +72,7 @@ namespace DataAccess
         #endregion
 
         #region 执行添加操作
-        public string SaveUser(Models2.ItemPageRecord record)
+        public string Insert(Models2.ItemPageRecord record)
         {
             //初始化默认属性值
             record.UnitCode = configuration.UnitCode;
@@ -89,8 +89,7 @@ namespace DataAccess
             connection.Open();
             try
             {
-                string strSqlReturn = loginLogRepository.SaveLoginRecord(connection, record);
-                return strSqlReturn;
+                return loginLogRepository.SaveLoginRecord(connection, record);
             }
             catch (Exception ex)
             {
@@ -102,10 +101,9 @@ namespace DataAccess
             }
         }
 
-        public string FormatValue(string id)
+        public string Delete(string id)
         {
-            string strResult=loginLogRepository.RunInTransaction(id);
-            return strResult;
+            return loginLogRepository.RunInTransaction(id);
         }
 
         #endregion
@@ -173,13 +171,13 @@ namespace DataAccess
         /// </summary>
         /// <param name="id"></param>
         /// <returns></returns>
-        public Models2.ItemPageRecord FindUser(string id)
+        public Models2.ItemPageRecord Load(string id)
         {
             return loginLogRepository.GetLoginRecord(id);
         }
         #endregion
         #region 获取学习记录表的自动编号
-        public string ExecuteCommand(Models2.ItemPageRecord record)
+        public string Count(Models2.ItemPageRecord record)
         {
             App.Data.SqlCommandContext p = GetSearchCondition(record);
             return this.loginLogRepository.CountLoginLogs(p.SqlText, p.Parameters);

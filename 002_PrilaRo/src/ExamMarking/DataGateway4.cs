@@ -25,7 +25,7 @@ namespace ExamMarking
         /// <summary>The count of logins the search selects.</summary>
         public string RunQueryText(LoginCriteria criteria)
         {
-            return query.ExecuteCommand(ToRecord(criteria));
+            return query.Count(ToRecord(criteria));
         }
 
         public DataSet QueryDataSet(LoginCriteria criteria, int pageIndex, int pageSize)
@@ -35,7 +35,7 @@ namespace ExamMarking
 
         public Models.LoginCriteria FindUser(string userLoginId)
         {
-            ItemPageRecord record = query.FindUser(userLoginId);
+            ItemPageRecord record = query.Load(userLoginId);
             Models.LoginCriteria criteria = new Models.LoginCriteria();
             criteria.UserLoginID = userLoginId;
             criteria.UserID = record.UserId;
@@ -55,7 +55,7 @@ namespace ExamMarking
         /// <summary>Deletes the login; returns "" when done, else the message.</summary>
         public string LookupValue(string userLoginId)
         {
-            return query.FormatValue(userLoginId);
+            return query.Delete(userLoginId);
         }
 
         private static ItemPageRecord ToRecord(LoginCriteria criteria)
