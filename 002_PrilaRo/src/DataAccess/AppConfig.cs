@@ -40,34 +40,34 @@ namespace DataAccess
 		public string SaveAll(NameRecord[] items)
 		{
 			string result;
-			System.Data.SqlClient.SqlConnection hj = SqlHelper.CreateConnection();
-			hj.Open();
-			System.Data.SqlClient.SqlTransaction hj2 = hj.BeginTransaction();
+			System.Data.SqlClient.SqlConnection connection = SqlHelper.CreateConnection();
+			connection.Open();
+			System.Data.SqlClient.SqlTransaction transaction = connection.BeginTransaction();
 			try
 			{
-				int num = items.Length;
-				int num2 = 0;
-				while ((num2 < num))
+				int count = items.Length;
+				int index = 0;
+				while ((index < count))
 				{
-					result = this.configurationWriter.SaveConfiguration(hj2, items[num2]);
+					result = this.configurationWriter.SaveConfiguration(transaction, items[index]);
 					if ((string.IsNullOrEmpty(result) == false))
 					{
-						hj2.Rollback();
+						transaction.Rollback();
 						return result;
 					}
-					num2 = (num2 + 1);
+					index = (index + 1);
 				}
-				hj2.Commit();
+				transaction.Commit();
 				result = "";
 			}
 			catch (Exception ex)
 			{
-				hj2.Rollback();
+				transaction.Rollback();
 				result = ex.Message;
 			}
 			finally
 			{
-				hj.Close();
+				connection.Close();
 			}
 			return result;
 		}
