@@ -72,7 +72,7 @@ namespace DataAccess
 
 		#region  BasicMethod
 
-        public string ExecuteSplitBatch(string ids, string strWhere)
+        public string RunBatch(string ids, string strWhere)
         {
             if (string.IsNullOrEmpty(strWhere))
                 return "";
