@@ -246,7 +246,7 @@ namespace DataAccess
             string sqlWhere = TextCodec.DecodeBase64("YwBsAC4AQwBvAHUAcgBzAGUATABpAHMAdABJAEQAIAA9AEAAQwBvAHUAcgBzAGUATABpAHMAdABJAEQA");
             SqlParameter[] param =
             {
-                new SqlParameter(TextCodec.DecodeBase64("QABDAG8AdQByAHMAZQBMAGkAcwB0AEkARAA="), (object)courseListId)
+                new SqlParameter(TextCodec.DecodeBase64("QABDAG8AdQByAHMAZQBMAGkAcwB0AEkARAA="), courseListId)
             };
             return this.repository.QueryDataSet(sql, sqlFrom, sqlWhere, param);
         }

@@ -245,7 +245,7 @@ namespace DataAccess
             string strFields = "";
             string strTable = TextCodec.Decode("UwBOAFAAXwBSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0ACAAcgBzAGwA");
             SqlParameter[] parameters = new SqlParameter[1];
-            parameters[0] = new SqlParameter(TextCodec.Decode("QABSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0AEkARAA="), (object)RaceScoreListID);
+            parameters[0] = new SqlParameter(TextCodec.Decode("QABSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0AEkARAA="), RaceScoreListID);
             return this._dataoperate.FillDataSet(strFields, strTable, TextCodec.Decode("cgBzAGwALgBSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0AEkARAAgAD0AQABSAGEAYwBlAFMAYwBvAHIAZQBMAGkAcwB0AEkARAA="), parameters);
         }
 

@@ -291,7 +291,7 @@ namespace DataAccess
             string fields = TextCodec.DecodeBase64("");
             string table = TextCodec.DecodeBase64("UwBOAFIAZQBsAF8ARgBpAGwAZQBCAG8AeABWAGkAZQB3AFUAcwBlAHIAIAByAGYAdgA=");
             SqlParameter[] values = new SqlParameter[1];
-            values[0] = new SqlParameter(TextCodec.DecodeBase64("QABJAEQA"), (object)id);
+            values[0] = new SqlParameter(TextCodec.DecodeBase64("QABJAEQA"), id);
 
             return d_fac.LoadFileBoxDataSet(fields, table, TextCodec.DecodeBase64("cgBmAHYALgBJAEQAIAA9AEAASQBEAA=="), values);
         }

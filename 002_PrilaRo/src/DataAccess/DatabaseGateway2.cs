@@ -169,7 +169,7 @@ namespace DataAccess
         public DataSet QueryByValue(string value)
         {
             SqlParameter[] parameters = new SqlParameter[1];
-            parameters[0] = new SqlParameter(TextCodec.DecodeBase64("QABCAGEAbgBrAFQAeQBwAGUASQBEAA=="), (object)value);
+            parameters[0] = new SqlParameter(TextCodec.DecodeBase64("QABCAGEAbgBrAFQAeQBwAGUASQBEAA=="), value);
             return this.myDAL.FillDataSet(TextCodec.DecodeBase64(""), TextCodec.DecodeBase64("UwBOAEQAXwBCAGEAbgBrAFQAeQBwAGUAIABiAHQA"), TextCodec.DecodeBase64("YgB0AC4AQgBhAG4AawBUAHkAcABlAEkARAAgAD0AQABCAGEAbgBrAFQAeQBwAGUASQBEAA=="), parameters);
         }
 

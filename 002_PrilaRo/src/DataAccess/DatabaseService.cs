@@ -218,7 +218,7 @@ namespace DataAccess
             string fields = SqlText.TableName;
             SqlParameter[] parameters = new SqlParameter[1];
 
-            parameters[0] = new SqlParameter(TextCodec.DecodeBase64("QABJAEQA"), (object)id);
+            parameters[0] = new SqlParameter(TextCodec.DecodeBase64("QABJAEQA"), id);
 
             return _dal.QueryDataSet(source, fields, TextCodec.DecodeBase64("cgBjAHYALgBJAEQAIAA9AEAASQBEAA=="), parameters);
         }

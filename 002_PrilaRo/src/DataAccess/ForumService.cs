@@ -390,7 +390,7 @@ namespace DataAccess
             string where = TextCodec.DecodeBase64("YgBmAC4AQgBiAHMARgBvAHIAdQBtAEkARAAgAD0AQABCAGIAcwBGAG8AcgB1AG0ASQBEAA==");
 
             SqlParameter[] parameters = new SqlParameter[1];
-            parameters[0] = new SqlParameter(TextCodec.DecodeBase64("QABCAGIAcwBGAG8AcgB1AG0ASQBEAA=="), (object)forumId);
+            parameters[0] = new SqlParameter(TextCodec.DecodeBase64("QABCAGIAcwBGAG8AcgB1AG0ASQBEAA=="), forumId);
 
             return _dao.FetchDataSet(columns, tableName, where, parameters);
         }

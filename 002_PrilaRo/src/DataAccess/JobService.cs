@@ -322,7 +322,7 @@ namespace DataAccess
             string columns = "";
             string tableName = TextCodec.Decode("UwBOAEQAXwBKAG8AYgAgAGoAYgA=");
             SqlParameter[] sqlparam = new SqlParameter[1];
-            sqlparam[0] = new SqlParameter(TextCodec.Decode("QABKAG8AYgBJAEQA"), (object)strJobID);
+            sqlparam[0] = new SqlParameter(TextCodec.Decode("QABKAG8AYgBJAEQA"), strJobID);
             return jobStore.LoadJobDataSet(columns,
                                                  tableName,
                                                  TextCodec.Decode("agBiAC4ASgBvAGIASQBEACAAPQBAAEoAbwBiAEkARAA="),

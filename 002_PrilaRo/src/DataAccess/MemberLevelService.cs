@@ -503,7 +503,7 @@ namespace DataAccess
 
             SqlParameter[] parameters;
             parameters = new SqlParameter[1];
-            parameters[0] = new SqlParameter(TextCodec.DecodeBase64("QABNAGUAbQBiAGUAcgBMAGUAdgBlAGwASQBEAA=="), (object)levelId);
+            parameters[0] = new SqlParameter(TextCodec.DecodeBase64("QABNAGUAbQBiAGUAcgBMAGUAdgBlAGwASQBEAA=="), levelId);
 
             return repository.QueryDataSet(m_TABLE_NAME,
                                 m_VIEW_NAME,
