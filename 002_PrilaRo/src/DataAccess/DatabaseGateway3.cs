@@ -31,7 +31,7 @@ public class DatabaseGateway3
 
     public string GetConnectionString()
     {
-       return helper.RunEmptyScalar();
+       return helper.GetNextSortNumber();
     }
 
     public void ExecuteCommand(string id, int offset, string condition)
@@ -61,7 +61,7 @@ public class DatabaseGateway3
     }
     public string ExecuteWithResult(Models2.SummaryRecord record)
     {
-        string result = helper.CheckDuplicateName(record);
+        string result = helper.ValidateInsert(record);
         if (!string.IsNullOrEmpty(result)) return result;
         if (string.IsNullOrEmpty(record.ScopeCode))
             record.ScopeCode = configuration.ScopeCode;
@@ -70,7 +70,7 @@ public class DatabaseGateway3
             connection.Open();
             try
             {
-                return helper.SaveEntity(connection, record);
+                return helper.Insert(connection, record);
             }
             catch (Exception ex)
             {
@@ -84,7 +84,7 @@ public class DatabaseGateway3
     }
     public string ExecuteInTransaction(Models2.SummaryRecord record)
 	{
-        string result = helper.CheckDuplicateCode(record);
+        string result = helper.ValidateUpdate(record);
 		if (!string.IsNullOrEmpty(result)) return result;
         if (string.IsNullOrEmpty(record.ScopeCode))
             record.ScopeCode = configuration.ScopeCode;
@@ -95,9 +95,9 @@ public class DatabaseGateway3
             {
                 try
                 {
-                    string updateResult = helper.UpdateEntity(transaction, record);
+                    string updateResult = helper.Update(transaction, record);
                     if (record.OldCode != record.NewCode && string.IsNullOrEmpty(updateResult))
-                         updateResult = helper.RemoveEntity(transaction, record.OldCode, record.NewCode);
+                         updateResult = helper.ChangeIdReferences(transaction, record.OldCode, record.NewCode);
                     if (!string.IsNullOrEmpty(updateResult))
                         transaction.Rollback();
                     else
@@ -119,7 +119,7 @@ public class DatabaseGateway3
 
     public string ValidateIdentifier(string id)
     {
-        string result = helper.SaveInTransaction(id);
+        string result = helper.Delete(id);
         return result;
     }
 
@@ -142,7 +142,7 @@ public class DatabaseGateway3
                         string result;
                         if (state == TextCodec.DecodeBase64("OQA5AA=="))
                         {
-                            result = helper.SaveInTransaction(idList[i]);
+                            result = helper.Delete(idList[i]);
                             if (!string.IsNullOrEmpty(result))
                             {
                                 transaction.Rollback();
@@ -173,13 +173,13 @@ public class DatabaseGateway3
 
     public Models2.SummaryRecord CreateContext(string id)
     {
-        return helper.LoadEntity(id);
+        return helper.Load(id);
     }
 
     public string ExecuteScalar(Models2.SummaryRecord record)
     {
         App.Data.SqlCommandContext context = BuildContext(record);
-        return helper.CountRecords(context.WhereClause, context.Parameters);
+        return helper.Count(context.WhereClause, context.Parameters);
     }
 
     public DataSet FetchDataSet(Models2.SummaryRecord record, int pageIndex, int pageSize)

@@ -13,7 +13,7 @@ namespace DataAccess
       public string CalculateScore(string studentId)
       {
         ExamAnswerRepository answerRepository = new ExamAnswerRepository();
-        TextCollection loBusiness = answerRepository.LoadScore(null, studentId);
+        TextCollection loBusiness = answerRepository.Load(null, studentId);
         string separator = WebHelpers.IntToAsciiChar(127);
         if (string.Concat(separator, loBusiness.Scores, separator).IndexOf(string.Concat(separator, TextCodec.DecodeBase64("LQAwAA=="), separator)) >= 0)
         {

@@ -97,7 +97,7 @@ namespace DataAccess
         /// <returns>获得的流水号</returns>
         public string ConnectionString()
         {
-            return repository.GetNextMemberLevelId();
+            return repository.GetNewId();
         }
 
         #endregion
@@ -179,7 +179,7 @@ namespace DataAccess
         public string ReadPage(Models2.CodeEntry entry)
         {
             // 经过排他检查
-            string checkResult = repository.ValidateForInsert(entry);
+            string checkResult = repository.ValidateInsert(entry);
             if (string.IsNullOrEmpty(checkResult))
             {
                 // 取得数据库连接
@@ -223,7 +223,7 @@ namespace DataAccess
         public string WritePage(Models2.CodeEntry entry)
         {
             // 排他检查
-            string checkResult = repository.ValidateForUpdate(entry);
+            string checkResult = repository.ValidateUpdate(entry);
             if (string.IsNullOrEmpty(checkResult))
             {
                 // 取得数据库连接
@@ -244,7 +244,7 @@ namespace DataAccess
                             && string.IsNullOrEmpty(result))
                         {
                             // 更新记录
-                            result = this.repository.MigrateUserLevel(tran,
+                            result = this.repository.ChangeIdReferences(tran,
                                 entry.OriginalKey,
                                 entry.NewKey);
                         }
@@ -336,7 +336,7 @@ namespace DataAccess
 
                             // 删除的
                             if (string.IsNullOrEmpty(
-                                    message = repository.ShiftSortNumbers(tran, keyList[i], userId)
+                                    message = repository.UpdateState(tran, keyList[i], userId)
                                     ) == false)
                             {
                                 errors.AppendLine(TextCodec.DecodeBase64("cGVuYw==") + keyList[i] + "行 " + "：" + message);
@@ -391,7 +391,7 @@ namespace DataAccess
         /// <returns>会员等级表数据对象实体</returns>
         public Models2.CodeEntry ParseRequest(string key)
         {
-            return repository.GetById(key);
+            return repository.Load(key);
         }
         #endregion
 
@@ -407,7 +407,7 @@ namespace DataAccess
             App.Data.SqlCommandContext sql = BuildSql(entry);
 
             // 查询检索件数
-            return repository.ExecuteScalarText(sql.WhereSql, sql.Parameters);
+            return repository.Count(sql.WhereSql, sql.Parameters);
         }
         #endregion
 

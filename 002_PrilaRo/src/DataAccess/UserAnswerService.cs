@@ -52,7 +52,7 @@ namespace DataAccess
 
         public string GetGatewayText()
         {
-            return examAnswerRepository.NextExamUserId();
+            return examAnswerRepository.GetNewId();
         }
 
 
@@ -93,12 +93,12 @@ namespace DataAccess
 
         public string GetQueryText(Models2.TextCollection collection)
         {
-            return examAnswerRepository.SaveScore(collection);
+            return examAnswerRepository.Insert(collection);
         }
 
         public string LookupValue(string userId)
         {
-            string rv = examAnswerRepository.ExecuteInTransaction(userId);
+            string rv = examAnswerRepository.Delete(userId);
             return rv;
         }
 
@@ -125,7 +125,7 @@ namespace DataAccess
                             }
                             else
                             {
-                                str = examAnswerRepository.ExecuteInTransaction(exam_paper_id_arr[i]);
+                                str = examAnswerRepository.Delete(exam_paper_id_arr[i]);
                                 if (!string.IsNullOrEmpty(str))
                                 {
                                     tran.Rollback();
@@ -161,13 +161,13 @@ namespace DataAccess
         /// </summary>
         public Models2.TextCollection CreateRequest(string userId)
         {
-            return examAnswerRepository.LoadScore(null, userId);
+            return examAnswerRepository.Load(null, userId);
         }
 
         public string QueryScalar(Models2.TextCollection collection)
         {
             App.Data.SqlCommandContext context = BuildContext(collection); 
-            return examAnswerRepository.CountRows(context.WhereClause, context.Parameters);
+            return examAnswerRepository.Count(context.WhereClause, context.Parameters);
         }
 
         #endregion ExtensionMethod

@@ -18,43 +18,43 @@ namespace DataAccess2
         }
 
         /// <summary>The next sort number.</summary>
-        public string RunEmptyScalar()
+        public string GetNextSortNumber()
         {
             return this.NextValue(null, "SortNum");
         }
 
         /// <summary>Before adding: the id must be free.</summary>
-        public string CheckDuplicateName(SummaryRecord record)
+        public string ValidateInsert(SummaryRecord record)
         {
             return this.CheckUnique(this.KeyColumn, record.NewCode, null, "编号已存在。");
         }
 
         /// <summary>Adds the row.</summary>
-        public string SaveEntity(SqlConnection connection, SummaryRecord record)
+        public string Insert(SqlConnection connection, SummaryRecord record)
         {
             return this.Insert(connection, null, Columns, Values(record));
         }
 
         /// <summary>Before changing: the new id must be free unless it is the row's own.</summary>
-        public string CheckDuplicateCode(SummaryRecord record)
+        public string ValidateUpdate(SummaryRecord record)
         {
             return this.CheckUnique(this.KeyColumn, record.NewCode, record.OldCode, "编号已存在。");
         }
 
         /// <summary>Changes the row whose id it had.</summary>
-        public string UpdateEntity(SqlTransaction transaction, SummaryRecord record)
+        public string Update(SqlTransaction transaction, SummaryRecord record)
         {
             return this.Update(null, transaction, Columns, Values(record), record.OldCode);
         }
 
         /// <summary>After an id changed: no other table keeps this id, so nothing follows.</summary>
-        public string RemoveEntity(SqlTransaction transaction, string id, string value)
+        public string ChangeIdReferences(SqlTransaction transaction, string id, string value)
         {
             return "";
         }
 
         /// <summary>Deletes the row.</summary>
-        public string SaveInTransaction(string id)
+        public string Delete(string id)
         {
             return this.DeleteInTransaction(id);
         }
@@ -66,13 +66,13 @@ namespace DataAccess2
         }
 
         /// <summary>The row; its values stay null when there is none.</summary>
-        public SummaryRecord LoadEntity(string id)
+        public SummaryRecord Load(string id)
         {
             return ToModel(this.LoadRow(null, id));
         }
 
         /// <summary>The count of rows the condition selects.</summary>
-        public string CountRecords(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.Count(null, where, parameters);
         }

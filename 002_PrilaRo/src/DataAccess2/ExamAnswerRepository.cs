@@ -19,13 +19,13 @@ namespace DataAccess2
         }
 
         /// <summary>The next id.</summary>
-        public string NextExamUserId()
+        public string GetNewId()
         {
             return this.NextValue(null, this.KeyColumn);
         }
 
         /// <summary>Adds the row on a connection of its own.</summary>
-        public string SaveScore(TextCollection record)
+        public string Insert(TextCollection record)
         {
             using (SqlConnection connection = App.Data.SqlHelper.CreateConnection())
             {
@@ -35,7 +35,7 @@ namespace DataAccess2
         }
 
         /// <summary>Deletes the row.</summary>
-        public string ExecuteInTransaction(string id)
+        public string Delete(string id)
         {
             return this.DeleteInTransaction(id);
         }
@@ -47,13 +47,13 @@ namespace DataAccess2
         }
 
         /// <summary>The row; its values stay null when there is none.</summary>
-        public TextCollection LoadScore(SqlTransaction transaction, string id)
+        public TextCollection Load(SqlTransaction transaction, string id)
         {
             return ToModel(this.LoadRow(transaction, id));
         }
 
         /// <summary>The count of rows the condition selects.</summary>
-        public string CountRows(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.Count(null, where, parameters);
         }

@@ -18,13 +18,13 @@ namespace DataAccess2
         }
 
         /// <summary>The next id.</summary>
-        public string GetNextMemberLevelId()
+        public string GetNewId()
         {
             return this.NextValue(null, this.KeyColumn);
         }
 
         /// <summary>Before adding: the id must be free.</summary>
-        public string ValidateForInsert(CodeEntry record)
+        public string ValidateInsert(CodeEntry record)
         {
             return this.CheckUnique(this.KeyColumn, record.NewKey, null, "编号已存在。");
         }
@@ -36,7 +36,7 @@ namespace DataAccess2
         }
 
         /// <summary>Before changing: the new id must be free unless it is the row's own.</summary>
-        public string ValidateForUpdate(CodeEntry record)
+        public string ValidateUpdate(CodeEntry record)
         {
             return this.CheckUnique(this.KeyColumn, record.NewKey, record.OriginalKey, "编号已存在。");
         }
@@ -48,7 +48,7 @@ namespace DataAccess2
         }
 
         /// <summary>After an id changed: no other table keeps this id, so nothing follows.</summary>
-        public string MigrateUserLevel(SqlTransaction transaction, string id, string value)
+        public string ChangeIdReferences(SqlTransaction transaction, string id, string value)
         {
             return "";
         }
@@ -60,19 +60,19 @@ namespace DataAccess2
         }
 
         /// <summary>Adds the change to the row's state flags.</summary>
-        public string ShiftSortNumbers(SqlTransaction transaction, string id, string state)
+        public string UpdateState(SqlTransaction transaction, string id, string state)
         {
             return this.ChangeState(transaction, id, state);
         }
 
         /// <summary>The row; its values stay null when there is none.</summary>
-        public CodeEntry GetById(string id)
+        public CodeEntry Load(string id)
         {
             return ToModel(this.LoadRow(null, id));
         }
 
         /// <summary>The count of rows the condition selects.</summary>
-        public string ExecuteScalarText(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.Count(null, where, parameters);
         }

@@ -12,43 +12,43 @@ namespace UserDataAccess
     {
         public string GetConnectionString()
         {
-            return this.RunEmptyScalar();
+            return this.GetNextSortNumber();
         }
 
         /// <summary>Before adding.</summary>
         public string ValidateQuery(Models.RequestInfo request)
         {
-            return this.CheckDuplicateName(ToRecord(request));
+            return this.ValidateInsert(ToRecord(request));
         }
 
         /// <summary>Adds the row on the open connection.</summary>
         public string ExecuteQuery(SqlConnection connection, Models.RequestInfo request)
         {
-            return this.SaveEntity(connection, ToRecord(request));
+            return this.Insert(connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
         public string ValidateUpdate(Models.RequestInfo request)
         {
-            return this.CheckDuplicateCode(ToRecord(request));
+            return this.ValidateUpdate(ToRecord(request));
         }
 
         /// <summary>Changes the row whose code was OldId.</summary>
         public string ExecuteInTransaction(SqlTransaction transaction, Models.RequestInfo request)
         {
-            return this.UpdateEntity(transaction, ToRecord(request));
+            return this.Update(transaction, ToRecord(request));
         }
 
         /// <summary>After a row's code changed.</summary>
         public string UpdateKey(SqlTransaction transaction, string id, string value)
         {
-            return this.RemoveEntity(transaction, id, value);
+            return this.ChangeIdReferences(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
         public string QuoteIdentifier(string id)
         {
-            return this.SaveInTransaction(id);
+            return this.Delete(id);
         }
 
         public string ExecuteSplitAndJoin(SqlTransaction transaction, string id, string state)
@@ -58,7 +58,7 @@ namespace UserDataAccess
 
         public Models.RequestInfo BuildRequest(string id)
         {
-            Models2.SummaryRecord record = this.LoadEntity(id);
+            Models2.SummaryRecord record = this.Load(id);
             Models.RequestInfo request = new Models.RequestInfo();
             request.NewId = record.NewCode;
             request.OldId = record.OldCode;
@@ -69,7 +69,7 @@ namespace UserDataAccess
         /// <summary>The count of rows that match the condition.</summary>
         public string ExecuteScalarText(string where, SqlParameter[] parameters)
         {
-            return this.CountRecords(where, parameters);
+            return this.Count(where, parameters);
         }
 
         public DataSet Fill(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)

@@ -13,19 +13,19 @@ namespace UserDataAccess
     {
         public string GetConnectionString()
         {
-            return this.NextExamUserId();
+            return this.GetNewId();
         }
 
         /// <summary>Adds the answer row.</summary>
         public string ReadValue(Models.AnswerSheet answerSheet)
         {
-            return this.SaveScore(ToCollection(answerSheet));
+            return this.Insert(ToCollection(answerSheet));
         }
 
         /// <summary>Deletes the answer row.</summary>
         public string ResolveValue(string id)
         {
-            return this.ExecuteInTransaction(id);
+            return this.Delete(id);
         }
 
         public string ExecuteBatch(SqlTransaction transaction, string id, string state)
@@ -35,18 +35,18 @@ namespace UserDataAccess
 
         public Models.AnswerSheet CreateRequest(SqlTransaction transaction, string id)
         {
-            return ToSheet(this.LoadScore(transaction, id));
+            return ToSheet(this.Load(transaction, id));
         }
 
         public Models.AnswerSheet GetModelByUserID(SqlTransaction transaction, string examUserId)
         {
-            return ToSheet(this.LoadScore(transaction, examUserId));
+            return ToSheet(this.Load(transaction, examUserId));
         }
 
         /// <summary>The count of answer rows that match the condition.</summary>
         public string ExecuteScalar(string where, SqlParameter[] parameters)
         {
-            return this.CountRows(where, parameters);
+            return this.Count(where, parameters);
         }
 
         public DataSet QueryDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)

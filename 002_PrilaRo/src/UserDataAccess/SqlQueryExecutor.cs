@@ -13,13 +13,13 @@ namespace UserDataAccess
     {
         public string GetConnectionString()
         {
-            return this.GetNextMemberLevelId();
+            return this.GetNewId();
         }
 
         /// <summary>Before adding.</summary>
         public string ValidateQuery(Models.LevelRequest request)
         {
-            return this.ValidateForInsert(ToEntry(request));
+            return this.ValidateInsert(ToEntry(request));
         }
 
         /// <summary>Adds the level on the open connection.</summary>
@@ -31,7 +31,7 @@ namespace UserDataAccess
         /// <summary>Before changing.</summary>
         public string ValidateSave(Models.LevelRequest request)
         {
-            return this.ValidateForUpdate(ToEntry(request));
+            return this.ValidateUpdate(ToEntry(request));
         }
 
         /// <summary>Changes the level whose id was OldLevelId.</summary>
@@ -43,7 +43,7 @@ namespace UserDataAccess
         /// <summary>After a level's id changed: its users follow.</summary>
         public string ChangeLevel(SqlTransaction transaction, string id, string value)
         {
-            return this.MigrateUserLevel(transaction, id, value);
+            return this.ChangeIdReferences(transaction, id, value);
         }
 
         /// <summary>Deletes the level.</summary>
@@ -54,12 +54,12 @@ namespace UserDataAccess
 
         public string JoinEncodedValues(SqlTransaction transaction, string id, string state)
         {
-            return this.ShiftSortNumbers(transaction, id, state);
+            return this.UpdateState(transaction, id, state);
         }
 
         public Models.LevelRequest FindMember(string id)
         {
-            Models2.CodeEntry entry = this.GetById(id);
+            Models2.CodeEntry entry = this.Load(id);
             Models.LevelRequest request = new Models.LevelRequest();
             request.NewLevelId = entry.NewKey;
             request.OldLevelId = entry.OriginalKey;
@@ -69,7 +69,7 @@ namespace UserDataAccess
         /// <summary>The count of levels that match the condition.</summary>
         public string CountMembers(string where, SqlParameter[] parameters)
         {
-            return this.ExecuteScalarText(where, parameters);
+            return this.Count(where, parameters);
         }
 
         public DataSet LoadMemberLevels(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
