@@ -81,7 +81,7 @@ namespace DataAccess
 
         public string ExecuteCommand(Models2.OrderDetail p_xUsersPara)
         {
-            string strResult = repository.CheckDuplicate(p_xUsersPara);
+            string strResult = repository.ValidateInsert(p_xUsersPara);
             while (string.IsNullOrEmpty(strResult))
             {
                 if (string.IsNullOrEmpty(p_xUsersPara.CourseListId)) p_xUsersPara.CourseListId = repository.ExecuteTextScalar();
@@ -91,7 +91,7 @@ namespace DataAccess
 
                 try
                 {
-                    strResult = repository.SaveRecord(objConn, p_xUsersPara);
+                    strResult = repository.Insert(objConn, p_xUsersPara);
                     return strResult;
                 }
                 catch (Exception exp)
@@ -108,7 +108,7 @@ namespace DataAccess
 
         public string ExecuteInTransaction(Models2.OrderDetail p_xUsersPara)
         {
-            string strResult = repository.CheckLinkedRecords(p_xUsersPara);
+            string strResult = repository.ValidateUpdate(p_xUsersPara);
             while (string.IsNullOrEmpty(strResult))
             {
                 if(string.IsNullOrEmpty(p_xUsersPara.UserId)) p_xUsersPara.UserId = configuration.UserId;
@@ -118,7 +118,7 @@ namespace DataAccess
 
                 try
                 {
-                    strResult = repository.DeleteRecord(objTransaction, p_xUsersPara);
+                    strResult = repository.Update(objTransaction, p_xUsersPara);
 
                     if (p_xUsersPara.OriginalClassId != p_xUsersPara.TargetClassId && string.IsNullOrEmpty(strResult))
                     {
@@ -146,14 +146,14 @@ namespace DataAccess
 
 		public string ResolveKey( string key )
 		{
-			string result = repository.RunInTransaction( key);
+			string result = repository.Delete( key);
 			return result;
 		}
 
         //获取指定CourseClassList绑定的实体类
         public Models2.OrderDetail LoadRequest(string key)
         {
-            return repository.FindRecord(key);
+            return repository.Load(key);
         }
 
         /// <summary>
@@ -164,7 +164,7 @@ namespace DataAccess
         public string ExecuteScalar(Models2.OrderDetail detail)
         {
             SqlCommandContext MyDBPara = BuildCondition(detail);
-            return repository.CountRecords(MyDBPara.WhereClause, MyDBPara.Parameters);
+            return repository.Count(MyDBPara.WhereClause, MyDBPara.Parameters);
         }
 
         public DataSet QueryDataSet(Models2.OrderDetail detail, int startNum, int numSum)

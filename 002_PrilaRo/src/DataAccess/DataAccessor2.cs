@@ -74,7 +74,7 @@ namespace DataAccess
 
         public String ExecuteScalar(Models2.NineSlotRecord record)
         {
-            String insid = this.store.ValidateRecord(record);
+            String insid = this.store.ValidateInsert(record);
             #region
             while (string.IsNullOrEmpty(insid))
             {
@@ -82,7 +82,7 @@ namespace DataAccess
                 connection.Open();
                 try
                 {
-                    insid = this.store.SaveRecord(connection, record);
+                    insid = this.store.Insert(connection, record);
                 }
                 catch (Exception ex)
                 {
@@ -105,7 +105,7 @@ namespace DataAccess
         /// <returns></returns>
         public String ExecuteInTransaction(Models2.NineSlotRecord record)
         {
-            string lno = this.store.CanSaveRecord(record);
+            string lno = this.store.ValidateUpdate(record);
 
             while (string.IsNullOrEmpty(lno))
             {
@@ -114,7 +114,7 @@ namespace DataAccess
                 SqlTransaction sqlt = con.BeginTransaction();
                 try
                 {
-                    lno = this.store.SaveListItem(sqlt, record);
+                    lno = this.store.Update(sqlt, record);
                     if (record.ListId != record.OriginalListId && string.IsNullOrEmpty(lno))
                     {
                         lno = this.store.CheckRecordState(sqlt, record.ListId, record.OriginalListId);
@@ -151,19 +151,19 @@ namespace DataAccess
         /// <returns></returns>
         public String Lookup(String key)
         {
-            String Val = store.SaveInTransaction(key);
+            String Val = store.Delete(key);
             return Val;
         }
 
         public Models2.NineSlotRecord Find(string key)
         {
-            return store.GetRecordById(key);
+            return store.Load(key);
         }
 
         public String ExecuteSql(Models2.NineSlotRecord record)
         {
             App.Data.SqlCommandContext ssq = BuildFilter(record);
-            return store.QueryWithFilter(ssq.CommandText, ssq.Parameters);
+            return store.Count(ssq.CommandText, ssq.Parameters);
         }
 
 

@@ -96,7 +96,7 @@ description.CommandText, description.Parameters);
         #region 增删改---upload
         public string ExecuteCommand(Models2.TextSeptet tBLL)
         {
-            string checkMSG = _InfoDataAccess.CheckInfoExists(null, tBLL);
+            string checkMSG = _InfoDataAccess.ValidateInsert(null, tBLL);
             if (string.IsNullOrEmpty(checkMSG))
             {
                 using (System.Data.SqlClient.SqlConnection myConnection = App.Data.SqlHelper.CreateConnection())
@@ -105,7 +105,7 @@ description.CommandText, description.Parameters);
 
                     try
                     {
-                        return _InfoDataAccess.SaveInfo(null, myConnection, tBLL);
+                        return _InfoDataAccess.Insert(null, myConnection, tBLL);
                     }
                     catch (System.Exception e)
                     {
@@ -123,7 +123,7 @@ description.CommandText, description.Parameters);
         }
         public string ExecuteInTransaction(Models2.TextSeptet tBLL)
         {
-            string errorMSG = _InfoDataAccess.GetInfoIdentity(null, tBLL);
+            string errorMSG = _InfoDataAccess.ValidateUpdate(null, tBLL);
             if (!string.IsNullOrEmpty(errorMSG)) return errorMSG;
             
             using (System.Data.SqlClient.SqlConnection myConnection = App.Data.SqlHelper.CreateConnection())
@@ -163,7 +163,7 @@ description.CommandText, description.Parameters);
         }
         public string EscapeValue(string classPermitCode)
         {
-            string str = _InfoDataAccess.SaveInTransaction(classPermitCode);
+            string str = _InfoDataAccess.Delete(classPermitCode);
             return str;
         }
         #endregion
@@ -191,7 +191,7 @@ description.CommandText, description.Parameters);
                     {
                         if (delstatus == TextCodec.Decode(@"OQA5AA=="))
                         {
-                            string result = this._InfoDataAccess.SaveInTransaction(codes[i]);
+                            string result = this._InfoDataAccess.Delete(codes[i]);
                             if (!string.IsNullOrEmpty(result))
                             {
                                 trans.Rollback();
@@ -248,7 +248,7 @@ description.CommandText, description.Parameters);
         {
             App.Data.SqlCommandContext xCmdOrderBy = BuildCommand(xNodeBLL);
 
-            return _InfoDataAccess.CountFiltered(null, xCmdOrderBy.CommandText,xCmdOrderBy.Parameters);
+            return _InfoDataAccess.Count(null, xCmdOrderBy.CommandText,xCmdOrderBy.Parameters);
         }
 
         /// <summary>

@@ -60,7 +60,7 @@ namespace DataAccess
 
         public string GetConnectionString()
         {
-            return _dal.QueryCount();
+            return _dal.GetNextSortNumber();
         }
 
         public void ExecuteProcedure(string tableName, int step, string where)
@@ -86,7 +86,7 @@ namespace DataAccess
 
         public string ExecuteRequest(Models2.SessionToken model)
         {
-            string check = _dal.IsNameTaken(model);
+            string check = _dal.ValidateInsert(model);
             if (!string.IsNullOrEmpty(check))
                 return check;
 
@@ -114,7 +114,7 @@ namespace DataAccess
         #endregion
         public string ExecuteInTransaction(Models2.SessionToken model)
         {
-            string check = _dal.ValidateUserId(model);
+            string check = _dal.ValidateUpdate(model);
             if (!string.IsNullOrEmpty(check))
                 return check;
 

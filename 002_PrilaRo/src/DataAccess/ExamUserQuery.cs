@@ -77,7 +77,7 @@ namespace DataAccess
             //初始化默认属性值
             record.UnitCode = configuration.UnitCode;
 
-            string strtemp = this.loginLogRepository.BuildInsertSql(record);
+            string strtemp = this.loginLogRepository.ValidateInsert(record);
             if (!string.IsNullOrEmpty(strtemp)) return strtemp;
 
             if (string.IsNullOrEmpty(record.UserId))
@@ -89,7 +89,7 @@ namespace DataAccess
             connection.Open();
             try
             {
-                string strSqlReturn = loginLogRepository.SaveLoginRecord(connection, record);
+                string strSqlReturn = loginLogRepository.Insert(connection, record);
                 return strSqlReturn;
             }
             catch (Exception ex)
@@ -104,7 +104,7 @@ namespace DataAccess
 
         public string FormatValue(string id)
         {
-            string strResult=loginLogRepository.RunInTransaction(id);
+            string strResult=loginLogRepository.Delete(id);
             return strResult;
         }
 
@@ -134,7 +134,7 @@ namespace DataAccess
                         //开始删除IP记录
                         if (type == TextCodec.DecodeBase64("OQA5AA=="))
                         {
-                            string returnMsg = loginLogRepository.RunInTransaction(idArray[i]);
+                            string returnMsg = loginLogRepository.Delete(idArray[i]);
                             if (!string.IsNullOrEmpty(returnMsg))
                             {
                                 Trans.Rollback();
@@ -175,14 +175,14 @@ namespace DataAccess
         /// <returns></returns>
         public Models2.ItemPageRecord FindUser(string id)
         {
-            return loginLogRepository.GetLoginRecord(id);
+            return loginLogRepository.Load(id);
         }
         #endregion
         #region 获取学习记录表的自动编号
         public string ExecuteCommand(Models2.ItemPageRecord record)
         {
             App.Data.SqlCommandContext p = GetSearchCondition(record);
-            return this.loginLogRepository.CountLoginLogs(p.SqlText, p.Parameters);
+            return this.loginLogRepository.Count(p.SqlText, p.Parameters);
         }
         #endregion
 

@@ -40,7 +40,7 @@ namespace DataAccess {
 
         public string GetStoreText()
         {
-            return this.repository.ExecuteScalarAll();
+            return this.repository.Count();
         }
 
         public void Execute(string unitCode, int step, string condition)
@@ -78,14 +78,14 @@ namespace DataAccess {
             {
                 return TextCodec.Decode("");
             }
-            string str = this.repository.BuildUnitSql(record);
+            string str = this.repository.ValidateInsert(record);
             if (!string.IsNullOrEmpty(str))
             {
                 return str;
             }
             if (string.IsNullOrEmpty(record.SortNum))
             {
-                record.SortNum = this.repository.ExecuteScalarNumber();
+                record.SortNum = this.repository.GetNextSortNumber();
             }
             if (string.IsNullOrEmpty(record.UnitCode))
             {
@@ -95,7 +95,7 @@ namespace DataAccess {
             connection.Open();
             try
             {
-                string str2 = this.repository.Save(connection, record);
+                string str2 = this.repository.Insert(connection, record);
                 if (string.IsNullOrEmpty(str2) || App.Data.WebHelpers.IsInteger(str2))
                 {
                     return "";
@@ -118,12 +118,12 @@ namespace DataAccess {
             {
                 return TextCodec.Decode("");
             }
-            Models2.FourteenSlotRecord existing = this.repository.GetUnit(record.OriginalCode);
+            Models2.FourteenSlotRecord existing = this.repository.Load(record.OriginalCode);
             if (existing.UnitCode.IndexOf(this.config.RootCode) != 0 || existing.UnitCode == this.config.RootCode)
             {
                 return TextCodec.Decode("");
             }
-            string str = this.repository.BuildUnitCodeSql(record);
+            string str = this.repository.ValidateUpdate(record);
             if (!string.IsNullOrEmpty(str))
             {
                 return str;
@@ -165,23 +165,23 @@ namespace DataAccess {
 
         public string ReadValue(string unitCode)
         {
-            Models2.FourteenSlotRecord unit = this.repository.GetUnit(unitCode);
+            Models2.FourteenSlotRecord unit = this.repository.Load(unitCode);
             if (unit.UnitCode.IndexOf(this.config.RootCode) == 0 && unit.UnitCode != this.config.RootCode)
             {
-                return this.repository.SaveInTransaction(unitCode);
+                return this.repository.Delete(unitCode);
             }
             return TextCodec.Decode("");
         }
 
         public Models2.FourteenSlotRecord FindUnit(string unitCode)
         {
-            return this.repository.GetUnit(unitCode);
+            return this.repository.Load(unitCode);
         }
 
         public string RunScalar(Models2.FourteenSlotRecord record)
         {
             App.Data.SqlCommandContext context = this.BuildContext(record);
-            return this.repository.ExecuteCountQuery(context.WhereClause, context.Parameters);
+            return this.repository.Count(context.WhereClause, context.Parameters);
         }
 
         public DataSet LoadDataSet(Models2.FourteenSlotRecord record)

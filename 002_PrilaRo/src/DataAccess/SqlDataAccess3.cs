@@ -45,7 +45,7 @@ namespace DataAccess
 
         public string GetConnectionString()
         {
-            return this.repository.GetConnectionString();
+            return this.repository.GetNewId();
         }
 
         public void WriteAuditEntry(string t, int i, string s)
@@ -71,7 +71,7 @@ namespace DataAccess
 
         public string ExecuteScalar(SixPartRecord ui)
         {
-            string text = this.repository.CheckScalar(ui);
+            string text = this.repository.ValidateInsert(ui);
             if (!string.IsNullOrEmpty(text))
             {
                 return text;
@@ -81,7 +81,7 @@ namespace DataAccess
             string result;
             try
             {
-                string text2 = this.repository.ExecuteScalar(null, sqlconnection, ui);
+                string text2 = this.repository.Insert(null, sqlconnection, ui);
                 result = text2;
             }
             catch (System.Exception ex)
@@ -97,7 +97,7 @@ namespace DataAccess
 
         public string ExecuteInTransaction(SixPartRecord ui)
         {
-            string text = this.repository.CheckTransaction(ui);
+            string text = this.repository.ValidateUpdate(ui);
             if (!string.IsNullOrEmpty(text))
             {
                 return text;
@@ -108,7 +108,7 @@ namespace DataAccess
             string result;
             try
             {
-                text = this.repository.ExecuteInTransaction(sqlTransaction, null, ui);
+                text = this.repository.Update(sqlTransaction, null, ui);
                 if (string.IsNullOrEmpty(text) && ui.SourceKey != ui.TargetKey)
                 {
                     text = this.repository.ApplyKeyChange(sqlTransaction, ui.SourceKey, ui.TargetKey);
@@ -137,7 +137,7 @@ namespace DataAccess
 
         public string FormatArgument(string exam)
         {
-            string text = this.repository.FormatArgument(exam);
+            string text = this.repository.Delete(exam);
             return text;
         }
 
@@ -170,11 +170,11 @@ namespace DataAccess
                             string str;
                             if (!flag)
                             {
-                                str = this.repository.ProcessItem(sqlTransaction, array[i], p);
+                                str = this.repository.UpdateState(sqlTransaction, array[i], p);
                             }
                             else
                             {
-                                string text2 = this.repository.FormatArgument(array[i]);
+                                string text2 = this.repository.Delete(array[i]);
                                 str = text2;
                                 if (!string.IsNullOrEmpty(str))
                                 {
@@ -214,13 +214,13 @@ namespace DataAccess
 
         public SixPartRecord BuildRequest(string exam)
         {
-            return this.repository.BuildRequest(null, exam);
+            return this.repository.Load(null, exam);
         }
 
         public string ExecuteCommand(SixPartRecord t)
         {
             App.Data.SqlCommandContext sqlConnPara = this.BuildContext(t);
-            return this.repository.ExecuteCommand(sqlConnPara.CommandText, sqlConnPara.Parameters);
+            return this.repository.Count(sqlConnPara.CommandText, sqlConnPara.Parameters);
         }
 
         public System.Data.DataSet QueryPaged(SixPartRecord ui, int pageIndex, int pageSize)

@@ -7,7 +7,7 @@ namespace DataAccess
     {
         public string GetDatabaseName()
         {
-            return subjectUserDao.ExecuteRawQuery();
+            return subjectUserDao.GetNextSortNumber();
         }
         private Models2.ConfigurationRecord configuration;
 
@@ -65,7 +65,7 @@ namespace DataAccess
         ///  修改指定部门信息
         public string QueryText(Models2.AddressTriple item)
         {
-            string result = this.subjectUserDao.CheckIdExists(item);
+            string result = this.subjectUserDao.ValidateInsert(item);
             if (!string.IsNullOrEmpty(result)) return result;
             if (string.IsNullOrEmpty(item.CompanyId)) //如果 CompanyId 为空
                 item.CompanyId = this.configuration.CompanyId;
@@ -73,7 +73,7 @@ namespace DataAccess
             conn.Open();
             try
             {
-                return this.subjectUserDao.SaveSubjectUser(conn, item);
+                return this.subjectUserDao.Insert(conn, item);
             }
             catch (Exception ex)
             {
@@ -86,7 +86,7 @@ namespace DataAccess
         }
         public string ExecuteInTransaction(Models2.AddressTriple item)
         {
-            string result = this.subjectUserDao.CheckIdAndUserExist(item);
+            string result = this.subjectUserDao.ValidateUpdate(item);
             if (!string.IsNullOrEmpty(result)) return result;
             if (string.IsNullOrEmpty(item.CompanyId)) //如果 CompanyId 为空
                 item.CompanyId = this.configuration.CompanyId;
@@ -95,9 +95,9 @@ namespace DataAccess
             SqlTransaction sqlTransaction = conn.BeginTransaction();
             try
             {
-                result = this.subjectUserDao.DeleteSubjectUser(sqlTransaction, item);
+                result = this.subjectUserDao.Update(sqlTransaction, item);
                 if (string.IsNullOrEmpty(result) && item.Name != item.OriginalName)   //部门名称与原部门名称相同为名称不做验证
-                    result = this.subjectUserDao.CheckSubjectUser(sqlTransaction, item.Name, item.OriginalName);
+                    result = this.subjectUserDao.ChangeIdReferences(sqlTransaction, item.Name, item.OriginalName);
                 if (string.IsNullOrEmpty(result))
                     sqlTransaction.Commit();
                 else
@@ -117,7 +117,7 @@ namespace DataAccess
         ///  删除指定的部门信息
         public string ValidateIdentifier(string id)
         {
-            return this.subjectUserDao.SaveInTransaction(id);
+            return this.subjectUserDao.Delete(id);
         }
         public string RunBatch(string ids, string newSortNumber)
         {
@@ -137,7 +137,7 @@ namespace DataAccess
                         string result;
                         if (newSortNumber == TextCodec.DecodeBase64("OQA5AA=="))
                         {
-                            result = this.subjectUserDao.SaveInTransaction(idArray[i]);
+                            result = this.subjectUserDao.Delete(idArray[i]);
                             if (!string.IsNullOrEmpty(result))
                             {
                                 sqlTransaction.Rollback();
@@ -145,7 +145,7 @@ namespace DataAccess
                             }
                             continue;
                         }
-                        result = this.subjectUserDao.ShiftSortNumbers(sqlTransaction, idArray[i], newSortNumber);
+                        result = this.subjectUserDao.UpdateState(sqlTransaction, idArray[i], newSortNumber);
                         if (!string.IsNullOrEmpty(result))
                             stringBuilder.AppendLine(TextCodec.DecodeBase64("cGVuYw==") + idArray[i] + "：" + result);
                     }
@@ -164,12 +164,12 @@ namespace DataAccess
         ///  查找指定部门信息
         public Models2.AddressTriple CreateRequest(string id)
         {
-            return this.subjectUserDao.GetSubjectUser(id);
+            return this.subjectUserDao.Load(id);
         }
         public string ExecuteSql(Models2.AddressTriple item)
         {
             App.Data.SqlCommandContext context = this.BuildCommandContext(item);
-            return this.subjectUserDao.CountSubjectUsers(context.ProcedureName, context.Parameters);
+            return this.subjectUserDao.Count(context.ProcedureName, context.Parameters);
         }
 
         ///  根据条件返回部门列表

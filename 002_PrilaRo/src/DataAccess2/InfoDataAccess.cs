@@ -17,19 +17,19 @@ namespace DataAccess2
         }
 
         /// <summary>Before adding.</summary>
-        public string CheckInfoExists(SqlTransaction transaction, TextSeptet info)
+        public string ValidateInsert(SqlTransaction transaction, TextSeptet info)
         {
             return this.FindIdByKey(transaction, ToInfo(info));
         }
 
         /// <summary>Adds the information.</summary>
-        public string SaveInfo(SqlTransaction transaction, SqlConnection connection, TextSeptet info)
+        public string Insert(SqlTransaction transaction, SqlConnection connection, TextSeptet info)
         {
             return this.SaveInfo(transaction, connection, ToInfo(info));
         }
 
         /// <summary>Before changing.</summary>
-        public string GetInfoIdentity(SqlTransaction transaction, TextSeptet info)
+        public string ValidateUpdate(SqlTransaction transaction, TextSeptet info)
         {
             return this.InsertOrUpdateInfo(transaction, ToInfo(info));
         }
@@ -41,7 +41,7 @@ namespace DataAccess2
         }
 
         /// <summary>Deletes the information.</summary>
-        public string SaveInTransaction(string id)
+        public string Delete(string id)
         {
             return this.ExecuteInTransaction(id);
         }
@@ -64,7 +64,7 @@ namespace DataAccess2
             return info;
         }
 
-        public string CountFiltered(SqlTransaction transaction, string where, SqlParameter[] parameters)
+        public string Count(SqlTransaction transaction, string where, SqlParameter[] parameters)
         {
             return this.CountRecords(transaction, where, parameters);
         }

@@ -11,24 +11,24 @@ namespace DataAccess2
     public class LoginLogRepository : global::UserDataAccess.SqlDataService
     {
         /// <summary>Before adding.</summary>
-        public string BuildInsertSql(ItemPageRecord record)
+        public string ValidateInsert(ItemPageRecord record)
         {
             return this.ValidateLoginInfo(ToCriteria(record));
         }
 
         /// <summary>Adds the login.</summary>
-        public string SaveLoginRecord(SqlConnection connection, ItemPageRecord record)
+        public string Insert(SqlConnection connection, ItemPageRecord record)
         {
             return this.SaveLoginInfo(connection, ToCriteria(record));
         }
 
         /// <summary>Deletes the login.</summary>
-        public string RunInTransaction(string userLoginId)
+        public string Delete(string userLoginId)
         {
             return this.ExecuteWithTransaction(userLoginId);
         }
 
-        public ItemPageRecord GetLoginRecord(string userLoginId)
+        public ItemPageRecord Load(string userLoginId)
         {
             LoginCriteria login = this.GetLoginInfo(userLoginId);
             ItemPageRecord record = new ItemPageRecord();
@@ -40,7 +40,7 @@ namespace DataAccess2
             return record;
         }
 
-        public string CountLoginLogs(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.CountUserLogins(where, parameters);
         }

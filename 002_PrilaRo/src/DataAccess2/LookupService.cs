@@ -57,7 +57,7 @@ namespace DataAccess2 {
 				unit.State = TextCodec.DecodeBase64("MQA=");
 				unit.ParentCode = parentCode;
 				unit.SortNum = unit.UnitCode;
-				string result = unitRepository.Save(transaction, unit);
+				string result = unitRepository.Insert(transaction, unit);
 				if (!WebHelpers.IsInteger(result)) {
 					return result;
 				}
@@ -254,9 +254,9 @@ namespace DataAccess2 {
 					sqlDataReader.Close();
 					Banner record = new Banner();
 					SqlDataAccess sqlDataAccess = new SqlDataAccess();
-					record.Id = sqlDataAccess.GetScalarValueAgain();
+					record.Id = sqlDataAccess.GetNewId();
 					record.Name = name.Trim();
-					string saved = sqlDataAccess.SaveRecord(transaction, record);
+					string saved = sqlDataAccess.Insert(transaction, record);
 					if (!WebHelpers.IsInteger(saved)) {
 						result = saved;
 					} else {

@@ -12,31 +12,31 @@ namespace DataAccess2
     /// </summary>
     public class PaperRepository : global::UserDataAccess.SqlHelper5
     {
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.NextUserPaperId();
         }
 
         /// <summary>Before adding.</summary>
-        public string CheckScalar(SixPartRecord paper)
+        public string ValidateInsert(SixPartRecord paper)
         {
             return this.ValidateUserPaper(ToPaper(paper));
         }
 
         /// <summary>Adds the paper.</summary>
-        public string ExecuteScalar(SqlTransaction transaction, SqlConnection connection, SixPartRecord paper)
+        public string Insert(SqlTransaction transaction, SqlConnection connection, SixPartRecord paper)
         {
             return this.SaveUserPaper(transaction, connection, ToPaper(paper));
         }
 
         /// <summary>Before changing.</summary>
-        public string CheckTransaction(SixPartRecord paper)
+        public string ValidateUpdate(SixPartRecord paper)
         {
             return this.SaveUserPaperIfAbsent(ToPaper(paper));
         }
 
         /// <summary>Changes the paper whose id was SourceKey.</summary>
-        public string ExecuteInTransaction(SqlTransaction transaction, SqlConnection connection, SixPartRecord paper)
+        public string Update(SqlTransaction transaction, SqlConnection connection, SixPartRecord paper)
         {
             return this.UpdateUserPaper(transaction, connection, ToPaper(paper));
         }
@@ -47,17 +47,17 @@ namespace DataAccess2
         }
 
         /// <summary>Deletes the paper.</summary>
-        public string FormatArgument(string examUserPaperId)
+        public string Delete(string examUserPaperId)
         {
             return this.ExecuteWithTransaction(examUserPaperId);
         }
 
-        public string ProcessItem(SqlTransaction transaction, string examUserPaperId, string state)
+        public string UpdateState(SqlTransaction transaction, string examUserPaperId, string state)
         {
             return this.UpdateUserPaperState(transaction, examUserPaperId, state);
         }
 
-        public SixPartRecord BuildRequest(SqlTransaction transaction, string examUserPaperId)
+        public SixPartRecord Load(SqlTransaction transaction, string examUserPaperId)
         {
             QueryRequest11 paper = this.GetUserPaper(transaction, examUserPaperId);
             SixPartRecord record = new SixPartRecord();
@@ -69,7 +69,7 @@ namespace DataAccess2
             return record;
         }
 
-        public string ExecuteCommand(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.CountRows(where, parameters);
         }

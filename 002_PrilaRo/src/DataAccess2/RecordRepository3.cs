@@ -21,25 +21,25 @@ namespace DataAccess2
         }
 
         /// <summary>Before adding.</summary>
-        public string CheckDuplicate(OrderDetail course)
+        public string ValidateInsert(OrderDetail course)
         {
             return this.CheckCourseName(ToCourse(course));
         }
 
         /// <summary>Adds the course.</summary>
-        public string SaveRecord(SqlConnection connection, OrderDetail course)
+        public string Insert(SqlConnection connection, OrderDetail course)
         {
             return this.SavePage(connection, ToCourse(course));
         }
 
         /// <summary>Before changing.</summary>
-        public string CheckLinkedRecords(OrderDetail course)
+        public string ValidateUpdate(OrderDetail course)
         {
             return this.BuildCourseCondition(ToCourse(course));
         }
 
         /// <summary>Changes the course whose id was CourseListIDHide.</summary>
-        public string DeleteRecord(SqlTransaction transaction, OrderDetail course)
+        public string Update(SqlTransaction transaction, OrderDetail course)
         {
             return this.SaveCourse(transaction, ToCourse(course));
         }
@@ -50,12 +50,12 @@ namespace DataAccess2
         }
 
         /// <summary>Deletes the course.</summary>
-        public string RunInTransaction(string courseListId)
+        public string Delete(string courseListId)
         {
             return this.SaveWithTransaction(courseListId);
         }
 
-        public OrderDetail FindRecord(string courseListId)
+        public OrderDetail Load(string courseListId)
         {
             CourseInfo course = this.LoadCourse(courseListId);
             OrderDetail record = new OrderDetail();
@@ -74,7 +74,7 @@ namespace DataAccess2
             return record;
         }
 
-        public string CountRecords(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.CountRows(where, parameters);
         }

@@ -16,25 +16,25 @@ namespace DataAccess2
         }
 
         /// <summary>Before adding.</summary>
-        public string ValidateRecord(NineSlotRecord record)
+        public string ValidateInsert(NineSlotRecord record)
         {
             return this.ValidateHelp(ToHelp(record));
         }
 
         /// <summary>Adds the help.</summary>
-        public string SaveRecord(SqlConnection connection, NineSlotRecord record)
+        public string Insert(SqlConnection connection, NineSlotRecord record)
         {
             return this.SaveHelpOnConnection(connection, ToHelp(record));
         }
 
         /// <summary>Before changing.</summary>
-        public string CanSaveRecord(NineSlotRecord record)
+        public string ValidateUpdate(NineSlotRecord record)
         {
             return this.CheckHelp(ToHelp(record));
         }
 
         /// <summary>Changes the help whose id was HelpListIDHide.</summary>
-        public string SaveListItem(SqlTransaction transaction, NineSlotRecord record)
+        public string Update(SqlTransaction transaction, NineSlotRecord record)
         {
             return this.UpdateHelpInTransaction(transaction, ToHelp(record));
         }
@@ -45,12 +45,12 @@ namespace DataAccess2
         }
 
         /// <summary>Deletes the help.</summary>
-        public string SaveInTransaction(string helpListId)
+        public string Delete(string helpListId)
         {
             return this.DeleteHelp(helpListId);
         }
 
-        public NineSlotRecord GetRecordById(string helpListId)
+        public NineSlotRecord Load(string helpListId)
         {
             HelpInfo help = this.GetHelp(helpListId);
             NineSlotRecord record = new NineSlotRecord();
@@ -67,7 +67,7 @@ namespace DataAccess2
         }
 
         /// <summary>The count of helps the condition selects.</summary>
-        public string QueryWithFilter(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.ExecuteTextCommand(where, parameters);
         }

@@ -10,13 +10,13 @@ namespace DataAccess2
     public class SqlDataAccess : global::UserDataAccess.DataProvider2
     {
         /// <summary>The next difficulty id.</summary>
-        public string GetScalarValueAgain()
+        public string GetNewId()
         {
             return this.ExecuteBlankQueryValue();
         }
 
         /// <summary>Adds the difficulty within the transaction.</summary>
-        public string SaveRecord(SqlTransaction transaction, Banner difficulty)
+        public string Insert(SqlTransaction transaction, Banner difficulty)
         {
             NameQuery model = new NameQuery();
             model.DifficultyID = difficulty.Id;

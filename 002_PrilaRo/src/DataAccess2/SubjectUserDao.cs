@@ -18,61 +18,61 @@ namespace DataAccess2
         }
 
         /// <summary>The next sort number.</summary>
-        public string ExecuteRawQuery()
+        public string GetNextSortNumber()
         {
             return this.NextValue(null, "SortNum");
         }
 
         /// <summary>Before adding: the id must be free.</summary>
-        public string CheckIdExists(AddressTriple record)
+        public string ValidateInsert(AddressTriple record)
         {
             return this.CheckUnique(this.KeyColumn, record.Name, null, "编号已存在。");
         }
 
         /// <summary>Adds the row.</summary>
-        public string SaveSubjectUser(SqlConnection connection, AddressTriple record)
+        public string Insert(SqlConnection connection, AddressTriple record)
         {
             return this.Insert(connection, null, Columns, Values(record));
         }
 
         /// <summary>Before changing: the new id must be free unless it is the row's own.</summary>
-        public string CheckIdAndUserExist(AddressTriple record)
+        public string ValidateUpdate(AddressTriple record)
         {
             return this.CheckUnique(this.KeyColumn, record.Name, record.OriginalName, "编号已存在。");
         }
 
         /// <summary>Changes the row whose id it had.</summary>
-        public string DeleteSubjectUser(SqlTransaction transaction, AddressTriple record)
+        public string Update(SqlTransaction transaction, AddressTriple record)
         {
             return this.Update(null, transaction, Columns, Values(record), record.OriginalName);
         }
 
         /// <summary>After an id changed: no other table keeps this id, so nothing follows.</summary>
-        public string CheckSubjectUser(SqlTransaction transaction, string id, string value)
+        public string ChangeIdReferences(SqlTransaction transaction, string id, string value)
         {
             return "";
         }
 
         /// <summary>Deletes the row.</summary>
-        public string SaveInTransaction(string id)
+        public string Delete(string id)
         {
             return this.DeleteInTransaction(id);
         }
 
         /// <summary>Adds the change to the row's state flags.</summary>
-        public string ShiftSortNumbers(SqlTransaction transaction, string id, string state)
+        public string UpdateState(SqlTransaction transaction, string id, string state)
         {
             return this.ChangeState(transaction, id, state);
         }
 
         /// <summary>The row; its values stay null when there is none.</summary>
-        public AddressTriple GetSubjectUser(string id)
+        public AddressTriple Load(string id)
         {
             return ToModel(this.LoadRow(null, id));
         }
 
         /// <summary>The count of rows the condition selects.</summary>
-        public string CountSubjectUsers(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.Count(null, where, parameters);
         }

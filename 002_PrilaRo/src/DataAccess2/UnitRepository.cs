@@ -20,13 +20,13 @@ namespace DataAccess2
         }
 
         /// <summary>The number of units.</summary>
-        public string ExecuteScalarAll()
+        public string Count()
         {
             return this.Count(null, null, null);
         }
 
         /// <summary>The next sort number.</summary>
-        public string ExecuteScalarNumber()
+        public string GetNextSortNumber()
         {
             return this.NextValue(null, "SortNum");
         }
@@ -47,12 +47,12 @@ namespace DataAccess2
             return prefix + number.ToString("00");
         }
 
-        public string Save(SqlConnection connection, FourteenSlotRecord unit)
+        public string Insert(SqlConnection connection, FourteenSlotRecord unit)
         {
             return this.Insert(connection, null, Columns, Values(unit));
         }
 
-        public string Save(SqlTransaction transaction, FourteenSlotRecord unit)
+        public string Insert(SqlTransaction transaction, FourteenSlotRecord unit)
         {
             return this.Insert(null, transaction, Columns, Values(unit));
         }
@@ -77,7 +77,7 @@ namespace DataAccess2
         }
 
         /// <summary>Deletes the unit when no lower unit and no user has it.</summary>
-        public string SaveInTransaction(string unitCode)
+        public string Delete(string unitCode)
         {
             SqlParameter[] parameters = new SqlParameter[] { Parameter("@UnitCode", unitCode) };
             if (this.Count(null, "SNS_UnitCode=@UnitCode", parameters) != "0")
@@ -88,7 +88,7 @@ namespace DataAccess2
         }
 
         /// <summary>The unit; its values stay null when there is none.</summary>
-        public FourteenSlotRecord GetUnit(string unitCode)
+        public FourteenSlotRecord Load(string unitCode)
         {
             DataRow row = this.LoadRow(null, unitCode);
             FourteenSlotRecord unit = new FourteenSlotRecord();
@@ -111,18 +111,18 @@ namespace DataAccess2
         }
 
         /// <summary>Before adding: the code must be free.</summary>
-        public string BuildUnitSql(FourteenSlotRecord unit)
+        public string ValidateInsert(FourteenSlotRecord unit)
         {
             return this.CheckUnique("UnitCode", unit.UnitCode, null, "单位编码已存在。");
         }
 
         /// <summary>Before changing: the new code must be free unless it is the unit's own.</summary>
-        public string BuildUnitCodeSql(FourteenSlotRecord unit)
+        public string ValidateUpdate(FourteenSlotRecord unit)
         {
             return this.CheckUnique("UnitCode", unit.UnitCode, unit.OriginalCode ?? unit.OriginalUnitCode, "单位编码已存在。");
         }
 
-        public string ExecuteCountQuery(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.Count(null, where, parameters);
         }

@@ -12,13 +12,13 @@ namespace DataAccess2
     /// </summary>
     public class UserDataAccess : global::UserDataAccess.SqlHelper2
     {
-        public string QueryCount()
+        public string GetNextSortNumber()
         {
             return this.GetNextSortNum();
         }
 
         /// <summary>Before adding.</summary>
-        public string IsNameTaken(SessionToken token)
+        public string ValidateInsert(SessionToken token)
         {
             return this.ValidateUnique(ToRequest(token));
         }
@@ -30,7 +30,7 @@ namespace DataAccess2
         }
 
         /// <summary>Before changing.</summary>
-        public string ValidateUserId(SessionToken token)
+        public string ValidateUpdate(SessionToken token)
         {
             return this.ValidateUserPair(ToRequest(token));
         }

@@ -13,53 +13,53 @@ namespace UserDataAccess
     {
         public string GetConnectionString()
         {
-            return this.ExecuteRawQuery();
+            return this.GetNextSortNumber();
         }
 
         /// <summary>Before adding.</summary>
         public string ValidateCommand(Models.DataRequest2 request)
         {
-            return this.CheckIdExists(ToRecord(request));
+            return this.ValidateInsert(ToRecord(request));
         }
 
         /// <summary>Adds the row on the open connection.</summary>
         public string ExecuteCommand(SqlConnection connection, Models.DataRequest2 request)
         {
-            return this.SaveSubjectUser(connection, ToRecord(request));
+            return this.Insert(connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
         public string ValidateTransaction(Models.DataRequest2 request)
         {
-            return this.CheckIdAndUserExist(ToRecord(request));
+            return this.ValidateUpdate(ToRecord(request));
         }
 
         /// <summary>Changes the row whose id was TargetPosition.</summary>
         public string ExecuteInTransaction(SqlTransaction transaction, Models.DataRequest2 request)
         {
-            return this.DeleteSubjectUser(transaction, ToRecord(request));
+            return this.Update(transaction, ToRecord(request));
         }
 
         /// <summary>After a row's id changed.</summary>
         public string MovePosition(SqlTransaction transaction, string id, string value)
         {
-            return this.CheckSubjectUser(transaction, id, value);
+            return this.ChangeIdReferences(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
         public string CheckIdentifier(string id)
         {
-            return this.SaveInTransaction(id);
+            return this.Delete(id);
         }
 
         public string RunSplitBatch(SqlTransaction transaction, string id, string state)
         {
-            return this.ShiftSortNumbers(transaction, id, state);
+            return this.UpdateState(transaction, id, state);
         }
 
         public Models.DataRequest2 CreateRequest(string id)
         {
-            Models2.AddressTriple record = this.GetSubjectUser(id);
+            Models2.AddressTriple record = this.Load(id);
             Models.DataRequest2 request = new Models.DataRequest2();
             request.OriginalPosition = record.Name;
             request.TargetPosition = record.OriginalName;
@@ -70,7 +70,7 @@ namespace UserDataAccess
         /// <summary>The count of rows that match the condition.</summary>
         public string ExecuteScalar(string where, SqlParameter[] parameters)
         {
-            return this.CountSubjectUsers(where, parameters);
+            return this.Count(where, parameters);
         }
 
         public DataSet GetDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)

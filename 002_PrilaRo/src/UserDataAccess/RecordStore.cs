@@ -15,30 +15,30 @@ namespace UserDataAccess
     {
         public string GetVersionText()
         {
-            return this.ExecuteScalarAll();
+            return this.Count();
         }
 
         public string GetNextSortNum()
         {
-            return this.ExecuteScalarNumber();
+            return this.GetNextSortNumber();
         }
 
         /// <summary>Before adding: the code must be free.</summary>
         public string CheckCode(ContentQuery row)
         {
-            return this.BuildUnitSql(ToUnit(row));
+            return this.ValidateInsert(ToUnit(row));
         }
 
         /// <summary>Before changing: the new code must be free unless it is the unit's own.</summary>
         public string Validate(ContentQuery row)
         {
-            return this.BuildUnitCodeSql(ToUnit(row));
+            return this.ValidateUpdate(ToUnit(row));
         }
 
         /// <summary>Adds the unit on the open connection.</summary>
         public string GenerateCode(SqlConnection connection, ContentQuery row)
         {
-            return this.Save(connection, ToUnit(row));
+            return this.Insert(connection, ToUnit(row));
         }
 
         /// <summary>Changes the unit whose code was row.Code.</summary>
@@ -56,13 +56,13 @@ namespace UserDataAccess
         /// <summary>Deletes the unit.</summary>
         public string ResolveLabel(string unitCode)
         {
-            return this.SaveInTransaction(unitCode);
+            return this.Delete(unitCode);
         }
 
         /// <summary>The unit, in the fields DatabaseGateway4 reads.</summary>
         public ContentQuery FindSettings(string unitCode)
         {
-            Models2.FourteenSlotRecord unit = this.GetUnit(unitCode);
+            Models2.FourteenSlotRecord unit = this.Load(unitCode);
             ContentQuery row = new ContentQuery();
             row.ParentCode = unit.UnitCode;
             row.Code = unit.UnitCode;
@@ -76,7 +76,7 @@ namespace UserDataAccess
 
         public string ResolveFilter(string where, SqlParameter[] parameters)
         {
-            return this.ExecuteCountQuery(where, parameters);
+            return this.Count(where, parameters);
         }
 
         public DataSet FetchRecords(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
@@ -109,7 +109,7 @@ namespace UserDataAccess
             record.State = unit.UnitLevel;
             record.ParentCode = unit.SubjectId;
             record.SortNum = unit.KeyValue;
-            return this.Save(transaction, record);
+            return this.Insert(transaction, record);
         }
 
         /// <summary>The unit DatabaseGateway4 hands over, as UnitRepository takes it.</summary>
