@@ -70,7 +70,7 @@ namespace DataAccess
         #region 增      加
         public string ExecuteScalar(LookupItem item)
         {
-            string msg = this.myDAL.CheckNameUnique(item);
+            string msg = this.myDAL.ValidateInsert(item);
             if (!string.IsNullOrEmpty(msg))
                 return msg;
             SqlConnection connection = SqlHelper.CreateConnection();
@@ -93,7 +93,7 @@ namespace DataAccess
         #region 更      新
         public string ExecuteScalarInTransaction(LookupItem item)
         {
-            string msg = this.myDAL.CheckIdentifiers(item);
+            string msg = this.myDAL.ValidateUpdate(item);
             if (!string.IsNullOrEmpty(msg))
                 return msg;
             SqlConnection connection = SqlHelper.CreateConnection();
@@ -109,7 +109,7 @@ namespace DataAccess
                     finished = true;
                 if (!finished)
                 {
-                    result = this.myDAL.ClearDefaultFlag(transaction, item.CurrentValue, item.PreviousValue);
+                    result = this.myDAL.ChangeIdReferences(transaction, item.CurrentValue, item.PreviousValue);
                 }
                 if (string.IsNullOrEmpty(result))
                     transaction.Commit();

@@ -145,7 +145,7 @@ namespace DataAccess
         /// <remarks>トランザクションなし</remarks> 
         public string RunQuery(ContactRecord record)
         {
-            string error = _dao.ValidateForum(record);
+            string error = _dao.ValidateInsert(record);
 
             if (!string.IsNullOrEmpty(error))
             {
@@ -179,7 +179,7 @@ namespace DataAccess
         /// <remarks>トランザクションあり</remarks>
         public string RunInTransaction(ContactRecord record)
         {
-            string error = _dao.ValidatePost(record);
+            string error = _dao.ValidateUpdate(record);
 
             if (!string.IsNullOrEmpty(error))
             {

@@ -65,7 +65,7 @@ namespace DataAccess
         #region public method
         public string GetConnectionString()
         {
-            return jobStore.RunSqlText();
+            return jobStore.GetNewId();
         }
 
         public void SaveRecord(string jobId, Int32 offset, string whereClause)
@@ -101,7 +101,7 @@ namespace DataAccess
         public string SaveWithTransaction(OrderRecord record)
 
         {
-            string result = jobStore.ValidateJobFields(record);
+            string result = jobStore.ValidateInsert(record);
             if (String.IsNullOrEmpty(result))
             {
                 if (String.IsNullOrEmpty(record.SortNum))
@@ -147,7 +147,7 @@ namespace DataAccess
         public string CommitChanges(OrderRecord record)
 
         {
-            string result = jobStore.ValidateJobUniqueness(record);
+            string result = jobStore.ValidateUpdate(record);
             if (String.IsNullOrEmpty(result))
             {
                 SqlConnection connection = SqlHelper.CreateConnection();

@@ -85,9 +85,9 @@ namespace DataAccess{
 		public string ExecuteCommand(Models2.FifteenPartRecord record){
 			if(string.IsNullOrEmpty(record.StateId)) record.StateId = defaultStateId.ToString();
 			if(record.ParentModuleId.IndexOf(record.ModuleCode) == 0) return TextCodec.Decode("");
-			string g = store.ValidateModuleSortNum(record);
+			string g = store.ValidateInsert(record);
 			if(!string.IsNullOrEmpty(g)) return g;
-			if(string.IsNullOrEmpty(record.ModuleId)) record.ModuleId = store.RunDefaultQuery();
+			if(string.IsNullOrEmpty(record.ModuleId)) record.ModuleId = store.GetNewId();
 			SqlConnection connection = SqlHelper.CreateConnection();
 			connection.Open();
 			try{
@@ -106,7 +106,7 @@ namespace DataAccess{
 		/// </summary>
 		public string ExecuteInTransaction(Models2.FifteenPartRecord record){
 			if(record.ParentModuleId.IndexOf(record.ModuleCode) == 0) return TextCodec.Decode("");
-			string check = store.ValidateModuleIdentity(record);
+			string check = store.ValidateUpdate(record);
 			if(!string.IsNullOrEmpty(check)) return check;
 			SqlConnection connection = SqlHelper.CreateConnection();
 			connection.Open();
@@ -114,7 +114,7 @@ namespace DataAccess{
 			try{
 				string result = store.UpdateModule(trans, record);
 				if(string.IsNullOrEmpty(result) && record.ModuleID != record.ModuleIDHide){
-					result = store.GenerateNextModuleCode(trans, record.ModuleID, record.ModuleIDHide);
+					result = store.ChangeIdReferences(trans, record.ModuleID, record.ModuleIDHide);
 				}
 				if(!string.IsNullOrEmpty(result)){
 					trans.Rollback();
@@ -255,7 +255,7 @@ namespace DataAccess{
 		#endregion
 
 		#region The names the pages call these members by
-		public string BatchUpdate(string ids, string state) { return BatchRunner.Run(ids, state, this.LookupName, this.store.ShiftModuleSortNum); }
+		public string BatchUpdate(string ids, string state) { return BatchRunner.Run(ids, state, this.LookupName, this.store.UpdateState); }
 		#endregion
 	}
 }

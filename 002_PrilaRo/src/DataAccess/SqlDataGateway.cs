@@ -109,12 +109,12 @@ namespace DataAccess
         }
 
         /// <summary>
-        /// Returns a validation message as soon as ValidatePosition reports one, so nothing reaches
+        /// Returns a validation message as soon as ValidateInsert reports one, so nothing reaches
         /// the database for an invalid record.
         /// </summary>
         public string ExecuteAndReportError(Models2.FourPartRecordAlt record)
         {
-            string str = this._repository.ValidatePosition(record);
+            string str = this._repository.ValidateInsert(record);
 
             if (!(string.IsNullOrEmpty(str)))
             {
@@ -124,7 +124,7 @@ namespace DataAccess
             // read the new id from the same object afterwards.
             if (string.IsNullOrEmpty(record.PositionId))
             {
-                record.PositionId = this._repository.ExecuteDefaultQuery();
+                record.PositionId = this._repository.GetNewId();
             }
             // The connection is opened before the try block, so an exception from Open reaches the
             // caller instead of being turned into a returned message.
@@ -150,7 +150,7 @@ namespace DataAccess
         /// </summary>
         public string ExecuteInTransaction(Models2.FourPartRecordAlt record)
         {
-            string str = this._repository.CheckPositionUnique(record);
+            string str = this._repository.ValidateUpdate(record);
 
             if (!(string.IsNullOrEmpty(str)))
             {

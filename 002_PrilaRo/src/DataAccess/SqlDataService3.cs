@@ -128,7 +128,7 @@ namespace DataAccess
             if (s.IndexOf(t_s) == 0)
                 return TextCodec.Decode("");
 
-            string s_check = dalCourseClass.ValidateCourseClass(_model);
+            string s_check = dalCourseClass.ValidateInsert(_model);
             if (!string.IsNullOrEmpty(s_check))
                 return s_check;
 
@@ -175,7 +175,7 @@ namespace DataAccess
             if (s.IndexOf(t_s) == 0)
                 return TextCodec.Decode("");
 
-            string s_check = dalCourseClass.BuildFilterCondition(_model);
+            string s_check = dalCourseClass.ValidateUpdate(_model);
             if (!string.IsNullOrEmpty(s_check))
                 return s_check;
 
@@ -193,7 +193,7 @@ namespace DataAccess
                 if (string.IsNullOrEmpty(s1))
                     s1 = dalCourseClass.SaveViewCourseClassRelations(sqlTran, _model.CourseClassID, _model.ViewUserIDs, _model.OriginalCourseClassID);
                 if (_model.CourseClassID != _model.OriginalCourseClassID && string.IsNullOrEmpty(s1))
-                    s1 = dalCourseClass.GenerateUniqueCode(sqlTran, _model.CourseClassID, _model.OriginalCourseClassID);
+                    s1 = dalCourseClass.ChangeIdReferences(sqlTran, _model.CourseClassID, _model.OriginalCourseClassID);
                 if (string.IsNullOrEmpty(s1))
                 {
                     sqlTran.Commit();
@@ -222,7 +222,7 @@ namespace DataAccess
         /// <returns>返回值.</returns>
         public string ResolveValue(string _courseclassid)
         {
-            string s = dalCourseClass.SaveInTransaction(_courseclassid);
+            string s = dalCourseClass.Delete(_courseclassid);
             return s;
         }
 
@@ -283,7 +283,7 @@ namespace DataAccess
                         }
                         else
                         {
-                            _fatherstr = dalCourseClass.SaveInTransaction(m_ary[i]);
+                            _fatherstr = dalCourseClass.Delete(m_ary[i]);
                             if (!string.IsNullOrEmpty(_fatherstr))
                             {
                                 sqlTran.Rollback();

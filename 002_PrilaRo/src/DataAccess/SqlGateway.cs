@@ -62,11 +62,11 @@ namespace DataAccess {
 
 		public string ExecuteScalar(ContactCard card) {
 			string t;
-			string error = dataService.SaveOrUpdateRecord(card);
+			string error = dataService.ValidateInsert(card);
 			if (!string.IsNullOrEmpty(error))
 				return error;
 			if (string.IsNullOrEmpty(card.Id))
-				card.Id = dataService.ExecuteScalarText();
+				card.Id = dataService.GetNewId();
 			SqlConnection connection = SqlHelper.CreateConnection();
 			connection.Open();
 			try {
@@ -87,7 +87,7 @@ namespace DataAccess {
 		public string ExecuteInTransaction(ContactCard card) {
 			string result = "";
 
-			result = this.dataService.SearchRecords(card);
+			result = this.dataService.ValidateUpdate(card);
 			if (!string.IsNullOrEmpty(result)) 
 			{
 				return result;
@@ -137,7 +137,7 @@ namespace DataAccess {
 
 		public string BuildQueryText(ContactCard card) {
 			SqlCommandContext context = BuildWhereClause(card);
-			return dataService.ExecuteScalarWhere(context.WhereClause, context.Parameters);
+			return dataService.Count(context.WhereClause, context.Parameters);
 		}
 
 		public DataSet GetDataSet(ContactCard card, int pageIndex, int pageSize) {

@@ -70,7 +70,7 @@ namespace DataAccess
 
         public string RunScalar(TokenRecord iptRowState)
         {
-            string dd = m.UpdateStateName(iptRowState);
+            string dd = m.ValidateInsert(iptRowState);
             if (!string.IsNullOrEmpty(dd))
                 return dd;
 
@@ -92,7 +92,7 @@ namespace DataAccess
 
         public string ExecuteInTransaction(TokenRecord iptRowState)
         {
-            string dd = m.SaveStateCode(iptRowState);
+            string dd = m.ValidateUpdate(iptRowState);
             if (!string.IsNullOrEmpty(dd))
                 return dd;
 

@@ -74,7 +74,7 @@ namespace DataAccess
         }
         public string RunCommand(AddressRecord2 record)
         {
-            string t = repository.ValidateForInsert(record);
+            string t = repository.ValidateInsert(record);
             if (string.IsNullOrEmpty(t))
             {
                 if (string.IsNullOrEmpty(record.Operator))
@@ -101,7 +101,7 @@ namespace DataAccess
 
         public string SaveWithTransaction(AddressRecord2 record)
         {
-            string message = repository.ValidateForUpdate(record);
+            string message = repository.ValidateUpdate(record);
             if (!string.IsNullOrEmpty(message))
             {
                 return message;
@@ -146,7 +146,7 @@ namespace DataAccess
 
         public string FormatValue(string id)
         {
-            string result = repository.DeleteRecordsInTransaction(id);
+            string result = repository.Delete(id);
             return result;
         }
 
@@ -173,13 +173,13 @@ namespace DataAccess
                             string message;
                             if (state == TextCodec.DecodeBase64("OQA5AA=="))
                             {
-                                if (!string.IsNullOrEmpty(message = repository.DeleteRecordsInTransaction(idList[i])))
+                                if (!string.IsNullOrEmpty(message = repository.Delete(idList[i])))
                                 {
                                     trans.Rollback();
                                     return message;
                                 }
                             }
-                            else if (!string.IsNullOrEmpty(message = repository.AdjustStateCount(trans, idList[i], state)))
+                            else if (!string.IsNullOrEmpty(message = repository.UpdateState(trans, idList[i], state)))
                             {
                                 result.AppendLine(TextCodec.DecodeBase64("cGVuYw==") + idList[i] + TextCodec.DecodeBase64("") + message);
                             }
@@ -216,7 +216,7 @@ namespace DataAccess
         public string ExecuteCommand(AddressRecord2 record)
         {
             SqlCommandContext t = BuildWhereClause(record);
-            return repository.ScalarWhere(t.WhereClause, t.Parameters);
+            return repository.Count(t.WhereClause, t.Parameters);
         }
 
         public DataSet GetDataSet(AddressRecord2 record, int pageIndex, int pageSize)

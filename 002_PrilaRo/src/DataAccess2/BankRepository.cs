@@ -410,14 +410,14 @@ namespace DataAccess2 {
 		/// 依ID刪除TypedBank資料
 		/// </summary>		
 		/// <param name="id">TypedBank的ID</param>
-		public string DeleteRecordsInTransaction(string id)
+		public string Delete(string id)
 		{
 			SqlConnection objConn=SqlHelper.CreateConnection();
 			SqlTransaction objtran=null;
 			try {
                 objConn.Open();
 				objtran = objConn.BeginTransaction();
-				string result = this.DeleteRecords(objtran, id);
+				string result = this.Delete(objtran, id);
 				if (string.IsNullOrEmpty(result)) 
 				{
 					objtran.Commit();
@@ -447,10 +447,10 @@ namespace DataAccess2 {
 		/// </summary>
 		/// <param name="tmpSqlTran">SqlTransaction</param>
 		/// <param name="id">TypedBank的ID</param>
-		public string DeleteRecords(SqlTransaction tmpSqlTran, string id)
+		public string Delete(SqlTransaction tmpSqlTran, string id)
 		{
 			System.Data.SqlClient.SqlTransaction tmpsqltran = tmpSqlTran;
-			string _return=this.CheckBankIdExists(tmpsqltran, id);
+			string _return=this.CheckInUse(tmpsqltran, id);
 			if (!string.IsNullOrEmpty(_return))
 			{
 				return _return;
@@ -473,7 +473,7 @@ namespace DataAccess2 {
 		/// <param name="tmpSqlTran">SqlTransaction</param>
 		/// <param name="id">TypedBank的ID</param>
 		/// <param name="stateValue">要加上的數值，負數表示清除</param>
-		public string AdjustStateCount(SqlTransaction tmpSqlTran, string id, string stateValue)
+		public string UpdateState(SqlTransaction tmpSqlTran, string id, string stateValue)
 		{
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			sb.Append(string.Concat(TextCodec.DecodeBase64("dQBwAGQAYQB0AGUAIABTAE4AUABfAFQAeQBwAGUAZABCAGEAbgBrACAAcwBlAHQAIABzAHQAYQB0AGUAaQBkAD0AcwB0AGEAdABlAGkAZAArACgA"), stateValue, TextCodec.DecodeBase64("KQAgAHcAaABlAHIAZQAgAA==")));
@@ -591,7 +591,7 @@ namespace DataAccess2 {
 		/// <param name="tmpcondition">查詢的條件</param>
 		/// <param name="parameter">SqlParameter</param>
 		/// <returns>以字串型態傳回MaxTypedBankID</returns>
-		public string ScalarWhere(string tmpcondition, SqlParameter[] parameter)
+		public string Count(string tmpcondition, SqlParameter[] parameter)
 		{
 			object MaxTypedBankID = SqlHelper.ExecuteScalar(
 				SqlHelper.GetConnectionString(), 
@@ -609,7 +609,7 @@ namespace DataAccess2 {
 		/// <param name="tmpcondition">查詢的條件</param>
 		/// <param name="parameter">SqlParameter</param>
 		/// <returns>以字串型態傳回MaxTypedBankID</returns>
-		public string ScalarWhere(System.Data.SqlClient.SqlTransaction tmpSqlTran, string tmpcondition, SqlParameter[] parameter)
+		public string Count(System.Data.SqlClient.SqlTransaction tmpSqlTran, string tmpcondition, SqlParameter[] parameter)
 		{
 			object MaxTypedBankID = SqlHelper.ExecuteScalar(
 				tmpSqlTran, 
@@ -627,7 +627,7 @@ namespace DataAccess2 {
 		/// </summary>
 		/// <param name="tmpcondition">查詢的條件</param>
 		/// <returns>以字串型態傳回MaxTypedBankID</returns>
-		public string ScalarWhere(string tmpcondition)
+		public string Count(string tmpcondition)
 		{
 			object MaxTypedBankID = SqlHelper.ExecuteScalar(
 				SqlHelper.GetConnectionString(), CommandType.Text, "select count(*) from " + TextCodec.DecodeBase64("UwBOAFAAXwBUAHkAcABlAGQAQgBhAG4AawAgAHQAYgA=") + 
@@ -643,7 +643,7 @@ namespace DataAccess2 {
 		/// <param name="tmpSqlTran"></param>
 		/// <param name="tmpcondition">查詢的條件</param>
 		/// <returns>以字串型態傳回MaxTypedBankID</returns>
-		public string ScalarWhere(System.Data.SqlClient.SqlTransaction tmpSqlTran, string tmpcondition)
+		public string Count(System.Data.SqlClient.SqlTransaction tmpSqlTran, string tmpcondition)
 		{
 			object MaxTypedBankID = SqlHelper.ExecuteScalar(tmpSqlTran, CommandType.Text, TextCodec.DecodeBase64("") + 
 
@@ -785,7 +785,7 @@ namespace DataAccess2 {
 		/// <param name="tmpSqlTran">SqlTransaction</param>
 		/// <param name="id">TypedBank的ID</param>
 		/// <returns>未被使用時傳回""，否則傳回錯誤訊息</returns>
-		public string CheckBankIdExists(SqlTransaction tmpSqlTran, string id)
+		public string CheckInUse(SqlTransaction tmpSqlTran, string id)
 		{
 			string result="";
 			if ((SqlHelper.ExecuteScalar(tmpSqlTran, CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBUAHkAcABlAGQAUABhAHAAZQByACAAdABwACAAdwBoAGUAcgBlACAAVAB5AHAAZQBkAEIAYQBuAGsASQBEAD0AQABUAHkAcABlAGQAQgBhAG4AawBJAEQA"), new SqlParameter[]{new SqlParameter(TextCodec.DecodeBase64("QABUAHkAcABlAGQAQgBhAG4AawBJAEQA"), id)}) ?? 0).ToString()!=TextCodec.DecodeBase64("MAA=")) 
@@ -804,7 +804,7 @@ namespace DataAccess2 {
 		/// </summary>
 		/// <param name="typedBankItem">TypedBankItem</param>
 		/// <returns>CreditTotal</returns>
-		public string ValidateForInsert(Models2.AddressRecord2 typedBankItem)
+		public string ValidateInsert(Models2.AddressRecord2 typedBankItem)
 		{
 			return "";
 		}
@@ -814,7 +814,7 @@ namespace DataAccess2 {
 		/// </summary>
 		/// <param name="typedBankItem">TypedBankItem</param>
 		/// <returns>SNP_TypedBankKeptPoint</returns>
-		public string ValidateForUpdate(Models2.AddressRecord2 typedBankItem)
+		public string ValidateUpdate(Models2.AddressRecord2 typedBankItem)
 		{
 			return "";
 		}

@@ -113,7 +113,7 @@ namespace DataAccess2
         /// <summary>
         /// 检查新增的课程类别编号、名称、序号是否重复
         /// </summary>
-        public String ValidateCourseClass(SegmentBundle courseClass)
+        public String ValidateInsert(SegmentBundle courseClass)
         {
             string condition = TextCodec.DecodeBase64("");
             SqlParameter[] parameters = new SqlParameter[1];
@@ -147,7 +147,7 @@ namespace DataAccess2
         /// <summary>
         /// 检查修改后的课程类别编号、名称、序号是否与其他类别重复
         /// </summary>
-        public String BuildFilterCondition(SegmentBundle courseClass)
+        public String ValidateUpdate(SegmentBundle courseClass)
         {
             if (CountCourseClasses(TextCodec.DecodeBase64("QwBvAHUAcgBzAGUAQwBsAGEAcwBzAEkARAA9AEAAQwBvAHUAcgBzAGUAQwBsAGEAcwBzAEkARAAgAGEAbgBkACAAQwBvAHUAcgBzAGUAQwBsAGEAcwBzAEkARAA8AD4AQABDAG8AdQByAHMAZQBDAGwAYQBzAHMASQBEAEgAaQBkAGUA"), new SqlParameter[2]
             {

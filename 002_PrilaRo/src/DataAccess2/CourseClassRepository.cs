@@ -344,7 +344,7 @@ namespace DataAccess2
         /// <summary>
         /// 修改课程类别编号，同时修改下级类别及关联数据
         /// </summary>
-        public String GenerateUniqueCode(SqlTransaction transaction, String courseClassId, String oldCourseClassId)
+        public String ChangeIdReferences(SqlTransaction transaction, String courseClassId, String oldCourseClassId)
         {
             if (courseClassId.Length > 8)
             {
@@ -357,7 +357,7 @@ namespace DataAccess2
             {
                 String childId = row[0].ToString();
                 String newChildId = courseClassId + childId.Substring(childId.Length - 2, 2);
-                String result = GenerateUniqueCode(transaction, newChildId, childId);
+                String result = ChangeIdReferences(transaction, newChildId, childId);
 
                 if (!string.IsNullOrEmpty(result))
                 {
@@ -385,7 +385,7 @@ namespace DataAccess2
         /// <summary>
         /// 删除课程类别
         /// </summary>
-        public String SaveInTransaction(String courseClassId)
+        public String Delete(String courseClassId)
         {
             SqlConnection connection = SqlHelper.CreateConnection();
             SqlTransaction transaction = null;

@@ -16,7 +16,7 @@ namespace DataAccess2
         /// 返回单值查询结果
         /// </summary>
         /// <returns>查询结果</returns>
-        public string ExecuteScalarText()
+        public string GetNewId()
         {
             string strSql = TextCodec.DecodeBase64("");
             return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, strSql).ToString();
@@ -357,7 +357,7 @@ namespace DataAccess2
         /// <returns>成功：空 失败：错误信息</returns>
         public string DeleteRecord(SqlTransaction transaction, string knowledgeId)
         {
-            string strChildNum = CountRecords(transaction, knowledgeId);
+            string strChildNum = CheckInUse(transaction, knowledgeId);
             if (!string.IsNullOrEmpty(strChildNum))
             {
                 return strChildNum;
@@ -382,7 +382,7 @@ namespace DataAccess2
         /// <param name="knowledgeId">编号</param>
         /// <param name="stateId">状态值</param>
         /// <returns>空</returns>
-        public string InsertRelatedRecord(SqlTransaction transaction, string knowledgeId, string stateId)
+        public string UpdateState(SqlTransaction transaction, string knowledgeId, string stateId)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append(TextCodec.DecodeBase64("") + stateId + TextCodec.DecodeBase64("KQAgAHcAaABlAHIAZQAgAA=="));
@@ -468,7 +468,7 @@ namespace DataAccess2
         /// <param name="where">查询条件</param>
         /// <param name="parameters">参数</param>
         /// <returns>string</returns>
-        public string ExecuteScalarWhere(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("") + (string.IsNullOrEmpty(where) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + where), parameters).ToString();
         }
@@ -480,7 +480,7 @@ namespace DataAccess2
         /// <param name="where">查询条件</param>
         /// <param name="parameters">参数</param>
         /// <returns>string</returns>
-        public string ExecuteScalarWhere(SqlTransaction transaction, string where, SqlParameter[] parameters)
+        public string Count(SqlTransaction transaction, string where, SqlParameter[] parameters)
         {
             return SqlHelper.ExecuteScalar(transaction, CommandType.Text, TextCodec.DecodeBase64("") + (string.IsNullOrEmpty(where) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + where), parameters).ToString();
         }
@@ -490,7 +490,7 @@ namespace DataAccess2
         /// </summary>
         /// <param name="where">查询条件</param>
         /// <returns>string</returns>
-        public string ExecuteScalarWhere(string where)
+        public string Count(string where)
         {
             return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("") + (string.IsNullOrEmpty(where) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + where)).ToString();
         }
@@ -501,7 +501,7 @@ namespace DataAccess2
         /// <param name="transaction">SqlTransaction</param>
         /// <param name="where">查询条件</param>
         /// <returns>string</returns>
-        public string ExecuteScalarWhere(SqlTransaction transaction, string where)
+        public string Count(SqlTransaction transaction, string where)
         {
             return SqlHelper.ExecuteScalar(transaction, CommandType.Text, TextCodec.DecodeBase64("") + (string.IsNullOrEmpty(where) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + where)).ToString();
         }
@@ -607,7 +607,7 @@ namespace DataAccess2
         /// <param name="transaction">SqlTransaction</param>
         /// <param name="knowledgeId">编号</param>
         /// <returns>被引用时返回提示信息，否则返回空</returns>
-        public string CountRecords(SqlTransaction transaction, string knowledgeId)
+        public string CheckInUse(SqlTransaction transaction, string knowledgeId)
         {
             string strSql = TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEUAXwBRAHUAZQBzAHQAaQBvAG4AQgBhAG4AawAgAHEAYgAgAHcAaABlAHIAZQAgAEsAbgBvAHcAbABlAGQAZwBlAEkARAA9AEAASwBuAG8AdwBsAGUAZABnAGUASQBEAA==");
             SqlParameter[] parameters = {
@@ -639,14 +639,14 @@ namespace DataAccess2
         /// </summary>
         /// <param name="model">模型</param>
         /// <returns>不存在返回空，否则返回提示信息</returns>
-        public string SaveOrUpdateRecord(Models2.ContactCard model)
+        public string ValidateInsert(Models2.ContactCard model)
         {
             string strSql = TextCodec.DecodeBase64("SwBuAG8AdwBsAGUAZABnAGUASQBEAD0AQABLAG4AbwB3AGwAZQBkAGcAZQBJAEQA");
             SqlParameter[] parameters = new SqlParameter[1];
             SqlParameter knowledgedgeLevelId = new SqlParameter(TextCodec.DecodeBase64("QABLAG4AbwB3AGwAZQBkAGcAZQBJAEQA"), SqlDbType.Int, 32);
             knowledgedgeLevelId.Value = (object)model.KnowledgeID;
             parameters[0] = knowledgedgeLevelId;
-            if (ExecuteScalarWhere(strSql, parameters) != TextCodec.DecodeBase64("MAA="))
+            if (Count(strSql, parameters) != TextCodec.DecodeBase64("MAA="))
             {
                 return TextCodec.DecodeBase64("");
             }
@@ -656,7 +656,7 @@ namespace DataAccess2
             SqlParameter knowledgedgeLevelName = new SqlParameter(TextCodec.DecodeBase64(""), SqlDbType.VarChar, 32);
             knowledgedgeLevelName.Value = (object)model.KnowledgeName;
             parameters[0] = knowledgedgeLevelName;
-            if (ExecuteScalarWhere(strSql, parameters) != TextCodec.DecodeBase64("MAA="))
+            if (Count(strSql, parameters) != TextCodec.DecodeBase64("MAA="))
             {
                 return TextCodec.DecodeBase64("");
             }
@@ -670,7 +670,7 @@ namespace DataAccess2
             SqlParameter sortNum = new SqlParameter(TextCodec.DecodeBase64("QABTAG8AcgB0AE4AdQBtAA=="), SqlDbType.Int, 32);
             sortNum.Value = (object)model.SortNum;
             parameters[0] = sortNum;
-            if (ExecuteScalarWhere(strSql, parameters) != TextCodec.DecodeBase64("MAA="))
+            if (Count(strSql, parameters) != TextCodec.DecodeBase64("MAA="))
             {
                 return TextCodec.DecodeBase64("");
             }
@@ -682,7 +682,7 @@ namespace DataAccess2
         /// </summary>
         /// <param name="model">模型</param>
         /// <returns>不重复返回空，否则返回提示信息</returns>
-        public string SearchRecords(Models2.ContactCard model)
+        public string ValidateUpdate(Models2.ContactCard model)
         {
             string strSql = TextCodec.DecodeBase64("SwBuAG8AdwBsAGUAZABnAGUASQBEAD0AQABLAG4AbwB3AGwAZQBkAGcAZQBJAEQAIABhAG4AZAAgAEsAbgBvAHcAbABlAGQAZwBlAEkARAA8AD4AQABLAG4AbwB3AGwAZQBkAGcAZQBJAEQASABpAGQAZQA=");
             SqlParameter[] parameters = new SqlParameter[2];
@@ -692,7 +692,7 @@ namespace DataAccess2
             SqlParameter knowledgedgeLevelHide = new SqlParameter(TextCodec.DecodeBase64("QABLAG4AbwB3AGwAZQBkAGcAZQBJAEQASABpAGQAZQA="), SqlDbType.Int, 32);
             knowledgedgeLevelHide.Value = (object)model.KnowledgeIDHide;
             parameters[1] = knowledgedgeLevelHide;
-            if (ExecuteScalarWhere(strSql, parameters) != TextCodec.DecodeBase64("MAA="))
+            if (Count(strSql, parameters) != TextCodec.DecodeBase64("MAA="))
             {
                 return TextCodec.DecodeBase64("");
             }
@@ -708,7 +708,7 @@ namespace DataAccess2
             SqlParameter subjectId = new SqlParameter(TextCodec.DecodeBase64("QABTAHUAYgBqAGUAYwB0AEkARAA="), SqlDbType.Int, 32);
             subjectId.Value = (object)model.SubjectID;
             parameters[2] = subjectId;
-            if (ExecuteScalarWhere(strSql, parameters) != TextCodec.DecodeBase64("MAA="))
+            if (Count(strSql, parameters) != TextCodec.DecodeBase64("MAA="))
             {
                 return TextCodec.DecodeBase64("");
             }
@@ -725,7 +725,7 @@ namespace DataAccess2
             knowledgedgeLevelHide = new SqlParameter(TextCodec.DecodeBase64("QABLAG4AbwB3AGwAZQBkAGcAZQBJAEQASABpAGQAZQA="), SqlDbType.Int, 32);
             knowledgedgeLevelHide.Value = (object)model.KnowledgeIDHide;
             parameters[1] = knowledgedgeLevelHide;
-            if (ExecuteScalarWhere(strSql, parameters) != TextCodec.DecodeBase64("MAA="))
+            if (Count(strSql, parameters) != TextCodec.DecodeBase64("MAA="))
             {
                 return TextCodec.DecodeBase64("");
             }

@@ -256,7 +256,7 @@ namespace DataAccess2
 
         public string DeleteState(SqlTransaction trans, string strExamStateID)
         {
-            string strCheck = CheckStateExists(trans, strExamStateID);
+            string strCheck = CheckInUse(trans, strExamStateID);
             if (!string.IsNullOrEmpty(strCheck))
             {
                 return strCheck;
@@ -463,7 +463,7 @@ namespace DataAccess2
             return GetStateTable(strSql, param);
         }
 
-        public string CheckStateExists(SqlTransaction trans, string strExamStateID)
+        public string CheckInUse(SqlTransaction trans, string strExamStateID)
         {
             string strSql = TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAIABlAHUAIAB3AGgAZQByAGUAIABFAHgAYQBtAFMAdABhAHQAZQBJAEQAPQBAAEUAeABhAG0AUwB0AGEAdABlAEkARAA=");
             SqlParameter[] param = new SqlParameter[1];
@@ -475,7 +475,7 @@ namespace DataAccess2
             return "";
         }
 
-        public string UpdateStateName(TokenRecord objState)
+        public string ValidateInsert(TokenRecord objState)
         {
             string strWhere = TextCodec.DecodeBase64("RQB4AGEAbQBTAHQAYQB0AGUASQBEAD0AQABFAHgAYQBtAFMAdABhAHQAZQBJAEQA");
             SqlParameter[] param = new SqlParameter[1];
@@ -499,7 +499,7 @@ namespace DataAccess2
             return "";
         }
 
-        public string SaveStateCode(TokenRecord objState)
+        public string ValidateUpdate(TokenRecord objState)
         {
             string strWhere = TextCodec.DecodeBase64("RQB4AGEAbQBTAHQAYQB0AGUASQBEAD0AQABFAHgAYQBtAFMAdABhAHQAZQBJAEQAIABhAG4AZAAgAEUAeABhAG0AUwB0AGEAdABlAEkARAA8AD4AQABFAHgAYQBtAFMAdABhAHQAZQBJAEQASABpAGQAZQA=");
             SqlParameter[] param = new SqlParameter[2];

@@ -321,7 +321,7 @@ namespace DataAccess2 {
             }
         }
         public string DeleteForum(System.Data.SqlClient.SqlTransaction transaction, string forumId) {
-            string result = this.CheckForumExists(transaction, forumId);
+            string result = this.CheckInUse(transaction, forumId);
             if (!string.IsNullOrEmpty(result)) {
                 return result;
             }
@@ -491,7 +491,7 @@ namespace DataAccess2 {
             string sql = QueryBuilder.BuildPagedQueryText(table, fields, condition, pageSize, pageIndex, orderBy);
             return this.FetchDataSet(sql, parameters);
         }
-        public string CheckForumExists(System.Data.SqlClient.SqlTransaction transaction, string forumId) {
+        public string CheckInUse(System.Data.SqlClient.SqlTransaction transaction, string forumId) {
             string sql = TextDecoder.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEkAXwBCAGIAcwBMAGkAcwB0ACAAYgBsACAAdwBoAGUAcgBlACAAQgBiAHMARgBvAHIAdQBtAEkARAA9AEAAQgBiAHMARgBvAHIAdQBtAEkARAA=");
             System.Data.SqlClient.SqlParameter[] parameters = new System.Data.SqlClient.SqlParameter[1];
             parameters[0] = new System.Data.SqlClient.SqlParameter(TextDecoder.DecodeBase64("QABCAGIAcwBGAG8AcgB1AG0ASQBEAA=="), (object)forumId);
@@ -501,11 +501,11 @@ namespace DataAccess2 {
             }
             return "";
         }
-        public string ValidateForum(ContactRecord forum) {
+        public string ValidateInsert(ContactRecord forum) {
             string result = "";
             return result;
         }
-        public string ValidatePost(ContactRecord forum) {
+        public string ValidateUpdate(ContactRecord forum) {
             string result = "";
             return result;
         }

@@ -16,14 +16,14 @@ namespace DataAccess2
 			return obj.ToString();
 		}
 
-		public string RunSqlText()
+		public string GetNewId()
 		{
 			string sql = TextCodec.DecodeBase64("");
 			object obj = SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, sql);
 			return obj.ToString();
 		}
 
-		public string RunSqlText(SqlTransaction transaction)
+		public string GetNewId(SqlTransaction transaction)
 		{
 			string sql = TextCodec.DecodeBase64("");
 			object obj = SqlHelper.ExecuteScalar(transaction, CommandType.Text, sql);
@@ -632,7 +632,7 @@ namespace DataAccess2
 			return result;
 		}
 
-		public string ValidateJobFields(OrderRecord record)
+		public string ValidateInsert(OrderRecord record)
 		{
 			string text = TextCodec.DecodeBase64("SgBvAGIASQBEAD0AQABKAG8AYgBJAEQA");
 			if (this.CountJobs(text, new SqlParameter[]
@@ -674,7 +674,7 @@ namespace DataAccess2
 			return "";
 		}
 
-		public string ValidateJobUniqueness(OrderRecord record)
+		public string ValidateUpdate(OrderRecord record)
 		{
 			string text = TextCodec.DecodeBase64("SgBvAGIASQBEAD0AQABKAG8AYgBJAEQAIABhAG4AZAAgAEoAbwBiAEkARAA8AD4AQABKAG8AYgBJAEQASABpAGQAZQA=");
 			if (this.CountJobs(text, new SqlParameter[]

@@ -392,7 +392,7 @@ namespace DataAccess2 {
 					sqlDataReader.Close();
 					OrderRecord job = new OrderRecord();
 					JobStore jobStore = new JobStore();
-					job.JobId = jobStore.RunSqlText(transaction);
+					job.JobId = jobStore.GetNewId(transaction);
 					job.JobName = jobName.Trim();
 					job.SortNum = job.JobId;
 					string saved = jobStore.InsertJob(transaction, job);

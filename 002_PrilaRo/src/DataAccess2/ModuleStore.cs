@@ -7,7 +7,7 @@ namespace DataAccess2
 {
 	public class ModuleStore
 	{
-		public string RunDefaultQuery()
+		public string GetNewId()
 		{
 			string strSql=TextCodec.DecodeBase64("");
 			object result=global::App.Data.SqlHelper.ExecuteScalar(global::App.Data.SqlHelper.GetConnectionString(),CommandType.Text,strSql);
@@ -517,8 +517,8 @@ namespace DataAccess2
             return TextCodec.DecodeBase64("");
         }
 
-        #region public string GenerateNextModuleCode
-        public string GenerateNextModuleCode(SqlTransaction transaction,string newModuleId,string oldModuleId)
+        #region public string ChangeIdReferences
+        public string ChangeIdReferences(SqlTransaction transaction,string newModuleId,string oldModuleId)
         {
             if (newModuleId.Length > 8)
             {
@@ -532,7 +532,7 @@ namespace DataAccess2
                 {
                     string str=table.Rows[i][0].ToString();
                     string str1=newModuleId+str.Substring(str.Length-2,2);
-                    string result=GenerateNextModuleCode(transaction, str1, str);
+                    string result=ChangeIdReferences(transaction, str1, str);
                     if (!string.IsNullOrEmpty(result))
                         return result;
                 }
@@ -546,7 +546,7 @@ namespace DataAccess2
                 return "";
             }
         }
-        #endregion public string GenerateNextModuleCode
+        #endregion public string ChangeIdReferences
 
         #region public string DeleteModule
         public string DeleteModule(string moduleId)
@@ -600,7 +600,7 @@ namespace DataAccess2
             return "";
         }
 
-        public string ShiftModuleSortNum(SqlTransaction transaction,string moduleId,string offset)
+        public string UpdateState(SqlTransaction transaction,string moduleId,string offset)
         {
             StringBuilder strSql = new StringBuilder();
             int sign = int.Parse(offset);
@@ -888,8 +888,8 @@ namespace DataAccess2
 			}
 		}
 		#endregion public string HasChildModules
-		#region public string ValidateModuleSortNum
-		public string ValidateModuleSortNum(global::Models2.FifteenPartRecord model)
+		#region public string ValidateInsert
+		public string ValidateInsert(global::Models2.FifteenPartRecord model)
 		{
 			string strWhere = TextCodec.DecodeBase64("TQBvAGQAdQBsAGUASQBEAD0AQABNAG8AZAB1AGwAZQBJAEQA");
 			SqlParameter[] parameters = new SqlParameter[1];
@@ -918,7 +918,7 @@ namespace DataAccess2
 			return "";
 		}
 
-		public string ValidateModuleIdentity(global::Models2.FifteenPartRecord model)
+		public string ValidateUpdate(global::Models2.FifteenPartRecord model)
 		{
 			string strWhere = TextCodec.DecodeBase64("TQBvAGQAdQBsAGUASQBEAD0AQABNAG8AZAB1AGwAZQBJAEQAIABhAG4AZAAgAE0AbwBkAHUAbABlAEkARAA8AD4AQABNAG8AZAB1AGwAZQBJAEQASABpAGQAZQA=");
 			SqlParameter[] parameters = new SqlParameter[2];
@@ -952,6 +952,6 @@ namespace DataAccess2
 			}
 			return "";
 		}
-		#endregion public string ValidateModuleSortNum
+		#endregion public string ValidateInsert
 	}
 }

@@ -26,7 +26,7 @@ namespace DataAccess2
         {
         }
 
-        public string ExecuteDefaultQuery()
+        public string GetNewId()
         {
             string strSql = TextCodec.DecodeBase64("");
             object result = SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, strSql);
@@ -806,7 +806,7 @@ namespace DataAccess2
                     strSql, @params).ToString() != TextCodec.DecodeBase64("MAA=") ? TextCodec.DecodeBase64("KHU3YhdSaIhYWyhXFV8odQz/DU79gCBSZJbli3BlbmM=") : "";
         }
 
-        public string ValidatePosition(FourPartRecordAlt position)
+        public string ValidateInsert(FourPartRecordAlt position)
         {
             var strSql = TextCodec.DecodeBase64("UABvAHMAaQB0AGkAbwBuAEkARAA9AEAAUABvAHMAaQB0AGkAbwBuAEkARAA=");
             var @params = new SqlParameter[1];
@@ -858,7 +858,7 @@ namespace DataAccess2
         /// </summary>
         /// <param name="position"></param>
         /// <returns></returns>
-        public string CheckPositionUnique(FourPartRecordAlt position)
+        public string ValidateUpdate(FourPartRecordAlt position)
         {
             var strSql =
                 TextCodec.DecodeBase64("UABvAHMAaQB0AGkAbwBuAEkARAA9AEAAUABvAHMAaQB0AGkAbwBuAEkARAAgAGEAbgBkACAAUABvAHMAaQB0AGkAbwBuAEkARAA8AD4AQABQAG8AcwBpAHQAaQBvAG4ASQBEAEgAaQBkAGUA");

@@ -526,7 +526,7 @@ namespace DataAccess2
         /// <param name="p_racesetid">主键</param>
         /// <param name="p_state">状态</param>
         /// <returns></returns>
-        public string AdjustRaceCount(System.Data.SqlClient.SqlTransaction p_Tran, string p_racesetid, string p_state)
+        public string UpdateState(System.Data.SqlClient.SqlTransaction p_Tran, string p_racesetid, string p_state)
         {
             System.Text.StringBuilder _sb = new System.Text.StringBuilder();
             _sb.Append(TextDecoder.DecodeBase64("dQBwAGQAYQB0AGUAIABTAE4AUABfAFIAYQBjAGUAUwBlAHQAIABzAGUAdAAgAHMAdABhAHQAZQBpAGQAPQBzAHQAYQB0AGUAaQBkACsAKAA=")

@@ -202,7 +202,7 @@ namespace DataAccess2
             return TextCodec.DecodeBase64("");
         }
 
-        public string ClearDefaultFlag(SqlTransaction transaction, string bankTypeId, string originalBankTypeId)
+        public string ChangeIdReferences(SqlTransaction transaction, string bankTypeId, string originalBankTypeId)
         {
             SqlParameter[] parameters = new SqlParameter[2];
             parameters[0] = new SqlParameter(TextCodec.DecodeBase64("QABCAGEAbgBrAFQAeQBwAGUASQBEAA=="), bankTypeId);
@@ -256,7 +256,7 @@ namespace DataAccess2
 
         public string DeleteRecord(SqlTransaction transaction, string bankTypeId)
         {
-            string check = ValidateUniqueName(transaction, bankTypeId);
+            string check = CheckInUse(transaction, bankTypeId);
             if (!string.IsNullOrEmpty(check))
             {
                 return check;
@@ -439,7 +439,7 @@ namespace DataAccess2
             return FillDataSet(sql, parameters);
         }
 
-        public string ValidateUniqueName(SqlTransaction transaction, string bankTypeId)
+        public string CheckInUse(SqlTransaction transaction, string bankTypeId)
         {
             SqlParameter[] parameters = new SqlParameter[1];
             parameters[0] = new SqlParameter(TextCodec.DecodeBase64("QABCAGEAbgBrAFQAeQBwAGUASQBEAA=="), bankTypeId);
@@ -465,7 +465,7 @@ namespace DataAccess2
             return "";
         }
 
-        public string CheckNameUnique(LookupItem item)
+        public string ValidateInsert(LookupItem item)
         {
             string where = TextCodec.DecodeBase64("");
             SqlParameter[] parameters = new SqlParameter[1];
@@ -479,7 +479,7 @@ namespace DataAccess2
             return "";
         }
 
-        public string CheckIdentifiers(LookupItem item)
+        public string ValidateUpdate(LookupItem item)
         {
             string where = TextCodec.DecodeBase64("QgBhAG4AawBUAHkAcABlAEkARAA9AEAAQgBhAG4AawBUAHkAcABlAEkARAAgAGEAbgBkACAAQgBhAG4AawBUAHkAcABlAEkARAA8AD4AQABCAGEAbgBrAFQAeQBwAGUASQBEAEgAaQBkAGUA");
             SqlParameter[] parameters = new SqlParameter[2];

@@ -20,7 +20,7 @@ namespace UserDataAccess
         /// <summary>Before adding.</summary>
         public string ValidateParent(Models.CourseClassDto dto)
         {
-            return this.ValidateCourseClass(ToBundle(dto));
+            return this.ValidateInsert(ToBundle(dto));
         }
 
         /// <summary>The next sort number.</summary>
@@ -38,7 +38,7 @@ namespace UserDataAccess
         /// <summary>Before changing.</summary>
         public string ValidateMove(Models.CourseClassDto dto)
         {
-            return this.BuildFilterCondition(ToBundle(dto));
+            return this.ValidateUpdate(ToBundle(dto));
         }
 
         /// <summary>Changes the class whose id was OldParentId.</summary>
@@ -72,13 +72,13 @@ namespace UserDataAccess
         /// <summary>After the class id changed.</summary>
         public string MoveChildren(SqlTransaction transaction, string courseClassId, string oldCourseClassId)
         {
-            return this.GenerateUniqueCode(transaction, courseClassId, oldCourseClassId);
+            return this.ChangeIdReferences(transaction, courseClassId, oldCourseClassId);
         }
 
         /// <summary>Deletes the class.</summary>
         public string ResolveName(string courseClassId)
         {
-            return this.SaveInTransaction(courseClassId);
+            return this.Delete(courseClassId);
         }
 
         public string ExecuteScriptBatch(SqlTransaction transaction, string courseClassId, string stateValue)

@@ -17,13 +17,13 @@ namespace UserDataAccess
 
         public string NewId()
         {
-            return this.ExecuteDefaultQuery();
+            return this.GetNewId();
         }
 
         /// <summary>Before adding.</summary>
         public string CheckAdd(Models.PositionQuery query)
         {
-            return this.ValidatePosition(ToRecord(query));
+            return this.ValidateInsert(ToRecord(query));
         }
 
         /// <summary>Adds the position on the open connection.</summary>
@@ -35,7 +35,7 @@ namespace UserDataAccess
         /// <summary>Before changing.</summary>
         public string CheckUpdate(Models.PositionQuery query)
         {
-            return this.CheckPositionUnique(ToRecord(query));
+            return this.ValidateUpdate(ToRecord(query));
         }
 
         /// <summary>Changes the position whose id was OriginalId.</summary>

@@ -19,7 +19,7 @@ namespace UserDataAccess
         /// <summary>Before adding.</summary>
         public string ValidateQuery(Models2.DataRequest4 request)
         {
-            return this.ValidateForum(ToRecord(request));
+            return this.ValidateInsert(ToRecord(request));
         }
 
         /// <summary>Adds the forum on the open connection.</summary>
@@ -31,7 +31,7 @@ namespace UserDataAccess
         /// <summary>Before changing.</summary>
         public string ValidateSave(Models2.DataRequest4 request)
         {
-            return this.ValidatePost(ToRecord(request));
+            return this.ValidateUpdate(ToRecord(request));
         }
 
         /// <summary>Changes the forum whose id was SourceId.</summary>
