@@ -79,7 +79,7 @@ namespace  DataAccess
         #region 增加方法
 		public string ExecuteRequest(Models2.TextPair  _UserManarkingQuestion)
 		{
-			string strResult = repository.IsUserQuestionTypeUnused(_UserManarkingQuestion);
+			string strResult = repository.ValidateInsert(_UserManarkingQuestion);
 			if(!string.IsNullOrEmpty(strResult))
 			{
 				return strResult;
@@ -106,7 +106,7 @@ namespace  DataAccess
         #region 修改方法
         public string ExecuteInTransaction(Models2.TextPair  _UserManarkingQuestion)
 		{
-			string strResult = repository.ValidateQuestionType(_UserManarkingQuestion);
+			string strResult = repository.ValidateUpdate(_UserManarkingQuestion);
 			if(!string.IsNullOrEmpty(strResult))
 			{
 				return strResult;
@@ -150,7 +150,7 @@ namespace  DataAccess
         public string LoadText(string strId)
         {
             string strResult = "";
-            strResult = repository.SaveQuestionTypeInTransaction(strId);
+            strResult = repository.DeleteUserQuestionTypes(strId);
             return strResult;
         }
         #endregion

@@ -76,7 +76,7 @@ namespace DataAccess {
 
 		public string RunQuery(Shipment news)
 		{
-			string message = newsService.CheckSortNum(news);
+			string message = newsService.ValidateInsert(news);
 			if (!System.String.IsNullOrEmpty(message)) return message;
 
 			if (System.String.IsNullOrEmpty(news.SortNum))
@@ -101,7 +101,7 @@ namespace DataAccess {
 
 		public string SaveInTransaction(Shipment news)
 		{
-			string message = newsService.CheckNewsRank(news);
+			string message = newsService.ValidateUpdate(news);
 			if (!String.IsNullOrEmpty(message)) return message;
 
 			SqlConnection cn = SqlHelper.CreateConnection();
@@ -145,7 +145,7 @@ namespace DataAccess {
 		public string ExecuteScalar(Shipment news)
 		{
             SqlCommandContext context = BuildCondition(news);
-            return newsService.QueryNews(context.WhereClause, context.Parameters);
+            return newsService.Count(context.WhereClause, context.Parameters);
 		}
 
 		/// <summary>

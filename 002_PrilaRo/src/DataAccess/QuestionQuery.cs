@@ -114,7 +114,7 @@ namespace DataAccess
             {
                 question.StateId = defaultStateId.ToString();
             }
-            string temp = statements.ValidateQuestion(question);
+            string temp = statements.ValidateInsert(question);
             if (!string.IsNullOrEmpty(temp))
             {
                 return temp;
@@ -150,7 +150,7 @@ namespace DataAccess
         /// </summary>
         public string CommitRequisitionChanges(AccountRecord question)
         {
-            string r = statements.PreviewQuestion(question);
+            string r = statements.ValidateUpdate(question);
             if (!string.IsNullOrEmpty(r))
             {
                 return r;
@@ -208,7 +208,7 @@ namespace DataAccess
                     return TextCodec.DecodeBase64("qGANTv2AIFJklitSuk6EdpiYk14=");
                 }
             }
-            return statements.ExecuteInTransaction(questionBankId);
+            return statements.DeleteQuestionBank(questionBankId);
         }
 
         /// <summary>

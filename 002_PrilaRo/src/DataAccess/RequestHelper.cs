@@ -138,7 +138,7 @@ namespace DataAccess
         {
             // A non-empty string from this repository check is returned as the error before any
             // connection is opened or any field is filled.
-            string checkResult = this.subjectRepository.GetSubjectFilterClause(pSubject);
+            string checkResult = this.subjectRepository.ValidateInsert(pSubject);
             if (!string.IsNullOrEmpty(checkResult))
             {
                 return checkResult;
@@ -178,7 +178,7 @@ namespace DataAccess
                 // It is therefore skipped once the save or either user-list step has failed.
                 if (string.IsNullOrEmpty(result) || WebHelpers.IsInteger(result))
                 {
-                    result = this.subjectRepository.ReplaceEditableUsersInTransaction(tran, pSubject.SubjectId, pSubject.EditableUserIds, TextCodec.DecodeBase64("LQAxAA=="));
+                    result = this.subjectRepository.ReplaceSubjectJobs(tran, pSubject.SubjectId, pSubject.EditableUserIds, TextCodec.DecodeBase64("LQAxAA=="));
                 }
                 // Rolls back and returns the failing text; otherwise commits and returns an empty
                 // string, even when the last step returned a number.
@@ -217,7 +217,7 @@ namespace DataAccess
         {
             // This pre-check follows the same rule as on save: a non-empty answer is returned as
             // is and nothing is written.
-            string checkResult = this.subjectRepository.GetSubjectSearchCondition(pSubject);
+            string checkResult = this.subjectRepository.ValidateUpdate(pSubject);
             if (!string.IsNullOrEmpty(checkResult))
             {
                 return checkResult;
@@ -253,7 +253,7 @@ namespace DataAccess
                 }
                 if (string.IsNullOrEmpty(result))
                 {
-                    result = this.subjectRepository.ReplaceEditableUsersInTransaction(tran, pSubject.SubjectId, pSubject.EditableUserIds, pSubject.OriginalSubjectId);
+                    result = this.subjectRepository.ReplaceSubjectJobs(tran, pSubject.SubjectId, pSubject.EditableUserIds, pSubject.OriginalSubjectId);
                 }
                 // Related records are changed only when the id differs and every earlier step
                 // succeeded. For example, changing id A to B runs this step, while saving A as A
@@ -314,9 +314,9 @@ namespace DataAccess
         }
         public string InsertRecord(string pSubjectId, string pUserIds)
         {
-            // This follows the same pattern, but hands pUserIds to ReplaceEditableUsers.
+            // This follows the same pattern, but hands pUserIds to ReplaceSubjectJobs.
             CustomerProfile subject = this.subjectRepository.LoadSubject(pSubjectId);
-            string result = this.subjectRepository.ReplaceEditableUsers(pSubjectId, pUserIds);
+            string result = this.subjectRepository.ReplaceSubjectJobs(pSubjectId, pUserIds);
             return result;
         }
         public CustomerProfile FindEntry(string pSubjectId)

@@ -149,7 +149,7 @@ namespace DataAccess
             if (string.IsNullOrEmpty( stateInfo.ParentID ))
             { stateInfo.ParentID = m_DefaultParentID.ToString(); }
 
-            string strOut = m_BaseComp.BuildStateConditionSql( stateInfo );
+            string strOut = m_BaseComp.ValidateInsert( stateInfo );
             if (!string.IsNullOrEmpty( strOut ))
             { return strOut; }
 
@@ -160,7 +160,7 @@ namespace DataAccess
             conn.Open();
             try
             {
-                return m_BaseComp.BuildInsertSql( conn, stateInfo );
+                return m_BaseComp.Insert( conn, stateInfo );
             }
             catch (Exception ex)
             {
@@ -179,7 +179,7 @@ namespace DataAccess
         /// <returns>执行成功返回空串；否则返回错误信息</returns>
         public string RunInTransaction( PageSummary stateInfo )
         {
-            string strOut = m_BaseComp.BuildStateWhereSql( stateInfo );
+            string strOut = m_BaseComp.ValidateUpdate( stateInfo );
             if (!string.IsNullOrEmpty( strOut ))
             { return strOut; }
 
@@ -188,7 +188,7 @@ namespace DataAccess
             SqlTransaction trans = conn.BeginTransaction();
             try
             {
-                string str_Result = m_BaseComp.BuildUpdateSql( trans, stateInfo );
+                string str_Result = m_BaseComp.Update( trans, stateInfo );
 
                 if (stateInfo.ParentID != stateInfo.OriginalParentID && string.IsNullOrEmpty( str_Result ))
                 {

@@ -122,7 +122,7 @@ namespace DataAccess
         public string QueryText(Models2.ProfileRecord2 record)
         {
             // 检查编号是否重复
-            string rv = this.repository.ValidateTeachListCode(record);
+            string rv = this.repository.ValidateInsert(record);
 
             // 当检查失败时
             if (!string.IsNullOrEmpty(rv))
@@ -175,7 +175,7 @@ namespace DataAccess
         public string SaveWithTransaction(Models2.ProfileRecord2 record)
         {
             // 检查是否重复
-            string rv = this.repository.ValidateTeachListHeader(record);
+            string rv = this.repository.ValidateUpdate(record);
 
             // 当检查失败时
             if (!string.IsNullOrEmpty(rv))
@@ -200,7 +200,7 @@ namespace DataAccess
             try
             {
                 // 更新业务实体
-                rv = this.repository.SaveTeachListChecked(transaction, record);
+                rv = this.repository.Update(transaction, record);
 
                 // 当排序号不一致时
                 if (record.xf37a82246aae7549 != record.x6b4d92744aa61b58)

@@ -102,7 +102,7 @@ namespace DataAccess
 				return TextCodec.Decode("");
 			}
 
-			string strError = m_objExamDal.ValidateName(request);
+			string strError = m_objExamDal.ValidateInsert(request);
 			if (!string.IsNullOrEmpty(strError))
 			{
 				return strError;
@@ -118,16 +118,16 @@ namespace DataAccess
 			SqlTransaction tran = conn.BeginTransaction();
 			try
 			{
-				string strResult = m_objExamDal.Add(tran, request);
+				string strResult = m_objExamDal.Insert(tran, request);
 
 				if (string.IsNullOrEmpty(strResult) || WebHelpers.IsInteger(strResult))
 				{
-					strResult = m_objExamDal.DeleteMany(tran, request.TypeId, request.RemovedUserIds, TextCodec.Decode("LQAxAA=="));
+					strResult = m_objExamDal.ReplaceEditUsers(tran, request.TypeId, request.RemovedUserIds, TextCodec.Decode("LQAxAA=="));
 				}
 
 				if (string.IsNullOrEmpty(strResult) || WebHelpers.IsInteger(strResult))
 				{
-					strResult = m_objExamDal.ReplaceMany(tran, request.TypeId, request.UserIds, TextCodec.Decode("LQAxAA=="));
+					strResult = m_objExamDal.ReplaceViewUsers(tran, request.TypeId, request.UserIds, TextCodec.Decode("LQAxAA=="));
 				}
 
 				if (!string.IsNullOrEmpty(strResult) && !WebHelpers.IsInteger(strResult))
@@ -157,7 +157,7 @@ namespace DataAccess
 				return TextCodec.Decode("");
 			}
 
-			string strError = m_objExamDal.ValidateUniqueness(request);
+			string strError = m_objExamDal.ValidateUpdate(request);
 			if (!string.IsNullOrEmpty(strError))
 			{
 				return strError;
@@ -177,17 +177,17 @@ namespace DataAccess
 
 				if (string.IsNullOrEmpty(strResult))
 				{
-					strResult = m_objExamDal.DeleteMany(tran, request.TypeId, request.RemovedUserIds, request.OriginalTypeId);
+					strResult = m_objExamDal.ReplaceEditUsers(tran, request.TypeId, request.RemovedUserIds, request.OriginalTypeId);
 				}
 
 				if (string.IsNullOrEmpty(strResult))
 				{
-					strResult = m_objExamDal.ReplaceMany(tran, request.TypeId, request.UserIds, request.OriginalTypeId);
+					strResult = m_objExamDal.ReplaceViewUsers(tran, request.TypeId, request.UserIds, request.OriginalTypeId);
 				}
 
 				if (request.TypeId != request.OriginalTypeId && string.IsNullOrEmpty(strResult))
 				{
-					strResult = m_objExamDal.ReassignParent(tran, request.TypeId, request.OriginalTypeId);
+					strResult = m_objExamDal.ChangeIdReferences(tran, request.TypeId, request.OriginalTypeId);
 				}
 
 				if (string.IsNullOrEmpty(strResult))
@@ -220,14 +220,14 @@ namespace DataAccess
 		public string FindValue(string strTypeId, string strUserIds)
 		{
 			RequestParts record = m_objExamDal.GetById(strTypeId);
-			string strResult = m_objExamDal.DeleteMany(strTypeId, strUserIds);
+			string strResult = m_objExamDal.ReplaceEditUsers(strTypeId, strUserIds);
 			return strResult;
 		}
 
 		public string FindValueByKey(string strTypeId, string strUserIds)
 		{
 			RequestParts record = m_objExamDal.GetById(strTypeId);
-			string strResult = m_objExamDal.ReplaceMany(strTypeId, strUserIds);
+			string strResult = m_objExamDal.ReplaceViewUsers(strTypeId, strUserIds);
 			return strResult;
 		}
 

@@ -101,7 +101,7 @@ namespace DataAccess
         {
             string xresult;
                        
-            xresult=repository.ValidateRecord(xscjlinfo);
+            xresult=repository.ValidateInsert(xscjlinfo);
             
             if(!string.IsNullOrEmpty(xresult))
                 return xresult;
@@ -137,7 +137,7 @@ namespace DataAccess
         {
             string xresult;
 
-            string xcheck = repository.FormatRecord(xscjlinfo);
+            string xcheck = repository.ValidateUpdate(xscjlinfo);
             if (string.IsNullOrEmpty(xcheck) == false)
                 return xcheck;
 
@@ -154,7 +154,7 @@ namespace DataAccess
             
 			try
 			{
-                xresult = repository.Persist(trans, xscjlinfo);    
+                xresult = repository.Update(trans, xscjlinfo);    
                 if (xscjlinfo.VoteId != xscjlinfo.SourceId && string.IsNullOrEmpty(xresult))
                 {
                     xresult = repository.Discard(trans,
@@ -186,14 +186,14 @@ namespace DataAccess
 
         public string ResolveName(string ysorts)
         {
-            string xresult = repository.RunInTransaction(ysorts);
+            string xresult = repository.Delete(ysorts);
             return   xresult;
         }
 
         public string ExecuteScalar(Models2.TextBundle record)
         {
             App.Data.SqlCommandContext myPara = this.BuildQueryContext(record);
-            return repository.ExecuteText(myPara.WhereClause, myPara.Parameters);
+            return repository.Count(myPara.WhereClause, myPara.Parameters);
         }
 
         public DataSet QueryDataSet(Models2.TextBundle record, int xpageNum, int xpageSize)
@@ -362,7 +362,7 @@ namespace DataAccess
                 xscjlinfo.VoteDetails = string.Concat(scjlinfo.VoteDetails, TextCodec.DecodeBase64("fAA="), xscjlinfo.VoteResult);
             }
 
-            exam17dao.Persist(xscjlinfo);
+            exam17dao.Update(xscjlinfo);
             return "";
         }
 

@@ -422,7 +422,7 @@ namespace DataAccess2
         /// </summary>
         /// <param name="id">编号</param>
         /// <returns>返回String</returns>
-        public string SaveInTransaction(string id)
+        public string Delete(string id)
         {
             SqlConnection Conn = SqlHelper.CreateConnection();
             SqlTransaction m_SqlTrans = null;
@@ -708,7 +708,7 @@ namespace DataAccess2
             return "";
         }
 
-        public string ValidateUserId(ItemDetailRecord m_Entity)
+        public string ValidateInsert(ItemDetailRecord m_Entity)
         {
             string strSql = TextCodec.DecodeBase64("VAB5AHAAZQBkAEUAeABhAG0AVQBzAGUAcgBJAEQAPQBAAFQAeQBwAGUAZABFAHgAYQBtAFUAcwBlAHIASQBEAA==");
             SqlParameter[] param = new SqlParameter[1];
@@ -721,7 +721,7 @@ namespace DataAccess2
             return "";
         }
 
-        public string ValidateUserNames(ItemDetailRecord m_Entity)
+        public string ValidateUpdate(ItemDetailRecord m_Entity)
         {
             string strSql = TextCodec.DecodeBase64("VAB5AHAAZQBkAEUAeABhAG0AVQBzAGUAcgBJAEQAPQBAAFQAeQBwAGUAZABFAHgAYQBtAFUAcwBlAHIASQBEACAAYQBuAGQAIABUAHkAcABlAGQARQB4AGEAbQBVAHMAZQByAEkARAA8AD4AQABUAHkAcABlAGQARQB4AGEAbQBVAHMAZQByAEkARABIAGkAZABlAA==");
             SqlParameter[] param = new SqlParameter[2];

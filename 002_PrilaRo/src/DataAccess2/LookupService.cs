@@ -111,7 +111,7 @@ namespace DataAccess2 {
 				teachType.TypeName = typeName;
 				teachType.ParentId = parentId;
 				teachType.SortNum = teachType.TypeId;
-				string result = recordDataAccess.Add(transaction, teachType);
+				string result = recordDataAccess.Insert(transaction, teachType);
 				if (!WebHelpers.IsInteger(result)) {
 					return result;
 				}

@@ -699,7 +699,7 @@ namespace DataAccess2
 		#region 辅助方法
 
 		//结果只有一个的执行方法
-		public string QueryNews(string condition, SqlParameter[] commandParameters)
+		public string Count(string condition, SqlParameter[] commandParameters)
 		{
 			string connectionString=SqlHelper.GetConnectionString();
 			CommandType commandType=CommandType.Text;
@@ -714,20 +714,20 @@ namespace DataAccess2
 			}
 
 		//事务只有一个的查询方法
-			public string QueryNews(SqlTransaction transaction, string condition,  SqlParameter[] commandParameters)
+			public string Count(SqlTransaction transaction, string condition,  SqlParameter[] commandParameters)
 			{	
 				return SqlHelper.ExecuteScalar(transaction, CommandType.Text, TextCodec.DecodeBase64("")+(string.IsNullOrEmpty(condition)?"":TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=")+condition), commandParameters).ToString();
 			}
 
 			//无参只有一个的查询方法
-			public string QueryNews(string condition)
+			public string Count(string condition)
 			{	
 		
 				return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("")+(string.IsNullOrEmpty(condition)?"":TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=")+condition)).ToString();
 			}
 
 			//事务无参只有一个的查询方法
-			public string QueryNews(SqlTransaction transaction, string condition)
+			public string Count(SqlTransaction transaction, string condition)
 			{	
 				return SqlHelper.ExecuteScalar(transaction, CommandType.Text, TextCodec.DecodeBase64("")+(string.IsNullOrEmpty(condition)?"":TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=")+condition)).ToString();
 			}
@@ -854,7 +854,7 @@ namespace DataAccess2
 		/////<summary>
 		/////检测排序号是否已被使用
 		/////</summary>
-		public string CheckSortNum(Shipment news)
+		public string ValidateInsert(Shipment news)
 		{
 			bool hasSortNum=!string.IsNullOrEmpty(news.SortNum);
 			if (hasSortNum)
@@ -862,7 +862,7 @@ namespace DataAccess2
 				SqlParameter [] para=new SqlParameter[1];
 				para[0]=new SqlParameter(TextCodec.DecodeBase64("QABTAG8AcgB0AE4AdQBtAA=="),SqlDbType.Int,32);
 				para[0].Value=news.SortNum;
-				bool exists=(TextCodec.DecodeBase64("MAA=")!=QueryNews(TextCodec.DecodeBase64("UwBvAHIAdABOAHUAbQA9AEAAUwBvAHIAdABOAHUAbQA="),para));
+				bool exists=(TextCodec.DecodeBase64("MAA=")!=Count(TextCodec.DecodeBase64("UwBvAHIAdABOAHUAbQA9AEAAUwBvAHIAdABOAHUAbQA="),para));
 				return exists ? TextCodec.DecodeBase64("") :"";
 			}		
 			return "";
@@ -871,7 +871,7 @@ namespace DataAccess2
 		/////<summary>
 		/////检测排序号是否已被其他新闻使用
 		/////</summary>
-		public string CheckNewsRank(Shipment news)
+		public string ValidateUpdate(Shipment news)
 		{
 			bool hasSortNum=!string.IsNullOrEmpty(news.SortNum);
 			if (hasSortNum)
@@ -882,7 +882,7 @@ namespace DataAccess2
 				para[0].Value=news.SortNum;		
 				para[1]=new SqlParameter(TextCodec.DecodeBase64("QABOAGUAdwBzAEkARABIAGkAZABlAA=="),SqlDbType.BigInt,32);
 				para[1].Value=news.NewsIdHide;
-				bool exists=(TextCodec.DecodeBase64("MAA=")!=QueryNews(TextCodec.DecodeBase64("UwBvAHIAdABOAHUAbQA9AEAAUwBvAHIAdABOAHUAbQAgAGEAbgBkACAATgBlAHcAcwBJAEQAPAA+AEAATgBlAHcAcwBJAEQASABpAGQAZQA="),para));
+				bool exists=(TextCodec.DecodeBase64("MAA=")!=Count(TextCodec.DecodeBase64("UwBvAHIAdABOAHUAbQA9AEAAUwBvAHIAdABOAHUAbQAgAGEAbgBkACAATgBlAHcAcwBJAEQAPAA+AEAATgBlAHcAcwBJAEQASABpAGQAZQA="),para));
 				return exists? TextCodec.DecodeBase64("") : "";
 			}		
 			return "";

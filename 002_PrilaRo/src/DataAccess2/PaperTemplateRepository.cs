@@ -496,7 +496,7 @@ namespace DataAccess2 {
 		  	return ""; 
 		  }
 		  
-       public string CheckTemplateInUse(SqlTransaction trans, TextRecord template)
+       public string ValidateInsert(SqlTransaction trans, TextRecord template)
         {
             string condition = "PaperTemplateID=@PaperTemplateID";
             SqlParameter[] parameters = new SqlParameter[1];
@@ -510,7 +510,7 @@ namespace DataAccess2 {
         }
 
 
-        public string CheckTemplateDeletable(SqlTransaction trans, TextRecord template)
+        public string ValidateUpdate(SqlTransaction trans, TextRecord template)
         {
             string sql = @"PaperTemplateID=@PaperTemplateID and PaperTemplateID<>@PaperTemplateIDHide";
             if (CountPaperTemplates(trans, sql, new SqlParameter[2]{

@@ -50,7 +50,7 @@ namespace DataAccess2
             return prefix + number.ToString("00");
         }
 
-        public string Add(SqlTransaction transaction, RequestParts teachType)
+        public string Insert(SqlTransaction transaction, RequestParts teachType)
         {
             return this.Insert(null, transaction, Columns, Values(teachType));
         }
@@ -62,19 +62,19 @@ namespace DataAccess2
         }
 
         /// <summary>Before adding: the id must be free.</summary>
-        public string ValidateName(RequestParts teachType)
+        public string ValidateInsert(RequestParts teachType)
         {
             return this.CheckUnique("TeachTypeID", teachType.TypeId, null, "分类编号已存在。");
         }
 
         /// <summary>Before changing: the new id must be free unless it is the type's own.</summary>
-        public string ValidateUniqueness(RequestParts teachType)
+        public string ValidateUpdate(RequestParts teachType)
         {
             return this.CheckUnique("TeachTypeID", teachType.TypeId, teachType.OriginalTypeId, "分类编号已存在。");
         }
 
         /// <summary>After a type's id changed: its lower types and its user lists follow.</summary>
-        public string ReassignParent(SqlTransaction transaction, string typeId, string originalTypeId)
+        public string ChangeIdReferences(SqlTransaction transaction, string typeId, string originalTypeId)
         {
             this.ChangeValue(transaction, "SND_TeachType", "SND_TeachTypeID", typeId, originalTypeId);
             this.ChangeValue(transaction, EditUserTable, "TeachTypeID", typeId, originalTypeId);
@@ -111,23 +111,23 @@ namespace DataAccess2
         }
 
         /// <summary>Replaces the users who edit the type (those of oldTypeId) by userIds.</summary>
-        public string DeleteMany(SqlTransaction transaction, string typeId, string userIds, string oldTypeId)
+        public string ReplaceEditUsers(SqlTransaction transaction, string typeId, string userIds, string oldTypeId)
         {
             return ReplaceRelation(transaction, EditUserTable, "TeachTypeID", "UserID", typeId, userIds, oldTypeId);
         }
 
-        public string DeleteMany(string typeId, string userIds)
+        public string ReplaceEditUsers(string typeId, string userIds)
         {
             return ReplaceRelationInTransaction(EditUserTable, "TeachTypeID", "UserID", typeId, userIds);
         }
 
         /// <summary>Replaces the users who see the type (those of oldTypeId) by userIds.</summary>
-        public string ReplaceMany(SqlTransaction transaction, string typeId, string userIds, string oldTypeId)
+        public string ReplaceViewUsers(SqlTransaction transaction, string typeId, string userIds, string oldTypeId)
         {
             return ReplaceRelation(transaction, ViewUserTable, "TeachTypeID", "UserID", typeId, userIds, oldTypeId);
         }
 
-        public string ReplaceMany(string typeId, string userIds)
+        public string ReplaceViewUsers(string typeId, string userIds)
         {
             return ReplaceRelationInTransaction(ViewUserTable, "TeachTypeID", "UserID", typeId, userIds);
         }

@@ -39,13 +39,13 @@ namespace DataAccess2
         /// <summary>
         /// 增加一条数据
         /// </summary>
-        public string BuildInsertSql(Models2.PageSummary stateModel)
+        public string Insert(Models2.PageSummary stateModel)
         {
             SqlConnection conn = App.Data.SqlHelper.CreateConnection();
             try
             {
                 conn.Open();
-                String result = BuildInsertSql(conn, stateModel);
+                String result = Insert(conn, stateModel);
                 return result;
             }
             catch (Exception ex) { return "" + ex.Message; }
@@ -61,7 +61,7 @@ namespace DataAccess2
         /// </summary>
         /// <param name="conn"></param>
         /// <param name="stateModel"></param>
-        public string BuildInsertSql(SqlConnection conn, Models2.PageSummary stateModel)
+        public string Insert(SqlConnection conn, Models2.PageSummary stateModel)
         {
             StringBuilder columns = new StringBuilder();
             StringBuilder values = new StringBuilder();
@@ -123,7 +123,7 @@ namespace DataAccess2
         /// </summary>
         /// <param name="trans"></param>
         /// <param name="stateModel"></param>
-        public string BuildInsertSql(SqlTransaction trans, Models2.PageSummary stateModel)
+        public string Insert(SqlTransaction trans, Models2.PageSummary stateModel)
         {
             StringBuilder columns = new StringBuilder();
             StringBuilder values = new StringBuilder();
@@ -183,13 +183,13 @@ namespace DataAccess2
         /// <summary>
         /// 更新一条数据
         /// </summary>
-        public string BuildUpdateSql(Models2.PageSummary stateModel)
+        public string Update(Models2.PageSummary stateModel)
         {
             SqlConnection conn = App.Data.SqlHelper.CreateConnection();
             try
             {
                 conn.Open();
-                String result = BuildUpdateSql(conn, stateModel);
+                String result = Update(conn, stateModel);
                 return result;
             }
             catch (Exception ex) { return ex.Message; }
@@ -203,7 +203,7 @@ namespace DataAccess2
         /// <summary>
         /// 更新一条数据
         /// </summary>
-        public string BuildUpdateSql(SqlConnection conn, Models2.PageSummary stateModel)
+        public string Update(SqlConnection conn, Models2.PageSummary stateModel)
         {
             StringBuilder sql = new StringBuilder();
             SqlParameter[] parameters = new SqlParameter[5];
@@ -259,7 +259,7 @@ namespace DataAccess2
         /// <summary>
         /// 更新一条数据
         /// </summary>
-        public string BuildUpdateSql(SqlTransaction trans, Models2.PageSummary stateModel)
+        public string Update(SqlTransaction trans, Models2.PageSummary stateModel)
         {
             StringBuilder sql = new StringBuilder();
             SqlParameter[] parameters = new SqlParameter[5];
@@ -404,7 +404,7 @@ namespace DataAccess2
         /// <returns></returns>
         public string DeleteState(SqlTransaction trans, string stateID)
         {
-            string checkResult = GetPreCheckSql(trans, stateID);
+            string checkResult = CheckInUse(trans, stateID);
 
             if (!string.IsNullOrEmpty(checkResult))
             {
@@ -691,13 +691,13 @@ namespace DataAccess2
         /// <param name="trans"></param>
         /// <param name="stateID"></param>
         /// <returns></returns>
-        public string GetPreCheckSql(SqlTransaction trans, string stateID)
+        public string CheckInUse(SqlTransaction trans, string stateID)
         {
 
             return "";
         }
 
-        public string BuildStateConditionSql(Models2.PageSummary stateModel)
+        public string ValidateInsert(Models2.PageSummary stateModel)
         {
             //where
             string sql = TextDecoder.DecodeBase64("UwB0AGEAdABlAEkARAA9AEAAUwB0AGEAdABlAEkARAA=");
@@ -739,7 +739,7 @@ namespace DataAccess2
         }
 
 
-        public string BuildStateWhereSql(Models2.PageSummary stateModel)
+        public string ValidateUpdate(Models2.PageSummary stateModel)
         {
 
             //where

@@ -471,7 +471,7 @@ namespace DataAccess2 {
             return "";
         }
 
-        public string ExecuteInTransaction(string questionBankId) {
+        public string DeleteQuestionBank(string questionBankId) {
             System.Data.SqlClient.SqlConnection connection = App.Data.SqlHelper.CreateConnection();
             System.Data.SqlClient.SqlTransaction transaction = null;
             try {
@@ -685,7 +685,7 @@ namespace DataAccess2 {
             return "";
         }
 
-        public string ValidateQuestion(Models2.AccountRecord question) {
+        public string ValidateInsert(Models2.AccountRecord question) {
             return "";
         }
 
@@ -741,7 +741,7 @@ namespace DataAccess2 {
             return result.ToString();
         }
 
-        public string PreviewQuestion(Models2.AccountRecord question) {
+        public string ValidateUpdate(Models2.AccountRecord question) {
             return "";
         }
     }

@@ -517,7 +517,7 @@ namespace DataAccess2
             return "";
         }
 
-        public string ReplaceEditableUsers(string subjectId, string userIds)
+        public string ReplaceSubjectJobs(string subjectId, string userIds)
         {
             using (SqlConnection connection = SqlHelper.CreateConnection())
             {
@@ -525,7 +525,7 @@ namespace DataAccess2
                 SqlTransaction transaction = connection.BeginTransaction();
                 try
                 {
-                    string result = ReplaceEditableUsersInTransaction(transaction, subjectId, userIds, subjectId);
+                    string result = ReplaceSubjectJobs(transaction, subjectId, userIds, subjectId);
                     if (!string.IsNullOrEmpty(result))
                     {
                         transaction.Rollback();
@@ -559,7 +559,7 @@ namespace DataAccess2
         /// same steps as the two user lists above, on the table DeleteJobJoinSubject and
         /// GetJobJoinSubjectIds use; the insert is JobStore.LinkJobSubjects').
         /// </summary>
-        public string ReplaceEditableUsersInTransaction(SqlTransaction transaction, string subjectId, string jobIds, string oldSubjectId)
+        public string ReplaceSubjectJobs(SqlTransaction transaction, string subjectId, string jobIds, string oldSubjectId)
         {
             string deleted = DeleteJobJoinSubject(transaction, oldSubjectId);
             if (!string.IsNullOrEmpty(deleted))
@@ -976,7 +976,7 @@ namespace DataAccess2
             return "";
         }
 
-        public string GetSubjectFilterClause(CustomerProfile subject)
+        public string ValidateInsert(CustomerProfile subject)
         {
             string filter = TextCodec.DecodeBase64("UwB1AGIAagBlAGMAdABJAEQAPQBAAFMAdQBiAGoAZQBjAHQASQBEAA==");
             SqlParameter[] parameters = new SqlParameter[1];
@@ -1006,7 +1006,7 @@ namespace DataAccess2
             return "";
         }
 
-        public string GetSubjectSearchCondition(CustomerProfile subject)
+        public string ValidateUpdate(CustomerProfile subject)
         {
             string filter = TextCodec.DecodeBase64("UwB1AGIAagBlAGMAdABJAEQAPQBAAFMAdQBiAGoAZQBjAHQASQBEACAAYQBuAGQAIABTAHUAYgBqAGUAYwB0AEkARAA8AD4AQABTAHUAYgBqAGUAYwB0AEkARABIAGkAZABlAA==");
             SqlParameter[] parameters = new SqlParameter[2];

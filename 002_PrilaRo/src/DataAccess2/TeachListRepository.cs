@@ -292,11 +292,11 @@ namespace DataAccess2 {
 
 
 
-        public string SaveTeachListChecked(Models2.ProfileRecord2 record) {
+        public string Update(Models2.ProfileRecord2 record) {
             SqlConnection connection = SqlHelper.CreateConnection();
             try {
                 connection.Open();
-                string result = SaveTeachListChecked(connection, record);
+                string result = Update(connection, record);
                 return result;
             } catch (Exception ex) {
                 return ex.Message;
@@ -304,7 +304,7 @@ namespace DataAccess2 {
                 connection.Close();
             }
         }
-        public string SaveTeachListChecked(SqlConnection connection, Models2.ProfileRecord2 record) {
+        public string Update(SqlConnection connection, Models2.ProfileRecord2 record) {
             int i = 0;
             StringBuilder sql = new StringBuilder();
             SqlParameter[] sp = new SqlParameter[19];
@@ -403,7 +403,7 @@ namespace DataAccess2 {
         }
 
 
-        public string SaveTeachListChecked(SqlTransaction transaction, Models2.ProfileRecord2 record) {
+        public string Update(SqlTransaction transaction, Models2.ProfileRecord2 record) {
             int i = 0;
             System.Text.StringBuilder sql = new StringBuilder();
             SqlParameter[] sp = new SqlParameter[19];
@@ -739,7 +739,7 @@ namespace DataAccess2 {
 
 
 
-        public string ValidateTeachListCode(Models2.ProfileRecord2 record) {
+        public string ValidateInsert(Models2.ProfileRecord2 record) {
             string where = TextCodec.DecodeBase64("VABlAGEAYwBoAEMAbwBkAGUAPQBAAFQAZQBhAGMAaABDAG8AZABlAA==");
             SqlParameter[] sp = new SqlParameter[1];
             SqlParameter parameter = new SqlParameter(TextCodec.DecodeBase64("QABUAGUAYQBjAGgAQwBvAGQAZQA="), SqlDbType.VarChar, 32);
@@ -761,7 +761,7 @@ namespace DataAccess2 {
                 return "";
         }
 
-        public string ValidateTeachListHeader(Models2.ProfileRecord2 record) {
+        public string ValidateUpdate(Models2.ProfileRecord2 record) {
             string where = TextCodec.DecodeBase64("VABlAGEAYwBoAEMAbwBkAGUAPQBAAFQAZQBhAGMAaABDAG8AZABlACAAYQBuAGQAIABUAGUAYQBjAGgATABpAHMAdABJAEQAPAA+AEAAVABlAGEAYwBoAEwAaQBzAHQASQBEAEgAaQBkAGUA");
             SqlParameter[] sp = new SqlParameter[2];
             SqlParameter parameter = new SqlParameter(TextCodec.DecodeBase64(""), SqlDbType.VarChar, 32);

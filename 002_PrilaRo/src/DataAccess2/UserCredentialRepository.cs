@@ -175,7 +175,7 @@ namespace DataAccess2
 			return "";
 		}
 
-		public string DeleteWithTransaction(string id)
+		public string Delete(string id)
 		{
 			System.Data.SqlClient.SqlConnection sqlConnection = SqlHelper.CreateConnection();
 			System.Data.SqlClient.SqlTransaction sqlTransaction = null;
@@ -235,7 +235,7 @@ namespace DataAccess2
 		/// <summary>
 		/// 修改状态
 		/// </summary>
-		public string AdjustState(SqlTransaction transaction, string id, string state)
+		public string UpdateState(SqlTransaction transaction, string id, string state)
 		{
 			StringBuilder stringUp = new StringBuilder();
 			stringUp.Append(TextCodec.DecodeBase64("dQBwAGQAYQB0AGUAIABTAE4ATABfAFUAcwBlAHIAQwByAGUAZABpAHQARwBlAHQAIABzAGUAdAAgAHMAdABhAHQAZQBpAGQAPQBzAHQAYQB0AGUAaQBkACsAKAA=") + (state) + (TextCodec.DecodeBase64("KQAgAHcAaABlAHIAZQAgAA==")

@@ -206,7 +206,7 @@ namespace DataAccess2
             return "";
         }
 
-        public string SaveQuestionTypeInTransaction(string id)
+        public string DeleteUserQuestionTypes(string id)
         {
             SqlConnection connection = SqlHelper.CreateConnection();
             SqlTransaction transaction = null;
@@ -439,7 +439,7 @@ namespace DataAccess2
             return "";
         }
 
-        public string IsUserQuestionTypeUnused(TextPair item)
+        public string ValidateInsert(TextPair item)
         {
             string where = TextDecoder.DecodeBase64("SQBEAD0AQABJAEQA");
             SqlParameter[] parameters = new SqlParameter[1];
@@ -453,7 +453,7 @@ namespace DataAccess2
             return "";
         }
 
-        public string ValidateQuestionType(TextPair item)
+        public string ValidateUpdate(TextPair item)
         {
             string where = TextDecoder.DecodeBase64("SQBEAD0AQABJAEQAIABhAG4AZAAgAEkARAA8AD4AQABJAEQASABpAGQAZQA=");
             SqlParameter[] parameters = new SqlParameter[2];

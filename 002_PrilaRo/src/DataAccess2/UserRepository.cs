@@ -149,14 +149,14 @@ namespace DataAccess2
 		/// </summary>
 		/// <param name="record">人员信息对象实体</param>
 		/// <returns>成功 "",失败 错误消息</returns>
-		public string SaveUserRecord(LabelTriple record)
+		public string Update(LabelTriple record)
 		{
             SqlConnection connection = SqlHelper.CreateConnection();
 			
 			try
 			{
                 connection.Open();
-                return SaveUserRecord(connection, record);
+                return Update(connection, record);
 			}
 			catch(Exception ex)
 			{
@@ -168,7 +168,7 @@ namespace DataAccess2
 			}
 		}
 
-        public string SaveUserRecord(SqlConnection connection, LabelTriple record) {
+        public string Update(SqlConnection connection, LabelTriple record) {
             StringBuilder sql = new StringBuilder();
             
             sql.Append(TextCodec.DecodeBase64("dQBwAGQAYQB0AGUAIABTAE4AUgBlAGwAXwBTAHUAYgBqAGUAYwB0AFYAaQBlAHcAVQBzAGUAcgAgAHMAZQB0ACAA"));
@@ -204,7 +204,7 @@ namespace DataAccess2
             }
             return TextCodec.DecodeBase64("");
         }
-        public string SaveUserRecord(SqlTransaction transaction, LabelTriple record)
+        public string Update(SqlTransaction transaction, LabelTriple record)
         {
             StringBuilder sql = new StringBuilder();
 
@@ -246,7 +246,7 @@ namespace DataAccess2
             return "";
         }
 
-		public string SaveInTransaction(string userId)
+		public string Delete(string userId)
 		{
 			SqlConnection connection = SqlHelper.CreateConnection();
 			SqlTransaction transaction = null;
@@ -256,7 +256,7 @@ namespace DataAccess2
 				connection.Open();
                 transaction = connection.BeginTransaction();
 
-                string result = SaveInTransaction(transaction, userId);
+                string result = Delete(transaction, userId);
                 if (string.IsNullOrEmpty(result))
                 {
                     transaction.Commit();
@@ -285,7 +285,7 @@ namespace DataAccess2
         /// <param name="transaction">System.Data.SqlClient.SqlTransaction</param>
         /// <param name="userId">UserID</param>
         /// <returns>成功 "",失败 错误消息</returns>
-        public string SaveInTransaction(SqlTransaction transaction, string userId) {
+        public string Delete(SqlTransaction transaction, string userId) {
             string result = FindUserKey(transaction, userId);
             if (!string.IsNullOrEmpty(result))
             {
@@ -559,7 +559,7 @@ namespace DataAccess2
 		/// </summary>
 		/// <param name="record">人员信息对象实体</param>
 		/// <returns>不存在 ""；已存在 提示消息</returns>
-		public string BuildSubjectParameter(LabelTriple record)
+		public string ValidateInsert(LabelTriple record)
 		{
             string whereClause = TextCodec.DecodeBase64("SQBEAD0AQABJAEQA");
             SqlParameter[] parameters = new SqlParameter[1];
@@ -578,7 +578,7 @@ namespace DataAccess2
 		/// </summary>
 		/// <param name="record">人员信息对象实体</param>
 		/// <returns>不重复 ""；重复 提示消息</returns>
-		public string UpdateSubjectLink(LabelTriple record)
+		public string ValidateUpdate(LabelTriple record)
 		{
             string whereClause = TextCodec.DecodeBase64("SQBEAD0AQABJAEQAIABhAG4AZAAgAEkARAA8AD4AQABJAEQASABpAGQAZQA=");
             System.Data.SqlClient.SqlParameter[] parameters = new System.Data.SqlClient.SqlParameter[2];

@@ -295,13 +295,13 @@ namespace DataAccess2
         /// <summary>
         /// 修改数据
         /// </summary>
-        public string Persist(TextBundle vote)
+        public string Update(TextBundle vote)
         {
             SqlConnection conn = SqlHelper.CreateConnection();
             try
             {
                 conn.Open();
-                return Persist(conn, vote);
+                return Update(conn, vote);
             }
             catch (Exception err)
             {
@@ -316,7 +316,7 @@ namespace DataAccess2
         /// <summary>
         /// 修改数据
         /// </summary>
-        public string Persist(SqlConnection connection, TextBundle vote)
+        public string Update(SqlConnection connection, TextBundle vote)
         {
             StringBuilder columns = new StringBuilder();
             SqlParameter[] parameters = new SqlParameter[14];
@@ -419,7 +419,7 @@ namespace DataAccess2
         /// <summary>
         /// 修改数据
         /// </summary>
-        public string Persist(SqlTransaction transaction, TextBundle vote)
+        public string Update(SqlTransaction transaction, TextBundle vote)
         {
             StringBuilder columns = new StringBuilder();
             SqlParameter[] parameters = new SqlParameter[14];
@@ -528,7 +528,7 @@ namespace DataAccess2
             return "";
         }
 
-        public string RunInTransaction(string voteId)
+        public string Delete(string voteId)
         {
             SqlConnection connection = SqlHelper.CreateConnection();
             SqlTransaction transaction = null;
@@ -536,7 +536,7 @@ namespace DataAccess2
             {
                 connection.Open();
                 transaction = connection.BeginTransaction();
-                string result = RunWithTransaction(transaction, voteId);
+                string result = Delete(transaction, voteId);
                 if (string.IsNullOrEmpty(result))
                 {
                     transaction.Commit();
@@ -561,9 +561,9 @@ namespace DataAccess2
             }
         }
 
-        public string RunWithTransaction(SqlTransaction transaction, string voteId)
+        public string Delete(SqlTransaction transaction, string voteId)
         {
-            string check = ReadText(transaction, voteId);
+            string check = CheckInUse(transaction, voteId);
             if (!string.IsNullOrEmpty(check))
             {
                 return check;
@@ -696,25 +696,25 @@ namespace DataAccess2
             return vote;
         }
 
-        public string ExecuteText(string condition, SqlParameter[] parameters)
+        public string Count(string condition, SqlParameter[] parameters)
         {
             object result = SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("") + ((string.IsNullOrEmpty(condition)) ? "" : (TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition)), parameters);
             return result.ToString();
         }
 
-        public string ExecuteText(SqlTransaction transaction, string condition, SqlParameter[] parameters)
+        public string Count(SqlTransaction transaction, string condition, SqlParameter[] parameters)
         {
             object result = SqlHelper.ExecuteScalar(transaction, CommandType.Text, TextCodec.DecodeBase64("") + ((string.IsNullOrEmpty(condition)) ? "" : (TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition)), parameters);
             return result.ToString();
         }
 
-        public string ExecuteText(string condition)
+        public string Count(string condition)
         {
             object result = SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("") + ((string.IsNullOrEmpty(condition)) ? "" : (TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition)));
             return result.ToString();
         }
 
-        public string ExecuteText(SqlTransaction transaction, string condition)
+        public string Count(SqlTransaction transaction, string condition)
         {
             object result = SqlHelper.ExecuteScalar(transaction, CommandType.Text, TextCodec.DecodeBase64("") + ((string.IsNullOrEmpty(condition)) ? "" : (TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition)));
             return result.ToString();
@@ -825,17 +825,17 @@ namespace DataAccess2
             return QueryDataSet(sql, parameters);
         }
 
-        public string ReadText(SqlTransaction transaction, string voteId)
+        public string CheckInUse(SqlTransaction transaction, string voteId)
         {
             return "";
         }
 
-        public string ValidateRecord(TextBundle vote)
+        public string ValidateInsert(TextBundle vote)
         {
             return "";
         }
 
-        public string FormatRecord(TextBundle vote)
+        public string ValidateUpdate(TextBundle vote)
         {
             return "";
         }

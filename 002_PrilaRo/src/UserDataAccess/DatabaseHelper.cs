@@ -29,7 +29,7 @@ namespace UserDataAccess
         /// <summary>Before adding.</summary>
         public string ValidateInsert(Models.SubjectNameQuery query)
         {
-            return this.GetSubjectFilterClause(ToProfile(query));
+            return this.ValidateInsert(ToProfile(query));
         }
 
         /// <summary>Adds the subject within the transaction.</summary>
@@ -41,7 +41,7 @@ namespace UserDataAccess
         /// <summary>Before changing.</summary>
         public string ValidateUpdate(Models.SubjectNameQuery query)
         {
-            return this.GetSubjectSearchCondition(ToProfile(query));
+            return this.ValidateUpdate(ToProfile(query));
         }
 
         /// <summary>Changes the subject whose id was OldSubjectName.</summary>
@@ -72,12 +72,12 @@ namespace UserDataAccess
 
         public string UpdateRecord(SqlTransaction transaction, string subjectId, string jobIds, string oldSubjectId)
         {
-            return this.ReplaceEditableUsersInTransaction(transaction, subjectId, jobIds, oldSubjectId);
+            return this.ReplaceSubjectJobs(transaction, subjectId, jobIds, oldSubjectId);
         }
 
         public string UpdateRecord(string subjectId, string userIds)
         {
-            return this.ReplaceEditableUsers(subjectId, userIds);
+            return this.ReplaceSubjectJobs(subjectId, userIds);
         }
 
         /// <summary>After a subject's id changed.</summary>

@@ -23,7 +23,7 @@ namespace UserDataAccess
             record.TypeName = teachType.TeachTypeName;
             record.ParentId = teachType.ParentId;
             record.SortNum = teachType.KeyValue;
-            return this.Add(transaction, record);
+            return this.Insert(transaction, record);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace UserDataAccess
         /// <summary>Before adding.</summary>
         public string ValidateQuestion(Models.QueryRequest13 request)
         {
-            return this.ValidateQuestion(ToRecord(request));
+            return this.ValidateInsert(ToRecord(request));
         }
 
         /// <summary>Adds the question on the connection or within the transaction.</summary>
@@ -36,7 +36,7 @@ namespace UserDataAccess
         /// <summary>Before changing.</summary>
         public string ValidateAnswer(Models.QueryRequest13 request)
         {
-            return this.PreviewQuestion(ToRecord(request));
+            return this.ValidateUpdate(ToRecord(request));
         }
 
         /// <summary>Changes the question whose id was OriginalQuestionBankId.</summary>
@@ -71,7 +71,7 @@ namespace UserDataAccess
         /// <summary>Deletes the question.</summary>
         public string RunInTransaction(string questionBankId)
         {
-            return this.ExecuteInTransaction(questionBankId);
+            return this.DeleteQuestionBank(questionBankId);
         }
 
         /// <summary>Deletes the items of the question from the bank it belongs to.</summary>

@@ -25,7 +25,7 @@ namespace UserDataAccess
         /// <summary>Before adding.</summary>
         public string CheckTableName(Models.QueryRequest12 request)
         {
-            return this.ValidateTeachListCode(ToRecord(request));
+            return this.ValidateInsert(ToRecord(request));
         }
 
         /// <summary>Adds the teach list on the open connection.</summary>
@@ -37,13 +37,13 @@ namespace UserDataAccess
         /// <summary>Before changing.</summary>
         public string CheckSheet(Models.QueryRequest12 request)
         {
-            return this.ValidateTeachListHeader(ToRecord(request));
+            return this.ValidateUpdate(ToRecord(request));
         }
 
         /// <summary>Changes the teach list whose id was TeachListKey.</summary>
         public string SaveInTransaction(SqlTransaction transaction, Models.QueryRequest12 request)
         {
-            return this.SaveTeachListChecked(transaction, ToRecord(request));
+            return this.Update(transaction, ToRecord(request));
         }
 
         /// <summary>After a teach list's id changed: its contents follow.</summary>

@@ -49,13 +49,13 @@ namespace UserDataAccess
         /// <summary>Deletes the row in its own transaction.</summary>
         public string ProcessText(string id)
         {
-            return this.DeleteWithTransaction(id);
+            return this.Delete(id);
         }
 
         /// <summary>Adds the change to the row's state flags.</summary>
         public string ExecuteBatch(SqlTransaction transaction, string id, string state)
         {
-            return this.AdjustState(transaction, id, state);
+            return this.UpdateState(transaction, id, state);
         }
 
         public Models.CreditCriteria FindUser(SqlTransaction transaction, string id)

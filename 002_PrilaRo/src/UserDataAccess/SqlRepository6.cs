@@ -24,7 +24,7 @@ namespace UserDataAccess
         /// <summary>Before adding.</summary>
         public string ValidateInsert(Models.NewsInfo info)
         {
-            return this.CheckSortNum(ToShipment(info));
+            return this.ValidateInsert(ToShipment(info));
         }
 
         /// <summary>Adds the news on the open connection.</summary>
@@ -36,7 +36,7 @@ namespace UserDataAccess
         /// <summary>Before changing.</summary>
         public string ValidateUpdate(Models.NewsInfo info)
         {
-            return this.CheckNewsRank(ToShipment(info));
+            return this.ValidateUpdate(ToShipment(info));
         }
 
         /// <summary>Changes the news whose id was OriginalId.</summary>
@@ -71,7 +71,7 @@ namespace UserDataAccess
         /// <summary>The count of news that match the condition.</summary>
         public string ExecuteScalar(string condition, SqlParameter[] parameters)
         {
-            return this.QueryNews(condition, parameters);
+            return this.Count(condition, parameters);
         }
 
         public DataSet QueryUserDataWithMode(string fields, string tableName, string condition, SqlParameter[] parameters, int startRecord, int endRecord, string keyField, Level level)
