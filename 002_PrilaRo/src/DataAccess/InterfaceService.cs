@@ -318,7 +318,7 @@ namespace DataAccess
                 item.IsPath = TextCodec.Decode("MAA=");
                 item.KeyNumber = TextCodec.Decode("MwA=");
 
-                string userId = builder.ExecuteProcedure(trans, item);
+                string userId = builder.Insert(trans, item);
                 if (!WebHelpers.IsDecimal(userId))
                 {
                     return userId;

@@ -156,7 +156,7 @@ namespace DataAccess
                 if (!string.IsNullOrEmpty(temp.UserID))
                 {
                     temp.UserCode = null;
-                    string keyValue = dao.SaveRecordSimple(trans, temp);
+                    string keyValue = dao.Update(trans, temp);
                     if (!string.IsNullOrEmpty(keyValue))
                     {
                         return keyValue;
@@ -167,7 +167,7 @@ namespace DataAccess
                     string keyValue = dao.SaveUserCodeParameter(trans, temp);
                     if (string.IsNullOrEmpty(keyValue))
                     {
-                        keyValue = dao.ExecuteProcedure(trans, temp);
+                        keyValue = dao.Insert(trans, temp);
                         if (!WebHelpers.IsInteger(keyValue))
                         {
                             return keyValue;

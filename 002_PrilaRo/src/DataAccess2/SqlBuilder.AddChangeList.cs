@@ -14,7 +14,7 @@ namespace DataAccess2
         /// <summary>
         /// Adds the user on the open connection; returns the new UserID, or the error message.
         /// </summary>
-        public string UpdateUserProfile(SqlConnection connection, Models3.UserInfo userInfo)
+        public string Insert(SqlConnection connection, Models3.UserInfo userInfo)
         {
             SqlParameter[] parameters;
             string sql = BuildInsertUserSql(userInfo, out parameters);
@@ -25,7 +25,7 @@ namespace DataAccess2
         /// <summary>
         /// Adds the user within the transaction; returns the new UserID, or the error message.
         /// </summary>
-        public string ExecuteProcedure(SqlTransaction transaction, Models3.UserInfo userInfo)
+        public string Insert(SqlTransaction transaction, Models3.UserInfo userInfo)
         {
             SqlParameter[] parameters;
             string sql = BuildInsertUserSql(userInfo, out parameters);
@@ -37,7 +37,7 @@ namespace DataAccess2
         /// Changes the user whose UserID was OldUserID to the values set on userInfo; a null or empty
         /// value leaves its column as it is. Returns "" when one row changed.
         /// </summary>
-        public string SaveRecordSimple(SqlTransaction transaction, Models3.UserInfo userInfo)
+        public string Update(SqlTransaction transaction, Models3.UserInfo userInfo)
         {
             StringBuilder sql = new StringBuilder("update SNS_User set ");
             System.Collections.ArrayList parameters = new System.Collections.ArrayList();
@@ -76,7 +76,7 @@ namespace DataAccess2
         /// Replaces the marking question types of previousUserId by the comma separated questionTypeIds,
         /// given to userId (the same steps as AddUserToGroups and AddUserToJobs).
         /// </summary>
-        public string ApplyUserChanges(SqlTransaction transaction, string userId, string questionTypeIds, string previousUserId)
+        public string ReplaceUserMarkingTypes(SqlTransaction transaction, string userId, string questionTypeIds, string previousUserId)
         {
             string returnvalues = ClearUserMarkingTypes(transaction, previousUserId);
             if (!string.IsNullOrEmpty(returnvalues))

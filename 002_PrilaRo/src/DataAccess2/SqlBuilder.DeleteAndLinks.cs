@@ -190,7 +190,7 @@ namespace DataAccess2
         }
         
 
-        public string ApplyUserChanges(string userId, string ids)
+        public string ReplaceUserMarkingTypes(string userId, string ids)
         {
             using (SqlConnection connection=DataLayer.SqlHelper.CreateConnection())
             {
@@ -198,7 +198,7 @@ namespace DataAccess2
                 SqlTransaction transaction = connection.BeginTransaction();
                 try
                 {
-                    string result = this.ApplyUserChanges(transaction, userId, ids,userId);
+                    string result = this.ReplaceUserMarkingTypes(transaction, userId, ids,userId);
                     if (string.IsNullOrEmpty(result))
                     {
                         transaction.Commit();

@@ -1,10 +1,10 @@
 namespace DataAccess2 {
     public partial class SqlBuilder {
-        public string ExecuteProcedure(Models3.UserInfo userInfo) {
+        public string Insert(Models3.UserInfo userInfo) {
             System.Data.SqlClient.SqlConnection connection = DataLayer.SqlHelper.CreateConnection();
             try {
                 connection.Open();
-                string result = UpdateUserProfile(connection, userInfo);
+                string result = Insert(connection, userInfo);
                 return result;
             } catch (System.Exception ex) {
                 return ex.Message;
