@@ -757,7 +757,7 @@ namespace DataAccess2
             return record;
         }
         
-        public string ExecuteScalarWhere(string whereClause,SqlParameter[] parameters)
+        public string Count(string whereClause,SqlParameter[] parameters)
         {
             string connectionString=SqlHelper.GetConnectionString();
             
@@ -772,7 +772,7 @@ namespace DataAccess2
             return SqlHelper.ExecuteScalar(connectionString,CommandType.Text,sql+condition,parameters).ToString();
         }
         
-        public string ExecuteScalarWhere(SqlTransaction transaction,string whereClause,SqlParameter[] parameters)
+        public string Count(SqlTransaction transaction,string whereClause,SqlParameter[] parameters)
         {
             string sql=TextCodec.DecodeBase64("");
             string condition="";
@@ -786,7 +786,7 @@ namespace DataAccess2
             return result.ToString();
         }
         
-        public string ExecuteScalarWhere(string whereClause)
+        public string Count(string whereClause)
         {
             string connectionString=SqlHelper.GetConnectionString();
             
@@ -801,7 +801,7 @@ namespace DataAccess2
             return SqlHelper.ExecuteScalar(connectionString,CommandType.Text,sql+condition).ToString();
         }
         
-        public string ExecuteScalarWhere(SqlTransaction transaction,string whereClause)
+        public string Count(SqlTransaction transaction,string whereClause)
         {
             return SqlHelper.ExecuteScalar(transaction, CommandType.Text, TextCodec.DecodeBase64("")
  + (string.IsNullOrEmpty(whereClause) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=")+whereClause)).ToString();
@@ -992,7 +992,7 @@ int pageSize, int pageIndex, string orderBy)
             return "";
         }
         
-        public string ValidateSortNumber(ItemListingRecord record)
+        public string ValidateInsert(ItemListingRecord record)
         {
             string whereClause=TextCodec.DecodeBase64("");
             
@@ -1002,7 +1002,7 @@ int pageSize, int pageIndex, string orderBy)
             parameter.Value=record.FileBoxId;
             parameters[0]=parameter;
             
-            if(ExecuteScalarWhere(whereClause,parameters)!=TextCodec.DecodeBase64("MAA="))
+            if(Count(whereClause,parameters)!=TextCodec.DecodeBase64("MAA="))
             {
                 return TextCodec.DecodeBase64("");
             }
@@ -1020,7 +1020,7 @@ int pageSize, int pageIndex, string orderBy)
             parameter.Value=record.SortNum;
             parameters[0]=parameter;
             
-            if(ExecuteScalarWhere(whereClause,parameters)!=TextCodec.DecodeBase64("MAA="))
+            if(Count(whereClause,parameters)!=TextCodec.DecodeBase64("MAA="))
             {
                 return TextCodec.DecodeBase64("");
             }
@@ -1028,7 +1028,7 @@ int pageSize, int pageIndex, string orderBy)
             return "";
         }
         
-        public string ValidateFileBoxUnique(ItemListingRecord record)
+        public string ValidateUpdate(ItemListingRecord record)
         {
             string whereClause=TextCodec.DecodeBase64("RgBpAGwAZQBCAG8AeABJAEQAPQBAAEYAaQBsAGUAQgBvAHgASQBEACAAYQBuAGQAIABGAGkAbABlAEIAbwB4AEkARAA8AD4AQABGAGkAbABlAEIAbwB4AEkARABIAGkAZABlAA==");
             
@@ -1042,7 +1042,7 @@ int pageSize, int pageIndex, string orderBy)
             parameter.Value=record.OriginalFileBoxId;
             parameters[1]=parameter;
             
-            if(ExecuteScalarWhere(whereClause,parameters)!=TextCodec.DecodeBase64("MAA="))
+            if(Count(whereClause,parameters)!=TextCodec.DecodeBase64("MAA="))
             {
                 return TextCodec.DecodeBase64("");
             }
@@ -1064,7 +1064,7 @@ int pageSize, int pageIndex, string orderBy)
             parameter.Value=record.OriginalFileBoxId;
             parameters[1]=parameter;
             
-            if(ExecuteScalarWhere(whereClause,parameters)!=TextCodec.DecodeBase64("MAA="))
+            if(Count(whereClause,parameters)!=TextCodec.DecodeBase64("MAA="))
             {
                 return TextCodec.DecodeBase64("");
             }

@@ -500,7 +500,7 @@ namespace DataAccess2
         /// <returns>成功--返回空，失败--返回错误信息</returns>
         public string DeleteRace(System.Data.SqlClient.SqlTransaction p_Tran, string p_racesetid)
         {
-            string ch_Result = CheckRaceExists(p_Tran, p_racesetid);
+            string ch_Result = CheckInUse(p_Tran, p_racesetid);
             if (!string.IsNullOrEmpty(ch_Result))
             {
                 return ch_Result;
@@ -814,7 +814,7 @@ namespace DataAccess2
         /// <param name="p_Tran">事务</param>
         /// <param name="p_racesetid">主键</param>
         /// <returns>返回--成功:"",失败:失败原因</returns>
-        public string CheckRaceExists(System.Data.SqlClient.SqlTransaction p_Tran, string p_racesetid)
+        public string CheckInUse(System.Data.SqlClient.SqlTransaction p_Tran, string p_racesetid)
         {
             return "";
         }

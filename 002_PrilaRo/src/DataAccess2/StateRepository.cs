@@ -428,7 +428,7 @@ namespace DataAccess2
         /// 调整状态ID
         /// </summary>
         /// <returns></returns>
-        public string UpdateStateSortNum(SqlTransaction trans, string stateID, string offset)
+        public string UpdateState(SqlTransaction trans, string stateID, string offset)
         {
             StringBuilder sql = new StringBuilder();
 
