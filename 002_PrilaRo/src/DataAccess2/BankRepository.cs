@@ -43,8 +43,7 @@ namespace DataAccess2 {
 			try 
 			{
 				objConn.Open();				
-				string ex = this.SaveRecord(objConn, typedBankItem);
-				return ex;
+				return this.SaveRecord(objConn, typedBankItem);
 			}
 			catch(Exception ex) 
 			{
@@ -255,8 +254,7 @@ namespace DataAccess2 {
 			try 
 			{
 				objConn.Open();
-				string _return = this.UpdateRecord(objConn, typedBankItem);
-				return _return;
+				return this.UpdateRecord(objConn, typedBankItem);
 			}
 			catch(Exception ex)
 			{

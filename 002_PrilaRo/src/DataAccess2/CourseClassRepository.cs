@@ -36,8 +36,7 @@ namespace DataAccess2
             try
             {
                 connection.Open();
-                String result = Insert(connection, courseClass);
-                return result;
+                return Insert(connection, courseClass);
             }
             catch (Exception ex)
             {
@@ -213,8 +212,7 @@ namespace DataAccess2
             try
             {
                 connection.Open();
-                String result = Update(connection, courseClass);
-                return result;
+                return Update(connection, courseClass);
             }
             catch (System.Exception ex)
             {

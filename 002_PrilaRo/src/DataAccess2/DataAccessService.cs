@@ -43,8 +43,7 @@ namespace DataAccess2
             try
             {
                 conn.Open();
-                string strReturn = this.SaveRecord(conn, modelKnowledgedgeLevel);
-                return strReturn;
+                return this.SaveRecord(conn, modelKnowledgedgeLevel);
             }
             catch (Exception ex)
             {
@@ -182,8 +181,7 @@ namespace DataAccess2
             try
             {
                 conn.Open();
-                string strReturn = this.UpdateRecord(conn, modelKnowledgedgeLevel);
-                return strReturn;
+                return this.UpdateRecord(conn, modelKnowledgedgeLevel);
             }
             catch (Exception ex)
             {

@@ -33,8 +33,7 @@ namespace DataAccess2
             try
             {
                 con.Open();
-                string strOut = SaveState(con, objState);
-                return strOut;
+                return SaveState(con, objState);
             }
             catch (Exception ex)
             {
@@ -130,8 +129,7 @@ namespace DataAccess2
             try
             {
                 con.Open();
-                string strOut = UpdateState(con, objState);
-                return strOut;
+                return UpdateState(con, objState);
             }
             catch (Exception ex)
             {

@@ -58,8 +58,7 @@ namespace DataAccess2
       try
       {
         sqlConnection.Open();
-        string str = this.Add(null, sqlConnection, entry);
-        return str;
+        return this.Add(null, sqlConnection, entry);
       }
       catch (Exception exception)
       {
@@ -216,8 +215,7 @@ namespace DataAccess2
       try
       {
         sqlConnection.Open();
-        string str = this.Modify(null, sqlConnection, entry);
-        return str;
+        return this.Modify(null, sqlConnection, entry);
       }
       catch (Exception exception)
       {

@@ -43,8 +43,7 @@ namespace DataAccess2
             try
             {
                 Conn.Open();
-                string s = SaveUserCommand(Conn, m_Entity);
-                return s;
+                return SaveUserCommand(Conn, m_Entity);
             }
             catch (Exception E)
             {
@@ -247,8 +246,7 @@ namespace DataAccess2
             try
             {
                 Conn.Open();
-                string s = UpdateUserCommand(Conn, m_Entity);
-                return s;
+                return UpdateUserCommand(Conn, m_Entity);
             }
             catch (Exception E)
             {

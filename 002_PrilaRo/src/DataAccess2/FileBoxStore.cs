@@ -32,8 +32,7 @@ namespace DataAccess2
             try
             {
                 connection.Open();
-                string result=SaveFileBox(connection,record);
-                return result;
+                return SaveFileBox(connection,record);
             }
             catch (System.Exception ex)
             {
@@ -219,8 +218,7 @@ namespace DataAccess2
             try
             {
                 connection.Open();
-                string result=UpdateFileBox(connection,record);
-                return result;
+                return UpdateFileBox(connection,record);
             }
             catch (System.Exception ex)
             {

@@ -24,8 +24,7 @@ namespace DataAccess2 {
             System.Data.SqlClient.SqlConnection connection = SqlHelper.CreateConnection();
             try {
                 connection.Open();
-                string result = this.SaveForum(connection, forum);
-                return result;
+                return this.SaveForum(connection, forum);
             } catch (System.Exception ex) {
                 return TextDecoder.DecodeBase64("") + ex.Message;
             } finally {
@@ -170,8 +169,7 @@ namespace DataAccess2 {
             System.Data.SqlClient.SqlConnection connection = SqlHelper.CreateConnection();
             try {
                 connection.Open();
-                string result = this.UpdateForum(connection, forum);
-                return result;
+                return this.UpdateForum(connection, forum);
             } catch (System.Exception ex) {
                 return ex.Message;
             } finally {
@@ -478,8 +476,7 @@ namespace DataAccess2 {
             parts[2] = TextDecoder.DecodeBase64("IABmAHIAbwBtACAA");
             parts[3] = table;
             parts[4] = string.IsNullOrEmpty(condition) ? "" : TextDecoder.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition;
-            System.Data.DataSet result = SqlHelper.ExecuteDataSet(connectionString, System.Data.CommandType.Text, string.Concat(parts), parameters);
-            return result;
+            return SqlHelper.ExecuteDataSet(connectionString, System.Data.CommandType.Text, string.Concat(parts), parameters);
         }
         public System.Data.DataSet FetchDataSet(string sql, System.Data.SqlClient.SqlParameter[] parameters) {
             return SqlHelper.ExecuteDataSet(SqlHelper.GetConnectionString(), System.Data.CommandType.Text, sql, parameters);
@@ -502,12 +499,10 @@ namespace DataAccess2 {
             return "";
         }
         public string ValidateInsert(ContactRecord forum) {
-            string result = "";
-            return result;
+            return "";
         }
         public string ValidateUpdate(ContactRecord forum) {
-            string result = "";
-            return result;
+            return "";
         }
     }
 }

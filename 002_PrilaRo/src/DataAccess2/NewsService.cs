@@ -44,8 +44,7 @@ namespace DataAccess2
         	try
         	{
             	connection.Open();
-           	 string newsId = SaveNews(connection, news);
-            	return  newsId;
+           	 return SaveNews(connection, news);
         	}
         		catch (Exception ex)
         		{
@@ -271,8 +270,7 @@ namespace DataAccess2
 		try
 		{
  			connection.Open();
-			string result=UpdateNews(connection, news);
-			return result;
+			return UpdateNews(connection, news);
 			}
 			catch(Exception ex)
 			{
@@ -740,8 +738,7 @@ namespace DataAccess2
 			string connectionString=SqlHelper.GetConnectionString();
 			CommandType commandType=CommandType.Text;
 			string sql = TextCodec.DecodeBase64("") + fields + TextCodec.DecodeBase64("IABmAHIAbwBtACAA") + tableName + (string.IsNullOrEmpty(condition) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition);
-			SqlDataReader reader =SqlHelper.ExecuteReader(connectionString, commandType, sql, commandParameters);
-			return reader;
+			return SqlHelper.ExecuteReader(connectionString, commandType, sql, commandParameters);
 		}
 		
 			/////<summary>
@@ -751,8 +748,7 @@ namespace DataAccess2
 			{
 			string connectionString=SqlHelper.GetConnectionString();
 			CommandType commandType=CommandType.Text;
-			SqlDataReader reader =SqlHelper.ExecuteReader(connectionString, commandType, sql);
-			return reader;
+			return SqlHelper.ExecuteReader(connectionString, commandType, sql);
 			}
 			
 			/////<summary>
@@ -762,8 +758,7 @@ namespace DataAccess2
 			{
 			string connectionString=SqlHelper.GetConnectionString();
 			CommandType commandType=CommandType.Text;
-			SqlDataReader reader =SqlHelper.ExecuteReader(connectionString, commandType, sql, commandParameters);
-			return reader;
+			return SqlHelper.ExecuteReader(connectionString, commandType, sql, commandParameters);
 			}
 
 
@@ -794,16 +789,14 @@ namespace DataAccess2
 			string connectionString=SqlHelper.GetConnectionString();
 			CommandType commandType=CommandType.Text;
 			string sql = TextCodec.DecodeBase64("") + fields + TextCodec.DecodeBase64("IABmAHIAbwBtACAA") + tableName + (string.IsNullOrEmpty(condition) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition);
-			System.Data.DataSet dataSet =SqlHelper.ExecuteDataSet(connectionString, commandType, sql, commandParameters);
-			return dataSet;
+			return SqlHelper.ExecuteDataSet(connectionString, commandType, sql, commandParameters);
 		}
 			/////<summary>
 			/////返回DataSet
 			/////</summary>
 		public System.Data.DataSet FillNewsDataSet(string sql, SqlParameter[] commandParameters)
 		{
-			System.Data.DataSet dataSet =SqlHelper.ExecuteDataSet(SqlHelper.GetConnectionString(), CommandType.Text, sql, commandParameters);
-			return dataSet;
+			return SqlHelper.ExecuteDataSet(SqlHelper.GetConnectionString(), CommandType.Text, sql, commandParameters);
 		}
 
 		/////<summary>
@@ -811,8 +804,7 @@ namespace DataAccess2
 		/////</summary>
 		public System.Data.DataSet FillNewsDataSet(System.Data.SqlClient.SqlTransaction transaction, string sql, SqlParameter[] commandParameters)
 		{
-			System.Data.DataSet dataSet =SqlHelper.ExecuteDataSet(transaction, CommandType.Text, sql, commandParameters);
-			return dataSet;
+			return SqlHelper.ExecuteDataSet(transaction, CommandType.Text, sql, commandParameters);
 		}
 
 		public DataSet GetReplyUsers(string newsId)

@@ -478,8 +478,7 @@ namespace DataAccess2
                 positionId);
             SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, strSql.ToString(), @params);
 
-            var strError = "";
-            return strError;
+            return "";
         }
 
         /// <summary>

@@ -151,8 +151,7 @@ namespace DataAccess2
             {
                 return TextDecoder.DecodeBase64("");
             }
-            string ch_Result = RaceSetID;
-            return ch_Result;
+            return RaceSetID;
         }
 
         /// <summary>

@@ -39,8 +39,7 @@ namespace DataAccess2
             try
             {
                 connection.Open();
-                string result = SaveRecord(connection, item);
-                return result;
+                return SaveRecord(connection, item);
             }
             catch (Exception ex)
             {
@@ -126,8 +125,7 @@ namespace DataAccess2
             try
             {
                 connection.Open();
-                string result = UpdateRecord(connection, item);
-                return result;
+                return UpdateRecord(connection, item);
             }
             catch (Exception ex)
             {

@@ -37,8 +37,7 @@ namespace DataAccess2
             try
             {                
                 conn.Open();
-                string result = Insert(null, conn, record);
-                return result;
+                return Insert(null, conn, record);
             }
             catch (Exception e)
             {
@@ -161,8 +160,7 @@ namespace DataAccess2
             try
             {
                 conn.Open();
-                string flag = Update(null, conn, record);
-                return flag;
+                return Update(null, conn, record);
             }
             catch (Exception e)
             {
@@ -421,14 +419,12 @@ namespace DataAccess2
         #region //共通函数
         public string CountLevels(string condition, SqlParameter[] parameters)
         {
-            string count = App.Data.SqlHelper.ExecuteScalar(App.Data.SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEUAXwBTAGMAbwByAGUATABlAHYAZQBsACAAcwBsAA==") + (string.IsNullOrEmpty(condition) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition), parameters).ToString();
-            return count;
+            return App.Data.SqlHelper.ExecuteScalar(App.Data.SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEUAXwBTAGMAbwByAGUATABlAHYAZQBsACAAcwBsAA==") + (string.IsNullOrEmpty(condition) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition), parameters).ToString();
         }
 
         public string CountLevels(SqlTransaction tran, string condition, SqlParameter[] parameters)
         {
-            string result = App.Data.SqlHelper.ExecuteScalar(tran, CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEUAXwBTAGMAbwByAGUATABlAHYAZQBsACAAcwBsAA==") + (string.IsNullOrEmpty(condition) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition), parameters).ToString();
-            return result;
+            return App.Data.SqlHelper.ExecuteScalar(tran, CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEUAXwBTAGMAbwByAGUATABlAHYAZQBsACAAcwBsAA==") + (string.IsNullOrEmpty(condition) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition), parameters).ToString();
         }
 
         public string CountLevels(string condition)
@@ -445,20 +441,17 @@ namespace DataAccess2
 
         public SqlDataReader QueryLevels(string columns, string table, string condition, SqlParameter[] parameters)
         {
-            SqlDataReader result = App.Data.SqlHelper.ExecuteReader(App.Data.SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("") + columns + TextCodec.DecodeBase64("IABmAHIAbwBtACAA") + table + (string.IsNullOrEmpty(condition) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition), parameters);
-            return result;
+            return App.Data.SqlHelper.ExecuteReader(App.Data.SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("") + columns + TextCodec.DecodeBase64("IABmAHIAbwBtACAA") + table + (string.IsNullOrEmpty(condition) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition), parameters);
         }
 
         public SqlDataReader QueryLevels(string sql, SqlParameter[] parameters)
         {
-            SqlDataReader result = App.Data.SqlHelper.ExecuteReader(App.Data.SqlHelper.GetConnectionString(), CommandType.Text, sql, parameters);
-            return result;
+            return App.Data.SqlHelper.ExecuteReader(App.Data.SqlHelper.GetConnectionString(), CommandType.Text, sql, parameters);
         }
 
         public SqlDataReader QueryLevels(string sql)
         {
-            SqlDataReader result = App.Data.SqlHelper.ExecuteReader(App.Data.SqlHelper.GetConnectionString(), CommandType.Text, sql);
-            return result;
+            return App.Data.SqlHelper.ExecuteReader(App.Data.SqlHelper.GetConnectionString(), CommandType.Text, sql);
         }
 
         public object QueryScalar(string sql, SqlParameter[] parameters)
@@ -497,20 +490,17 @@ namespace DataAccess2
 
         public DataSet GetLevelDataSet(string columns, string table, string condition, SqlParameter[] parameters)
         {            
-            DataSet ds = App.Data.SqlHelper.ExecuteDataSet(App.Data.SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("") + columns + TextCodec.DecodeBase64("IABmAHIAbwBtACAA") + table + (string.IsNullOrEmpty(condition) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition) + TextCodec.DecodeBase64("IABvAHIAZABlAHIAIABiAHkAIABTAGMAbwByAGUATABlAHYAZQBsAEkARAAgAGEAcwBjAA=="), parameters);
-            return ds;
+            return App.Data.SqlHelper.ExecuteDataSet(App.Data.SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("") + columns + TextCodec.DecodeBase64("IABmAHIAbwBtACAA") + table + (string.IsNullOrEmpty(condition) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition) + TextCodec.DecodeBase64("IABvAHIAZABlAHIAIABiAHkAIABTAGMAbwByAGUATABlAHYAZQBsAEkARAAgAGEAcwBjAA=="), parameters);
         }
 
         public DataSet GetLevelDataSet(string sql, SqlParameter[] parameters)
         {
-            DataSet ds = App.Data.SqlHelper.ExecuteDataSet(App.Data.SqlHelper.GetConnectionString(), CommandType.Text, sql, parameters);
-            return ds;
+            return App.Data.SqlHelper.ExecuteDataSet(App.Data.SqlHelper.GetConnectionString(), CommandType.Text, sql, parameters);
         }
 
         public DataSet GetLevelDataSet(SqlTransaction tran, string sql, SqlParameter[] parameters)
         {
-            DataSet ds = App.Data.SqlHelper.ExecuteDataSet(tran, CommandType.Text, sql, parameters);
-            return ds;
+            return App.Data.SqlHelper.ExecuteDataSet(tran, CommandType.Text, sql, parameters);
         }
         public DataSet GetLevelPageSet(string columns, string table, string condition, SqlParameter[] parameters, int pageSize, int pageIndex, string orderBy)
         {

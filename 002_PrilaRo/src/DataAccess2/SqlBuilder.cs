@@ -4,8 +4,7 @@ namespace DataAccess2 {
             System.Data.SqlClient.SqlConnection connection = DataLayer.SqlHelper.CreateConnection();
             try {
                 connection.Open();
-                string result = Insert(connection, userInfo);
-                return result;
+                return Insert(connection, userInfo);
             } catch (System.Exception ex) {
                 return ex.Message;
             } finally {

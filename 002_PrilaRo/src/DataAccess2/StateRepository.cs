@@ -45,8 +45,7 @@ namespace DataAccess2
             try
             {
                 conn.Open();
-                String result = Insert(conn, stateModel);
-                return result;
+                return Insert(conn, stateModel);
             }
             catch (Exception ex) { return "" + ex.Message; }
             finally
@@ -189,8 +188,7 @@ namespace DataAccess2
             try
             {
                 conn.Open();
-                String result = Update(conn, stateModel);
-                return result;
+                return Update(conn, stateModel);
             }
             catch (Exception ex) { return ex.Message; }
             finally
@@ -249,8 +247,7 @@ namespace DataAccess2
 
             if (!(rows == 1))
             {
-                string message = "";
-                return message;
+                return "";
             }
 
             return "";
@@ -305,8 +302,7 @@ namespace DataAccess2
 
             if (!(rows == 1))
             {
-                string message = "";
-                return message;
+                return "";
             }
 
             return "";

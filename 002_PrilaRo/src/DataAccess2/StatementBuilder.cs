@@ -28,8 +28,7 @@ namespace DataAccess2 {
             System.Data.SqlClient.SqlConnection t = App.Data.SqlHelper.CreateConnection();
             try {
                 t.Open();
-                string ah = SaveQuestion((System.Data.SqlClient.SqlTransaction) null, t, question);
-                return ah;
+                return SaveQuestion((System.Data.SqlClient.SqlTransaction) null, t, question);
             } catch (System.Exception by) {
                 return TextCodec.DecodeBase64("") + by.Message;
             } finally {
@@ -276,8 +275,7 @@ namespace DataAccess2 {
             System.Data.SqlClient.SqlConnection t = App.Data.SqlHelper.CreateConnection();
             try {
                 t.Open();
-                string ah = UpdateQuestion((System.Data.SqlClient.SqlTransaction) null, t, question);
-                return ah;
+                return UpdateQuestion((System.Data.SqlClient.SqlTransaction) null, t, question);
             } catch (System.Exception by) {
                 return by.Message;
             } finally {

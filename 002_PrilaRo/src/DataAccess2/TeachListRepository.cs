@@ -37,8 +37,7 @@ namespace DataAccess2 {
             SqlConnection connection = SqlHelper.CreateConnection();
             try {
                 connection.Open();
-                string result = SaveTeachList(connection, record);
-                return result;
+                return SaveTeachList(connection, record);
             } catch (Exception ex) {
                 return TextCodec.DecodeBase64("") + ex.Message;
             } finally {
@@ -296,8 +295,7 @@ namespace DataAccess2 {
             SqlConnection connection = SqlHelper.CreateConnection();
             try {
                 connection.Open();
-                string result = Update(connection, record);
-                return result;
+                return Update(connection, record);
             } catch (Exception ex) {
                 return ex.Message;
             } finally {
@@ -687,8 +685,7 @@ namespace DataAccess2 {
         }
         public DataSet GetTeachListDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageSize, int pageIndex, string orderBy, LevelState levelState) {
             string pagedSql = QueryBuilder.BuildPagedQuery(tables, fields, where, pageSize, pageIndex, orderBy, levelState);
-            DataSet result = GetTeachListDataSet(pagedSql, parameters);
-            return result;
+            return GetTeachListDataSet(pagedSql, parameters);
         }
         public DataSet GetTeachListDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageSize, int pageIndex, string orderBy) {
             string pagedSql = QueryBuilder.BuildPagedQuery(tables, fields, where, pageSize, pageIndex, orderBy);

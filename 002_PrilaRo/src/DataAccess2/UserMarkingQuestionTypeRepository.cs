@@ -35,8 +35,7 @@ namespace DataAccess2
             try
             {
                 connection.Open();
-                string result = SaveQuestionType(connection, item);
-                return result;
+                return SaveQuestionType(connection, item);
             }
             catch (Exception ex)
             {
@@ -126,8 +125,7 @@ namespace DataAccess2
             try
             {
                 connection.Open();
-                string result = UpdateQuestionType(connection, item);
-                return result;
+                return UpdateQuestionType(connection, item);
             }
             catch (Exception ex)
             {
@@ -402,8 +400,7 @@ namespace DataAccess2
         public DataSet QueryQuestionTypeDataSet(string fields, string table, string where, SqlParameter[] parameters, int pageSize, int pageIndex, string orderBy)
         {
             string sql = QueryBuilder.BuildPagedQuery(table, fields, where, pageSize, pageIndex, orderBy);
-            DataSet result = QueryQuestionTypeDataSet(sql, parameters);
-            return result;
+            return QueryQuestionTypeDataSet(sql, parameters);
         }
 
         public DataSet QueryQuestionTypeDataSet(string fields, string table, string where, SqlParameter[] parameters)

@@ -796,8 +796,7 @@ namespace DataAccess2
         {
             string connectionString = SqlHelper.GetConnectionString();
             string[] parts = new string[] { TextCodec.DecodeBase64(""), fields, TextCodec.DecodeBase64("IABmAHIAbwBtACAA"), tableName, string.IsNullOrEmpty(condition) ? "" : (TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition) };
-            DataSet data = SqlHelper.ExecuteDataSet(connectionString, CommandType.Text, string.Concat(parts), parameters);
-            return data;
+            return SqlHelper.ExecuteDataSet(connectionString, CommandType.Text, string.Concat(parts), parameters);
         }
 
         /// <summary>
