@@ -588,17 +588,17 @@ namespace DataAccess2 {
 		/// </summary>
 		/// <param name="tmpcondition">查詢的條件</param>
 		/// <param name="parameter">SqlParameter</param>
-		/// <returns>以字串型態傳回MaxTypedBankID</returns>
+		/// <returns>以字串型態傳回符合條件的筆數</returns>
 		public string Count(string tmpcondition, SqlParameter[] parameter)
 		{
-			object MaxTypedBankID = SqlHelper.ExecuteScalar(
+			object count = SqlHelper.ExecuteScalar(
 				SqlHelper.GetConnectionString(), 
 				CommandType.Text, 
 				"select count(*) from " + TextCodec.DecodeBase64("UwBOAFAAXwBUAHkAcABlAGQAQgBhAG4AawAgAHQAYgA=") + 
 
 				((string.IsNullOrEmpty(tmpcondition))?"":TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=")+tmpcondition),parameter);
 
-			return (MaxTypedBankID ?? 0).ToString();
+			return (count ?? 0).ToString();
 		}
 		/// <summary>
 		/// 執行SQL陳述句
@@ -606,10 +606,10 @@ namespace DataAccess2 {
 		/// <param name="tmpSqlTran"></param>
 		/// <param name="tmpcondition">查詢的條件</param>
 		/// <param name="parameter">SqlParameter</param>
-		/// <returns>以字串型態傳回MaxTypedBankID</returns>
+		/// <returns>以字串型態傳回符合條件的筆數</returns>
 		public string Count(System.Data.SqlClient.SqlTransaction tmpSqlTran, string tmpcondition, SqlParameter[] parameter)
 		{
-			object MaxTypedBankID = SqlHelper.ExecuteScalar(
+			object count = SqlHelper.ExecuteScalar(
 				tmpSqlTran, 
 				CommandType.Text, 
 				"select count(*) from " + TextCodec.DecodeBase64("UwBOAFAAXwBUAHkAcABlAGQAQgBhAG4AawAgAHQAYgA=") + 
@@ -617,22 +617,22 @@ namespace DataAccess2 {
 				((string.IsNullOrEmpty(tmpcondition))?"":TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=")+tmpcondition),
 				parameter);
 
-			return (MaxTypedBankID ?? 0).ToString();
+			return (count ?? 0).ToString();
 		}
 
 		/// <summary>
 		///  執行SQL陳述句
 		/// </summary>
 		/// <param name="tmpcondition">查詢的條件</param>
-		/// <returns>以字串型態傳回MaxTypedBankID</returns>
+		/// <returns>以字串型態傳回符合條件的筆數</returns>
 		public string Count(string tmpcondition)
 		{
-			object MaxTypedBankID = SqlHelper.ExecuteScalar(
+			object count = SqlHelper.ExecuteScalar(
 				SqlHelper.GetConnectionString(), CommandType.Text, "select count(*) from " + TextCodec.DecodeBase64("UwBOAFAAXwBUAHkAcABlAGQAQgBhAG4AawAgAHQAYgA=") + 
 
 				((string.IsNullOrEmpty(tmpcondition))?"":TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=")+tmpcondition));
 
-			return (MaxTypedBankID ?? 0).ToString();
+			return (count ?? 0).ToString();
 		}
 
 		/// <summary>
@@ -640,14 +640,14 @@ namespace DataAccess2 {
 		/// </summary>
 		/// <param name="tmpSqlTran"></param>
 		/// <param name="tmpcondition">查詢的條件</param>
-		/// <returns>以字串型態傳回MaxTypedBankID</returns>
+		/// <returns>以字串型態傳回符合條件的筆數</returns>
 		public string Count(System.Data.SqlClient.SqlTransaction tmpSqlTran, string tmpcondition)
 		{
-			object MaxTypedBankID = SqlHelper.ExecuteScalar(tmpSqlTran, CommandType.Text, TextCodec.DecodeBase64("") + 
+			object count = SqlHelper.ExecuteScalar(tmpSqlTran, CommandType.Text, TextCodec.DecodeBase64("") + 
 
 				((string.IsNullOrEmpty(tmpcondition))?"":TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=")+tmpcondition));
 
-			return MaxTypedBankID.ToString();
+			return count.ToString();
 		}
 		/// <summary>
 		/// 執行sql查詢語句(使用DataReader)
@@ -798,20 +798,20 @@ namespace DataAccess2 {
 		}	
 	
 		/// <summary>
-		/// 撈取某會員對某銀行的交易帳務金額(只限取得交易斷)
+		/// 新增TypedBank資料前的檢查
 		/// </summary>
 		/// <param name="typedBankItem">TypedBankItem</param>
-		/// <returns>CreditTotal</returns>
+		/// <returns>可新增時傳回""</returns>
 		public string ValidateInsert(Models2.AddressRecord2 typedBankItem)
 		{
 			return "";
 		}
 
 		/// <summary>
-		/// 撈取某會員對某銀行的虛擬點數
+		/// 修改TypedBank資料前的檢查
 		/// </summary>
 		/// <param name="typedBankItem">TypedBankItem</param>
-		/// <returns>SNP_TypedBankKeptPoint</returns>
+		/// <returns>可修改時傳回""</returns>
 		public string ValidateUpdate(Models2.AddressRecord2 typedBankItem)
 		{
 			return "";

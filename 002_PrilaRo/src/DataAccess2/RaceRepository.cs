@@ -808,7 +808,7 @@ namespace DataAccess2
         }
 
         /// <summary>
-        /// 校验修改
+        /// 删除前校验
         /// </summary>
         /// <param name="p_Tran">事务</param>
         /// <param name="p_racesetid">主键</param>
