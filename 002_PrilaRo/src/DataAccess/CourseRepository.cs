@@ -81,7 +81,7 @@ namespace DataAccess
 
         public string Insert(Models2.OrderDetail p_xUsersPara)
         {
-            string strResult = repository.CheckDuplicate(p_xUsersPara);
+            string strResult = repository.ValidateInsert(p_xUsersPara);
             while (string.IsNullOrEmpty(strResult))
             {
                 if (string.IsNullOrEmpty(p_xUsersPara.CourseListId)) p_xUsersPara.CourseListId = repository.ExecuteTextScalar();
@@ -91,7 +91,7 @@ namespace DataAccess
 
                 try
                 {
-                    strResult = repository.SaveRecord(objConn, p_xUsersPara);
+                    strResult = repository.Insert(objConn, p_xUsersPara);
                     return strResult;
                 }
                 catch (Exception exp)
@@ -108,7 +108,7 @@ namespace DataAccess
 
         public string Update(Models2.OrderDetail p_xUsersPara)
         {
-            string strResult = repository.CheckLinkedRecords(p_xUsersPara);
+            string strResult = repository.ValidateUpdate(p_xUsersPara);
             while (string.IsNullOrEmpty(strResult))
             {
                 if(string.IsNullOrEmpty(p_xUsersPara.UserId)) p_xUsersPara.UserId = configuration.UserId;
@@ -118,7 +118,7 @@ namespace DataAccess
 
                 try
                 {
-                    strResult = repository.DeleteRecord(objTransaction, p_xUsersPara);
+                    strResult = repository.Update(objTransaction, p_xUsersPara);
 
                     if (p_xUsersPara.OriginalClassId != p_xUsersPara.TargetClassId && string.IsNullOrEmpty(strResult))
                     {
@@ -146,13 +146,13 @@ namespace DataAccess
 
 		public string Delete( string key )
 		{
-			return repository.RunInTransaction( key);
+			return repository.Delete( key);
 		}
 
         //获取指定CourseClassList绑定的实体类
         public Models2.OrderDetail Load(string key)
         {
-            return repository.FindRecord(key);
+            return repository.Load(key);
         }
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace DataAccess
         public string Count(Models2.OrderDetail detail)
         {
             SqlCommandContext MyDBPara = BuildCondition(detail);
-            return repository.CountRecords(MyDBPara.WhereClause, MyDBPara.Parameters);
+            return repository.Count(MyDBPara.WhereClause, MyDBPara.Parameters);
         }
 
         public DataSet QueryDataSet(Models2.OrderDetail detail, int startNum, int numSum)

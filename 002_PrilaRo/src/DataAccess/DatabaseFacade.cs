@@ -79,7 +79,7 @@ namespace  DataAccess
         #region 增加方法
 		public string Insert(Models2.TextPair  _UserManarkingQuestion)
 		{
-			string strResult = repository.IsUserQuestionTypeUnused(_UserManarkingQuestion);
+			string strResult = repository.ValidateInsert(_UserManarkingQuestion);
 			if(!string.IsNullOrEmpty(strResult))
 			{
 				return strResult;
@@ -106,7 +106,7 @@ namespace  DataAccess
         #region 修改方法
         public string Update(Models2.TextPair  _UserManarkingQuestion)
 		{
-			string strResult = repository.ValidateQuestionType(_UserManarkingQuestion);
+			string strResult = repository.ValidateUpdate(_UserManarkingQuestion);
 			if(!string.IsNullOrEmpty(strResult))
 			{
 				return strResult;
@@ -149,7 +149,7 @@ namespace  DataAccess
         //删除接口
         public string Delete(string strId)
         {
-            return repository.SaveQuestionTypeInTransaction(strId);
+            return repository.DeleteUserQuestionTypes(strId);
         }
         #endregion
 

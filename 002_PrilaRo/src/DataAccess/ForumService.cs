@@ -145,7 +145,7 @@ namespace DataAccess
         /// <remarks>トランザクションなし</remarks> 
         public string Insert(ContactRecord record)
         {
-            string error = _dao.ValidateForum(record);
+            string error = _dao.ValidateInsert(record);
 
             if (!string.IsNullOrEmpty(error))
             {
@@ -179,7 +179,7 @@ namespace DataAccess
         /// <remarks>トランザクションあり</remarks>
         public string Update(ContactRecord record)
         {
-            string error = _dao.ValidatePost(record);
+            string error = _dao.ValidateUpdate(record);
 
             if (!string.IsNullOrEmpty(error))
             {

@@ -43,8 +43,7 @@ namespace DataAccess2 {
 			try 
 			{
 				objConn.Open();				
-				string ex = this.SaveRecord(objConn, typedBankItem);
-				return ex;
+				return this.SaveRecord(objConn, typedBankItem);
 			}
 			catch(Exception ex) 
 			{
@@ -255,8 +254,7 @@ namespace DataAccess2 {
 			try 
 			{
 				objConn.Open();
-				string _return = this.UpdateRecord(objConn, typedBankItem);
-				return _return;
+				return this.UpdateRecord(objConn, typedBankItem);
 			}
 			catch(Exception ex)
 			{
@@ -410,14 +408,14 @@ namespace DataAccess2 {
 		/// 依ID刪除TypedBank資料
 		/// </summary>		
 		/// <param name="id">TypedBank的ID</param>
-		public string DeleteRecordsInTransaction(string id)
+		public string Delete(string id)
 		{
 			SqlConnection objConn=SqlHelper.CreateConnection();
 			SqlTransaction objtran=null;
 			try {
                 objConn.Open();
 				objtran = objConn.BeginTransaction();
-				string result = this.DeleteRecords(objtran, id);
+				string result = this.Delete(objtran, id);
 				if (string.IsNullOrEmpty(result)) 
 				{
 					objtran.Commit();
@@ -447,10 +445,10 @@ namespace DataAccess2 {
 		/// </summary>
 		/// <param name="tmpSqlTran">SqlTransaction</param>
 		/// <param name="id">TypedBank的ID</param>
-		public string DeleteRecords(SqlTransaction tmpSqlTran, string id)
+		public string Delete(SqlTransaction tmpSqlTran, string id)
 		{
 			System.Data.SqlClient.SqlTransaction tmpsqltran = tmpSqlTran;
-			string _return=this.CheckBankIdExists(tmpsqltran, id);
+			string _return=this.CheckInUse(tmpsqltran, id);
 			if (!string.IsNullOrEmpty(_return))
 			{
 				return _return;
@@ -473,7 +471,7 @@ namespace DataAccess2 {
 		/// <param name="tmpSqlTran">SqlTransaction</param>
 		/// <param name="id">TypedBank的ID</param>
 		/// <param name="stateValue">要加上的數值，負數表示清除</param>
-		public string AdjustStateCount(SqlTransaction tmpSqlTran, string id, string stateValue)
+		public string UpdateState(SqlTransaction tmpSqlTran, string id, string stateValue)
 		{
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			sb.Append(string.Concat(TextCodec.DecodeBase64("dQBwAGQAYQB0AGUAIABTAE4AUABfAFQAeQBwAGUAZABCAGEAbgBrACAAcwBlAHQAIABzAHQAYQB0AGUAaQBkAD0AcwB0AGEAdABlAGkAZAArACgA"), stateValue, TextCodec.DecodeBase64("KQAgAHcAaABlAHIAZQAgAA==")));
@@ -590,17 +588,17 @@ namespace DataAccess2 {
 		/// </summary>
 		/// <param name="tmpcondition">查詢的條件</param>
 		/// <param name="parameter">SqlParameter</param>
-		/// <returns>以字串型態傳回MaxTypedBankID</returns>
-		public string ScalarWhere(string tmpcondition, SqlParameter[] parameter)
+		/// <returns>以字串型態傳回符合條件的筆數</returns>
+		public string Count(string tmpcondition, SqlParameter[] parameter)
 		{
-			object MaxTypedBankID = SqlHelper.ExecuteScalar(
+			object count = SqlHelper.ExecuteScalar(
 				SqlHelper.GetConnectionString(), 
 				CommandType.Text, 
 				"select count(*) from " + TextCodec.DecodeBase64("UwBOAFAAXwBUAHkAcABlAGQAQgBhAG4AawAgAHQAYgA=") + 
 
 				((string.IsNullOrEmpty(tmpcondition))?"":TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=")+tmpcondition),parameter);
 
-			return (MaxTypedBankID ?? 0).ToString();
+			return (count ?? 0).ToString();
 		}
 		/// <summary>
 		/// 執行SQL陳述句
@@ -608,10 +606,10 @@ namespace DataAccess2 {
 		/// <param name="tmpSqlTran"></param>
 		/// <param name="tmpcondition">查詢的條件</param>
 		/// <param name="parameter">SqlParameter</param>
-		/// <returns>以字串型態傳回MaxTypedBankID</returns>
-		public string ScalarWhere(System.Data.SqlClient.SqlTransaction tmpSqlTran, string tmpcondition, SqlParameter[] parameter)
+		/// <returns>以字串型態傳回符合條件的筆數</returns>
+		public string Count(System.Data.SqlClient.SqlTransaction tmpSqlTran, string tmpcondition, SqlParameter[] parameter)
 		{
-			object MaxTypedBankID = SqlHelper.ExecuteScalar(
+			object count = SqlHelper.ExecuteScalar(
 				tmpSqlTran, 
 				CommandType.Text, 
 				"select count(*) from " + TextCodec.DecodeBase64("UwBOAFAAXwBUAHkAcABlAGQAQgBhAG4AawAgAHQAYgA=") + 
@@ -619,22 +617,22 @@ namespace DataAccess2 {
 				((string.IsNullOrEmpty(tmpcondition))?"":TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=")+tmpcondition),
 				parameter);
 
-			return (MaxTypedBankID ?? 0).ToString();
+			return (count ?? 0).ToString();
 		}
 
 		/// <summary>
 		///  執行SQL陳述句
 		/// </summary>
 		/// <param name="tmpcondition">查詢的條件</param>
-		/// <returns>以字串型態傳回MaxTypedBankID</returns>
-		public string ScalarWhere(string tmpcondition)
+		/// <returns>以字串型態傳回符合條件的筆數</returns>
+		public string Count(string tmpcondition)
 		{
-			object MaxTypedBankID = SqlHelper.ExecuteScalar(
+			object count = SqlHelper.ExecuteScalar(
 				SqlHelper.GetConnectionString(), CommandType.Text, "select count(*) from " + TextCodec.DecodeBase64("UwBOAFAAXwBUAHkAcABlAGQAQgBhAG4AawAgAHQAYgA=") + 
 
 				((string.IsNullOrEmpty(tmpcondition))?"":TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=")+tmpcondition));
 
-			return (MaxTypedBankID ?? 0).ToString();
+			return (count ?? 0).ToString();
 		}
 
 		/// <summary>
@@ -642,14 +640,14 @@ namespace DataAccess2 {
 		/// </summary>
 		/// <param name="tmpSqlTran"></param>
 		/// <param name="tmpcondition">查詢的條件</param>
-		/// <returns>以字串型態傳回MaxTypedBankID</returns>
-		public string ScalarWhere(System.Data.SqlClient.SqlTransaction tmpSqlTran, string tmpcondition)
+		/// <returns>以字串型態傳回符合條件的筆數</returns>
+		public string Count(System.Data.SqlClient.SqlTransaction tmpSqlTran, string tmpcondition)
 		{
-			object MaxTypedBankID = SqlHelper.ExecuteScalar(tmpSqlTran, CommandType.Text, TextCodec.DecodeBase64("") + 
+			object count = SqlHelper.ExecuteScalar(tmpSqlTran, CommandType.Text, TextCodec.DecodeBase64("") + 
 
 				((string.IsNullOrEmpty(tmpcondition))?"":TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=")+tmpcondition));
 
-			return MaxTypedBankID.ToString();
+			return count.ToString();
 		}
 		/// <summary>
 		/// 執行sql查詢語句(使用DataReader)
@@ -785,7 +783,7 @@ namespace DataAccess2 {
 		/// <param name="tmpSqlTran">SqlTransaction</param>
 		/// <param name="id">TypedBank的ID</param>
 		/// <returns>未被使用時傳回""，否則傳回錯誤訊息</returns>
-		public string CheckBankIdExists(SqlTransaction tmpSqlTran, string id)
+		public string CheckInUse(SqlTransaction tmpSqlTran, string id)
 		{
 			string result="";
 			if ((SqlHelper.ExecuteScalar(tmpSqlTran, CommandType.Text, TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBUAHkAcABlAGQAUABhAHAAZQByACAAdABwACAAdwBoAGUAcgBlACAAVAB5AHAAZQBkAEIAYQBuAGsASQBEAD0AQABUAHkAcABlAGQAQgBhAG4AawBJAEQA"), new SqlParameter[]{new SqlParameter(TextCodec.DecodeBase64("QABUAHkAcABlAGQAQgBhAG4AawBJAEQA"), id)}) ?? 0).ToString()!=TextCodec.DecodeBase64("MAA=")) 
@@ -800,21 +798,21 @@ namespace DataAccess2 {
 		}	
 	
 		/// <summary>
-		/// 撈取某會員對某銀行的交易帳務金額(只限取得交易斷)
+		/// 新增TypedBank資料前的檢查
 		/// </summary>
 		/// <param name="typedBankItem">TypedBankItem</param>
-		/// <returns>CreditTotal</returns>
-		public string ValidateForInsert(Models2.AddressRecord2 typedBankItem)
+		/// <returns>可新增時傳回""</returns>
+		public string ValidateInsert(Models2.AddressRecord2 typedBankItem)
 		{
 			return "";
 		}
 
 		/// <summary>
-		/// 撈取某會員對某銀行的虛擬點數
+		/// 修改TypedBank資料前的檢查
 		/// </summary>
 		/// <param name="typedBankItem">TypedBankItem</param>
-		/// <returns>SNP_TypedBankKeptPoint</returns>
-		public string ValidateForUpdate(Models2.AddressRecord2 typedBankItem)
+		/// <returns>可修改時傳回""</returns>
+		public string ValidateUpdate(Models2.AddressRecord2 typedBankItem)
 		{
 			return "";
 		}

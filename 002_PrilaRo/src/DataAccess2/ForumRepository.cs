@@ -24,8 +24,7 @@ namespace DataAccess2 {
             System.Data.SqlClient.SqlConnection connection = SqlHelper.CreateConnection();
             try {
                 connection.Open();
-                string result = this.SaveForum(connection, forum);
-                return result;
+                return this.SaveForum(connection, forum);
             } catch (System.Exception ex) {
                 return TextDecoder.DecodeBase64("") + ex.Message;
             } finally {
@@ -170,8 +169,7 @@ namespace DataAccess2 {
             System.Data.SqlClient.SqlConnection connection = SqlHelper.CreateConnection();
             try {
                 connection.Open();
-                string result = this.UpdateForum(connection, forum);
-                return result;
+                return this.UpdateForum(connection, forum);
             } catch (System.Exception ex) {
                 return ex.Message;
             } finally {
@@ -321,7 +319,7 @@ namespace DataAccess2 {
             }
         }
         public string DeleteForum(System.Data.SqlClient.SqlTransaction transaction, string forumId) {
-            string result = this.CheckForumExists(transaction, forumId);
+            string result = this.CheckInUse(transaction, forumId);
             if (!string.IsNullOrEmpty(result)) {
                 return result;
             }
@@ -478,8 +476,7 @@ namespace DataAccess2 {
             parts[2] = TextDecoder.DecodeBase64("IABmAHIAbwBtACAA");
             parts[3] = table;
             parts[4] = string.IsNullOrEmpty(condition) ? "" : TextDecoder.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition;
-            System.Data.DataSet result = SqlHelper.ExecuteDataSet(connectionString, System.Data.CommandType.Text, string.Concat(parts), parameters);
-            return result;
+            return SqlHelper.ExecuteDataSet(connectionString, System.Data.CommandType.Text, string.Concat(parts), parameters);
         }
         public System.Data.DataSet FetchDataSet(string sql, System.Data.SqlClient.SqlParameter[] parameters) {
             return SqlHelper.ExecuteDataSet(SqlHelper.GetConnectionString(), System.Data.CommandType.Text, sql, parameters);
@@ -491,7 +488,7 @@ namespace DataAccess2 {
             string sql = QueryBuilder.BuildPagedQueryText(table, fields, condition, pageSize, pageIndex, orderBy);
             return this.FetchDataSet(sql, parameters);
         }
-        public string CheckForumExists(System.Data.SqlClient.SqlTransaction transaction, string forumId) {
+        public string CheckInUse(System.Data.SqlClient.SqlTransaction transaction, string forumId) {
             string sql = TextDecoder.DecodeBase64("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAEkAXwBCAGIAcwBMAGkAcwB0ACAAYgBsACAAdwBoAGUAcgBlACAAQgBiAHMARgBvAHIAdQBtAEkARAA9AEAAQgBiAHMARgBvAHIAdQBtAEkARAA=");
             System.Data.SqlClient.SqlParameter[] parameters = new System.Data.SqlClient.SqlParameter[1];
             parameters[0] = new System.Data.SqlClient.SqlParameter(TextDecoder.DecodeBase64("QABCAGIAcwBGAG8AcgB1AG0ASQBEAA=="), (object)forumId);
@@ -501,13 +498,11 @@ namespace DataAccess2 {
             }
             return "";
         }
-        public string ValidateForum(ContactRecord forum) {
-            string result = "";
-            return result;
+        public string ValidateInsert(ContactRecord forum) {
+            return "";
         }
-        public string ValidatePost(ContactRecord forum) {
-            string result = "";
-            return result;
+        public string ValidateUpdate(ContactRecord forum) {
+            return "";
         }
     }
 }

@@ -44,8 +44,7 @@ namespace DataAccess2
         	try
         	{
             	connection.Open();
-           	 string newsId = SaveNews(connection, news);
-            	return  newsId;
+           	 return SaveNews(connection, news);
         	}
         		catch (Exception ex)
         		{
@@ -271,8 +270,7 @@ namespace DataAccess2
 		try
 		{
  			connection.Open();
-			string result=UpdateNews(connection, news);
-			return result;
+			return UpdateNews(connection, news);
 			}
 			catch(Exception ex)
 			{
@@ -699,7 +697,7 @@ namespace DataAccess2
 		#region 辅助方法
 
 		//结果只有一个的执行方法
-		public string QueryNews(string condition, SqlParameter[] commandParameters)
+		public string Count(string condition, SqlParameter[] commandParameters)
 		{
 			string connectionString=SqlHelper.GetConnectionString();
 			CommandType commandType=CommandType.Text;
@@ -714,20 +712,20 @@ namespace DataAccess2
 			}
 
 		//事务只有一个的查询方法
-			public string QueryNews(SqlTransaction transaction, string condition,  SqlParameter[] commandParameters)
+			public string Count(SqlTransaction transaction, string condition,  SqlParameter[] commandParameters)
 			{	
 				return SqlHelper.ExecuteScalar(transaction, CommandType.Text, TextCodec.DecodeBase64("")+(string.IsNullOrEmpty(condition)?"":TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=")+condition), commandParameters).ToString();
 			}
 
 			//无参只有一个的查询方法
-			public string QueryNews(string condition)
+			public string Count(string condition)
 			{	
 		
 				return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, TextCodec.DecodeBase64("")+(string.IsNullOrEmpty(condition)?"":TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=")+condition)).ToString();
 			}
 
 			//事务无参只有一个的查询方法
-			public string QueryNews(SqlTransaction transaction, string condition)
+			public string Count(SqlTransaction transaction, string condition)
 			{	
 				return SqlHelper.ExecuteScalar(transaction, CommandType.Text, TextCodec.DecodeBase64("")+(string.IsNullOrEmpty(condition)?"":TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=")+condition)).ToString();
 			}
@@ -740,8 +738,7 @@ namespace DataAccess2
 			string connectionString=SqlHelper.GetConnectionString();
 			CommandType commandType=CommandType.Text;
 			string sql = TextCodec.DecodeBase64("") + fields + TextCodec.DecodeBase64("IABmAHIAbwBtACAA") + tableName + (string.IsNullOrEmpty(condition) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition);
-			SqlDataReader reader =SqlHelper.ExecuteReader(connectionString, commandType, sql, commandParameters);
-			return reader;
+			return SqlHelper.ExecuteReader(connectionString, commandType, sql, commandParameters);
 		}
 		
 			/////<summary>
@@ -751,8 +748,7 @@ namespace DataAccess2
 			{
 			string connectionString=SqlHelper.GetConnectionString();
 			CommandType commandType=CommandType.Text;
-			SqlDataReader reader =SqlHelper.ExecuteReader(connectionString, commandType, sql);
-			return reader;
+			return SqlHelper.ExecuteReader(connectionString, commandType, sql);
 			}
 			
 			/////<summary>
@@ -762,8 +758,7 @@ namespace DataAccess2
 			{
 			string connectionString=SqlHelper.GetConnectionString();
 			CommandType commandType=CommandType.Text;
-			SqlDataReader reader =SqlHelper.ExecuteReader(connectionString, commandType, sql, commandParameters);
-			return reader;
+			return SqlHelper.ExecuteReader(connectionString, commandType, sql, commandParameters);
 			}
 
 
@@ -794,16 +789,14 @@ namespace DataAccess2
 			string connectionString=SqlHelper.GetConnectionString();
 			CommandType commandType=CommandType.Text;
 			string sql = TextCodec.DecodeBase64("") + fields + TextCodec.DecodeBase64("IABmAHIAbwBtACAA") + tableName + (string.IsNullOrEmpty(condition) ? "" : TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA=") + condition);
-			System.Data.DataSet dataSet =SqlHelper.ExecuteDataSet(connectionString, commandType, sql, commandParameters);
-			return dataSet;
+			return SqlHelper.ExecuteDataSet(connectionString, commandType, sql, commandParameters);
 		}
 			/////<summary>
 			/////返回DataSet
 			/////</summary>
 		public System.Data.DataSet FillNewsDataSet(string sql, SqlParameter[] commandParameters)
 		{
-			System.Data.DataSet dataSet =SqlHelper.ExecuteDataSet(SqlHelper.GetConnectionString(), CommandType.Text, sql, commandParameters);
-			return dataSet;
+			return SqlHelper.ExecuteDataSet(SqlHelper.GetConnectionString(), CommandType.Text, sql, commandParameters);
 		}
 
 		/////<summary>
@@ -811,8 +804,7 @@ namespace DataAccess2
 		/////</summary>
 		public System.Data.DataSet FillNewsDataSet(System.Data.SqlClient.SqlTransaction transaction, string sql, SqlParameter[] commandParameters)
 		{
-			System.Data.DataSet dataSet =SqlHelper.ExecuteDataSet(transaction, CommandType.Text, sql, commandParameters);
-			return dataSet;
+			return SqlHelper.ExecuteDataSet(transaction, CommandType.Text, sql, commandParameters);
 		}
 
 		public DataSet GetReplyUsers(string newsId)
@@ -854,7 +846,7 @@ namespace DataAccess2
 		/////<summary>
 		/////检测排序号是否已被使用
 		/////</summary>
-		public string CheckSortNum(Shipment news)
+		public string ValidateInsert(Shipment news)
 		{
 			bool hasSortNum=!string.IsNullOrEmpty(news.SortNum);
 			if (hasSortNum)
@@ -862,7 +854,7 @@ namespace DataAccess2
 				SqlParameter [] para=new SqlParameter[1];
 				para[0]=new SqlParameter(TextCodec.DecodeBase64("QABTAG8AcgB0AE4AdQBtAA=="),SqlDbType.Int,32);
 				para[0].Value=news.SortNum;
-				bool exists=(TextCodec.DecodeBase64("MAA=")!=QueryNews(TextCodec.DecodeBase64("UwBvAHIAdABOAHUAbQA9AEAAUwBvAHIAdABOAHUAbQA="),para));
+				bool exists=(TextCodec.DecodeBase64("MAA=")!=Count(TextCodec.DecodeBase64("UwBvAHIAdABOAHUAbQA9AEAAUwBvAHIAdABOAHUAbQA="),para));
 				return exists ? TextCodec.DecodeBase64("") :"";
 			}		
 			return "";
@@ -871,7 +863,7 @@ namespace DataAccess2
 		/////<summary>
 		/////检测排序号是否已被其他新闻使用
 		/////</summary>
-		public string CheckNewsRank(Shipment news)
+		public string ValidateUpdate(Shipment news)
 		{
 			bool hasSortNum=!string.IsNullOrEmpty(news.SortNum);
 			if (hasSortNum)
@@ -882,7 +874,7 @@ namespace DataAccess2
 				para[0].Value=news.SortNum;		
 				para[1]=new SqlParameter(TextCodec.DecodeBase64("QABOAGUAdwBzAEkARABIAGkAZABlAA=="),SqlDbType.BigInt,32);
 				para[1].Value=news.NewsIdHide;
-				bool exists=(TextCodec.DecodeBase64("MAA=")!=QueryNews(TextCodec.DecodeBase64("UwBvAHIAdABOAHUAbQA9AEAAUwBvAHIAdABOAHUAbQAgAGEAbgBkACAATgBlAHcAcwBJAEQAPAA+AEAATgBlAHcAcwBJAEQASABpAGQAZQA="),para));
+				bool exists=(TextCodec.DecodeBase64("MAA=")!=Count(TextCodec.DecodeBase64("UwBvAHIAdABOAHUAbQA9AEAAUwBvAHIAdABOAHUAbQAgAGEAbgBkACAATgBlAHcAcwBJAEQAPAA+AEAATgBlAHcAcwBJAEQASABpAGQAZQA="),para));
 				return exists? TextCodec.DecodeBase64("") : "";
 			}		
 			return "";

@@ -151,8 +151,7 @@ namespace DataAccess2
             {
                 return TextDecoder.DecodeBase64("");
             }
-            string ch_Result = RaceSetID;
-            return ch_Result;
+            return RaceSetID;
         }
 
         /// <summary>
@@ -500,7 +499,7 @@ namespace DataAccess2
         /// <returns>成功--返回空，失败--返回错误信息</returns>
         public string DeleteRace(System.Data.SqlClient.SqlTransaction p_Tran, string p_racesetid)
         {
-            string ch_Result = CheckRaceExists(p_Tran, p_racesetid);
+            string ch_Result = CheckInUse(p_Tran, p_racesetid);
             if (!string.IsNullOrEmpty(ch_Result))
             {
                 return ch_Result;
@@ -526,7 +525,7 @@ namespace DataAccess2
         /// <param name="p_racesetid">主键</param>
         /// <param name="p_state">状态</param>
         /// <returns></returns>
-        public string AdjustRaceCount(System.Data.SqlClient.SqlTransaction p_Tran, string p_racesetid, string p_state)
+        public string UpdateState(System.Data.SqlClient.SqlTransaction p_Tran, string p_racesetid, string p_state)
         {
             System.Text.StringBuilder _sb = new System.Text.StringBuilder();
             _sb.Append(TextDecoder.DecodeBase64("dQBwAGQAYQB0AGUAIABTAE4AUABfAFIAYQBjAGUAUwBlAHQAIABzAGUAdAAgAHMAdABhAHQAZQBpAGQAPQBzAHQAYQB0AGUAaQBkACsAKAA=")
@@ -809,12 +808,12 @@ namespace DataAccess2
         }
 
         /// <summary>
-        /// 校验修改
+        /// 删除前校验
         /// </summary>
         /// <param name="p_Tran">事务</param>
         /// <param name="p_racesetid">主键</param>
         /// <returns>返回--成功:"",失败:失败原因</returns>
-        public string CheckRaceExists(System.Data.SqlClient.SqlTransaction p_Tran, string p_racesetid)
+        public string CheckInUse(System.Data.SqlClient.SqlTransaction p_Tran, string p_racesetid)
         {
             return "";
         }

@@ -39,8 +39,7 @@ namespace DataAccess2
             try
             {
                 connection.Open();
-                string result = SaveRecord(connection, item);
-                return result;
+                return SaveRecord(connection, item);
             }
             catch (Exception ex)
             {
@@ -126,8 +125,7 @@ namespace DataAccess2
             try
             {
                 connection.Open();
-                string result = UpdateRecord(connection, item);
-                return result;
+                return UpdateRecord(connection, item);
             }
             catch (Exception ex)
             {
@@ -202,7 +200,7 @@ namespace DataAccess2
             return TextCodec.DecodeBase64("");
         }
 
-        public string ClearDefaultFlag(SqlTransaction transaction, string bankTypeId, string originalBankTypeId)
+        public string ChangeIdReferences(SqlTransaction transaction, string bankTypeId, string originalBankTypeId)
         {
             SqlParameter[] parameters = new SqlParameter[2];
             parameters[0] = new SqlParameter(TextCodec.DecodeBase64("QABCAGEAbgBrAFQAeQBwAGUASQBEAA=="), bankTypeId);
@@ -256,7 +254,7 @@ namespace DataAccess2
 
         public string DeleteRecord(SqlTransaction transaction, string bankTypeId)
         {
-            string check = ValidateUniqueName(transaction, bankTypeId);
+            string check = CheckInUse(transaction, bankTypeId);
             if (!string.IsNullOrEmpty(check))
             {
                 return check;
@@ -439,7 +437,7 @@ namespace DataAccess2
             return FillDataSet(sql, parameters);
         }
 
-        public string ValidateUniqueName(SqlTransaction transaction, string bankTypeId)
+        public string CheckInUse(SqlTransaction transaction, string bankTypeId)
         {
             SqlParameter[] parameters = new SqlParameter[1];
             parameters[0] = new SqlParameter(TextCodec.DecodeBase64("QABCAGEAbgBrAFQAeQBwAGUASQBEAA=="), bankTypeId);
@@ -465,7 +463,7 @@ namespace DataAccess2
             return "";
         }
 
-        public string CheckNameUnique(LookupItem item)
+        public string ValidateInsert(LookupItem item)
         {
             string where = TextCodec.DecodeBase64("");
             SqlParameter[] parameters = new SqlParameter[1];
@@ -479,7 +477,7 @@ namespace DataAccess2
             return "";
         }
 
-        public string CheckIdentifiers(LookupItem item)
+        public string ValidateUpdate(LookupItem item)
         {
             string where = TextCodec.DecodeBase64("QgBhAG4AawBUAHkAcABlAEkARAA9AEAAQgBhAG4AawBUAHkAcABlAEkARAAgAGEAbgBkACAAQgBhAG4AawBUAHkAcABlAEkARAA8AD4AQABCAGEAbgBrAFQAeQBwAGUASQBEAEgAaQBkAGUA");
             SqlParameter[] parameters = new SqlParameter[2];

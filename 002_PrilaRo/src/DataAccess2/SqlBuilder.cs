@@ -1,11 +1,10 @@
 namespace DataAccess2 {
     public partial class SqlBuilder {
-        public string ExecuteProcedure(Models3.UserInfo userInfo) {
+        public string Insert(Models3.UserInfo userInfo) {
             System.Data.SqlClient.SqlConnection connection = DataLayer.SqlHelper.CreateConnection();
             try {
                 connection.Open();
-                string result = UpdateUserProfile(connection, userInfo);
-                return result;
+                return Insert(connection, userInfo);
             } catch (System.Exception ex) {
                 return ex.Message;
             } finally {

@@ -39,14 +39,13 @@ namespace DataAccess2
         /// <summary>
         /// 增加一条数据
         /// </summary>
-        public string BuildInsertSql(Models2.PageSummary stateModel)
+        public string Insert(Models2.PageSummary stateModel)
         {
             SqlConnection conn = App.Data.SqlHelper.CreateConnection();
             try
             {
                 conn.Open();
-                String result = BuildInsertSql(conn, stateModel);
-                return result;
+                return Insert(conn, stateModel);
             }
             catch (Exception ex) { return "" + ex.Message; }
             finally
@@ -61,7 +60,7 @@ namespace DataAccess2
         /// </summary>
         /// <param name="conn"></param>
         /// <param name="stateModel"></param>
-        public string BuildInsertSql(SqlConnection conn, Models2.PageSummary stateModel)
+        public string Insert(SqlConnection conn, Models2.PageSummary stateModel)
         {
             StringBuilder columns = new StringBuilder();
             StringBuilder values = new StringBuilder();
@@ -123,7 +122,7 @@ namespace DataAccess2
         /// </summary>
         /// <param name="trans"></param>
         /// <param name="stateModel"></param>
-        public string BuildInsertSql(SqlTransaction trans, Models2.PageSummary stateModel)
+        public string Insert(SqlTransaction trans, Models2.PageSummary stateModel)
         {
             StringBuilder columns = new StringBuilder();
             StringBuilder values = new StringBuilder();
@@ -183,14 +182,13 @@ namespace DataAccess2
         /// <summary>
         /// 更新一条数据
         /// </summary>
-        public string BuildUpdateSql(Models2.PageSummary stateModel)
+        public string Update(Models2.PageSummary stateModel)
         {
             SqlConnection conn = App.Data.SqlHelper.CreateConnection();
             try
             {
                 conn.Open();
-                String result = BuildUpdateSql(conn, stateModel);
-                return result;
+                return Update(conn, stateModel);
             }
             catch (Exception ex) { return ex.Message; }
             finally
@@ -203,7 +201,7 @@ namespace DataAccess2
         /// <summary>
         /// 更新一条数据
         /// </summary>
-        public string BuildUpdateSql(SqlConnection conn, Models2.PageSummary stateModel)
+        public string Update(SqlConnection conn, Models2.PageSummary stateModel)
         {
             StringBuilder sql = new StringBuilder();
             SqlParameter[] parameters = new SqlParameter[5];
@@ -249,8 +247,7 @@ namespace DataAccess2
 
             if (!(rows == 1))
             {
-                string message = "";
-                return message;
+                return "";
             }
 
             return "";
@@ -259,7 +256,7 @@ namespace DataAccess2
         /// <summary>
         /// 更新一条数据
         /// </summary>
-        public string BuildUpdateSql(SqlTransaction trans, Models2.PageSummary stateModel)
+        public string Update(SqlTransaction trans, Models2.PageSummary stateModel)
         {
             StringBuilder sql = new StringBuilder();
             SqlParameter[] parameters = new SqlParameter[5];
@@ -305,8 +302,7 @@ namespace DataAccess2
 
             if (!(rows == 1))
             {
-                string message = "";
-                return message;
+                return "";
             }
 
             return "";
@@ -404,7 +400,7 @@ namespace DataAccess2
         /// <returns></returns>
         public string DeleteState(SqlTransaction trans, string stateID)
         {
-            string checkResult = GetPreCheckSql(trans, stateID);
+            string checkResult = CheckInUse(trans, stateID);
 
             if (!string.IsNullOrEmpty(checkResult))
             {
@@ -428,7 +424,7 @@ namespace DataAccess2
         /// 调整状态ID
         /// </summary>
         /// <returns></returns>
-        public string UpdateStateSortNum(SqlTransaction trans, string stateID, string offset)
+        public string UpdateState(SqlTransaction trans, string stateID, string offset)
         {
             StringBuilder sql = new StringBuilder();
 
@@ -691,13 +687,13 @@ namespace DataAccess2
         /// <param name="trans"></param>
         /// <param name="stateID"></param>
         /// <returns></returns>
-        public string GetPreCheckSql(SqlTransaction trans, string stateID)
+        public string CheckInUse(SqlTransaction trans, string stateID)
         {
 
             return "";
         }
 
-        public string BuildStateConditionSql(Models2.PageSummary stateModel)
+        public string ValidateInsert(Models2.PageSummary stateModel)
         {
             //where
             string sql = TextDecoder.DecodeBase64("UwB0AGEAdABlAEkARAA9AEAAUwB0AGEAdABlAEkARAA=");
@@ -739,7 +735,7 @@ namespace DataAccess2
         }
 
 
-        public string BuildStateWhereSql(Models2.PageSummary stateModel)
+        public string ValidateUpdate(Models2.PageSummary stateModel)
         {
 
             //where

@@ -28,8 +28,7 @@ namespace DataAccess2 {
             System.Data.SqlClient.SqlConnection t = App.Data.SqlHelper.CreateConnection();
             try {
                 t.Open();
-                string ah = SaveQuestion((System.Data.SqlClient.SqlTransaction) null, t, question);
-                return ah;
+                return SaveQuestion((System.Data.SqlClient.SqlTransaction) null, t, question);
             } catch (System.Exception by) {
                 return TextCodec.DecodeBase64("") + by.Message;
             } finally {
@@ -276,8 +275,7 @@ namespace DataAccess2 {
             System.Data.SqlClient.SqlConnection t = App.Data.SqlHelper.CreateConnection();
             try {
                 t.Open();
-                string ah = UpdateQuestion((System.Data.SqlClient.SqlTransaction) null, t, question);
-                return ah;
+                return UpdateQuestion((System.Data.SqlClient.SqlTransaction) null, t, question);
             } catch (System.Exception by) {
                 return by.Message;
             } finally {
@@ -471,7 +469,7 @@ namespace DataAccess2 {
             return "";
         }
 
-        public string ExecuteInTransaction(string questionBankId) {
+        public string DeleteQuestionBank(string questionBankId) {
             System.Data.SqlClient.SqlConnection connection = App.Data.SqlHelper.CreateConnection();
             System.Data.SqlClient.SqlTransaction transaction = null;
             try {
@@ -685,7 +683,7 @@ namespace DataAccess2 {
             return "";
         }
 
-        public string ValidateQuestion(Models2.AccountRecord question) {
+        public string ValidateInsert(Models2.AccountRecord question) {
             return "";
         }
 
@@ -741,7 +739,7 @@ namespace DataAccess2 {
             return result.ToString();
         }
 
-        public string PreviewQuestion(Models2.AccountRecord question) {
+        public string ValidateUpdate(Models2.AccountRecord question) {
             return "";
         }
     }

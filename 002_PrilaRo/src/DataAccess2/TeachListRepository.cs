@@ -37,8 +37,7 @@ namespace DataAccess2 {
             SqlConnection connection = SqlHelper.CreateConnection();
             try {
                 connection.Open();
-                string result = SaveTeachList(connection, record);
-                return result;
+                return SaveTeachList(connection, record);
             } catch (Exception ex) {
                 return TextCodec.DecodeBase64("") + ex.Message;
             } finally {
@@ -292,19 +291,18 @@ namespace DataAccess2 {
 
 
 
-        public string SaveTeachListChecked(Models2.ProfileRecord2 record) {
+        public string Update(Models2.ProfileRecord2 record) {
             SqlConnection connection = SqlHelper.CreateConnection();
             try {
                 connection.Open();
-                string result = SaveTeachListChecked(connection, record);
-                return result;
+                return Update(connection, record);
             } catch (Exception ex) {
                 return ex.Message;
             } finally {
                 connection.Close();
             }
         }
-        public string SaveTeachListChecked(SqlConnection connection, Models2.ProfileRecord2 record) {
+        public string Update(SqlConnection connection, Models2.ProfileRecord2 record) {
             int i = 0;
             StringBuilder sql = new StringBuilder();
             SqlParameter[] sp = new SqlParameter[19];
@@ -403,7 +401,7 @@ namespace DataAccess2 {
         }
 
 
-        public string SaveTeachListChecked(SqlTransaction transaction, Models2.ProfileRecord2 record) {
+        public string Update(SqlTransaction transaction, Models2.ProfileRecord2 record) {
             int i = 0;
             System.Text.StringBuilder sql = new StringBuilder();
             SqlParameter[] sp = new SqlParameter[19];
@@ -687,8 +685,7 @@ namespace DataAccess2 {
         }
         public DataSet GetTeachListDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageSize, int pageIndex, string orderBy, LevelState levelState) {
             string pagedSql = QueryBuilder.BuildPagedQuery(tables, fields, where, pageSize, pageIndex, orderBy, levelState);
-            DataSet result = GetTeachListDataSet(pagedSql, parameters);
-            return result;
+            return GetTeachListDataSet(pagedSql, parameters);
         }
         public DataSet GetTeachListDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageSize, int pageIndex, string orderBy) {
             string pagedSql = QueryBuilder.BuildPagedQuery(tables, fields, where, pageSize, pageIndex, orderBy);
@@ -739,7 +736,7 @@ namespace DataAccess2 {
 
 
 
-        public string ValidateTeachListCode(Models2.ProfileRecord2 record) {
+        public string ValidateInsert(Models2.ProfileRecord2 record) {
             string where = TextCodec.DecodeBase64("VABlAGEAYwBoAEMAbwBkAGUAPQBAAFQAZQBhAGMAaABDAG8AZABlAA==");
             SqlParameter[] sp = new SqlParameter[1];
             SqlParameter parameter = new SqlParameter(TextCodec.DecodeBase64("QABUAGUAYQBjAGgAQwBvAGQAZQA="), SqlDbType.VarChar, 32);
@@ -761,7 +758,7 @@ namespace DataAccess2 {
                 return "";
         }
 
-        public string ValidateTeachListHeader(Models2.ProfileRecord2 record) {
+        public string ValidateUpdate(Models2.ProfileRecord2 record) {
             string where = TextCodec.DecodeBase64("VABlAGEAYwBoAEMAbwBkAGUAPQBAAFQAZQBhAGMAaABDAG8AZABlACAAYQBuAGQAIABUAGUAYQBjAGgATABpAHMAdABJAEQAPAA+AEAAVABlAGEAYwBoAEwAaQBzAHQASQBEAEgAaQBkAGUA");
             SqlParameter[] sp = new SqlParameter[2];
             SqlParameter parameter = new SqlParameter(TextCodec.DecodeBase64(""), SqlDbType.VarChar, 32);

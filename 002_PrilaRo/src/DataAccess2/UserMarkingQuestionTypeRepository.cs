@@ -35,8 +35,7 @@ namespace DataAccess2
             try
             {
                 connection.Open();
-                string result = SaveQuestionType(connection, item);
-                return result;
+                return SaveQuestionType(connection, item);
             }
             catch (Exception ex)
             {
@@ -126,8 +125,7 @@ namespace DataAccess2
             try
             {
                 connection.Open();
-                string result = UpdateQuestionType(connection, item);
-                return result;
+                return UpdateQuestionType(connection, item);
             }
             catch (Exception ex)
             {
@@ -206,7 +204,7 @@ namespace DataAccess2
             return "";
         }
 
-        public string SaveQuestionTypeInTransaction(string id)
+        public string DeleteUserQuestionTypes(string id)
         {
             SqlConnection connection = SqlHelper.CreateConnection();
             SqlTransaction transaction = null;
@@ -402,8 +400,7 @@ namespace DataAccess2
         public DataSet QueryQuestionTypeDataSet(string fields, string table, string where, SqlParameter[] parameters, int pageSize, int pageIndex, string orderBy)
         {
             string sql = QueryBuilder.BuildPagedQuery(table, fields, where, pageSize, pageIndex, orderBy);
-            DataSet result = QueryQuestionTypeDataSet(sql, parameters);
-            return result;
+            return QueryQuestionTypeDataSet(sql, parameters);
         }
 
         public DataSet QueryQuestionTypeDataSet(string fields, string table, string where, SqlParameter[] parameters)
@@ -439,7 +436,7 @@ namespace DataAccess2
             return "";
         }
 
-        public string IsUserQuestionTypeUnused(TextPair item)
+        public string ValidateInsert(TextPair item)
         {
             string where = TextDecoder.DecodeBase64("SQBEAD0AQABJAEQA");
             SqlParameter[] parameters = new SqlParameter[1];
@@ -453,7 +450,7 @@ namespace DataAccess2
             return "";
         }
 
-        public string ValidateQuestionType(TextPair item)
+        public string ValidateUpdate(TextPair item)
         {
             string where = TextDecoder.DecodeBase64("SQBEAD0AQABJAEQAIABhAG4AZAAgAEkARAA8AD4AQABJAEQASABpAGQAZQA=");
             SqlParameter[] parameters = new SqlParameter[2];

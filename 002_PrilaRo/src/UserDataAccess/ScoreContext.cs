@@ -13,19 +13,19 @@ namespace UserDataAccess
     {
         public string GetNewId()
         {
-            return this.NextExamUserId();
+            return base.GetNewId();
         }
 
         /// <summary>Adds the answer row.</summary>
         public string Insert(Models.AnswerSheet answerSheet)
         {
-            return this.SaveScore(ToCollection(answerSheet));
+            return base.Insert(ToCollection(answerSheet));
         }
 
         /// <summary>Deletes the answer row.</summary>
         public string Delete(string id)
         {
-            return this.ExecuteInTransaction(id);
+            return base.Delete(id);
         }
 
         public string UpdateState(SqlTransaction transaction, string id, string state)
@@ -35,18 +35,18 @@ namespace UserDataAccess
 
         public Models.AnswerSheet Load(SqlTransaction transaction, string id)
         {
-            return ToSheet(this.LoadScore(transaction, id));
+            return ToSheet(base.Load(transaction, id));
         }
 
         public Models.AnswerSheet GetModelByUserID(SqlTransaction transaction, string examUserId)
         {
-            return ToSheet(this.LoadScore(transaction, examUserId));
+            return ToSheet(base.Load(transaction, examUserId));
         }
 
         /// <summary>The count of answer rows that match the condition.</summary>
         public string Count(string where, SqlParameter[] parameters)
         {
-            return this.CountRows(where, parameters);
+            return base.Count(where, parameters);
         }
 
         public DataSet QueryDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)

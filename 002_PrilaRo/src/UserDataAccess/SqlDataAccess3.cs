@@ -17,13 +17,13 @@ namespace UserDataAccess
 
         public string NewId()
         {
-            return this.ExecuteDefaultQuery();
+            return base.GetNewId();
         }
 
         /// <summary>Before adding.</summary>
         public string ValidateInsert(Models.PositionQuery query)
         {
-            return this.ValidatePosition(ToRecord(query));
+            return base.ValidateInsert(ToRecord(query));
         }
 
         /// <summary>Adds the position on the open connection.</summary>
@@ -35,7 +35,7 @@ namespace UserDataAccess
         /// <summary>Before changing.</summary>
         public string ValidateUpdate(Models.PositionQuery query)
         {
-            return this.CheckPositionUnique(ToRecord(query));
+            return base.ValidateUpdate(ToRecord(query));
         }
 
         /// <summary>Changes the position whose id was OriginalId.</summary>

@@ -49,13 +49,13 @@ namespace UserDataAccess
         /// <summary>Deletes the row in its own transaction.</summary>
         public string Delete(string id)
         {
-            return this.DeleteWithTransaction(id);
+            return base.Delete(id);
         }
 
         /// <summary>Adds the change to the row's state flags.</summary>
         public string UpdateState(SqlTransaction transaction, string id, string state)
         {
-            return this.AdjustState(transaction, id, state);
+            return base.UpdateState(transaction, id, state);
         }
 
         public Models.CreditCriteria Load(SqlTransaction transaction, string id)
