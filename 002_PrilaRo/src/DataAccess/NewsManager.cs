@@ -42,12 +42,12 @@ namespace DataAccess {
 		public NewsManager() { }
 		#endregion
 
-		public string GetConnectionString()
+		public string ExecuteBlankQuery()
 		{
 			return newsService.ExecuteBlankQuery();
 		}
 
-		public void Execute(string id, int step, string condition)
+		public void ChangeSortOrder(string id, int step, string condition)
         {
             if (this.levelState != LevelState.High)
             {
@@ -59,7 +59,7 @@ namespace DataAccess {
             }
 		}
 
-        public void Execute(string id, int step, Shipment news)
+        public void ChangeSortOrder(string id, int step, Shipment news)
         {
             Shipment t = news;
             SqlCommandContext context = BuildCondition(t);
@@ -74,7 +74,7 @@ namespace DataAccess {
             }
         }
 
-		public string RunQuery(Shipment news)
+		public string Insert(Shipment news)
 		{
 			string message = newsService.CheckSortNum(news);
 			if (!System.String.IsNullOrEmpty(message)) return message;
@@ -99,7 +99,7 @@ namespace DataAccess {
 			}
 		}
 
-		public string SaveInTransaction(Shipment news)
+		public string Update(Shipment news)
 		{
 			string message = newsService.CheckNewsRank(news);
 			if (!String.IsNullOrEmpty(message)) return message;
@@ -131,18 +131,17 @@ namespace DataAccess {
 			}
 		}
 
-		public string ResolveName(string newsId)
+		public string Delete(string newsId)
 		{
-			string gid = newsService.DeleteNews(newsId);
-			return gid;
+			return newsService.DeleteNews(newsId);
 		}
 
-		public Shipment ParseRequest(string newsId)
+		public Shipment Load(string newsId)
 		{
 			return newsService.GetNews(newsId);
 		}
 
-		public string ExecuteScalar(Shipment news)
+		public string Count(Shipment news)
 		{
             SqlCommandContext context = BuildCondition(news);
             return newsService.QueryNews(context.WhereClause, context.Parameters);
@@ -152,7 +151,7 @@ namespace DataAccess {
         /// 分页。固定5个参数，用于列出记录。
 		/// </summary>
 		/// <returns>返回查询的记录集。</returns>
-		public DataSet GetDataSet(Shipment news, int pageIndex, int pageSize)
+		public DataSet GetPage(Shipment news, int pageIndex, int pageSize)
         {
             string[] dof=new string[5];
             dof[0]=TextCodec.DecodeBase64("bgBzAC4ATgBlAHcAcwBJAEQALABuAHMALgBOAGUAdwBzAFQAaQB0AGwAZQAsAGkAcwB0AG8AcAA9AGMAYQBzAGUAIABuAHMALgBpAHMAdABvAHAAIAB3AGgAZQBuACAAMQAgAHQAaABlAG4AIAAnAG5/dpgnACAAZQBsAHMAZQAgACcAbmYakCcAZQBuAGQALAB1AHMALgB1AHMAZQByAG4AYQBtAGUALABjAGEAbgBWAGkAZQB3AD0AYwBhAHMAZQAgAHcAaABlAG4AIAAoACcA");
@@ -176,7 +175,7 @@ namespace DataAccess {
         /// 分页。
 		/// </summary>
 		/// <returns>返回查询的记录集。</returns>
-		public DataSet GetDataSet(Shipment news, int pageIndex, int pageSize, string orderBy, LevelState state)
+		public DataSet GetPage(Shipment news, int pageIndex, int pageSize, string orderBy, LevelState state)
 		{
             return newsService.FillNewsDataSet(
                 TextCodec.DecodeBase64(""),
@@ -193,7 +192,7 @@ namespace DataAccess {
         /// 用于列出记录。
 		/// </summary>
 		/// <returns>返回查询的记录集。</returns>
-		public DataSet GetDataSet(Shipment news)
+		public DataSet GetList(Shipment news)
         {
             return newsService.FillNewsDataSet(
                 TextCodec.DecodeBase64("bgBzAC4ATgBlAHcAcwBJAEQALABuAHMALgBOAGUAdwBzAFQAaQB0AGwAZQAsAGkAcwB0AG8AcAA9AGMAYQBzAGUAIABuAHMALgBpAHMAdABvAHAAIAB3AGgAZQBuACAAMQAgAHQAaABlAG4AIAAnAG5/dpgnACAAZQBsAHMAZQAgACcAbmYakCcAZQBuAGQALAB1AHMALgB1AHMAZQByAG4AYQBtAGUALABjAG8AbgB2AGUAcgB0ACgAdgBhAHIAYwBoAGEAcgAoADEAOAApACwAbgBzAC4AaQBuAHQAaQBtAGUALAAxADIAMAApAGkAbgB0AGkAbQBlACwAbgBlAHcAcwBjAG8AbgB0AGUAbgB0ACwAbgBzAC4AQQBsAGwAbwB3AEMAbwBtAG0AZQBuAHQAcwA="),
@@ -214,7 +213,7 @@ namespace DataAccess {
                 orderBy);
 		}
 
-		public DataSet GetDataSetByName(string newsId)
+		public DataSet GetReplyUsers(string newsId)
 		{
 			return newsService.GetReplyUsers(newsId);
 		}
