@@ -68,7 +68,7 @@ namespace DataAccess
         /// 生成一个ID
         /// </summary>
         /// <returns></returns>
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return statements.GetNextIdentifier();
         }
@@ -76,7 +76,7 @@ namespace DataAccess
         /// <summary>
         /// 方法:调整题目排序号
         /// </summary>
-        public void UpdateRequisition(string questionBankId, int amount, string condition)
+        public void ChangeSortOrder(string questionBankId, int amount, string condition)
         {
             if (this.levelState == LevelState.High)
             {
@@ -91,7 +91,7 @@ namespace DataAccess
         /// <summary>
         /// 方法:按题目条件调整题目排序号
         /// </summary>
-        public void UpdateRequisitionFromRecord(string questionBankId, int amount, AccountRecord question)
+        public void ChangeSortOrder(string questionBankId, int amount, AccountRecord question)
         {
             SqlCommandContext context = BuildQueryContext(question);
             LevelState currentLevel = this.levelState;
@@ -108,7 +108,7 @@ namespace DataAccess
         /// <summary>
         /// 方法:保存题目
         /// </summary>
-        public string SaveRequisition(AccountRecord question)
+        public string Insert(AccountRecord question)
         {
             if (string.IsNullOrEmpty(question.StateId))
             {
@@ -148,7 +148,7 @@ namespace DataAccess
         /// <summary>
         /// 方法:修改题目
         /// </summary>
-        public string CommitRequisitionChanges(AccountRecord question)
+        public string Update(AccountRecord question)
         {
             string r = statements.PreviewQuestion(question);
             if (!string.IsNullOrEmpty(r))
@@ -197,7 +197,7 @@ namespace DataAccess
         /// <summary>
         /// 方法:校验操作权限后处理题目
         /// </summary>
-        public string CheckRequisitionAccess(string questionBankId)
+        public string Delete(string questionBankId)
         {
             int permission = int.Parse(settings[94]);
             if (this.configuration.UserId != TextCodec.DecodeBase64("MQAwAA==") && (permission & 4) != 4)
@@ -214,7 +214,7 @@ namespace DataAccess
         /// <summary>
         /// 方法:删除题库下的题目并更新总分
         /// </summary>
-        public string GetRequisitionText(string questionBankId, string belongQuestionBankId)
+        public string DeleteQuestionBankItems(string questionBankId, string belongQuestionBankId)
         {
             string result = statements.DeleteQuestionBankItems(null, questionBankId, belongQuestionBankId);
             result = result + statements.UpdateTotalScore(null, null, belongQuestionBankId);
@@ -224,7 +224,7 @@ namespace DataAccess
         /// <summary>
         /// 方法:通过主键获取
         /// </summary>
-        public AccountRecord GetRequisitionByNumber(string questionBankId)
+        public AccountRecord Load(string questionBankId)
         {
             return statements.LoadQuestion(null, questionBankId);
         }
@@ -232,7 +232,7 @@ namespace DataAccess
         /// <summary>
         /// 方法:按条件统计题目数量
         /// </summary>
-        public string GetRequisitionCode(AccountRecord question)
+        public string Count(AccountRecord question)
         {
             SqlCommandContext context = BuildQueryContext(question);
             return statements.CountQuestions(context.WhereClause, context.Parameters);
@@ -241,7 +241,7 @@ namespace DataAccess
         /// <summary>
         /// 方法:按题型获取题目明细
         /// </summary>
-        public DataSet LoadRequisitionTables(AccountRecord question)
+        public DataSet LoadQuestionsByType(AccountRecord question)
         {
             string columns = TextCodec.DecodeBase64("cQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATgBhAG0AZQArACcAOgAnACsAYwBvAG4AdgBlAHIAdAAoAHYAYQByAGMAaABhAHIAKAAzADIAKQAsAHEAYgAuAFEAdQBlAHMAdABpAG8AbgBCAGEAbgBrAEkARAApACAAmJiLVywAYwBvAG4AdgBlAHIAdAAoAHYAYQByAGMAaABhAHIAKAAzADIAKQAsAHEAYgAuAEIAYQBuAGsAVAB5AHAAZQApACAAmJiTXnt8i1csAHMAagAuAFMAdQBiAGoAZQBjAHQATgBhAG0AZQAgAEBiXlzRee52LABrAGwALgBLAG4AbwB3AGwAZQBkAGcAZQBOAGEAbQBlACAA5XfGi7lwLABkAHQALgBEAGkAZgBmAGkAYwB1AGwAdAB5AE4AYQBtAGUAIAC+lqZeLABxAGIALgBBAG4AcwB3AGUAcgBNAGUAbQBvACAAVHtIaPSLDmYsAHEAYgAuAEEAdAB0AGUAbgBkAEYAaQBsAGUAIABElvZOh2X2Tg1U8HksAHEAYgAuAFYAaQBkAGUAbwBGAGkAbABlACAAxomRmIdl9k4NVPB5LABRAHUAZQBzAHQAaQBvAG4AQwBvAG4AdABlAG4AdAAgANWLmJiFUblbLABDAG8AcgByAGUAYwB0AEEAbgBzAHcAZQByACAAwlMDgFR7SGgsAEEAbgBzAHcAZQByAE8AcAB0AGkAbwBuAHMAIAAJkHmYQQA=");
             string judgeColumns = TextCodec.DecodeBase64("cQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATgBhAG0AZQArACcAOgAnACsAYwBvAG4AdgBlAHIAdAAoAHYAYQByAGMAaABhAHIAKAAzADIAKQAsAHEAYgAuAFEAdQBlAHMAdABpAG8AbgBCAGEAbgBrAEkARAApACAAmJiLVywAYwBvAG4AdgBlAHIAdAAoAHYAYQByAGMAaABhAHIAKAAzADIAKQAsAHEAYgAuAEIAYQBuAGsAVAB5AHAAZQApACAAmJiTXnt8i1csAHMAagAuAFMAdQBiAGoAZQBjAHQATgBhAG0AZQAgAEBiXlzRee52LABrAGwALgBLAG4AbwB3AGwAZQBkAGcAZQBOAGEAbQBlACAA5XfGi7lwLABkAHQALgBEAGkAZgBmAGkAYwB1AGwAdAB5AE4AYQBtAGUAIAC+lqZeLABxAGIALgBBAG4AcwB3AGUAcgBNAGUAbQBvACAAVHtIaPSLDmYsAHEAYgAuAEEAdAB0AGUAbgBkAEYAaQBsAGUAIABElvZOh2X2Tg1U8HksAHEAYgAuAFYAaQBkAGUAbwBGAGkAbABlACAAxomRmIdl9k4NVPB5LABRAHUAZQBzAHQAaQBvAG4AQwBvAG4AdABlAG4AdAAgANWLmJiFUblbLABjAGEAcwBlACAAQwBvAHIAcgBlAGMAdABBAG4AcwB3AGUAcgAgAHcAaABlAG4AIAAnAEIAJwAgAHQAaABlAG4AIAAnAGNrbngnACAAZQBsAHMAZQAgACcAGZXviycAIABlAG4AZAAgAMJTA4BUe0hoLAAnAGNrbngnACAACZB5mEEALAAnABmV74snAAmQeZhCAA==");
@@ -381,7 +381,7 @@ namespace DataAccess
         /// <summary>
         /// 方法:分页获取题目
         /// </summary>
-        public DataSet GetRequisitionPage(AccountRecord question, int pageIndex, int pageSize)
+        public DataSet GetPage(AccountRecord question, int pageIndex, int pageSize)
         {
             StatementBuilder builder = statements;
             string columns = TextCodec.DecodeBase64("cQBiAC4AUQB1AGUAcwB0AGkAbwBuAEIAYQBuAGsASQBEACwAcQBiAC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEACwAcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATgBhAG0AZQAsAHEAYgAuAFMAdABhAHQAZQBJAEQALABzAHQALgBTAHQAYQB0AGUATgBhAG0AZQAsAHEAYgAuAEsAbgBvAHcAbABlAGQAZwBlAEkARAAsAGsAbAAuAEsAbgBvAHcAbABlAGQAZwBlAE4AYQBtAGUALABxAGIALgBEAGkAZgBmAGkAYwB1AGwAdAB5AEkARAAsAGQAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkATgBhAG0AZQAsAHEAYgAuAFMAdQBiAGoAZQBjAHQASQBEACwAcwBqAC4AUwB1AGIAagBlAGMAdABOAGEAbQBlACwAcQBiAC4AUQB1AGUAcwB0AGkAbwBuAFAAcgBlACwAcQBiAC4AUwBlAGwAZQBjAHQAQwBvAHUAbgB0ACwAcQBiAC4AQwBvAHIAcgBlAGMAdABDAG8AdQBuAHQALABxAGIALgBCAGEAbgBrAFQAeQBwAGUALAB1AHMALgB1AHMAZQByAGMAbwBkAGUA");
@@ -393,7 +393,7 @@ namespace DataAccess
         /// <summary>
         /// 方法:通过类变量和排序获取题目信息(重载方法)
         /// </summary>
-        public DataSet GetRequisitionPageByMode(AccountRecord question, int pageIndex, int pageSize, string orderBy, LevelState mode)
+        public DataSet GetPage(AccountRecord question, int pageIndex, int pageSize, string orderBy, LevelState mode)
         {
             StatementBuilder builder = statements;
             string columns = TextCodec.DecodeBase64("cQBiAC4AUQB1AGUAcwB0AGkAbwBuAEIAYQBuAGsASQBEACwAcQBiAC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEACwAcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATgBhAG0AZQAsAHEAYgAuAFMAdABhAHQAZQBJAEQALABzAHQALgBTAHQAYQB0AGUATgBhAG0AZQAsAHEAYgAuAEsAbgBvAHcAbABlAGQAZwBlAEkARAAsAGsAbAAuAEsAbgBvAHcAbABlAGQAZwBlAE4AYQBtAGUALABxAGIALgBEAGkAZgBmAGkAYwB1AGwAdAB5AEkARAAsAGQAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkATgBhAG0AZQAsAHEAYgAuAFMAdQBiAGoAZQBjAHQASQBEACwAcwBqAC4AUwB1AGIAagBlAGMAdABOAGEAbQBlACwAcQBiAC4AUQB1AGUAcwB0AGkAbwBuAFAAcgBlACwAcQBiAC4AUwBlAGwAZQBjAHQAQwBvAHUAbgB0ACwAcQBiAC4AQwBvAHIAcgBlAGMAdABDAG8AdQBuAHQALABxAGIALgBCAGEAbgBrAFQAeQBwAGUA");
@@ -405,7 +405,7 @@ namespace DataAccess
         /// <summary>
         /// 方法:通过类变量获取导出题目信息
         /// </summary>
-        public DataSet GetRequisitions(AccountRecord question)
+        public DataSet GetList(AccountRecord question)
         {
             string columns = TextCodec.DecodeBase64("cQBiAC4AUQB1AGUAcwB0AGkAbwBuAEIAYQBuAGsASQBEACwAcQBiAC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEACwAcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATgBhAG0AZQAsAHEAYgAuAFMAdABhAHQAZQBJAEQALABzAHQALgBTAHQAYQB0AGUATgBhAG0AZQAsAHEAYgAuAEsAbgBvAHcAbABlAGQAZwBlAEkARAAsAGsAbAAuAEsAbgBvAHcAbABlAGQAZwBlAE4AYQBtAGUALABxAGIALgBEAGkAZgBmAGkAYwB1AGwAdAB5AEkARAAsAGQAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkATgBhAG0AZQAsAHEAYgAuAFMAdQBiAGoAZQBjAHQASQBEACwAcwBqAC4AUwB1AGIAagBlAGMAdABOAGEAbQBlACwAcQBiAC4AUQB1AGUAcwB0AGkAbwBuAFAAcgBlACwAcQBiAC4AUwBlAGwAZQBjAHQAQwBvAHUAbgB0ACwAcQBiAC4AQwBvAHIAcgBlAGMAdABDAG8AdQBuAHQALABxAGIALgBCAGEAbgBrAFQAeQBwAGUALABxAGIALgBiAGUAbABvAG4AZwBRAHUAZQBzAHQAaQBvAG4AQgBhAG4AawBJAEQA");
             string tables = TextCodec.DecodeBase64("UwBOAEUAXwBRAHUAZQBzAHQAaQBvAG4AQgBhAG4AawAgAHEAYgAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlACAAcQB0ACAAbwBuACAAcQBiAC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEAD0AcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8AUwB0AGEAdABlACAAcwB0ACAAbwBuACAAcQBiAC4AUwB0AGEAdABlAEkARAA9AHMAdAAuAFMAdABhAHQAZQBJAEQAIABpAG4AbgBlAHIAIABqAG8AaQBuACAAUwBOAEQAXwBLAG4AbwB3AGwAZQBkAGcAZQAgAGsAbAAgAG8AbgAgAHEAYgAuAEsAbgBvAHcAbABlAGQAZwBlAEkARAA9AGsAbAAuAEsAbgBvAHcAbABlAGQAZwBlAEkARAAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAEQAaQBmAGYAaQBjAHUAbAB0AHkAIABkAHQAIABvAG4AIABxAGIALgBEAGkAZgBmAGkAYwB1AGwAdAB5AEkARAA9AGQAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkASQBEACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8AUwB1AGIAagBlAGMAdAAgAHMAagAgAG8AbgAgAHEAYgAuAFMAdQBiAGoAZQBjAHQASQBEAD0AcwBqAC4AUwB1AGIAagBlAGMAdABJAEQA");
@@ -416,21 +416,21 @@ namespace DataAccess
         /// <summary>
         /// 方法:按所属题库获取题目
         /// </summary>
-        public DataSet GetRequisitionsSorted(string belongQuestionBankId)
+        public DataSet GetListByBelongQuestionBank(string belongQuestionBankId)
         {
             SqlParameter[] parameters = {
                 new SqlParameter("@BelongQuestionBankID", belongQuestionBankId)};
             return statements.QueryQuestionDataSet(TextCodec.DecodeBase64("cQBiAC4AUQB1AGUAcwB0AGkAbwBuAEIAYQBuAGsASQBEACwAcQBiAC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEACwAcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATgBhAG0AZQAsAHEAYgAuAFMAdABhAHQAZQBJAEQALABzAHQALgBTAHQAYQB0AGUATgBhAG0AZQAsAHEAYgAuAEsAbgBvAHcAbABlAGQAZwBlAEkARAAsAHEAYgAuAEQAaQBmAGYAaQBjAHUAbAB0AHkASQBEACwAcQBiAC4AUwB1AGIAagBlAGMAdABJAEQALABxAGIALgBRAHUAZQBzAHQAaQBvAG4AUAByAGUALABxAGIALgBTAGUAbABlAGMAdABDAG8AdQBuAHQALABxAGIALgBDAG8AcgByAGUAYwB0AEMAbwB1AG4AdAAsAHEAYgAuAEIAYQBuAGsAVAB5AHAAZQAsAHEAYgAuAGIAZQBsAG8AbgBnAFEAdQBlAHMAdABpAG8AbgBCAGEAbgBrAEkARAAsAHEAYgAuAFEAdQBlAHMAdABpAG8AbgBTAGMAbwByAGUA"), TextCodec.DecodeBase64("UwBOAEUAXwBRAHUAZQBzAHQAaQBvAG4AQgBhAG4AawAgAHEAYgAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlACAAcQB0ACAAbwBuACAAcQBiAC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEAD0AcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEACAAbABlAGYAdAAgAGoAbwBpAG4AIABTAE4ARABfAFMAdABhAHQAZQAgAHMAdAAgAG8AbgAgAHEAYgAuAFMAdABhAHQAZQBJAEQAPQBzAHQALgBTAHQAYQB0AGUASQBEAA=="), TextCodec.DecodeBase64("YgBlAGwAbwBuAGcAUQB1AGUAcwB0AGkAbwBuAEIAYQBuAGsASQBEAD0A") + "@BelongQuestionBankID" + TextCodec.DecodeBase64("IABvAHIAZABlAHIAIABiAHkAIABxAGIALgBzAG8AcgB0AG4AdQBtACAAZABlAHMAYwA="), parameters);
         }
 
-        public DataSet GetRequisitionsByFilter(string filter)
+        public DataSet GetListByFilter(string filter)
         {
             string columns = TextCodec.DecodeBase64("cQBiAC4AUQB1AGUAcwB0AGkAbwBuAEIAYQBuAGsASQBEACwAcQBiAC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEACwAcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATgBhAG0AZQAsAHEAYgAuAFMAdABhAHQAZQBJAEQALABzAHQALgBTAHQAYQB0AGUATgBhAG0AZQAsAHEAYgAuAEsAbgBvAHcAbABlAGQAZwBlAEkARAAsAGsAbAAuAEsAbgBvAHcAbABlAGQAZwBlAE4AYQBtAGUALABxAGIALgBEAGkAZgBmAGkAYwB1AGwAdAB5AEkARAAsAGQAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkATgBhAG0AZQAsAHEAYgAuAFMAdQBiAGoAZQBjAHQASQBEACwAcwBqAC4AUwB1AGIAagBlAGMAdABOAGEAbQBlACwAcQBiAC4AUQB1AGUAcwB0AGkAbwBuAFAAcgBlACwAcQBiAC4AUwBlAGwAZQBjAHQAQwBvAHUAbgB0ACwAcQBiAC4AQwBvAHIAcgBlAGMAdABDAG8AdQBuAHQALABxAGIALgBCAGEAbgBrAFQAeQBwAGUA");
             string tables = TextCodec.DecodeBase64("UwBOAEUAXwBRAHUAZQBzAHQAaQBvAG4AQgBhAG4AawAgAHEAYgAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlACAAcQB0ACAAbwBuACAAcQBiAC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEAD0AcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8AUwB0AGEAdABlACAAcwB0ACAAbwBuACAAcQBiAC4AUwB0AGEAdABlAEkARAA9AHMAdAAuAFMAdABhAHQAZQBJAEQAIABpAG4AbgBlAHIAIABqAG8AaQBuACAAUwBOAEQAXwBLAG4AbwB3AGwAZQBkAGcAZQAgAGsAbAAgAG8AbgAgAHEAYgAuAEsAbgBvAHcAbABlAGQAZwBlAEkARAA9AGsAbAAuAEsAbgBvAHcAbABlAGQAZwBlAEkARAAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAEQAaQBmAGYAaQBjAHUAbAB0AHkAIABkAHQAIABvAG4AIABxAGIALgBEAGkAZgBmAGkAYwB1AGwAdAB5AEkARAA9AGQAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkASQBEACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8AUwB1AGIAagBlAGMAdAAgAHMAagAgAG8AbgAgAHEAYgAuAFMAdQBiAGoAZQBjAHQASQBEAD0AcwBqAC4AUwB1AGIAagBlAGMAdABJAEQA");
             return statements.QueryQuestionDataSet(columns, tables, filter, null);
         }
 
-        public DataSet GetRequisitionsByBankId(string questionBankId)
+        public DataSet GetByQuestionBankId(string questionBankId)
         {
             string columns = TextCodec.DecodeBase64("cQBiAC4AUQB1AGUAcwB0AGkAbwBuAEIAYQBuAGsASQBEACwAcQBiAC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEACwAcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATgBhAG0AZQAsAHEAYgAuAFMAdABhAHQAZQBJAEQALABzAHQALgBTAHQAYQB0AGUATgBhAG0AZQAsAHEAYgAuAEsAbgBvAHcAbABlAGQAZwBlAEkARAAsAGsAbAAuAEsAbgBvAHcAbABlAGQAZwBlAE4AYQBtAGUALABxAGIALgBEAGkAZgBmAGkAYwB1AGwAdAB5AEkARAAsAGQAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkATgBhAG0AZQAsAHEAYgAuAFMAdQBiAGoAZQBjAHQASQBEACwAcwBqAC4AUwB1AGIAagBlAGMAdABOAGEAbQBlACwAcQBiAC4AUQB1AGUAcwB0AGkAbwBuAFAAcgBlACwAcQBiAC4AUwBlAGwAZQBjAHQAQwBvAHUAbgB0ACwAcQBiAC4AQwBvAHIAcgBlAGMAdABDAG8AdQBuAHQALABxAGIALgBCAGEAbgBrAFQAeQBwAGUA");
             string tables = TextCodec.DecodeBase64("UwBOAEUAXwBRAHUAZQBzAHQAaQBvAG4AQgBhAG4AawAgAHEAYgAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlACAAcQB0ACAAbwBuACAAcQBiAC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEAD0AcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8AUwB0AGEAdABlACAAcwB0ACAAbwBuACAAcQBiAC4AUwB0AGEAdABlAEkARAA9AHMAdAAuAFMAdABhAHQAZQBJAEQAIABpAG4AbgBlAHIAIABqAG8AaQBuACAAUwBOAEQAXwBLAG4AbwB3AGwAZQBkAGcAZQAgAGsAbAAgAG8AbgAgAHEAYgAuAEsAbgBvAHcAbABlAGQAZwBlAEkARAA9AGsAbAAuAEsAbgBvAHcAbABlAGQAZwBlAEkARAAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAEQAaQBmAGYAaQBjAHUAbAB0AHkAIABkAHQAIABvAG4AIABxAGIALgBEAGkAZgBmAGkAYwB1AGwAdAB5AEkARAA9AGQAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkASQBEACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8AUwB1AGIAagBlAGMAdAAgAHMAagAgAG8AbgAgAHEAYgAuAFMAdQBiAGoAZQBjAHQASQBEAD0AcwBqAC4AUwB1AGIAagBlAGMAdABJAEQA");
@@ -440,14 +440,13 @@ namespace DataAccess
             return statements.QueryQuestionDataSet(columns, tables, TextCodec.DecodeBase64("cQBiAC4AUQB1AGUAcwB0AGkAbwBuAEIAYQBuAGsASQBEACAAPQBAAFEAdQBlAHMAdABpAG8AbgBCAGEAbgBrAEkARAA="), parameters);
         }
 
-        public DataSet GetRequisitionsPaged(AccountRecord question, int pageIndex, int pageSize, string orderBy)
+        public DataSet GetPageRows(AccountRecord question, int pageIndex, int pageSize, string orderBy)
         {
             StatementBuilder builder = statements;
             string columns = TextCodec.DecodeBase64("cQBiAC4AUQB1AGUAcwB0AGkAbwBuAEIAYQBuAGsASQBEACwAcQBiAC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEACwAcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATgBhAG0AZQAsAHEAYgAuAFMAdABhAHQAZQBJAEQALABzAHQALgBTAHQAYQB0AGUATgBhAG0AZQAsAHEAYgAuAEsAbgBvAHcAbABlAGQAZwBlAEkARAAsAGsAbAAuAEsAbgBvAHcAbABlAGQAZwBlAE4AYQBtAGUALABxAGIALgBEAGkAZgBmAGkAYwB1AGwAdAB5AEkARAAsAGQAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkATgBhAG0AZQAsAHEAYgAuAFMAdQBiAGoAZQBjAHQASQBEACwAcwBqAC4AUwB1AGIAagBlAGMAdABOAGEAbQBlACwAcQBiAC4AUQB1AGUAcwB0AGkAbwBuAFAAcgBlACwAcQBiAC4AUwBlAGwAZQBjAHQAQwBvAHUAbgB0ACwAcQBiAC4AQwBvAHIAcgBlAGMAdABDAG8AdQBuAHQALABxAGIALgBCAGEAbgBrAFQAeQBwAGUA");
             string tables = TextCodec.DecodeBase64("UwBOAEUAXwBRAHUAZQBzAHQAaQBvAG4AQgBhAG4AawAgAHEAYgAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlACAAcQB0ACAAbwBuACAAcQBiAC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEAD0AcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8AUwB0AGEAdABlACAAcwB0ACAAbwBuACAAcQBiAC4AUwB0AGEAdABlAEkARAA9AHMAdAAuAFMAdABhAHQAZQBJAEQAIABpAG4AbgBlAHIAIABqAG8AaQBuACAAUwBOAEQAXwBLAG4AbwB3AGwAZQBkAGcAZQAgAGsAbAAgAG8AbgAgAHEAYgAuAEsAbgBvAHcAbABlAGQAZwBlAEkARAA9AGsAbAAuAEsAbgBvAHcAbABlAGQAZwBlAEkARAAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAEQAaQBmAGYAaQBjAHUAbAB0AHkAIABkAHQAIABvAG4AIABxAGIALgBEAGkAZgBmAGkAYwB1AGwAdAB5AEkARAA9AGQAdAAuAEQAaQBmAGYAaQBjAHUAbAB0AHkASQBEACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8AUwB1AGIAagBlAGMAdAAgAHMAagAgAG8AbgAgAHEAYgAuAFMAdQBiAGoAZQBjAHQASQBEAD0AcwBqAC4AUwB1AGIAagBlAGMAdABJAEQA");
             SqlCommandContext context = BuildQueryContext(question);
-            DataSet result = builder.QueryQuestionPageRows(columns, tables, context.WhereClause, context.Parameters, pageIndex, pageSize, orderBy);
-            return result;
+            return builder.QueryQuestionPageRows(columns, tables, context.WhereClause, context.Parameters, pageIndex, pageSize, orderBy);
         }
 
         /// <summary>
