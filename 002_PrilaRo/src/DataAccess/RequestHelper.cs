@@ -75,14 +75,14 @@ namespace DataAccess
         /// <summary>
         /// Returns the repository's QueryNextSubjectId result unchanged.
         /// </summary>
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.subjectRepository.QueryNextSubjectId();
         }
         /// <summary>
         /// Returns the repository's QueryMinSubjectId result unchanged.
         /// </summary>
-        public string GetLastError()
+        public string QueryMinSubjectId()
         {
             return this.subjectRepository.QueryMinSubjectId();
         }
@@ -92,7 +92,7 @@ namespace DataAccess
         /// <param name="pSubjectId"></param>
         /// <param name="intStep"></param>
         /// <param name="pFilter"></param>
-        public void ExecuteCommand(string pSubjectId, int intStep, string pFilter)
+        public void ChangeSortOrder(string pSubjectId, int intStep, string pFilter)
         {
             // With High the step reaches ChangeSortOrder as given; with any other value it is
             // negated, so a step of 2 becomes -2.
@@ -114,7 +114,7 @@ namespace DataAccess
         /// <param name="pSubjectId"></param>
         /// <param name="intStep"></param>
         /// <param name="pSubject"></param>
-        public void ExecuteCommand(string pSubjectId, int intStep, CustomerProfile pSubject)
+        public void ChangeSortOrder(string pSubjectId, int intStep, CustomerProfile pSubject)
         {
             // Same sort change as the string-filter overload, but the filter is the WhereClause
             // and Parameters from BuildCommandContext.
@@ -134,7 +134,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="pSubject"></param>
         /// <returns>成功返回空字符串，否则返回错误信息</returns>
-        public string SaveWithTransaction(CustomerProfile pSubject)
+        public string Insert(CustomerProfile pSubject)
         {
             // A non-empty string from this repository check is returned as the error before any
             // connection is opened or any field is filled.
@@ -213,7 +213,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="pSubject"></param>
         /// <returns>成功返回空字符串，否则返回错误信息</returns>
-        public string UpdateWithTransaction(CustomerProfile pSubject)
+        public string Update(CustomerProfile pSubject)
         {
             // This pre-check follows the same rule as on save: a non-empty answer is returned as
             // is and nothing is written.
@@ -289,37 +289,33 @@ namespace DataAccess
         /// </summary>
         /// <param name="pSubjectId"></param>
         /// <returns></returns>
-        public string ResolveName(string pSubjectId)
+        public string Delete(string pSubjectId)
         {
             // Deletes through the repository without a transaction here and returns its result
             // string unchanged.
-            string result = this.subjectRepository.DeleteSubject(pSubjectId);
-            return result;
+            return this.subjectRepository.DeleteSubject(pSubjectId);
         }
-        public string LookupValue(string pSubjectId, string pUserIds)
+        public string AssignSubjectUsers(string pSubjectId, string pUserIds)
         {
             // The subject is loaded by id before pUserIds are assigned through the repository. No
             // transaction is opened, and the repository's string is returned.
             CustomerProfile subject = this.subjectRepository.LoadSubject(pSubjectId);
-            string result = this.subjectRepository.AssignSubjectUsers(pSubjectId, pUserIds);
-            return result;
+            return this.subjectRepository.AssignSubjectUsers(pSubjectId, pUserIds);
         }
-        public string RemoveRecord(string pSubjectId, string pUserIds)
+        public string ReplaceSubjectUsers(string pSubjectId, string pUserIds)
         {
-            // This follows the same pattern as LookupValue, but hands pUserIds to
+            // This follows the same pattern as AssignSubjectUsers, but hands pUserIds to
             // ReplaceSubjectUsers.
             CustomerProfile subject = this.subjectRepository.LoadSubject(pSubjectId);
-            string result = this.subjectRepository.ReplaceSubjectUsers(pSubjectId, pUserIds);
-            return result;
+            return this.subjectRepository.ReplaceSubjectUsers(pSubjectId, pUserIds);
         }
-        public string InsertRecord(string pSubjectId, string pUserIds)
+        public string ReplaceEditableUsers(string pSubjectId, string pUserIds)
         {
             // This follows the same pattern, but hands pUserIds to ReplaceEditableUsers.
             CustomerProfile subject = this.subjectRepository.LoadSubject(pSubjectId);
-            string result = this.subjectRepository.ReplaceEditableUsers(pSubjectId, pUserIds);
-            return result;
+            return this.subjectRepository.ReplaceEditableUsers(pSubjectId, pUserIds);
         }
-        public CustomerProfile FindEntry(string pSubjectId)
+        public CustomerProfile Load(string pSubjectId)
         {
             // Returns the repository's CustomerProfile for the id unchanged.
             return this.subjectRepository.LoadSubject(pSubjectId);
@@ -329,13 +325,13 @@ namespace DataAccess
         /// </summary>
         /// <param name="pSubject"></param>
         /// <returns>数据条数</returns>
-        public string BuildQuery(CustomerProfile pSubject)
+        public string Count(CustomerProfile pSubject)
         {
             // The count is returned as the repository's string, not as a number.
             SqlCommandContext context = BuildCommandContext(pSubject);
             return this.subjectRepository.CountSubjects(context.WhereClause, context.Parameters);
         }
-        public DataSet LoadDataSet(CustomerProfile pSubject, int intDebut, int intFin)
+        public DataSet GetPage(CustomerProfile pSubject, int intDebut, int intFin)
         {
             // The fixed column list and joined table expression are shared by all four data-set
             // loads in this class.
@@ -355,7 +351,7 @@ namespace DataAccess
         /// <param name="pOrderTxt"></param>
         /// <param name="pOrderbyType"></param>
         /// <returns></returns>
-        public DataSet LoadDataSet(CustomerProfile pSubject, int intDebut, int intFin, string pOrderTxt, LevelState pOrderbyType)
+        public DataSet GetPage(CustomerProfile pSubject, int intDebut, int intFin, string pOrderTxt, LevelState pOrderbyType)
         {
             string sql = TextCodec.DecodeBase64("cwBqAC4AUwB1AGIAagBlAGMAdABJAEQALABzAGoALgBVAHMAZQByAEkARAAsAHUAcwAuAFUAcwBlAHIATgBhAG0AZQAsAHUAcwAuAFUAcwBlAHIAQwBvAGQAZQAsAHMAagAuAFMAdQBiAGoAZQBjAHQATgBhAG0AZQAsAHMAagAuAEUAZABpAHQAVABpAG0AZQAsAHMAagAuAEkAbgBUAGkAbQBlAA==");
             string tables = TextCodec.DecodeBase64("UwBOAEQAXwBTAHUAYgBqAGUAYwB0ACAAcwBqACAAbABlAGYAdAAgAGoAbwBpAG4AIABTAE4AUwBfAFUAcwBlAHIAIAB1AHMAIABvAG4AIABzAGoALgBVAHMAZQByAEkARAA9AHUAcwAuAFUAcwBlAHIASQBEAA==");
@@ -364,7 +360,7 @@ namespace DataAccess
             // the order text and order type.
             return this.subjectRepository.GetSubjectPage(sql, tables, context.WhereClause, context.Parameters, intDebut, intFin, pOrderTxt, pOrderbyType);
         }
-        public DataSet LoadDataSet(CustomerProfile pSubject)
+        public DataSet GetList(CustomerProfile pSubject)
         {
             string sql = TextCodec.DecodeBase64("cwBqAC4AUwB1AGIAagBlAGMAdABJAEQALABzAGoALgBVAHMAZQByAEkARAAsAHUAcwAuAFUAcwBlAHIATgBhAG0AZQAsAHUAcwAuAFUAcwBlAHIAQwBvAGQAZQAsAHMAagAuAFMAdQBiAGoAZQBjAHQATgBhAG0AZQAsAHMAagAuAEUAZABpAHQAVABpAG0AZQAsAHMAagAuAEkAbgBUAGkAbQBlAA==");
             string tables = TextCodec.DecodeBase64("UwBOAEQAXwBTAHUAYgBqAGUAYwB0ACAAcwBqACAAbABlAGYAdAAgAGoAbwBpAG4AIABTAE4AUwBfAFUAcwBlAHIAIAB1AHMAIABvAG4AIABzAGoALgBVAHMAZQByAEkARAA9AHUAcwAuAFUAcwBlAHIASQBEAA==");
@@ -382,17 +378,17 @@ namespace DataAccess
             // and order type.
             return this.subjectRepository.GetSubjectPageWithKey(sql, tables, context.WhereClause, context.Parameters, intDebut, intFin, pKey);
         }
-        public string EncryptValue(string pSubjectId)
+        public string GetSubjectUserIds(string pSubjectId)
         {
             // Returns the repository's GetSubjectUserIds string unchanged.
             return this.subjectRepository.GetSubjectUserIds(pSubjectId);
         }
-        public string DecryptValue(string pSubjectId)
+        public string GetEditableUserIds(string pSubjectId)
         {
             // Returns the repository's GetEditableUserIds string unchanged.
             return this.subjectRepository.GetEditableUserIds(pSubjectId);
         }
-        public string NormalizeValue(string pSubjectId)
+        public string GetJobJoinSubjectIds(string pSubjectId)
         {
             // Returns the repository's GetJobJoinSubjectIds string unchanged.
             return this.subjectRepository.GetJobJoinSubjectIds(pSubjectId);
