@@ -87,7 +87,7 @@ namespace DataAccess
         /// 得到新的主键编号.
         /// </summary>
         /// <returns></returns>
-        public string GetDatabaseName()
+        public string GetNewId()
         {
             return m_BaseComp.GetNextStateId();
         }
@@ -98,7 +98,7 @@ namespace DataAccess
         /// <param name="stateID">主键字段</param>
         /// <param name="step">移动的步长</param>
         /// <param name="strWhere">查询条件</param>
-        public void ExecuteStateUpdate( string stateID, int step, string strWhere )
+        public void ChangeSortOrder( string stateID, int step, string strWhere )
         {
             bool blnIsReverse = !( m_ParamLocation == LevelState.High );
             string str_TableName = TextCodec.DecodeBase64( "UwBOAEQAXwBTAHQAYQB0AGUAIABzAHQA" );
@@ -121,7 +121,7 @@ namespace DataAccess
         /// <param name="stateID">主键字段</param>
         /// <param name="step">移动的步长</param>
         /// <param name="stateInfo">查询条件</param>
-        public void ExecuteStateUpdate( string stateID, int step, PageSummary stateInfo )
+        public void ChangeSortOrder( string stateID, int step, PageSummary stateInfo )
         {
             SqlCommandContext myContext = BuildCommandContext( stateInfo );
             bool blnIsNormal = m_ParamLocation == LevelState.High;
@@ -144,7 +144,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="stateInfo"></param>
         /// <returns>执行成功返回空串；否则返回错误信息</returns>
-        public string RunQuery( PageSummary stateInfo )
+        public string Insert( PageSummary stateInfo )
         {
             if (string.IsNullOrEmpty( stateInfo.ParentID ))
             { stateInfo.ParentID = m_DefaultParentID.ToString(); }
@@ -177,7 +177,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="stateInfo"></param>
         /// <returns>执行成功返回空串；否则返回错误信息</returns>
-        public string RunInTransaction( PageSummary stateInfo )
+        public string Update( PageSummary stateInfo )
         {
             string strOut = m_BaseComp.BuildStateWhereSql( stateInfo );
             if (!string.IsNullOrEmpty( strOut ))
@@ -220,10 +220,9 @@ namespace DataAccess
         /// </summary>
         /// <param name="stateID">主键字段</param>
         /// <returns></returns>
-        public string GetStateName( string stateID )
+        public string Delete( string stateID )
         {
-            string strOut = m_BaseComp.DeleteState( stateID );
-            return strOut;
+            return m_BaseComp.DeleteState( stateID );
         }
 
         /// <summary>
@@ -241,7 +240,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="stateInfo">查询条件</param>
         /// <returns>返回记录数</returns>
-        public string SaveState( PageSummary stateInfo )
+        public string Count( PageSummary stateInfo )
         {
             SqlCommandContext myContext = BuildCommandContext( stateInfo );
             return m_BaseComp.CountStates( myContext.WhereSql, myContext.Parameters );
@@ -254,7 +253,7 @@ namespace DataAccess
         /// <param name="startIndex">开始记录数</param>
         /// <param name="endIndex">结束记录数</param>
         /// <returns></returns>
-        public DataSet QueryState( PageSummary stateInfo, int startIndex, int endIndex )
+        public DataSet GetPage( PageSummary stateInfo, int startIndex, int endIndex )
         {
             string str_Fields = TextCodec.DecodeBase64( "cwB0AC4AUwB0AGEAdABlAEkARAAsAHMAdAAuAFMAdABhAHQAZQBDAG8AZABlACwAcwB0AC4AUwB0AGEAdABlAE4AYQBtAGUA" );
             string str_TableName = TextCodec.DecodeBase64( "UwBOAEQAXwBTAHQAYQB0AGUAIABzAHQA" );
@@ -273,7 +272,7 @@ namespace DataAccess
         /// <param name="strOrder">排序字段</param>
         /// <param name="paramLocation">查询级别</param>
         /// <returns></returns>
-        public DataSet QueryState( PageSummary stateInfo, int startIndex, int endIndex, string strOrder,
+        public DataSet GetPage( PageSummary stateInfo, int startIndex, int endIndex, string strOrder,
             LevelState paramLocation )
         {
             string str_Fields = TextCodec.DecodeBase64( "cwB0AC4AUwB0AGEAdABlAEkARAAsAHMAdAAuAFMAdABhAHQAZQBDAG8AZABlACwAcwB0AC4AUwB0AGEAdABlAE4AYQBtAGUA" );
@@ -289,7 +288,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="stateInfo">查询条件</param>
         /// <returns></returns>
-        public DataSet QueryState( PageSummary stateInfo )
+        public DataSet GetList( PageSummary stateInfo )
         {
             string str_Fields = TextCodec.DecodeBase64( "cwB0AC4AUwB0AGEAdABlAEkARAAsAHMAdAAuAFMAdABhAHQAZQBDAG8AZABlACwAcwB0AC4AUwB0AGEAdABlAE4AYQBtAGUA" );
             string str_TableName = TextCodec.DecodeBase64( "UwBOAEQAXwBTAHQAYQB0AGUAIABzAHQA" );
@@ -313,7 +312,7 @@ namespace DataAccess
             string str_TableName = TextCodec.DecodeBase64( "UwBOAEQAXwBTAHQAYQB0AGUAIABzAHQA" );
             string str_Where = TextCodec.DecodeBase64( "cwB0AC4AUwB0AGEAdABlAEkARAAgAD0AQABTAHQAYQB0AGUASQBEAA==" );
             SqlParameter[] arr_SqlParameter = new SqlParameter[1];
-            arr_SqlParameter[0] = new SqlParameter( TextCodec.DecodeBase64( "QABTAHQAYQB0AGUASQBEAA==" ), (object)stateID );
+            arr_SqlParameter[0] = new SqlParameter( TextCodec.DecodeBase64( "QABTAHQAYQB0AGUASQBEAA==" ), stateID );
 
             return m_BaseComp.QueryDataSet( str_Fields, str_TableName, str_Where, arr_SqlParameter );
         }
@@ -349,8 +348,8 @@ namespace DataAccess
             if (!string.IsNullOrEmpty( stateInfo.StateCode ))
             {
                 SqlParameter myParameter = new SqlParameter( TextCodec.DecodeBase64( "QABTAHQAYQB0AGUAQwBvAGQAZQA=" ), SqlDbType.VarChar, 32 );
-                myParameter.Value = (object)stateInfo.StateCode;
-                arr_Parameters.Add( (object)myParameter );
+                myParameter.Value = stateInfo.StateCode;
+                arr_Parameters.Add( myParameter );
                 str_Where.Append( TextCodec.DecodeBase64( "IABhAG4AZAAgAHMAdAAuAFMAdABhAHQAZQBDAG8AZABlACAAbABpAGsAZQAgACcA" ) + m_SqlString[12] + TextCodec.DecodeBase64( "" ) );
             }
 
@@ -369,10 +368,10 @@ namespace DataAccess
         #endregion
 
         #region The names the pages call these members by
-        public string GetCount(PageSummary record) { return this.SaveState(record); }
-        public DataSet GetList(PageSummary record, int pageIndex, int pageSize) { return this.QueryState(record, pageIndex, pageSize); }
+        public string GetCount(PageSummary record) { return this.Count(record); }
+        public DataSet GetList(PageSummary record, int pageIndex, int pageSize) { return this.GetPage(record, pageIndex, pageSize); }
         public PageSummary SelectObj(string id) { return this.LoadState(id); }
-        public void MoveToSort(string id, int step, PageSummary record) { this.ExecuteStateUpdate(id, step, record); }
+        public void MoveToSort(string id, int step, PageSummary record) { this.ChangeSortOrder(id, step, record); }
         #endregion
     }
 }
