@@ -44,7 +44,7 @@ namespace DataAccess
 
         #region 执行命令
 
-        public void WriteLog(string id, int step, string whereClause)
+        public void ChangeSortOrder(string id, int step, string whereClause)
         {
             if (levelState == LevelState.High)
                 QueryBuilder.UpdateSortOrder(TextCodec.DecodeBase64("UwBOAEwAXwBVAHMAZQByAE4AZQB0AE0AbwBuAGUAeQBMAG8AZwAgAHUAbgBsAA=="), TextCodec.DecodeBase64("VQBzAGUAcgBOAGUAdABNAG8AbgBlAHkATABvAGcASQBEAA=="), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, whereClause);
@@ -52,7 +52,7 @@ namespace DataAccess
                 QueryBuilder.UpdateSortOrder(TextCodec.DecodeBase64("UwBOAEwAXwBVAHMAZQByAE4AZQB0AE0AbwBuAGUAeQBMAG8AZwAgAHUAbgBsAA=="), TextCodec.DecodeBase64("VQBzAGUAcgBOAGUAdABNAG8AbgBlAHkATABvAGcASQBEAA=="), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, whereClause);
         }
 
-        public void WriteLog(string id, int step, SessionRecord record)
+        public void ChangeSortOrder(string id, int step, SessionRecord record)
         {
             SqlCommandContext context = BuildConditions(record);
             if (levelState == LevelState.High)
@@ -102,19 +102,18 @@ namespace DataAccess
 
         #endregion
 
-        #region ResolveValue
+        #region Delete
 
-        public string ResolveValue(string id)
+        public string Delete(string id)
         {
-            string result = repository.DeleteLogById(null, id);
-            return result;
+            return repository.DeleteLogById(null, id);
         }
 
         #endregion
 
-        #region BuildCommaList
+        #region ExecuteBatch
 
-        public string BuildCommaList(string idList, string value)
+        public string ExecuteBatch(string idList, string value)
         {
             #region Validation
             if (string.IsNullOrEmpty(value))
@@ -167,24 +166,24 @@ namespace DataAccess
                 finally
                 {
                     if (sqlConnection != null)
-                        (sqlConnection as IDisposable).Dispose();
+                        sqlConnection.Dispose();
                 }
             }
         }
 
         #endregion
 
-        #region FindUser
+        #region Load
 
-        public SessionRecord FindUser(string id)
+        public SessionRecord Load(string id)
         {
             return repository.LoadLog(id);
         }
         #endregion
 
-        #region RunCommand
+        #region Count
 
-        public string RunCommand(SessionRecord record)
+        public string Count(SessionRecord record)
         {
             SqlCommandContext context = BuildConditions(record);
             return repository.CountLogs(context.WhereClause, context.Parameters);
@@ -192,8 +191,8 @@ namespace DataAccess
 
         #endregion
 
-        #region QueryUsers
-        public DataSet QueryUsers(SessionRecord record, int pageIndex, int pageSize)
+        #region GetPage
+        public DataSet GetPage(SessionRecord record, int pageIndex, int pageSize)
         {
             string fields = TextCodec.DecodeBase64("dQBuAGwALgBVAHMAZQByAE4AZQB0AE0AbwBuAGUAeQBMAG8AZwBJAEQALAB1AG4AbAAuAFUAbgBpAHQAQwBvAGQAZQAsAHUAbgAuAFUAbgBpAHQATgBhAG0AZQAsAHUAbgBsAC4AVQBzAGUAcgBJAEQALAB1AHMALgBVAHMAZQByAE4AYQBtAGUALAB1AHMALgBVAHMAZQByAEMAbwBkAGUALAB1AG4AbAAuAFUAcABkAGEAdABlAFQAaQBtAGUALAB1AG4AbAAuAFUAcABkAGEAdABlAE0AbwBuAGUAeQAsAHUAbgBsAC4AQgBlAGYAbwByAGUATQBvAG4AZQB5ACwAdQBuAGwALgBBAGYAdABlAHIATQBvAG4AZQB5ACwAdQBuAGwALgBPAHAAZQByAGEAdABvAHIAVQBzAGUAcgBOAGEAbQBlACwAdQBuAGwALgBNAGUAbQBvACwAdQBuAGwALgBVAHAAZABhAHQAZQBUAHkAcABlAA==");
             string tables = TextCodec.DecodeBase64("UwBOAEwAXwBVAHMAZQByAE4AZQB0AE0AbwBuAGUAeQBMAG8AZwAgAHUAbgBsACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBTAF8AVQBuAGkAdAAgAHUAbgAgAG8AbgAgAHUAbgBsAC4AVQBuAGkAdABDAG8AZABlAD0AdQBuAC4AVQBuAGkAdABDAG8AZABlACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBTAF8AVQBzAGUAcgAgAHUAcwAgAG8AbgAgAHUAbgBsAC4AVQBzAGUAcgBJAEQAPQB1AHMALgBVAHMAZQByAEkARAA=");
@@ -205,7 +204,7 @@ namespace DataAccess
         /// 根据条件分页查询用户余额记录
         /// </summary>
         /// <returns></returns>
-        public DataSet QueryUsers(SessionRecord record, int pageIndex, int pageSize, string orderField, LevelState state)
+        public DataSet GetPage(SessionRecord record, int pageIndex, int pageSize, string orderField, LevelState state)
         {
             string fields = TextCodec.DecodeBase64("dQBuAGwALgBVAHMAZQByAE4AZQB0AE0AbwBuAGUAeQBMAG8AZwBJAEQALAB1AG4AbAAuAFUAbgBpAHQAQwBvAGQAZQAsAHUAbgAuAFUAbgBpAHQATgBhAG0AZQAsAHUAbgBsAC4AVQBzAGUAcgBJAEQALAB1AHMALgBVAHMAZQByAE4AYQBtAGUALAB1AHMALgBVAHMAZQByAEMAbwBkAGUALAB1AG4AbAAuAFUAcABkAGEAdABlAFQAaQBtAGUALAB1AG4AbAAuAFUAcABkAGEAdABlAE0AbwBuAGUAeQAsAHUAbgBsAC4AQgBlAGYAbwByAGUATQBvAG4AZQB5ACwAdQBuAGwALgBBAGYAdABlAHIATQBvAG4AZQB5ACwAdQBuAGwALgBPAHAAZQByAGEAdABvAHIAVQBzAGUAcgBOAGEAbQBlACwAdQBuAGwALgBNAGUAbQBvACwAdQBuAGwALgBVAHAAZABhAHQAZQBUAHkAcABlAA==");
             string tables = TextCodec.DecodeBase64("UwBOAEwAXwBVAHMAZQByAE4AZQB0AE0AbwBuAGUAeQBMAG8AZwAgAHUAbgBsACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBTAF8AVQBuAGkAdAAgAHUAbgAgAG8AbgAgAHUAbgBsAC4AVQBuAGkAdABDAG8AZABlAD0AdQBuAC4AVQBuAGkAdABDAG8AZABlACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBTAF8AVQBzAGUAcgAgAHUAcwAgAG8AbgAgAHUAbgBsAC4AVQBzAGUAcgBJAEQAPQB1AHMALgBVAHMAZQByAEkARAA=");
@@ -214,13 +213,13 @@ namespace DataAccess
         }
         #endregion
 
-        #region QueryUsersAll
+        #region GetList
 
         /// <summary>
         /// 根据条件查询用户余额记录
         /// </summary>
         /// <returns></returns>
-        public DataSet QueryUsers(SessionRecord record)
+        public DataSet GetList(SessionRecord record)
         {
             string fields = TextCodec.DecodeBase64("dQBuAGwALgBVAHMAZQByAE4AZQB0AE0AbwBuAGUAeQBMAG8AZwBJAEQALAB1AG4AbAAuAFUAbgBpAHQAQwBvAGQAZQAsAHUAbgAuAFUAbgBpAHQATgBhAG0AZQAsAHUAbgBsAC4AVQBzAGUAcgBJAEQALAB1AHMALgBVAHMAZQByAE4AYQBtAGUALAB1AHMALgBVAHMAZQByAEMAbwBkAGUALAB1AG4AbAAuAFUAcABkAGEAdABlAFQAaQBtAGUALAB1AG4AbAAuAFUAcABkAGEAdABlAE0AbwBuAGUAeQAsAHUAbgBsAC4AQgBlAGYAbwByAGUATQBvAG4AZQB5ACwAdQBuAGwALgBBAGYAdABlAHIATQBvAG4AZQB5ACwAdQBuAGwALgBPAHAAZQByAGEAdABvAHIAVQBzAGUAcgBOAGEAbQBlACwAdQBuAGwALgBNAGUAbQBvACwAdQBuAGwALgBVAHAAZABhAHQAZQBUAHkAcABlAA==");
             string tables = TextCodec.DecodeBase64("UwBOAEwAXwBVAHMAZQByAE4AZQB0AE0AbwBuAGUAeQBMAG8AZwAgAHUAbgBsACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBTAF8AVQBuAGkAdAAgAHUAbgAgAG8AbgAgAHUAbgBsAC4AVQBuAGkAdABDAG8AZABlAD0AdQBuAC4AVQBuAGkAdABDAG8AZABlACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBTAF8AVQBzAGUAcgAgAHUAcwAgAG8AbgAgAHUAbgBsAC4AVQBzAGUAcgBJAEQAPQB1AHMALgBVAHMAZQByAEkARAA=");
