@@ -37,12 +37,12 @@ namespace DataAccess
         {
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return _dac.GetNextQuestionTypeId();
         }
 
-        public void ExecuteUpdate(string pKeyValue, int pSortNum, string pWhere)
+        public void ChangeSortOrder(string pKeyValue, int pSortNum, string pWhere)
         {
             string strBaseTable = TextCodec.DecodeBase64("UwBOAEQAXwBRAHUAZQBzAHQAaQBvAG4AVAB5AHAAZQAgAHEAdAA=");
             string strKeyColumn = TextCodec.DecodeBase64("UQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEAA==");
@@ -58,7 +58,7 @@ namespace DataAccess
             }
         }
 
-        public void ExecuteUpdateRequest(string pKeyValue, int pSortNum, DetailRecord tHSQUESTIONTYPE)
+        public void ChangeSortOrder(string pKeyValue, int pSortNum, DetailRecord tHSQUESTIONTYPE)
         {
             SqlCommandContext parms = ToData(tHSQUESTIONTYPE);
             string strBaseTable = TextCodec.DecodeBase64("UwBOAEQAXwBRAHUAZQBzAHQAaQBvAG4AVAB5AHAAZQAgAHEAdAA=");
@@ -75,7 +75,7 @@ namespace DataAccess
             }
         }
 
-        public string SelectValue(DetailRecord tHSEARCH)
+        public string Insert(DetailRecord tHSEARCH)
         {
             string xPK = _dac.CheckQuestionTypeForSave(tHSEARCH);
             if (string.IsNullOrEmpty(xPK))
@@ -86,8 +86,7 @@ namespace DataAccess
 
                     try
                     {
-                        string strErr = _dac.InsertQuestionType(cnn, tHSEARCH);
-                        return strErr;
+                        return _dac.InsertQuestionType(cnn, tHSEARCH);
                     }
                     catch (Exception ex)
                     {
@@ -105,7 +104,7 @@ namespace DataAccess
             }
         }
 
-        public string ExecuteInTransaction(DetailRecord tHSEARCH)
+        public string Update(DetailRecord tHSEARCH)
         {
             string xPK = _dac.CheckQuestionTypeForUpdate(tHSEARCH);
             if (string.IsNullOrEmpty(xPK))
@@ -151,13 +150,12 @@ namespace DataAccess
             }
         }
 
-        public string ResolveName(string sQUESTIONTYPEID)
+        public string Delete(string sQUESTIONTYPEID)
         {
-            string xRet = _dac.DeleteQuestionType(sQUESTIONTYPEID);
-            return xRet;
+            return _dac.DeleteQuestionType(sQUESTIONTYPEID);
         }
 
-        public string BuildDelimitedList(string pLabID, string pSortNum)
+        public string ExecuteBatch(string pLabID, string pSortNum)
         {
             if (string.IsNullOrEmpty(pSortNum))
             {
@@ -215,18 +213,18 @@ namespace DataAccess
         }
 
 
-        public DetailRecord LoadQueryInfo(string sQUESTIONTYPEID)
+        public DetailRecord Load(string sQUESTIONTYPEID)
         {
             return _dac.GetQuestionType(sQUESTIONTYPEID);
         }
 
-        public string BuildCommandText(DetailRecord tHSQUESTIONTYPE)
+        public string Count(DetailRecord tHSQUESTIONTYPE)
         {
             SqlCommandContext parms = ToData(tHSQUESTIONTYPE);
             return _dac.CountQuestionTypes(parms.x5141b2043a660939, parms.x092f17d2283b599b);
         }
 
-        public DataSet SelectDataSet(DetailRecord tHSQUESTIONTYPE, int iFrom, int iCount)
+        public DataSet GetPage(DetailRecord tHSQUESTIONTYPE, int iFrom, int iCount)
         {
             string strMainSQL = TextCodec.DecodeBase64("cQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEACwAcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATgBhAG0AZQAsAHEAdAAuAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlAFMAdQBmAGYAaQB4ACwAcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATQBlAG0AbwA=");
             string strBaseTable = TextCodec.DecodeBase64("UwBOAEQAXwBRAHUAZQBzAHQAaQBvAG4AVAB5AHAAZQAgAHEAdAA=");
@@ -234,7 +232,7 @@ namespace DataAccess
             return _dac.LoadQuestionTypeDataSet(strMainSQL, strBaseTable, parms.x5141b2043a660939, parms.x092f17d2283b599b, iFrom, iCount, TextCodec.DecodeBase64("UQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEAA=="), _level);
         }
 
-        public DataSet SelectDataSetWithKind(DetailRecord tHSQUESTIONTYPE, int iFrom, int iCount, string sSortColumn, LevelState iSortType)
+        public DataSet GetPage(DetailRecord tHSQUESTIONTYPE, int iFrom, int iCount, string sSortColumn, LevelState iSortType)
         {
             string strMainSQL = TextCodec.DecodeBase64("cQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEACwAcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATgBhAG0AZQAsAHEAdAAuAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlAFMAdQBmAGYAaQB4ACwAcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATQBlAG0AbwA=");
             string strBaseTable = TextCodec.DecodeBase64("UwBOAEQAXwBRAHUAZQBzAHQAaQBvAG4AVAB5AHAAZQAgAHEAdAA=");
@@ -242,7 +240,7 @@ namespace DataAccess
             return _dac.LoadQuestionTypeDataSet(strMainSQL, strBaseTable, parms.x5141b2043a660939, parms.x092f17d2283b599b, iFrom, iCount, sSortColumn, iSortType);
         }
 
-        public DataSet SelectAllDataSet(DetailRecord tHSQUESTIONTYPE)
+        public DataSet GetList(DetailRecord tHSQUESTIONTYPE)
         {
             string strMainSQL = TextCodec.DecodeBase64("cQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUASQBEACwAcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATgBhAG0AZQAsAHEAdAAuAFEAdQBlAHMAdABpAG8AbgBUAHkAcABlAFMAdQBmAGYAaQB4ACwAcQB0AC4AUQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUATQBlAG0AbwA=");
             string strBaseTable = TextCodec.DecodeBase64("UwBOAEQAXwBRAHUAZQBzAHQAaQBvAG4AVAB5AHAAZQAgAHEAdAA=");
@@ -317,12 +315,12 @@ namespace DataAccess
         /// <summary>Adds the type when it has no id it had (OLDTYPEID), else changes it.</summary>
         public string InsertOrUpdateItem(DetailRecord record)
         {
-            return string.IsNullOrEmpty(record.OLDTYPEID) ? this.SelectValue(record) : this.ExecuteInTransaction(record);
+            return string.IsNullOrEmpty(record.OLDTYPEID) ? this.Insert(record) : this.Update(record);
         }
-        public string GetRecordCount(DetailRecord record) { return this.BuildCommandText(record); }
-        public DataSet GetList(DetailRecord record, int pageIndex, int pageSize) { return this.SelectDataSet(record, pageIndex, pageSize); }
-        public DetailRecord GetModelByType(string id) { return this.LoadQueryInfo(id); }
-        public void SortList(string id, int step, DetailRecord record) { this.ExecuteUpdateRequest(id, step, record); }
+        public string GetRecordCount(DetailRecord record) { return this.Count(record); }
+        public DataSet GetList(DetailRecord record, int pageIndex, int pageSize) { return this.GetPage(record, pageIndex, pageSize); }
+        public DetailRecord GetModelByType(string id) { return this.Load(id); }
+        public void SortList(string id, int step, DetailRecord record) { this.ChangeSortOrder(id, step, record); }
         #endregion
     }
 }

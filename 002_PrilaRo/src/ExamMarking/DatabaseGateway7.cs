@@ -29,22 +29,22 @@ namespace ExamMarking
         /// <summary>Changes the question type whose id was strQuestionTypeIDHide.</summary>
         public string RunInTransaction(DataRequest request)
         {
-            return this.ExecuteInTransaction(ToRecord(request));
+            return this.Update(ToRecord(request));
         }
 
         public string ExecuteScalar(DataRequest request)
         {
-            return this.BuildCommandText(ToRecord(request));
+            return this.Count(ToRecord(request));
         }
 
         public DataSet FetchDataSet(DataRequest request, int pageIndex, int pageSize)
         {
-            return this.SelectDataSet(ToRecord(request), pageIndex, pageSize);
+            return this.GetPage(ToRecord(request), pageIndex, pageSize);
         }
 
         public DataRequest BuildRequest(string questionTypeId)
         {
-            global::Models2.DetailRecord record = this.LoadQueryInfo(questionTypeId);
+            global::Models2.DetailRecord record = this.Load(questionTypeId);
             DataRequest request = new DataRequest();
             request.strQuestionTypeID = record.TYPEID;
             request.strQuestionTypeIDHide = record.OLDTYPEID;
@@ -54,7 +54,7 @@ namespace ExamMarking
 
         public void SaveRecord(string questionTypeId, int step, DataRequest condition)
         {
-            this.ExecuteUpdateRequest(questionTypeId, step, ToRecord(condition));
+            this.ChangeSortOrder(questionTypeId, step, ToRecord(condition));
         }
 
         private static global::Models2.DetailRecord ToRecord(DataRequest request)
