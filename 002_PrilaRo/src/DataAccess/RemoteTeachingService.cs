@@ -51,7 +51,7 @@ namespace DataAccess
 
         public string GetConnectionString()
         {
-            return Helper.GetConnectionString(
+            return Helper.GetScalar(
                 null);
         }
 
@@ -115,7 +115,7 @@ namespace DataAccess
         /// <returns>添加成功时返回""或编号</returns>
         public string SaveWithTransaction(ServerProfile info)
         {
-            string Temp = Helper.CheckNewRecord(null, info);
+            string Temp = Helper.ValidateInsert(null, info);
             if (!string.IsNullOrEmpty(Temp))
             {
                 return Temp;
@@ -131,11 +131,11 @@ namespace DataAccess
             SqlTransaction st = conn.BeginTransaction();
             try
             {
-                string res = Helper.SaveWithTransaction(st, null, info);
+                string res = Helper.Insert(st, null, info);
                 string savedId = res;
                 if (!IsFailure(res))
                 {
-                    res = Helper.RemoveEntry(st, res, info.ObsoleteEntries, TextCodec.Decode("LQAxAA=="));
+                    res = Helper.ReplaceUsers(st, res, info.ObsoleteEntries, TextCodec.Decode("LQAxAA=="));
                 }
                 if (!IsFailure(res))
                 {
@@ -167,7 +167,7 @@ namespace DataAccess
         /// <returns>保存成功时返回""</returns>
         public string SaveWithTimestamp(ServerProfile info)
         {
-            string Temp = Helper.CheckRecord(null, info);
+            string Temp = Helper.ValidateUpdate(null, info);
             if (!string.IsNullOrEmpty(Temp))
             {
                 return Temp;
@@ -188,10 +188,10 @@ namespace DataAccess
             SqlTransaction st = conn.BeginTransaction();
             try
             {
-                string res = Helper.SaveWithTimestamp(st, null, info);
+                string res = Helper.Update(st, null, info);
                 if (string.IsNullOrEmpty(res))
                 {
-                    res = Helper.RemoveEntry(st, info.RemoteTeachingId, info.ObsoleteEntries, info.OriginalRemoteTeachingId);
+                    res = Helper.ReplaceUsers(st, info.RemoteTeachingId, info.ObsoleteEntries, info.OriginalRemoteTeachingId);
                 }
                 if (string.IsNullOrEmpty(res))
                 {
@@ -224,14 +224,14 @@ namespace DataAccess
 
         public string ReadString(string RemoteTestingID)
         {
-            string Temp = Helper.ReadString(RemoteTestingID);
+            string Temp = Helper.Delete(RemoteTestingID);
             return Temp;
         }
 
         public string RemoveEntry(string RemoteTestingID, string entryId)
         {
             Helper.LoadRecord(null, RemoteTestingID);
-            string Temp = Helper.RemoveEntry(RemoteTestingID, entryId);
+            string Temp = Helper.ReplaceUsers(RemoteTestingID, entryId);
             return Temp;
         }
 
@@ -243,7 +243,7 @@ namespace DataAccess
         public string RunScalar(ServerProfile info)
         {
             SqlCommandContext re = BuildQueryContext(info);
-            return Helper.RunScalar((SqlTransaction)null, re.SqlWhere, re.Parameters);
+            return Helper.Count((SqlTransaction)null, re.SqlWhere, re.Parameters);
         }
 
         /// <summary>
@@ -303,7 +303,7 @@ namespace DataAccess
 
         public string ReadName(string RemoteTestingID)
         {
-            return Helper.ReadName(RemoteTestingID);
+            return Helper.GetUserIds(RemoteTestingID);
         }
 
         private static bool IsFailure(string res)

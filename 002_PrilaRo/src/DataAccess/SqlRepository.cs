@@ -11,42 +11,42 @@ namespace DataAccess
     /// </summary>
     public class SqlRepository : global::UserDataAccess.ReportStore2
     {
-        public string GetConnectionString(SqlTransaction transaction)
+        public string GetScalar(SqlTransaction transaction)
         {
             return this.RunScalarQuery(transaction);
         }
 
         /// <summary>Before adding.</summary>
-        public string CheckNewRecord(SqlTransaction transaction, ServerProfile info)
+        public string ValidateInsert(SqlTransaction transaction, ServerProfile info)
         {
             return this.ValidateRecord(transaction, ToInfo(info));
         }
 
         /// <summary>Before changing.</summary>
-        public string CheckRecord(SqlTransaction transaction, ServerProfile info)
+        public string ValidateUpdate(SqlTransaction transaction, ServerProfile info)
         {
             return this.ValidateRecordUpdate(transaction, ToInfo(info));
         }
 
         /// <summary>Adds the remote teaching; returns its id or the message.</summary>
-        public string SaveWithTransaction(SqlTransaction transaction, SqlConnection connection, ServerProfile info)
+        public string Insert(SqlTransaction transaction, SqlConnection connection, ServerProfile info)
         {
             return this.SaveRecord(transaction, connection, ToInfo(info));
         }
 
         /// <summary>Changes the remote teaching whose id was OriginalRemoteTeachingId.</summary>
-        public string SaveWithTimestamp(SqlTransaction transaction, SqlConnection connection, ServerProfile info)
+        public string Update(SqlTransaction transaction, SqlConnection connection, ServerProfile info)
         {
             return this.UpdateRecord(transaction, connection, ToInfo(info));
         }
 
         /// <summary>Replaces the users of previousId by the comma separated userIds.</summary>
-        public string RemoveEntry(SqlTransaction transaction, string remoteTeachingId, string userIds, string previousId)
+        public string ReplaceUsers(SqlTransaction transaction, string remoteTeachingId, string userIds, string previousId)
         {
             return this.ExecuteNestedTransaction(transaction, remoteTeachingId, userIds, previousId);
         }
 
-        public string RemoveEntry(string remoteTeachingId, string userIds)
+        public string ReplaceUsers(string remoteTeachingId, string userIds)
         {
             return this.ExecuteNestedTransaction(remoteTeachingId, userIds);
         }
@@ -71,13 +71,13 @@ namespace DataAccess
         }
 
         /// <summary>Deletes the remote teaching.</summary>
-        public string ReadString(string remoteTeachingId)
+        public string Delete(string remoteTeachingId)
         {
             return this.RunInNewTransaction(remoteTeachingId);
         }
 
         /// <summary>The comma separated ids of its users.</summary>
-        public string ReadName(string remoteTeachingId)
+        public string GetUserIds(string remoteTeachingId)
         {
             return this.GetUserIdList(remoteTeachingId);
         }
@@ -107,7 +107,7 @@ namespace DataAccess
             return info;
         }
 
-        public string RunScalar(SqlTransaction transaction, string where, SqlParameter[] parameters)
+        public string Count(SqlTransaction transaction, string where, SqlParameter[] parameters)
         {
             return this.CountRecordsWithParameters(transaction, where, parameters);
         }
