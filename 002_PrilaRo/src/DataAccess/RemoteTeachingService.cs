@@ -49,7 +49,7 @@ namespace DataAccess
         {
         }
 
-        public string GetConnectionString()
+        public string GetScalar()
         {
             return Helper.GetScalar(
                 null);
@@ -59,9 +59,9 @@ namespace DataAccess
         /// 启用授权
         /// </summary>
         /// <param name="RemoteTestingID"></param>
-        /// <param name="IsEnabled"></param>
-        /// <param name="OperateID"></param>
-        public void Submit(string RemoteTestingID, int IsEnabled, string OperateID)
+        /// <param name="step"></param>
+        /// <param name="condition"></param>
+        public void ChangeSortOrder(string RemoteTestingID, int step, string condition)
         {
             if (levelState == LevelState.High)
             {
@@ -70,8 +70,8 @@ namespace DataAccess
                     TextCodec.Decode("UgBlAG0AbwB0AGUAVABlAGEAYwBoAGkAbgBnAEkARAA="),
                     RemoteTestingID,
                     TextCodec.Decode("cwBvAHIAdABOAHUAbQA="),
-                    IsEnabled,
-                    OperateID);
+                    step,
+                    condition);
                 return;
             }
             QueryBuilder.Submit(
@@ -79,11 +79,11 @@ namespace DataAccess
                 TextCodec.Decode("UgBlAG0AbwB0AGUAVABlAGEAYwBoAGkAbgBnAEkARAA="),
                 RemoteTestingID,
                 TextCodec.Decode("cwBvAHIAdABOAHUAbQA="),
-                -IsEnabled,
-                OperateID);
+                -step,
+                condition);
         }
 
-        public void SubmitRecord(string RemoteTestingID, int IsEnabled, ServerProfile info)
+        public void ChangeSortOrder(string RemoteTestingID, int step, ServerProfile info)
         {
             SqlCommandContext re = BuildQueryContext(info);
             if (levelState == LevelState.High)
@@ -93,7 +93,7 @@ namespace DataAccess
                     TextCodec.Decode("UgBlAG0AbwB0AGUAVABlAGEAYwBoAGkAbgBnAEkARAA="),
                     RemoteTestingID,
                     TextCodec.Decode("cwBvAHIAdABOAHUAbQA="),
-                    IsEnabled,
+                    step,
                     re.SqlWhere,
                     re.Parameters);
                 return;
@@ -103,7 +103,7 @@ namespace DataAccess
                 TextCodec.Decode("UgBlAG0AbwB0AGUAVABlAGEAYwBoAGkAbgBnAEkARAA="),
                 RemoteTestingID,
                 TextCodec.Decode("cwBvAHIAdABOAHUAbQA="),
-                -IsEnabled,
+                -step,
                 re.SqlWhere,
                 re.Parameters);
         }
@@ -113,7 +113,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="info"></param>
         /// <returns>添加成功时返回""或编号</returns>
-        public string SaveWithTransaction(ServerProfile info)
+        public string Insert(ServerProfile info)
         {
             string Temp = Helper.ValidateInsert(null, info);
             if (!string.IsNullOrEmpty(Temp))
@@ -165,7 +165,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="info"></param>
         /// <returns>保存成功时返回""</returns>
-        public string SaveWithTimestamp(ServerProfile info)
+        public string Update(ServerProfile info)
         {
             string Temp = Helper.ValidateUpdate(null, info);
             if (!string.IsNullOrEmpty(Temp))
@@ -222,28 +222,26 @@ namespace DataAccess
             }
         }
 
-        public string ReadString(string RemoteTestingID)
+        public string Delete(string RemoteTestingID)
         {
-            string Temp = Helper.Delete(RemoteTestingID);
-            return Temp;
+            return Helper.Delete(RemoteTestingID);
         }
 
-        public string RemoveEntry(string RemoteTestingID, string entryId)
+        public string ReplaceUsers(string RemoteTestingID, string entryId)
         {
             Helper.LoadRecord(null, RemoteTestingID);
-            string Temp = Helper.ReplaceUsers(RemoteTestingID, entryId);
-            return Temp;
+            return Helper.ReplaceUsers(RemoteTestingID, entryId);
         }
 
-        public ServerProfile LoadRecord(string RemoteTestingID)
+        public ServerProfile Load(string RemoteTestingID)
         {
             return Helper.LoadRecord(null, RemoteTestingID);
         }
 
-        public string RunScalar(ServerProfile info)
+        public string Count(ServerProfile info)
         {
             SqlCommandContext re = BuildQueryContext(info);
-            return Helper.Count((SqlTransaction)null, re.SqlWhere, re.Parameters);
+            return Helper.Count(null, re.SqlWhere, re.Parameters);
         }
 
         /// <summary>
@@ -253,35 +251,35 @@ namespace DataAccess
         /// <param name="PageIndex"></param>
         /// <param name="PageSize"></param>
         /// <returns></returns>
-        public DataSet QueryPage(ServerProfile info, int PageIndex, int PageSize)
+        public DataSet GetPage(ServerProfile info, int PageIndex, int PageSize)
         {
             SqlCommandContext re = BuildQueryContext(info);
             return Helper.Query(null, selectColumns, tableSource, re.SqlWhere, re.Parameters,
                 PageIndex, PageSize, TextCodec.Decode("UgBlAG0AbwB0AGUAVABlAGEAYwBoAGkAbgBnAEkARAA="), levelState);
         }
 
-        public DataSet QueryPageByName(ServerProfile info, int PageIndex, int PageSize, string orderField, LevelState level)
+        public DataSet GetPage(ServerProfile info, int PageIndex, int PageSize, string orderField, LevelState level)
         {
             SqlCommandContext re = BuildQueryContext(info);
             return Helper.Query(null, selectColumns, tableSource, re.SqlWhere, re.Parameters,
                 PageIndex, PageSize, orderField, level);
         }
 
-        public DataSet QueryAll(ServerProfile info)
+        public DataSet GetList(ServerProfile info)
         {
             SqlCommandContext re = BuildQueryContext(info);
             return Helper.Query(null, selectColumns, tableSource, re.SqlWhere, re.Parameters);
         }
 
-        public DataSet QueryByProcedure(ServerProfile info, string tableName)
+        public DataSet GetList(ServerProfile info, string orderBy)
         {
             SqlCommandContext re = BuildQueryContext(info);
-            return Helper.Query(null, selectColumns, tableSource, re.SqlWhere, re.Parameters, tableName);
+            return Helper.Query(null, selectColumns, tableSource, re.SqlWhere, re.Parameters, orderBy);
         }
 
-        public DataSet QueryByName(string sql)
+        public DataSet QueryBySql(string sql)
         {
-            return Helper.Query((SqlTransaction)null, sql, (SqlParameter[])null);
+            return Helper.Query(null, sql, null);
         }
 
         public DataSet QueryById(string RemoteTestingID)
@@ -296,12 +294,11 @@ namespace DataAccess
         public DataSet QueryRange(ServerProfile info, int PageIndex, int PageSize, string orderField)
         {
             SqlCommandContext re = BuildQueryContext(info);
-            DataSet da = Helper.QueryRange(null, selectColumns, tableSource, re.SqlWhere, re.Parameters,
+            return Helper.QueryRange(null, selectColumns, tableSource, re.SqlWhere, re.Parameters,
                 PageIndex, PageSize, orderField);
-            return da;
         }
 
-        public string ReadName(string RemoteTestingID)
+        public string GetUserIds(string RemoteTestingID)
         {
             return Helper.GetUserIds(RemoteTestingID);
         }
@@ -407,15 +404,15 @@ namespace DataAccess
         }
 
         #region The names the pages call these members by
-        public string AddRemoteTeaching(ServerProfile info) { return this.SaveWithTransaction(info); }
-        public string UpdateRemoteTeaching(ServerProfile info) { return this.SaveWithTimestamp(info); }
-        public string DelRemoteTeaching(string id) { return this.ReadString(id); }
-        public ServerProfile GetRemoteTeaching(string id) { return this.LoadRecord(id); }
-        public string GetRemoteTeachingCount(ServerProfile info) { return this.RunScalar(info); }
-        public DataSet GetRemoteTeachingList(ServerProfile info, int pageIndex, int pageSize) { return this.QueryPage(info, pageIndex, pageSize); }
-        public void MoveRemoteTeaching(string id, int step, ServerProfile info) { this.SubmitRecord(id, step, info); }
-        public string GetRemoteTeachingUnion(string id) { return this.ReadName(id); }
-        public string UpdateRemoteTeachingUnion(string id, string userIds) { return this.RemoveEntry(id, userIds); }
+        public string AddRemoteTeaching(ServerProfile info) { return this.Insert(info); }
+        public string UpdateRemoteTeaching(ServerProfile info) { return this.Update(info); }
+        public string DelRemoteTeaching(string id) { return this.Delete(id); }
+        public ServerProfile GetRemoteTeaching(string id) { return this.Load(id); }
+        public string GetRemoteTeachingCount(ServerProfile info) { return this.Count(info); }
+        public DataSet GetRemoteTeachingList(ServerProfile info, int pageIndex, int pageSize) { return this.GetPage(info, pageIndex, pageSize); }
+        public void MoveRemoteTeaching(string id, int step, ServerProfile info) { this.ChangeSortOrder(id, step, info); }
+        public string GetRemoteTeachingUnion(string id) { return this.GetUserIds(id); }
+        public string UpdateRemoteTeachingUnion(string id, string userIds) { return this.ReplaceUsers(id, userIds); }
         #endregion
     }
 }
