@@ -18,13 +18,13 @@ namespace DataAccess
         }
 
         /// <summary>The next sort number.</summary>
-        public string ReadNextIdentityValue()
+        public string GetNextSortNumber()
         {
             return this.NextValue(null, "SortNum");
         }
 
         /// <summary>Before adding: the id must be free.</summary>
-        public string ValidateRuleUnique(ProfileRecord record)
+        public string ValidateInsert(ProfileRecord record)
         {
             return this.CheckUnique(this.KeyColumn, record.CurrentKey, null, "编号已存在。");
         }
@@ -36,7 +36,7 @@ namespace DataAccess
         }
 
         /// <summary>Before changing: the new id must be free unless it is the row's own.</summary>
-        public string ValidateRuleReference(ProfileRecord record)
+        public string ValidateUpdate(ProfileRecord record)
         {
             return this.CheckUnique(this.KeyColumn, record.CurrentKey, record.OriginalKey, "编号已存在。");
         }
@@ -66,7 +66,7 @@ namespace DataAccess
         }
 
         /// <summary>The count of rows the condition selects.</summary>
-        public string ExecuteRuleText(string where, SqlParameter[] parameters)
+        public string CountRules(string where, SqlParameter[] parameters)
         {
             return this.Count(null, where, parameters);
         }

@@ -43,7 +43,7 @@ namespace DataAccess
 
         public string GetConnectionString()
         {
-            return repository.ReadNextIdentityValue();
+            return repository.GetNextSortNumber();
         }
 
         public void SaveRecord(string id, int step, string condition)
@@ -69,7 +69,7 @@ namespace DataAccess
 
         public string ReadValue(ProfileRecord record)
         {
-			string text = repository.ValidateRuleUnique(record);
+			string text = repository.ValidateInsert(record);
 			if (!string.IsNullOrEmpty(text))
 			{
             	return text;
@@ -94,7 +94,7 @@ namespace DataAccess
 
         public string SaveInTransaction(ProfileRecord record)
         {
-			string text = repository.ValidateRuleReference(record);
+			string text = repository.ValidateUpdate(record);
 			if (!string.IsNullOrEmpty(text))
 			{
 				return text;
@@ -151,7 +151,7 @@ namespace DataAccess
             ProfileRecord t = record;
             SqlCommandContext da = this.BuildCommandContext(t);
 
-            return this.repository.ExecuteRuleText(da.WhereClause, da.Parameters);
+            return this.repository.CountRules(da.WhereClause, da.Parameters);
         }
 
         public DataSet LoadDataSet(ProfileRecord record, int pageIndex, int pageSize)

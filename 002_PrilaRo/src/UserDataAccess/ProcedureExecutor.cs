@@ -12,13 +12,13 @@ namespace UserDataAccess
     {
         public string GetVersion()
         {
-            return this.ReadNextIdentityValue();
+            return this.GetNextSortNumber();
         }
 
         /// <summary>Before adding.</summary>
         public string ValidateQuery(Models.EntityRef entity)
         {
-            return this.ValidateRuleUnique(ToRecord(entity));
+            return this.ValidateInsert(ToRecord(entity));
         }
 
         /// <summary>Adds the rule on the open connection.</summary>
@@ -30,7 +30,7 @@ namespace UserDataAccess
         /// <summary>Before changing.</summary>
         public string ValidateTransaction(Models.EntityRef entity)
         {
-            return this.ValidateRuleReference(ToRecord(entity));
+            return this.ValidateUpdate(ToRecord(entity));
         }
 
         /// <summary>Changes the rule whose id was OriginalId.</summary>
@@ -63,7 +63,7 @@ namespace UserDataAccess
         /// <summary>The count of rules that match the condition.</summary>
         public string FormatRequest(string where, SqlParameter[] parameters)
         {
-            return this.ExecuteRuleText(where, parameters);
+            return this.CountRules(where, parameters);
         }
 
         public DataSet LoadDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)

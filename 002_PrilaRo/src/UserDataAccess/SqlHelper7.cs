@@ -13,13 +13,13 @@ namespace UserDataAccess
     {
         public string GetConnectionString()
         {
-            return this.ReadNextIdentityValue();
+            return this.GetNextSortNumber();
         }
 
         /// <summary>Before adding.</summary>
         public string Validate(Models.QueryRequest5 request)
         {
-            return this.ValidateRuleUnique(ToRecord(request));
+            return this.ValidateInsert(ToRecord(request));
         }
 
         /// <summary>Adds the rule on the open connection.</summary>
@@ -31,7 +31,7 @@ namespace UserDataAccess
         /// <summary>Before changing.</summary>
         public string ValidateTransaction(Models.QueryRequest5 request)
         {
-            return this.ValidateRuleReference(ToRecord(request));
+            return this.ValidateUpdate(ToRecord(request));
         }
 
         /// <summary>Changes the rule whose id was OldKey.</summary>
@@ -64,7 +64,7 @@ namespace UserDataAccess
         /// <summary>The count of rules that match the condition.</summary>
         public string ExecuteScalar(string where, SqlParameter[] parameters)
         {
-            return this.ExecuteRuleText(where, parameters);
+            return this.CountRules(where, parameters);
         }
 
         public DataSet Fetch(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
