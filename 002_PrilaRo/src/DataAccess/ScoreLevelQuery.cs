@@ -41,12 +41,12 @@ namespace DataAccess
         {
         }
 
-        public string GetConnectionString()
+        public string GetNextSortNumber()
         {
             return repository.GetNextSortNumber();
         }
 
-        public void SaveRecord(string id, int step, string condition)
+        public void ChangeSortOrder(string id, int step, string condition)
         {
 			if (levelState != LevelState.High)
 			{
@@ -56,7 +56,7 @@ namespace DataAccess
 			QueryBuilder.UpdateSortOrder(TextCodec.DecodeBase64("UwBOAEUAXwBRAHUAZQBzAHQAaQBvAG4AUgB1AGwAZQBzACAAcQByAA=="), TextCodec.DecodeBase64("UQB1AGUAcwB0AGkAbwBuAFIAdQBsAGUAcwBJAEQA"), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, condition);
 		}
 
-        public void SaveRecordFromRequest(string id, int step, ProfileRecord record)
+        public void ChangeSortOrder(string id, int step, ProfileRecord record)
         {
             SqlCommandContext t = BuildCommandContext(record);
 			if (levelState != LevelState.High)
@@ -67,7 +67,7 @@ namespace DataAccess
 			QueryBuilder.UpdateSortOrder(TextCodec.DecodeBase64("UwBOAEUAXwBRAHUAZQBzAHQAaQBvAG4AUgB1AGwAZQBzACAAcQByAA=="), TextCodec.DecodeBase64("UQB1AGUAcwB0AGkAbwBuAFIAdQBsAGUAcwBJAEQA"), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, t.WhereClause, t.Parameters);
 		}
 
-        public string ReadValue(ProfileRecord record)
+        public string Insert(ProfileRecord record)
         {
 			string text = repository.ValidateInsert(record);
 			if (!string.IsNullOrEmpty(text))
@@ -92,7 +92,7 @@ namespace DataAccess
 			return result;
         }
 
-        public string SaveInTransaction(ProfileRecord record)
+        public string Update(ProfileRecord record)
         {
 			string text = repository.ValidateUpdate(record);
 			if (!string.IsNullOrEmpty(text))
@@ -134,19 +134,17 @@ namespace DataAccess
 			return result;
         }
 
-        public string LookupValue(string id)
+        public string Delete(string id)
         {
-            string t = repository.DeleteQuestionRules(id);
-
-            return t;
+            return repository.DeleteQuestionRules(id);
         }
 
-        public ProfileRecord FindByKey(string id)
+        public ProfileRecord Load(string id)
         {
             return repository.LoadQuestionRule(id);
         }
         
-        public string ExecuteCommand(ProfileRecord record)
+        public string Count(ProfileRecord record)
         {
             ProfileRecord t = record;
             SqlCommandContext da = this.BuildCommandContext(t);
@@ -154,7 +152,7 @@ namespace DataAccess
             return this.repository.CountRules(da.WhereClause, da.Parameters);
         }
 
-        public DataSet LoadDataSet(ProfileRecord record, int pageIndex, int pageSize)
+        public DataSet GetPage(ProfileRecord record, int pageIndex, int pageSize)
         {
             string fields = TextCodec.DecodeBase64("");
 			string text = TextCodec.DecodeBase64("UwBOAEUAXwBRAHUAZQBzAHQAaQBvAG4AUgB1AGwAZQBzACAAcQByACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8ARABpAGYAZgBpAGMAdQBsAHQAeQAgAGQAdAAgAG8AbgAgAHEAcgAuAEQAaQBmAGYAaQBjAHUAbAB0AHkASQBEAD0AZAB0AC4ARABpAGYAZgBpAGMAdQBsAHQAeQBJAEQA");
@@ -164,7 +162,7 @@ namespace DataAccess
                 this.repository.FillRuleDataSet(fields, text, t.WhereClause, t.Parameters, pageIndex, pageSize, TextCodec.DecodeBase64("UQB1AGUAcwB0AGkAbwBuAFIAdQBsAGUAcwBJAEQA"), this.levelState);
         }
         
-        public DataSet LoadDataSetWithMode(ProfileRecord record, int pageIndex, int pageSize, string orderBy, LevelState mode)
+        public DataSet GetPage(ProfileRecord record, int pageIndex, int pageSize, string orderBy, LevelState mode)
         {
             string fields = TextCodec.DecodeBase64("");
 			string text = TextCodec.DecodeBase64("UwBOAEUAXwBRAHUAZQBzAHQAaQBvAG4AUgB1AGwAZQBzACAAcQByACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8ARABpAGYAZgBpAGMAdQBsAHQAeQAgAGQAdAAgAG8AbgAgAHEAcgAuAEQAaQBmAGYAaQBjAHUAbAB0AHkASQBEAD0AZAB0AC4ARABpAGYAZgBpAGMAdQBsAHQAeQBJAEQA");
@@ -174,7 +172,7 @@ namespace DataAccess
 				this.repository.FillRuleDataSet(fields, text, t.WhereClause, t.Parameters, pageIndex, pageSize, orderBy, mode);
         }
 
-        public DataSet LoadData(ProfileRecord record)
+        public DataSet GetList(ProfileRecord record)
         {
             string fields = TextCodec.DecodeBase64("");
 			string text = TextCodec.DecodeBase64("UwBOAEUAXwBRAHUAZQBzAHQAaQBvAG4AUgB1AGwAZQBzACAAcQByACAAaQBuAG4AZQByACAAagBvAGkAbgAgAFMATgBEAF8ARABpAGYAZgBpAGMAdQBsAHQAeQAgAGQAdAAgAG8AbgAgAHEAcgAuAEQAaQBmAGYAaQBjAHUAbAB0AHkASQBEAD0AZAB0AC4ARABpAGYAZgBpAGMAdQBsAHQAeQBJAEQA");
