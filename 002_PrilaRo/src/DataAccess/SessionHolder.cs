@@ -137,7 +137,7 @@ namespace DataAccess
 
         public string SavePageWithTransaction(ContactRecord2 oBLLModelOperIn)
         {
-            string ls = oDatabaseClass.BuildUpdateSql(null, oBLLModelOperIn);
+            string ls = oDatabaseClass.ValidateUpdate(null, oBLLModelOperIn);
             if (!string.IsNullOrEmpty(ls))
             {
                 return ls;
@@ -154,7 +154,7 @@ namespace DataAccess
                 ls = oDatabaseClass.UpdateUserVisitPage(obj1, null, oBLLModelOperIn);
                 if (oBLLModelOperIn.NewName != oBLLModelOperIn.OldName && string.IsNullOrEmpty(ls))
                 {
-                    ls = oDatabaseClass.ValidateTransaction(obj1, oBLLModelOperIn.NewName, oBLLModelOperIn.OldName);
+                    ls = oDatabaseClass.ChangeLinkedIds(obj1, oBLLModelOperIn.NewName, oBLLModelOperIn.OldName);
                 }
                 if (string.IsNullOrEmpty(ls))
                 {

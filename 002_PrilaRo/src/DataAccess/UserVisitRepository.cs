@@ -31,7 +31,7 @@ namespace DataAccess
         }
 
         /// <summary>Before changing: the new id must be free unless it is the row's own.</summary>
-        public string BuildUpdateSql(SqlTransaction transaction, ContactRecord2 record)
+        public string ValidateUpdate(SqlTransaction transaction, ContactRecord2 record)
         {
             return this.CheckUnique(this.KeyColumn, record.KeyID, record.OldName, "编号已存在。");
         }
@@ -43,7 +43,7 @@ namespace DataAccess
         }
 
         /// <summary>After an id changed: no other table keeps this id, so nothing follows.</summary>
-        public string ValidateTransaction(SqlTransaction transaction, string id, string value)
+        public string ChangeLinkedIds(SqlTransaction transaction, string id, string value)
         {
             return "";
         }

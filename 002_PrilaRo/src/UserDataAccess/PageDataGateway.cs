@@ -25,7 +25,7 @@ namespace UserDataAccess
         /// <summary>Before changing.</summary>
         public string CheckPage(SqlTransaction transaction, Models.PageRequest request)
         {
-            return this.BuildUpdateSql(transaction, ToRecord(request));
+            return this.ValidateUpdate(transaction, ToRecord(request));
         }
 
         /// <summary>Changes the visit whose id was NewSortNum.</summary>
@@ -37,7 +37,7 @@ namespace UserDataAccess
         /// <summary>After a visit's id changed.</summary>
         public string MoveSortNum(SqlTransaction transaction, string id, string value)
         {
-            return this.ValidateTransaction(transaction, id, value);
+            return this.ChangeLinkedIds(transaction, id, value);
         }
 
         /// <summary>Deletes the visit.</summary>
