@@ -40,12 +40,12 @@ namespace DataAccess
             DefaultIndex = 0;
         }
 
-        public string GetDefaultPageName()
+        public string GetNewId()
         {
             return this.oDatabaseClass.GetNextVisitPageId(null);
         }
 
-        public void UpdatePageOrder(string UserVisitPageID, int iStep, string sWhere)
+        public void ChangeSortOrder(string UserVisitPageID, int iStep, string sWhere)
         {
             if (enuDataSource == LevelState.High)
             {
@@ -55,7 +55,7 @@ namespace DataAccess
             QueryBuilder.UpdatePageOrder(TextCodec.DecodeBase64("UwBOAEwAXwBVAHMAZQByAFYAaQBzAGkAdABQAGEAZwBlACAAbAB1AHYAcAA="), TextCodec.DecodeBase64("VQBzAGUAcgBWAGkAcwBpAHQAUABhAGcAZQBJAEQA"), UserVisitPageID, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -iStep, sWhere);
         }
 
-        public void UpdatePageOrder(string UserVisitPageID, int iStep, ContactRecord2 oBLLModelOperIn)
+        public void ChangeSortOrder(string UserVisitPageID, int iStep, ContactRecord2 oBLLModelOperIn)
         {
             SqlCommandContext oContext = BuildCondition(oBLLModelOperIn);
             if (enuDataSource == LevelState.High)
@@ -135,7 +135,7 @@ namespace DataAccess
             }
         }
 
-        public string SavePageWithTransaction(ContactRecord2 oBLLModelOperIn)
+        public string Update(ContactRecord2 oBLLModelOperIn)
         {
             string ls = oDatabaseClass.ValidateUpdate(null, oBLLModelOperIn);
             if (!string.IsNullOrEmpty(ls))
@@ -177,18 +177,17 @@ namespace DataAccess
             }
         }
 
-        public string GetPageValue(string UserVisitPageID)
+        public string Delete(string UserVisitPageID)
         {
-            string lsResule = oDatabaseClass.RemoveUserVisitPage(UserVisitPageID);
-            return lsResule;
+            return oDatabaseClass.RemoveUserVisitPage(UserVisitPageID);
         }
 
-        public ContactRecord2 FindPage(string UserVisitPageID)
+        public ContactRecord2 Load(string UserVisitPageID)
         {
             return oDatabaseClass.GetUserVisitPage(null, UserVisitPageID);
         }
 
-        public string ExecuteCommand(ContactRecord2 oBLLModelOperIn)
+        public string Count(ContactRecord2 oBLLModelOperIn)
         {
             SqlCommandContext oContext = BuildCondition(oBLLModelOperIn);
             return oDatabaseClass.CountUserVisitPages(null, oContext.SqlText, oContext.Parameters);
@@ -197,7 +196,7 @@ namespace DataAccess
         /// <summary>
         /// 对数据库进行查询
         /// </summary>
-        public DataSet QueryPages(ContactRecord2 oBLLModelOperIn, int PageIndex, int PageSize)
+        public DataSet GetPage(ContactRecord2 oBLLModelOperIn, int PageIndex, int PageSize)
         {
             string strField = TextCodec.DecodeBase64("bAB1AHYAcAAuAFUAcwBlAHIAVgBpAHMAaQB0AFAAYQBnAGUASQBEACwAbAB1AHYAcAAuAFUAcwBlAHIAQwBvAGQAZQAsAGwAdQB2AHAALgBQAGEAZwBlAE4AYQBtAGUALABsAHUAdgBwAC4ASQBuAFQAaQBtAGUALABsAHUAdgBwAC4ATABhAHMAdABUAGkAbQBlACwAbAB1AHYAcAAuAFIAZQBxAHUAZQBzAHQAQwBvAHUAbgB0ACwAbAB1AHYAcAAuAFYAaQBzAGkAdABJAFAA");
             string strFrom = TextCodec.DecodeBase64("UwBOAEwAXwBVAHMAZQByAFYAaQBzAGkAdABQAGEAZwBlACAAbAB1AHYAcAA=");
@@ -208,7 +207,7 @@ namespace DataAccess
         /// <summary>
         /// 对数据库进行查询
         /// </summary>
-        public DataSet QueryPages(ContactRecord2 oBLLModelOperIn, int PageIndex, int PageSize, string sOrder, LevelState enumLevel)
+        public DataSet GetPage(ContactRecord2 oBLLModelOperIn, int PageIndex, int PageSize, string sOrder, LevelState enumLevel)
         {
             string strField = TextCodec.DecodeBase64("bAB1AHYAcAAuAFUAcwBlAHIAVgBpAHMAaQB0AFAAYQBnAGUASQBEACwAbAB1AHYAcAAuAFUAcwBlAHIAQwBvAGQAZQAsAGwAdQB2AHAALgBQAGEAZwBlAE4AYQBtAGUALABsAHUAdgBwAC4ASQBuAFQAaQBtAGUALABsAHUAdgBwAC4ATABhAHMAdABUAGkAbQBlACwAbAB1AHYAcAAuAFIAZQBxAHUAZQBzAHQAQwBvAHUAbgB0ACwAbAB1AHYAcAAuAFYAaQBzAGkAdABJAFAA");
             string strFrom = TextCodec.DecodeBase64("UwBOAEwAXwBVAHMAZQByAFYAaQBzAGkAdABQAGEAZwBlACAAbAB1AHYAcAA=");
@@ -219,7 +218,7 @@ namespace DataAccess
         /// <summary>
         /// 对数据库进行查询
         /// </summary>
-        public DataSet QueryPages(ContactRecord2 oBLLModelOperIn)
+        public DataSet GetList(ContactRecord2 oBLLModelOperIn)
         {
             string strField = TextCodec.DecodeBase64("bAB1AHYAcAAuAFUAcwBlAHIAVgBpAHMAaQB0AFAAYQBnAGUASQBEACwAbAB1AHYAcAAuAFUAcwBlAHIAQwBvAGQAZQAsAGwAdQB2AHAALgBQAGEAZwBlAE4AYQBtAGUALABsAHUAdgBwAC4ASQBuAFQAaQBtAGUALABsAHUAdgBwAC4ATABhAHMAdABUAGkAbQBlACwAbAB1AHYAcAAuAFIAZQBxAHUAZQBzAHQAQwBvAHUAbgB0ACwAbAB1AHYAcAAuAFYAaQBzAGkAdABJAFAA");
             string strFrom = TextCodec.DecodeBase64("UwBOAEwAXwBVAHMAZQByAFYAaQBzAGkAdABQAGEAZwBlACAAbAB1AHYAcAA=");
@@ -230,7 +229,7 @@ namespace DataAccess
         /// <summary>
         /// 对数据库进行排序查询
         /// </summary>
-        public DataSet QueryPages(ContactRecord2 oBLLModelOperIn, string sOrder)
+        public DataSet GetList(ContactRecord2 oBLLModelOperIn, string sOrder)
         {
             string strField = TextCodec.DecodeBase64("bAB1AHYAcAAuAFUAcwBlAHIAVgBpAHMAaQB0AFAAYQBnAGUASQBEACwAbAB1AHYAcAAuAFUAcwBlAHIAQwBvAGQAZQAsAGwAdQB2AHAALgBQAGEAZwBlAE4AYQBtAGUALABsAHUAdgBwAC4ASQBuAFQAaQBtAGUALABsAHUAdgBwAC4ATABhAHMAdABUAGkAbQBlACwAbAB1AHYAcAAuAFIAZQBxAHUAZQBzAHQAQwBvAHUAbgB0ACwAbAB1AHYAcAAuAFYAaQBzAGkAdABJAFAA");
             string strFrom = TextCodec.DecodeBase64("UwBOAEwAXwBVAHMAZQByAFYAaQBzAGkAdABQAGEAZwBlACAAbAB1AHYAcAA=");
@@ -241,7 +240,7 @@ namespace DataAccess
         /// <summary>
         /// 对数据库进行查询
         /// </summary>
-        public DataSet QueryPages(string strSql)
+        public DataSet QueryBySql(string strSql)
         {
             return oDatabaseClass.FetchUserVisitPageData(null, strSql, null);
         }
@@ -261,8 +260,7 @@ namespace DataAccess
             string strField = TextCodec.DecodeBase64("bAB1AHYAcAAuAFUAcwBlAHIAVgBpAHMAaQB0AFAAYQBnAGUASQBEACwAbAB1AHYAcAAuAFUAcwBlAHIAQwBvAGQAZQAsAGwAdQB2AHAALgBQAGEAZwBlAE4AYQBtAGUALABsAHUAdgBwAC4ASQBuAFQAaQBtAGUALABsAHUAdgBwAC4ATABhAHMAdABUAGkAbQBlACwAbAB1AHYAcAAuAFIAZQBxAHUAZQBzAHQAQwBvAHUAbgB0ACwAbAB1AHYAcAAuAFYAaQBzAGkAdABJAFAA");
             string strFrom = TextCodec.DecodeBase64("UwBOAEwAXwBVAHMAZQByAFYAaQBzAGkAdABQAGEAZwBlACAAbAB1AHYAcAA=");
             SqlCommandContext oContext = BuildCondition(oBLLModelOperIn);
-            DataSet dsTmp = oDatabaseClass.FetchPagedUserVisitPages(null, strField, strFrom, oContext.SqlText, oContext.Parameters, PageIndex, PageSize, sOrder);
-            return dsTmp;
+            return oDatabaseClass.FetchPagedUserVisitPages(null, strField, strFrom, oContext.SqlText, oContext.Parameters, PageIndex, PageSize, sOrder);
         }
 
         private SqlCommandContext BuildCondition(ContactRecord2 oBLLModelOperIn)
@@ -352,14 +350,14 @@ namespace DataAccess
         }
 
         #region The names the pages call these members by
-        public string GetRecordCount(ContactRecord2 record) { return this.ExecuteCommand(ToRecord(record)); }
-        public DataSet GetUserVisitPage(ContactRecord2 record, int pageIndex, int pageSize) { return this.QueryPages(ToRecord(record), pageIndex, pageSize); }
-        public ContactRecord2 GetUserVisitPageModel(string id) { return this.FindPage(id); }
-        public string DeleteUserVisitPage(string id) { return this.GetPageValue(id); }
-        public void UpdateUserVisitPageSeq(string id, int step, ContactRecord2 record) { this.UpdatePageOrder(id, step, ToRecord(record)); }
+        public string GetRecordCount(ContactRecord2 record) { return this.Count(ToRecord(record)); }
+        public DataSet GetUserVisitPage(ContactRecord2 record, int pageIndex, int pageSize) { return this.GetPage(ToRecord(record), pageIndex, pageSize); }
+        public ContactRecord2 GetUserVisitPageModel(string id) { return this.Load(id); }
+        public string DeleteUserVisitPage(string id) { return this.Delete(id); }
+        public void UpdateUserVisitPageSeq(string id, int step, ContactRecord2 record) { this.ChangeSortOrder(id, step, ToRecord(record)); }
         public string UpdateUserVisitPageExecute(string ids, string state)
         {
-            return BatchRunner.Run(ids, state, this.GetPageValue, this.oDatabaseClass.UpdateUserVisitPageState);
+            return BatchRunner.Run(ids, state, this.Delete, this.oDatabaseClass.UpdateUserVisitPageState);
         }
 
         /// <summary>The page's search terms (Log/UserVisitPage names them Data...) under the names BuildCondition reads.</summary>
