@@ -18,49 +18,49 @@ namespace DataAccess
         }
 
         /// <summary>The next sort number.</summary>
-        public string ExecuteDefaultQuery()
+        public string GetNextSortNumber()
         {
             return this.NextValue(null, "SortNum");
         }
 
         /// <summary>Before adding: the id must be free.</summary>
-        public string CheckReplyUniqueness(DetailRow record)
+        public string ValidateInsert(DetailRow record)
         {
             return this.CheckUnique(this.KeyColumn, record.Id, null, "编号已存在。");
         }
 
         /// <summary>Adds the row.</summary>
-        public string SaveReplyOnConnection(SqlConnection connection, DetailRow record)
+        public string InsertReply(SqlConnection connection, DetailRow record)
         {
             return this.Insert(connection, null, Columns, Values(record));
         }
 
         /// <summary>Before changing: the new id must be free unless it is the row's own.</summary>
-        public string CheckReplyUniquenessExcludingSelf(DetailRow record)
+        public string ValidateUpdate(DetailRow record)
         {
             return this.CheckUnique(this.KeyColumn, record.Id, record.OriginalId, "编号已存在。");
         }
 
         /// <summary>Changes the row whose id it had.</summary>
-        public string InsertReplyInTransaction(SqlTransaction transaction, DetailRow record)
+        public string UpdateReply(SqlTransaction transaction, DetailRow record)
         {
             return this.Update(null, transaction, Columns, Values(record), record.OriginalId);
         }
 
         /// <summary>After an id changed: no other table keeps this id, so nothing follows.</summary>
-        public string DeleteReplyInTransaction(SqlTransaction transaction, string id, string value)
+        public string ChangeLinkedIds(SqlTransaction transaction, string id, string value)
         {
             return "";
         }
 
         /// <summary>Deletes the row.</summary>
-        public string SaveReplyAndCommit(string id)
+        public string DeleteReply(string id)
         {
             return this.DeleteInTransaction(id);
         }
 
         /// <summary>Adds the change to the row's state flags.</summary>
-        public string ShiftReplySortOrder(SqlTransaction transaction, string id, string state)
+        public string ChangeReplyState(SqlTransaction transaction, string id, string state)
         {
             return this.ChangeState(transaction, id, state);
         }
@@ -72,7 +72,7 @@ namespace DataAccess
         }
 
         /// <summary>The count of rows the condition selects.</summary>
-        public string ExecuteFilteredQuery(string where, SqlParameter[] parameters)
+        public string CountReplies(string where, SqlParameter[] parameters)
         {
             return this.Count(null, where, parameters);
         }

@@ -40,7 +40,7 @@ namespace DataAccess
 
         public string GetConnectionString()
         {
-             return dll.ExecuteDefaultQuery();
+             return dll.GetNextSortNumber();
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace DataAccess
 
         public string ExecuteScalar(DetailRow Row)
         {
-            string message = dll.CheckReplyUniqueness(Row);
+            string message = dll.ValidateInsert(Row);
             if (!string.IsNullOrEmpty(message))
                 return message;
 
@@ -107,7 +107,7 @@ namespace DataAccess
             conn.Open();
             try
             {
-                return dll.SaveReplyOnConnection(conn, Row);
+                return dll.InsertReply(conn, Row);
             }
             catch (Exception ex)
             {
@@ -121,7 +121,7 @@ namespace DataAccess
 
         public string ExecuteInTransaction(DetailRow Row)
         {
-            string message = dll.CheckReplyUniquenessExcludingSelf(Row);
+            string message = dll.ValidateUpdate(Row);
             if (!string.IsNullOrEmpty(message))
                 return message;
 
@@ -130,10 +130,10 @@ namespace DataAccess
             SqlTransaction tran = conn.BeginTransaction();
             try
             {
-                string result = dll.InsertReplyInTransaction(tran, Row);
+                string result = dll.UpdateReply(tran, Row);
                 if (Row.OriginalId != Row.Id && string.IsNullOrEmpty(result))
                 {
-                    result = dll.DeleteReplyInTransaction(tran, Row.OriginalId, Row.Id);
+                    result = dll.ChangeLinkedIds(tran, Row.OriginalId, Row.Id);
                 }
                 if (!string.IsNullOrEmpty(result))
                     tran.Rollback();
@@ -154,7 +154,7 @@ namespace DataAccess
 
         public string BuildQuery(string Id)
         {
-            return dll.SaveReplyAndCommit(Id);
+            return dll.DeleteReply(Id);
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace DataAccess
                         string message;
                         if (State == TextCodec.DecodeBase64("OQA5AA=="))
                         {
-                            message = dll.SaveReplyAndCommit(idList[i]);
+                            message = dll.DeleteReply(idList[i]);
                             if (!string.IsNullOrEmpty(message))
                             {
                                 tran.Rollback();
@@ -188,7 +188,7 @@ namespace DataAccess
                         }
                         else
                         {
-                            message = dll.ShiftReplySortOrder(tran, idList[i], State);
+                            message = dll.ChangeReplyState(tran, idList[i], State);
                         }
                         if (!string.IsNullOrEmpty(message))
                         {
@@ -215,7 +215,7 @@ namespace DataAccess
         public string ExecuteNonQuery(DetailRow Row)
         {
             SqlCommandContext ctx = CreateContext(Row);
-            return dll.ExecuteFilteredQuery(ctx.Filter, ctx.Parameters);
+            return dll.CountReplies(ctx.Filter, ctx.Parameters);
         }
 
         /// <summary>

@@ -12,48 +12,48 @@ namespace UserDataAccess
     {
         public string GetConnectionString()
         {
-            return this.ExecuteDefaultQuery();
+            return this.GetNextSortNumber();
         }
 
         /// <summary>Before adding.</summary>
         public string ValidateForQuery(Models.ReplyInfo reply)
         {
-            return this.CheckReplyUniqueness(ToRow(reply));
+            return this.ValidateInsert(ToRow(reply));
         }
 
         /// <summary>Adds the reply on the open connection.</summary>
         public string QueryScalar(SqlConnection connection, Models.ReplyInfo reply)
         {
-            return this.SaveReplyOnConnection(connection, ToRow(reply));
+            return this.InsertReply(connection, ToRow(reply));
         }
 
         /// <summary>Before changing.</summary>
         public string ValidateForTransaction(Models.ReplyInfo reply)
         {
-            return this.CheckReplyUniquenessExcludingSelf(ToRow(reply));
+            return this.ValidateUpdate(ToRow(reply));
         }
 
         /// <summary>Changes the reply whose id was TargetId.</summary>
         public string ExecuteInTransaction(SqlTransaction transaction, Models.ReplyInfo reply)
         {
-            return this.InsertReplyInTransaction(transaction, ToRow(reply));
+            return this.UpdateReply(transaction, ToRow(reply));
         }
 
         /// <summary>After a reply's id changed.</summary>
         public string MoveReply(SqlTransaction transaction, string id, string value)
         {
-            return this.DeleteReplyInTransaction(transaction, id, value);
+            return this.ChangeLinkedIds(transaction, id, value);
         }
 
         /// <summary>Deletes the reply.</summary>
         public string GetReplyText(string id)
         {
-            return this.SaveReplyAndCommit(id);
+            return this.DeleteReply(id);
         }
 
         public string JoinReplies(SqlTransaction transaction, string id, string state)
         {
-            return this.ShiftReplySortOrder(transaction, id, state);
+            return this.ChangeReplyState(transaction, id, state);
         }
 
         public Models.ReplyInfo ParseRequest(string id)
@@ -68,7 +68,7 @@ namespace UserDataAccess
         /// <summary>The count of replies that match the condition.</summary>
         public string BuildCommandText(string where, SqlParameter[] parameters)
         {
-            return this.ExecuteFilteredQuery(where, parameters);
+            return this.CountReplies(where, parameters);
         }
 
         public DataSet Select(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
