@@ -38,7 +38,7 @@ namespace DataAccess
         {
         }
 
-        public string GetConnectionString()
+        public string GetNextSortNumber()
         {
              return dll.GetNextSortNumber();
         }
@@ -46,7 +46,7 @@ namespace DataAccess
         /// <summary>
         /// 按步长调整排序字段
         /// </summary>
-        public void ExecuteCommand(string Id, int Step, string Filter)
+        public void ChangeSortOrder(string Id, int Step, string Filter)
         {
             if (level == LevelState.High)
             {
@@ -70,7 +70,7 @@ namespace DataAccess
             }
         }
 
-        public void ExecuteCommand(string Id, int Step, DetailRow Row)
+        public void ChangeSortOrder(string Id, int Step, DetailRow Row)
         {
             SqlCommandContext ctx = CreateContext(Row);
             if (level == LevelState.High)
@@ -97,7 +97,7 @@ namespace DataAccess
             }
         }
 
-        public string ExecuteScalar(DetailRow Row)
+        public string Insert(DetailRow Row)
         {
             string message = dll.ValidateInsert(Row);
             if (!string.IsNullOrEmpty(message))
@@ -119,7 +119,7 @@ namespace DataAccess
             }
         }
 
-        public string ExecuteInTransaction(DetailRow Row)
+        public string Update(DetailRow Row)
         {
             string message = dll.ValidateUpdate(Row);
             if (!string.IsNullOrEmpty(message))
@@ -152,7 +152,7 @@ namespace DataAccess
             }
         }
 
-        public string BuildQuery(string Id)
+        public string Delete(string Id)
         {
             return dll.DeleteReply(Id);
         }
@@ -207,12 +207,12 @@ namespace DataAccess
             }
         }
 
-        public DetailRow CreateRequest(string Id)
+        public DetailRow Load(string Id)
         {
             return dll.GetReplyById(Id);
         }
 
-        public string ExecuteNonQuery(DetailRow Row)
+        public string Count(DetailRow Row)
         {
             SqlCommandContext ctx = CreateContext(Row);
             return dll.CountReplies(ctx.Filter, ctx.Parameters);
@@ -221,7 +221,7 @@ namespace DataAccess
         /// <summary>
         /// 得到分页显示的数据集
         /// </summary>
-        public DataSet QueryDataSet(DetailRow Row, int CurrPage, int PageSize)
+        public DataSet GetPage(DetailRow Row, int CurrPage, int PageSize)
         {
             SqlCommandContext ctx = CreateContext(Row);
             return dll.FillReplyPage(
@@ -235,7 +235,7 @@ namespace DataAccess
                 level);
         }
 
-        public DataSet QueryDataSet(DetailRow Row, int CurrPage, int PageSize, string OrderStr, LevelState State)
+        public DataSet GetPage(DetailRow Row, int CurrPage, int PageSize, string OrderStr, LevelState State)
         {
             SqlCommandContext ctx = CreateContext(Row);
             return dll.FillReplyPage(
@@ -249,7 +249,7 @@ namespace DataAccess
                 State);
         }
 
-        public DataSet QueryDataSet(DetailRow Row)
+        public DataSet GetList(DetailRow Row)
         {
             SqlCommandContext ctx = CreateContext(Row);
             return dll.FillReplyFiltered(
