@@ -58,50 +58,50 @@ namespace DataAccess
         }
         #endregion
 
-        public string GetSchemaName()
+        public string ExecuteEmptyScalar()
         {
             return _exec.ExecuteEmptyScalar();
         }
 
         #region 增删改
         /// <summary>
-        /// 添加操作日志
+        /// 调整记录的排序号
         /// </summary>
-        /// <param name="operAction">执行操作</param>
-        /// <param name="sortNum">SortNum字段的值</param>
-        /// <param name="operResult">操作结果</param>
-        public void ExecuteCommand(string operAction, int sortNum, string operResult)
+        /// <param name="id">记录的ID</param>
+        /// <param name="step">排序号的增减</param>
+        /// <param name="condition">查询条件</param>
+        public void ChangeSortOrder(string id, int step, string condition)
         {
             if (_userType != LevelState.High)
             {
                 QueryBuilder.AddOperLog(
-                    TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), TextCodec.DecodeBase64("SQBEAA=="), operAction, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -sortNum, operResult);
+                    TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), TextCodec.DecodeBase64("SQBEAA=="), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, condition);
             }
             else
             {
                 QueryBuilder.AddOperLog(
-                    TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), TextCodec.DecodeBase64("SQBEAA=="), operAction, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), sortNum, operResult);
+                    TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), TextCodec.DecodeBase64("SQBEAA=="), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, condition);
             }
         }
 
         /// <summary>
-        /// 添加操作日志
+        /// 调整记录的排序号
         /// </summary>
-        /// <param name="operAction">执行操作</param>
-        /// <param name="sortNum">SortNum字段的值</param>
+        /// <param name="id">记录的ID</param>
+        /// <param name="step">排序号的增减</param>
         /// <param name="personnel">用户或管理员</param>
-        public void ExecuteCommand(string operAction, int sortNum, TextQuad personnel)
+        public void ChangeSortOrder(string id, int step, TextQuad personnel)
         {
             SqlCommandContext context = BuildCommandContext(personnel);
             if (_userType != LevelState.High)
             {
                 QueryBuilder.AddOperLog(
-                    TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), TextCodec.DecodeBase64("SQBEAA=="), operAction, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -sortNum, context.CommandText, context.Parameters);
+                    TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), TextCodec.DecodeBase64("SQBEAA=="), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, context.CommandText, context.Parameters);
             }
             else
             {
                 QueryBuilder.AddOperLog(
-                    TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), TextCodec.DecodeBase64("SQBEAA=="), operAction, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), sortNum, context.CommandText, context.Parameters);
+                    TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), TextCodec.DecodeBase64("SQBEAA=="), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), step, context.CommandText, context.Parameters);
             }
         }
 
@@ -109,7 +109,7 @@ namespace DataAccess
         /// 增加记录
         /// </summary>
         /// <param name="personnel">用户或管理员</param>
-        public string ExecuteWithErrorMessage(TextQuad personnel)
+        public string Insert(TextQuad personnel)
         {
             string _result = _exec.ValidateIdUnique(personnel);
             if (!string.IsNullOrEmpty(_result)) return _result;
@@ -136,7 +136,7 @@ namespace DataAccess
         /// 修改记录
         /// </summary>
         /// <param name="personnel">用户或管理员</param>
-        public string ExecuteInTransaction(TextQuad personnel)
+        public string Update(TextQuad personnel)
         {
             string _result = _exec.ValidateUniqueUserTeachType(personnel);
             if (!string.IsNullOrEmpty(_result)) return _result;
@@ -174,10 +174,9 @@ namespace DataAccess
         /// 删除记录
         /// </summary>
         /// <param name="id">记录ID</param>
-        public string LookupText(string id)
+        public string Delete(string id)
         {
-            string _result = _exec.DeleteByIdInTransaction(id);
-            return _result;
+            return _exec.DeleteByIdInTransaction(id);
         }
         #endregion
 
@@ -186,7 +185,7 @@ namespace DataAccess
         /// 根据ID获取记录
         /// </summary>
         /// <param name="id">记录ID</param>
-        public TextQuad CreateRequest(string id)
+        public TextQuad Load(string id)
         {
             return _exec.GetTeachTypeUserById(id);
         }
@@ -195,7 +194,7 @@ namespace DataAccess
         /// 根据查询条件返回记数
         /// </summary>
         /// <param name="personnel">用户或管理员</param>
-        public string ExecuteScalar(TextQuad personnel)
+        public string Count(TextQuad personnel)
         {
             SqlCommandContext context = BuildCommandContext(personnel);
             return _exec.CountTeachTypeUsers(context.CommandText, context.Parameters);
@@ -207,7 +206,7 @@ namespace DataAccess
         /// <param name="personnel">用户或管理员</param>
         /// <param name="startRecord">起始记录数</param>
         /// <param name="maxiNum">最多记录数</param>
-        public DataSet QueryDataSet(TextQuad personnel, int startRecord, int maxiNum)
+        public DataSet GetPage(TextQuad personnel, int startRecord, int maxiNum)
         {
             SqlCommandContext context = BuildCommandContext(personnel);
             return _exec.QueryDataSet("", TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), context.CommandText, context.Parameters, startRecord, maxiNum, TextCodec.DecodeBase64("SQBEAA=="), _userType);
@@ -221,7 +220,7 @@ namespace DataAccess
         /// <param name="maxiNum">最多记录数</param>
         /// <param name="orderBy">排序字段</param>
         /// <param name="level">级别</param>
-        public DataSet QueryDataSet(TextQuad personnel, int startRecord, int maxiNum, string orderBy, LevelState level)
+        public DataSet GetPage(TextQuad personnel, int startRecord, int maxiNum, string orderBy, LevelState level)
         {
             SqlCommandContext context = BuildCommandContext(personnel);
             return _exec.QueryDataSet("", TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), context.CommandText, context.Parameters, startRecord, maxiNum, orderBy, level);
@@ -231,7 +230,7 @@ namespace DataAccess
         /// 通过对象，获取用户或管理员列表
         /// </summary>
         /// <param name="personnel">用户或管理员</param>
-        public DataSet QueryDataSet(TextQuad personnel)
+        public DataSet GetList(TextQuad personnel)
         {
             SqlCommandContext context = BuildCommandContext(personnel);
             return _exec.QueryDataSet("", TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVABlAGEAYwBoAFQAeQBwAGUARQBkAGkAdABVAHMAZQByACAAcgB0AGUA"), context.CommandText, context.Parameters);
