@@ -111,7 +111,7 @@ namespace DataAccess
         /// <param name="personnel">用户或管理员</param>
         public string Insert(TextQuad personnel)
         {
-            string _result = _exec.ValidateIdUnique(personnel);
+            string _result = _exec.ValidateInsert(personnel);
             if (!string.IsNullOrEmpty(_result)) return _result;
 
             if (string.IsNullOrEmpty(personnel.SchoolID)) personnel.SchoolID = _model.SchoolID;
@@ -138,7 +138,7 @@ namespace DataAccess
         /// <param name="personnel">用户或管理员</param>
         public string Update(TextQuad personnel)
         {
-            string _result = _exec.ValidateUniqueUserTeachType(personnel);
+            string _result = _exec.ValidateUpdate(personnel);
             if (!string.IsNullOrEmpty(_result)) return _result;
 
             if (string.IsNullOrEmpty(personnel.SchoolID)) personnel.SchoolID = _model.SchoolID;

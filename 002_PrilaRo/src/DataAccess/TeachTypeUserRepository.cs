@@ -12,7 +12,7 @@ namespace DataAccess
     public class TeachTypeUserRepository : global::UserDataAccess.SqlHelper3
     {
         /// <summary>Before adding.</summary>
-        public string ValidateIdUnique(TextQuad personnel)
+        public string ValidateInsert(TextQuad personnel)
         {
             return this.CheckKeyUnique(ToRequest(personnel));
         }
@@ -24,7 +24,7 @@ namespace DataAccess
         }
 
         /// <summary>Before changing.</summary>
-        public string ValidateUniqueUserTeachType(TextQuad personnel)
+        public string ValidateUpdate(TextQuad personnel)
         {
             return this.ValidateRecordUpdate(ToRequest(personnel));
         }
