@@ -43,12 +43,12 @@ namespace DataAccess
             this.RetryCount = 0;
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.repository.GetConnectionString();
         }
 
-        public void WriteAuditEntry(string t, int i, string s)
+        public void ChangeSortOrder(string t, int i, string s)
         {
             if (this.levelState == App.Data.LevelState.High)
             {
@@ -58,7 +58,7 @@ namespace DataAccess
             App.Data.QueryBuilder.UpdateValue(TextCodec.DecodeBase64("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA"), TextCodec.DecodeBase64("RQB4AGEAbQBVAHMAZQByAFAAYQBwAGUAcgBJAEQA"), t, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -i, s);
         }
 
-        public void WriteAuditRequest(string t, int i, SixPartRecord s)
+        public void ChangeSortOrder(string t, int i, SixPartRecord s)
         {
             App.Data.SqlCommandContext sqlConnPara = this.BuildContext(s);
             if (this.levelState == App.Data.LevelState.High)
@@ -69,7 +69,7 @@ namespace DataAccess
             App.Data.QueryBuilder.UpdateValue(TextCodec.DecodeBase64("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA"), TextCodec.DecodeBase64("RQB4AGEAbQBVAHMAZQByAFAAYQBwAGUAcgBJAEQA"), t, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -i, sqlConnPara.CommandText, sqlConnPara.Parameters);
         }
 
-        public string ExecuteScalar(SixPartRecord ui)
+        public string Insert(SixPartRecord ui)
         {
             string text = this.repository.CheckScalar(ui);
             if (!string.IsNullOrEmpty(text))
@@ -95,7 +95,7 @@ namespace DataAccess
             return result;
         }
 
-        public string ExecuteInTransaction(SixPartRecord ui)
+        public string Update(SixPartRecord ui)
         {
             string text = this.repository.CheckTransaction(ui);
             if (!string.IsNullOrEmpty(text))
@@ -135,13 +135,12 @@ namespace DataAccess
             return result;
         }
 
-        public string FormatArgument(string exam)
+        public string Delete(string exam)
         {
-            string text = this.repository.FormatArgument(exam);
-            return text;
+            return this.repository.FormatArgument(exam);
         }
 
-        public string ProcessCommaSeparated(string exams, string p)
+        public string ExecuteBatch(string exams, string p)
         {
             string result;
             if (string.IsNullOrEmpty(p))
@@ -204,7 +203,7 @@ namespace DataAccess
                 {
                     if (sqlconnection != null)
                     {
-                        ((System.IDisposable)sqlconnection).Dispose();
+                        sqlconnection.Dispose();
                     }
                 }
                 result = result2;
@@ -212,30 +211,30 @@ namespace DataAccess
             return result;
         }
 
-        public SixPartRecord BuildRequest(string exam)
+        public SixPartRecord Load(string exam)
         {
             return this.repository.BuildRequest(null, exam);
         }
 
-        public string ExecuteCommand(SixPartRecord t)
+        public string Count(SixPartRecord t)
         {
             App.Data.SqlCommandContext sqlConnPara = this.BuildContext(t);
             return this.repository.ExecuteCommand(sqlConnPara.CommandText, sqlConnPara.Parameters);
         }
 
-        public System.Data.DataSet QueryPaged(SixPartRecord ui, int pageIndex, int pageSize)
+        public System.Data.DataSet GetPage(SixPartRecord ui, int pageIndex, int pageSize)
         {
             App.Data.SqlCommandContext sqlConnPara = this.BuildContext(ui);
             return this.repository.Query(TextCodec.DecodeBase64("ZQB1AHAALgBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAA="), TextCodec.DecodeBase64("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA"), sqlConnPara.CommandText, sqlConnPara.Parameters, pageIndex, pageSize, TextCodec.DecodeBase64("RQB4AGEAbQBVAHMAZQByAFAAYQBwAGUAcgBJAEQA"), this.levelState);
         }
 
-        public System.Data.DataSet QueryPagedByKey(SixPartRecord ui, int pageIndex, int pageSize, string sortKey, App.Data.LevelState level)
+        public System.Data.DataSet GetPage(SixPartRecord ui, int pageIndex, int pageSize, string sortKey, App.Data.LevelState level)
         {
             App.Data.SqlCommandContext sqlConnPara = this.BuildContext(ui);
             return this.repository.Query(TextCodec.DecodeBase64("ZQB1AHAALgBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAA="), TextCodec.DecodeBase64("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA"), sqlConnPara.CommandText, sqlConnPara.Parameters, pageIndex, pageSize, sortKey, level);
         }
 
-        public System.Data.DataSet QueryAll(SixPartRecord ui)
+        public System.Data.DataSet GetList(SixPartRecord ui)
         {
             App.Data.SqlCommandContext sqlConnPara = this.BuildContext(ui);
             return this.repository.Query(TextCodec.DecodeBase64("ZQB1AHAALgBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByAEkARAA="), TextCodec.DecodeBase64("UwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAUABhAHAAZQByACAAZQB1AHAA"), sqlConnPara.CommandText, sqlConnPara.Parameters);
