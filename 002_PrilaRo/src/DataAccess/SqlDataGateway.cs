@@ -27,8 +27,8 @@ namespace DataAccess
         private DataAccess2.PositionRepository _repository;
         /// <summary>
         /// Every constructor sets this to High, and being readonly it keeps that value for the
-        /// gateway's lifetime. It picks whether ExecuteProcedure passes step or -step and is the
-        /// level the short QueryDataSet overload forwards.
+        /// gateway's lifetime. It picks whether ChangeSortOrder passes step or -step and is the
+        /// level the short GetPage overload forwards.
         /// </summary>
         private readonly App.Data.LevelState _level;
 
@@ -64,7 +64,7 @@ namespace DataAccess
             this.RetryCount = 0;
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this._repository.GetNextPositionId();
         }
@@ -74,7 +74,7 @@ namespace DataAccess
         /// QueryBuilder.ChangeSortOrder with fixed table, key and sort-column names. With the level
         /// High, a step of 2 is passed as 2; any other level would pass -2.
         /// </summary>
-        public void ExecuteProcedure(string id, int step, string whereClause)
+        public void ChangeSortOrder(string id, int step, string whereClause)
         {
             switch (this._level)
             {
@@ -92,7 +92,7 @@ namespace DataAccess
         /// Works like the overload above, except the filter text and its parameters come from
         /// BuildContext rather than from a raw where clause.
         /// </summary>
-        public void ExecuteProcedure(string id, int step, Models2.FourPartRecordAlt record)
+        public void ChangeSortOrder(string id, int step, Models2.FourPartRecordAlt record)
         {
             App.Data.SqlCommandContext parameter = this.BuildContext(record);
 
@@ -112,7 +112,7 @@ namespace DataAccess
         /// Returns a validation message as soon as ValidatePosition reports one, so nothing reaches
         /// the database for an invalid record.
         /// </summary>
-        public string ExecuteAndReportError(Models2.FourPartRecordAlt record)
+        public string Insert(Models2.FourPartRecordAlt record)
         {
             string str = this._repository.ValidatePosition(record);
 
@@ -148,7 +148,7 @@ namespace DataAccess
         /// Uniqueness is checked first, and the position row and any user rows that refer to it are
         /// then changed together in one transaction.
         /// </summary>
-        public string ExecuteInTransaction(Models2.FourPartRecordAlt record)
+        public string Update(Models2.FourPartRecordAlt record)
         {
             string str = this._repository.CheckPositionUnique(record);
 
@@ -195,13 +195,12 @@ namespace DataAccess
         /// <summary>
         /// Returns whatever DeletePosition reports, with no connection handling done here.
         /// </summary>
-        public string ResolveValue(string id)
+        public string Delete(string id)
         {
-            string str = this._repository.DeletePosition(id);
-            return str;
+            return this._repository.DeletePosition(id);
         }
 
-        public Models2.FourPartRecordAlt LoadRequest(string id)
+        public Models2.FourPartRecordAlt Load(string id)
         {
             return this._repository.LoadPosition(id);
         }
@@ -210,7 +209,7 @@ namespace DataAccess
         /// Counts the positions matching the context's filter and returns the count as a string
         /// from the repository.
         /// </summary>
-        public string ExecuteScalar(Models2.FourPartRecordAlt record)
+        public string Count(Models2.FourPartRecordAlt record)
         {
             App.Data.SqlCommandContext parameter = this.BuildContext(record);
             return this._repository.CountPositions(parameter.WhereClause, parameter.Parameters);
@@ -220,16 +219,16 @@ namespace DataAccess
         /// Uses a fixed default sort column and the gateway's own level, then forwards to the full
         /// overload below.
         /// </summary>
-        public DataSet QueryDataSet(Models2.FourPartRecordAlt record, int pageIndex, int pageSize)
+        public DataSet GetPage(Models2.FourPartRecordAlt record, int pageIndex, int pageSize)
         {
-            return this.QueryDataSet(record, pageIndex, pageSize, TextCodec.DecodeBase64("cABzAC4AcwBvAHIAdABOAHUAbQA="), this._level);
+            return this.GetPage(record, pageIndex, pageSize, TextCodec.DecodeBase64("cABzAC4AcwBvAHIAdABOAHUAbQA="), this._level);
         }
 
         /// <summary>
         /// Passes the fixed column list and table, the context's filter, the paging values, the
         /// ordering and the level to FillPositions.
         /// </summary>
-        public DataSet QueryDataSet(Models2.FourPartRecordAlt record, int pageIndex, int pageSize, string orderBy, App.Data.LevelState level)
+        public DataSet GetPage(Models2.FourPartRecordAlt record, int pageIndex, int pageSize, string orderBy, App.Data.LevelState level)
         {
             App.Data.SqlCommandContext parameter = this.BuildContext(record);
             return this._repository.FillPositions(TextCodec.DecodeBase64("cABzAC4AUABvAHMAaQB0AGkAbwBuAEkARAAsAHAAcwAuAFAAbwBzAGkAdABpAG8AbgBOAGEAbQBlAA=="), TextCodec.DecodeBase64("UwBOAEQAXwBQAG8AcwBpAHQAaQBvAG4AIABwAHMA"), parameter.WhereClause, parameter.Parameters, pageIndex, pageSize, orderBy, level);
@@ -239,7 +238,7 @@ namespace DataAccess
         /// Omits paging and ordering, so the repository's four-argument FillPositions decides which
         /// rows it returns.
         /// </summary>
-        public DataSet QueryDataSet(Models2.FourPartRecordAlt record)
+        public DataSet GetList(Models2.FourPartRecordAlt record)
         {
             App.Data.SqlCommandContext parameter = this.BuildContext(record);
             return this._repository.FillPositions(TextCodec.DecodeBase64("cABzAC4AUABvAHMAaQB0AGkAbwBuAEkARAAsAHAAcwAuAFAAbwBzAGkAdABpAG8AbgBOAGEAbQBlAA=="), TextCodec.DecodeBase64("UwBOAEQAXwBQAG8AcwBpAHQAaQBvAG4AIABwAHMA"), parameter.WhereClause, parameter.Parameters);
@@ -256,7 +255,7 @@ namespace DataAccess
         }
 
         /// <summary>
-        /// Unlike the paged QueryDataSet, this calls FillPagedPositions and passes no level.
+        /// Unlike the paged GetPage, this calls FillPagedPositions and passes no level.
         /// </summary>
         public DataSet QueryPage(Models2.FourPartRecordAlt record, int pageIndex, int pageSize, string orderBy)
         {
@@ -264,7 +263,7 @@ namespace DataAccess
             return this._repository.FillPagedPositions(TextCodec.DecodeBase64("cABzAC4AUABvAHMAaQB0AGkAbwBuAEkARAAsAHAAcwAuAFAAbwBzAGkAdABpAG8AbgBOAGEAbQBlAA=="), TextCodec.DecodeBase64("UwBOAEQAXwBQAG8AcwBpAHQAaQBvAG4AIABwAHMA"), parameter.WhereClause, parameter.Parameters, pageIndex, pageSize, orderBy);
         }
 
-        public string Lookup(string id)
+        public string GetUserNames(string id)
         {
             return this._repository.GetUserNames(id);
         }
@@ -282,10 +281,9 @@ namespace DataAccess
         /// <summary>
         /// Passes both ids to ReassignAndDeletePosition and returns its result string unchanged.
         /// </summary>
-        public string BuildValue(string id, string targetId)
+        public string ReassignAndDeletePosition(string id, string targetId)
         {
-            string str = this._repository.ReassignAndDeletePosition(id, targetId);
-            return str;
+            return this._repository.ReassignAndDeletePosition(id, targetId);
         }
     }
 }

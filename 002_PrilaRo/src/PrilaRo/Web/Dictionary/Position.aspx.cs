@@ -104,7 +104,7 @@ namespace PrilaRo.Web.Dictionary
                     ShowErrorInfo("");
                     return;
                 }
-                TransferResult = gateway.ExecuteAndReportError(t);
+                TransferResult = gateway.Insert(t);
             }
             else
             {//更改
@@ -113,7 +113,7 @@ namespace PrilaRo.Web.Dictionary
                     ShowErrorInfo("");
                     return;
                 }           
-                TransferResult = gateway.ExecuteInTransaction(t);
+                TransferResult = gateway.Update(t);
             }
             if (!string.IsNullOrEmpty(TransferResult) && !WebHelpers.IsInteger(TransferResult))
             {
@@ -136,11 +136,11 @@ namespace PrilaRo.Web.Dictionary
             ClientScript.RegisterClientScriptBlock(GetType(), TextCodec.DecodeBase64("awA="), BuildClientScript(TextCodec.DecodeBase64("YQBsAGUAcgB0AA==")));
             SqlDataGateway gateway = CreateGateway();
             FourPartRecordAlt t = CreateModel();
-            Pager1.RecordCount = int.Parse(gateway.ExecuteScalar(t));
+            Pager1.RecordCount = int.Parse(gateway.Count(t));
             DataSet ds = null;
             try
             {
-                ds = gateway.QueryDataSet(t, Pager1.CurrentPageIndex, Pager1.PageSize);
+                ds = gateway.GetPage(t, Pager1.CurrentPageIndex, Pager1.PageSize);
             }
             catch (System.Exception error)
             {
@@ -158,12 +158,12 @@ namespace PrilaRo.Web.Dictionary
             SqlDataGateway gateway = new SqlDataGateway();
             if (!string.IsNullOrEmpty(t))
             {
-                FourPartRecordAlt model = gateway.LoadRequest(t);
+                FourPartRecordAlt model = gateway.Load(t);
                 GetModel(model);
                 return;
             }
             hdfPositionIDHide.Value = "";
-            edtPositionID.Text = gateway.GetConnectionString();
+            edtPositionID.Text = gateway.GetNewId();
         }
 
         protected void gvPositionList_RowDataBound(object sender, GridViewRowEventArgs e)
@@ -214,7 +214,7 @@ namespace PrilaRo.Web.Dictionary
                 return;
             }
             SqlDataGateway gateway = CreateGateway();
-            string Result = gateway.ResolveValue(e.CommandArgument.ToString());
+            string Result = gateway.Delete(e.CommandArgument.ToString());
             if (!string.IsNullOrEmpty(Result))
             {
                 ShowErrorInfo(Result);
@@ -233,7 +233,7 @@ namespace PrilaRo.Web.Dictionary
             }
             SqlDataGateway t = CreateGateway();
             FourPartRecordAlt model = CreateModel();
-            t.ExecuteProcedure(e.CommandArgument.ToString(), -1, model);
+            t.ChangeSortOrder(e.CommandArgument.ToString(), -1, model);
             JumpToParentPage(TextCodec.DecodeBase64("UABvAHMAaQB0AGkAbwBuAA=="));
             BindGrid();
         }
@@ -246,7 +246,7 @@ namespace PrilaRo.Web.Dictionary
             }
             SqlDataGateway t = CreateGateway();
             FourPartRecordAlt model = CreateModel();
-            t.ExecuteProcedure(e.CommandArgument.ToString(), 1, model);
+            t.ChangeSortOrder(e.CommandArgument.ToString(), 1, model);
             JumpToParentPage(TextCodec.DecodeBase64("UABvAHMAaQB0AGkAbwBuAA=="));
             BindGrid();
         }
@@ -322,10 +322,10 @@ namespace PrilaRo.Web.Dictionary
             using (SqlConnection conn = SqlHelper.CreateConnection())
             {
                 UnionUser.Sql = QueryCatalog.UnitCodeQuery;
-                UnionUser.Value = t.Lookup(e.CommandArgument.ToString());
+                UnionUser.Value = t.GetUserNames(e.CommandArgument.ToString());
                 UnionUser.LoadData(conn);
             }
-            FourPartRecordAlt model = t.LoadRequest(e.CommandArgument.ToString());
+            FourPartRecordAlt model = t.Load(e.CommandArgument.ToString());
             hdfPositionIDHide.Value = model.PositionID;
         }
 
@@ -340,7 +340,7 @@ namespace PrilaRo.Web.Dictionary
             string[] loginInfo = GetLoginInfo();
             ConfigurationRecord config = (ConfigurationRecord)Session[loginInfo[5] + ""];
             SqlDataGateway t = new SqlDataGateway(loginInfo, config);
-            string Result = t.BuildValue(hdfPositionIDHide.Value, UnionUser.Value);
+            string Result = t.ReassignAndDeletePosition(hdfPositionIDHide.Value, UnionUser.Value);
             if (!string.IsNullOrEmpty(Result))
             {
                 ShowErrorInfo(Result);
