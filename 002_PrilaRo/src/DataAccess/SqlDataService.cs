@@ -42,12 +42,12 @@ namespace DataAccess
         }
         #endregion
 
-        public string GetConnectionInfo()
+        public string GetNextSortNumber()
         {
             return userDataAccess.QueryDefaultValue();
         }
 
-        public void ExecuteUpdate(string szValue, int iNumber, string szFilter)
+        public void ChangeSortOrder(string szValue, int iNumber, string szFilter)
         {
             switch (levelState)
             {
@@ -60,7 +60,7 @@ namespace DataAccess
             }
         }
 
-        public void ExecuteUpdate(string szValue, int iNumber, Models2.TokenRequest t)
+        public void ChangeSortOrder(string szValue, int iNumber, Models2.TokenRequest t)
         {
             App.Data.SqlCommandContext context = BuildCommandContext(t);
             switch (levelState)
@@ -77,7 +77,7 @@ namespace DataAccess
         /// <summary> 
         /// 执行一条SQL语句，返回执行结果
         /// </summary>
-        public string ExecuteQuery(Models2.TokenRequest t)
+        public string Insert(Models2.TokenRequest t)
         {
             string szMessage = userDataAccess.ValidateUserId(t);
             if (!string.IsNullOrEmpty(szMessage))
@@ -109,7 +109,7 @@ namespace DataAccess
         /// <summary> 
         /// 执行一条SQL语句，返回是否执行成功
         /// </summary>
-        public string ExecuteInTransaction(Models2.TokenRequest t)
+        public string Update(Models2.TokenRequest t)
         {
             string result = userDataAccess.ValidateUserGroup(t);
             bool isValid = string.IsNullOrEmpty(result);
@@ -156,10 +156,9 @@ namespace DataAccess
             }
         }
 
-        public string ResolveName(string t)
+        public string Delete(string t)
         {
-            string result = userDataAccess.ExecuteInTransaction(t);
-            return (result);
+            return userDataAccess.ExecuteInTransaction(t);
         }
 
         public string ExecuteBatch(string szRows, string szType)
@@ -220,31 +219,31 @@ namespace DataAccess
             else { return result = ""; }
         }
 
-        public Models2.TokenRequest CreateRequest(string szId)
+        public Models2.TokenRequest Load(string szId)
         {
             return (userDataAccess.FindUserById(szId));
         }
 
-        public string GetDataValue(Models2.TokenRequest t)
+        public string Count(Models2.TokenRequest t)
         {
             App.Data.SqlCommandContext context = BuildCommandContext(t);
             return (userDataAccess.GetScalarFiltered(context.Condition, context.Parameters));
         }
-        public DataSet FillDataSet(Models2.TokenRequest t, int pageIndex, int pageSize)
+        public DataSet GetPage(Models2.TokenRequest t, int pageIndex, int pageSize)
         {
             string szCmdText = string.Empty;
             string Title = TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ARwByAG8AdQBwACAAcgB1AGcA");
             App.Data.SqlCommandContext context = BuildCommandContext(t);
             return (userDataAccess.FetchPage(szCmdText, Title, context.Condition, context.Parameters, pageIndex, pageSize, TextCodec.DecodeBase64("SQBEAA=="), this.levelState));
         }
-        public DataSet FillDataSet(Models2.TokenRequest t, int Index, int RecordCount, string FieldList, App.Data.LevelState DBLibraryType)
+        public DataSet GetPage(Models2.TokenRequest t, int Index, int RecordCount, string FieldList, App.Data.LevelState DBLibraryType)
         {
             string szCmdText = string.Empty;
             string Title = TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ARwByAG8AdQBwACAAcgB1AGcA");
             App.Data.SqlCommandContext context = BuildCommandContext(t);
             return (userDataAccess.FetchPage(szCmdText, Title, context.Condition, context.Parameters, Index, RecordCount, FieldList, DBLibraryType));
         }
-        public DataSet FillDataSet(Models2.TokenRequest t)
+        public DataSet GetList(Models2.TokenRequest t)
         {
             string szCmdText = string.Empty;
             string Title = TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ARwByAG8AdQBwACAAcgB1AGcA");
