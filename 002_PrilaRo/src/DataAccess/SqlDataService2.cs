@@ -5,7 +5,7 @@ namespace DataAccess
 {
     public class SqlDataService2
     {
-        public string GetDatabaseName()
+        public string GetNextSortNumber()
         {
             return subjectUserDao.ExecuteRawQuery();
         }
@@ -41,7 +41,7 @@ namespace DataAccess
         }
         #region 部门管理
 
-        public void ExecuteCommand(string id, int sortNumber, string condition)
+        public void ChangeSortOrder(string id, int sortNumber, string condition)
         {
             string tableName = TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AUwB1AGIAagBlAGMAdABFAGQAaQB0AFUAcwBlAHIAIAByAHMAZQA=");
             string keyField = TextCodec.DecodeBase64("SQBEAA==");
@@ -51,7 +51,7 @@ namespace DataAccess
             else
                 App.Data.QueryBuilder.ExecuteCommand(tableName, keyField, id, sortField, -sortNumber, condition);
         }
-        public void ExecuteCommand(string id, int sortNumber, Models2.AddressTriple item)
+        public void ChangeSortOrder(string id, int sortNumber, Models2.AddressTriple item)
         {
             App.Data.SqlCommandContext context = this.BuildCommandContext(item);
             string tableName = TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AUwB1AGIAagBlAGMAdABFAGQAaQB0AFUAcwBlAHIAIAByAHMAZQA=");
@@ -63,7 +63,7 @@ namespace DataAccess
                 App.Data.QueryBuilder.ExecuteCommand(tableName, keyField, id, sortField, -sortNumber, context.ProcedureName, context.Parameters);
         }
         ///  修改指定部门信息
-        public string QueryText(Models2.AddressTriple item)
+        public string Insert(Models2.AddressTriple item)
         {
             string result = this.subjectUserDao.CheckIdExists(item);
             if (!string.IsNullOrEmpty(result)) return result;
@@ -84,7 +84,7 @@ namespace DataAccess
                 conn.Close();
             }
         }
-        public string ExecuteInTransaction(Models2.AddressTriple item)
+        public string Update(Models2.AddressTriple item)
         {
             string result = this.subjectUserDao.CheckIdAndUserExist(item);
             if (!string.IsNullOrEmpty(result)) return result;
@@ -115,11 +115,11 @@ namespace DataAccess
             }
         }
         ///  删除指定的部门信息
-        public string ValidateIdentifier(string id)
+        public string Delete(string id)
         {
             return this.subjectUserDao.SaveInTransaction(id);
         }
-        public string RunBatch(string ids, string newSortNumber)
+        public string ExecuteBatch(string ids, string newSortNumber)
         {
             if (string.IsNullOrEmpty(newSortNumber)) return "新序号不为空";
             string[] idArray = ids.Split(new char[1] { ',' });
@@ -162,18 +162,18 @@ namespace DataAccess
         }
 
         ///  查找指定部门信息
-        public Models2.AddressTriple CreateRequest(string id)
+        public Models2.AddressTriple Load(string id)
         {
             return this.subjectUserDao.GetSubjectUser(id);
         }
-        public string ExecuteSql(Models2.AddressTriple item)
+        public string Count(Models2.AddressTriple item)
         {
             App.Data.SqlCommandContext context = this.BuildCommandContext(item);
             return this.subjectUserDao.CountSubjectUsers(context.ProcedureName, context.Parameters);
         }
 
         ///  根据条件返回部门列表
-        public System.Data.DataSet FillDataSet(Models2.AddressTriple item, int pageIndex, int pageSize)
+        public System.Data.DataSet GetPage(Models2.AddressTriple item, int pageIndex, int pageSize)
         {
             string prefix = "";
             string tableName = TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AUwB1AGIAagBlAGMAdABFAGQAaQB0AFUAcwBlAHIAIAByAHMAZQA=");
@@ -184,7 +184,7 @@ namespace DataAccess
         }
 
         ///  根据条件返回部门列表
-        public System.Data.DataSet FillDataSet(Models2.AddressTriple item, int pageIndex, int pageSize, string sortField, App.Data.LevelState level)
+        public System.Data.DataSet GetPage(Models2.AddressTriple item, int pageIndex, int pageSize, string sortField, App.Data.LevelState level)
         {
             string prefix = "";
             string tableName = TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AUwB1AGIAagBlAGMAdABFAGQAaQB0AFUAcwBlAHIAIAByAHMAZQA=");
@@ -194,7 +194,7 @@ namespace DataAccess
 
         }
         ///  根据条件返回部门列表
-        public System.Data.DataSet FillDataSet(Models2.AddressTriple item)
+        public System.Data.DataSet GetList(Models2.AddressTriple item)
         {
             string prefix = "";
             string tableName = TextCodec.DecodeBase64("UwBOAFIAZQBsAF8AUwB1AGIAagBlAGMAdABFAGQAaQB0AFUAcwBlAHIAIAByAHMAZQA=");
