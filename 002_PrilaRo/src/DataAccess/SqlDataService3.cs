@@ -79,7 +79,7 @@ namespace DataAccess
         /// 调用数据层的默认取值方法.
         /// </summary>
         /// <returns>string.</returns>
-        public string GetConnectionString()
+        public string ExecuteDefaultScalar()
         {
             return dalCourseClass.ExecuteDefaultScalar();
         }
@@ -92,7 +92,7 @@ namespace DataAccess
         /// <param name="_courseClassID">课程分类ID.</param>
         /// <param name="flag">标志.</param>
         /// <param name="_sortNum">排序号.</param>
-        public void ExecuteCommand(string _courseClassID, int flag, string _sortNum)
+        public void ChangeSortOrder(string _courseClassID, int flag, string _sortNum)
         {
             if (cs == LevelState.High)
                 QueryBuilder.ExecuteCommand(TextCodec.Decode("UwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMA"), TextCodec.Decode(""), _courseClassID, TextCodec.Decode("cwBvAHIAdABOAHUAbQA="), flag, _sortNum);
@@ -106,7 +106,7 @@ namespace DataAccess
         /// <param name="_courseClassID">课程分类ID.</param>
         /// <param name="flag">标志.</param>
         /// <param name="_model">查询条件实体.</param>
-        public void ExecuteCommand(string _courseClassID, int flag, SegmentBundle _model)
+        public void ChangeSortOrder(string _courseClassID, int flag, SegmentBundle _model)
         {
             SqlCommandContext comModel = GetComModelFromModel(_model);
             if (cs == LevelState.High)
@@ -121,7 +121,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="_model">实体.</param>
         /// <returns>出错信息,成功时为空.</returns>
-        public string SaveWithTransaction(SegmentBundle _model)
+        public string Insert(SegmentBundle _model)
         {
             string s = _model.ParentClassID;
             string t_s = _model.CourseClassID;
@@ -168,7 +168,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="_model">实体.</param>
         /// <returns>出错信息,成功时为空.</returns>
-        public string SaveRecord(SegmentBundle _model)
+        public string Update(SegmentBundle _model)
         {
             string s = _model.ParentClassID;
             string t_s = _model.CourseClassID;
@@ -220,10 +220,9 @@ namespace DataAccess
         /// </summary>
         /// <param name="_courseclassid">课程分类ID.</param>
         /// <returns>返回值.</returns>
-        public string ResolveValue(string _courseclassid)
+        public string Delete(string _courseclassid)
         {
-            string s = dalCourseClass.SaveInTransaction(_courseclassid);
-            return s;
+            return dalCourseClass.SaveInTransaction(_courseclassid);
         }
 
         /// <summary>
@@ -232,11 +231,10 @@ namespace DataAccess
         /// <param name="_courseclassid">课程分类ID.</param>
         /// <param name="_otherfatherid">用户ID串.</param>
         /// <returns>返回值.</returns>
-        public string LookupValue(string _courseclassid, string _otherfatherid)
+        public string SaveUserCourseClassRelations(string _courseclassid, string _otherfatherid)
         {
             SegmentBundle m_model = dalCourseClass.GetCourseClass(_courseclassid);
-            string s = dalCourseClass.SaveUserCourseClassRelations(_courseclassid, _otherfatherid);
-            return s;
+            return dalCourseClass.SaveUserCourseClassRelations(_courseclassid, _otherfatherid);
         }
 
         /// <summary>
@@ -245,11 +243,10 @@ namespace DataAccess
         /// <param name="_courseclassid">课程分类ID.</param>
         /// <param name="_otherfatherid">用户ID串.</param>
         /// <returns>返回值.</returns>
-        public string FindValue(string _courseclassid, string _otherfatherid)
+        public string SaveViewCourseClassRelations(string _courseclassid, string _otherfatherid)
         {
             SegmentBundle m_model = dalCourseClass.GetCourseClass(_courseclassid);
-            string s = dalCourseClass.SaveViewCourseClassRelations(_courseclassid, _otherfatherid);
-            return s;
+            return dalCourseClass.SaveViewCourseClassRelations(_courseclassid, _otherfatherid);
         }
 
         /// <summary>
@@ -258,7 +255,7 @@ namespace DataAccess
         /// <param name="fatherid">逗号分隔的ID串.</param>
         /// <param name="id">状态.</param>
         /// <returns>返回值.</returns>
-        public string ExecuteSplitBatch(string fatherid, string id)
+        public string ExecuteBatch(string fatherid, string id)
         {
             if (string.IsNullOrEmpty(id))
                 return "";
@@ -309,7 +306,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="_courseclassid">课程分类ID.</param>
         /// <returns>实体.</returns>
-        public SegmentBundle ParseRequest(string _courseclassid)
+        public SegmentBundle Load(string _courseclassid)
         {
             return dalCourseClass.GetCourseClass(_courseclassid);
         }
@@ -319,7 +316,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="_model">查询条件实体.</param>
         /// <returns>返回值.</returns>
-        public string RunScalar(SegmentBundle _model)
+        public string Count(SegmentBundle _model)
         {
             SqlCommandContext comModel = GetComModelFromModel(_model);
             return dalCourseClass.CountCourseClasses(comModel.csVar, comModel.arVar);
@@ -333,7 +330,7 @@ namespace DataAccess
         /// <param name="_pageSize">每页记录数.</param>
         /// <param name="_pageIndex">页索引.</param>
         /// <returns>DataSet.</returns>
-        public DataSet FillDataSet(SegmentBundle _tItem, int _pageSize, int _pageIndex)
+        public DataSet GetPage(SegmentBundle _tItem, int _pageSize, int _pageIndex)
         {
             string t_columns = TextCodec.Decode("YwBjAC4AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAEkARAAsAGMAYwAuAFMATgBEAF8AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAEkARAAsAGQAYgBvAC4ARwBlAHQAQwBsAGEAcwBzAEQAZQBwAHQAaABTAHQAcgAoAGMAYwAuAEMAbwB1AHIAcwBlAEMAbABhAHMAcwBJAEQALAAyACkAKwBjAGMALgBDAG8AdQByAHMAZQBDAGwAYQBzAHMATgBhAG0AZQAgAEMAbwB1AHIAcwBlAEMAbABhAHMAcwBOAGEAbQBlACwAaQBzAG4AdQBsAGwAKABjAGMAcAAuAEMAbwB1AHIAcwBlAEMAbABhAHMAcwBOAGEAbQBlACwAJwB2mKd+BlJ7fCcAKQAgAFMATgBEAF8AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAE4AYQBtAGUALABjAGMALgBFAGQAaQB0AFQAaQBtAGUALABjAGMALgBJAG4AVABpAG0AZQANAAoALABzAG8AcgB0AD0AaQBzAG4AdQBsAGwAKAAoAHMAZQBsAGUAYwB0ACAAYwBvAG4AdgBlAHIAdAAoAGMAaABhAHIAKAA4ACkALABTAG8AcgB0AE4AdQBtACsAMQAwADAAMAAwADAAMAAwACkAIABmAHIAbwBtACAAUwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIAB0ACAAdwBoAGUAcgBlACAAIAB0AC4AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAEkARAAgAD0AbABlAGYAdAAoAGMAYwAuAEMAbwB1AHIAcwBlAEMAbABhAHMAcwBJAEQALAAyACkAIABhAG4AZAAgAEwARQBOACgAYwBjAC4AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAEkARAApAD4APQAyACkALAAnACcAKQArAA0ACgBpAHMAbgB1AGwAbAAoACgAcwBlAGwAZQBjAHQAIABjAG8AbgB2AGUAcgB0ACgAYwBoAGEAcgAoADgAKQAsAFMAbwByAHQATgB1AG0AKwAxADAAMAAwADAAMAAwADAAKQAgAGYAcgBvAG0AIABTAE4ARABfAEMAbwB1AHIAcwBlAEMAbABhAHMAcwAgAHQAIAB3AGgAZQByAGUAIAAgAHQALgBDAG8AdQByAHMAZQBDAGwAYQBzAHMASQBEACAAPQBsAGUAZgB0ACgAYwBjAC4AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAEkARAAsADQAKQAgAGEAbgBkACAATABFAE4AKABjAGMALgBDAG8AdQByAHMAZQBDAGwAYQBzAHMASQBEACkAPgA9ADQAKQAsACcAJwApACsADQAKAGkAcwBuAHUAbABsACgAKABzAGUAbABlAGMAdAAgAGMAbwBuAHYAZQByAHQAKABjAGgAYQByACgAOAApACwAUwBvAHIAdABOAHUAbQArADEAMAAwADAAMAAwADAAMAApACAAZgByAG8AbQAgAFMATgBEAF8AQwBvAHUAcgBzAGUAQwBsAGEAcwBzACAAdAAgAHcAaABlAHIAZQAgACAAdAAuAEMAbwB1AHIAcwBlAEMAbABhAHMAcwBJAEQAIAA9AGwAZQBmAHQAKABjAGMALgBDAG8AdQByAHMAZQBDAGwAYQBzAHMASQBEACwANgApACAAYQBuAGQAIABMAEUATgAoAGMAYwAuAEMAbwB1AHIAcwBlAEMAbABhAHMAcwBJAEQAKQA+AD0ANgApACwAJwAnACkAKwANAAoAaQBzAG4AdQBsAGwAKAAoAHMAZQBsAGUAYwB0ACAAYwBvAG4AdgBlAHIAdAAoAGMAaABhAHIAKAA4ACkALABTAG8AcgB0AE4AdQBtACsAMQAwADAAMAAwADAAMAAwACkAIABmAHIAbwBtACAAUwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIAB0ACAAdwBoAGUAcgBlACAAIAB0AC4AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAEkARAAgAD0AbABlAGYAdAAoAGMAYwAuAEMAbwB1AHIAcwBlAEMAbABhAHMAcwBJAEQALAA4ACkAIABhAG4AZAAgAEwARQBOACgAYwBjAC4AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAEkARAApAD4APQA4ACkALAAnACcAKQAgACAADQAKAA==");
             string t_tables = TextCodec.Decode("UwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMAIABsAGUAZgB0ACAAagBvAGkAbgAgAFMATgBEAF8AQwBvAHUAcgBzAGUAQwBsAGEAcwBzACAAYwBjAHAAIABvAG4AIABjAGMALgBTAE4ARABfAEMAbwB1AHIAcwBlAEMAbABhAHMAcwBJAEQAPQBjAGMAcAAuAEMAbwB1AHIAcwBlAEMAbABhAHMAcwBJAEQA");
@@ -349,7 +346,7 @@ namespace DataAccess
         /// <param name="_condition">排序条件.</param>
         /// <param name="_connection">状态.</param>
         /// <returns>DataSet.</returns>
-        public DataSet FillDataSet(SegmentBundle _tItem, int _pageSize, int _pageIndex, string _condition, LevelState _connection)
+        public DataSet GetPage(SegmentBundle _tItem, int _pageSize, int _pageIndex, string _condition, LevelState _connection)
         {
             string t_columns = TextCodec.Decode("YwBjAC4AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAEkARAAsAGMAYwAuAFMATgBEAF8AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAEkARAAsAGMAYwAuAEMAbwB1AHIAcwBlAEMAbABhAHMAcwBOAGEAbQBlACwAYwBjAC4AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAE4AYQBtAGUALABjAGMALgBFAGQAaQB0AFQAaQBtAGUALABjAGMALgBJAG4AVABpAG0AZQA=");
             string t_tables = TextCodec.Decode("UwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMAIABpAG4AbgBlAHIAIABqAG8AaQBuACAAUwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMAcAAgAG8AbgAgAGMAYwAuAFMATgBEAF8AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAEkARAA9AGMAYwBwAC4AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAEkARAA=");
@@ -362,7 +359,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="_tItem">查询条件实体.</param>
         /// <returns>DataSet.</returns>
-        public DataSet FillDataSet(SegmentBundle _tItem)
+        public DataSet GetList(SegmentBundle _tItem)
         {
             string t_columns = TextCodec.Decode("YwBjAC4AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAEkARAAsAGMAYwAuAFMATgBEAF8AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAEkARAAsAGMAYwAuAEMAbwB1AHIAcwBlAEMAbABhAHMAcwBOAGEAbQBlACwAYwBjAC4AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAE4AYQBtAGUALABjAGMALgBFAGQAaQB0AFQAaQBtAGUALABjAGMALgBJAG4AVABpAG0AZQA=");
             string t_tables = TextCodec.Decode("UwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMAIABpAG4AbgBlAHIAIABqAG8AaQBuACAAUwBOAEQAXwBDAG8AdQByAHMAZQBDAGwAYQBzAHMAIABjAGMAcAAgAG8AbgAgAGMAYwAuAFMATgBEAF8AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAEkARAA9AGMAYwBwAC4AQwBvAHUAcgBzAGUAQwBsAGEAcwBzAEkARAA=");
@@ -390,7 +387,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="_childid">课程分类ID.</param>
         /// <returns>string.</returns>
-        public string EscapeText(string _childid)
+        public string GetUserIdsByCourseClass(string _childid)
         {
             return dalCourseClass.GetUserIdsByCourseClass(_childid);
         }
@@ -399,7 +396,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="_childid">课程分类ID.</param>
         /// <returns>string.</returns>
-        public string NormalizeText(string _childid)
+        public string GetViewUserIdsByCourseClass(string _childid)
         {
             return dalCourseClass.GetViewUserIdsByCourseClass(_childid);
         }
