@@ -38,11 +38,11 @@ namespace DataAccess {
 
 		public SqlGateway() { }
 
-		public string GetConnectionString() {
+		public string ExecuteScalarDefault() {
 			return dataService.ExecuteScalarDefault();
 		}
 
-		public void ExecuteNonQuery(string id, int offset, string filter) {
+		public void ChangeSortOrder(string id, int offset, string filter) {
 			if (level == LevelState.High) {
 				QueryBuilder.UpdateSortNumber(TextCodec.DecodeBase64(""), TextCodec.DecodeBase64("SwBuAG8AdwBsAGUAZABnAGUASQBEAA=="), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), offset, filter);
 				return;
@@ -51,7 +51,7 @@ namespace DataAccess {
 			QueryBuilder.UpdateSortNumber(TextCodec.DecodeBase64(""), TextCodec.DecodeBase64("SwBuAG8AdwBsAGUAZABnAGUASQBEAA=="), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -offset, filter);
 		}
 
-		public void ExecuteNonQuery(string id, int offset, ContactCard card) {
+		public void ChangeSortOrder(string id, int offset, ContactCard card) {
 			SqlCommandContext context = BuildWhereClause(card);
 			if (level == LevelState.High) {
 				QueryBuilder.UpdateSortNumber(TextCodec.DecodeBase64(""), TextCodec.DecodeBase64("SwBuAG8AdwBsAGUAZABnAGUASQBEAA=="), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), offset, context.WhereClause, context.Parameters);
@@ -60,7 +60,7 @@ namespace DataAccess {
 			}
 		}
 
-		public string ExecuteScalar(ContactCard card) {
+		public string Insert(ContactCard card) {
 			string t;
 			string error = dataService.SaveOrUpdateRecord(card);
 			if (!string.IsNullOrEmpty(error))
@@ -84,7 +84,7 @@ namespace DataAccess {
 			return t;
 		}
 
-		public string ExecuteInTransaction(ContactCard card) {
+		public string Update(ContactCard card) {
 			string result = "";
 
 			result = this.dataService.SearchRecords(card);
@@ -126,21 +126,20 @@ namespace DataAccess {
 			return result;
 		}
 
-		public string ReadSetting(string id) {
-			string result = dataService.DeleteRecord(id);
-			return result;
+		public string Delete(string id) {
+			return dataService.DeleteRecord(id);
 		}
 
-		public ContactCard GetRequest(string id) {
+		public ContactCard Load(string id) {
 			return dataService.GetRecord(id);
 		}
 
-		public string BuildQueryText(ContactCard card) {
+		public string Count(ContactCard card) {
 			SqlCommandContext context = BuildWhereClause(card);
 			return dataService.ExecuteScalarWhere(context.WhereClause, context.Parameters);
 		}
 
-		public DataSet GetDataSet(ContactCard card, int pageIndex, int pageSize) {
+		public DataSet GetPage(ContactCard card, int pageIndex, int pageSize) {
 			string fields = "";
 			string tables = TextCodec.DecodeBase64("UwBOAEQAXwBLAG4AbwB3AGwAZQBkAGcAZQAgAGsAbAAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAFMAdQBiAGoAZQBjAHQAIABzAGoAIABvAG4AIABrAGwALgBTAHUAYgBqAGUAYwB0AEkARAA9AHMAagAuAFMAdQBiAGoAZQBjAHQASQBEAA==");
 			SqlCommandContext context = BuildWhereClause(card);
@@ -155,17 +154,16 @@ namespace DataAccess {
 				level);
 		}
 
-		public DataSet GetDataSet(ContactCard card, int pageIndex, int pageSize, string orderBy, LevelState levelState) {
+		public DataSet GetPage(ContactCard card, int pageIndex, int pageSize, string orderBy, LevelState levelState) {
 			string fields = "";
 			string tables = TextCodec.DecodeBase64("UwBOAEQAXwBLAG4AbwB3AGwAZQBkAGcAZQAgAGsAbAAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAFMAdQBiAGoAZQBjAHQAIABzAGoAIABvAG4AIABrAGwALgBTAHUAYgBqAGUAYwB0AEkARAA9AHMAagAuAFMAdQBiAGoAZQBjAHQASQBEAA==");
 			SqlCommandContext context = BuildWhereClause(card);
-			DataSet ds = dataService.GetPagedDataSet(fields, tables,
+			return dataService.GetPagedDataSet(fields, tables,
 				context.WhereClause,
 				context.Parameters,
 				pageIndex, pageSize, orderBy, levelState);
-			return ds;
 		}
-		public DataSet GetDataSet(ContactCard card) {
+		public DataSet GetList(ContactCard card) {
 			string fields = "";
 			string tables = TextCodec.DecodeBase64("UwBOAEQAXwBLAG4AbwB3AGwAZQBkAGcAZQAgAGsAbAAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAFMAdQBiAGoAZQBjAHQAIABzAGoAIABvAG4AIABrAGwALgBTAHUAYgBqAGUAYwB0AEkARAA9AHMAagAuAFMAdQBiAGoAZQBjAHQASQBEAA==");
 			SqlCommandContext context = BuildWhereClause(card);
