@@ -52,7 +52,7 @@ namespace DataAccess
 		
 		public string GetName()
 		{
-			return this.userRepository.ScalarQuery();
+			return this.userRepository.GetNextSortNumber();
 		}
 		
 		public void SortRows(string id, int step, string filter)
@@ -82,7 +82,7 @@ namespace DataAccess
 		
 		public string ExecuteQuery(ContactTriple item)
 		{
-			string text = this.userRepository.CheckUser(item);
+			string text = this.userRepository.ValidateInsert(item);
 			if ((string.IsNullOrEmpty(text) == false))
 			{
 				return text;
@@ -111,7 +111,7 @@ namespace DataAccess
 		public string SaveChanges(ContactTriple item)
 		{
 			string text = "";
-			string text2 = this.userRepository.SaveUserIdentity(item);
+			string text2 = this.userRepository.ValidateUpdate(item);
 			bool flag = string.IsNullOrEmpty(text2);
 			if ((flag == false))
 			{
@@ -130,7 +130,7 @@ namespace DataAccess
 				if (((item.OriginalKey != item.CurrentKey) 
 							&& (string.IsNullOrEmpty(text) == true)))
 				{
-					text = this.userRepository.DeleteUser(hj2, item.OriginalKey, item.CurrentKey);
+					text = this.userRepository.ChangeLinkedIds(hj2, item.OriginalKey, item.CurrentKey);
 				}
 				if ((string.IsNullOrEmpty(text) == false))
 				{

@@ -18,13 +18,13 @@ namespace DataAccess
         }
 
         /// <summary>The next sort number.</summary>
-        public string ScalarQuery()
+        public string GetNextSortNumber()
         {
             return this.NextValue(null, "SortNum");
         }
 
         /// <summary>Before adding: the id must be free.</summary>
-        public string CheckUser(ContactTriple record)
+        public string ValidateInsert(ContactTriple record)
         {
             return this.CheckUnique(this.KeyColumn, record.CurrentKey, null, "编号已存在。");
         }
@@ -36,7 +36,7 @@ namespace DataAccess
         }
 
         /// <summary>Before changing: the new id must be free unless it is the row's own.</summary>
-        public string SaveUserIdentity(ContactTriple record)
+        public string ValidateUpdate(ContactTriple record)
         {
             return this.CheckUnique(this.KeyColumn, record.CurrentKey, record.OriginalKey, "编号已存在。");
         }
@@ -48,7 +48,7 @@ namespace DataAccess
         }
 
         /// <summary>After an id changed: no other table keeps this id, so nothing follows.</summary>
-        public string DeleteUser(SqlTransaction transaction, string id, string value)
+        public string ChangeLinkedIds(SqlTransaction transaction, string id, string value)
         {
             return "";
         }

@@ -12,13 +12,13 @@ namespace UserDataAccess
     {
         public string GetConnectionString()
         {
-            return this.ScalarQuery();
+            return this.GetNextSortNumber();
         }
 
         /// <summary>Before adding.</summary>
         public string ValidateScalar(Models.ProcedureCall call)
         {
-            return this.CheckUser(ToRecord(call));
+            return this.ValidateInsert(ToRecord(call));
         }
 
         /// <summary>Adds the row on the open connection.</summary>
@@ -30,7 +30,7 @@ namespace UserDataAccess
         /// <summary>Before changing.</summary>
         public string ValidateExecute(Models.ProcedureCall call)
         {
-            return this.SaveUserIdentity(ToRecord(call));
+            return this.ValidateUpdate(ToRecord(call));
         }
 
         /// <summary>Changes the row whose id was SourceKey.</summary>
@@ -42,7 +42,7 @@ namespace UserDataAccess
         /// <summary>After a row's id changed.</summary>
         public string SyncKeys(SqlTransaction transaction, string id, string value)
         {
-            return this.DeleteUser(transaction, id, value);
+            return this.ChangeLinkedIds(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
