@@ -50,12 +50,12 @@ namespace DataAccess
 			this.Flags = 0;
 		}
 		
-		public string GetName()
+		public string GetNextSortNumber()
 		{
 			return this.userRepository.GetNextSortNumber();
 		}
 		
-		public void SortRows(string id, int step, string filter)
+		public void ChangeSortOrder(string id, int step, string filter)
 		{
 			if ((this.levelState == LevelState.High))
 			{
@@ -67,7 +67,7 @@ namespace DataAccess
 			}
 		}
 		
-		public void SortRows(string id, int step, ContactTriple item)
+		public void ChangeSortOrder(string id, int step, ContactTriple item)
 		{
 			SqlCommandContext context = this.CreateContext(item);
 			if ((this.levelState == LevelState.High))
@@ -80,7 +80,7 @@ namespace DataAccess
 			}
 		}
 		
-		public string ExecuteQuery(ContactTriple item)
+		public string Insert(ContactTriple item)
 		{
 			string text = this.userRepository.ValidateInsert(item);
 			if ((string.IsNullOrEmpty(text) == false))
@@ -108,7 +108,7 @@ namespace DataAccess
 			}
 		}
 		
-		public string SaveChanges(ContactTriple item)
+		public string Update(ContactTriple item)
 		{
 			string text = "";
 			string text2 = this.userRepository.ValidateUpdate(item);
@@ -153,13 +153,12 @@ namespace DataAccess
 			return text;
 		}
 		
-		public string CheckColumn(string id)
+		public string Delete(string id)
 		{
-			string text = this.userRepository.DeleteUserInTransaction(id);
-			return text;
+			return this.userRepository.DeleteUserInTransaction(id);
 		}
 		
-		public string BuildSortClause(string ids, string state)
+		public string ExecuteBatch(string ids, string state)
 		{
 			if ((string.IsNullOrEmpty(state) == true))
 			{
@@ -210,18 +209,18 @@ namespace DataAccess
 			}
 		}
 		
-		public ContactTriple CreateRequest(string id)
+		public ContactTriple Load(string id)
 		{
 			return this.userRepository.GetUser(id);
 		}
 		
-		public string ExecuteScalar(ContactTriple item)
+		public string Count(ContactTriple item)
 		{
 			SqlCommandContext context = this.CreateContext(item);
 			return this.userRepository.CountUsers(context.WhereClause, context.Parameters);
 		}
 		
-		public DataSet FillDataSet(ContactTriple item, int pageIndex, int pageSize)
+		public DataSet GetPage(ContactTriple item, int pageIndex, int pageSize)
 		{
 			string columns = "";
 			string tableName = TextCodec.Decode("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ASgBvAGIAIAByAHUAagA=");
@@ -229,7 +228,7 @@ namespace DataAccess
 			return this.userRepository.GetUserDataSet(columns, tableName, context.WhereClause, context.Parameters, pageIndex, pageSize, TextCodec.Decode("SQBEAA=="), this.levelState);
 		}
 		
-		public DataSet FillDataSetWithMode(ContactTriple item, int pageIndex, int pageSize, string sortExpression, LevelState mode)
+		public DataSet GetPage(ContactTriple item, int pageIndex, int pageSize, string sortExpression, LevelState mode)
 		{
 			string columns = "";
 			string tableName = TextCodec.Decode("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ASgBvAGIAIAByAHUAagA=");
@@ -237,7 +236,7 @@ namespace DataAccess
 			return this.userRepository.GetUserDataSet(columns, tableName, context.WhereClause, context.Parameters, pageIndex, pageSize, sortExpression, mode);
 		}
 		
-		public DataSet FillDataSet(ContactTriple item)
+		public DataSet GetList(ContactTriple item)
 		{
 			string columns = "";
 			string tableName = TextCodec.Decode("UwBOAFIAZQBsAF8AVQBzAGUAcgBJAG4ASgBvAGIAIAByAHUAagA=");
