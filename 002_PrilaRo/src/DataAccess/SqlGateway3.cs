@@ -37,12 +37,12 @@ namespace DataAccess
         {
         }
 
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return m.GetNextId();
         }
 
-        public void ExecuteProcedure(string paras, int eventid, string rows)
+        public void ChangeSortOrder(string paras, int eventid, string rows)
         {
             if (g_stateType != LevelState.High)
             {
@@ -54,7 +54,7 @@ namespace DataAccess
             }
         }
 
-        public void ExecuteProcedure(string paras, int eventid, TokenRecord iptRowState)
+        public void ChangeSortOrder(string paras, int eventid, TokenRecord iptRowState)
         {
             SqlCommandContext context = BuildContext(iptRowState);
 
@@ -68,7 +68,7 @@ namespace DataAccess
             }
         }
 
-        public string RunScalar(TokenRecord iptRowState)
+        public string Insert(TokenRecord iptRowState)
         {
             string dd = m.UpdateStateName(iptRowState);
             if (!string.IsNullOrEmpty(dd))
@@ -90,7 +90,7 @@ namespace DataAccess
             }
         }
 
-        public string ExecuteInTransaction(TokenRecord iptRowState)
+        public string Update(TokenRecord iptRowState)
         {
             string dd = m.SaveStateCode(iptRowState);
             if (!string.IsNullOrEmpty(dd))
@@ -126,13 +126,12 @@ namespace DataAccess
             }
         }
 
-        public string ReadString(string iptID)
+        public string Delete(string iptID)
         {
-            string dd = m.DeleteState(iptID);
-            return dd;
+            return m.DeleteState(iptID);
         }
 
-        public string ExecuteEach(string iptValues, string iptStatus)
+        public string ExecuteBatch(string iptValues, string iptStatus)
         {
             if (string.IsNullOrEmpty(iptStatus))
                 return TextCodec.Decode("");
@@ -183,18 +182,18 @@ namespace DataAccess
             }
         }
 
-        public TokenRecord ResolveRequest(string iptID)
+        public TokenRecord Load(string iptID)
         {
             return m.GetState(iptID);
         }
 
-        public string ExecuteText(TokenRecord iptRowState)
+        public string Count(TokenRecord iptRowState)
         {
             SqlCommandContext context = BuildContext(iptRowState);
             return m.CountStates(context.Condition, context.Parameters);
         }
 
-        public DataSet QueryDataSet(TokenRecord iptRowState, int pageIndex, int pageSize)
+        public DataSet GetPage(TokenRecord iptRowState, int pageIndex, int pageSize)
         {
             string fields = TextCodec.Decode("ZQBzAC4ARQB4AGEAbQBTAHQAYQB0AGUASQBEACwAZQBzAC4ARQB4AGEAbQBTAHQAYQB0AGUATgBhAG0AZQA=");
             string table = TextCodec.Decode("UwBOAEQAXwBFAHgAYQBtAFMAdABhAHQAZQAgAGUAcwA=");
@@ -203,7 +202,7 @@ namespace DataAccess
             return m.GetStateTable(fields, table, context.Condition, context.Parameters, pageIndex, pageSize, TextCodec.Decode("RQB4AGEAbQBTAHQAYQB0AGUASQBEAA=="), g_stateType);
         }
 
-        public DataSet QueryDataSet(TokenRecord iptRowState, int pageIndex, int pageSize, string orderBy, LevelState level)
+        public DataSet GetPage(TokenRecord iptRowState, int pageIndex, int pageSize, string orderBy, LevelState level)
         {
             string fields = TextCodec.Decode("ZQBzAC4ARQB4AGEAbQBTAHQAYQB0AGUASQBEACwAZQBzAC4ARQB4AGEAbQBTAHQAYQB0AGUATgBhAG0AZQA=");
             string table = TextCodec.Decode("UwBOAEQAXwBFAHgAYQBtAFMAdABhAHQAZQAgAGUAcwA=");
@@ -212,7 +211,7 @@ namespace DataAccess
             return m.GetStateTable(fields, table, context.Condition, context.Parameters, pageIndex, pageSize, orderBy, level);
         }
 
-        public DataSet QueryDataSet(TokenRecord iptRowState)
+        public DataSet GetList(TokenRecord iptRowState)
         {
             string fields = TextCodec.Decode("ZQBzAC4ARQB4AGEAbQBTAHQAYQB0AGUASQBEACwAZQBzAC4ARQB4AGEAbQBTAHQAYQB0AGUATgBhAG0AZQA=");
             string table = TextCodec.Decode("UwBOAEQAXwBFAHgAYQBtAFMAdABhAHQAZQAgAGUAcwA=");

@@ -43,11 +43,11 @@ namespace PrilaRo.Web.Dictionary
             ConfigurationRecord configuration = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.Decode("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + TextCodec.Decode("")];
             SqlGateway3 gateway = new SqlGateway3(settings, configuration);
             TokenRecord query = BuildQueryRecord();
-            Pager1.RecordCount = int.Parse(gateway.ExecuteText(query));
+            Pager1.RecordCount = int.Parse(gateway.Count(query));
             DataSet ds = null;
             try
             {
-                ds = gateway.QueryDataSet(query, Pager1.CurrentPageIndex, Pager1.PageSize);
+                ds = gateway.GetPage(query, Pager1.CurrentPageIndex, Pager1.PageSize);
             }
             catch (Exception ex)
             {
@@ -68,7 +68,7 @@ namespace PrilaRo.Web.Dictionary
             SqlGateway3 gateway = new SqlGateway3();
             if (!string.IsNullOrEmpty(examProvinceId))
             {
-                TokenRecord record = gateway.ResolveRequest(examProvinceId);
+                TokenRecord record = gateway.Load(examProvinceId);
                 return;
             }
             hdfExamStateIDHide.Value = "";
@@ -201,7 +201,7 @@ namespace PrilaRo.Web.Dictionary
             ConfigurationRecord configuration = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.Decode("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + TextCodec.Decode("")];
             SqlGateway3 gateway = new SqlGateway3(settings, configuration);
             TokenRecord query = BuildQueryRecord();
-            gateway.ExecuteProcedure(e.CommandArgument.ToString(), -1, query);
+            gateway.ChangeSortOrder(e.CommandArgument.ToString(), -1, query);
             RefreshDictionaryCache(TextCodec.Decode("RQB4AGEAbQBTAHQAYQB0AGUA"));
             BindToExamStateList();
 
@@ -220,7 +220,7 @@ namespace PrilaRo.Web.Dictionary
             ConfigurationRecord configuration = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.Decode("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + TextCodec.Decode("")];
             SqlGateway3 gateway = new SqlGateway3(settings, configuration);
             TokenRecord query = BuildQueryRecord();
-            gateway.ExecuteProcedure(e.CommandArgument.ToString(), 1, query);
+            gateway.ChangeSortOrder(e.CommandArgument.ToString(), 1, query);
             RefreshDictionaryCache(TextCodec.Decode("RQB4AGEAbQBTAHQAYQB0AGUA"));
             BindToExamStateList();
         }
