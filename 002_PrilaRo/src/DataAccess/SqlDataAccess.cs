@@ -38,15 +38,15 @@ namespace DataAccess
         {
         }
 
-        public string GetConnectionString()
+        public string GetNextSortNumber()
         {
-             return dll.ExecuteDefaultQuery();
+             return dll.GetNextSortNumber();
         }
 
         /// <summary>
         /// 按步长调整排序字段
         /// </summary>
-        public void ExecuteCommand(string Id, int Step, string Filter)
+        public void ChangeSortOrder(string Id, int Step, string Filter)
         {
             if (level == LevelState.High)
             {
@@ -70,7 +70,7 @@ namespace DataAccess
             }
         }
 
-        public void ExecuteCommand(string Id, int Step, DetailRow Row)
+        public void ChangeSortOrder(string Id, int Step, DetailRow Row)
         {
             SqlCommandContext ctx = CreateContext(Row);
             if (level == LevelState.High)
@@ -97,9 +97,9 @@ namespace DataAccess
             }
         }
 
-        public string ExecuteScalar(DetailRow Row)
+        public string Insert(DetailRow Row)
         {
-            string message = dll.CheckReplyUniqueness(Row);
+            string message = dll.ValidateInsert(Row);
             if (!string.IsNullOrEmpty(message))
                 return message;
 
@@ -107,7 +107,7 @@ namespace DataAccess
             conn.Open();
             try
             {
-                return dll.SaveReplyOnConnection(conn, Row);
+                return dll.InsertReply(conn, Row);
             }
             catch (Exception ex)
             {
@@ -119,9 +119,9 @@ namespace DataAccess
             }
         }
 
-        public string ExecuteInTransaction(DetailRow Row)
+        public string Update(DetailRow Row)
         {
-            string message = dll.CheckReplyUniquenessExcludingSelf(Row);
+            string message = dll.ValidateUpdate(Row);
             if (!string.IsNullOrEmpty(message))
                 return message;
 
@@ -130,10 +130,10 @@ namespace DataAccess
             SqlTransaction tran = conn.BeginTransaction();
             try
             {
-                string result = dll.InsertReplyInTransaction(tran, Row);
+                string result = dll.UpdateReply(tran, Row);
                 if (Row.OriginalId != Row.Id && string.IsNullOrEmpty(result))
                 {
-                    result = dll.DeleteReplyInTransaction(tran, Row.OriginalId, Row.Id);
+                    result = dll.ChangeLinkedIds(tran, Row.OriginalId, Row.Id);
                 }
                 if (!string.IsNullOrEmpty(result))
                     tran.Rollback();
@@ -152,9 +152,9 @@ namespace DataAccess
             }
         }
 
-        public string BuildQuery(string Id)
+        public string Delete(string Id)
         {
-            return dll.SaveReplyAndCommit(Id);
+            return dll.DeleteReply(Id);
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace DataAccess
                         string message;
                         if (State == TextCodec.DecodeBase64("OQA5AA=="))
                         {
-                            message = dll.SaveReplyAndCommit(idList[i]);
+                            message = dll.DeleteReply(idList[i]);
                             if (!string.IsNullOrEmpty(message))
                             {
                                 tran.Rollback();
@@ -188,7 +188,7 @@ namespace DataAccess
                         }
                         else
                         {
-                            message = dll.ShiftReplySortOrder(tran, idList[i], State);
+                            message = dll.ChangeReplyState(tran, idList[i], State);
                         }
                         if (!string.IsNullOrEmpty(message))
                         {
@@ -207,21 +207,21 @@ namespace DataAccess
             }
         }
 
-        public DetailRow CreateRequest(string Id)
+        public DetailRow Load(string Id)
         {
             return dll.GetReplyById(Id);
         }
 
-        public string ExecuteNonQuery(DetailRow Row)
+        public string Count(DetailRow Row)
         {
             SqlCommandContext ctx = CreateContext(Row);
-            return dll.ExecuteFilteredQuery(ctx.Filter, ctx.Parameters);
+            return dll.CountReplies(ctx.Filter, ctx.Parameters);
         }
 
         /// <summary>
         /// 得到分页显示的数据集
         /// </summary>
-        public DataSet QueryDataSet(DetailRow Row, int CurrPage, int PageSize)
+        public DataSet GetPage(DetailRow Row, int CurrPage, int PageSize)
         {
             SqlCommandContext ctx = CreateContext(Row);
             return dll.FillReplyPage(
@@ -235,7 +235,7 @@ namespace DataAccess
                 level);
         }
 
-        public DataSet QueryDataSet(DetailRow Row, int CurrPage, int PageSize, string OrderStr, LevelState State)
+        public DataSet GetPage(DetailRow Row, int CurrPage, int PageSize, string OrderStr, LevelState State)
         {
             SqlCommandContext ctx = CreateContext(Row);
             return dll.FillReplyPage(
@@ -249,7 +249,7 @@ namespace DataAccess
                 State);
         }
 
-        public DataSet QueryDataSet(DetailRow Row)
+        public DataSet GetList(DetailRow Row)
         {
             SqlCommandContext ctx = CreateContext(Row);
             return dll.FillReplyFiltered(
