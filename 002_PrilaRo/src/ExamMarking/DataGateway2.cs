@@ -33,7 +33,7 @@ namespace ExamMarking
 
         public string GetConnectionString()
         {
-            return this.dataAccess.GetConnectionString();
+            return this.dataAccess.GetNextSortNumber();
         }
 
         public void WriteLog(string id, int sortNumber, string condition)
@@ -67,7 +67,7 @@ namespace ExamMarking
 
         public string ExecuteQuery(RequestInfo request)
         {
-            string str = this.dataAccess.ValidateQuery(request);
+            string str = this.dataAccess.ValidateInsert(request);
             if (!string.IsNullOrEmpty(str))
             {
                 return str;
@@ -80,7 +80,7 @@ namespace ExamMarking
             connection.Open();
             try
             {
-                return this.dataAccess.ExecuteQuery(connection, request);
+                return this.dataAccess.Insert(connection, request);
             }
             catch (Exception exception)
             {
@@ -108,10 +108,10 @@ namespace ExamMarking
             SqlTransaction transaction = connection.BeginTransaction();
             try
             {
-                str = this.dataAccess.ExecuteInTransaction(transaction, request);
+                str = this.dataAccess.Update(transaction, request);
                 if (request.OldId != request.NewId && string.IsNullOrEmpty(str))
                 {
-                    str = this.dataAccess.UpdateKey(transaction, request.OldId, request.NewId);
+                    str = this.dataAccess.UpdateIdReferences(transaction, request.OldId, request.NewId);
                 }
                 if (string.IsNullOrEmpty(str))
                 {
@@ -136,7 +136,7 @@ namespace ExamMarking
 
         public string QuoteIdentifier(string text)
         {
-            return this.dataAccess.QuoteIdentifier(text);
+            return this.dataAccess.Delete(text);
         }
 
         public string ExecuteSplitAndJoin(string ids, string operation)
@@ -167,7 +167,7 @@ namespace ExamMarking
                             }
                             else
                             {
-                                str = this.dataAccess.ExecuteSplitAndJoin(tran, separator[i], operation);
+                                str = this.dataAccess.UpdateState(tran, separator[i], operation);
                             }
                             if (!string.IsNullOrEmpty(str))
                             {
@@ -199,13 +199,13 @@ namespace ExamMarking
 
         public RequestInfo BuildRequest(string text)
         {
-            return this.dataAccess.BuildRequest(text);
+            return this.dataAccess.Load(text);
         }
 
         public string ExecuteScalarText(RequestInfo request)
         {
             CommandSpec t = this.BuildCommandSpec(request);
-            return this.dataAccess.ExecuteScalarText(t.CommandText, t.Parameters);
+            return this.dataAccess.Count(t.CommandText, t.Parameters);
         }
 
         public DataSet Fill(RequestInfo request, int pageIndex, int pageSize)

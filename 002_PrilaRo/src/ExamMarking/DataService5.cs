@@ -51,7 +51,7 @@ namespace ExamMarking
         /// <returns></returns>
         public string GetConnectionString()
         {
-            return dataAccess.GetConnectionString();
+            return dataAccess.GetNextSortNumber();
         }
 
         public void ExecuteProcedure(string logDesc,int result,string logType)
@@ -84,7 +84,7 @@ namespace ExamMarking
         /// <param name="request">将要执行的事件对象的属性</param>
         public string QueryScalar(Models.QueryRequest3 request)
         {
-            string ret = dataAccess.ValidateRequest(request);
+            string ret = dataAccess.ValidateInsert(request);
             if (!string.IsNullOrEmpty(ret))
             {
                 return ret;
@@ -93,7 +93,7 @@ namespace ExamMarking
             conn.Open();
             try
             {
-                ret = dataAccess.QueryScalar(conn,request);
+                ret = dataAccess.Insert(conn,request);
             }
             catch (Exception ex)
             {
@@ -114,7 +114,7 @@ namespace ExamMarking
         /// <returns>字符型：空字符串表示成功.</returns>
         public string ExecuteInTransaction(Models.QueryRequest3 request)
         {
-            string checkMsg = dataAccess.CheckRequest(request);
+            string checkMsg = dataAccess.ValidateUpdate(request);
             if (!string.IsNullOrEmpty(checkMsg))
             {
                 return checkMsg;
@@ -126,11 +126,11 @@ namespace ExamMarking
 
             try
             {
-                string strMsg = dataAccess.ExecuteInTransaction(tr, request);
+                string strMsg = dataAccess.Update(tr, request);
 
                 if (request.OriginalValue != request.CurrentValue && string.IsNullOrEmpty(strMsg))
                 {
-                    strMsg= dataAccess.ApplyChanges(tr, request.OriginalValue, request.CurrentValue);
+                    strMsg= dataAccess.UpdateIdReferences(tr, request.OriginalValue, request.CurrentValue);
                 }
 
                 if (string.IsNullOrEmpty(strMsg))
@@ -159,7 +159,7 @@ namespace ExamMarking
 
         public string CheckField(string recordID)
         {
-            string t=dataAccess.CheckField(recordID);
+            string t=dataAccess.Delete(recordID);
             return t;
         }
 
@@ -186,7 +186,7 @@ namespace ExamMarking
                                 string strMsg;
                                 if (mode == StringUtil.FromBase64Text("OQA5AA=="))
                                 {
-                                    strMsg = dataAccess.CheckField(tableNames[i]);
+                                    strMsg = dataAccess.Delete(tableNames[i]);
                                     if (!string.IsNullOrEmpty(strMsg))
                                     {
                                         tr.Rollback();
@@ -196,7 +196,7 @@ namespace ExamMarking
                                 }
                                 else
                                 {
-                                    strMsg = dataAccess.JoinValues(tr, tableNames[i], mode);
+                                    strMsg = dataAccess.UpdateState(tr, tableNames[i], mode);
                                 }
 
                                 if (!string.IsNullOrEmpty(strMsg))
@@ -231,13 +231,13 @@ namespace ExamMarking
 
         public Models.QueryRequest3 ResolveRequest(string key)
         {
-            return dataAccess.ResolveRequest(key);
+            return dataAccess.Load(key);
         }
 
         public string BuildQuery(Models.QueryRequest3 request)
         {
             App.Data2.CommandSpec spData = CreateCommandSpec(request);
-            return dataAccess.BuildQuery(spData.CommandText, spData.Parameters);
+            return dataAccess.Count(spData.CommandText, spData.Parameters);
         }
 
         /// <summary>

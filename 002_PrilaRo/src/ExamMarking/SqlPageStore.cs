@@ -43,7 +43,7 @@ namespace ExamMarking
 
         public string GetConnectionString()
         {
-            return this.dataAccess.GetConnectionString();
+            return this.dataAccess.GetNextSortNumber();
         }
 
         public void Record(string id, int delta, string condition)
@@ -69,7 +69,7 @@ namespace ExamMarking
 
         public string ExecuteScalar(Models.ProcedureCall call)
         {
-            string t = this.dataAccess.ValidateScalar(call);
+            string t = this.dataAccess.ValidateInsert(call);
             if (!string.IsNullOrEmpty(t))
             {
                 return t;
@@ -83,7 +83,7 @@ namespace ExamMarking
             string result;
             try
             {
-                t = this.dataAccess.ExecuteScalar(sqlConnection, call);
+                t = this.dataAccess.Insert(sqlConnection, call);
                 result = t;
             }
             catch (Exception ex)
@@ -99,7 +99,7 @@ namespace ExamMarking
 
         public string ExecuteInTransaction(Models.ProcedureCall call)
         {
-            string t = this.dataAccess.ValidateExecute(call);
+            string t = this.dataAccess.ValidateUpdate(call);
             if (!string.IsNullOrEmpty(t))
             {
                 return t;
@@ -113,10 +113,10 @@ namespace ExamMarking
             SqlTransaction sqlTransaction = sqlConnection.BeginTransaction();
             try
             {
-                t = this.dataAccess.ExecuteInTransaction(sqlTransaction, call);
+                t = this.dataAccess.Update(sqlTransaction, call);
                 if (string.IsNullOrEmpty(t) && call.SourceKey != call.TargetKey)
                 {
-                    t = this.dataAccess.SyncKeys(sqlTransaction, call.SourceKey, call.TargetKey);
+                    t = this.dataAccess.UpdateIdReferences(sqlTransaction, call.SourceKey, call.TargetKey);
                 }
                 if (!string.IsNullOrEmpty(t))
                 {
@@ -139,7 +139,7 @@ namespace ExamMarking
 
         public string QuoteName(string text)
         {
-            string t = this.dataAccess.QuoteName(text);
+            string t = this.dataAccess.Delete(text);
             return t;
         }
 
@@ -165,7 +165,7 @@ namespace ExamMarking
                         string text = action;
                         if (text == StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            text = this.dataAccess.QuoteName(array[i]);
+                            text = this.dataAccess.Delete(array[i]);
                             if (!string.IsNullOrEmpty(text))
                             {
                                 sqlTransaction.Rollback();
@@ -174,7 +174,7 @@ namespace ExamMarking
                         }
                         else
                         {
-                            text = this.dataAccess.RunBatch(sqlTransaction, array[i], action);
+                            text = this.dataAccess.UpdateState(sqlTransaction, array[i], action);
                             if (!string.IsNullOrEmpty(text))
                             {
                                 stringBuilder.AppendLine(StringUtil.FromBase64Text("cGVuYw==") + array[i] + StringUtil.FromBase64Text("") + text);
@@ -197,13 +197,13 @@ namespace ExamMarking
 
         public Models.ProcedureCall ParseCall(string text)
         {
-            return this.dataAccess.ParseCall(text);
+            return this.dataAccess.Load(text);
         }
 
         public string ExecuteNonQuery(Models.ProcedureCall call)
         {
             App.Data2.CommandSpec t = BuildCommand(call);
-            return this.dataAccess.ExecuteNonQuery(t.Where, t.Parameters);
+            return this.dataAccess.Count(t.Where, t.Parameters);
         }
 
         public DataSet GetDataSet(Models.ProcedureCall call, int pageIndex, int pageSize)

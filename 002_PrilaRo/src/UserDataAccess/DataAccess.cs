@@ -10,19 +10,19 @@ namespace UserDataAccess
     /// </summary>
     public class DataAccess : global::DataAccess2.DatabaseHelper
     {
-        public string GetConnectionString()
+        public string GetNextSortNumber()
         {
             return this.RunEmptyScalar();
         }
 
         /// <summary>Before adding.</summary>
-        public string ValidateQuery(Models.RequestInfo request)
+        public string ValidateInsert(Models.RequestInfo request)
         {
             return this.CheckDuplicateName(ToRecord(request));
         }
 
         /// <summary>Adds the row on the open connection.</summary>
-        public string ExecuteQuery(SqlConnection connection, Models.RequestInfo request)
+        public string Insert(SqlConnection connection, Models.RequestInfo request)
         {
             return this.SaveEntity(connection, ToRecord(request));
         }
@@ -34,29 +34,29 @@ namespace UserDataAccess
         }
 
         /// <summary>Changes the row whose code was OldId.</summary>
-        public string ExecuteInTransaction(SqlTransaction transaction, Models.RequestInfo request)
+        public string Update(SqlTransaction transaction, Models.RequestInfo request)
         {
             return this.UpdateEntity(transaction, ToRecord(request));
         }
 
         /// <summary>After a row's code changed.</summary>
-        public string UpdateKey(SqlTransaction transaction, string id, string value)
+        public string UpdateIdReferences(SqlTransaction transaction, string id, string value)
         {
             return this.RemoveEntity(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
-        public string QuoteIdentifier(string id)
+        public string Delete(string id)
         {
             return this.SaveInTransaction(id);
         }
 
-        public string ExecuteSplitAndJoin(SqlTransaction transaction, string id, string state)
+        public string UpdateState(SqlTransaction transaction, string id, string state)
         {
             return this.UpdateRecordState(transaction, id, state);
         }
 
-        public Models.RequestInfo BuildRequest(string id)
+        public Models.RequestInfo Load(string id)
         {
             Models2.SummaryRecord record = this.LoadEntity(id);
             Models.RequestInfo request = new Models.RequestInfo();
@@ -67,7 +67,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of rows that match the condition.</summary>
-        public string ExecuteScalarText(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.CountRecords(where, parameters);
         }

@@ -10,53 +10,53 @@ namespace UserDataAccess
     /// </summary>
     public class DataAccess2 : global::DataAccess.JobSubjectRelationService
     {
-        public string GetConnectionString()
+        public string GetNextSortNumber()
         {
             return this.NextSortOrderDefault();
         }
 
         /// <summary>Before adding.</summary>
-        public string ValidateRequest(Models.QueryRequest3 request)
+        public string ValidateInsert(Models.QueryRequest3 request)
         {
             return this.FindExistingRelationId(ToRecord(request));
         }
 
         /// <summary>Adds the row on the open connection.</summary>
-        public string QueryScalar(SqlConnection connection, Models.QueryRequest3 request)
+        public string Insert(SqlConnection connection, Models.QueryRequest3 request)
         {
             return this.SaveSubjectRelation(connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
-        public string CheckRequest(Models.QueryRequest3 request)
+        public string ValidateUpdate(Models.QueryRequest3 request)
         {
             return this.CheckDuplicateRelation(ToRecord(request));
         }
 
         /// <summary>Changes the row whose id was OriginalValue.</summary>
-        public string ExecuteInTransaction(SqlTransaction transaction, Models.QueryRequest3 request)
+        public string Update(SqlTransaction transaction, Models.QueryRequest3 request)
         {
             return this.UpdateSubjectRelation(transaction, ToRecord(request));
         }
 
         /// <summary>After a row's id changed.</summary>
-        public string ApplyChanges(SqlTransaction transaction, string id, string value)
+        public string UpdateIdReferences(SqlTransaction transaction, string id, string value)
         {
             return this.CheckSubjectRelation(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
-        public string CheckField(string id)
+        public string Delete(string id)
         {
             return this.SaveRelationInTransaction(id);
         }
 
-        public string JoinValues(SqlTransaction transaction, string id, string state)
+        public string UpdateState(SqlTransaction transaction, string id, string state)
         {
             return this.UpdateRelationState(transaction, id, state);
         }
 
-        public Models.QueryRequest3 ResolveRequest(string id)
+        public Models.QueryRequest3 Load(string id)
         {
             Models2.NameTriple record = this.GetSubjectRelation(id);
             Models.QueryRequest3 request = new Models.QueryRequest3();
@@ -66,7 +66,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of rows that match the condition.</summary>
-        public string BuildQuery(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.ExecuteWhereScalar(where, parameters);
         }

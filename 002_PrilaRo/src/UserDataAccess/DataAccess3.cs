@@ -10,53 +10,53 @@ namespace UserDataAccess
     /// </summary>
     public class DataAccess3 : global::DataAccess.UserRepository3
     {
-        public string GetConnectionString()
+        public string GetNextSortNumber()
         {
             return this.ScalarQuery();
         }
 
         /// <summary>Before adding.</summary>
-        public string ValidateScalar(Models.ProcedureCall call)
+        public string ValidateInsert(Models.ProcedureCall call)
         {
             return this.CheckUser(ToRecord(call));
         }
 
         /// <summary>Adds the row on the open connection.</summary>
-        public string ExecuteScalar(SqlConnection connection, Models.ProcedureCall call)
+        public string Insert(SqlConnection connection, Models.ProcedureCall call)
         {
             return this.InsertUser(connection, ToRecord(call));
         }
 
         /// <summary>Before changing.</summary>
-        public string ValidateExecute(Models.ProcedureCall call)
+        public string ValidateUpdate(Models.ProcedureCall call)
         {
             return this.SaveUserIdentity(ToRecord(call));
         }
 
         /// <summary>Changes the row whose id was SourceKey.</summary>
-        public string ExecuteInTransaction(SqlTransaction transaction, Models.ProcedureCall call)
+        public string Update(SqlTransaction transaction, Models.ProcedureCall call)
         {
             return this.UpdateUser(transaction, ToRecord(call));
         }
 
         /// <summary>After a row's id changed.</summary>
-        public string SyncKeys(SqlTransaction transaction, string id, string value)
+        public string UpdateIdReferences(SqlTransaction transaction, string id, string value)
         {
             return this.DeleteUser(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
-        public string QuoteName(string id)
+        public string Delete(string id)
         {
             return this.DeleteUserInTransaction(id);
         }
 
-        public string RunBatch(SqlTransaction transaction, string id, string state)
+        public string UpdateState(SqlTransaction transaction, string id, string state)
         {
             return this.UpdateUserState(transaction, id, state);
         }
 
-        public Models.ProcedureCall ParseCall(string id)
+        public Models.ProcedureCall Load(string id)
         {
             Models2.ContactTriple record = this.GetUser(id);
             Models.ProcedureCall call = new Models.ProcedureCall();
@@ -67,7 +67,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of rows that match the condition.</summary>
-        public string ExecuteNonQuery(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.CountUsers(where, parameters);
         }
