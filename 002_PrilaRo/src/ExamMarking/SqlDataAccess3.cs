@@ -32,7 +32,7 @@ namespace ExamMarking
 		}
 		public String GetConnectionString(  )
 		{
-			return mRepository.GetConnectionString();
+			return mRepository.GetNextSortNumber();
 		}
 		
 		public  void  WriteAudit(  string  id ,  int  step ,  string  condition )
@@ -58,14 +58,14 @@ namespace ExamMarking
 		
 		public String ExecuteCommand(  DataRequest2  request )
 		{
-			string error =mRepository.ValidateCommand(request);
+			string error =mRepository.ValidateInsert(request);
 			if (!string.IsNullOrEmpty(error)) return error;
 			if (string.IsNullOrEmpty(request.OwnerId)) request.OwnerId = mUser.OwnerId;
 			System.Data.SqlClient.SqlConnection connection = SqlHelper.GetConnection();
 			connection.Open();
 			try
 			{
-				string result = mRepository.ExecuteCommand(connection, request);return result;
+				string result = mRepository.Insert(connection, request);return result;
 			}
 			catch( System.Exception ex )
 			{
@@ -79,7 +79,7 @@ namespace ExamMarking
 		
 		public String ExecuteInTransaction(  DataRequest2  request )
 		{
-			string error =mRepository.ValidateTransaction(request);
+			string error =mRepository.ValidateUpdate(request);
 			if (!string.IsNullOrEmpty(error)) return error;
 			if (string.IsNullOrEmpty(request.OwnerId)) request.OwnerId = mUser.OwnerId;
 			//初始化数据库连接
@@ -88,10 +88,10 @@ namespace ExamMarking
 			System.Data.SqlClient.SqlTransaction transaction = connection.BeginTransaction();
 			try
 			{
-				string result =mRepository.ExecuteInTransaction(transaction, request);
+				string result =mRepository.Update(transaction, request);
 				if (request.OriginalPosition != request.TargetPosition && string.IsNullOrEmpty(result))
 				{
-					result =mRepository.MovePosition(transaction, request.OriginalPosition, request.TargetPosition);
+					result =mRepository.UpdateIdReferences(transaction, request.OriginalPosition, request.TargetPosition);
 				}
 				if (!string.IsNullOrEmpty(result))
 				{
@@ -115,7 +115,7 @@ namespace ExamMarking
 		}
 		public String CheckIdentifier(  string  value )
 		{
-			string result = mRepository.CheckIdentifier(value);
+			string result = mRepository.Delete(value);
 			return result;
 		}
 		public String RunSplitBatch(  string  ids ,  string  mode )
@@ -137,7 +137,7 @@ namespace ExamMarking
 						string result;
 						if (mode == StringUtil.FromBase64Text("OQA5AA=="))
 						{
-							result = mRepository.CheckIdentifier(items[i]);
+							result = mRepository.Delete(items[i]);
 							if (!string.IsNullOrEmpty(result))
 							{
 								transaction.Rollback();
@@ -146,7 +146,7 @@ namespace ExamMarking
 						}
 						else
 						{
-							result =mRepository.RunSplitBatch(transaction, items[i], mode);
+							result =mRepository.UpdateState(transaction, items[i], mode);
 						}
 						if (!string.IsNullOrEmpty(result))
 						{
@@ -168,14 +168,14 @@ namespace ExamMarking
 		}
 		public DataRequest2 CreateRequest(  string  value )
 		{
-			return mRepository.CreateRequest(value);
+			return mRepository.Load(value);
 		}
 		
 		public String ExecuteScalar(  DataRequest2  request )
 		{
 			CommandSpec spec=CreateSpec(request);
 			
-			return mRepository.ExecuteScalar(spec.WhereClause, spec.Parameters);
+			return mRepository.Count(spec.WhereClause, spec.Parameters);
 			
 		}
 		public System.Data.DataSet GetDataSet(  DataRequest2  request ,  int  pageIndex ,  int  pageSize )

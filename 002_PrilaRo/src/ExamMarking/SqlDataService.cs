@@ -54,7 +54,7 @@ namespace ExamMarking
 
     public string GetConnectionString()
     {
-      return _gateway.GetConnectionString();
+      return _gateway.GetNewId();
     }// end
 
     /// <summary>
@@ -101,7 +101,7 @@ namespace ExamMarking
     /// <returns>成功返回纸笔成绩等级录入表及统计表实例，失败返回null</returns>
     public String ExecuteCommand(Models.QueryRequest9 request) 
     {
-      String t = _gateway.CheckCommand(request);
+      String t = _gateway.ValidateInsert(request);
 
       if (!String.IsNullOrEmpty(t))
       {
@@ -120,7 +120,7 @@ namespace ExamMarking
 
       try 
       {
-        String result = _gateway.ExecuteCommand(conn, request);
+        String result = _gateway.Insert(conn, request);
         return result;
       } 
       catch (Exception ex) 
@@ -141,7 +141,7 @@ namespace ExamMarking
     /// <returns>成功返回“”，失败返回失败原因</returns>
     public String ExecuteInTransaction(Models.QueryRequest9 request)
     {
-      String t = _gateway.CheckUpdate(request);
+      String t = _gateway.ValidateUpdate(request);
 
       if (!String.IsNullOrEmpty(t))
       {
@@ -165,12 +165,12 @@ namespace ExamMarking
 
       try 
       {
-        String result = _gateway.ExecuteInTransaction(tran, request);
+        String result = _gateway.Update(tran, request);
 
         // 判断是否修改了成绩
         if (request.OldValue != request.NewValue && String.IsNullOrEmpty(result))
         {
-          result = _gateway.ApplyValueChange(tran, request.OldValue, request.NewValue);
+          result = _gateway.UpdateIdReferences(tran, request.OldValue, request.NewValue);
         }
 
         // 出错时回滚事务，否则提交
@@ -202,7 +202,7 @@ namespace ExamMarking
     /// <param name="id">ID</param>
     /// <returns>返回十等级计分法纸笔成绩等级录入表及统计表</returns>
     public String FetchText(String id) {
-        String h = _gateway.FetchText(id);
+        String h = _gateway.Delete(id);
         return h;
     }// end
 
@@ -212,7 +212,7 @@ namespace ExamMarking
     /// <param name="id">ID</param>
     /// <returns>返回十等级计分法纸笔成绩等级录入表及统计表</returns>
     public Models.QueryRequest9 BuildRequest(String id) {
-        return _gateway.BuildRequest(id);
+        return _gateway.Load(id);
     }// end
 
     /// <summary>
@@ -223,7 +223,7 @@ namespace ExamMarking
     public String ExecuteScalar(Models.QueryRequest9 request) 
     {
       App.Data2.CommandSpec t = CreateCommandSpec(request);	
-      return _gateway.ExecuteScalar(t.WhereClause, t.Parameters);
+      return _gateway.Count(t.WhereClause, t.Parameters);
     }// end
 
     /// <summary>

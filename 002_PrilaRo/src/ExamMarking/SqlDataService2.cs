@@ -57,7 +57,7 @@ namespace ExamMarking
 
 		public string GetConnectionString()
 		{
-			return mGateway.GetConnectionString();
+			return mGateway.GetNewId();
 		}
 
 		public void WriteAudit(string id, int nexamNum, string nReason)
@@ -91,7 +91,7 @@ namespace ExamMarking
 
 		public string ExecuteUpdate(DataRequest3 request)
 		{
-			string Result = mGateway.CheckUpdate(request);
+			string Result = mGateway.ValidateInsert(request);
 			if (!string.IsNullOrEmpty(Result))
 			{
 				return Result;
@@ -104,7 +104,7 @@ namespace ExamMarking
 			connection.Open();
 			try
 			{
-				return mGateway.ExecuteUpdate(connection, request);
+				return mGateway.Insert(connection, request);
 			}
 			catch (System.Exception ex)
 			{
@@ -118,7 +118,7 @@ namespace ExamMarking
 
 		public string ExecuteInTransaction(DataRequest3 request)
 		{
-			string text = mGateway.CheckInsert(request);
+			string text = mGateway.ValidateUpdate(request);
 			if (!string.IsNullOrEmpty(text))
 			{
 				return text;
@@ -132,10 +132,10 @@ namespace ExamMarking
 			SqlTransaction transaction = connection.BeginTransaction();
 			try
 			{
-				text = mGateway.ExecuteInTransaction(transaction, request);
+				text = mGateway.Update(transaction, request);
 				if (request.ApproveLevel != request.CurrentLevel && string.IsNullOrEmpty(text))
 				{
-					text = mGateway.UpdateApproveLevel(transaction, request.ApproveLevel, request.CurrentLevel);
+					text = mGateway.UpdateIdReferences(transaction, request.ApproveLevel, request.CurrentLevel);
 				}
 
 				if (string.IsNullOrEmpty(text))
@@ -161,7 +161,7 @@ namespace ExamMarking
 
 		public string ValidateStatement(string text)
 		{
-			return mGateway.ValidateStatement(text);
+			return mGateway.Delete(text);
 		}
 
 		public string ExecuteBatch(string s, string typeID)
@@ -185,7 +185,7 @@ namespace ExamMarking
 						string text;
 						if (typeID == StringUtil.FromBase64Text("OQA5AA=="))
 						{
-							text = mGateway.ValidateStatement(array[i]);
+							text = mGateway.Delete(array[i]);
 							if (!string.IsNullOrEmpty(text))
 							{
 								dbTransaction.Rollback();
@@ -194,7 +194,7 @@ namespace ExamMarking
 						}
 						else
 						{
-							text = mGateway.ExecuteBatch(dbTransaction, array[i], typeID);
+							text = mGateway.UpdateState(dbTransaction, array[i], typeID);
 						}
 						if (!string.IsNullOrEmpty(text))
 						{
@@ -217,13 +217,13 @@ namespace ExamMarking
 
 		public DataRequest3 CreateRequest(string id)
 		{
-			return mGateway.CreateRequest(id);
+			return mGateway.Load(id);
 		}
 
 		public string ExecuteCommand(DataRequest3 request)
 		{
 			CommandSpec spec = BuildCommandSpec(request);
-			return mGateway.ExecuteCommand(spec.CommandText, spec.Parameters);
+			return mGateway.Count(spec.CommandText, spec.Parameters);
 		}
 
 		public DataSet QueryDataSet(DataRequest3 request, int StartRow, int totNum)

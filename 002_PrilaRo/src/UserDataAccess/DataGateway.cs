@@ -19,55 +19,55 @@ namespace UserDataAccess
         }
 
         /// <summary>The next id.</summary>
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.NextValue(null, this.KeyColumn);
         }
 
         /// <summary>Before adding: the id must be free.</summary>
-        public string CheckUpdate(Models.DataRequest3 request)
+        public string ValidateInsert(Models.DataRequest3 request)
         {
             return this.CheckUnique(this.KeyColumn, request.CurrentLevel, null, "编号已存在。");
         }
 
         /// <summary>Adds the row.</summary>
-        public string ExecuteUpdate(SqlConnection connection, Models.DataRequest3 request)
+        public string Insert(SqlConnection connection, Models.DataRequest3 request)
         {
             return this.Insert(connection, null, Columns, Values(request));
         }
 
         /// <summary>Before changing: the new id must be free unless it is the row's own.</summary>
-        public string CheckInsert(Models.DataRequest3 request)
+        public string ValidateUpdate(Models.DataRequest3 request)
         {
             return this.CheckUnique(this.KeyColumn, request.CurrentLevel, request.ApproveLevel, "编号已存在。");
         }
 
         /// <summary>Changes the row whose id was ApproveLevel.</summary>
-        public string ExecuteInTransaction(SqlTransaction transaction, Models.DataRequest3 request)
+        public string Update(SqlTransaction transaction, Models.DataRequest3 request)
         {
             return this.Update(null, transaction, Columns, Values(request), request.ApproveLevel);
         }
 
         /// <summary>After an id changed: no other table keeps this id, so nothing follows.</summary>
-        public string UpdateApproveLevel(SqlTransaction transaction, string oldId, string newId)
+        public string UpdateIdReferences(SqlTransaction transaction, string oldId, string newId)
         {
             return "";
         }
 
         /// <summary>Deletes the row.</summary>
-        public string ValidateStatement(string id)
+        public string Delete(string id)
         {
             return this.DeleteInTransaction(id);
         }
 
         /// <summary>Adds the change to the row's state flags.</summary>
-        public string ExecuteBatch(SqlTransaction transaction, string id, string state)
+        public string UpdateState(SqlTransaction transaction, string id, string state)
         {
             return this.ChangeState(transaction, id, state);
         }
 
         /// <summary>The row; its values stay null when there is none.</summary>
-        public Models.DataRequest3 CreateRequest(string id)
+        public Models.DataRequest3 Load(string id)
         {
             DataRow row = this.LoadRow(null, id);
             Models.DataRequest3 request = new Models.DataRequest3();
@@ -77,7 +77,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of rows the condition selects.</summary>
-        public string ExecuteCommand(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.Count(null, where, parameters);
         }

@@ -10,48 +10,48 @@ namespace UserDataAccess
     /// </summary>
     public class DataGateway2 : global::DataAccess.ScoreRepository
     {
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.ReadSecondScalar();
         }
 
         /// <summary>Before adding.</summary>
-        public string CheckCommand(Models.QueryRequest9 request)
+        public string ValidateInsert(Models.QueryRequest9 request)
         {
             return this.ValidateUniqueTime(ToRecord(request));
         }
 
         /// <summary>Adds the row on the open connection.</summary>
-        public string ExecuteCommand(SqlConnection connection, Models.QueryRequest9 request)
+        public string Insert(SqlConnection connection, Models.QueryRequest9 request)
         {
             return this.SaveRecord(connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
-        public string CheckUpdate(Models.QueryRequest9 request)
+        public string ValidateUpdate(Models.QueryRequest9 request)
         {
             return this.ValidateRecordUpdate(ToRecord(request));
         }
 
         /// <summary>Changes the row whose id was NewValue.</summary>
-        public string ExecuteInTransaction(SqlTransaction transaction, Models.QueryRequest9 request)
+        public string Update(SqlTransaction transaction, Models.QueryRequest9 request)
         {
             return this.UpdateRecord(transaction, ToRecord(request));
         }
 
         /// <summary>After a row's id changed.</summary>
-        public string ApplyValueChange(SqlTransaction transaction, string id, string value)
+        public string UpdateIdReferences(SqlTransaction transaction, string id, string value)
         {
             return this.CheckPendingEntry(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
-        public string FetchText(string id)
+        public string Delete(string id)
         {
             return this.DeleteByKeyInTransaction(id);
         }
 
-        public Models.QueryRequest9 BuildRequest(string id)
+        public Models.QueryRequest9 Load(string id)
         {
             Models2.AddressRecord record = this.FetchRecord(id);
             Models.QueryRequest9 request = new Models.QueryRequest9();
@@ -61,7 +61,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of rows that match the condition.</summary>
-        public string ExecuteScalar(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.ExecuteTextScalar(where, parameters);
         }

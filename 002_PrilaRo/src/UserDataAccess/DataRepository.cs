@@ -11,53 +11,53 @@ namespace UserDataAccess
     /// </summary>
     public class DataRepository : global::DataAccess2.SubjectUserDao
     {
-        public string GetConnectionString()
+        public string GetNextSortNumber()
         {
             return this.ExecuteRawQuery();
         }
 
         /// <summary>Before adding.</summary>
-        public string ValidateCommand(Models.DataRequest2 request)
+        public string ValidateInsert(Models.DataRequest2 request)
         {
             return this.CheckIdExists(ToRecord(request));
         }
 
         /// <summary>Adds the row on the open connection.</summary>
-        public string ExecuteCommand(SqlConnection connection, Models.DataRequest2 request)
+        public string Insert(SqlConnection connection, Models.DataRequest2 request)
         {
             return this.SaveSubjectUser(connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
-        public string ValidateTransaction(Models.DataRequest2 request)
+        public string ValidateUpdate(Models.DataRequest2 request)
         {
             return this.CheckIdAndUserExist(ToRecord(request));
         }
 
         /// <summary>Changes the row whose id was TargetPosition.</summary>
-        public string ExecuteInTransaction(SqlTransaction transaction, Models.DataRequest2 request)
+        public string Update(SqlTransaction transaction, Models.DataRequest2 request)
         {
             return this.DeleteSubjectUser(transaction, ToRecord(request));
         }
 
         /// <summary>After a row's id changed.</summary>
-        public string MovePosition(SqlTransaction transaction, string id, string value)
+        public string UpdateIdReferences(SqlTransaction transaction, string id, string value)
         {
             return this.CheckSubjectUser(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
-        public string CheckIdentifier(string id)
+        public string Delete(string id)
         {
             return this.SaveInTransaction(id);
         }
 
-        public string RunSplitBatch(SqlTransaction transaction, string id, string state)
+        public string UpdateState(SqlTransaction transaction, string id, string state)
         {
             return this.ShiftSortNumbers(transaction, id, state);
         }
 
-        public Models.DataRequest2 CreateRequest(string id)
+        public Models.DataRequest2 Load(string id)
         {
             Models2.AddressTriple record = this.GetSubjectUser(id);
             Models.DataRequest2 request = new Models.DataRequest2();
@@ -68,7 +68,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of rows that match the condition.</summary>
-        public string ExecuteScalar(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.CountSubjectUsers(where, parameters);
         }
