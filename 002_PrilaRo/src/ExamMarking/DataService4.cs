@@ -115,7 +115,7 @@ namespace ExamMarking
             try
             {
                 DatabaseHelper helper = new DatabaseHelper();
-                record.SubjectCodes = helper.ConvertCodes(transaction, record.SubjectText, StringUtil.FromBase64Text(SubjectSeparator));
+                record.SubjectCodes = helper.GetSubjectNames(transaction, record.SubjectText, StringUtil.FromBase64Text(SubjectSeparator));
                 record.ExtraFilter = this.settings[2].Trim();
                 string result = this.gateway.ProcessRequest(transaction, (SqlConnection) null, record);
                 if (PasswordHasher.IsNumeric(result))
@@ -318,7 +318,7 @@ namespace ExamMarking
             try
             {
                 DatabaseHelper helper = new DatabaseHelper();
-                record.SubjectCodes = helper.ConvertCodes(transaction, record.SubjectText, StringUtil.FromBase64Text(SubjectSeparator));
+                record.SubjectCodes = helper.GetSubjectNames(transaction, record.SubjectText, StringUtil.FromBase64Text(SubjectSeparator));
                 string result = this.gateway.EnsureRecord(transaction, (SqlConnection) null, record);
                 if (record.PaperListId != record.SourcePaperListId && string.IsNullOrEmpty(result))
                 {

@@ -33,12 +33,12 @@ namespace ExamMarking
 
 		public  string GetConnectionString()
 		{
-			return dbHelper.GetConnectionString();
+			return dbHelper.GetNewId();
 		}
 
 		public  string GetProviderName()
 		{
-			return dbHelper.GetProviderName();
+			return dbHelper.GetMinSubjectId();
 		}
 
 		public  void LogAudit(string id, int step, string where)
@@ -100,21 +100,21 @@ namespace ExamMarking
 			System.Data.SqlClient.SqlTransaction transaction = connection.BeginTransaction();
 			try
 			{
-				string result = dbHelper.SaveUser(transaction, query);
+				string result = dbHelper.Insert(transaction, query);
 				// Any step's result counts as success when it is empty or numeric. Any other text
 				// is an error message, so the later steps run only while the earlier ones succeed.
 				if (string.IsNullOrEmpty(result) || App.Data2.PasswordHasher.IsNumber(result))
 				{
-					result = dbHelper.ValidateAccount(transaction, query.SubjectName, query.CheckFields, StringUtil.FromBase64Text("LQAxAA=="));
+					result = dbHelper.ReplaceUsers(transaction, query.SubjectName, query.CheckFields, StringUtil.FromBase64Text("LQAxAA=="));
 					if (string.IsNullOrEmpty(result) || App.Data2.PasswordHasher.IsNumber(result))
 					{
-						result = dbHelper.InsertRecord(transaction, query.SubjectName, query.InsertFields, StringUtil.FromBase64Text("LQAxAA=="));
+						result = dbHelper.ReplaceEditors(transaction, query.SubjectName, query.InsertFields, StringUtil.FromBase64Text("LQAxAA=="));
 					}
 				}
 
 				if (string.IsNullOrEmpty(result) || App.Data2.PasswordHasher.IsNumber(result))
 				{
-					result = dbHelper.UpdateRecord(transaction, query.SubjectName, query.UpdateFields, StringUtil.FromBase64Text("LQAxAA=="));
+					result = dbHelper.ReplaceJobs(transaction, query.SubjectName, query.UpdateFields, StringUtil.FromBase64Text("LQAxAA=="));
 				}
 
 				// A non-numeric result undoes every write made on this transaction and goes back
@@ -172,30 +172,30 @@ namespace ExamMarking
 			System.Data.SqlClient.SqlTransaction transaction = connection.BeginTransaction();
 			try
 			{
-				at = dbHelper.UpdateUser(transaction, query);
+				at = dbHelper.Update(transaction, query);
 				// Only an empty result counts as success in this method. A numeric result stops
 				// the chain and causes a rollback, unlike in SaveUser.
 				if (string.IsNullOrEmpty(at))
 				{
 					// The account, insert and update steps look up the row by OldSubjectName,
 					// because the rename has not happened yet.
-					at = dbHelper.ValidateAccount(transaction, query.SubjectName, query.CheckFields, query.OldSubjectName);
+					at = dbHelper.ReplaceUsers(transaction, query.SubjectName, query.CheckFields, query.OldSubjectName);
 					if (string.IsNullOrEmpty(at))
 					{
-						at = dbHelper.InsertRecord(transaction, query.SubjectName, query.InsertFields, query.OldSubjectName);
+						at = dbHelper.ReplaceEditors(transaction, query.SubjectName, query.InsertFields, query.OldSubjectName);
 					}
 				}
 
 				if (string.IsNullOrEmpty(at))
 				{
-					at = dbHelper.UpdateRecord(transaction, query.SubjectName, query.UpdateFields, query.OldSubjectName);
+					at = dbHelper.ReplaceJobs(transaction, query.SubjectName, query.UpdateFields, query.OldSubjectName);
 				}
 
 				// The rename runs last and only when the name actually changed. Earlier steps
 				// still find the row under its old name.
 				if (query.SubjectName != query.OldSubjectName && string.IsNullOrEmpty(at))
 				{
-					at = dbHelper.RenameRecord(transaction, query.SubjectName, query.OldSubjectName);
+					at = dbHelper.UpdateIdReferences(transaction, query.SubjectName, query.OldSubjectName);
 				}
 
 				if (string.IsNullOrEmpty(at))
@@ -222,41 +222,41 @@ namespace ExamMarking
 
 		public  string ResolveName(string userName)
 		{
-			string t = dbHelper.ResolveName(userName);
+			string t = dbHelper.Delete(userName);
 			return t;
 		}
 
 		public  string ValidateAccount(string userName, string value)
 		{
-			Models.SubjectNameQuery t = dbHelper.LoadUserRecord(userName);
-			string ah = dbHelper.ValidateAccount(userName, value);
+			Models.SubjectNameQuery t = dbHelper.Load(userName);
+			string ah = dbHelper.ReplaceUsers(userName, value);
 			return ah;
 		}
 
 		public  string InsertRecord(string userName, string value)
 		{
-			Models.SubjectNameQuery t = dbHelper.LoadUserRecord(userName);
-			string ah = dbHelper.InsertRecord(userName, value);
+			Models.SubjectNameQuery t = dbHelper.Load(userName);
+			string ah = dbHelper.ReplaceEditors(userName, value);
 			return ah;
 		}
 
 		public  string UpdateRecord(string userName, string value)
 		{
-			Models.SubjectNameQuery t = dbHelper.LoadUserRecord(userName);
-			string by = dbHelper.UpdateRecord(userName, value);
+			Models.SubjectNameQuery t = dbHelper.Load(userName);
+			string by = dbHelper.ReplaceJobs(userName, value);
 			string ah = by;
 			return ah;
 		}
 
 		public  Models.SubjectNameQuery LoadUserRecord(string userName)
 		{
-			return dbHelper.LoadUserRecord(userName);
+			return dbHelper.Load(userName);
 		}
 
 		public  string ExecuteScalarQuery(Models.SubjectNameQuery query)
 		{
 			App.Data2.CommandSpec t = BuildCommand(query);
-			return dbHelper.ExecuteScalarQuery(t.WhereClause, t.Parameters);
+			return dbHelper.Count(t.WhereClause, t.Parameters);
 		}
 
 		/// <summary>
@@ -299,17 +299,17 @@ namespace ExamMarking
 
 		public  string TrimValue(string userName)
 		{
-			return dbHelper.TrimValue(userName);
+			return dbHelper.GetUserIds(userName);
 		}
 
 		public  string MaskValue(string userName)
 		{
-			return dbHelper.MaskValue(userName);
+			return dbHelper.GetEditorIds(userName);
 		}
 
 		public  string EscapeValue(string userName)
 		{
-			return dbHelper.EscapeValue(userName);
+			return dbHelper.GetJobIds(userName);
 		}
 
 		 private App.Data2.CommandSpec BuildCommand(Models.SubjectNameQuery t)

@@ -80,7 +80,7 @@ namespace ExamMarking
         }
         public string GetConnectionString()
         {
-            return db.GetConnectionString();
+            return db.GetLastArticleId();
         }
         /// <summary>
         /// 返回一个提示值，空表示成功
@@ -89,14 +89,14 @@ namespace ExamMarking
         /// <returns></returns>
         public string ExecuteScalar(Models.QueryRequest10 request)
         {
-            string err = this.db.CheckRequest(request);
+            string err = this.db.ValidateInsert(request);
             if (!string.IsNullOrEmpty(err))
                 return err;
             System.Data.SqlClient.SqlConnection connection = SqlHelper.CreateConnection();
             connection.Open();
             try
             {
-                return db.ExecuteScalar(connection, request);
+                return db.Insert(connection, request);
             }
             catch (Exception e)
             {
@@ -110,7 +110,7 @@ namespace ExamMarking
         public string ExecuteInTransaction(Models.QueryRequest10 request)
         {
 
-            var err = this.db.CheckTransactionRequest(request);
+            var err = this.db.ValidateUpdate(request);
             if (!string.IsNullOrEmpty(err))
             {
                 return err;
@@ -121,13 +121,13 @@ namespace ExamMarking
             var trans = connection.BeginTransaction();
             try
             {
-                err = this.db.ExecuteInTransaction(trans, request);
+                err = this.db.Update(trans, request);
                 if (string.IsNullOrEmpty(err))
                 {
 
                     if (request.OldKey != request.NewKey)
                     {
-                        err = this.db.MoveRecord(trans, request.OldKey,
+                        err = this.db.UpdateIdReferences(trans, request.OldKey,
                             request.NewKey);
                     }
                     if (string.IsNullOrEmpty(err))
@@ -160,17 +160,17 @@ namespace ExamMarking
         }
         public string ReadValue(string key)
         {
-            string ID = this.db.ReadValue(key);
+            string ID = this.db.Delete(key);
             return ID;
         }
         public Models.QueryRequest10 BuildQuery(string key)
         {
-            return db.BuildQuery(key);
+            return db.Load(key);
         }
         public string ReadScalar(Models.QueryRequest10 request)
         {
             App.Data2.CommandSpec pars = this.BuildCommand(request);
-            return db.ReadScalar(pars.QueryText, pars.Parameters);
+            return db.Count(pars.QueryText, pars.Parameters);
         }
         public DataSet GetDataSet(Models.QueryRequest10 request, int startIndex, int pageSize)
         {

@@ -11,47 +11,47 @@ namespace UserDataAccess
     /// </summary>
     public class DataStore2 : SqlStore
     {
-        public string GetConnectionString()
+        public string GetLastArticleId()
         {
             return this.GetDefaultScalarText();
         }
 
         /// <summary>Before adding.</summary>
-        public string CheckRequest(Models.QueryRequest10 request)
+        public string ValidateInsert(Models.QueryRequest10 request)
         {
             return this.CheckRecordExists(ToRequest(request));
         }
 
         /// <summary>Adds the row.</summary>
-        public string ExecuteScalar(SqlConnection connection, Models.QueryRequest10 request)
+        public string Insert(SqlConnection connection, Models.QueryRequest10 request)
         {
             return this.SaveRecord(connection, ToRequest(request));
         }
 
         /// <summary>Before changing.</summary>
-        public string CheckTransactionRequest(Models.QueryRequest10 request)
+        public string ValidateUpdate(Models.QueryRequest10 request)
         {
             return this.CheckDuplicateRecord(ToRequest(request));
         }
 
         /// <summary>Changes the row whose id was OldKey.</summary>
-        public string ExecuteInTransaction(SqlTransaction transaction, Models.QueryRequest10 request)
+        public string Update(SqlTransaction transaction, Models.QueryRequest10 request)
         {
             return this.InsertRecord(transaction, ToRequest(request));
         }
 
-        public string MoveRecord(SqlTransaction transaction, string oldKey, string newKey)
+        public string UpdateIdReferences(SqlTransaction transaction, string oldKey, string newKey)
         {
             return this.LinkRecords(transaction, oldKey, newKey);
         }
 
         /// <summary>Deletes the row.</summary>
-        public string ReadValue(string id)
+        public string Delete(string id)
         {
             return this.SaveInTransaction(id);
         }
 
-        public Models.QueryRequest10 BuildQuery(string id)
+        public Models.QueryRequest10 Load(string id)
         {
             QueryRequest2 record = this.LoadRecord(id);
             Models.QueryRequest10 request = new Models.QueryRequest10();
@@ -61,7 +61,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of rows that match the condition.</summary>
-        public string ReadScalar(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.CountRecords(where, parameters);
         }

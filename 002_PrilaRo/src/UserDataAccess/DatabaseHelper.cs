@@ -11,12 +11,12 @@ namespace UserDataAccess
     /// </summary>
     public class DatabaseHelper : global::DataAccess2.SubjectRepository
     {
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.QueryNextSubjectId();
         }
 
-        public string GetProviderName()
+        public string GetMinSubjectId()
         {
             return this.QueryMinSubjectId();
         }
@@ -33,7 +33,7 @@ namespace UserDataAccess
         }
 
         /// <summary>Adds the subject within the transaction.</summary>
-        public string SaveUser(SqlTransaction transaction, Models.SubjectNameQuery query)
+        public string Insert(SqlTransaction transaction, Models.SubjectNameQuery query)
         {
             return this.SaveSubjectInTransaction(transaction, ToProfile(query));
         }
@@ -45,54 +45,54 @@ namespace UserDataAccess
         }
 
         /// <summary>Changes the subject whose id was OldSubjectName.</summary>
-        public string UpdateUser(SqlTransaction transaction, Models.SubjectNameQuery query)
+        public string Update(SqlTransaction transaction, Models.SubjectNameQuery query)
         {
             return this.UpdateSubjectInTransaction(transaction, ToProfile(query));
         }
 
-        public string ValidateAccount(SqlTransaction transaction, string subjectId, string userIds, string oldSubjectId)
+        public string ReplaceUsers(SqlTransaction transaction, string subjectId, string userIds, string oldSubjectId)
         {
             return this.AssignSubjectUsersInTransaction(transaction, subjectId, userIds, oldSubjectId);
         }
 
-        public string ValidateAccount(string subjectId, string userIds)
+        public string ReplaceUsers(string subjectId, string userIds)
         {
             return this.AssignSubjectUsers(subjectId, userIds);
         }
 
-        public string InsertRecord(SqlTransaction transaction, string subjectId, string userIds, string oldSubjectId)
+        public string ReplaceEditors(SqlTransaction transaction, string subjectId, string userIds, string oldSubjectId)
         {
             return this.ReplaceSubjectUsersInTransaction(transaction, subjectId, userIds, oldSubjectId);
         }
 
-        public string InsertRecord(string subjectId, string userIds)
+        public string ReplaceEditors(string subjectId, string userIds)
         {
             return this.ReplaceSubjectUsers(subjectId, userIds);
         }
 
-        public string UpdateRecord(SqlTransaction transaction, string subjectId, string jobIds, string oldSubjectId)
+        public string ReplaceJobs(SqlTransaction transaction, string subjectId, string jobIds, string oldSubjectId)
         {
             return this.ReplaceEditableUsersInTransaction(transaction, subjectId, jobIds, oldSubjectId);
         }
 
-        public string UpdateRecord(string subjectId, string userIds)
+        public string ReplaceJobs(string subjectId, string userIds)
         {
             return this.ReplaceEditableUsers(subjectId, userIds);
         }
 
         /// <summary>After a subject's id changed.</summary>
-        public string RenameRecord(SqlTransaction transaction, string subjectId, string subjectIdHide)
+        public string UpdateIdReferences(SqlTransaction transaction, string subjectId, string subjectIdHide)
         {
             return this.UpdateSubjectRelations(transaction, subjectId, subjectIdHide);
         }
 
         /// <summary>Deletes the subject.</summary>
-        public string ResolveName(string subjectId)
+        public string Delete(string subjectId)
         {
             return this.DeleteSubject(subjectId);
         }
 
-        public Models.SubjectNameQuery LoadUserRecord(string subjectId)
+        public Models.SubjectNameQuery Load(string subjectId)
         {
             Models2.CustomerProfile subject = this.LoadSubject(subjectId);
             Models.SubjectNameQuery query = new Models.SubjectNameQuery();
@@ -105,7 +105,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of subjects that match the condition.</summary>
-        public string ExecuteScalarQuery(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.CountSubjects(where, parameters);
         }
@@ -126,25 +126,25 @@ namespace UserDataAccess
         }
 
         /// <summary>The subject's users.</summary>
-        public string TrimValue(string subjectId)
+        public string GetUserIds(string subjectId)
         {
             return this.GetSubjectUserIds(subjectId);
         }
 
         /// <summary>The users who edit the subject.</summary>
-        public string MaskValue(string subjectId)
+        public string GetEditorIds(string subjectId)
         {
             return this.GetEditableUserIds(subjectId);
         }
 
         /// <summary>The jobs the subject belongs to.</summary>
-        public string EscapeValue(string subjectId)
+        public string GetJobIds(string subjectId)
         {
             return this.GetJobJoinSubjectIds(subjectId);
         }
 
         /// <summary>The names of the subjects (a comma list of ids), joined by the separator (ExamMarking.DataService4).</summary>
-        public string ConvertCodes(SqlTransaction transaction, string subjectIds, string separator)
+        public string GetSubjectNames(SqlTransaction transaction, string subjectIds, string separator)
         {
             return this.BuildSubjectNameFilter(transaction, subjectIds, separator);
         }
