@@ -66,20 +66,20 @@ namespace ExamMarking
   {
     if (dto.ParentId.IndexOf(dto.ClassId) == 0)
       return StringUtil.FromBase64Text("");
-    string temp = repository.ValidateParent(dto);
+    string temp = repository.ValidateInsert(dto);
     if (!string.IsNullOrEmpty(temp))
       return temp;
     if (string.IsNullOrEmpty(dto.RegCode))
-     dto.RegCode = repository.GenerateRegCode();
+     dto.RegCode = repository.GetNextClassSortNumber();
     SqlConnection conn = App.Data2.SqlHelper.CreateConnection();
     conn.Open();
     SqlTransaction sqlTransaction = conn.BeginTransaction();
     try
-    {      string result = repository.SaveInTransaction(sqlTransaction, dto);
+    {      string result = repository.Insert(sqlTransaction, dto);
       if (string.IsNullOrEmpty(result) || App.Data2.PasswordHasher.IsNumeric(result))
-        result = repository.LookupValue(sqlTransaction, dto.ClassId, dto.IdOrder, StringUtil.FromBase64Text("LQAxAA=="));
+        result = repository.ReplaceEditors(sqlTransaction, dto.ClassId, dto.IdOrder, StringUtil.FromBase64Text("LQAxAA=="));
       if (string.IsNullOrEmpty(result) || App.Data2.PasswordHasher.IsNumeric(result))
-        result = repository.FindKey(sqlTransaction, dto.ClassId, dto.ClassName, StringUtil.FromBase64Text("LQAxAA=="));
+        result = repository.ReplaceViewers(sqlTransaction, dto.ClassId, dto.ClassName, StringUtil.FromBase64Text("LQAxAA=="));
       if (string.IsNullOrEmpty(result) || App.Data2.PasswordHasher.IsNumeric(result))
       { sqlTransaction.Commit(); return ""; }
       sqlTransaction.Rollback();
@@ -101,7 +101,7 @@ namespace ExamMarking
   {
     if (dto.ParentId.IndexOf(dto.ClassId) == 0)
       return StringUtil.FromBase64Text("");
-    string t = repository.ValidateMove(dto);
+    string t = repository.ValidateUpdate(dto);
     if (!string.IsNullOrEmpty(t))
       return t;
     if (string.IsNullOrEmpty(dto.EditTime))
@@ -112,13 +112,13 @@ namespace ExamMarking
     conn.Open();
     SqlTransaction transaction = conn.BeginTransaction();
     try
-    {      string returnValue = repository.UpdateWithTimestamp(transaction, dto);
+    {      string returnValue = repository.Update(transaction, dto);
       if (string.IsNullOrEmpty(returnValue))
-        returnValue = repository.LookupValue(transaction, dto.ClassId, dto.IdOrder, dto.OldParentId);
+        returnValue = repository.ReplaceEditors(transaction, dto.ClassId, dto.IdOrder, dto.OldParentId);
       if (string.IsNullOrEmpty(returnValue))
-        returnValue = repository.FindKey(transaction, dto.ClassId, dto.ClassName, dto.OldParentId);
+        returnValue = repository.ReplaceViewers(transaction, dto.ClassId, dto.ClassName, dto.OldParentId);
       if (dto.ClassId != dto.OldParentId && string.IsNullOrEmpty(returnValue))
-        returnValue = repository.MoveChildren(transaction, dto.ClassId, dto.OldParentId);
+        returnValue = repository.UpdateIdReferences(transaction, dto.ClassId, dto.OldParentId);
       if (string.IsNullOrEmpty(returnValue))
       {
         transaction.Commit(); return returnValue;
@@ -138,7 +138,7 @@ namespace ExamMarking
   /// <returns>最新ID</returns>
   public string ResolveName(string classId)
   {
-    string temp = repository.ResolveName(classId);
+    string temp = repository.Delete(classId);
     return temp;
   }
   /// <summary>
@@ -149,8 +149,8 @@ namespace ExamMarking
   /// <returns></returns>
   public string LookupValue(string classId, string paramId)
   {
-    Models.CourseClassDto t = repository.LoadRecord(classId);
-    string value = repository.LookupValue(classId, paramId);
+    Models.CourseClassDto t = repository.Load(classId);
+    string value = repository.ReplaceEditors(classId, paramId);
     return value;
   }
   /// <summary>
@@ -161,8 +161,8 @@ namespace ExamMarking
   /// <returns></returns>
   public string FindKey(string classId, string paramId)
   {
-    Models.CourseClassDto t = repository.LoadRecord(classId);
-    string key = repository.FindKey(classId, paramId);
+    Models.CourseClassDto t = repository.Load(classId);
+    string key = repository.ReplaceViewers(classId, paramId);
     return key;
   }
   /// <summary>
@@ -189,7 +189,7 @@ namespace ExamMarking
             string temp;
             if (regCode == StringUtil.FromBase64Text("OQA5AA=="))
             {
-              temp = repository.ResolveName(TestPaper[i]);
+              temp = repository.Delete(TestPaper[i]);
               if (!string.IsNullOrEmpty(temp))
               {
                 ts.Rollback();
@@ -198,7 +198,7 @@ namespace ExamMarking
             }
             else
             {
-              temp = repository.ExecuteScriptBatch(ts, TestPaper[i], regCode);
+              temp = repository.UpdateState(ts, TestPaper[i], regCode);
             }
             if (!string.IsNullOrEmpty(temp))
              builder.AppendLine(StringUtil.FromBase64Text("cGVuYw==") + TestPaper[i] + StringUtil.FromBase64Text("") + temp);
@@ -224,7 +224,7 @@ namespace ExamMarking
   /// <returns>实体类Models.CourseClassDto</returns>
   public Models.CourseClassDto LoadRecord(string classId)
   {
-    return repository.LoadRecord(classId);
+    return repository.Load(classId);
   }
   /// <summary>
   /// 根据ClassID得到最大试题ID
@@ -234,7 +234,7 @@ namespace ExamMarking
   public string ExecuteScalarQuery(Models.CourseClassDto dto)
   {
     App.Data2.CommandSpec spec = BuildCommandSpec(dto);
-    return repository.ExecuteScalarQuery(spec.WhereClause, spec.Parameters);
+    return repository.Count(spec.WhereClause, spec.Parameters);
   }
   /// <summary>
   /// 得到试卷结果集
@@ -287,7 +287,7 @@ namespace ExamMarking
   /// <returns></returns>
   public string ReadSetting(string classId)
   {
-    return repository.ReadSetting(classId);
+    return repository.GetEditorIds(classId);
   }
   /// <summary>
   /// 得到分类的父类是否存在，存在返回true
@@ -296,7 +296,7 @@ namespace ExamMarking
   /// <returns>boolean</returns>
   public string ReadOption(string classId)
   {
-    return repository.ReadOption(classId);
+    return repository.GetViewerIds(classId);
   }
   /// <summary>
   /// 自动获取分类参数

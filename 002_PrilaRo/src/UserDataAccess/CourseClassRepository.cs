@@ -18,76 +18,76 @@ namespace UserDataAccess
         }
 
         /// <summary>Before adding.</summary>
-        public string ValidateParent(Models.CourseClassDto dto)
+        public string ValidateInsert(Models.CourseClassDto dto)
         {
             return this.ValidateCourseClass(ToBundle(dto));
         }
 
         /// <summary>The next sort number.</summary>
-        public string GenerateRegCode()
+        public string GetNextClassSortNumber()
         {
             return this.GetNextSortNumber();
         }
 
         /// <summary>Adds the class within the transaction.</summary>
-        public string SaveInTransaction(SqlTransaction transaction, Models.CourseClassDto dto)
+        public string Insert(SqlTransaction transaction, Models.CourseClassDto dto)
         {
             return this.Insert(transaction, ToBundle(dto));
         }
 
         /// <summary>Before changing.</summary>
-        public string ValidateMove(Models.CourseClassDto dto)
+        public string ValidateUpdate(Models.CourseClassDto dto)
         {
             return this.BuildFilterCondition(ToBundle(dto));
         }
 
         /// <summary>Changes the class whose id was OldParentId.</summary>
-        public string UpdateWithTimestamp(SqlTransaction transaction, Models.CourseClassDto dto)
+        public string Update(SqlTransaction transaction, Models.CourseClassDto dto)
         {
             return this.Update(transaction, ToBundle(dto));
         }
 
         /// <summary>Replaces the editing users of clearId by userIds, given to courseClassId.</summary>
-        public string LookupValue(SqlTransaction transaction, string courseClassId, string userIds, string clearId)
+        public string ReplaceEditors(SqlTransaction transaction, string courseClassId, string userIds, string clearId)
         {
             return this.SaveUserCourseClassRelations(transaction, courseClassId, userIds, clearId);
         }
 
-        public string LookupValue(string courseClassId, string userIds)
+        public string ReplaceEditors(string courseClassId, string userIds)
         {
             return this.SaveUserCourseClassRelations(courseClassId, userIds);
         }
 
         /// <summary>Replaces the viewing users of clearId by userIds, given to courseClassId.</summary>
-        public string FindKey(SqlTransaction transaction, string courseClassId, string userIds, string clearId)
+        public string ReplaceViewers(SqlTransaction transaction, string courseClassId, string userIds, string clearId)
         {
             return this.SaveViewCourseClassRelations(transaction, courseClassId, userIds, clearId);
         }
 
-        public string FindKey(string courseClassId, string userIds)
+        public string ReplaceViewers(string courseClassId, string userIds)
         {
             return this.SaveViewCourseClassRelations(courseClassId, userIds);
         }
 
         /// <summary>After the class id changed.</summary>
-        public string MoveChildren(SqlTransaction transaction, string courseClassId, string oldCourseClassId)
+        public string UpdateIdReferences(SqlTransaction transaction, string courseClassId, string oldCourseClassId)
         {
             return this.GenerateUniqueCode(transaction, courseClassId, oldCourseClassId);
         }
 
         /// <summary>Deletes the class.</summary>
-        public string ResolveName(string courseClassId)
+        public string Delete(string courseClassId)
         {
             return this.SaveInTransaction(courseClassId);
         }
 
-        public string ExecuteScriptBatch(SqlTransaction transaction, string courseClassId, string stateValue)
+        public string UpdateState(SqlTransaction transaction, string courseClassId, string stateValue)
         {
             return this.SetCourseClassState(transaction, courseClassId, stateValue);
         }
 
         /// <summary>The class, in both the page's and the service's names; CourseClassSId is the id's last two digits, the part the edit form shows.</summary>
-        public Models.CourseClassDto LoadRecord(string courseClassId)
+        public Models.CourseClassDto Load(string courseClassId)
         {
             Models2.SegmentBundle bundle = this.GetCourseClass(courseClassId);
             Models.CourseClassDto dto = new Models.CourseClassDto();
@@ -105,7 +105,7 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of classes that match the condition.</summary>
-        public new string ExecuteScalarQuery(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
             return this.CountCourseClasses(where, parameters);
         }
@@ -126,13 +126,13 @@ namespace UserDataAccess
         }
 
         /// <summary>The editing users.</summary>
-        public string ReadSetting(string courseClassId)
+        public string GetEditorIds(string courseClassId)
         {
             return this.GetUserIdsByCourseClass(courseClassId);
         }
 
         /// <summary>The viewing users.</summary>
-        public string ReadOption(string courseClassId)
+        public string GetViewerIds(string courseClassId)
         {
             return this.GetViewUserIdsByCourseClass(courseClassId);
         }
