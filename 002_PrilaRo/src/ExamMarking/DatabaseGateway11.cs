@@ -67,7 +67,7 @@ namespace ExamMarking
 
         public string GetConnectionString()
         {
-            return this.dataProvider.GetConnectionString();
+            return this.dataProvider.GetNewId();
         }
 
         /// <summary>
@@ -106,14 +106,14 @@ namespace ExamMarking
         /// </summary>
         public string ExecuteInTransaction(JobQuery query)
         {
-            string error = this.dataProvider.Validate(query);
+            string error = this.dataProvider.ValidateInsert(query);
             if (!string.IsNullOrEmpty(error))
             {
                 return error;
             }
             if (string.IsNullOrEmpty(query.JobID))
             {
-                query.JobID = this.dataProvider.GenerateId();
+                query.JobID = this.dataProvider.GetNextSortNumber();
             }
 
             SqlConnection conn = SqlHelper.GetConnection();
@@ -121,11 +121,11 @@ namespace ExamMarking
             SqlTransaction tran = conn.BeginTransaction();
             try
             {
-                string result = this.dataProvider.ExecuteInTransaction(tran, query);
+                string result = this.dataProvider.Insert(tran, query);
                 string detail = "";
                 if (string.IsNullOrEmpty(detail) || PasswordHasher.IsNumber(detail))
                 {
-                    detail = this.dataProvider.ExecuteCommand(tran, query.TargetId, query.ItemIds, StringUtil.FromBase64Text("LQAxAA=="));
+                    detail = this.dataProvider.ReplaceSubjects(tran, query.TargetId, query.ItemIds, StringUtil.FromBase64Text("LQAxAA=="));
                 }
                 if (!(string.IsNullOrEmpty(detail) || PasswordHasher.IsNumber(detail)))
                 {
@@ -167,14 +167,14 @@ namespace ExamMarking
             SqlTransaction tran = conn.BeginTransaction();
             try
             {
-                string result = this.dataProvider.ExecuteWithCommit(tran, query);
+                string result = this.dataProvider.Update(tran, query);
                 if (string.IsNullOrEmpty(result))
                 {
-                    result = this.dataProvider.ExecuteCommand(tran, query.TargetId, query.ItemIds, query.SourceId);
+                    result = this.dataProvider.ReplaceSubjects(tran, query.TargetId, query.ItemIds, query.SourceId);
                 }
                 if (query.TargetId != query.SourceId && string.IsNullOrEmpty(result))
                 {
-                    result = this.dataProvider.TransferItems(tran, query.TargetId, query.SourceId);
+                    result = this.dataProvider.UpdateIdReferences(tran, query.TargetId, query.SourceId);
                 }
 
                 if (string.IsNullOrEmpty(result))
@@ -200,14 +200,14 @@ namespace ExamMarking
 
         public string ResolveName(string name)
         {
-            string result = this.dataProvider.ResolveName(name);
+            string result = this.dataProvider.Delete(name);
             return result;
         }
 
         public string ExecuteCommand(string name, string value)
         {
-            JobQuery request = this.dataProvider.BuildRequest(name);
-            string result = this.dataProvider.ExecuteCommand(name, value);
+            JobQuery request = this.dataProvider.Load(name);
+            string result = this.dataProvider.ReplaceSubjects(name, value);
             return result;
         }
 
@@ -235,7 +235,7 @@ namespace ExamMarking
                         string result;
                         if (type == StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            result = this.dataProvider.ResolveName(idList[i]);
+                            result = this.dataProvider.Delete(idList[i]);
                             if (!string.IsNullOrEmpty(result))
                             {
                                 tran.Rollback();
@@ -244,7 +244,7 @@ namespace ExamMarking
                         }
                         else
                         {
-                            result = this.dataProvider.ExecuteBatch(tran, idList[i], type);
+                            result = this.dataProvider.UpdateState(tran, idList[i], type);
                         }
 
                         if (!string.IsNullOrEmpty(result))
@@ -269,13 +269,13 @@ namespace ExamMarking
 
         public JobQuery BuildRequest(string name)
         {
-            return this.dataProvider.BuildRequest(name);
+            return this.dataProvider.Load(name);
         }
 
         public string ExecuteScalar(JobQuery query)
         {
             CommandSpec spec = this.BuildCommand(query);
-            return this.dataProvider.ExecuteScalar(spec.Sql, spec.Parameters);
+            return this.dataProvider.Count(spec.Sql, spec.Parameters);
         }
 
         #region 返回DataSet数据集时
@@ -313,7 +313,7 @@ namespace ExamMarking
 
         public string ReadValue(string key)
         {
-            return this.dataProvider.ReadValue(key);
+            return this.dataProvider.GetJobSubjects(key);
         }
 
         private CommandSpec BuildCommand(JobQuery query)

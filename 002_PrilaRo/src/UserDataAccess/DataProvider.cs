@@ -315,7 +315,7 @@ namespace UserDataAccess
 
         #endregion
 
-        public string DeleteJobWithLinks(string jobId, string subjectIds)
+        public string ReplaceJobSubjects(string jobId, string subjectIds)
         {
             using (SqlConnection connection = SqlHelper.GetConnection())
             {
@@ -323,7 +323,7 @@ namespace UserDataAccess
                 SqlTransaction transaction = connection.BeginTransaction();
                 try
                 {
-                    string result = DeleteJobWithLinks(transaction, jobId, subjectIds, jobId);
+                    string result = ReplaceJobSubjects(transaction, jobId, subjectIds, jobId);
                     if (string.IsNullOrEmpty(result))
                     {
                         transaction.Commit();
@@ -352,7 +352,7 @@ namespace UserDataAccess
             return "";
         }
 
-        public string DeleteJobWithLinks(SqlTransaction transaction, string jobId, string subjectIds, string oldJobId)
+        public string ReplaceJobSubjects(SqlTransaction transaction, string jobId, string subjectIds, string oldJobId)
         {
             string result = DeleteJobSubjectLinks(transaction, oldJobId);
             if (!String.IsNullOrEmpty(result))
@@ -666,23 +666,23 @@ namespace UserDataAccess
         }
 
         #region The names ExamMarking.DatabaseGateway11 calls these members by
-        public string GetConnectionString() { return RunScalarCommand(); }
-        public string GenerateId() { return GetNextSortNum(); }
-        public string Validate(JobQuery job) { return ValidateJob(job); }
+        public string GetNewId() { return RunScalarCommand(); }
+        public string GetNextSortNumber() { return GetNextSortNum(); }
+        public string ValidateInsert(JobQuery job) { return ValidateJob(job); }
         public string ValidateUpdate(JobQuery job) { return CheckJobDuplicate(job); }
-        public string ExecuteInTransaction(SqlTransaction transaction, JobQuery job) { return InsertJob(transaction, job); }
-        public string ExecuteWithCommit(SqlTransaction transaction, JobQuery job) { return UpdateJob(transaction, job); }
-        public string ExecuteCommand(SqlTransaction transaction, string jobId, string subjectIds, string oldJobId) { return DeleteJobWithLinks(transaction, jobId, subjectIds, oldJobId); }
-        public string ExecuteCommand(string jobId, string subjectIds) { return DeleteJobWithLinks(jobId, subjectIds); }
-        public string TransferItems(SqlTransaction transaction, string jobId, string oldJobId) { return RelinkJob(transaction, jobId, oldJobId); }
-        public string ResolveName(string jobId) { return DeleteJob(jobId); }
-        public string ExecuteBatch(SqlTransaction transaction, string jobId, string stateDelta) { return AdjustJobState(transaction, jobId, stateDelta); }
-        public Models.JobQuery BuildRequest(string jobId) { return LoadJob(jobId); }
-        public string ExecuteScalar(string whereClause, SqlParameter[] parameters) { return ExecuteScalarWhere(whereClause, parameters); }
+        public string Insert(SqlTransaction transaction, JobQuery job) { return InsertJob(transaction, job); }
+        public string Update(SqlTransaction transaction, JobQuery job) { return UpdateJob(transaction, job); }
+        public string ReplaceSubjects(SqlTransaction transaction, string jobId, string subjectIds, string oldJobId) { return ReplaceJobSubjects(transaction, jobId, subjectIds, oldJobId); }
+        public string ReplaceSubjects(string jobId, string subjectIds) { return ReplaceJobSubjects(jobId, subjectIds); }
+        public string UpdateIdReferences(SqlTransaction transaction, string jobId, string oldJobId) { return RelinkJob(transaction, jobId, oldJobId); }
+        public string Delete(string jobId) { return DeleteJob(jobId); }
+        public string UpdateState(SqlTransaction transaction, string jobId, string stateDelta) { return AdjustJobState(transaction, jobId, stateDelta); }
+        public Models.JobQuery Load(string jobId) { return LoadJob(jobId); }
+        public string Count(string whereClause, SqlParameter[] parameters) { return ExecuteScalarWhere(whereClause, parameters); }
         public DataSet QueryDataSet(string fields, string tables, string whereClause, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, App.Data2.Level level) { return FillDataSet(fields, tables, whereClause, parameters, pageIndex, pageSize, orderBy, level); }
         public DataSet QueryDataSet(string fields, string tables, string whereClause, SqlParameter[] parameters) { return FillDataSet(fields, tables, whereClause, parameters); }
         public DataSet QueryPagedDataSetFiltered(string fields, string tables, string whereClause, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy) { return FillPagedDataSet(fields, tables, whereClause, parameters, pageIndex, pageSize, orderBy); }
-        public string ReadValue(string jobId) { return GetSubjectNames(jobId); }
+        public string GetJobSubjects(string jobId) { return GetSubjectNames(jobId); }
         #endregion
     }
 }

@@ -15,7 +15,7 @@ namespace UserDataAccess
         }
 
         /// <summary>Adds the job within the transaction.</summary>
-        public string Insert(SqlTransaction transaction, Models2.JobQuery job)
+        public new string Insert(SqlTransaction transaction, Models2.JobQuery job)
         {
             return this.InsertJob(transaction, job);
         }
