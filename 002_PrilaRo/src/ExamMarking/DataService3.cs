@@ -77,7 +77,7 @@ namespace ExamMarking
 
         public string ExecuteQueryOrError(QueryRequest6 request)
         {
-            string str = accessor.ValidateQuery(request);
+            string str = accessor.ValidateInsert(request);
             while(string.IsNullOrEmpty(str))
             {
                 if (string.IsNullOrEmpty(request.UserId)) 
@@ -86,7 +86,7 @@ namespace ExamMarking
                 dataConnection.Open();
                 try
                 {
-                    return accessor.ExecuteQueryOrError(dataConnection, request);
+                    return accessor.Insert(dataConnection, request);
                 }
                 catch (Exception ex)
                 {
@@ -113,10 +113,10 @@ namespace ExamMarking
                 SqlTransaction dataTransaction = dataConnection.BeginTransaction();
                 try
                 {
-                    listTableName = accessor.ExecuteInTransaction(dataTransaction, request);
+                    listTableName = accessor.Update(dataTransaction, request);
                     if (request.OriginalCode != request.CurrentCode && string.IsNullOrEmpty(listTableName))
                     {
-                        listTableName = accessor.ApplyCodeChange(dataTransaction, request.OriginalCode, request.CurrentCode);
+                        listTableName = accessor.UpdateIdReferences(dataTransaction, request.OriginalCode, request.CurrentCode);
                     }
 
                     if (!string.IsNullOrEmpty(listTableName))
@@ -144,7 +144,7 @@ namespace ExamMarking
 
         public string EscapeText(string text)
         {
-            string result = accessor.EscapeText(text);
+            string result = accessor.Delete(text);
             return result;
         }
 
@@ -164,7 +164,7 @@ namespace ExamMarking
                         {
                             if (type == StringUtil.FromBase64Text("OQA5AA=="))
                             {
-                                string error = accessor.EscapeText(peng[i]);
+                                string error = accessor.Delete(peng[i]);
                                 if (!string.IsNullOrEmpty(error))
                                 {
                                     dataTransaction.Rollback();
@@ -196,13 +196,13 @@ namespace ExamMarking
 
         public QueryRequest6 CreateSettings(string text)
         {
-            return accessor.CreateSettings(text);
+            return accessor.Load(text);
         }
 
         public string ExecuteScalar(QueryRequest6 request)
         {
             CommandSpec dbValue = this.BuildCommandSpec(request);
-            return accessor.ExecuteScalar(dbValue.CommandText,dbValue.Parameters);
+            return accessor.Count(dbValue.CommandText,dbValue.Parameters);
         }
 
         public DataSet QueryDataSetPage(QueryRequest6 request, int pageIndex, int pageSize)

@@ -120,13 +120,13 @@ public class DataAccessor3
 		return s;
 	}
 
-	public string RemoveRecord(QueryRequest6 model)
+	public string UpdateRecord(QueryRequest6 model)
 	{
 		SqlConnection conn = SqlHelper.CreateConnection();
 		try
 		{
 			conn.Open();
-			string result = RemoveRecord(conn, model);
+			string result = UpdateRecord(conn, model);
 			return result;
 		}
 		catch (Exception ex)
@@ -139,7 +139,7 @@ public class DataAccessor3
 		}
 	}
 
-	public string RemoveRecord(SqlConnection connection, QueryRequest6 model)
+	public string UpdateRecord(SqlConnection connection, QueryRequest6 model)
 	{
 		StringBuilder strSql = new StringBuilder();
 		SqlParameter[] sqlp = new SqlParameter[4];
@@ -170,7 +170,7 @@ public class DataAccessor3
 		return "";
 	}
 
-	public string RemoveRecord(SqlTransaction transaction, QueryRequest6 model)
+	public string UpdateRecord(SqlTransaction transaction, QueryRequest6 model)
 	{
 		StringBuilder strSql = new StringBuilder();
 		SqlParameter[] sqlp = new SqlParameter[4];
@@ -206,7 +206,7 @@ public class DataAccessor3
 		return "";
 	}
 
-	public string RunInTransaction(string id)
+	public string DeleteRecord(string id)
 	{
 		SqlConnection sqlConnection = SqlHelper.CreateConnection();
 		SqlTransaction sqlTransaction = null;
@@ -214,7 +214,7 @@ public class DataAccessor3
 		{
 			sqlConnection.Open();
 			sqlTransaction = sqlConnection.BeginTransaction();
-			string text = BuildSortUpdate(sqlTransaction, id);
+			string text = DeleteRecord(sqlTransaction, id);
 			if (string.IsNullOrEmpty(text))
 			{
 				sqlTransaction.Commit();
@@ -239,7 +239,7 @@ public class DataAccessor3
 		}
 	}
 
-	public string BuildSortUpdate(SqlTransaction transaction, string id)
+	public string DeleteRecord(SqlTransaction transaction, string id)
 	{
 		string check = EmptyTextLookup(transaction, id);
 		if (!string.IsNullOrEmpty(check))
@@ -518,7 +518,7 @@ public class DataAccessor3
 		return "";
 	}
 
-	public string InsertRecord(QueryRequest6 model)
+	public string ValidateIdForUpdate(QueryRequest6 model)
 	{
 		SqlParameter[] parameters = new SqlParameter[2];
 		parameters[0] = new SqlParameter(StringUtil.FromBase64Text("QABJAEQA"), SqlDbType.BigInt, 32);
@@ -534,15 +534,15 @@ public class DataAccessor3
 
 	#region The names ExamMarking.DataService3 calls these members by
 	public string GetConnectionString() { return RunScalarTwo(); }
-	public string ValidateQuery(QueryRequest6 model) { return ValidateIdentifier(model); }
-	public string ExecuteQueryOrError(SqlConnection connection, QueryRequest6 model) { return SaveRecord(connection, model); }
-	public string ValidateUpdate(QueryRequest6 model) { return InsertRecord(model); }
-	public string ExecuteInTransaction(SqlTransaction transaction, QueryRequest6 model) { return RemoveRecord(transaction, model); }
-	public string ApplyCodeChange(SqlTransaction transaction, string id, string value) { return NoOpLookup(transaction, id, value); }
-	public string EscapeText(string id) { return RunInTransaction(id); }
+	public string ValidateInsert(QueryRequest6 model) { return ValidateIdentifier(model); }
+	public string Insert(SqlConnection connection, QueryRequest6 model) { return SaveRecord(connection, model); }
+	public string ValidateUpdate(QueryRequest6 model) { return ValidateIdForUpdate(model); }
+	public string Update(SqlTransaction transaction, QueryRequest6 model) { return UpdateRecord(transaction, model); }
+	public string UpdateIdReferences(SqlTransaction transaction, string id, string value) { return NoOpLookup(transaction, id, value); }
+	public string Delete(string id) { return DeleteRecord(id); }
 	public string JoinValues(SqlTransaction transaction, string id, string offset) { return ShiftSortValues(transaction, id, offset); }
-	public Models.QueryRequest6 CreateSettings(string id) { return LoadRecord(id); }
-	public string ExecuteScalar(string strWhere, SqlParameter[] parameters) { return CountRows(strWhere, parameters); }
+	public Models.QueryRequest6 Load(string id) { return LoadRecord(id); }
+	public string Count(string strWhere, SqlParameter[] parameters) { return CountRows(strWhere, parameters); }
 	public DataSet QueryDataSet(string fields, string tableName, string strWhere, SqlParameter[] parameters, int pageSize, int pageIndex, string orderField, Level orderType) { return FillDataSet(fields, tableName, strWhere, parameters, pageSize, pageIndex, orderField, orderType); }
 	public DataSet QueryDataSet(string fields, string tableName, string strWhere, SqlParameter[] parameters) { return FillDataSet(fields, tableName, strWhere, parameters); }
 	public DataSet QueryDataSetWithCommand(string fields, string tableName, string strWhere, SqlParameter[] parameters, int pageSize, int pageIndex, string orderField) { return FillDataSetByRange(fields, tableName, strWhere, parameters, pageSize, pageIndex, orderField); }
