@@ -12,7 +12,7 @@ namespace DataAccess2
         /// <summary>The next difficulty id.</summary>
         public string GetScalarValueAgain()
         {
-            return this.ExecuteBlankQueryValue();
+            return this.GetNextDifficultyId();
         }
 
         /// <summary>Adds the difficulty within the transaction.</summary>
@@ -21,7 +21,7 @@ namespace DataAccess2
             NameQuery model = new NameQuery();
             model.DifficultyID = difficulty.Id;
             model.DifficultyName = difficulty.Name;
-            return this.ExecuteBuiltStatementInTransaction(transaction, model);
+            return this.InsertDifficulty(transaction, model);
         }
     }
 }

@@ -46,7 +46,7 @@ namespace ExamMarking
 
         public string GetConnectionString()
         {
-            return tabgen.GetConnectionString();
+            return tabgen.GetNewId();
         }
 
 
@@ -79,7 +79,7 @@ namespace ExamMarking
 
         public string RunScalarQuery(NameQuery query)
         {
-            string t = tabgen.GetCachedValue(query);
+            string t = tabgen.ValidateInsert(query);
             if (!string.IsNullOrEmpty(t))
             {
                 return t;
@@ -88,7 +88,7 @@ namespace ExamMarking
             conn.Open();
             try
             {
-                string t0 = tabgen.RunScalarQuery(conn, query);
+                string t0 = tabgen.Insert(conn, query);
                 return t0;
             }
             catch (System.Exception e)
@@ -104,7 +104,7 @@ namespace ExamMarking
 
         public string ExecuteInTransaction(NameQuery query)
         {
-            string tp = tabgen.Validate(query);
+            string tp = tabgen.ValidateUpdate(query);
             if (!string.IsNullOrEmpty(tp))
             {
                 return tp;
@@ -115,10 +115,10 @@ namespace ExamMarking
             SqlTransaction tran = conn.BeginTransaction();
             try
             {
-                tp = tabgen.ExecuteInTransaction(tran, query);
+                tp = tabgen.Update(tran, query);
                 if (query.OldName != query.NewName && string.IsNullOrEmpty(tp))
                 {
-                    tp = tabgen.UpdateName(tran, query.OldName, query.NewName);
+                    tp = tabgen.UpdateIdReferences(tran, query.OldName, query.NewName);
                 }
                 if (string.IsNullOrEmpty(tp))
                 {
@@ -145,7 +145,7 @@ namespace ExamMarking
 
         public string ResolveName(string name)
         {
-            string t = tabgen.ResolveName(name);
+            string t = tabgen.Delete(name);
             return t;
         }
 
@@ -171,7 +171,7 @@ namespace ExamMarking
                         string error;
                         if (flag == StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            error = tabgen.ResolveName(idArray[i]);
+                            error = tabgen.Delete(idArray[i]);
                             if (!string.IsNullOrEmpty(error))
                             {
                                 tran.Rollback();
@@ -180,7 +180,7 @@ namespace ExamMarking
                         }
                         else
                         {
-                            error = tabgen.ExecuteForEachId(tran, idArray[i], flag);
+                            error = tabgen.UpdateState(tran, idArray[i], flag);
                             if (!string.IsNullOrEmpty(error))
                             {
                                 sb.AppendLine(StringUtil.FromBase64Text("cGVuYw==") + idArray[i] + StringUtil.FromBase64Text("") + error);
@@ -205,14 +205,14 @@ namespace ExamMarking
 
         public NameQuery CreateCommandFor(string name)
         {
-            return tabgen.CreateCommandFor(name);
+            return tabgen.Load(name);
         }
 
 
         public string ExecuteScalar(NameQuery query)
         {
             CommandSpec spec = ToCommandSpec(query);
-            return tabgen.ExecuteScalar(spec.CommandText, spec.Parameters);
+            return tabgen.Count(spec.CommandText, spec.Parameters);
         }
 
 

@@ -24,20 +24,20 @@ return result.ToString();
 /// <summary>
 /// （+）执行查询并返回结果
 /// </summary>
-public string ExecuteBlankQueryValue() {
+public string GetNextDifficultyId() {
 string sql =StringUtil.FromBase64Text("CgkJCWlmKCFBdXhVdGlscy5Jc051bGwoIFJlcXVlc3RbImRlbF9pZCJdKSkKCQkJcmV0dXJuIFJlcXVlc3RbImRlbF9pZCJdOwoJCQllbHNlCQkJCXJldHVybiAiIjs=");
 object result=App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(),System.Data.CommandType.Text,sql);
 return (result ?? "").ToString();
-}//ExecuteBlankQueryValue()
+}//GetNextDifficultyId()
 /// <summary>
 /// （+）添加一个难度
 /// </summary>
 /// <param name="model">难度实例</param>
-public string ExecuteBuiltStatement(Models2.NameQuery model) {
+public string InsertDifficulty(Models2.NameQuery model) {
 SqlConnection connection = App.Data2.SqlHelper.GetConnection();
 try {
 connection.Open();
-string result =ExecuteBuiltStatementOn(connection,model);
+string result =InsertDifficulty(connection,model);
 return result;
 }
 catch(Exception ex) {
@@ -46,12 +46,12 @@ return StringUtil.FromBase64Text("MQA9QA==")+ex.Message;
 finally {
 connection.Close();
 }//释放资源
-}//ExecuteBuiltStatement()
+}//InsertDifficulty()
 /// <summary>
 /// (+)添加一个难度
 /// <param name="model">难度实体</param>
 /// </summary>
-public string ExecuteBuiltStatementOn(SqlConnection connection,Models2.NameQuery model) {
+public string InsertDifficulty(SqlConnection connection,Models2.NameQuery model) {
 StringBuilder columns=new StringBuilder();
 StringBuilder values=new StringBuilder();
 columns.Append(StringUtil.FromBase64Text("DQoJCQkJCQkJCQkJCQkJCQkJCQkJaW5zZXJ0IFNORF9EaWZmaWN1bHR5SUQsU05EX0RpZmZpY3VsdHkoIA=="));
@@ -81,12 +81,12 @@ if(App.Data2.PasswordHasher.IsNumberAtMost(result,0)) {
 return StringUtil.FromBase64Text("");
 }
 return result;
-}//ExecuteBuiltStatementOn()
+}//InsertDifficulty()
 /// <summary>
 /// （+）添加一个难度
 /// </summary>
 /// <param name="model">难度实例</param>
-public string ExecuteBuiltStatementInTransaction(SqlTransaction transaction,Models2.NameQuery model) {
+public string InsertDifficulty(SqlTransaction transaction,Models2.NameQuery model) {
 StringBuilder columns=new StringBuilder();
 StringBuilder values=new StringBuilder();
 columns.Append(StringUtil.FromBase64Text("DQoJCQkJCQkJCQkJCQkJCQkJCQkJaW5zZXJ0IFNORF9EaWZmaWN1bHR5SUQsU05EX0RpZmZpY3VsdHkoIA=="));
@@ -116,15 +116,15 @@ if(App.Data2.PasswordHasher.IsNumberAtMost(result,0)) {
 return StringUtil.FromBase64Text("");
 }
 return result;
-}//ExecuteBuiltStatementInTransaction()
+}//InsertDifficulty()
 /// <summary>
 /// (+)修改一个难度
 /// </summary>
-public string SaveRecordValues(Models2.NameQuery model) {
+public string UpdateDifficulty(Models2.NameQuery model) {
 SqlConnection connection = App.Data2.SqlHelper.GetConnection();
 try {
 connection.Open();
-string result =SaveRecordValuesOn(connection,model);
+string result =UpdateDifficulty(connection,model);
 return result;
 }
 catch(Exception ex) {
@@ -133,11 +133,11 @@ return ex.Message;
 finally {
 connection.Close();
 }//释放资源
-}//SaveRecordValues()
+}//UpdateDifficulty()
 /// <summary>
 /// (+)修改一个难度
 /// </summary>
-public string SaveRecordValuesOn(SqlConnection connection,Models2.NameQuery model) {
+public string UpdateDifficulty(SqlConnection connection,Models2.NameQuery model) {
 StringBuilder sql=new StringBuilder();
 SqlParameter[] parameters=new SqlParameter[3];
 sql.Append(StringUtil.FromBase64Text("dQBwAGQAYQB0AGUAIABTAE4ARABfAEQAaQBmAGYAaQBjAHUAbAB0AHkAIABzAGUAdAAgAA=="));
@@ -160,12 +160,12 @@ index++;
 //3:运行SQL.
 int result=App.Data2.SqlHelper.ExecuteNonQuery(connection,System.Data.CommandType.Text,sql.ToString(),parameters);
 return (result==1)?"":StringUtil.FromBase64Text("");
-}//SaveRecordValuesOn()
+}//UpdateDifficulty()
 /// <summary>
 /// （+）修改一个难度
 /// </summary>
 /// <param name="model">难度实例</param>
-public string SaveRecordValuesInTransaction(SqlTransaction transaction,Models2.NameQuery model) {
+public string UpdateDifficulty(SqlTransaction transaction,Models2.NameQuery model) {
 StringBuilder sql=new StringBuilder();
 SqlParameter[] parameters=new SqlParameter[3];
 sql.Append(StringUtil.FromBase64Text("dQBwAGQAYQB0AGUAIABTAE4ARABfAEQAaQBmAGYAaQBjAHUAbAB0AHkAIABzAGUAdAAgAA=="));
@@ -188,7 +188,7 @@ index++;
 //3:运行SQL.
 int result=App.Data2.SqlHelper.ExecuteNonQuery(transaction,System.Data.CommandType.Text,sql.ToString(),parameters);
 return (result==1)?"":StringUtil.FromBase64Text("");
-}//SaveRecordValuesInTransaction()
+}//UpdateDifficulty()
 /// <summary>
 /// （+）在相关表中更新难度编号【DifficultyID】
 /// </summary>
@@ -234,13 +234,13 @@ return "";
 /// <summary>
 /// （+）删除一个难度【DifficultyID】
 /// </summary>
-public string RunInTransaction(string difficultyId) {
+public string DeleteDifficulty(string difficultyId) {
 SqlConnection tempConnection = App.Data2.SqlHelper.GetConnection();
 SqlTransaction tran = null;
 try {
 tempConnection.Open();
 tran = tempConnection.BeginTransaction();
-string flag = RunInTransaction(tran, difficultyId);
+string flag = DeleteDifficulty(tran, difficultyId);
 if(string.IsNullOrEmpty(flag)) {
 tran.Commit();
 }
@@ -255,11 +255,11 @@ return ex.Message;
 }finally {
 tempConnection.Close();
 }
-}//RunInTransaction().
+}//DeleteDifficulty().
 /// <summary>
 /// （+）删除一个难度【DifficultyID】!
 /// </summary>
-public string RunInTransaction(SqlTransaction transaction,string difficultyId) {
+public string DeleteDifficulty(SqlTransaction transaction,string difficultyId) {
 string checkResult =CheckRecordExists(transaction,difficultyId);
 while(string.IsNullOrEmpty(checkResult)) {
 StringBuilder sql=new StringBuilder();
@@ -275,7 +275,7 @@ App.Data2.SqlHelper.ExecuteNonQuery(transaction,System.Data.CommandType.Text,sql
 return "";
 }
 return checkResult;
-}//RunInTransaction();
+}//DeleteDifficulty();
 /// <summary>
 /// （+）修改难度状态【DifficultyID】
 /// </summary>
@@ -488,7 +488,7 @@ return "";
 /// <summary>
 /// (+)检查难度编号与名称是否已存在,不存在时返回空
 /// </summary>
-public string SaveParameterValue(Models2.NameQuery model) {
+public string ValidateNewDifficulty(Models2.NameQuery model) {
 string condition =StringUtil.FromBase64Text("RABpAGYAZgBpAGMAdQBsAHQAeQBJAEQAPQBAAEQAaQBmAGYAaQBjAHUAbAB0AHkASQBEAA==");
 SqlParameter[] parameters =new SqlParameter[1];
 SqlParameter parameter=new SqlParameter(StringUtil.FromBase64Text("QEQAaQBmAGYAaQBjAHUAbAB0AHkASUQ="),SqlDbType.Int,32);
@@ -506,11 +506,11 @@ if(QueryStringWithFilter(condition,parameters)!=StringUtil.FromBase64Text("MAA="
 return StringUtil.FromBase64Text("");
 }
 return "";
-}//SaveParameterValue()
+}//ValidateNewDifficulty()
 /// <summary>
 /// (+)检查修改后的难度编号与名称是否与其他记录重复,不重复时返回空
 /// </summary>
-public string SaveParameterPair(Models2.NameQuery model) {
+public string ValidateChangedDifficulty(Models2.NameQuery model) {
 string condition=StringUtil.FromBase64Text("");
 SqlParameter[] parameters =new SqlParameter[2];
 SqlParameter parameter=new SqlParameter(StringUtil.FromBase64Text("QEQAaQBmAGYAaQBjAHUAbAB0AHkATgB1AG0="),SqlDbType.Int,32);
@@ -531,19 +531,19 @@ parameter=new SqlParameter(StringUtil.FromBase64Text("QHN0YXRlaWQ="),SqlDbType.I
 parameter.Value=model.DifficultyIDHide;
 parameters[1]=parameter;
 return ((QueryStringWithFilter(condition,parameters)!=StringUtil.FromBase64Text("MAA="))?StringUtil.FromBase64Text(""):"");
-}//SaveParameterPair()
+}//ValidateChangedDifficulty()
 #endregion
 #region The names ExamMarking.DataGateway5 calls these members by
-public string GetConnectionString() { return ExecuteBlankQueryValue(); }
-public string GetCachedValue(Models2.NameQuery model) { return SaveParameterValue(model); }
-public string RunScalarQuery(SqlConnection connection,Models2.NameQuery model) { return ExecuteBuiltStatementOn(connection,model); }
-public string Validate(Models2.NameQuery model) { return SaveParameterPair(model); }
-public string ExecuteInTransaction(SqlTransaction transaction,Models2.NameQuery model) { return SaveRecordValuesInTransaction(transaction,model); }
-public string UpdateName(SqlTransaction transaction,string difficultyId,string hiddenDifficultyId) { return ApplyRecordUpdates(transaction,difficultyId,hiddenDifficultyId); }
-public string ResolveName(string difficultyId) { return RunInTransaction(difficultyId); }
-public string ExecuteForEachId(SqlTransaction transaction,string difficultyId,string stateChange) { return UpdateRecordState(transaction,difficultyId,stateChange); }
-public Models.NameQuery CreateCommandFor(string difficultyId) { return ReadFirstRecord(difficultyId); }
-public string ExecuteScalar(string condition,SqlParameter[] parameters) { return QueryStringWithFilter(condition,parameters); }
+public string GetNewId() { return GetNextDifficultyId(); }
+public string ValidateInsert(Models2.NameQuery model) { return ValidateNewDifficulty(model); }
+public string Insert(SqlConnection connection,Models2.NameQuery model) { return InsertDifficulty(connection,model); }
+public string ValidateUpdate(Models2.NameQuery model) { return ValidateChangedDifficulty(model); }
+public string Update(SqlTransaction transaction,Models2.NameQuery model) { return UpdateDifficulty(transaction,model); }
+public string UpdateIdReferences(SqlTransaction transaction,string difficultyId,string hiddenDifficultyId) { return ApplyRecordUpdates(transaction,difficultyId,hiddenDifficultyId); }
+public string Delete(string difficultyId) { return DeleteDifficulty(difficultyId); }
+public string UpdateState(SqlTransaction transaction,string difficultyId,string stateChange) { return UpdateRecordState(transaction,difficultyId,stateChange); }
+public Models.NameQuery Load(string difficultyId) { return ReadFirstRecord(difficultyId); }
+public string Count(string condition,SqlParameter[] parameters) { return QueryStringWithFilter(condition,parameters); }
 public DataSet FillDataSet(string fields,string tableName,string condition,SqlParameter[] parameters,int pageSize,int pageIndex,string orderBy,App.Data2.Level level) { return FillDataSetWithOptions(fields,tableName,condition,parameters,pageSize,pageIndex,orderBy,level); }
 public DataSet FillDataSetWithFilter(string fields,string tableName,string condition,SqlParameter[] parameters,int pageSize,int pageIndex,string orderBy) { return FillDataSetFromQuery(fields,tableName,condition,parameters,pageSize,pageIndex,orderBy); }
 #endregion

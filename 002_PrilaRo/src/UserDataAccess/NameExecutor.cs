@@ -11,7 +11,7 @@ namespace UserDataAccess
         /// <summary>The next difficulty id.</summary>
         public string NewId()
         {
-            return this.ExecuteBlankQueryValue();
+            return this.GetNextDifficultyId();
         }
 
         /// <summary>Adds the difficulty within the transaction.</summary>
@@ -20,7 +20,7 @@ namespace UserDataAccess
             Models2.NameQuery model = new Models2.NameQuery();
             model.DifficultyID = name.Id;
             model.DifficultyName = name.Name;
-            return this.ExecuteBuiltStatementInTransaction(transaction, model);
+            return this.InsertDifficulty(transaction, model);
         }
     }
 }
