@@ -280,7 +280,7 @@ namespace ExamMarking
                 user.Remark = "";
                 user.IsTeacher = StringUtil.FromBase64Text("MAA=");
                 user.SourceID = StringUtil.FromBase64Text("MwA=");
-                string userId = repository.SaveArticle(trans, user);
+                string userId = repository.Insert(trans, user);
                 if (!PasswordHasher.IsNumeric(userId))
                 {
                     return userId;

@@ -12,15 +12,14 @@ namespace UserDataAccess
         /// <summary>
         /// 增加一条数据
         /// </summary>
-        public string SaveArticleSafely(Models.UserContext userContext)
+        public string Insert(Models.UserContext userContext)
         {
             using (SqlConnection tx = SqlHelper.GetConnection())
             {
                 try
                 {
                     tx.Open();
-                    string obj = SaveUserProfile(tx, userContext);
-                    return obj;
+                    return Insert(tx, userContext);
                 }
                 catch (Exception er)
                 {

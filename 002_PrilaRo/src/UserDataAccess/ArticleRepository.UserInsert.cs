@@ -11,7 +11,7 @@ namespace UserDataAccess
     public partial class ArticleRepository
     {
         /// <summary>Adds the user on the open connection; returns the new UserID, or the error message.</summary>
-        public string SaveUserProfile(SqlConnection connection, Models.UserContext user)
+        public string Insert(SqlConnection connection, Models.UserContext user)
         {
             SqlParameter[] parameters;
             string sql = BuildInsertUserSql(user, out parameters);
@@ -20,7 +20,7 @@ namespace UserDataAccess
         }
 
         /// <summary>Adds the user within the transaction; returns the new UserID, or the error message.</summary>
-        public string SaveArticle(SqlTransaction transaction, Models.UserContext user)
+        public string Insert(SqlTransaction transaction, Models.UserContext user)
         {
             SqlParameter[] parameters;
             string sql = BuildInsertUserSql(user, out parameters);
