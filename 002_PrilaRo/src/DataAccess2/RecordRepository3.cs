@@ -23,36 +23,36 @@ namespace DataAccess2
         /// <summary>Before adding.</summary>
         public string CheckDuplicate(OrderDetail course)
         {
-            return this.CheckCourseName(ToCourse(course));
+            return this.ValidateNewSortNum(ToCourse(course));
         }
 
         /// <summary>Adds the course.</summary>
         public string SaveRecord(SqlConnection connection, OrderDetail course)
         {
-            return this.SavePage(connection, ToCourse(course));
+            return this.InsertCourse(connection, ToCourse(course));
         }
 
         /// <summary>Before changing.</summary>
         public string CheckLinkedRecords(OrderDetail course)
         {
-            return this.BuildCourseCondition(ToCourse(course));
+            return this.ValidateChangedSortNum(ToCourse(course));
         }
 
         /// <summary>Changes the course whose id was CourseListIDHide.</summary>
         public string DeleteRecord(SqlTransaction transaction, OrderDetail course)
         {
-            return this.SaveCourse(transaction, ToCourse(course));
+            return this.UpdateCourse(transaction, ToCourse(course));
         }
 
         public string CheckRecordLink(SqlTransaction transaction, string courseListId, string value)
         {
-            return this.ApplyPageDelta(transaction, courseListId, value);
+            return this.UpdateCourseIdReferences(transaction, courseListId, value);
         }
 
         /// <summary>Deletes the course.</summary>
         public string RunInTransaction(string courseListId)
         {
-            return this.SaveWithTransaction(courseListId);
+            return this.DeleteCourse(courseListId);
         }
 
         public OrderDetail FindRecord(string courseListId)

@@ -94,7 +94,7 @@ namespace ExamMarking
 		/// <returns>返回执行结果信息</returns>
 		public string ExecuteQuery(CourseInfo info)
 		{
-			string error = this.gateway.CheckUpdate(info);
+			string error = this.gateway.ValidateInsert(info);
 			if (!string.IsNullOrEmpty(error))
             {
                 return error;
@@ -102,7 +102,7 @@ namespace ExamMarking
 
 			if (string.IsNullOrEmpty(info.Stamp))
             {
-                info.Stamp = this.gateway.NewStamp();
+                info.Stamp = this.gateway.GetNewId();
             }
 
             if (string.IsNullOrEmpty(info.UserId))
@@ -114,7 +114,7 @@ namespace ExamMarking
 			sqlConnection.Open();
 			try
 			{
-				string num = this.gateway.ExecuteQuery(sqlConnection, info);
+				string num = this.gateway.Insert(sqlConnection, info);
 				return num;
 			}
 			catch (Exception exception)
@@ -134,7 +134,7 @@ namespace ExamMarking
 		/// <returns>返回错误信息，成功时为空</returns>
 		public string ExecuteInTransaction(CourseInfo info)
 		{
-			string empty = this.gateway.CheckInsert(info);
+			string empty = this.gateway.ValidateUpdate(info);
 			if (!string.IsNullOrEmpty(empty))
             {
                 return empty;
@@ -152,10 +152,10 @@ namespace ExamMarking
 			{
 				CourseDataGateway _bllCourseList = this.gateway;
 				SqlTransaction sqlTransaction1 = sqlTransaction;
-				empty = _bllCourseList.ExecuteInTransaction(sqlTransaction1, info);
+				empty = _bllCourseList.Update(sqlTransaction1, info);
 				if (info.SortNum != info.OriginalSortNum && string.IsNullOrEmpty(empty))
 				{
-					empty = this.gateway.ReorderSortNum(sqlTransaction, info.SortNum, info.OriginalSortNum);
+					empty = this.gateway.UpdateIdReferences(sqlTransaction, info.SortNum, info.OriginalSortNum);
 				}
 				if (!string.IsNullOrEmpty(empty))
 				{
@@ -180,7 +180,7 @@ namespace ExamMarking
 
 		public string LookupCode(string key)
 		{
-			string ii = this.gateway.LookupCode(key);
+			string ii = this.gateway.Delete(key);
 			return ii;
         }
 
@@ -189,7 +189,7 @@ namespace ExamMarking
 		/// </summary>
 		public CourseInfo FindRequest(string key)
 		{
-			return this.gateway.FindRequest(key);
+			return this.gateway.Load(key);
 		}
 
 		/// <summary>
@@ -200,7 +200,7 @@ namespace ExamMarking
 		{
 			CommandSpec _sqlParameter = this.BuildCondition(info);
 
-            return this.gateway.ExecuteCommand(_sqlParameter.WhereClause, _sqlParameter.Parameters);
+            return this.gateway.Count(_sqlParameter.WhereClause, _sqlParameter.Parameters);
 		}
 
 		/// <summary>

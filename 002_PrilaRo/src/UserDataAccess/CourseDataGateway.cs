@@ -24,13 +24,13 @@ namespace UserDataAccess
         }
 
 
-        public String SavePage(Models2.CourseInfo course)
+        public String InsertCourse(Models2.CourseInfo course)
         {
             SqlConnection conn = SqlHelper.GetConnection();
             try
             {
                 conn.Open();
-                String result = SavePage(conn, course);
+                String result = InsertCourse(conn, course);
                 return result;
             }
             catch (Exception ex) {
@@ -41,7 +41,7 @@ namespace UserDataAccess
             }
         }
 
-        public String SavePage(SqlConnection conn, Models2.CourseInfo course)
+        public String InsertCourse(SqlConnection conn, Models2.CourseInfo course)
         {
             StringBuilder sql = new StringBuilder();
             StringBuilder values = new StringBuilder();
@@ -156,7 +156,7 @@ namespace UserDataAccess
         }
 
 
-        public String SavePage(SqlTransaction tran, Models2.CourseInfo course)
+        public String InsertCourse(SqlTransaction tran, Models2.CourseInfo course)
         {
             StringBuilder sql = new StringBuilder();
             StringBuilder values = new StringBuilder();
@@ -271,13 +271,13 @@ namespace UserDataAccess
         }
 
 
-        public String SaveCourse(Models2.CourseInfo course)
+        public String UpdateCourse(Models2.CourseInfo course)
         {
             SqlConnection conn = SqlHelper.GetConnection();
             try
             {
                 conn.Open();
-                String result = SaveCourse(conn, course);
+                String result = UpdateCourse(conn, course);
                 return result;
             }
             catch (Exception ex) {
@@ -288,7 +288,7 @@ namespace UserDataAccess
             }
         }
 
-        public String SaveCourse(SqlConnection conn, Models2.CourseInfo course)
+        public String UpdateCourse(SqlConnection conn, Models2.CourseInfo course)
         {
             StringBuilder sql = new StringBuilder();
             SqlParameter[] parameters = new SqlParameter[13];
@@ -384,7 +384,7 @@ namespace UserDataAccess
         }
 
 
-        public String SaveCourse(SqlTransaction tran, Models2.CourseInfo course)
+        public String UpdateCourse(SqlTransaction tran, Models2.CourseInfo course)
         {
             StringBuilder sql = new StringBuilder();
             SqlParameter[] parameters = new SqlParameter[13];
@@ -480,12 +480,12 @@ namespace UserDataAccess
         }
 
 
-        public String ApplyPageDelta(SqlTransaction tran, String courseListId, String pageDelta)
+        public String UpdateCourseIdReferences(SqlTransaction tran, String courseListId, String pageDelta)
         {
             return "";
         }
 
-        public String SaveWithTransaction(String courseListId)
+        public String DeleteCourse(String courseListId)
         {
             SqlConnection conn = SqlHelper.GetConnection();
             SqlTransaction tran = null;
@@ -713,7 +713,7 @@ namespace UserDataAccess
             return "";
         }
 
-        public String CheckCourseName(Models2.CourseInfo course)
+        public String ValidateNewSortNum(Models2.CourseInfo course)
         {
             if (!string.IsNullOrEmpty(course.SortNum))
             {
@@ -732,7 +732,7 @@ namespace UserDataAccess
             return "";
         }
 
-        public String BuildCourseCondition(Models2.CourseInfo course)
+        public String ValidateChangedSortNum(Models2.CourseInfo course)
         {
             if (string.IsNullOrEmpty(course.SortNum))
             {
@@ -754,15 +754,15 @@ namespace UserDataAccess
 
         #region The names ExamMarking.CourseRepository calls these members by
         public String GetConnectionString() { return GetScalarText(); }
-        public String NewStamp() { return GetNextId(); }
-        public String CheckUpdate(Models2.CourseInfo course) { return CheckCourseName(course); }
-        public String ExecuteQuery(SqlConnection conn, Models2.CourseInfo course) { return SavePage(conn, course); }
-        public String CheckInsert(Models2.CourseInfo course) { return BuildCourseCondition(course); }
-        public String ExecuteInTransaction(SqlTransaction tran, Models2.CourseInfo course) { return SaveCourse(tran, course); }
-        public String ReorderSortNum(SqlTransaction tran, String courseListId, String pageDelta) { return ApplyPageDelta(tran, courseListId, pageDelta); }
-        public String LookupCode(String courseListId) { return SaveWithTransaction(courseListId); }
-        public Models.CourseInfo FindRequest(String courseListId) { return LoadCourse(courseListId); }
-        public String ExecuteCommand(String where, SqlParameter[] parameters) { return CountRows(where, parameters); }
+        public String GetNewId() { return GetNextId(); }
+        public String ValidateInsert(Models2.CourseInfo course) { return ValidateNewSortNum(course); }
+        public String Insert(SqlConnection conn, Models2.CourseInfo course) { return InsertCourse(conn, course); }
+        public String ValidateUpdate(Models2.CourseInfo course) { return ValidateChangedSortNum(course); }
+        public String Update(SqlTransaction tran, Models2.CourseInfo course) { return UpdateCourse(tran, course); }
+        public String UpdateIdReferences(SqlTransaction tran, String courseListId, String pageDelta) { return UpdateCourseIdReferences(tran, courseListId, pageDelta); }
+        public String Delete(String courseListId) { return DeleteCourse(courseListId); }
+        public Models.CourseInfo Load(String courseListId) { return LoadCourse(courseListId); }
+        public String Count(String where, SqlParameter[] parameters) { return CountRows(where, parameters); }
         public DataSet LoadDataSet(String fields, String tables, String where, SqlParameter[] parameters, int pageIndex, int pageSize, String orderBy, Level level) { return QueryDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy, level); }
         public DataSet LoadDataSet(String fields, String tables, String where, SqlParameter[] parameters) { return QueryDataSet(fields, tables, where, parameters); }
         public DataSet LoadFilteredDataSet(String fields, String tables, String where, SqlParameter[] parameters, int pageIndex, int pageSize, String orderBy) { return QueryDataSetPaged(fields, tables, where, parameters, pageIndex, pageSize, orderBy); }
