@@ -62,18 +62,18 @@ namespace ExamMarking
         
         public string GetConnectionString()
         {
-            return this.store.GetConnectionString();
+            return this.store.GetNewId();
         }
         
         public AnswerRequest FindRecord(string examUserId)
         {
-            return this.store.FindRecord(examUserId);
+            return this.store.Load(examUserId);
         }
         
         public string RunCommand(AnswerRequest request)
         {
             CommandSpec spec = this.CreateCommand(request);
-            return this.store.RunCommand(spec.CommandText, spec.Parameters);
+            return this.store.Count(spec.CommandText, spec.Parameters);
         }
         
         public int ExecuteScalarInt(string userId, string bankTypeId)
@@ -105,7 +105,7 @@ namespace ExamMarking
         
         public string ProcessTransfer(AnswerRequest request)
         {
-            AnswerRequest examUser = this.store.FindRecord(request.ExamUserId);
+            AnswerRequest examUser = this.store.Load(request.ExamUserId);
             int wordCount = int.Parse(examUser.WordCount);
             int correctCount = int.Parse(request.CorrectCount);
             int result = int.Parse(request.Result);
@@ -143,7 +143,7 @@ namespace ExamMarking
         
         public string ApplyUpdate(EntityRecord record)
         {
-            AnswerRequest examUser = this.store.FindRecord(record.ExamUserId);
+            AnswerRequest examUser = this.store.Load(record.ExamUserId);
             if (examUser.UserId != this.userContext.UserId)
             {
                 return StringUtil.FromBase64Text("");

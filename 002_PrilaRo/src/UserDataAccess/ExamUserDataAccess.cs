@@ -400,7 +400,7 @@ namespace UserDataAccess
             }
         }
         
-        public string DeleteEntity(SqlTransaction transaction, String id, String code)
+        public string UpdateIdReferences(SqlTransaction transaction, String id, String code)
         {
             return "";
         }
@@ -436,7 +436,7 @@ namespace UserDataAccess
         //删除试卷统计
         public string DeleteEntities(SqlTransaction transaction, String id)
         {
-            var message = ResolveCode(transaction, id);
+            var message = CheckInUse(transaction, id);
             if (!string.IsNullOrEmpty(message))
             {
                 return message;
@@ -620,12 +620,12 @@ namespace UserDataAccess
             return SqlHelper.ExecuteDataset(transaction, CommandType.Text, sql, parms);
         }
 
-        public string ResolveCode(SqlTransaction transaction, string id)
+        public string CheckInUse(SqlTransaction transaction, string id)
         {
             return "";
         }
 
-        public string GetEntityCode(AnswerRequest entity)
+        public string ValidateInsert(AnswerRequest entity)
         {
             var sqlExamTypeUserId = StringUtil.FromBase64Text("VAB5AHAAZQBkAEUAeABhAG0AVQBzAGUAcgBJAEQAPQBAAFQAeQBwAGUAZABFAHgAYQBtAFUAcwBlAHIASQBEAA==");
             SqlParameter[] parms = new SqlParameter[1];

@@ -9,18 +9,18 @@ namespace UserDataAccess
     public class ExamUserStore : ExamUserDataAccess
     {
         /// <summary>The next exam user id.</summary>
-        public string GetConnectionString()
+        public string GetNewId()
         {
             return this.GetNextId();
         }
 
-        public Models.AnswerRequest FindRecord(string id)
+        public Models.AnswerRequest Load(string id)
         {
             return this.FindEntity(id);
         }
 
         /// <summary>The count of exam users that match the condition.</summary>
-        public string RunCommand(string where, SqlParameter[] parms)
+        public string Count(string where, SqlParameter[] parms)
         {
             return this.CountEntities(where, parms);
         }
