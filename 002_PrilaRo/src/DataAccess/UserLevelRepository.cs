@@ -42,7 +42,7 @@ namespace DataAccess
         /// <summary>Changes the level whose id was OriginalLevelCode.</summary>
         public string HideUserLevel(SqlTransaction transaction, UserAccount account)
         {
-            return this.DeleteUserLevel(transaction, ToLevel(account));
+            return this.UpdateUserLevel(transaction, ToLevel(account));
         }
 
         /// <summary>Moves the users of the level's old id to its new id.</summary>

@@ -141,13 +141,13 @@ namespace UserDataAccess
                 return returnStr;
             }
         }
-        public string DeleteUserLevel(Models2.QueryRequest8 ox)
+        public string UpdateUserLevel(Models2.QueryRequest8 ox)
         {
             SqlConnection conn = App.Data2.SqlHelper.GetConnection();
             try
             {
                 conn.Open();
-                return this.DeleteUserLevel(conn, ox);
+                return this.UpdateUserLevel(conn, ox);
             }
             catch (Exception ex)
             {
@@ -159,7 +159,7 @@ namespace UserDataAccess
             }
 
         }
-        public string DeleteUserLevel(SqlConnection conn, Models2.QueryRequest8 ox)
+        public string UpdateUserLevel(SqlConnection conn, Models2.QueryRequest8 ox)
         {
             StringBuilder sb = new StringBuilder();
             SqlParameter[] myParams = new SqlParameter[5];
@@ -199,7 +199,7 @@ namespace UserDataAccess
                 return StringUtil.FromBase64Text("");
             return "";
         }
-        public string DeleteUserLevel(SqlTransaction tran, Models2.QueryRequest8 ox)
+        public string UpdateUserLevel(SqlTransaction tran, Models2.QueryRequest8 ox)
         {
             StringBuilder sb = new StringBuilder();
             SqlParameter[] myParams = new SqlParameter[5];
