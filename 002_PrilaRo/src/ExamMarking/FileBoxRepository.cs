@@ -34,7 +34,7 @@ namespace ExamMarking
         public string SaveWithTransaction(FileBoxEntry entry)
         {
             Models.FileBoxRecord record = ToRecord(entry);
-            string message = this.store.UpdateSortNum(record);
+            string message = this.store.ValidateInsert(record);
             if (!string.IsNullOrEmpty(message))
             {
                 return message;
@@ -47,11 +47,11 @@ namespace ExamMarking
                 string result = this.store.InsertFileBox(transaction, record);
                 if (string.IsNullOrEmpty(result) || PasswordHasher.IsNumber(result))
                 {
-                    result = this.store.ReorderFileBoxInTransaction(transaction, record.FileBoxID, entry.SNE_FileBoxEditUser, StringUtil.FromBase64Text("LQAxAA=="));
+                    result = this.store.ReplaceEditors(transaction, record.FileBoxID, entry.SNE_FileBoxEditUser, StringUtil.FromBase64Text("LQAxAA=="));
                 }
                 if (string.IsNullOrEmpty(result))
                 {
-                    result = this.store.ReorderFileBoxSteps(transaction, record.FileBoxID, entry.SNE_FileBoxViewUser, StringUtil.FromBase64Text("LQAxAA=="));
+                    result = this.store.ReplaceViewers(transaction, record.FileBoxID, entry.SNE_FileBoxViewUser, StringUtil.FromBase64Text("LQAxAA=="));
                 }
                 if (string.IsNullOrEmpty(result))
                 {
@@ -78,7 +78,7 @@ namespace ExamMarking
         public string UpdateFileBoxRecord(FileBoxEntry entry)
         {
             Models.FileBoxRecord record = ToRecord(entry);
-            string message = this.store.ValidateFileBox(record);
+            string message = this.store.ValidateUpdate(record);
             if (!string.IsNullOrEmpty(message))
             {
                 return message;
@@ -91,15 +91,15 @@ namespace ExamMarking
                 string result = this.store.UpdateFileBox(transaction, record);
                 if (string.IsNullOrEmpty(result))
                 {
-                    result = this.store.ReorderFileBoxInTransaction(transaction, record.FileBoxID, entry.SNE_FileBoxEditUser, record.FileBoxIDHide);
+                    result = this.store.ReplaceEditors(transaction, record.FileBoxID, entry.SNE_FileBoxEditUser, record.FileBoxIDHide);
                 }
                 if (string.IsNullOrEmpty(result))
                 {
-                    result = this.store.ReorderFileBoxSteps(transaction, record.FileBoxID, entry.SNE_FileBoxViewUser, record.FileBoxIDHide);
+                    result = this.store.ReplaceViewers(transaction, record.FileBoxID, entry.SNE_FileBoxViewUser, record.FileBoxIDHide);
                 }
                 if (string.IsNullOrEmpty(result) && record.FileBoxID != record.FileBoxIDHide)
                 {
-                    result = this.store.ResolveFileBoxId(transaction, record.FileBoxID, record.FileBoxIDHide);
+                    result = this.store.UpdateIdReferences(transaction, record.FileBoxID, record.FileBoxIDHide);
                 }
                 if (string.IsNullOrEmpty(result))
                 {
@@ -153,25 +153,25 @@ namespace ExamMarking
         /// <summary>The ids of the file box's editors, comma separated.</summary>
         public string ResolveUnitCode(string fileBoxId)
         {
-            return this.store.GetUserIdsForFileBox(fileBoxId);
+            return this.store.GetEditorIds(fileBoxId);
         }
 
         /// <summary>The ids of the file box's viewers, comma separated.</summary>
         public string ResolveFileName(string fileBoxId)
         {
-            return this.store.GetUserIdsText(fileBoxId);
+            return this.store.GetViewerIds(fileBoxId);
         }
 
         /// <summary>Sets the file box's editors.</summary>
         public string LookupFileBoxValue(string fileBoxId, string userIds)
         {
-            return this.store.ReorderFileBox(fileBoxId, userIds);
+            return this.store.ReplaceEditors(fileBoxId, userIds);
         }
 
         /// <summary>Sets the file box's viewers.</summary>
         public string LookupFileBoxName(string fileBoxId, string userIds)
         {
-            return this.store.ReorderFileBoxInNewTransaction(fileBoxId, userIds);
+            return this.store.ReplaceViewers(fileBoxId, userIds);
         }
 
         /// <summary>The count of file boxes that match (FileBoxStore.QueryScalar's own count text is empty).</summary>

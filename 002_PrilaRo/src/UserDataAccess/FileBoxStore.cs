@@ -341,7 +341,7 @@ namespace UserDataAccess {
             return "";
         }
 
-        public string ResolveFileBoxId(SqlTransaction transaction, string fileBoxId, string hiddenId)
+        public string UpdateIdReferences(SqlTransaction transaction, string fileBoxId, string hiddenId)
         {
             bool tooLong = (fileBoxId.Length > 8);
             if (tooLong)
@@ -356,7 +356,7 @@ namespace UserDataAccess {
             {
                 string childId = dt.Rows[i][0].ToString();
                 string newChildId = fileBoxId + childId.Substring(childId.Length - 2, 2);
-                string childResult = this.ResolveFileBoxId(transaction, newChildId, childId);
+                string childResult = this.UpdateIdReferences(transaction, newChildId, childId);
                 if (!string.IsNullOrEmpty(childResult))
                 {
                    return childResult;
@@ -439,7 +439,7 @@ namespace UserDataAccess {
             return "";
         }
 
-        public string ReorderFileBox(string fileBoxId, string userIds)
+        public string ReplaceEditors(string fileBoxId, string userIds)
         {
             using (SqlConnection conn = SqlHelper.GetConnection())
             {
@@ -448,7 +448,7 @@ namespace UserDataAccess {
                 SqlTransaction transaction = conn.BeginTransaction();
                 try
                 {
-                    string result = this.ReorderFileBoxInTransaction(transaction, fileBoxId, userIds, fileBoxId);
+                    string result = this.ReplaceEditors(transaction, fileBoxId, userIds, fileBoxId);
                     if (string.IsNullOrEmpty(result))
                     {
                         transaction.Commit();
@@ -477,7 +477,7 @@ namespace UserDataAccess {
             return "";
         }
 
-        public string ReorderFileBoxInTransaction(SqlTransaction transaction, string fileBoxId, string userIds, string targetId)
+        public string ReplaceEditors(SqlTransaction transaction, string fileBoxId, string userIds, string targetId)
         {
             string result = this.ExecuteStatement2(transaction, targetId);
             if (!string.IsNullOrEmpty(result))
@@ -502,7 +502,7 @@ namespace UserDataAccess {
             return "";
         }
 
-        public string ReorderFileBoxInNewTransaction(string fileBoxId, string userIds)
+        public string ReplaceViewers(string fileBoxId, string userIds)
         {
             using (SqlConnection conn = SqlHelper.GetConnection())
             {
@@ -511,7 +511,7 @@ namespace UserDataAccess {
                 SqlTransaction transaction = conn.BeginTransaction();
                 try
                 {
-                    string result = this.ReorderFileBoxSteps(transaction, fileBoxId, userIds, fileBoxId);
+                    string result = this.ReplaceViewers(transaction, fileBoxId, userIds, fileBoxId);
                     if (string.IsNullOrEmpty(result))
                     {
                         transaction.Commit();
@@ -540,7 +540,7 @@ namespace UserDataAccess {
             return "";
         }
 
-        public string ReorderFileBoxSteps(SqlTransaction transaction, string fileBoxId, string userIds, string targetId)
+        public string ReplaceViewers(SqlTransaction transaction, string fileBoxId, string userIds, string targetId)
         {
             string result = this.ExecuteStatement(transaction, targetId);
             if (!string.IsNullOrEmpty(result))
@@ -797,7 +797,7 @@ namespace UserDataAccess {
             return this.QueryDataSet(searchSql, parameters);
         }
 
-        public string GetUserIdsForFileBox(string fileBoxId)
+        public string GetEditorIds(string fileBoxId)
         {
             string sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABVAHMAZQByAEkARAAgAGYAcgBvAG0AIABTAE4AUgBlAGwAXwBGAGkAbABlAEIAbwB4AEUAZABpAHQAVQBzAGUAcgAgAHMAZwAgAHcAaABlAHIAZQAgAEYAaQBsAGUAQgBvAHgASQBEAD0AQABGAGkAbABlAEIAbwB4AEkARAA=");
             SqlParameter[] parameters = new SqlParameter[1];
@@ -831,7 +831,7 @@ namespace UserDataAccess {
             }
         }
 
-        public string GetUserIdsText(string fileBoxId)
+        public string GetViewerIds(string fileBoxId)
         {
             string sql = StringUtil.FromBase64Text("");
             SqlParameter[] parameters = new SqlParameter[1];
@@ -883,7 +883,7 @@ namespace UserDataAccess {
             return "";
         }
 
-        public string UpdateSortNum(Models.FileBoxRecord fileBox)
+        public string ValidateInsert(Models.FileBoxRecord fileBox)
         {
             string sql = StringUtil.FromBase64Text("");
             SqlParameter[] param = new SqlParameter[1];
@@ -911,7 +911,7 @@ namespace UserDataAccess {
             return "";
         }
 
-        public string ValidateFileBox(Models.FileBoxRecord fileBox)
+        public string ValidateUpdate(Models.FileBoxRecord fileBox)
         {
             string sql = StringUtil.FromBase64Text("RgBpAGwAZQBCAG8AeABJAEQAPQBAAEYAaQBsAGUAQgBvAHgASQBEACAAYQBuAGQAIABGAGkAbABlAEIAbwB4AEkARAA8AD4AQABGAGkAbABlAEIAbwB4AEkARABIAGkAZABlAA==");
             SqlParameter[] param = new SqlParameter[2];
