@@ -37,12 +37,12 @@ namespace DataAccess4
         /// <summary>Changes the row whose id was OldCode.</summary>
         public string ModifyUser(SqlTransaction transaction, TokenRequest request)
         {
-            return this.SaveUserGroup(transaction, ToGroup(request));
+            return this.UpdateUserGroup(transaction, ToGroup(request));
         }
 
         public string CheckTransactionState(SqlTransaction transaction, string id, string value)
         {
-            return this.RemoveUserGroup(transaction, id, value);
+            return this.UpdateGroupIdReferences(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>

@@ -151,13 +151,13 @@ namespace UserDataAccess
         /// </summary>
         /// <param name="userGroup"></param>
         /// <returns>返回操作结果</returns>
-        public string SaveUserGroup(Models2.CommandRequest3 userGroup)
+        public string UpdateUserGroup(Models2.CommandRequest3 userGroup)
         {
             System.Data.SqlClient.SqlConnection conn = App.Data2.SqlHelper.GetConnection();
             try
             {
                 conn.Open();
-                string result = SaveUserGroup(conn, userGroup);
+                string result = UpdateUserGroup(conn, userGroup);
                 return result;
             }
             catch (Exception ex) {
@@ -174,7 +174,7 @@ namespace UserDataAccess
         /// <param name="connection"></param>
         /// <param name="userGroup"></param>
         /// <returns>返回操作结果</returns>
-        public string SaveUserGroup(SqlConnection connection, Models2.CommandRequest3 userGroup)
+        public string UpdateUserGroup(SqlConnection connection, Models2.CommandRequest3 userGroup)
         {
             StringBuilder sql = new StringBuilder();
             System.Data.SqlClient.SqlParameter[] parameters = new System.Data.SqlClient.SqlParameter[4];
@@ -211,7 +211,7 @@ namespace UserDataAccess
         /// <param name="transaction"></param>
         /// <param name="userGroup"></param>
         /// <returns>返回操作结果</returns>
-        public string SaveUserGroup(SqlTransaction transaction, Models2.CommandRequest3 userGroup)
+        public string UpdateUserGroup(SqlTransaction transaction, Models2.CommandRequest3 userGroup)
         {
             StringBuilder sql = new StringBuilder();
             System.Data.SqlClient.SqlParameter[] parameters = new System.Data.SqlClient.SqlParameter[4];
@@ -244,11 +244,11 @@ namespace UserDataAccess
         }
             
         /// <summary>
-        /// SNRel_UserInGroup_DELETE
+        /// After a row's id changed: nothing else keeps it, so nothing follows.
         /// </summary>
         /// <param name="id">Id</param>
         /// <returns>返回操作结果</returns>
-        public string RemoveUserGroup(SqlTransaction transaction, string id, string value)
+        public string UpdateGroupIdReferences(SqlTransaction transaction, string id, string value)
         {
             return "";
         }
