@@ -173,7 +173,7 @@ namespace ExamMarking
                             }
                             else
                             {
-                                string jacky = accessor.JoinValues(dataTransaction, peng[i], type);
+                                string jacky = accessor.UpdateState(dataTransaction, peng[i], type);
                                 if (!string.IsNullOrEmpty(jacky))
                                 {
                                     userId.AppendLine(StringUtil.FromBase64Text("cGVuYw==") + peng[i] + "" + jacky);

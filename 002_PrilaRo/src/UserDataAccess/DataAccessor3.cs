@@ -259,7 +259,7 @@ public class DataAccessor3
 		return "";
 	}
 
-	public string ShiftSortValues(SqlTransaction transaction, string id, string offset)
+	public string ChangeState(SqlTransaction transaction, string id, string offset)
 	{
 		StringBuilder strSql = new StringBuilder();
 		int step = int.Parse(offset);
@@ -540,7 +540,7 @@ public class DataAccessor3
 	public string Update(SqlTransaction transaction, QueryRequest6 model) { return UpdateRecord(transaction, model); }
 	public string UpdateIdReferences(SqlTransaction transaction, string id, string value) { return NoOpLookup(transaction, id, value); }
 	public string Delete(string id) { return DeleteRecord(id); }
-	public string JoinValues(SqlTransaction transaction, string id, string offset) { return ShiftSortValues(transaction, id, offset); }
+	public string UpdateState(SqlTransaction transaction, string id, string offset) { return ChangeState(transaction, id, offset); }
 	public Models.QueryRequest6 Load(string id) { return LoadRecord(id); }
 	public string Count(string strWhere, SqlParameter[] parameters) { return CountRows(strWhere, parameters); }
 	public DataSet QueryDataSet(string fields, string tableName, string strWhere, SqlParameter[] parameters, int pageSize, int pageIndex, string orderField, Level orderType) { return FillDataSet(fields, tableName, strWhere, parameters, pageSize, pageIndex, orderField, orderType); }

@@ -443,7 +443,7 @@ namespace UserDataAccess
             return "";
         }
 
-        public string UpdateSortOrder(SqlTransaction trans, string typedBankId, string offset)
+        public string ChangeState(SqlTransaction trans, string typedBankId, string offset)
         {
             StringBuilder _strSql = new StringBuilder();
             int n = int.Parse(offset);
