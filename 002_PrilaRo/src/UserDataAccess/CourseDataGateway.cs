@@ -30,8 +30,7 @@ namespace UserDataAccess
             try
             {
                 conn.Open();
-                String result = InsertCourse(conn, course);
-                return result;
+                return InsertCourse(conn, course);
             }
             catch (Exception ex) {
                 return StringUtil.FromBase64Text("") + ex.Message;
@@ -277,8 +276,7 @@ namespace UserDataAccess
             try
             {
                 conn.Open();
-                String result = UpdateCourse(conn, course);
-                return result;
+                return UpdateCourse(conn, course);
             }
             catch (Exception ex) {
                 return ex.Message;

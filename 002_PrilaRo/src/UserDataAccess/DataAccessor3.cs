@@ -34,8 +34,7 @@ public class DataAccessor3
 		try
 		{
 			conn.Open();
-			string result = SaveRecord(conn, model);
-			return result;
+			return SaveRecord(conn, model);
 		}
 		catch (Exception ex)
 		{
@@ -126,8 +125,7 @@ public class DataAccessor3
 		try
 		{
 			conn.Open();
-			string result = UpdateRecord(conn, model);
-			return result;
+			return UpdateRecord(conn, model);
 		}
 		catch (Exception ex)
 		{

@@ -40,8 +40,7 @@ namespace UserDataAccess
             try
             {
                 connection.Open();
-                string result = InsertJob(connection, job);
-                return result;
+                return InsertJob(connection, job);
             }
             catch (Exception ex)
             {
@@ -149,8 +148,7 @@ namespace UserDataAccess
             try
             {
                 connection.Open();
-                string result = UpdateJob(connection, job);
-                return result;
+                return UpdateJob(connection, job);
             }
             catch (Exception ex)
             {

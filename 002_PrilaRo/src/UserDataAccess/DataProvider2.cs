@@ -37,8 +37,7 @@ public string InsertDifficulty(Models2.NameQuery model) {
 SqlConnection connection = App.Data2.SqlHelper.GetConnection();
 try {
 connection.Open();
-string result =InsertDifficulty(connection,model);
-return result;
+return InsertDifficulty(connection,model);
 }
 catch(Exception ex) {
 return StringUtil.FromBase64Text("MQA9QA==")+ex.Message;
@@ -124,8 +123,7 @@ public string UpdateDifficulty(Models2.NameQuery model) {
 SqlConnection connection = App.Data2.SqlHelper.GetConnection();
 try {
 connection.Open();
-string result =UpdateDifficulty(connection,model);
-return result;
+return UpdateDifficulty(connection,model);
 }
 catch(Exception ex) {
 return ex.Message;
@@ -406,8 +404,7 @@ pageSize,//pagesize
 pageIndex,//pageindex
 orderBy,
 level);
-DataSet dataSet=FillDataSetByQuery(query,parameters);
-return dataSet;
+return FillDataSetByQuery(query,parameters);
 }//FillDataSetWithOptions()
 /// <summary>
 /// (+)根据条件分页查询数据集

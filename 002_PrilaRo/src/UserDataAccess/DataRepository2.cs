@@ -48,8 +48,7 @@ namespace UserDataAccess
             try
             {
                 conn.Open();
-                string result = AddUserToGroup(conn, userGroup);
-                return result;
+                return AddUserToGroup(conn, userGroup);
             }
             catch (Exception ex) 
             {
@@ -157,8 +156,7 @@ namespace UserDataAccess
             try
             {
                 conn.Open();
-                string result = UpdateUserGroup(conn, userGroup);
-                return result;
+                return UpdateUserGroup(conn, userGroup);
             }
             catch (Exception ex) {
                 return ex.Message;

@@ -30,8 +30,7 @@ namespace UserDataAccess
             {
                 //打开连接
                 conn.Open();
-                string result = SaveEntity(conn, entity);
-                return result;
+                return SaveEntity(conn, entity);
             }
             catch (Exception e)
             {
@@ -231,8 +230,7 @@ namespace UserDataAccess
             {
                 //打开连接
                 conn.Open();
-                string result = UpdateEntity(conn, entity);
-                return result;
+                return UpdateEntity(conn, entity);
             }
             catch (Exception e)
             {

@@ -34,8 +34,7 @@ namespace UserDataAccess {
             try
             {
                 conn.Open();
-                string result = this.InsertFileBox(conn, fileBox);
-                return result;
+                return this.InsertFileBox(conn, fileBox);
             }
             catch (Exception ee)
             {
@@ -200,8 +199,7 @@ namespace UserDataAccess {
             try
             {
                 conn.Open();
-                string result = this.UpdateFileBox(conn, fileBox);
-                return result;
+                return this.UpdateFileBox(conn, fileBox);
             }
             catch (Exception ee)
             {
@@ -713,36 +711,31 @@ namespace UserDataAccess {
             sqls[2] = StringUtil.FromBase64Text("IABmAHIAbwBtACAA");
             sqls[3] = tableName;
             sqls[4] = string.IsNullOrEmpty(whereClause) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereClause;
-            SqlDataReader result = SqlHelper.ExecuteReader(conn, CommandType.Text, string.Concat(sqls), parameters);
-            return result;
+            return SqlHelper.ExecuteReader(conn, CommandType.Text, string.Concat(sqls), parameters);
         }
 
         public SqlDataReader QueryReader(string sql, SqlParameter[] parameters)
         {
             string conn = SqlHelper.GetConnectionString();
-            SqlDataReader result = SqlHelper.ExecuteReader(conn, CommandType.Text, sql, parameters);
-            return result;
+            return SqlHelper.ExecuteReader(conn, CommandType.Text, sql, parameters);
         }
 
         public SqlDataReader QueryReader(string sql)
         {
             string conn = SqlHelper.GetConnectionString();
-            SqlDataReader result = SqlHelper.ExecuteReader(conn, CommandType.Text, sql);
-            return result;
+            return SqlHelper.ExecuteReader(conn, CommandType.Text, sql);
         }
 
         public Object QueryScalarObject(string sql, SqlParameter[] parameters)
         {
             string conn = SqlHelper.GetConnectionString();
-            Object result = SqlHelper.ExecuteScalar(conn, CommandType.Text, sql, parameters);
-            return result;
+            return SqlHelper.ExecuteScalar(conn, CommandType.Text, sql, parameters);
         }
 
         public Object QueryScalarObject(string sql)
         {
             string conn = SqlHelper.GetConnectionString();
-            Object result = SqlHelper.ExecuteScalar(conn, CommandType.Text, sql);
-            return result;
+            return SqlHelper.ExecuteScalar(conn, CommandType.Text, sql);
         }
 
         public DataSet QueryDataSet(string fields, string tableName, string whereClause, SqlParameter[] parameters, int pageIndex, int pageSize, string sortExpress, Level level)
@@ -771,22 +764,19 @@ namespace UserDataAccess {
             sqls[2] = StringUtil.FromBase64Text("IABmAHIAbwBtACAA");
             sqls[3] = tableName;
             sqls[4] = string.IsNullOrEmpty(whereClause) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereClause;
-            var result = SqlHelper.ExecuteDataset(conn, CommandType.Text, string.Concat(sqls), parameters);
-            return result;
+            return SqlHelper.ExecuteDataset(conn, CommandType.Text, string.Concat(sqls), parameters);
         }
 
         public DataSet QueryDataSet(string sql, SqlParameter[] parameters)
         {
             string conn = SqlHelper.GetConnectionString();
-            DataSet result = SqlHelper.ExecuteDataset(conn, CommandType.Text, sql, parameters);
-            return result;
+            return SqlHelper.ExecuteDataset(conn, CommandType.Text, sql, parameters);
         }
 
         public DataSet QueryDataSet(SqlTransaction transaction, string sql, SqlParameter[] parameters)
         {
             SqlTransaction conn = transaction;
-            DataSet result = SqlHelper.ExecuteDataset(conn, CommandType.Text, sql, parameters);
-            return result;
+            return SqlHelper.ExecuteDataset(conn, CommandType.Text, sql, parameters);
         }
 
         public System.Data.DataSet QueryDataSetBySort(string fields, string tableName, string whereClause, SqlParameter[] parameters, int pageIndex, int pageSize, string sortExpress)
