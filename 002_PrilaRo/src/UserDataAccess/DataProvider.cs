@@ -64,21 +64,21 @@ namespace UserDataAccess
             {
                 columns.Append(StringUtil.FromBase64Text(""));
                 values.Append(StringUtil.FromBase64Text("QABKAG8AYgBJAEQALAA="));
-                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)job.JobID);
+                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), job.JobID);
                 index++;
             }
             if (!string.IsNullOrEmpty(job.JobName))
             {
                 columns.Append(StringUtil.FromBase64Text(""));
                 values.Append(StringUtil.FromBase64Text(""));
-                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), (object)job.JobName);
+                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), job.JobName);
                 index++;
             }
             if (!string.IsNullOrEmpty(job.SortNum))
             {
                 columns.Append(StringUtil.FromBase64Text("UwBvAHIAdABOAHUAbQAsAA=="));
                 values.Append(StringUtil.FromBase64Text(""));
-                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), (object)job.SortNum);
+                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), job.SortNum);
                 index++;
             }
             columns.Remove(columns.Length - 1, 1);
@@ -107,14 +107,14 @@ namespace UserDataAccess
             {
                 columns.Append(StringUtil.FromBase64Text(""));
                 values.Append(StringUtil.FromBase64Text("QABKAG8AYgBJAEQALAA="));
-                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)job.JobID);
+                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), job.JobID);
                 index++;
             }
             if (!String.IsNullOrEmpty(job.JobName))
             {
                 columns.Append(StringUtil.FromBase64Text(""));
                 values.Append(StringUtil.FromBase64Text(""));
-                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), (object)job.JobName);
+                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), job.JobName);
                 index++;
             }
             string sortNum = job.SortNum;
@@ -122,7 +122,7 @@ namespace UserDataAccess
             {
                 columns.Append(StringUtil.FromBase64Text("UwBvAHIAdABOAHUAbQAsAA=="));
                 values.Append(StringUtil.FromBase64Text(""));
-                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), (object)job.SortNum);
+                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), job.SortNum);
                 index++;
             }
 
@@ -170,28 +170,28 @@ namespace UserDataAccess
             if (job.JobID != null)
             {
                 sql.Append(StringUtil.FromBase64Text("SgBvAGIASQBEAD0AQABKAG8AYgBJAEQALAA="));
-                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)job.JobID);
+                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), job.JobID);
                 index++;
             }
 
             if (job.JobName != null)
             {
                 sql.Append(StringUtil.FromBase64Text(""));
-                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), (object)job.JobName);
+                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), job.JobName);
                 index++;
             }
 
             if (job.SortNum != null)
             {
                 sql.Append(StringUtil.FromBase64Text("UwBvAHIAdABOAHUAbQA9AEAAUwBvAHIAdABOAHUAbQAsAA=="));
-                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), (object)job.SortNum);
+                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), job.SortNum);
                 index++;
             }
 
             sql.Remove(sql.Length - 1, 1);
             sql.Append(StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA="));
             sql.Append(StringUtil.FromBase64Text("IABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARABIAGkAZABlAA=="));
-            parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), (object)job.JobIDHide);
+            parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), job.JobIDHide);
             index++;
 
             int rows = SqlHelper.ExecuteNonQuery(connection, CommandType.Text, sql.ToString(), parameters);
@@ -212,25 +212,25 @@ namespace UserDataAccess
             if (job.JobID != null)
             {
                 sql.Append(StringUtil.FromBase64Text("SgBvAGIASQBEAD0AQABKAG8AYgBJAEQALAA="));
-                parameters[index++] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)job.JobID);
+                parameters[index++] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), job.JobID);
             }
 
             if (job.JobName != null)
             {
                 sql.Append(StringUtil.FromBase64Text(""));
-                parameters[index++] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), (object)job.JobName);
+                parameters[index++] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), job.JobName);
             }
 
             if (job.SortNum != null)
             {
                 sql.Append(StringUtil.FromBase64Text("UwBvAHIAdABOAHUAbQA9AEAAUwBvAHIAdABOAHUAbQAsAA=="));
-                parameters[index++] = new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), (object)job.SortNum);
+                parameters[index++] = new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), job.SortNum);
             }
 
             sql.Remove(sql.Length - 1, 1);
             sql.Append(StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA="));
             sql.Append(StringUtil.FromBase64Text("IABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARABIAGkAZABlAA=="));
-            parameters[index++] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), (object)job.JobIDHide);
+            parameters[index++] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), job.JobIDHide);
 
             int rows = SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, sql.ToString(), parameters);
             if (rows != 1)
@@ -242,9 +242,9 @@ namespace UserDataAccess
 
         public string RelinkJob(SqlTransaction transaction, string jobId, string oldJobId)
         {
-            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("IAAgACAAIAAgACAAIAAgACAAIAAgACAAIAAgACAAIAB1AHAAZABhAHQAZQAgAFMATgBQAF8AVAB5AHAAZQBkAFMAdABhAG4AZABhAHIAZAAgAHMAZQB0ACAASgBvAGIASQBEAD0AQABKAG8AYgBJAEQAIAB3AGgAZQByAGUAIABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARABIAGkAZABlAA=="), new SqlParameter[2] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId), new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), (object)oldJobId) });
-            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("IAAgACAAIAAgACAAIAAgACAAIAAgACAAIAAgACAAIAB1AHAAZABhAHQAZQAgAFMATgBSAGUAbABfAFUAcwBlAHIASQBuAEoAbwBiACAAcwBlAHQAIABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARAAgAHcAaABlAHIAZQAgAEoAbwBiAEkARAA9AEAASgBvAGIASQBEAEgAaQBkAGUA"), new SqlParameter[2] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId), new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), (object)oldJobId) });
-            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("IAAgACAAIAAgACAAIAAgACAAIAAgACAAIAAgACAAIAB1AHAAZABhAHQAZQAgAFMATgBSAGUAbABfAEoAbwBiAEoAbwBpAG4AUwB1AGIAagBlAGMAdAAgAHMAZQB0ACAASgBvAGIASQBEAD0AQABKAG8AYgBJAEQAIAB3AGgAZQByAGUAIABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARABIAGkAZABlAA=="), new SqlParameter[2] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId), new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), (object)oldJobId) });
+            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("IAAgACAAIAAgACAAIAAgACAAIAAgACAAIAAgACAAIAB1AHAAZABhAHQAZQAgAFMATgBQAF8AVAB5AHAAZQBkAFMAdABhAG4AZABhAHIAZAAgAHMAZQB0ACAASgBvAGIASQBEAD0AQABKAG8AYgBJAEQAIAB3AGgAZQByAGUAIABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARABIAGkAZABlAA=="), new SqlParameter[2] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId), new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), oldJobId) });
+            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("IAAgACAAIAAgACAAIAAgACAAIAAgACAAIAAgACAAIAB1AHAAZABhAHQAZQAgAFMATgBSAGUAbABfAFUAcwBlAHIASQBuAEoAbwBiACAAcwBlAHQAIABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARAAgAHcAaABlAHIAZQAgAEoAbwBiAEkARAA9AEAASgBvAGIASQBEAEgAaQBkAGUA"), new SqlParameter[2] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId), new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), oldJobId) });
+            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("IAAgACAAIAAgACAAIAAgACAAIAAgACAAIAAgACAAIAB1AHAAZABhAHQAZQAgAFMATgBSAGUAbABfAEoAbwBiAEoAbwBpAG4AUwB1AGIAagBlAGMAdAAgAHMAZQB0ACAASgBvAGIASQBEAD0AQABKAG8AYgBJAEQAIAB3AGgAZQByAGUAIABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARABIAGkAZABlAA=="), new SqlParameter[2] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId), new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), oldJobId) });
             return "";
         }
 
@@ -297,7 +297,7 @@ namespace UserDataAccess
             StringBuilder sql = new StringBuilder();
             SqlParameter[] parameters = new SqlParameter[1];
             sql.Append(StringUtil.FromBase64Text("IABhAG4AZAAgAEoAbwBiAEkARAA9AEAASgBvAGIASQBEACAA"));
-            parameters[0] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId);
+            parameters[0] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId);
 
             if (sql.Length > 1)
             {
@@ -346,7 +346,7 @@ namespace UserDataAccess
 
         public string DeleteJobSubjectLinks(SqlTransaction transaction, string jobId)
         {
-            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("ZABlAGwAZQB0AGUAIABTAE4AUgBlAGwAXwBKAG8AYgBKAG8AaQBuAFMAdQBiAGoAZQBjAHQAIAB3AGgAZQByAGUAIABKAG8AYgBJAEQAPQA=") + "@JobID", new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId) });
+            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("ZABlAGwAZQB0AGUAIABTAE4AUgBlAGwAXwBKAG8AYgBKAG8AaQBuAFMAdQBiAGoAZQBjAHQAIAB3AGgAZQByAGUAIABKAG8AYgBJAEQAPQA=") + "@JobID", new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId) });
             return "";
         }
 
@@ -368,8 +368,8 @@ namespace UserDataAccess
             string[] subjects = subjectIds.Split(separators);
             string sql = StringUtil.FromBase64Text("aQBuAHMAZQByAHQAIABpAG4AdABvACAAUwBOAFIAZQBsAF8ASgBvAGIASgBvAGkAbgBTAHUAYgBqAGUAYwB0ACgASgBvAGIASQBEACwAUwB1AGIAagBlAGMAdABJAEQAKQB2AGEAbAB1AGUAcwAoAEAASgBvAGIASQBEACwAQABTAHUAYgBqAGUAYwB0AEkARAApAA==");
             SqlParameter[] parameters = new SqlParameter[2];
-            parameters[0] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId);
-            parameters[1] = new SqlParameter(StringUtil.FromBase64Text("QABTAHUAYgBqAGUAYwB0AEkARAA="), (object)jobId);
+            parameters[0] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId);
+            parameters[1] = new SqlParameter(StringUtil.FromBase64Text("QABTAHUAYgBqAGUAYwB0AEkARAA="), jobId);
 
             for (int i = 0; i < subjects.Length; i++)
             {
@@ -402,7 +402,7 @@ namespace UserDataAccess
                 sql.Append(StringUtil.FromBase64Text("KABzAHQAYQB0AGUAaQBkACAAJgAgAA==") + delta + StringUtil.FromBase64Text("KQA8AD4A") + delta);
             }
             sql.Append(StringUtil.FromBase64Text("IABhAG4AZAAgAEoAbwBiAEkARAA9AEAASgBvAGIASQBEAA=="));
-            parameters[0] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId);
+            parameters[0] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId);
             SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, sql.ToString(), parameters);
             return "";
         }
@@ -414,7 +414,7 @@ namespace UserDataAccess
         public Models.JobQuery LoadJob(string jobId)
         {
             string sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABKAG8AYgBJAEQALABKAG8AYgBOAGEAbQBlACwAUwBvAHIAdABOAHUAbQAgAGYAcgBvAG0AIABTAE4ARABfAEoAbwBiACAAagBiACAAdwBoAGUAcgBlACAAagBvAGIASQBEAD0AQABKAG8AYgBJAEQA");
-            SqlParameter[] parameters = new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId) };
+            SqlParameter[] parameters = new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId) };
             Models.JobQuery job = new Models.JobQuery();
             SqlDataReader reader = null;
             try
@@ -444,7 +444,7 @@ namespace UserDataAccess
         public JobQuery LoadJob(SqlTransaction transaction, string jobId)
         {
             string sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABKAG8AYgBJAEQALABKAG8AYgBOAGEAbQBlACwAUwBvAHIAdABOAHUAbQAgAGYAcgBvAG0AIABTAE4ARABfAEoAbwBiACAAagBiACAAdwBoAGUAcgBlACAAagBvAGIASQBEAD0AQABKAG8AYgBJAEQA");
-            SqlParameter[] parameters = new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId) };
+            SqlParameter[] parameters = new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId) };
 
             SqlDataReader reader = null;
             JobQuery job = new JobQuery();
@@ -555,7 +555,7 @@ namespace UserDataAccess
         public string GetSubjectNames(string jobId)
         {
             string sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABTAHUAYgBqAGUAYwB0AEkARAAgAGYAcgBvAG0AIABTAE4AUgBlAGwAXwBKAG8AYgBKAG8AaQBuAFMAdQBiAGoAZQBjAHQAIABzAGcAIAB3AGgAZQByAGUAIABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARAA=");
-            SqlParameter[] parameters = new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId) };
+            SqlParameter[] parameters = new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId) };
             SqlDataReader reader = null;
             try
             {
@@ -588,15 +588,15 @@ namespace UserDataAccess
 
         public string ClearUserJobLinks(SqlTransaction transaction, string jobId)
         {
-            if (SqlHelper.ExecuteScalar(transaction, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBUAHkAcABlAGQAUwB0AGEAbgBkAGEAcgBkACAAdABzACAAdwBoAGUAcgBlACAASgBvAGIASQBEAD0AQABKAG8AYgBJAEQA"), new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId) }).ToString() != StringUtil.FromBase64Text("MAA="))
+            if (SqlHelper.ExecuteScalar(transaction, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBUAHkAcABlAGQAUwB0AGEAbgBkAGEAcgBkACAAdABzACAAdwBoAGUAcgBlACAASgBvAGIASQBEAD0AQABKAG8AYgBJAEQA"), new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId) }).ToString() != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
             }
-            if (SqlHelper.ExecuteScalar(transaction, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFIAZQBsAF8ASgBvAGIASgBvAGkAbgBTAHUAYgBqAGUAYwB0ACAAcgBmAHMAIAB3AGgAZQByAGUAIABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARAA="), new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId) }).ToString() != StringUtil.FromBase64Text("MAA="))
+            if (SqlHelper.ExecuteScalar(transaction, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFIAZQBsAF8ASgBvAGIASgBvAGkAbgBTAHUAYgBqAGUAYwB0ACAAcgBmAHMAIAB3AGgAZQByAGUAIABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARAA="), new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId) }).ToString() != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
             }
-            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("ZABlAGwAZQB0AGUAIABTAE4AUgBlAGwAXwBVAHMAZQByAEkAbgBKAG8AYgAgAHcAaABlAHIAZQAgAEoAbwBiAEkARAA9AEAASgBvAGIASQBEAA=="), new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId) });
+            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("ZABlAGwAZQB0AGUAIABTAE4AUgBlAGwAXwBVAHMAZQByAEkAbgBKAG8AYgAgAHcAaABlAHIAZQAgAEoAbwBiAEkARAA9AEAASgBvAGIASQBEAA=="), new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId) });
             return "";
         }
 
