@@ -10,7 +10,7 @@ namespace UserDataAccess
     public class ContactExecutor : global::DataAccess2.TeachContentStore
     {
         /// <summary>The next sort number.</summary>
-        public string NewId(SqlTransaction transaction)
+        public string GetNextContentSortNumber(SqlTransaction transaction)
         {
             return this.GetNextSortNumberInTransaction(transaction);
         }

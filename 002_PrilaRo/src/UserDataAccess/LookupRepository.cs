@@ -160,7 +160,7 @@ namespace UserDataAccess
                 oContent.ParentId = ParentID;
                 oContent.TeachListId = TeachListID;
                 oContent.UserId = ActiveContext.UserId;
-                oContent.KeyValue = oExecutor.NewId(sqlTran);
+                oContent.KeyValue = oExecutor.GetNextContentSortNumber(sqlTran);
                 return oExecutor.Insert(sqlTran, oContent);
             }
             catch (Exception ex)
