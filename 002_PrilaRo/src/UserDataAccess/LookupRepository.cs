@@ -234,7 +234,7 @@ namespace UserDataAccess
         #endregion
 
         #region 名称操作
-        public String QueryValueByName(SqlTransaction sqlTran, String Name)
+        public String ResolveDifficultyId(SqlTransaction sqlTran, String Name)
         {
             String strSQL = StringUtil.FromBase64Text("");
             SqlParameter[] param ={new SqlParameter(StringUtil.FromBase64Text(""),Name.Trim())};
@@ -271,7 +271,7 @@ namespace UserDataAccess
         #endregion
 
         #region 科目操作
-        public String ResolveSubjectName(SqlTransaction sqlTran, String SubjectName)
+        public String ResolveSubjectId(SqlTransaction sqlTran, String SubjectName)
         {
             String strSQL = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABTAHUAYgBqAGUAYwB0AEkARAAgAGYAcgBvAG0AIABzAG4AZABfAFMAdQBiAGoAZQBjAHQAIAB1AHMAIAB3AGgAZQByAGUAIABTAHUAYgBqAGUAYwB0AE4AYQBtAGUAPQBAAFMAdQBiAGoAZQBjAHQATgBhAG0AZQA=");
             SqlParameter[] param ={new SqlParameter(StringUtil.FromBase64Text("QABTAHUAYgBqAGUAYwB0AE4AYQBtAGUA"),SubjectName.Trim())};
