@@ -68,7 +68,7 @@ namespace DataAccess4
 
         public string GetScalarFiltered(string where, SqlParameter[] parameters)
         {
-            return this.GetScalarByWhere(where, parameters);
+            return this.CountUserGroups(where, parameters);
         }
 
         public DataSet FetchPage(string fields, string tables, string where, SqlParameter[] parameters)

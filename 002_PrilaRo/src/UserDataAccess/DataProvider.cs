@@ -470,20 +470,20 @@ namespace UserDataAccess
         #endregion
 
         #region 获取job数量
-        public string ExecuteScalarWhere(string whereClause, SqlParameter[] parameters)
+        public string CountJobs(string whereClause, SqlParameter[] parameters)
         {
             return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("") + (string.IsNullOrEmpty(whereClause) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereClause), parameters).ToString();
         }
-        public string ExecuteScalarWhere(SqlTransaction transaction, string whereClause, SqlParameter[] parameters)
+        public string CountJobs(SqlTransaction transaction, string whereClause, SqlParameter[] parameters)
         {
             return SqlHelper.ExecuteScalar(transaction, CommandType.Text, StringUtil.FromBase64Text("") + (string.IsNullOrEmpty(whereClause) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereClause), parameters).ToString();
         }
 
-        public string ExecuteScalarWhere(string whereClause)
+        public string CountJobs(string whereClause)
         {
             return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("") + (string.IsNullOrEmpty(whereClause) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereClause)).ToString();
         }
-        public string ExecuteScalarWhere(SqlTransaction transaction, string whereClause)
+        public string CountJobs(SqlTransaction transaction, string whereClause)
         {
             return SqlHelper.ExecuteScalar(transaction, CommandType.Text, StringUtil.FromBase64Text("") + (string.IsNullOrEmpty(whereClause) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereClause)).ToString();
         }
@@ -602,13 +602,13 @@ namespace UserDataAccess
 
         public string ValidateJob(JobQuery job)
         {
-            if (ExecuteScalarWhere(StringUtil.FromBase64Text("SgBvAGIASQBEAD0AQABKAG8AYgBJAEQA"), new SqlParameter[] {
+            if (CountJobs(StringUtil.FromBase64Text("SgBvAGIASQBEAD0AQABKAG8AYgBJAEQA"), new SqlParameter[] {
                 new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), System.Data.SqlDbType.Int, 32) { Value = job.JobID } }) != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
             }
 
-            if (ExecuteScalarWhere(StringUtil.FromBase64Text(""), new SqlParameter[] {
+            if (CountJobs(StringUtil.FromBase64Text(""), new SqlParameter[] {
                 new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), System.Data.SqlDbType.VarChar, 32) { Value = job.JobName } }) != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
@@ -619,7 +619,7 @@ namespace UserDataAccess
                 return "";
             }
 
-            if (ExecuteScalarWhere(StringUtil.FromBase64Text("UwBvAHIAdABOAHUAbQA9AEAAUwBvAHIAdABOAHUAbQA="), new SqlParameter[] {
+            if (CountJobs(StringUtil.FromBase64Text("UwBvAHIAdABOAHUAbQA9AEAAUwBvAHIAdABOAHUAbQA="), new SqlParameter[] {
                 new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), System.Data.SqlDbType.Int, 32) { Value = job.SortNum } }) != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
@@ -633,7 +633,7 @@ namespace UserDataAccess
             SqlParameter[] parameters = new SqlParameter[] {
                 new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), System.Data.SqlDbType.Int, 32) { Value = job.JobID },
                 new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), System.Data.SqlDbType.Int, 32) { Value = job.JobIDHide } };
-            if (ExecuteScalarWhere(idWhere, parameters) != StringUtil.FromBase64Text("MAA="))
+            if (CountJobs(idWhere, parameters) != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
             }
@@ -641,7 +641,7 @@ namespace UserDataAccess
             parameters = new SqlParameter[] {
                 new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), System.Data.SqlDbType.VarChar, 32) { Value = job.JobName },
                 new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), System.Data.SqlDbType.Int, 32) { Value = job.JobIDHide } };
-            if (ExecuteScalarWhere(StringUtil.FromBase64Text(""), parameters) != StringUtil.FromBase64Text("MAA="))
+            if (CountJobs(StringUtil.FromBase64Text(""), parameters) != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
             }
@@ -656,7 +656,7 @@ namespace UserDataAccess
             parameters = new SqlParameter[] {
                 new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), System.Data.SqlDbType.Int, 32) { Value = job.SortNum },
                 new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), System.Data.SqlDbType.Int, 32) { Value = job.JobIDHide } };
-            if (ExecuteScalarWhere(sortWhere, parameters) != StringUtil.FromBase64Text("MAA=")) //验证SortNum是否重复
+            if (CountJobs(sortWhere, parameters) != StringUtil.FromBase64Text("MAA=")) //验证SortNum是否重复
             {
                 return StringUtil.FromBase64Text("");
             }
@@ -676,7 +676,7 @@ namespace UserDataAccess
         public string Delete(string jobId) { return DeleteJob(jobId); }
         public string UpdateState(SqlTransaction transaction, string jobId, string stateDelta) { return AdjustJobState(transaction, jobId, stateDelta); }
         public Models.JobQuery Load(string jobId) { return LoadJob(jobId); }
-        public string Count(string whereClause, SqlParameter[] parameters) { return ExecuteScalarWhere(whereClause, parameters); }
+        public string Count(string whereClause, SqlParameter[] parameters) { return CountJobs(whereClause, parameters); }
         public DataSet QueryDataSet(string fields, string tables, string whereClause, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, App.Data2.Level level) { return FillDataSet(fields, tables, whereClause, parameters, pageIndex, pageSize, orderBy, level); }
         public DataSet QueryDataSet(string fields, string tables, string whereClause, SqlParameter[] parameters) { return FillDataSet(fields, tables, whereClause, parameters); }
         public DataSet QueryPagedDataSetFiltered(string fields, string tables, string whereClause, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy) { return FillPagedDataSet(fields, tables, whereClause, parameters, pageIndex, pageSize, orderBy); }

@@ -338,28 +338,28 @@ return model;
 /// <summary>
 /// (+)根据条件查询难度记录数
 /// </summary>
-public string QueryStringWithFilter(string condition,SqlParameter[] parameters) {
+public string CountDifficulties(string condition,SqlParameter[] parameters) {
 string connectionString=App.Data2.SqlHelper.GetConnectionString();
 return (App.Data2.SqlHelper.ExecuteScalar(connectionString,System.Data.CommandType.Text,StringUtil.FromBase64Text("CgkJCXNlbGVjdCBjb3VudCgqKSBmcm9tIFNORF9EaWZmaWN1bHR5IA==")+((!String.IsNullOrEmpty(condition))?StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=")+condition:""),parameters) ?? 0).ToString();
-}//QueryStringWithFilter()
+}//CountDifficulties()
 /// <summary>
 /// （+）根据条件查询难度记录数
 /// </summary>
-public string QueryStringWithFilter(SqlTransaction transaction,string condition,SqlParameter[] parameters) {
+public string CountDifficulties(SqlTransaction transaction,string condition,SqlParameter[] parameters) {
 return (App.Data2.SqlHelper.ExecuteScalar(transaction,System.Data.CommandType.Text,StringUtil.FromBase64Text("CgkJCXNlbGVjdCBjb3VudCgqKSBmcm9tIFNORF9EaWZmaWN1bHR5IA==")+((!String.IsNullOrEmpty(condition))?StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=")+condition:""),parameters) ?? 0).ToString();
-}//QueryStringWithFilter()
+}//CountDifficulties()
 /// <summary>
 /// （+）根据条件查询难度记录数
 /// </summary>
-public string QueryStringWithFilter(string condition) {
+public string CountDifficulties(string condition) {
 return (App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(),System.Data.CommandType.Text,StringUtil.FromBase64Text("CgkJCXNlbGVjdCBjb3VudCgqKSBmcm9tIFNORF9EaWZmaWN1bHR5IA==")+((!String.IsNullOrEmpty(condition))?StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=")+condition:"")) ?? 0).ToString();
-}//QueryStringWithFilter()
+}//CountDifficulties()
 /// <summary>
 /// （+）根据条件查询难度记录数
 /// </summary>
-public string QueryStringWithFilter(SqlTransaction transaction,string condition) {
+public string CountDifficulties(SqlTransaction transaction,string condition) {
 return (App.Data2.SqlHelper.ExecuteScalar(transaction,System.Data.CommandType.Text,StringUtil.FromBase64Text("CgkJCXNlbGVjdCBjb3VudCgqKSBmcm9tIFNORF9EaWZmaWN1bHR5IA==")+((!String.IsNullOrEmpty(condition))?StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=")+condition:"")) ?? 0).ToString();
-}//QueryStringWithFilter()
+}//CountDifficulties()
 /// <summary>
 /// (+)根据条件查询数据集（由字段、表名和条件组合SQL,然后生成数据读取器）
 /// </summary>
@@ -491,7 +491,7 @@ SqlParameter[] parameters =new SqlParameter[1];
 SqlParameter parameter=new SqlParameter(StringUtil.FromBase64Text("QEQAaQBmAGYAaQBjAHUAbAB0AHkASUQ="),SqlDbType.Int,32);
 parameter.Value=model.DifficultyID;
 parameters[0]=parameter;
-if(QueryStringWithFilter(condition,parameters)!=StringUtil.FromBase64Text("MAA=")) {
+if(CountDifficulties(condition,parameters)!=StringUtil.FromBase64Text("MAA=")) {
 return StringUtil.FromBase64Text("");
 }
 condition=StringUtil.FromBase64Text("");
@@ -499,7 +499,7 @@ parameters =new SqlParameter[1];
 parameter=new SqlParameter(StringUtil.FromBase64Text("QEQAaQBmAGYAaQBjAHUAbAB0AHkASUQ="),SqlDbType.VarChar,32);
 parameter.Value=model.DifficultyName;
 parameters[0]=parameter;
-if(QueryStringWithFilter(condition,parameters)!=StringUtil.FromBase64Text("MAA=")) {
+if(CountDifficulties(condition,parameters)!=StringUtil.FromBase64Text("MAA=")) {
 return StringUtil.FromBase64Text("");
 }
 return "";
@@ -516,7 +516,7 @@ parameters[0]=parameter;
 parameter=new SqlParameter(StringUtil.FromBase64Text("QHN0YXRlaWQ="),SqlDbType.Int,32);
 parameter.Value=model.DifficultyIDHide;
 parameters[1]=parameter;
-if(QueryStringWithFilter(condition,parameters) != StringUtil.FromBase64Text("MAA=")) {
+if(CountDifficulties(condition,parameters) != StringUtil.FromBase64Text("MAA=")) {
 return StringUtil.FromBase64Text("");
 }
 condition="/Num/Field";
@@ -527,7 +527,7 @@ parameters[0]=parameter;
 parameter=new SqlParameter(StringUtil.FromBase64Text("QHN0YXRlaWQ="),SqlDbType.Int,32);
 parameter.Value=model.DifficultyIDHide;
 parameters[1]=parameter;
-return ((QueryStringWithFilter(condition,parameters)!=StringUtil.FromBase64Text("MAA="))?StringUtil.FromBase64Text(""):"");
+return ((CountDifficulties(condition,parameters)!=StringUtil.FromBase64Text("MAA="))?StringUtil.FromBase64Text(""):"");
 }//ValidateChangedDifficulty()
 #endregion
 #region The names ExamMarking.DataGateway5 calls these members by
@@ -540,7 +540,7 @@ public string UpdateIdReferences(SqlTransaction transaction,string difficultyId,
 public string Delete(string difficultyId) { return DeleteDifficulty(difficultyId); }
 public string UpdateState(SqlTransaction transaction,string difficultyId,string stateChange) { return UpdateRecordState(transaction,difficultyId,stateChange); }
 public Models.NameQuery Load(string difficultyId) { return ReadFirstRecord(difficultyId); }
-public string Count(string condition,SqlParameter[] parameters) { return QueryStringWithFilter(condition,parameters); }
+public string Count(string condition,SqlParameter[] parameters) { return CountDifficulties(condition,parameters); }
 public DataSet FillDataSet(string fields,string tableName,string condition,SqlParameter[] parameters,int pageSize,int pageIndex,string orderBy,App.Data2.Level level) { return FillDataSetWithOptions(fields,tableName,condition,parameters,pageSize,pageIndex,orderBy,level); }
 public DataSet FillDataSetWithFilter(string fields,string tableName,string condition,SqlParameter[] parameters,int pageSize,int pageIndex,string orderBy) { return FillDataSetFromQuery(fields,tableName,condition,parameters,pageSize,pageIndex,orderBy); }
 #endregion

@@ -413,7 +413,7 @@ namespace UserDataAccess
         /// <param name="where"></param>
         /// <param name="parameters"></param>
         /// <returns></returns>
-        public string GetScalarByWhere(string where, System.Data.SqlClient.SqlParameter[] parameters)
+        public string CountUserGroups(string where, System.Data.SqlClient.SqlParameter[] parameters)
         {
             return App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("")+(string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where), parameters).ToString();
         }
@@ -424,7 +424,7 @@ namespace UserDataAccess
         /// <param name="where"></param>
         /// <param name="parameters"></param>
         /// <returns></returns>
-        public string GetScalarByWhere(SqlTransaction transaction, string where, System.Data.SqlClient.SqlParameter[] parameters)
+        public string CountUserGroups(SqlTransaction transaction, string where, System.Data.SqlClient.SqlParameter[] parameters)
         {
             return App.Data2.SqlHelper.ExecuteScalar(transaction, CommandType.Text, StringUtil.FromBase64Text("") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where), parameters).ToString();
         }
@@ -434,7 +434,7 @@ namespace UserDataAccess
         /// </summary>
         /// <param name="where"></param>
         /// <returns></returns>
-        public string GetScalarByWhere(string where)
+        public string CountUserGroups(string where)
         {
             return App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where)).ToString();
         }
@@ -444,7 +444,7 @@ namespace UserDataAccess
         /// </summary>
         /// <param name="where"></param>
         /// <returns></returns>
-        public string GetScalarByWhere(SqlTransaction transaction, string where)
+        public string CountUserGroups(SqlTransaction transaction, string where)
         {
             return App.Data2.SqlHelper.ExecuteScalar(transaction, CommandType.Text, StringUtil.FromBase64Text("") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where)).ToString();
         }
@@ -613,7 +613,7 @@ namespace UserDataAccess
             System.Data.SqlClient.SqlParameter[] sps = new System.Data.SqlClient.SqlParameter[1];
             string paramName = StringUtil.FromBase64Text("QABJAEQA");
             sps[0] = new System.Data.SqlClient.SqlParameter(paramName, System.Data.SqlDbType.BigInt, 32); sps[0].Value = userGroup.ID;
-            if (GetScalarByWhere(where, sps) != StringUtil.FromBase64Text("MAA="))
+            if (CountUserGroups(where, sps) != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
             }
@@ -625,7 +625,7 @@ namespace UserDataAccess
             string where = StringUtil.FromBase64Text("SQBEAD0AQABJAEQAIABhAG4AZAAgAEkARAA8AD4AQABJAEQASABpAGQAZQA=");
             System.Data.SqlClient.SqlParameter[] sps = new System.Data.SqlClient.SqlParameter[2];
             sps[0] = new System.Data.SqlClient.SqlParameter(StringUtil.FromBase64Text("QABJAEQA"), System.Data.SqlDbType.BigInt, 32); sps[0].Value = userGroup.ID; sps[1] = new System.Data.SqlClient.SqlParameter(StringUtil.FromBase64Text("QABJAEQASABpAGQAZQA="), System.Data.SqlDbType.BigInt, 32); sps[1].Value = userGroup.IDHide;
-            if (GetScalarByWhere(where, sps) != StringUtil.FromBase64Text("MAA="))
+            if (CountUserGroups(where, sps) != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
             }

@@ -549,22 +549,22 @@ namespace UserDataAccess
             return model;
         }
 
-        public string QueryValue(string where, SqlParameter[] paras)
+        public string Count(string where, SqlParameter[] paras)
         {
             return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, "" + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where), paras).ToString();
         }
 
-        public string QueryValue(SqlTransaction trans, string where, SqlParameter[] paras)
+        public string Count(SqlTransaction trans, string where, SqlParameter[] paras)
         {
             return SqlHelper.ExecuteScalar(trans, CommandType.Text, "" + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where), paras).ToString();
         }
 
-        public string QueryValue(string where)
+        public string Count(string where)
         {
             return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, "" + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where)).ToString();
         }
 
-        public string QueryValue(SqlTransaction trans, string where)
+        public string Count(SqlTransaction trans, string where)
         {
             return SqlHelper.ExecuteScalar(trans, CommandType.Text, "" + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where)).ToString();
         }

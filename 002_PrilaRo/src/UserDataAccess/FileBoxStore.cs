@@ -647,7 +647,7 @@ namespace UserDataAccess {
             return fileBox;
         }
 
-        public string QueryScalar(string whereClause, SqlParameter[] parameters)
+        public string Count(string whereClause, SqlParameter[] parameters)
         {
             string conn = SqlHelper.GetConnectionString();
             string sql = StringUtil.FromBase64Text("");
@@ -661,7 +661,7 @@ namespace UserDataAccess {
             return result.ToString();
         }
 
-        public string QueryScalar(SqlTransaction transaction, string whereClause, SqlParameter[] parameters)
+        public string Count(SqlTransaction transaction, string whereClause, SqlParameter[] parameters)
         {
             SqlTransaction conn = transaction;
             string sql = StringUtil.FromBase64Text("");
@@ -674,7 +674,7 @@ namespace UserDataAccess {
             return result.ToString();
         }
 
-        public string QueryScalar(string whereClause)
+        public string Count(string whereClause)
         {
             string conn = SqlHelper.GetConnectionString();
             string sql = StringUtil.FromBase64Text("");
@@ -687,7 +687,7 @@ namespace UserDataAccess {
             return result.ToString();
         }
 
-        public string QueryScalar(SqlTransaction transaction, string whereClause)
+        public string Count(SqlTransaction transaction, string whereClause)
         {
             SqlTransaction conn = transaction;
             string sql = StringUtil.FromBase64Text("");
@@ -880,7 +880,7 @@ namespace UserDataAccess {
             SqlParameter fileBoxIdParameter = new SqlParameter(StringUtil.FromBase64Text("QABGAGkAbABlAEIAbwB4AEkARAA="), SqlDbType.Int, 32);
             fileBoxIdParameter.Value = fileBox.FileBoxID;
             param[0] = fileBoxIdParameter;
-            bool isok = this.QueryScalar(sql, param) == StringUtil.FromBase64Text("MAA=");
+            bool isok = this.Count(sql, param) == StringUtil.FromBase64Text("MAA=");
             if (!isok)
             {
                 return StringUtil.FromBase64Text("");
@@ -892,7 +892,7 @@ namespace UserDataAccess {
                 SqlParameter sortNumParameter = new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), SqlDbType.Int, 32);
                 sortNumParameter.Value = fileBox.SortNum;
                 param[0] = sortNumParameter;
-                isok = this.QueryScalar(sql, param) == StringUtil.FromBase64Text("MAA=");
+                isok = this.Count(sql, param) == StringUtil.FromBase64Text("MAA=");
                 if (!isok)
                 {
                     return StringUtil.FromBase64Text("");
@@ -912,7 +912,7 @@ namespace UserDataAccess {
             SqlParameter hideParameter = new SqlParameter(StringUtil.FromBase64Text("QABGAGkAbABlAEIAbwB4AEkARABIAGkAZABlAA=="), SqlDbType.Int, 32);
             hideParameter.Value = fileBox.FileBoxIDHide;
             param[1] = hideParameter;
-            if (this.QueryScalar(sql, param) != StringUtil.FromBase64Text("MAA="))
+            if (this.Count(sql, param) != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
             }
@@ -927,7 +927,7 @@ namespace UserDataAccess {
                 SqlParameter sortHideParameter = new SqlParameter(StringUtil.FromBase64Text("QABGAGkAbABlAEIAbwB4AEkARABIAGkAZABlAA=="), SqlDbType.Int, 32);
                 sortHideParameter.Value = fileBox.FileBoxIDHide;
                 param[1] = sortHideParameter;
-                if (this.QueryScalar(sql, param) != StringUtil.FromBase64Text("MAA="))
+                if (this.Count(sql, param) != StringUtil.FromBase64Text("MAA="))
                 {
                     return StringUtil.FromBase64Text("");
                 }
