@@ -511,7 +511,7 @@ namespace UserDataAccess
 
         public String DeleteCourseRows(SqlTransaction tran, String courseListId)
         {
-            String error = ValidateCourseKey(tran, courseListId);
+            String error = CheckInUse(tran, courseListId);
             if (!string.IsNullOrEmpty(error))
             {
                 return error;
@@ -706,7 +706,7 @@ namespace UserDataAccess
         }
 
 
-        public String ValidateCourseKey(SqlTransaction tran, String courseListId)
+        public String CheckInUse(SqlTransaction tran, String courseListId)
         {
             return "";
         }

@@ -239,7 +239,7 @@ public class DataAccessor3
 
 	public string DeleteRecord(SqlTransaction transaction, string id)
 	{
-		string check = EmptyTextLookup(transaction, id);
+		string check = CheckInUse(transaction, id);
 		if (!string.IsNullOrEmpty(check))
 		{
 			return check;
@@ -497,7 +497,7 @@ public class DataAccessor3
 		return FillDataSet(sql, parameters);
 	}
 
-	public string EmptyTextLookup(SqlTransaction transaction, string id)
+	public string CheckInUse(SqlTransaction transaction, string id)
 	{
 		return "";
 	}
