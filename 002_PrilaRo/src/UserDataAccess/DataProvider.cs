@@ -19,13 +19,13 @@ namespace UserDataAccess
             return result.ToString();
         }
 
-        public string RunScalarCommand()
+        public string GetNextJobId()
         {
             string sql = StringUtil.FromBase64Text("");
             object result = SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, sql);
             return result.ToString();
         }
-        public string RunScalarCommand(SqlTransaction transaction)
+        public string GetNextJobId(SqlTransaction transaction)
         {
             string sql = StringUtil.FromBase64Text("");
             object result = SqlHelper.ExecuteScalar(transaction, CommandType.Text, sql);
@@ -664,7 +664,7 @@ namespace UserDataAccess
         }
 
         #region The names ExamMarking.DatabaseGateway11 calls these members by
-        public string GetNewId() { return RunScalarCommand(); }
+        public string GetNewId() { return GetNextJobId(); }
         public string GetNextSortNumber() { return GetNextSortNum(); }
         public string ValidateInsert(JobQuery job) { return ValidateJob(job); }
         public string ValidateUpdate(JobQuery job) { return CheckJobDuplicate(job); }

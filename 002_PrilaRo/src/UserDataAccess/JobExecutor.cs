@@ -11,7 +11,7 @@ namespace UserDataAccess
         /// <summary>The next job id.</summary>
         public string NewId(SqlTransaction transaction)
         {
-            return this.RunScalarCommand(transaction);
+            return this.GetNextJobId(transaction);
         }
 
         /// <summary>Adds the job within the transaction.</summary>
