@@ -12,7 +12,7 @@ namespace UserDataAccess
         /// <summary>The next sort number.</summary>
         public string GetNextContentSortNumber(SqlTransaction transaction)
         {
-            return this.GetNextSortNumberInTransaction(transaction);
+            return base.GetNextSortNumberInTransaction(transaction);
         }
 
         /// <summary>Adds the content; returns its new id, or the message.</summary>
@@ -24,7 +24,7 @@ namespace UserDataAccess
             record.TeachListId = content.TeachListId;
             record.UserId = content.UserId;
             record.SortNum = content.KeyValue;
-            return this.SaveTeachContentInTransaction(transaction, record);
+            return base.SaveTeachContentInTransaction(transaction, record);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace UserDataAccess
         /// <summary>The next knowledge id.</summary>
         public string NewId()
         {
-            return this.ExecuteScalarDefault();
+            return base.ExecuteScalarDefault();
         }
 
         /// <summary>Adds the knowledge point (id, name, subject, sort number).</summary>
@@ -23,7 +23,7 @@ namespace UserDataAccess
             record.KnowledgeName = knowledge.KnowledgeName;
             record.SubjectId = knowledge.SubjectId;
             record.SortNum = knowledge.KeyValue;
-            return this.SaveRecord(transaction, record);
+            return base.SaveRecord(transaction, record);
         }
     }
 }

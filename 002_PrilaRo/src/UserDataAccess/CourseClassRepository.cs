@@ -14,82 +14,82 @@ namespace UserDataAccess
     {
         public string GetConnectionString()
         {
-            return this.ExecuteDefaultScalar();
+            return base.ExecuteDefaultScalar();
         }
 
         /// <summary>Before adding.</summary>
         public string ValidateInsert(Models.CourseClassDto dto)
         {
-            return this.ValidateCourseClass(ToBundle(dto));
+            return base.ValidateCourseClass(ToBundle(dto));
         }
 
         /// <summary>The next sort number.</summary>
         public string GetNextClassSortNumber()
         {
-            return this.GetNextSortNumber();
+            return base.GetNextSortNumber();
         }
 
         /// <summary>Adds the class within the transaction.</summary>
         public string Insert(SqlTransaction transaction, Models.CourseClassDto dto)
         {
-            return this.Insert(transaction, ToBundle(dto));
+            return base.Insert(transaction, ToBundle(dto));
         }
 
         /// <summary>Before changing.</summary>
         public string ValidateUpdate(Models.CourseClassDto dto)
         {
-            return this.BuildFilterCondition(ToBundle(dto));
+            return base.BuildFilterCondition(ToBundle(dto));
         }
 
         /// <summary>Changes the class whose id was OldParentId.</summary>
         public string Update(SqlTransaction transaction, Models.CourseClassDto dto)
         {
-            return this.Update(transaction, ToBundle(dto));
+            return base.Update(transaction, ToBundle(dto));
         }
 
         /// <summary>Replaces the editing users of clearId by userIds, given to courseClassId.</summary>
         public string ReplaceEditors(SqlTransaction transaction, string courseClassId, string userIds, string clearId)
         {
-            return this.SaveUserCourseClassRelations(transaction, courseClassId, userIds, clearId);
+            return base.SaveUserCourseClassRelations(transaction, courseClassId, userIds, clearId);
         }
 
         public string ReplaceEditors(string courseClassId, string userIds)
         {
-            return this.SaveUserCourseClassRelations(courseClassId, userIds);
+            return base.SaveUserCourseClassRelations(courseClassId, userIds);
         }
 
         /// <summary>Replaces the viewing users of clearId by userIds, given to courseClassId.</summary>
         public string ReplaceViewers(SqlTransaction transaction, string courseClassId, string userIds, string clearId)
         {
-            return this.SaveViewCourseClassRelations(transaction, courseClassId, userIds, clearId);
+            return base.SaveViewCourseClassRelations(transaction, courseClassId, userIds, clearId);
         }
 
         public string ReplaceViewers(string courseClassId, string userIds)
         {
-            return this.SaveViewCourseClassRelations(courseClassId, userIds);
+            return base.SaveViewCourseClassRelations(courseClassId, userIds);
         }
 
         /// <summary>After the class id changed.</summary>
         public string UpdateIdReferences(SqlTransaction transaction, string courseClassId, string oldCourseClassId)
         {
-            return this.GenerateUniqueCode(transaction, courseClassId, oldCourseClassId);
+            return base.GenerateUniqueCode(transaction, courseClassId, oldCourseClassId);
         }
 
         /// <summary>Deletes the class.</summary>
         public string Delete(string courseClassId)
         {
-            return this.SaveInTransaction(courseClassId);
+            return base.SaveInTransaction(courseClassId);
         }
 
         public string UpdateState(SqlTransaction transaction, string courseClassId, string stateValue)
         {
-            return this.SetCourseClassState(transaction, courseClassId, stateValue);
+            return base.SetCourseClassState(transaction, courseClassId, stateValue);
         }
 
         /// <summary>The class, in both the page's and the service's names; CourseClassSId is the id's last two digits, the part the edit form shows.</summary>
         public Models.CourseClassDto Load(string courseClassId)
         {
-            Models2.SegmentBundle bundle = this.GetCourseClass(courseClassId);
+            Models2.SegmentBundle bundle = base.GetCourseClass(courseClassId);
             Models.CourseClassDto dto = new Models.CourseClassDto();
             dto.ClassId = bundle.CourseClassId;
             dto.CourseClassID = bundle.CourseClassId;
@@ -107,34 +107,34 @@ namespace UserDataAccess
         /// <summary>The count of classes that match the condition.</summary>
         public string Count(string where, SqlParameter[] parameters)
         {
-            return this.CountCourseClasses(where, parameters);
+            return base.CountCourseClasses(where, parameters);
         }
 
         public DataSet QueryCourseClasses(string fields, string tables, string where, SqlParameter[] parameters, int pageSize, int pageIndex, string orderBy, Level level)
         {
-            return this.LoadCourseClassDataSet(fields, tables, where, parameters, pageSize, pageIndex, orderBy, (App.Data.LevelState)level);
+            return base.LoadCourseClassDataSet(fields, tables, where, parameters, pageSize, pageIndex, orderBy, (App.Data.LevelState)level);
         }
 
         public new DataSet QueryCourseClasses(string fields, string tables, string where, SqlParameter[] parameters)
         {
-            return this.LoadCourseClassDataSet(fields, tables, where, parameters);
+            return base.LoadCourseClassDataSet(fields, tables, where, parameters);
         }
 
         public DataSet QueryCourseClassesByFilter(string fields, string tables, string where, SqlParameter[] parameters, int pageSize, int pageIndex, string orderBy)
         {
-            return this.LoadPagedDataSet(fields, tables, where, parameters, pageSize, pageIndex, orderBy);
+            return base.LoadPagedDataSet(fields, tables, where, parameters, pageSize, pageIndex, orderBy);
         }
 
         /// <summary>The editing users.</summary>
         public string GetEditorIds(string courseClassId)
         {
-            return this.GetUserIdsByCourseClass(courseClassId);
+            return base.GetUserIdsByCourseClass(courseClassId);
         }
 
         /// <summary>The viewing users.</summary>
         public string GetViewerIds(string courseClassId)
         {
-            return this.GetViewUserIdsByCourseClass(courseClassId);
+            return base.GetViewUserIdsByCourseClass(courseClassId);
         }
 
         private static Models2.SegmentBundle ToBundle(Models.CourseClassDto dto)

@@ -12,53 +12,53 @@ namespace UserDataAccess
     {
         public string GetNextSortNumber()
         {
-            return this.RunEmptyScalar();
+            return base.RunEmptyScalar();
         }
 
         /// <summary>Before adding.</summary>
         public string ValidateInsert(Models.RequestInfo request)
         {
-            return this.CheckDuplicateName(ToRecord(request));
+            return base.CheckDuplicateName(ToRecord(request));
         }
 
         /// <summary>Adds the row on the open connection.</summary>
         public string Insert(SqlConnection connection, Models.RequestInfo request)
         {
-            return this.SaveEntity(connection, ToRecord(request));
+            return base.SaveEntity(connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
         public string ValidateUpdate(Models.RequestInfo request)
         {
-            return this.CheckDuplicateCode(ToRecord(request));
+            return base.CheckDuplicateCode(ToRecord(request));
         }
 
         /// <summary>Changes the row whose code was OldId.</summary>
         public string Update(SqlTransaction transaction, Models.RequestInfo request)
         {
-            return this.UpdateEntity(transaction, ToRecord(request));
+            return base.UpdateEntity(transaction, ToRecord(request));
         }
 
         /// <summary>After a row's code changed.</summary>
         public string UpdateIdReferences(SqlTransaction transaction, string id, string value)
         {
-            return this.RemoveEntity(transaction, id, value);
+            return base.RemoveEntity(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
         public string Delete(string id)
         {
-            return this.SaveInTransaction(id);
+            return base.SaveInTransaction(id);
         }
 
         public string UpdateState(SqlTransaction transaction, string id, string state)
         {
-            return this.UpdateRecordState(transaction, id, state);
+            return base.UpdateRecordState(transaction, id, state);
         }
 
         public Models.RequestInfo Load(string id)
         {
-            Models2.SummaryRecord record = this.LoadEntity(id);
+            Models2.SummaryRecord record = base.LoadEntity(id);
             Models.RequestInfo request = new Models.RequestInfo();
             request.NewId = record.NewCode;
             request.OldId = record.OldCode;
@@ -69,22 +69,22 @@ namespace UserDataAccess
         /// <summary>The count of rows that match the condition.</summary>
         public string Count(string where, SqlParameter[] parameters)
         {
-            return this.CountRecords(where, parameters);
+            return base.CountRecords(where, parameters);
         }
 
         public DataSet Fill(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
         {
-            return this.FillPage(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
+            return base.FillPage(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
         }
 
         public DataSet Fill(string fields, string tables, string where, SqlParameter[] parameters)
         {
-            return this.FillDataSet(fields, tables, where, parameters);
+            return base.FillDataSet(fields, tables, where, parameters);
         }
 
         public DataSet FillPaged(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy)
         {
-            return this.FillPageOrdered(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
+            return base.FillPageOrdered(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
         }
 
         private static Models2.SummaryRecord ToRecord(Models.RequestInfo request)

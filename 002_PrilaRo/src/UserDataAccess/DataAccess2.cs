@@ -12,53 +12,53 @@ namespace UserDataAccess
     {
         public string GetNextSortNumber()
         {
-            return this.NextSortOrderDefault();
+            return base.NextSortOrderDefault();
         }
 
         /// <summary>Before adding.</summary>
         public string ValidateInsert(Models.QueryRequest3 request)
         {
-            return this.FindExistingRelationId(ToRecord(request));
+            return base.FindExistingRelationId(ToRecord(request));
         }
 
         /// <summary>Adds the row on the open connection.</summary>
         public string Insert(SqlConnection connection, Models.QueryRequest3 request)
         {
-            return this.SaveSubjectRelation(connection, ToRecord(request));
+            return base.SaveSubjectRelation(connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
         public string ValidateUpdate(Models.QueryRequest3 request)
         {
-            return this.CheckDuplicateRelation(ToRecord(request));
+            return base.CheckDuplicateRelation(ToRecord(request));
         }
 
         /// <summary>Changes the row whose id was OriginalValue.</summary>
         public string Update(SqlTransaction transaction, Models.QueryRequest3 request)
         {
-            return this.UpdateSubjectRelation(transaction, ToRecord(request));
+            return base.UpdateSubjectRelation(transaction, ToRecord(request));
         }
 
         /// <summary>After a row's id changed.</summary>
         public string UpdateIdReferences(SqlTransaction transaction, string id, string value)
         {
-            return this.CheckSubjectRelation(transaction, id, value);
+            return base.CheckSubjectRelation(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
         public string Delete(string id)
         {
-            return this.SaveRelationInTransaction(id);
+            return base.SaveRelationInTransaction(id);
         }
 
         public string UpdateState(SqlTransaction transaction, string id, string state)
         {
-            return this.UpdateRelationState(transaction, id, state);
+            return base.UpdateRelationState(transaction, id, state);
         }
 
         public Models.QueryRequest3 Load(string id)
         {
-            Models2.NameTriple record = this.GetSubjectRelation(id);
+            Models2.NameTriple record = base.GetSubjectRelation(id);
             Models.QueryRequest3 request = new Models.QueryRequest3();
             request.CurrentValue = record.CurrentKey;
             request.OriginalValue = record.OriginalKey;
@@ -68,22 +68,22 @@ namespace UserDataAccess
         /// <summary>The count of rows that match the condition.</summary>
         public string Count(string where, SqlParameter[] parameters)
         {
-            return this.ExecuteWhereScalar(where, parameters);
+            return base.ExecuteWhereScalar(where, parameters);
         }
 
         public DataSet GetDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
         {
-            return this.QueryDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
+            return base.QueryDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
         }
 
         public DataSet GetDataSet(string fields, string tables, string where, SqlParameter[] parameters)
         {
-            return this.QueryDataSet(fields, tables, where, parameters);
+            return base.QueryDataSet(fields, tables, where, parameters);
         }
 
         public DataSet GetPagedDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy)
         {
-            return this.QueryPagedDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
+            return base.QueryPagedDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
         }
 
         private static Models2.NameTriple ToRecord(Models.QueryRequest3 request)

@@ -12,53 +12,53 @@ namespace UserDataAccess
     {
         public string GetNextSortNumber()
         {
-            return this.ScalarQuery();
+            return base.ScalarQuery();
         }
 
         /// <summary>Before adding.</summary>
         public string ValidateInsert(Models.ProcedureCall call)
         {
-            return this.CheckUser(ToRecord(call));
+            return base.CheckUser(ToRecord(call));
         }
 
         /// <summary>Adds the row on the open connection.</summary>
         public string Insert(SqlConnection connection, Models.ProcedureCall call)
         {
-            return this.InsertUser(connection, ToRecord(call));
+            return base.InsertUser(connection, ToRecord(call));
         }
 
         /// <summary>Before changing.</summary>
         public string ValidateUpdate(Models.ProcedureCall call)
         {
-            return this.SaveUserIdentity(ToRecord(call));
+            return base.SaveUserIdentity(ToRecord(call));
         }
 
         /// <summary>Changes the row whose id was SourceKey.</summary>
         public string Update(SqlTransaction transaction, Models.ProcedureCall call)
         {
-            return this.UpdateUser(transaction, ToRecord(call));
+            return base.UpdateUser(transaction, ToRecord(call));
         }
 
         /// <summary>After a row's id changed.</summary>
         public string UpdateIdReferences(SqlTransaction transaction, string id, string value)
         {
-            return this.DeleteUser(transaction, id, value);
+            return base.DeleteUser(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
         public string Delete(string id)
         {
-            return this.DeleteUserInTransaction(id);
+            return base.DeleteUserInTransaction(id);
         }
 
         public string UpdateState(SqlTransaction transaction, string id, string state)
         {
-            return this.UpdateUserState(transaction, id, state);
+            return base.UpdateUserState(transaction, id, state);
         }
 
         public Models.ProcedureCall Load(string id)
         {
-            Models2.ContactTriple record = this.GetUser(id);
+            Models2.ContactTriple record = base.GetUser(id);
             Models.ProcedureCall call = new Models.ProcedureCall();
             call.TargetKey = record.CurrentKey;
             call.SourceKey = record.OriginalKey;
@@ -69,22 +69,22 @@ namespace UserDataAccess
         /// <summary>The count of rows that match the condition.</summary>
         public string Count(string where, SqlParameter[] parameters)
         {
-            return this.CountUsers(where, parameters);
+            return base.CountUsers(where, parameters);
         }
 
         public DataSet GetDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
         {
-            return this.GetUserDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
+            return base.GetUserDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
         }
 
         public DataSet GetDataSet(string fields, string tables, string where, SqlParameter[] parameters)
         {
-            return this.GetUserDataSet(fields, tables, where, parameters);
+            return base.GetUserDataSet(fields, tables, where, parameters);
         }
 
         public DataSet GetDataSetPaged(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy)
         {
-            return this.GetPagedUsers(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
+            return base.GetPagedUsers(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
         }
 
         private static Models2.ContactTriple ToRecord(Models.ProcedureCall call)

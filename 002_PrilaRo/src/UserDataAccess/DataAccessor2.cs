@@ -9,12 +9,12 @@ namespace UserDataAccess
         /// <summary>The standard of the standard group and bank type that the percent reaches.</summary>
         public string MatchStandard(string standardGroupId, string bankTypeId, string percent)
         {
-            return this.CheckPassPercent(standardGroupId, bankTypeId, percent);
+            return base.CheckPassPercent(standardGroupId, bankTypeId, percent);
         }
 
         public object ExecuteScalar(string sql)
         {
-            return this.ExecuteScalarQuery(sql);
+            return base.ExecuteScalarQuery(sql);
         }
     }
 }

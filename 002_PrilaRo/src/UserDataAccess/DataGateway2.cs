@@ -12,48 +12,48 @@ namespace UserDataAccess
     {
         public string GetNewId()
         {
-            return this.ReadSecondScalar();
+            return base.ReadSecondScalar();
         }
 
         /// <summary>Before adding.</summary>
         public string ValidateInsert(Models.QueryRequest9 request)
         {
-            return this.ValidateUniqueTime(ToRecord(request));
+            return base.ValidateUniqueTime(ToRecord(request));
         }
 
         /// <summary>Adds the row on the open connection.</summary>
         public string Insert(SqlConnection connection, Models.QueryRequest9 request)
         {
-            return this.SaveRecord(connection, ToRecord(request));
+            return base.SaveRecord(connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
         public string ValidateUpdate(Models.QueryRequest9 request)
         {
-            return this.ValidateRecordUpdate(ToRecord(request));
+            return base.ValidateRecordUpdate(ToRecord(request));
         }
 
         /// <summary>Changes the row whose id was NewValue.</summary>
         public string Update(SqlTransaction transaction, Models.QueryRequest9 request)
         {
-            return this.UpdateRecord(transaction, ToRecord(request));
+            return base.UpdateRecord(transaction, ToRecord(request));
         }
 
         /// <summary>After a row's id changed.</summary>
         public string UpdateIdReferences(SqlTransaction transaction, string id, string value)
         {
-            return this.CheckPendingEntry(transaction, id, value);
+            return base.CheckPendingEntry(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
         public string Delete(string id)
         {
-            return this.DeleteByKeyInTransaction(id);
+            return base.DeleteByKeyInTransaction(id);
         }
 
         public Models.QueryRequest9 Load(string id)
         {
-            Models2.AddressRecord record = this.FetchRecord(id);
+            Models2.AddressRecord record = base.FetchRecord(id);
             Models.QueryRequest9 request = new Models.QueryRequest9();
             request.OldValue = record.Name;
             request.NewValue = record.OriginalName;
@@ -63,17 +63,17 @@ namespace UserDataAccess
         /// <summary>The count of rows that match the condition.</summary>
         public string Count(string where, SqlParameter[] parameters)
         {
-            return this.ExecuteTextScalar(where, parameters);
+            return base.ExecuteTextScalar(where, parameters);
         }
 
         public DataSet FillDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
         {
-            return this.FillPagedDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
+            return base.FillPagedDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
         }
 
         public DataSet FillPagedDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy)
         {
-            return this.FillPagedDataSetSorted(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
+            return base.FillPagedDataSetSorted(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
         }
 
         private static Models2.AddressRecord ToRecord(Models.QueryRequest9 request)

@@ -13,53 +13,53 @@ namespace UserDataAccess
     {
         public string GetNextSortNumber()
         {
-            return this.ExecuteRawQuery();
+            return base.ExecuteRawQuery();
         }
 
         /// <summary>Before adding.</summary>
         public string ValidateInsert(Models.DataRequest2 request)
         {
-            return this.CheckIdExists(ToRecord(request));
+            return base.CheckIdExists(ToRecord(request));
         }
 
         /// <summary>Adds the row on the open connection.</summary>
         public string Insert(SqlConnection connection, Models.DataRequest2 request)
         {
-            return this.SaveSubjectUser(connection, ToRecord(request));
+            return base.SaveSubjectUser(connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
         public string ValidateUpdate(Models.DataRequest2 request)
         {
-            return this.CheckIdAndUserExist(ToRecord(request));
+            return base.CheckIdAndUserExist(ToRecord(request));
         }
 
         /// <summary>Changes the row whose id was TargetPosition.</summary>
         public string Update(SqlTransaction transaction, Models.DataRequest2 request)
         {
-            return this.DeleteSubjectUser(transaction, ToRecord(request));
+            return base.DeleteSubjectUser(transaction, ToRecord(request));
         }
 
         /// <summary>After a row's id changed.</summary>
         public string UpdateIdReferences(SqlTransaction transaction, string id, string value)
         {
-            return this.CheckSubjectUser(transaction, id, value);
+            return base.CheckSubjectUser(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
         public string Delete(string id)
         {
-            return this.SaveInTransaction(id);
+            return base.SaveInTransaction(id);
         }
 
         public string UpdateState(SqlTransaction transaction, string id, string state)
         {
-            return this.ShiftSortNumbers(transaction, id, state);
+            return base.ShiftSortNumbers(transaction, id, state);
         }
 
         public Models.DataRequest2 Load(string id)
         {
-            Models2.AddressTriple record = this.GetSubjectUser(id);
+            Models2.AddressTriple record = base.GetSubjectUser(id);
             Models.DataRequest2 request = new Models.DataRequest2();
             request.OriginalPosition = record.Name;
             request.TargetPosition = record.OriginalName;
@@ -70,17 +70,17 @@ namespace UserDataAccess
         /// <summary>The count of rows that match the condition.</summary>
         public string Count(string where, SqlParameter[] parameters)
         {
-            return this.CountSubjectUsers(where, parameters);
+            return base.CountSubjectUsers(where, parameters);
         }
 
         public DataSet GetDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
         {
-            return this.GetPagedDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
+            return base.GetPagedDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
         }
 
         public DataSet GetFilteredDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy)
         {
-            return this.GetPagedDataSetBuilt(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
+            return base.GetPagedDataSetBuilt(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
         }
 
         private static Models2.AddressTriple ToRecord(Models.DataRequest2 request)

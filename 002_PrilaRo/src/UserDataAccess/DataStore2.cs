@@ -13,47 +13,47 @@ namespace UserDataAccess
     {
         public string GetLastArticleId()
         {
-            return this.GetDefaultScalarText();
+            return base.GetDefaultScalarText();
         }
 
         /// <summary>Before adding.</summary>
         public string ValidateInsert(Models.QueryRequest10 request)
         {
-            return this.CheckRecordExists(ToRequest(request));
+            return base.CheckRecordExists(ToRequest(request));
         }
 
         /// <summary>Adds the row.</summary>
         public string Insert(SqlConnection connection, Models.QueryRequest10 request)
         {
-            return this.SaveRecord(connection, ToRequest(request));
+            return base.SaveRecord(connection, ToRequest(request));
         }
 
         /// <summary>Before changing.</summary>
         public string ValidateUpdate(Models.QueryRequest10 request)
         {
-            return this.CheckDuplicateRecord(ToRequest(request));
+            return base.CheckDuplicateRecord(ToRequest(request));
         }
 
         /// <summary>Changes the row whose id was OldKey.</summary>
         public string Update(SqlTransaction transaction, Models.QueryRequest10 request)
         {
-            return this.InsertRecord(transaction, ToRequest(request));
+            return base.InsertRecord(transaction, ToRequest(request));
         }
 
         public string UpdateIdReferences(SqlTransaction transaction, string oldKey, string newKey)
         {
-            return this.LinkRecords(transaction, oldKey, newKey);
+            return base.LinkRecords(transaction, oldKey, newKey);
         }
 
         /// <summary>Deletes the row.</summary>
         public string Delete(string id)
         {
-            return this.SaveInTransaction(id);
+            return base.SaveInTransaction(id);
         }
 
         public Models.QueryRequest10 Load(string id)
         {
-            QueryRequest2 record = this.LoadRecord(id);
+            QueryRequest2 record = base.LoadRecord(id);
             Models.QueryRequest10 request = new Models.QueryRequest10();
             request.OldKey = record.Id;
             request.NewKey = record.Id;
@@ -63,22 +63,22 @@ namespace UserDataAccess
         /// <summary>The count of rows that match the condition.</summary>
         public string Count(string where, SqlParameter[] parameters)
         {
-            return this.CountRecords(where, parameters);
+            return base.CountRecords(where, parameters);
         }
 
         public DataSet GetDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
         {
-            return this.FillDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy, level);
+            return base.FillDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy, level);
         }
 
         public DataSet GetDataSet(string fields, string tables, string where, SqlParameter[] parameters)
         {
-            return this.FillDataSet(fields, tables, where, parameters);
+            return base.FillDataSet(fields, tables, where, parameters);
         }
 
         public DataSet GetDataSetPaged(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy)
         {
-            return this.FillPagedDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
+            return base.FillPagedDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
         }
 
         private static QueryRequest2 ToRequest(Models.QueryRequest10 request)

@@ -13,88 +13,88 @@ namespace UserDataAccess
     {
         public string GetNewId()
         {
-            return this.QueryNextSubjectId();
+            return base.QueryNextSubjectId();
         }
 
         public string GetMinSubjectId()
         {
-            return this.QueryMinSubjectId();
+            return base.QueryMinSubjectId();
         }
 
         public string NewId()
         {
-            return this.ExecuteStoredScalar();
+            return base.ExecuteStoredScalar();
         }
 
         /// <summary>Before adding.</summary>
         public string ValidateInsert(Models.SubjectNameQuery query)
         {
-            return this.GetSubjectFilterClause(ToProfile(query));
+            return base.GetSubjectFilterClause(ToProfile(query));
         }
 
         /// <summary>Adds the subject within the transaction.</summary>
         public string Insert(SqlTransaction transaction, Models.SubjectNameQuery query)
         {
-            return this.SaveSubjectInTransaction(transaction, ToProfile(query));
+            return base.SaveSubjectInTransaction(transaction, ToProfile(query));
         }
 
         /// <summary>Before changing.</summary>
         public string ValidateUpdate(Models.SubjectNameQuery query)
         {
-            return this.GetSubjectSearchCondition(ToProfile(query));
+            return base.GetSubjectSearchCondition(ToProfile(query));
         }
 
         /// <summary>Changes the subject whose id was OldSubjectName.</summary>
         public string Update(SqlTransaction transaction, Models.SubjectNameQuery query)
         {
-            return this.UpdateSubjectInTransaction(transaction, ToProfile(query));
+            return base.UpdateSubjectInTransaction(transaction, ToProfile(query));
         }
 
         public string ReplaceUsers(SqlTransaction transaction, string subjectId, string userIds, string oldSubjectId)
         {
-            return this.AssignSubjectUsersInTransaction(transaction, subjectId, userIds, oldSubjectId);
+            return base.AssignSubjectUsersInTransaction(transaction, subjectId, userIds, oldSubjectId);
         }
 
         public string ReplaceUsers(string subjectId, string userIds)
         {
-            return this.AssignSubjectUsers(subjectId, userIds);
+            return base.AssignSubjectUsers(subjectId, userIds);
         }
 
         public string ReplaceEditors(SqlTransaction transaction, string subjectId, string userIds, string oldSubjectId)
         {
-            return this.ReplaceSubjectUsersInTransaction(transaction, subjectId, userIds, oldSubjectId);
+            return base.ReplaceSubjectUsersInTransaction(transaction, subjectId, userIds, oldSubjectId);
         }
 
         public string ReplaceEditors(string subjectId, string userIds)
         {
-            return this.ReplaceSubjectUsers(subjectId, userIds);
+            return base.ReplaceSubjectUsers(subjectId, userIds);
         }
 
         public string ReplaceJobs(SqlTransaction transaction, string subjectId, string jobIds, string oldSubjectId)
         {
-            return this.ReplaceEditableUsersInTransaction(transaction, subjectId, jobIds, oldSubjectId);
+            return base.ReplaceEditableUsersInTransaction(transaction, subjectId, jobIds, oldSubjectId);
         }
 
         public string ReplaceJobs(string subjectId, string userIds)
         {
-            return this.ReplaceEditableUsers(subjectId, userIds);
+            return base.ReplaceEditableUsers(subjectId, userIds);
         }
 
         /// <summary>After a subject's id changed.</summary>
         public string UpdateIdReferences(SqlTransaction transaction, string subjectId, string subjectIdHide)
         {
-            return this.UpdateSubjectRelations(transaction, subjectId, subjectIdHide);
+            return base.UpdateSubjectRelations(transaction, subjectId, subjectIdHide);
         }
 
         /// <summary>Deletes the subject.</summary>
         public string Delete(string subjectId)
         {
-            return this.DeleteSubject(subjectId);
+            return base.DeleteSubject(subjectId);
         }
 
         public Models.SubjectNameQuery Load(string subjectId)
         {
-            Models2.CustomerProfile subject = this.LoadSubject(subjectId);
+            Models2.CustomerProfile subject = base.LoadSubject(subjectId);
             Models.SubjectNameQuery query = new Models.SubjectNameQuery();
             query.SubjectName = subject.SubjectId;
             query.OldSubjectName = subject.SubjectId;
@@ -107,46 +107,46 @@ namespace UserDataAccess
         /// <summary>The count of subjects that match the condition.</summary>
         public string Count(string where, SqlParameter[] parameters)
         {
-            return this.CountSubjects(where, parameters);
+            return base.CountSubjects(where, parameters);
         }
 
         public DataSet QueryDataSet(string fields, string table, string where, SqlParameter[] parameters, int pageSize, int pageIndex, string orderBy, Level level)
         {
-            return this.GetSubjectPage(fields, table, where, parameters, pageSize, pageIndex, orderBy, (App.Data.LevelState)level);
+            return base.GetSubjectPage(fields, table, where, parameters, pageSize, pageIndex, orderBy, (App.Data.LevelState)level);
         }
 
         public DataSet QueryDataSet(string fields, string table, string where, SqlParameter[] parameters)
         {
-            return this.GetSubjectDataSet(fields, table, where, parameters);
+            return base.GetSubjectDataSet(fields, table, where, parameters);
         }
 
         public DataSet QueryPagedDataSet(string fields, string table, string where, SqlParameter[] parameters, int pageSize, int pageIndex, string keyField)
         {
-            return this.GetSubjectPageWithKey(fields, table, where, parameters, pageSize, pageIndex, keyField);
+            return base.GetSubjectPageWithKey(fields, table, where, parameters, pageSize, pageIndex, keyField);
         }
 
         /// <summary>The subject's users.</summary>
         public string GetUserIds(string subjectId)
         {
-            return this.GetSubjectUserIds(subjectId);
+            return base.GetSubjectUserIds(subjectId);
         }
 
         /// <summary>The users who edit the subject.</summary>
         public string GetEditorIds(string subjectId)
         {
-            return this.GetEditableUserIds(subjectId);
+            return base.GetEditableUserIds(subjectId);
         }
 
         /// <summary>The jobs the subject belongs to.</summary>
         public string GetJobIds(string subjectId)
         {
-            return this.GetJobJoinSubjectIds(subjectId);
+            return base.GetJobJoinSubjectIds(subjectId);
         }
 
         /// <summary>The names of the subjects (a comma list of ids), joined by the separator (ExamMarking.DataService4).</summary>
         public string GetSubjectNames(SqlTransaction transaction, string subjectIds, string separator)
         {
-            return this.BuildSubjectNameFilter(transaction, subjectIds, separator);
+            return base.BuildSubjectNameFilter(transaction, subjectIds, separator);
         }
 
         private static Models2.CustomerProfile ToProfile(Models.SubjectNameQuery query)

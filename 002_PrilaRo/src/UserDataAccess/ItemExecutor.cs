@@ -12,7 +12,7 @@ namespace UserDataAccess
         /// <summary>The next free type id under the upper type parentId.</summary>
         public string NewTeachTypeId(SqlTransaction transaction, string parentId)
         {
-            return this.GenerateNextCode(transaction, parentId);
+            return base.GenerateNextCode(transaction, parentId);
         }
 
         /// <summary>Adds the type (id, name, upper type, sort number).</summary>
@@ -23,7 +23,7 @@ namespace UserDataAccess
             record.TypeName = teachType.TeachTypeName;
             record.ParentId = teachType.ParentId;
             record.SortNum = teachType.KeyValue;
-            return this.Add(transaction, record);
+            return base.Add(transaction, record);
         }
     }
 }
