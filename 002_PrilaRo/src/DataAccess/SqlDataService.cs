@@ -132,7 +132,7 @@ namespace DataAccess
                     result = userDataAccess.Update(transaction, t);
                     if (t.OldCode != t.Code && string.IsNullOrEmpty(result))
                     {
-                        result = userDataAccess.RemoveUserGroup(transaction, t.OldCode, t.Code);
+                        result = userDataAccess.UpdateGroupIdReferences(transaction, t.OldCode, t.Code);
                     }
                     if (string.IsNullOrEmpty(result))
                     {

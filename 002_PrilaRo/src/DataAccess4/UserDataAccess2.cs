@@ -32,8 +32,9 @@ namespace DataAccess4
         /// <summary>Changes the row whose id was OldCode.</summary>
         public string Update(SqlTransaction transaction, TokenRequest request)
         {
-            return this.SaveUserGroup(transaction, ToGroup(request));
+            return this.UpdateUserGroup(transaction, ToGroup(request));
         }
+
 
         /// <summary>Deletes the row.</summary>
         public string Delete(string id)
@@ -58,7 +59,7 @@ namespace DataAccess4
 
         public string GetScalarFiltered(string where, SqlParameter[] parameters)
         {
-            return this.GetScalarByWhere(where, parameters);
+            return this.CountUserGroups(where, parameters);
         }
 
         public DataSet GetList(string fields, string tables, string where, SqlParameter[] parameters)

@@ -66,20 +66,20 @@ namespace ExamMarking
   {
     if (dto.ParentId.IndexOf(dto.ClassId) == 0)
       return StringUtil.FromBase64Text("");
-    string temp = repository.ValidateParent(dto);
+    string temp = repository.ValidateInsert(dto);
     if (!string.IsNullOrEmpty(temp))
       return temp;
     if (string.IsNullOrEmpty(dto.RegCode))
-     dto.RegCode = repository.GenerateRegCode();
+     dto.RegCode = repository.GetNextClassSortNumber();
     SqlConnection conn = App.Data2.SqlHelper.CreateConnection();
     conn.Open();
     SqlTransaction sqlTransaction = conn.BeginTransaction();
     try
-    {      string result = repository.SaveInTransaction(sqlTransaction, dto);
+    {      string result = repository.Insert(sqlTransaction, dto);
       if (string.IsNullOrEmpty(result) || App.Data2.PasswordHasher.IsNumeric(result))
-        result = repository.LookupValue(sqlTransaction, dto.ClassId, dto.IdOrder, StringUtil.FromBase64Text("LQAxAA=="));
+        result = repository.ReplaceEditors(sqlTransaction, dto.ClassId, dto.IdOrder, StringUtil.FromBase64Text("LQAxAA=="));
       if (string.IsNullOrEmpty(result) || App.Data2.PasswordHasher.IsNumeric(result))
-        result = repository.FindKey(sqlTransaction, dto.ClassId, dto.ClassName, StringUtil.FromBase64Text("LQAxAA=="));
+        result = repository.ReplaceViewers(sqlTransaction, dto.ClassId, dto.ClassName, StringUtil.FromBase64Text("LQAxAA=="));
       if (string.IsNullOrEmpty(result) || App.Data2.PasswordHasher.IsNumeric(result))
       { sqlTransaction.Commit(); return ""; }
       sqlTransaction.Rollback();
@@ -101,7 +101,7 @@ namespace ExamMarking
   {
     if (dto.ParentId.IndexOf(dto.ClassId) == 0)
       return StringUtil.FromBase64Text("");
-    string t = repository.ValidateMove(dto);
+    string t = repository.ValidateUpdate(dto);
     if (!string.IsNullOrEmpty(t))
       return t;
     if (string.IsNullOrEmpty(dto.EditTime))
@@ -112,13 +112,13 @@ namespace ExamMarking
     conn.Open();
     SqlTransaction transaction = conn.BeginTransaction();
     try
-    {      string returnValue = repository.UpdateWithTimestamp(transaction, dto);
+    {      string returnValue = repository.Update(transaction, dto);
       if (string.IsNullOrEmpty(returnValue))
-        returnValue = repository.LookupValue(transaction, dto.ClassId, dto.IdOrder, dto.OldParentId);
+        returnValue = repository.ReplaceEditors(transaction, dto.ClassId, dto.IdOrder, dto.OldParentId);
       if (string.IsNullOrEmpty(returnValue))
-        returnValue = repository.FindKey(transaction, dto.ClassId, dto.ClassName, dto.OldParentId);
+        returnValue = repository.ReplaceViewers(transaction, dto.ClassId, dto.ClassName, dto.OldParentId);
       if (dto.ClassId != dto.OldParentId && string.IsNullOrEmpty(returnValue))
-        returnValue = repository.MoveChildren(transaction, dto.ClassId, dto.OldParentId);
+        returnValue = repository.UpdateIdReferences(transaction, dto.ClassId, dto.OldParentId);
       if (string.IsNullOrEmpty(returnValue))
       {
         transaction.Commit(); return returnValue;
@@ -138,7 +138,7 @@ namespace ExamMarking
   /// <returns>最新ID</returns>
   public string Delete(string classId)
   {
-    return repository.ResolveName(classId);
+    return repository.Delete(classId);
   }
   /// <summary>
   /// 添加试卷分类
@@ -148,8 +148,8 @@ namespace ExamMarking
   /// <returns></returns>
   public string SaveEditUsers(string classId, string paramId)
   {
-    Models.CourseClassDto t = repository.LoadRecord(classId);
-    return repository.LookupValue(classId, paramId);
+    Models.CourseClassDto t = repository.Load(classId);
+    return repository.ReplaceEditors(classId, paramId);
   }
   /// <summary>
   /// 添加试卷分类，如果有注册码则注册码不变
@@ -159,8 +159,8 @@ namespace ExamMarking
   /// <returns></returns>
   public string SaveViewUsers(string classId, string paramId)
   {
-    Models.CourseClassDto t = repository.LoadRecord(classId);
-    return repository.FindKey(classId, paramId);
+    Models.CourseClassDto t = repository.Load(classId);
+    return repository.ReplaceViewers(classId, paramId);
   }
   /// <summary>
   /// 添加试卷中的单选题信息
@@ -186,7 +186,7 @@ namespace ExamMarking
             string temp;
             if (regCode == StringUtil.FromBase64Text("OQA5AA=="))
             {
-              temp = repository.ResolveName(TestPaper[i]);
+              temp = repository.Delete(TestPaper[i]);
               if (!string.IsNullOrEmpty(temp))
               {
                 ts.Rollback();
@@ -195,7 +195,7 @@ namespace ExamMarking
             }
             else
             {
-              temp = repository.ExecuteScriptBatch(ts, TestPaper[i], regCode);
+              temp = repository.UpdateState(ts, TestPaper[i], regCode);
             }
             if (!string.IsNullOrEmpty(temp))
              builder.AppendLine(StringUtil.FromBase64Text("cGVuYw==") + TestPaper[i] + StringUtil.FromBase64Text("") + temp);
@@ -220,7 +220,7 @@ namespace ExamMarking
   /// <returns>实体类Models.CourseClassDto</returns>
   public Models.CourseClassDto Load(string classId)
   {
-    return repository.LoadRecord(classId);
+    return repository.Load(classId);
   }
   /// <summary>
   /// 根据ClassID得到最大试题ID
@@ -230,7 +230,7 @@ namespace ExamMarking
   public string Count(Models.CourseClassDto dto)
   {
     App.Data2.CommandSpec spec = BuildCommandSpec(dto);
-    return repository.ExecuteScalarQuery(spec.WhereClause, spec.Parameters);
+    return repository.Count(spec.WhereClause, spec.Parameters);
   }
   /// <summary>
   /// 得到试卷结果集
@@ -283,7 +283,7 @@ namespace ExamMarking
   /// <returns></returns>
   public string GetEditUsers(string classId)
   {
-    return repository.ReadSetting(classId);
+    return repository.GetEditorIds(classId);
   }
   /// <summary>
   /// 得到分类的父类是否存在，存在返回true
@@ -292,7 +292,7 @@ namespace ExamMarking
   /// <returns>boolean</returns>
   public string GetViewUsers(string classId)
   {
-    return repository.ReadOption(classId);
+    return repository.GetViewerIds(classId);
   }
   /// <summary>
   /// 自动获取分类参数

@@ -94,7 +94,7 @@ namespace ExamMarking
 		/// <returns>返回执行结果信息</returns>
 		public string Insert(CourseInfo info)
 		{
-			string error = this.gateway.CheckUpdate(info);
+			string error = this.gateway.ValidateInsert(info);
 			if (!string.IsNullOrEmpty(error))
             {
                 return error;
@@ -102,7 +102,7 @@ namespace ExamMarking
 
 			if (string.IsNullOrEmpty(info.Stamp))
             {
-                info.Stamp = this.gateway.NewStamp();
+                info.Stamp = this.gateway.GetNewId();
             }
 
             if (string.IsNullOrEmpty(info.UserId))
@@ -114,7 +114,7 @@ namespace ExamMarking
 			sqlConnection.Open();
 			try
 			{
-				return this.gateway.ExecuteQuery(sqlConnection, info);
+				return this.gateway.Insert(sqlConnection, info);
 			}
 			catch (Exception exception)
 			{
@@ -133,7 +133,7 @@ namespace ExamMarking
 		/// <returns>返回错误信息，成功时为空</returns>
 		public string Update(CourseInfo info)
 		{
-			string empty = this.gateway.CheckInsert(info);
+			string empty = this.gateway.ValidateUpdate(info);
 			if (!string.IsNullOrEmpty(empty))
             {
                 return empty;
@@ -151,10 +151,10 @@ namespace ExamMarking
 			{
 				CourseDataGateway _bllCourseList = this.gateway;
 				SqlTransaction sqlTransaction1 = sqlTransaction;
-				empty = _bllCourseList.ExecuteInTransaction(sqlTransaction1, info);
+				empty = _bllCourseList.Update(sqlTransaction1, info);
 				if (info.SortNum != info.OriginalSortNum && string.IsNullOrEmpty(empty))
 				{
-					empty = this.gateway.ReorderSortNum(sqlTransaction, info.SortNum, info.OriginalSortNum);
+					empty = this.gateway.UpdateIdReferences(sqlTransaction, info.SortNum, info.OriginalSortNum);
 				}
 				if (!string.IsNullOrEmpty(empty))
 				{
@@ -179,7 +179,7 @@ namespace ExamMarking
 
 		public string Delete(string key)
 		{
-			return this.gateway.LookupCode(key);
+			return this.gateway.Delete(key);
         }
 
 		/// <summary>
@@ -187,7 +187,7 @@ namespace ExamMarking
 		/// </summary>
 		public CourseInfo Load(string key)
 		{
-			return this.gateway.FindRequest(key);
+			return this.gateway.Load(key);
 		}
 
 		/// <summary>
@@ -198,7 +198,7 @@ namespace ExamMarking
 		{
 			CommandSpec _sqlParameter = this.BuildCondition(info);
 
-            return this.gateway.ExecuteCommand(_sqlParameter.WhereClause, _sqlParameter.Parameters);
+            return this.gateway.Count(_sqlParameter.WhereClause, _sqlParameter.Parameters);
 		}
 
 		/// <summary>

@@ -46,7 +46,7 @@ namespace ExamMarking
 
         public string GetNewId()
         {
-            return tabgen.GetConnectionString();
+            return tabgen.GetNewId();
         }
 
 
@@ -79,7 +79,7 @@ namespace ExamMarking
 
         public string Insert(NameQuery query)
         {
-            string t = tabgen.GetCachedValue(query);
+            string t = tabgen.ValidateInsert(query);
             if (!string.IsNullOrEmpty(t))
             {
                 return t;
@@ -88,7 +88,7 @@ namespace ExamMarking
             conn.Open();
             try
             {
-                return tabgen.RunScalarQuery(conn, query);
+                return tabgen.Insert(conn, query);
             }
             catch (System.Exception e)
             {
@@ -103,7 +103,7 @@ namespace ExamMarking
 
         public string Update(NameQuery query)
         {
-            string tp = tabgen.Validate(query);
+            string tp = tabgen.ValidateUpdate(query);
             if (!string.IsNullOrEmpty(tp))
             {
                 return tp;
@@ -114,10 +114,10 @@ namespace ExamMarking
             SqlTransaction tran = conn.BeginTransaction();
             try
             {
-                tp = tabgen.ExecuteInTransaction(tran, query);
+                tp = tabgen.Update(tran, query);
                 if (query.OldName != query.NewName && string.IsNullOrEmpty(tp))
                 {
-                    tp = tabgen.UpdateName(tran, query.OldName, query.NewName);
+                    tp = tabgen.UpdateIdReferences(tran, query.OldName, query.NewName);
                 }
                 if (string.IsNullOrEmpty(tp))
                 {
@@ -144,7 +144,7 @@ namespace ExamMarking
 
         public string DeleteDifficulty(string name)
         {
-            return tabgen.ResolveName(name);
+            return tabgen.Delete(name);
         }
 
 
@@ -169,7 +169,7 @@ namespace ExamMarking
                         string error;
                         if (flag == StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            error = tabgen.ResolveName(idArray[i]);
+                            error = tabgen.Delete(idArray[i]);
                             if (!string.IsNullOrEmpty(error))
                             {
                                 tran.Rollback();
@@ -178,7 +178,7 @@ namespace ExamMarking
                         }
                         else
                         {
-                            error = tabgen.ExecuteForEachId(tran, idArray[i], flag);
+                            error = tabgen.UpdateState(tran, idArray[i], flag);
                             if (!string.IsNullOrEmpty(error))
                             {
                                 sb.AppendLine(StringUtil.FromBase64Text("cGVuYw==") + idArray[i] + StringUtil.FromBase64Text("") + error);
@@ -203,14 +203,14 @@ namespace ExamMarking
 
         public NameQuery Load(string name)
         {
-            return tabgen.CreateCommandFor(name);
+            return tabgen.Load(name);
         }
 
 
         public string Count(NameQuery query)
         {
             CommandSpec spec = ToCommandSpec(query);
-            return tabgen.ExecuteScalar(spec.CommandText, spec.Parameters);
+            return tabgen.Count(spec.CommandText, spec.Parameters);
         }
 
 

@@ -77,7 +77,7 @@ namespace ExamMarking
 
         public string Insert(QueryRequest6 request)
         {
-            string str = accessor.ValidateQuery(request);
+            string str = accessor.ValidateInsert(request);
             while(string.IsNullOrEmpty(str))
             {
                 if (string.IsNullOrEmpty(request.UserId)) 
@@ -86,7 +86,7 @@ namespace ExamMarking
                 dataConnection.Open();
                 try
                 {
-                    return accessor.ExecuteQueryOrError(dataConnection, request);
+                    return accessor.Insert(dataConnection, request);
                 }
                 catch (Exception ex)
                 {
@@ -113,10 +113,10 @@ namespace ExamMarking
                 SqlTransaction dataTransaction = dataConnection.BeginTransaction();
                 try
                 {
-                    listTableName = accessor.ExecuteInTransaction(dataTransaction, request);
+                    listTableName = accessor.Update(dataTransaction, request);
                     if (request.OriginalCode != request.CurrentCode && string.IsNullOrEmpty(listTableName))
                     {
-                        listTableName = accessor.ApplyCodeChange(dataTransaction, request.OriginalCode, request.CurrentCode);
+                        listTableName = accessor.UpdateIdReferences(dataTransaction, request.OriginalCode, request.CurrentCode);
                     }
 
                     if (!string.IsNullOrEmpty(listTableName))
@@ -144,7 +144,7 @@ namespace ExamMarking
 
         public string Delete(string text)
         {
-            return accessor.EscapeText(text);
+            return accessor.Delete(text);
         }
 
         public string DeleteOrSetState(string values, string type)
@@ -163,7 +163,7 @@ namespace ExamMarking
                         {
                             if (type == StringUtil.FromBase64Text("OQA5AA=="))
                             {
-                                string error = accessor.EscapeText(peng[i]);
+                                string error = accessor.Delete(peng[i]);
                                 if (!string.IsNullOrEmpty(error))
                                 {
                                     dataTransaction.Rollback();
@@ -172,7 +172,7 @@ namespace ExamMarking
                             }
                             else
                             {
-                                string jacky = accessor.JoinValues(dataTransaction, peng[i], type);
+                                string jacky = accessor.UpdateState(dataTransaction, peng[i], type);
                                 if (!string.IsNullOrEmpty(jacky))
                                 {
                                     userId.AppendLine(StringUtil.FromBase64Text("cGVuYw==") + peng[i] + "" + jacky);
@@ -195,13 +195,13 @@ namespace ExamMarking
 
         public QueryRequest6 Load(string text)
         {
-            return accessor.CreateSettings(text);
+            return accessor.Load(text);
         }
 
         public string Count(QueryRequest6 request)
         {
             CommandSpec dbValue = this.BuildCommandSpec(request);
-            return accessor.ExecuteScalar(dbValue.CommandText,dbValue.Parameters);
+            return accessor.Count(dbValue.CommandText,dbValue.Parameters);
         }
 
         public DataSet QueryDataSetPage(QueryRequest6 request, int pageIndex, int pageSize)

@@ -32,7 +32,7 @@ namespace ExamMarking
 		}
 		public String GetNewId(  )
 		{
-			return mRepository.GetConnectionString();
+			return mRepository.GetNextSortNumber();
 		}
 		
 		public  void  ChangeSortOrder(  string  id ,  int  step ,  string  condition )
@@ -58,14 +58,14 @@ namespace ExamMarking
 		
 		public String Insert(  DataRequest2  request )
 		{
-			string error =mRepository.ValidateCommand(request);
+			string error =mRepository.ValidateInsert(request);
 			if (!string.IsNullOrEmpty(error)) return error;
 			if (string.IsNullOrEmpty(request.OwnerId)) request.OwnerId = mUser.OwnerId;
 			System.Data.SqlClient.SqlConnection connection = SqlHelper.GetConnection();
 			connection.Open();
 			try
 			{
-				return mRepository.ExecuteCommand(connection, request);
+				return mRepository.Insert(connection, request);
 			}
 			catch( System.Exception ex )
 			{
@@ -79,7 +79,7 @@ namespace ExamMarking
 		
 		public String Update(  DataRequest2  request )
 		{
-			string error =mRepository.ValidateTransaction(request);
+			string error =mRepository.ValidateUpdate(request);
 			if (!string.IsNullOrEmpty(error)) return error;
 			if (string.IsNullOrEmpty(request.OwnerId)) request.OwnerId = mUser.OwnerId;
 			//初始化数据库连接
@@ -88,10 +88,10 @@ namespace ExamMarking
 			System.Data.SqlClient.SqlTransaction transaction = connection.BeginTransaction();
 			try
 			{
-				string result =mRepository.ExecuteInTransaction(transaction, request);
+				string result =mRepository.Update(transaction, request);
 				if (request.OriginalPosition != request.TargetPosition && string.IsNullOrEmpty(result))
 				{
-					result =mRepository.MovePosition(transaction, request.OriginalPosition, request.TargetPosition);
+					result =mRepository.UpdateIdReferences(transaction, request.OriginalPosition, request.TargetPosition);
 				}
 				if (!string.IsNullOrEmpty(result))
 				{
@@ -115,7 +115,7 @@ namespace ExamMarking
 		}
 		public String Delete(  string  value )
 		{
-			return mRepository.CheckIdentifier(value);
+			return mRepository.Delete(value);
 		}
 		public String DeleteOrSetState(  string  ids ,  string  mode )
 		{
@@ -136,7 +136,7 @@ namespace ExamMarking
 						string result;
 						if (mode == StringUtil.FromBase64Text("OQA5AA=="))
 						{
-							result = mRepository.CheckIdentifier(items[i]);
+							result = mRepository.Delete(items[i]);
 							if (!string.IsNullOrEmpty(result))
 							{
 								transaction.Rollback();
@@ -145,7 +145,7 @@ namespace ExamMarking
 						}
 						else
 						{
-							result =mRepository.RunSplitBatch(transaction, items[i], mode);
+							result =mRepository.UpdateState(transaction, items[i], mode);
 						}
 						if (!string.IsNullOrEmpty(result))
 						{
@@ -167,14 +167,14 @@ namespace ExamMarking
 		}
 		public DataRequest2 Load(  string  value )
 		{
-			return mRepository.CreateRequest(value);
+			return mRepository.Load(value);
 		}
 		
 		public String Count(  DataRequest2  request )
 		{
 			CommandSpec spec=CreateSpec(request);
 			
-			return mRepository.ExecuteScalar(spec.WhereClause, spec.Parameters);
+			return mRepository.Count(spec.WhereClause, spec.Parameters);
 			
 		}
 		public System.Data.DataSet GetDataSet(  DataRequest2  request ,  int  pageIndex ,  int  pageSize )

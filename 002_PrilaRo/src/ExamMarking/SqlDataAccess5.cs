@@ -80,7 +80,7 @@ namespace ExamMarking
         }
         public string GetNewId()
         {
-            return db.GetConnectionString();
+            return db.GetLastArticleId();
         }
         /// <summary>
         /// 返回一个提示值，空表示成功
@@ -89,14 +89,14 @@ namespace ExamMarking
         /// <returns></returns>
         public string Insert(Models.QueryRequest10 request)
         {
-            string err = this.db.CheckRequest(request);
+            string err = this.db.ValidateInsert(request);
             if (!string.IsNullOrEmpty(err))
                 return err;
             System.Data.SqlClient.SqlConnection connection = SqlHelper.CreateConnection();
             connection.Open();
             try
             {
-                return db.ExecuteScalar(connection, request);
+                return db.Insert(connection, request);
             }
             catch (Exception e)
             {
@@ -110,7 +110,7 @@ namespace ExamMarking
         public string Update(Models.QueryRequest10 request)
         {
 
-            var err = this.db.CheckTransactionRequest(request);
+            var err = this.db.ValidateUpdate(request);
             if (!string.IsNullOrEmpty(err))
             {
                 return err;
@@ -121,13 +121,13 @@ namespace ExamMarking
             var trans = connection.BeginTransaction();
             try
             {
-                err = this.db.ExecuteInTransaction(trans, request);
+                err = this.db.Update(trans, request);
                 if (string.IsNullOrEmpty(err))
                 {
 
                     if (request.OldKey != request.NewKey)
                     {
-                        err = this.db.MoveRecord(trans, request.OldKey,
+                        err = this.db.UpdateIdReferences(trans, request.OldKey,
                             request.NewKey);
                     }
                     if (string.IsNullOrEmpty(err))
@@ -160,16 +160,16 @@ namespace ExamMarking
         }
         public string Delete(string key)
         {
-            return this.db.ReadValue(key);
+            return this.db.Delete(key);
         }
         public Models.QueryRequest10 Load(string key)
         {
-            return db.BuildQuery(key);
+            return db.Load(key);
         }
         public string Count(Models.QueryRequest10 request)
         {
             App.Data2.CommandSpec pars = this.BuildCommand(request);
-            return db.ReadScalar(pars.QueryText, pars.Parameters);
+            return db.Count(pars.QueryText, pars.Parameters);
         }
         public DataSet GetDataSet(Models.QueryRequest10 request, int startIndex, int pageSize)
         {

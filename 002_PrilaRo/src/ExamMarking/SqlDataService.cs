@@ -54,7 +54,7 @@ namespace ExamMarking
 
     public string GetNewId()
     {
-      return _gateway.GetConnectionString();
+      return _gateway.GetNewId();
     }// end
 
     /// <summary>
@@ -101,7 +101,7 @@ namespace ExamMarking
     /// <returns>成功返回纸笔成绩等级录入表及统计表实例，失败返回null</returns>
     public String Insert(Models.QueryRequest9 request) 
     {
-      String t = _gateway.CheckCommand(request);
+      String t = _gateway.ValidateInsert(request);
 
       if (!String.IsNullOrEmpty(t))
       {
@@ -120,7 +120,7 @@ namespace ExamMarking
 
       try 
       {
-        return _gateway.ExecuteCommand(conn, request);
+        return _gateway.Insert(conn, request);
       } 
       catch (Exception ex) 
       {
@@ -140,7 +140,7 @@ namespace ExamMarking
     /// <returns>成功返回“”，失败返回失败原因</returns>
     public String Update(Models.QueryRequest9 request)
     {
-      String t = _gateway.CheckUpdate(request);
+      String t = _gateway.ValidateUpdate(request);
 
       if (!String.IsNullOrEmpty(t))
       {
@@ -164,12 +164,12 @@ namespace ExamMarking
 
       try 
       {
-        String result = _gateway.ExecuteInTransaction(tran, request);
+        String result = _gateway.Update(tran, request);
 
         // 判断是否修改了成绩
         if (request.OldValue != request.NewValue && String.IsNullOrEmpty(result))
         {
-          result = _gateway.ApplyValueChange(tran, request.OldValue, request.NewValue);
+          result = _gateway.UpdateIdReferences(tran, request.OldValue, request.NewValue);
         }
 
         // 出错时回滚事务，否则提交
@@ -201,7 +201,7 @@ namespace ExamMarking
     /// <param name="id">ID</param>
     /// <returns>返回十等级计分法纸笔成绩等级录入表及统计表</returns>
     public String Delete(String id) {
-        return _gateway.FetchText(id);
+        return _gateway.Delete(id);
     }// end
 
     /// <summary>
@@ -210,7 +210,7 @@ namespace ExamMarking
     /// <param name="id">ID</param>
     /// <returns>返回十等级计分法纸笔成绩等级录入表及统计表</returns>
     public Models.QueryRequest9 Load(String id) {
-        return _gateway.BuildRequest(id);
+        return _gateway.Load(id);
     }// end
 
     /// <summary>
@@ -221,7 +221,7 @@ namespace ExamMarking
     public String Count(Models.QueryRequest9 request) 
     {
       App.Data2.CommandSpec t = CreateCommandSpec(request);	
-      return _gateway.ExecuteScalar(t.WhereClause, t.Parameters);
+      return _gateway.Count(t.WhereClause, t.Parameters);
     }// end
 
     /// <summary>

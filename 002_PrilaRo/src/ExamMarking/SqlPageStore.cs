@@ -43,7 +43,7 @@ namespace ExamMarking
 
         public string GetNewId()
         {
-            return this.dataAccess.GetConnectionString();
+            return this.dataAccess.GetNextSortNumber();
         }
 
         public void ChangeSortOrder(string id, int delta, string condition)
@@ -69,7 +69,7 @@ namespace ExamMarking
 
         public string Insert(Models.ProcedureCall call)
         {
-            string t = this.dataAccess.ValidateScalar(call);
+            string t = this.dataAccess.ValidateInsert(call);
             if (!string.IsNullOrEmpty(t))
             {
                 return t;
@@ -83,7 +83,7 @@ namespace ExamMarking
             string result;
             try
             {
-                t = this.dataAccess.ExecuteScalar(sqlConnection, call);
+                t = this.dataAccess.Insert(sqlConnection, call);
                 result = t;
             }
             catch (Exception ex)
@@ -99,7 +99,7 @@ namespace ExamMarking
 
         public string Update(Models.ProcedureCall call)
         {
-            string t = this.dataAccess.ValidateExecute(call);
+            string t = this.dataAccess.ValidateUpdate(call);
             if (!string.IsNullOrEmpty(t))
             {
                 return t;
@@ -113,10 +113,10 @@ namespace ExamMarking
             SqlTransaction sqlTransaction = sqlConnection.BeginTransaction();
             try
             {
-                t = this.dataAccess.ExecuteInTransaction(sqlTransaction, call);
+                t = this.dataAccess.Update(sqlTransaction, call);
                 if (string.IsNullOrEmpty(t) && call.SourceKey != call.TargetKey)
                 {
-                    t = this.dataAccess.SyncKeys(sqlTransaction, call.SourceKey, call.TargetKey);
+                    t = this.dataAccess.UpdateIdReferences(sqlTransaction, call.SourceKey, call.TargetKey);
                 }
                 if (!string.IsNullOrEmpty(t))
                 {
@@ -139,7 +139,7 @@ namespace ExamMarking
 
         public string Delete(string text)
         {
-            return this.dataAccess.QuoteName(text);
+            return this.dataAccess.Delete(text);
         }
 
         public string DeleteOrSetState(string ids, string action)
@@ -164,7 +164,7 @@ namespace ExamMarking
                         string text = action;
                         if (text == StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            text = this.dataAccess.QuoteName(array[i]);
+                            text = this.dataAccess.Delete(array[i]);
                             if (!string.IsNullOrEmpty(text))
                             {
                                 sqlTransaction.Rollback();
@@ -173,7 +173,7 @@ namespace ExamMarking
                         }
                         else
                         {
-                            text = this.dataAccess.RunBatch(sqlTransaction, array[i], action);
+                            text = this.dataAccess.UpdateState(sqlTransaction, array[i], action);
                             if (!string.IsNullOrEmpty(text))
                             {
                                 stringBuilder.AppendLine(StringUtil.FromBase64Text("cGVuYw==") + array[i] + StringUtil.FromBase64Text("") + text);
@@ -196,13 +196,13 @@ namespace ExamMarking
 
         public Models.ProcedureCall Load(string text)
         {
-            return this.dataAccess.ParseCall(text);
+            return this.dataAccess.Load(text);
         }
 
         public string Count(Models.ProcedureCall call)
         {
             App.Data2.CommandSpec t = BuildCommand(call);
-            return this.dataAccess.ExecuteNonQuery(t.Where, t.Parameters);
+            return this.dataAccess.Count(t.Where, t.Parameters);
         }
 
         public DataSet GetDataSet(Models.ProcedureCall call, int pageIndex, int pageSize)

@@ -10,9 +10,9 @@ namespace UserDataAccess
     public class ContactExecutor : global::DataAccess2.TeachContentStore
     {
         /// <summary>The next sort number.</summary>
-        public string NewId(SqlTransaction transaction)
+        public string GetNextContentSortNumber(SqlTransaction transaction)
         {
-            return this.GetNextSortNumberInTransaction(transaction);
+            return base.GetNextSortNumberInTransaction(transaction);
         }
 
         /// <summary>Adds the content; returns its new id, or the message.</summary>
@@ -24,7 +24,7 @@ namespace UserDataAccess
             record.TeachListId = content.TeachListId;
             record.UserId = content.UserId;
             record.SortNum = content.KeyValue;
-            return this.SaveTeachContentInTransaction(transaction, record);
+            return base.SaveTeachContentInTransaction(transaction, record);
         }
     }
 }

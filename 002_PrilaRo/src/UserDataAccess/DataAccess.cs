@@ -10,55 +10,55 @@ namespace UserDataAccess
     /// </summary>
     public class DataAccess : global::DataAccess2.DatabaseHelper
     {
-        public string GetConnectionString()
+        public string GetNextSortNumber()
         {
-            return this.GetNextSortNumber();
+            return base.GetNextSortNumber();
         }
 
         /// <summary>Before adding.</summary>
-        public string ValidateQuery(Models.RequestInfo request)
+        public string ValidateInsert(Models.RequestInfo request)
         {
-            return this.ValidateInsert(ToRecord(request));
+            return base.ValidateInsert(ToRecord(request));
         }
 
         /// <summary>Adds the row on the open connection.</summary>
-        public string ExecuteQuery(SqlConnection connection, Models.RequestInfo request)
+        public string Insert(SqlConnection connection, Models.RequestInfo request)
         {
-            return this.Insert(connection, ToRecord(request));
+            return base.Insert(connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
         public string ValidateUpdate(Models.RequestInfo request)
         {
-            return this.ValidateUpdate(ToRecord(request));
+            return base.ValidateUpdate(ToRecord(request));
         }
 
         /// <summary>Changes the row whose code was OldId.</summary>
-        public string ExecuteInTransaction(SqlTransaction transaction, Models.RequestInfo request)
+        public string Update(SqlTransaction transaction, Models.RequestInfo request)
         {
-            return this.Update(transaction, ToRecord(request));
+            return base.Update(transaction, ToRecord(request));
         }
 
         /// <summary>After a row's code changed.</summary>
-        public string UpdateKey(SqlTransaction transaction, string id, string value)
+        public string UpdateIdReferences(SqlTransaction transaction, string id, string value)
         {
-            return this.ChangeIdReferences(transaction, id, value);
+            return base.ChangeIdReferences(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
-        public string QuoteIdentifier(string id)
+        public string Delete(string id)
         {
-            return this.Delete(id);
+            return base.Delete(id);
         }
 
-        public string ExecuteSplitAndJoin(SqlTransaction transaction, string id, string state)
+        public string UpdateState(SqlTransaction transaction, string id, string state)
         {
-            return this.UpdateRecordState(transaction, id, state);
+            return base.UpdateRecordState(transaction, id, state);
         }
 
-        public Models.RequestInfo BuildRequest(string id)
+        public Models.RequestInfo Load(string id)
         {
-            Models2.SummaryRecord record = this.Load(id);
+            Models2.SummaryRecord record = base.Load(id);
             Models.RequestInfo request = new Models.RequestInfo();
             request.NewId = record.NewCode;
             request.OldId = record.OldCode;
@@ -67,24 +67,24 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of rows that match the condition.</summary>
-        public string ExecuteScalarText(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
-            return this.Count(where, parameters);
+            return base.Count(where, parameters);
         }
 
         public DataSet Fill(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
         {
-            return this.FillPage(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
+            return base.FillPage(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
         }
 
         public DataSet Fill(string fields, string tables, string where, SqlParameter[] parameters)
         {
-            return this.FillDataSet(fields, tables, where, parameters);
+            return base.FillDataSet(fields, tables, where, parameters);
         }
 
         public DataSet FillPaged(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy)
         {
-            return this.FillPageOrdered(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
+            return base.FillPageOrdered(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
         }
 
         private static Models2.SummaryRecord ToRecord(Models.RequestInfo request)

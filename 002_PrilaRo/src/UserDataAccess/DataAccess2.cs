@@ -10,55 +10,55 @@ namespace UserDataAccess
     /// </summary>
     public class DataAccess2 : global::DataAccess.JobSubjectRelationService
     {
-        public string GetConnectionString()
+        public string GetNextSortNumber()
         {
-            return this.GetNextSortNumber();
+            return base.GetNextSortNumber();
         }
 
         /// <summary>Before adding.</summary>
-        public string ValidateRequest(Models.QueryRequest3 request)
+        public string ValidateInsert(Models.QueryRequest3 request)
         {
-            return this.ValidateInsert(ToRecord(request));
+            return base.ValidateInsert(ToRecord(request));
         }
 
         /// <summary>Adds the row on the open connection.</summary>
-        public string QueryScalar(SqlConnection connection, Models.QueryRequest3 request)
+        public string Insert(SqlConnection connection, Models.QueryRequest3 request)
         {
-            return this.Insert(connection, ToRecord(request));
+            return base.Insert(connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
-        public string CheckRequest(Models.QueryRequest3 request)
+        public string ValidateUpdate(Models.QueryRequest3 request)
         {
-            return this.ValidateUpdate(ToRecord(request));
+            return base.ValidateUpdate(ToRecord(request));
         }
 
         /// <summary>Changes the row whose id was OriginalValue.</summary>
-        public string ExecuteInTransaction(SqlTransaction transaction, Models.QueryRequest3 request)
+        public string Update(SqlTransaction transaction, Models.QueryRequest3 request)
         {
-            return this.Update(transaction, ToRecord(request));
+            return base.Update(transaction, ToRecord(request));
         }
 
         /// <summary>After a row's id changed.</summary>
-        public string ApplyChanges(SqlTransaction transaction, string id, string value)
+        public string UpdateIdReferences(SqlTransaction transaction, string id, string value)
         {
-            return this.MoveUsesToNewId(transaction, id, value);
+            return base.MoveUsesToNewId(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
-        public string CheckField(string id)
+        public string Delete(string id)
         {
-            return this.Delete(id);
+            return base.Delete(id);
         }
 
-        public string JoinValues(SqlTransaction transaction, string id, string state)
+        public string UpdateState(SqlTransaction transaction, string id, string state)
         {
-            return this.UpdateRelationState(transaction, id, state);
+            return base.UpdateRelationState(transaction, id, state);
         }
 
-        public Models.QueryRequest3 ResolveRequest(string id)
+        public Models.QueryRequest3 Load(string id)
         {
-            Models2.NameTriple record = this.Load(id);
+            Models2.NameTriple record = base.Load(id);
             Models.QueryRequest3 request = new Models.QueryRequest3();
             request.CurrentValue = record.CurrentKey;
             request.OriginalValue = record.OriginalKey;
@@ -66,24 +66,24 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of rows that match the condition.</summary>
-        public string BuildQuery(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
-            return this.Count(where, parameters);
+            return base.Count(where, parameters);
         }
 
         public DataSet GetDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
         {
-            return this.QueryDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
+            return base.QueryDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
         }
 
         public DataSet GetDataSet(string fields, string tables, string where, SqlParameter[] parameters)
         {
-            return this.QueryDataSet(fields, tables, where, parameters);
+            return base.QueryDataSet(fields, tables, where, parameters);
         }
 
         public DataSet GetPagedDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy)
         {
-            return this.QueryPagedDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
+            return base.QueryPagedDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
         }
 
         private static Models2.NameTriple ToRecord(Models.QueryRequest3 request)

@@ -19,13 +19,13 @@ namespace UserDataAccess
             return result.ToString();
         }
 
-        public string RunScalarCommand()
+        public string GetNextJobId()
         {
             string sql = StringUtil.FromBase64Text("");
             object result = SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, sql);
             return result.ToString();
         }
-        public string RunScalarCommand(SqlTransaction transaction)
+        public string GetNextJobId(SqlTransaction transaction)
         {
             string sql = StringUtil.FromBase64Text("");
             object result = SqlHelper.ExecuteScalar(transaction, CommandType.Text, sql);
@@ -40,8 +40,7 @@ namespace UserDataAccess
             try
             {
                 connection.Open();
-                string result = InsertJob(connection, job);
-                return result;
+                return InsertJob(connection, job);
             }
             catch (Exception ex)
             {
@@ -65,21 +64,21 @@ namespace UserDataAccess
             {
                 columns.Append(StringUtil.FromBase64Text(""));
                 values.Append(StringUtil.FromBase64Text("QABKAG8AYgBJAEQALAA="));
-                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)job.JobID);
+                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), job.JobID);
                 index++;
             }
             if (!string.IsNullOrEmpty(job.JobName))
             {
                 columns.Append(StringUtil.FromBase64Text(""));
                 values.Append(StringUtil.FromBase64Text(""));
-                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), (object)job.JobName);
+                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), job.JobName);
                 index++;
             }
             if (!string.IsNullOrEmpty(job.SortNum))
             {
                 columns.Append(StringUtil.FromBase64Text("UwBvAHIAdABOAHUAbQAsAA=="));
                 values.Append(StringUtil.FromBase64Text(""));
-                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), (object)job.SortNum);
+                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), job.SortNum);
                 index++;
             }
             columns.Remove(columns.Length - 1, 1);
@@ -108,14 +107,14 @@ namespace UserDataAccess
             {
                 columns.Append(StringUtil.FromBase64Text(""));
                 values.Append(StringUtil.FromBase64Text("QABKAG8AYgBJAEQALAA="));
-                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)job.JobID);
+                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), job.JobID);
                 index++;
             }
             if (!String.IsNullOrEmpty(job.JobName))
             {
                 columns.Append(StringUtil.FromBase64Text(""));
                 values.Append(StringUtil.FromBase64Text(""));
-                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), (object)job.JobName);
+                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), job.JobName);
                 index++;
             }
             string sortNum = job.SortNum;
@@ -123,7 +122,7 @@ namespace UserDataAccess
             {
                 columns.Append(StringUtil.FromBase64Text("UwBvAHIAdABOAHUAbQAsAA=="));
                 values.Append(StringUtil.FromBase64Text(""));
-                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), (object)job.SortNum);
+                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), job.SortNum);
                 index++;
             }
 
@@ -149,8 +148,7 @@ namespace UserDataAccess
             try
             {
                 connection.Open();
-                string result = UpdateJob(connection, job);
-                return result;
+                return UpdateJob(connection, job);
             }
             catch (Exception ex)
             {
@@ -172,28 +170,28 @@ namespace UserDataAccess
             if (job.JobID != null)
             {
                 sql.Append(StringUtil.FromBase64Text("SgBvAGIASQBEAD0AQABKAG8AYgBJAEQALAA="));
-                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)job.JobID);
+                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), job.JobID);
                 index++;
             }
 
             if (job.JobName != null)
             {
                 sql.Append(StringUtil.FromBase64Text(""));
-                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), (object)job.JobName);
+                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), job.JobName);
                 index++;
             }
 
             if (job.SortNum != null)
             {
                 sql.Append(StringUtil.FromBase64Text("UwBvAHIAdABOAHUAbQA9AEAAUwBvAHIAdABOAHUAbQAsAA=="));
-                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), (object)job.SortNum);
+                parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), job.SortNum);
                 index++;
             }
 
             sql.Remove(sql.Length - 1, 1);
             sql.Append(StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA="));
             sql.Append(StringUtil.FromBase64Text("IABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARABIAGkAZABlAA=="));
-            parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), (object)job.JobIDHide);
+            parameters[index] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), job.JobIDHide);
             index++;
 
             int rows = SqlHelper.ExecuteNonQuery(connection, CommandType.Text, sql.ToString(), parameters);
@@ -214,25 +212,25 @@ namespace UserDataAccess
             if (job.JobID != null)
             {
                 sql.Append(StringUtil.FromBase64Text("SgBvAGIASQBEAD0AQABKAG8AYgBJAEQALAA="));
-                parameters[index++] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)job.JobID);
+                parameters[index++] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), job.JobID);
             }
 
             if (job.JobName != null)
             {
                 sql.Append(StringUtil.FromBase64Text(""));
-                parameters[index++] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), (object)job.JobName);
+                parameters[index++] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), job.JobName);
             }
 
             if (job.SortNum != null)
             {
                 sql.Append(StringUtil.FromBase64Text("UwBvAHIAdABOAHUAbQA9AEAAUwBvAHIAdABOAHUAbQAsAA=="));
-                parameters[index++] = new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), (object)job.SortNum);
+                parameters[index++] = new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), job.SortNum);
             }
 
             sql.Remove(sql.Length - 1, 1);
             sql.Append(StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA="));
             sql.Append(StringUtil.FromBase64Text("IABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARABIAGkAZABlAA=="));
-            parameters[index++] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), (object)job.JobIDHide);
+            parameters[index++] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), job.JobIDHide);
 
             int rows = SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, sql.ToString(), parameters);
             if (rows != 1)
@@ -244,9 +242,9 @@ namespace UserDataAccess
 
         public string RelinkJob(SqlTransaction transaction, string jobId, string oldJobId)
         {
-            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("IAAgACAAIAAgACAAIAAgACAAIAAgACAAIAAgACAAIAB1AHAAZABhAHQAZQAgAFMATgBQAF8AVAB5AHAAZQBkAFMAdABhAG4AZABhAHIAZAAgAHMAZQB0ACAASgBvAGIASQBEAD0AQABKAG8AYgBJAEQAIAB3AGgAZQByAGUAIABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARABIAGkAZABlAA=="), new SqlParameter[2] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId), new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), (object)oldJobId) });
-            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("IAAgACAAIAAgACAAIAAgACAAIAAgACAAIAAgACAAIAB1AHAAZABhAHQAZQAgAFMATgBSAGUAbABfAFUAcwBlAHIASQBuAEoAbwBiACAAcwBlAHQAIABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARAAgAHcAaABlAHIAZQAgAEoAbwBiAEkARAA9AEAASgBvAGIASQBEAEgAaQBkAGUA"), new SqlParameter[2] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId), new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), (object)oldJobId) });
-            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("IAAgACAAIAAgACAAIAAgACAAIAAgACAAIAAgACAAIAB1AHAAZABhAHQAZQAgAFMATgBSAGUAbABfAEoAbwBiAEoAbwBpAG4AUwB1AGIAagBlAGMAdAAgAHMAZQB0ACAASgBvAGIASQBEAD0AQABKAG8AYgBJAEQAIAB3AGgAZQByAGUAIABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARABIAGkAZABlAA=="), new SqlParameter[2] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId), new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), (object)oldJobId) });
+            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("IAAgACAAIAAgACAAIAAgACAAIAAgACAAIAAgACAAIAB1AHAAZABhAHQAZQAgAFMATgBQAF8AVAB5AHAAZQBkAFMAdABhAG4AZABhAHIAZAAgAHMAZQB0ACAASgBvAGIASQBEAD0AQABKAG8AYgBJAEQAIAB3AGgAZQByAGUAIABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARABIAGkAZABlAA=="), new SqlParameter[2] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId), new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), oldJobId) });
+            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("IAAgACAAIAAgACAAIAAgACAAIAAgACAAIAAgACAAIAB1AHAAZABhAHQAZQAgAFMATgBSAGUAbABfAFUAcwBlAHIASQBuAEoAbwBiACAAcwBlAHQAIABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARAAgAHcAaABlAHIAZQAgAEoAbwBiAEkARAA9AEAASgBvAGIASQBEAEgAaQBkAGUA"), new SqlParameter[2] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId), new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), oldJobId) });
+            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("IAAgACAAIAAgACAAIAAgACAAIAAgACAAIAAgACAAIAB1AHAAZABhAHQAZQAgAFMATgBSAGUAbABfAEoAbwBiAEoAbwBpAG4AUwB1AGIAagBlAGMAdAAgAHMAZQB0ACAASgBvAGIASQBEAD0AQABKAG8AYgBJAEQAIAB3AGgAZQByAGUAIABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARABIAGkAZABlAA=="), new SqlParameter[2] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId), new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), oldJobId) });
             return "";
         }
 
@@ -299,7 +297,7 @@ namespace UserDataAccess
             StringBuilder sql = new StringBuilder();
             SqlParameter[] parameters = new SqlParameter[1];
             sql.Append(StringUtil.FromBase64Text("IABhAG4AZAAgAEoAbwBiAEkARAA9AEAASgBvAGIASQBEACAA"));
-            parameters[0] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId);
+            parameters[0] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId);
 
             if (sql.Length > 1)
             {
@@ -315,7 +313,7 @@ namespace UserDataAccess
 
         #endregion
 
-        public string DeleteJobWithLinks(string jobId, string subjectIds)
+        public string ReplaceJobSubjects(string jobId, string subjectIds)
         {
             using (SqlConnection connection = SqlHelper.GetConnection())
             {
@@ -323,7 +321,7 @@ namespace UserDataAccess
                 SqlTransaction transaction = connection.BeginTransaction();
                 try
                 {
-                    string result = DeleteJobWithLinks(transaction, jobId, subjectIds, jobId);
+                    string result = ReplaceJobSubjects(transaction, jobId, subjectIds, jobId);
                     if (string.IsNullOrEmpty(result))
                     {
                         transaction.Commit();
@@ -348,11 +346,11 @@ namespace UserDataAccess
 
         public string DeleteJobSubjectLinks(SqlTransaction transaction, string jobId)
         {
-            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("ZABlAGwAZQB0AGUAIABTAE4AUgBlAGwAXwBKAG8AYgBKAG8AaQBuAFMAdQBiAGoAZQBjAHQAIAB3AGgAZQByAGUAIABKAG8AYgBJAEQAPQA=") + "@JobID", new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId) });
+            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("ZABlAGwAZQB0AGUAIABTAE4AUgBlAGwAXwBKAG8AYgBKAG8AaQBuAFMAdQBiAGoAZQBjAHQAIAB3AGgAZQByAGUAIABKAG8AYgBJAEQAPQA=") + "@JobID", new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId) });
             return "";
         }
 
-        public string DeleteJobWithLinks(SqlTransaction transaction, string jobId, string subjectIds, string oldJobId)
+        public string ReplaceJobSubjects(SqlTransaction transaction, string jobId, string subjectIds, string oldJobId)
         {
             string result = DeleteJobSubjectLinks(transaction, oldJobId);
             if (!String.IsNullOrEmpty(result))
@@ -370,8 +368,8 @@ namespace UserDataAccess
             string[] subjects = subjectIds.Split(separators);
             string sql = StringUtil.FromBase64Text("aQBuAHMAZQByAHQAIABpAG4AdABvACAAUwBOAFIAZQBsAF8ASgBvAGIASgBvAGkAbgBTAHUAYgBqAGUAYwB0ACgASgBvAGIASQBEACwAUwB1AGIAagBlAGMAdABJAEQAKQB2AGEAbAB1AGUAcwAoAEAASgBvAGIASQBEACwAQABTAHUAYgBqAGUAYwB0AEkARAApAA==");
             SqlParameter[] parameters = new SqlParameter[2];
-            parameters[0] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId);
-            parameters[1] = new SqlParameter(StringUtil.FromBase64Text("QABTAHUAYgBqAGUAYwB0AEkARAA="), (object)jobId);
+            parameters[0] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId);
+            parameters[1] = new SqlParameter(StringUtil.FromBase64Text("QABTAHUAYgBqAGUAYwB0AEkARAA="), jobId);
 
             for (int i = 0; i < subjects.Length; i++)
             {
@@ -404,7 +402,7 @@ namespace UserDataAccess
                 sql.Append(StringUtil.FromBase64Text("KABzAHQAYQB0AGUAaQBkACAAJgAgAA==") + delta + StringUtil.FromBase64Text("KQA8AD4A") + delta);
             }
             sql.Append(StringUtil.FromBase64Text("IABhAG4AZAAgAEoAbwBiAEkARAA9AEAASgBvAGIASQBEAA=="));
-            parameters[0] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId);
+            parameters[0] = new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId);
             SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, sql.ToString(), parameters);
             return "";
         }
@@ -416,7 +414,7 @@ namespace UserDataAccess
         public Models.JobQuery LoadJob(string jobId)
         {
             string sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABKAG8AYgBJAEQALABKAG8AYgBOAGEAbQBlACwAUwBvAHIAdABOAHUAbQAgAGYAcgBvAG0AIABTAE4ARABfAEoAbwBiACAAagBiACAAdwBoAGUAcgBlACAAagBvAGIASQBEAD0AQABKAG8AYgBJAEQA");
-            SqlParameter[] parameters = new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId) };
+            SqlParameter[] parameters = new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId) };
             Models.JobQuery job = new Models.JobQuery();
             SqlDataReader reader = null;
             try
@@ -446,7 +444,7 @@ namespace UserDataAccess
         public JobQuery LoadJob(SqlTransaction transaction, string jobId)
         {
             string sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABKAG8AYgBJAEQALABKAG8AYgBOAGEAbQBlACwAUwBvAHIAdABOAHUAbQAgAGYAcgBvAG0AIABTAE4ARABfAEoAbwBiACAAagBiACAAdwBoAGUAcgBlACAAagBvAGIASQBEAD0AQABKAG8AYgBJAEQA");
-            SqlParameter[] parameters = new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId) };
+            SqlParameter[] parameters = new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId) };
 
             SqlDataReader reader = null;
             JobQuery job = new JobQuery();
@@ -472,20 +470,20 @@ namespace UserDataAccess
         #endregion
 
         #region 获取job数量
-        public string ExecuteScalarWhere(string whereClause, SqlParameter[] parameters)
+        public string CountJobs(string whereClause, SqlParameter[] parameters)
         {
             return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("") + (string.IsNullOrEmpty(whereClause) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereClause), parameters).ToString();
         }
-        public string ExecuteScalarWhere(SqlTransaction transaction, string whereClause, SqlParameter[] parameters)
+        public string CountJobs(SqlTransaction transaction, string whereClause, SqlParameter[] parameters)
         {
             return SqlHelper.ExecuteScalar(transaction, CommandType.Text, StringUtil.FromBase64Text("") + (string.IsNullOrEmpty(whereClause) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereClause), parameters).ToString();
         }
 
-        public string ExecuteScalarWhere(string whereClause)
+        public string CountJobs(string whereClause)
         {
             return SqlHelper.ExecuteScalar(SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("") + (string.IsNullOrEmpty(whereClause) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereClause)).ToString();
         }
-        public string ExecuteScalarWhere(SqlTransaction transaction, string whereClause)
+        public string CountJobs(SqlTransaction transaction, string whereClause)
         {
             return SqlHelper.ExecuteScalar(transaction, CommandType.Text, StringUtil.FromBase64Text("") + (string.IsNullOrEmpty(whereClause) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereClause)).ToString();
         }
@@ -557,7 +555,7 @@ namespace UserDataAccess
         public string GetSubjectNames(string jobId)
         {
             string sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABTAHUAYgBqAGUAYwB0AEkARAAgAGYAcgBvAG0AIABTAE4AUgBlAGwAXwBKAG8AYgBKAG8AaQBuAFMAdQBiAGoAZQBjAHQAIABzAGcAIAB3AGgAZQByAGUAIABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARAA=");
-            SqlParameter[] parameters = new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId) };
+            SqlParameter[] parameters = new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId) };
             SqlDataReader reader = null;
             try
             {
@@ -590,27 +588,27 @@ namespace UserDataAccess
 
         public string ClearUserJobLinks(SqlTransaction transaction, string jobId)
         {
-            if (SqlHelper.ExecuteScalar(transaction, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBUAHkAcABlAGQAUwB0AGEAbgBkAGEAcgBkACAAdABzACAAdwBoAGUAcgBlACAASgBvAGIASQBEAD0AQABKAG8AYgBJAEQA"), new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId) }).ToString() != StringUtil.FromBase64Text("MAA="))
+            if (SqlHelper.ExecuteScalar(transaction, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFAAXwBUAHkAcABlAGQAUwB0AGEAbgBkAGEAcgBkACAAdABzACAAdwBoAGUAcgBlACAASgBvAGIASQBEAD0AQABKAG8AYgBJAEQA"), new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId) }).ToString() != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
             }
-            if (SqlHelper.ExecuteScalar(transaction, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFIAZQBsAF8ASgBvAGIASgBvAGkAbgBTAHUAYgBqAGUAYwB0ACAAcgBmAHMAIAB3AGgAZQByAGUAIABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARAA="), new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId) }).ToString() != StringUtil.FromBase64Text("MAA="))
+            if (SqlHelper.ExecuteScalar(transaction, CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABjAG8AdQBuAHQAKAAqACkAIABmAHIAbwBtACAAUwBOAFIAZQBsAF8ASgBvAGIASgBvAGkAbgBTAHUAYgBqAGUAYwB0ACAAcgBmAHMAIAB3AGgAZQByAGUAIABKAG8AYgBJAEQAPQBAAEoAbwBiAEkARAA="), new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId) }).ToString() != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
             }
-            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("ZABlAGwAZQB0AGUAIABTAE4AUgBlAGwAXwBVAHMAZQByAEkAbgBKAG8AYgAgAHcAaABlAHIAZQAgAEoAbwBiAEkARAA9AEAASgBvAGIASQBEAA=="), new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), (object)jobId) });
+            SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("ZABlAGwAZQB0AGUAIABTAE4AUgBlAGwAXwBVAHMAZQByAEkAbgBKAG8AYgAgAHcAaABlAHIAZQAgAEoAbwBiAEkARAA9AEAASgBvAGIASQBEAA=="), new SqlParameter[] { new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), jobId) });
             return "";
         }
 
         public string ValidateJob(JobQuery job)
         {
-            if (ExecuteScalarWhere(StringUtil.FromBase64Text("SgBvAGIASQBEAD0AQABKAG8AYgBJAEQA"), new SqlParameter[] {
+            if (CountJobs(StringUtil.FromBase64Text("SgBvAGIASQBEAD0AQABKAG8AYgBJAEQA"), new SqlParameter[] {
                 new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), System.Data.SqlDbType.Int, 32) { Value = job.JobID } }) != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
             }
 
-            if (ExecuteScalarWhere(StringUtil.FromBase64Text(""), new SqlParameter[] {
+            if (CountJobs(StringUtil.FromBase64Text(""), new SqlParameter[] {
                 new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), System.Data.SqlDbType.VarChar, 32) { Value = job.JobName } }) != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
@@ -621,7 +619,7 @@ namespace UserDataAccess
                 return "";
             }
 
-            if (ExecuteScalarWhere(StringUtil.FromBase64Text("UwBvAHIAdABOAHUAbQA9AEAAUwBvAHIAdABOAHUAbQA="), new SqlParameter[] {
+            if (CountJobs(StringUtil.FromBase64Text("UwBvAHIAdABOAHUAbQA9AEAAUwBvAHIAdABOAHUAbQA="), new SqlParameter[] {
                 new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), System.Data.SqlDbType.Int, 32) { Value = job.SortNum } }) != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
@@ -635,7 +633,7 @@ namespace UserDataAccess
             SqlParameter[] parameters = new SqlParameter[] {
                 new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQA"), System.Data.SqlDbType.Int, 32) { Value = job.JobID },
                 new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), System.Data.SqlDbType.Int, 32) { Value = job.JobIDHide } };
-            if (ExecuteScalarWhere(idWhere, parameters) != StringUtil.FromBase64Text("MAA="))
+            if (CountJobs(idWhere, parameters) != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
             }
@@ -643,7 +641,7 @@ namespace UserDataAccess
             parameters = new SqlParameter[] {
                 new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBOAGEAbQBlAA=="), System.Data.SqlDbType.VarChar, 32) { Value = job.JobName },
                 new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), System.Data.SqlDbType.Int, 32) { Value = job.JobIDHide } };
-            if (ExecuteScalarWhere(StringUtil.FromBase64Text(""), parameters) != StringUtil.FromBase64Text("MAA="))
+            if (CountJobs(StringUtil.FromBase64Text(""), parameters) != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
             }
@@ -658,7 +656,7 @@ namespace UserDataAccess
             parameters = new SqlParameter[] {
                 new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), System.Data.SqlDbType.Int, 32) { Value = job.SortNum },
                 new SqlParameter(StringUtil.FromBase64Text("QABKAG8AYgBJAEQASABpAGQAZQA="), System.Data.SqlDbType.Int, 32) { Value = job.JobIDHide } };
-            if (ExecuteScalarWhere(sortWhere, parameters) != StringUtil.FromBase64Text("MAA=")) //验证SortNum是否重复
+            if (CountJobs(sortWhere, parameters) != StringUtil.FromBase64Text("MAA=")) //验证SortNum是否重复
             {
                 return StringUtil.FromBase64Text("");
             }
@@ -666,23 +664,23 @@ namespace UserDataAccess
         }
 
         #region The names ExamMarking.DatabaseGateway11 calls these members by
-        public string GetConnectionString() { return RunScalarCommand(); }
-        public string GenerateId() { return GetNextSortNum(); }
-        public string Validate(JobQuery job) { return ValidateJob(job); }
+        public string GetNewId() { return GetNextJobId(); }
+        public string GetNextSortNumber() { return GetNextSortNum(); }
+        public string ValidateInsert(JobQuery job) { return ValidateJob(job); }
         public string ValidateUpdate(JobQuery job) { return CheckJobDuplicate(job); }
-        public string ExecuteInTransaction(SqlTransaction transaction, JobQuery job) { return InsertJob(transaction, job); }
-        public string ExecuteWithCommit(SqlTransaction transaction, JobQuery job) { return UpdateJob(transaction, job); }
-        public string ExecuteCommand(SqlTransaction transaction, string jobId, string subjectIds, string oldJobId) { return DeleteJobWithLinks(transaction, jobId, subjectIds, oldJobId); }
-        public string ExecuteCommand(string jobId, string subjectIds) { return DeleteJobWithLinks(jobId, subjectIds); }
-        public string TransferItems(SqlTransaction transaction, string jobId, string oldJobId) { return RelinkJob(transaction, jobId, oldJobId); }
-        public string ResolveName(string jobId) { return DeleteJob(jobId); }
-        public string ExecuteBatch(SqlTransaction transaction, string jobId, string stateDelta) { return AdjustJobState(transaction, jobId, stateDelta); }
-        public Models.JobQuery BuildRequest(string jobId) { return LoadJob(jobId); }
-        public string ExecuteScalar(string whereClause, SqlParameter[] parameters) { return ExecuteScalarWhere(whereClause, parameters); }
+        public string Insert(SqlTransaction transaction, JobQuery job) { return InsertJob(transaction, job); }
+        public string Update(SqlTransaction transaction, JobQuery job) { return UpdateJob(transaction, job); }
+        public string ReplaceSubjects(SqlTransaction transaction, string jobId, string subjectIds, string oldJobId) { return ReplaceJobSubjects(transaction, jobId, subjectIds, oldJobId); }
+        public string ReplaceSubjects(string jobId, string subjectIds) { return ReplaceJobSubjects(jobId, subjectIds); }
+        public string UpdateIdReferences(SqlTransaction transaction, string jobId, string oldJobId) { return RelinkJob(transaction, jobId, oldJobId); }
+        public string Delete(string jobId) { return DeleteJob(jobId); }
+        public string UpdateState(SqlTransaction transaction, string jobId, string stateDelta) { return AdjustJobState(transaction, jobId, stateDelta); }
+        public Models.JobQuery Load(string jobId) { return LoadJob(jobId); }
+        public string Count(string whereClause, SqlParameter[] parameters) { return CountJobs(whereClause, parameters); }
         public DataSet QueryDataSet(string fields, string tables, string whereClause, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, App.Data2.Level level) { return FillDataSet(fields, tables, whereClause, parameters, pageIndex, pageSize, orderBy, level); }
         public DataSet QueryDataSet(string fields, string tables, string whereClause, SqlParameter[] parameters) { return FillDataSet(fields, tables, whereClause, parameters); }
         public DataSet QueryPagedDataSetFiltered(string fields, string tables, string whereClause, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy) { return FillPagedDataSet(fields, tables, whereClause, parameters, pageIndex, pageSize, orderBy); }
-        public string ReadValue(string jobId) { return GetSubjectNames(jobId); }
+        public string GetJobSubjects(string jobId) { return GetSubjectNames(jobId); }
         #endregion
     }
 }

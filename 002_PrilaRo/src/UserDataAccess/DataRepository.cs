@@ -11,55 +11,55 @@ namespace UserDataAccess
     /// </summary>
     public class DataRepository : global::DataAccess2.SubjectUserDao
     {
-        public string GetConnectionString()
+        public string GetNextSortNumber()
         {
-            return this.GetNextSortNumber();
+            return base.GetNextSortNumber();
         }
 
         /// <summary>Before adding.</summary>
-        public string ValidateCommand(Models.DataRequest2 request)
+        public string ValidateInsert(Models.DataRequest2 request)
         {
-            return this.ValidateInsert(ToRecord(request));
+            return base.ValidateInsert(ToRecord(request));
         }
 
         /// <summary>Adds the row on the open connection.</summary>
-        public string ExecuteCommand(SqlConnection connection, Models.DataRequest2 request)
+        public string Insert(SqlConnection connection, Models.DataRequest2 request)
         {
-            return this.Insert(connection, ToRecord(request));
+            return base.Insert(connection, ToRecord(request));
         }
 
         /// <summary>Before changing.</summary>
-        public string ValidateTransaction(Models.DataRequest2 request)
+        public string ValidateUpdate(Models.DataRequest2 request)
         {
-            return this.ValidateUpdate(ToRecord(request));
+            return base.ValidateUpdate(ToRecord(request));
         }
 
         /// <summary>Changes the row whose id was TargetPosition.</summary>
-        public string ExecuteInTransaction(SqlTransaction transaction, Models.DataRequest2 request)
+        public string Update(SqlTransaction transaction, Models.DataRequest2 request)
         {
-            return this.Update(transaction, ToRecord(request));
+            return base.Update(transaction, ToRecord(request));
         }
 
         /// <summary>After a row's id changed.</summary>
-        public string MovePosition(SqlTransaction transaction, string id, string value)
+        public string UpdateIdReferences(SqlTransaction transaction, string id, string value)
         {
-            return this.ChangeIdReferences(transaction, id, value);
+            return base.ChangeIdReferences(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>
-        public string CheckIdentifier(string id)
+        public string Delete(string id)
         {
-            return this.Delete(id);
+            return base.Delete(id);
         }
 
-        public string RunSplitBatch(SqlTransaction transaction, string id, string state)
+        public string UpdateState(SqlTransaction transaction, string id, string state)
         {
-            return this.UpdateState(transaction, id, state);
+            return base.UpdateState(transaction, id, state);
         }
 
-        public Models.DataRequest2 CreateRequest(string id)
+        public Models.DataRequest2 Load(string id)
         {
-            Models2.AddressTriple record = this.Load(id);
+            Models2.AddressTriple record = base.Load(id);
             Models.DataRequest2 request = new Models.DataRequest2();
             request.OriginalPosition = record.Name;
             request.TargetPosition = record.OriginalName;
@@ -68,19 +68,19 @@ namespace UserDataAccess
         }
 
         /// <summary>The count of rows that match the condition.</summary>
-        public string ExecuteScalar(string where, SqlParameter[] parameters)
+        public string Count(string where, SqlParameter[] parameters)
         {
-            return this.Count(where, parameters);
+            return base.Count(where, parameters);
         }
 
         public DataSet GetDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)
         {
-            return this.GetPagedDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
+            return base.GetPagedDataSet(fields, tables, where, parameters, pageIndex, pageSize, orderBy, (App.Data.LevelState)level);
         }
 
         public DataSet GetFilteredDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy)
         {
-            return this.GetPagedDataSetBuilt(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
+            return base.GetPagedDataSetBuilt(fields, tables, where, parameters, pageIndex, pageSize, orderBy);
         }
 
         private static Models2.AddressTriple ToRecord(Models.DataRequest2 request)

@@ -48,8 +48,7 @@ namespace UserDataAccess
             try
             {
                 conn.Open();
-                string result = AddUserToGroup(conn, userGroup);
-                return result;
+                return AddUserToGroup(conn, userGroup);
             }
             catch (Exception ex) 
             {
@@ -151,14 +150,13 @@ namespace UserDataAccess
         /// </summary>
         /// <param name="userGroup"></param>
         /// <returns>返回操作结果</returns>
-        public string SaveUserGroup(Models2.CommandRequest3 userGroup)
+        public string UpdateUserGroup(Models2.CommandRequest3 userGroup)
         {
             System.Data.SqlClient.SqlConnection conn = App.Data2.SqlHelper.GetConnection();
             try
             {
                 conn.Open();
-                string result = SaveUserGroup(conn, userGroup);
-                return result;
+                return UpdateUserGroup(conn, userGroup);
             }
             catch (Exception ex) {
                 return ex.Message;
@@ -174,7 +172,7 @@ namespace UserDataAccess
         /// <param name="connection"></param>
         /// <param name="userGroup"></param>
         /// <returns>返回操作结果</returns>
-        public string SaveUserGroup(SqlConnection connection, Models2.CommandRequest3 userGroup)
+        public string UpdateUserGroup(SqlConnection connection, Models2.CommandRequest3 userGroup)
         {
             StringBuilder sql = new StringBuilder();
             System.Data.SqlClient.SqlParameter[] parameters = new System.Data.SqlClient.SqlParameter[4];
@@ -211,7 +209,7 @@ namespace UserDataAccess
         /// <param name="transaction"></param>
         /// <param name="userGroup"></param>
         /// <returns>返回操作结果</returns>
-        public string SaveUserGroup(SqlTransaction transaction, Models2.CommandRequest3 userGroup)
+        public string UpdateUserGroup(SqlTransaction transaction, Models2.CommandRequest3 userGroup)
         {
             StringBuilder sql = new StringBuilder();
             System.Data.SqlClient.SqlParameter[] parameters = new System.Data.SqlClient.SqlParameter[4];
@@ -244,11 +242,11 @@ namespace UserDataAccess
         }
             
         /// <summary>
-        /// SNRel_UserInGroup_DELETE
+        /// After a row's id changed: nothing else keeps it, so nothing follows.
         /// </summary>
         /// <param name="id">Id</param>
         /// <returns>返回操作结果</returns>
-        public string RemoveUserGroup(SqlTransaction transaction, string id, string value)
+        public string UpdateGroupIdReferences(SqlTransaction transaction, string id, string value)
         {
             return "";
         }
@@ -415,7 +413,7 @@ namespace UserDataAccess
         /// <param name="where"></param>
         /// <param name="parameters"></param>
         /// <returns></returns>
-        public string GetScalarByWhere(string where, System.Data.SqlClient.SqlParameter[] parameters)
+        public string CountUserGroups(string where, System.Data.SqlClient.SqlParameter[] parameters)
         {
             return App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("")+(string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where), parameters).ToString();
         }
@@ -426,7 +424,7 @@ namespace UserDataAccess
         /// <param name="where"></param>
         /// <param name="parameters"></param>
         /// <returns></returns>
-        public string GetScalarByWhere(SqlTransaction transaction, string where, System.Data.SqlClient.SqlParameter[] parameters)
+        public string CountUserGroups(SqlTransaction transaction, string where, System.Data.SqlClient.SqlParameter[] parameters)
         {
             return App.Data2.SqlHelper.ExecuteScalar(transaction, CommandType.Text, StringUtil.FromBase64Text("") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where), parameters).ToString();
         }
@@ -436,7 +434,7 @@ namespace UserDataAccess
         /// </summary>
         /// <param name="where"></param>
         /// <returns></returns>
-        public string GetScalarByWhere(string where)
+        public string CountUserGroups(string where)
         {
             return App.Data2.SqlHelper.ExecuteScalar(App.Data2.SqlHelper.GetConnectionString(), CommandType.Text, StringUtil.FromBase64Text("") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where)).ToString();
         }
@@ -446,7 +444,7 @@ namespace UserDataAccess
         /// </summary>
         /// <param name="where"></param>
         /// <returns></returns>
-        public string GetScalarByWhere(SqlTransaction transaction, string where)
+        public string CountUserGroups(SqlTransaction transaction, string where)
         {
             return App.Data2.SqlHelper.ExecuteScalar(transaction, CommandType.Text, StringUtil.FromBase64Text("") + (string.IsNullOrEmpty(where) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + where)).ToString();
         }
@@ -615,7 +613,7 @@ namespace UserDataAccess
             System.Data.SqlClient.SqlParameter[] sps = new System.Data.SqlClient.SqlParameter[1];
             string paramName = StringUtil.FromBase64Text("QABJAEQA");
             sps[0] = new System.Data.SqlClient.SqlParameter(paramName, System.Data.SqlDbType.BigInt, 32); sps[0].Value = userGroup.ID;
-            if (GetScalarByWhere(where, sps) != StringUtil.FromBase64Text("MAA="))
+            if (CountUserGroups(where, sps) != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
             }
@@ -627,7 +625,7 @@ namespace UserDataAccess
             string where = StringUtil.FromBase64Text("SQBEAD0AQABJAEQAIABhAG4AZAAgAEkARAA8AD4AQABJAEQASABpAGQAZQA=");
             System.Data.SqlClient.SqlParameter[] sps = new System.Data.SqlClient.SqlParameter[2];
             sps[0] = new System.Data.SqlClient.SqlParameter(StringUtil.FromBase64Text("QABJAEQA"), System.Data.SqlDbType.BigInt, 32); sps[0].Value = userGroup.ID; sps[1] = new System.Data.SqlClient.SqlParameter(StringUtil.FromBase64Text("QABJAEQASABpAGQAZQA="), System.Data.SqlDbType.BigInt, 32); sps[1].Value = userGroup.IDHide;
-            if (GetScalarByWhere(where, sps) != StringUtil.FromBase64Text("MAA="))
+            if (CountUserGroups(where, sps) != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
             }

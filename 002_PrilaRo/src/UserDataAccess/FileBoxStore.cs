@@ -34,8 +34,7 @@ namespace UserDataAccess {
             try
             {
                 conn.Open();
-                string result = this.InsertFileBox(conn, fileBox);
-                return result;
+                return this.InsertFileBox(conn, fileBox);
             }
             catch (Exception ee)
             {
@@ -200,8 +199,7 @@ namespace UserDataAccess {
             try
             {
                 conn.Open();
-                string result = this.UpdateFileBox(conn, fileBox);
-                return result;
+                return this.UpdateFileBox(conn, fileBox);
             }
             catch (Exception ee)
             {
@@ -341,7 +339,7 @@ namespace UserDataAccess {
             return "";
         }
 
-        public string ResolveFileBoxId(SqlTransaction transaction, string fileBoxId, string hiddenId)
+        public string UpdateIdReferences(SqlTransaction transaction, string fileBoxId, string hiddenId)
         {
             bool tooLong = (fileBoxId.Length > 8);
             if (tooLong)
@@ -356,7 +354,7 @@ namespace UserDataAccess {
             {
                 string childId = dt.Rows[i][0].ToString();
                 string newChildId = fileBoxId + childId.Substring(childId.Length - 2, 2);
-                string childResult = this.ResolveFileBoxId(transaction, newChildId, childId);
+                string childResult = this.UpdateIdReferences(transaction, newChildId, childId);
                 if (!string.IsNullOrEmpty(childResult))
                 {
                    return childResult;
@@ -439,7 +437,7 @@ namespace UserDataAccess {
             return "";
         }
 
-        public string ReorderFileBox(string fileBoxId, string userIds)
+        public string ReplaceEditors(string fileBoxId, string userIds)
         {
             using (SqlConnection conn = SqlHelper.GetConnection())
             {
@@ -448,7 +446,7 @@ namespace UserDataAccess {
                 SqlTransaction transaction = conn.BeginTransaction();
                 try
                 {
-                    string result = this.ReorderFileBoxInTransaction(transaction, fileBoxId, userIds, fileBoxId);
+                    string result = this.ReplaceEditors(transaction, fileBoxId, userIds, fileBoxId);
                     if (string.IsNullOrEmpty(result))
                     {
                         transaction.Commit();
@@ -477,7 +475,7 @@ namespace UserDataAccess {
             return "";
         }
 
-        public string ReorderFileBoxInTransaction(SqlTransaction transaction, string fileBoxId, string userIds, string targetId)
+        public string ReplaceEditors(SqlTransaction transaction, string fileBoxId, string userIds, string targetId)
         {
             string result = this.ExecuteStatement2(transaction, targetId);
             if (!string.IsNullOrEmpty(result))
@@ -502,7 +500,7 @@ namespace UserDataAccess {
             return "";
         }
 
-        public string ReorderFileBoxInNewTransaction(string fileBoxId, string userIds)
+        public string ReplaceViewers(string fileBoxId, string userIds)
         {
             using (SqlConnection conn = SqlHelper.GetConnection())
             {
@@ -511,7 +509,7 @@ namespace UserDataAccess {
                 SqlTransaction transaction = conn.BeginTransaction();
                 try
                 {
-                    string result = this.ReorderFileBoxSteps(transaction, fileBoxId, userIds, fileBoxId);
+                    string result = this.ReplaceViewers(transaction, fileBoxId, userIds, fileBoxId);
                     if (string.IsNullOrEmpty(result))
                     {
                         transaction.Commit();
@@ -540,7 +538,7 @@ namespace UserDataAccess {
             return "";
         }
 
-        public string ReorderFileBoxSteps(SqlTransaction transaction, string fileBoxId, string userIds, string targetId)
+        public string ReplaceViewers(SqlTransaction transaction, string fileBoxId, string userIds, string targetId)
         {
             string result = this.ExecuteStatement(transaction, targetId);
             if (!string.IsNullOrEmpty(result))
@@ -649,7 +647,7 @@ namespace UserDataAccess {
             return fileBox;
         }
 
-        public string QueryScalar(string whereClause, SqlParameter[] parameters)
+        public string Count(string whereClause, SqlParameter[] parameters)
         {
             string conn = SqlHelper.GetConnectionString();
             string sql = StringUtil.FromBase64Text("");
@@ -663,7 +661,7 @@ namespace UserDataAccess {
             return result.ToString();
         }
 
-        public string QueryScalar(SqlTransaction transaction, string whereClause, SqlParameter[] parameters)
+        public string Count(SqlTransaction transaction, string whereClause, SqlParameter[] parameters)
         {
             SqlTransaction conn = transaction;
             string sql = StringUtil.FromBase64Text("");
@@ -676,7 +674,7 @@ namespace UserDataAccess {
             return result.ToString();
         }
 
-        public string QueryScalar(string whereClause)
+        public string Count(string whereClause)
         {
             string conn = SqlHelper.GetConnectionString();
             string sql = StringUtil.FromBase64Text("");
@@ -689,7 +687,7 @@ namespace UserDataAccess {
             return result.ToString();
         }
 
-        public string QueryScalar(SqlTransaction transaction, string whereClause)
+        public string Count(SqlTransaction transaction, string whereClause)
         {
             SqlTransaction conn = transaction;
             string sql = StringUtil.FromBase64Text("");
@@ -713,36 +711,31 @@ namespace UserDataAccess {
             sqls[2] = StringUtil.FromBase64Text("IABmAHIAbwBtACAA");
             sqls[3] = tableName;
             sqls[4] = string.IsNullOrEmpty(whereClause) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereClause;
-            SqlDataReader result = SqlHelper.ExecuteReader(conn, CommandType.Text, string.Concat(sqls), parameters);
-            return result;
+            return SqlHelper.ExecuteReader(conn, CommandType.Text, string.Concat(sqls), parameters);
         }
 
         public SqlDataReader QueryReader(string sql, SqlParameter[] parameters)
         {
             string conn = SqlHelper.GetConnectionString();
-            SqlDataReader result = SqlHelper.ExecuteReader(conn, CommandType.Text, sql, parameters);
-            return result;
+            return SqlHelper.ExecuteReader(conn, CommandType.Text, sql, parameters);
         }
 
         public SqlDataReader QueryReader(string sql)
         {
             string conn = SqlHelper.GetConnectionString();
-            SqlDataReader result = SqlHelper.ExecuteReader(conn, CommandType.Text, sql);
-            return result;
+            return SqlHelper.ExecuteReader(conn, CommandType.Text, sql);
         }
 
         public Object QueryScalarObject(string sql, SqlParameter[] parameters)
         {
             string conn = SqlHelper.GetConnectionString();
-            Object result = SqlHelper.ExecuteScalar(conn, CommandType.Text, sql, parameters);
-            return result;
+            return SqlHelper.ExecuteScalar(conn, CommandType.Text, sql, parameters);
         }
 
         public Object QueryScalarObject(string sql)
         {
             string conn = SqlHelper.GetConnectionString();
-            Object result = SqlHelper.ExecuteScalar(conn, CommandType.Text, sql);
-            return result;
+            return SqlHelper.ExecuteScalar(conn, CommandType.Text, sql);
         }
 
         public DataSet QueryDataSet(string fields, string tableName, string whereClause, SqlParameter[] parameters, int pageIndex, int pageSize, string sortExpress, Level level)
@@ -771,22 +764,19 @@ namespace UserDataAccess {
             sqls[2] = StringUtil.FromBase64Text("IABmAHIAbwBtACAA");
             sqls[3] = tableName;
             sqls[4] = string.IsNullOrEmpty(whereClause) ? "" : StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + whereClause;
-            var result = SqlHelper.ExecuteDataset(conn, CommandType.Text, string.Concat(sqls), parameters);
-            return result;
+            return SqlHelper.ExecuteDataset(conn, CommandType.Text, string.Concat(sqls), parameters);
         }
 
         public DataSet QueryDataSet(string sql, SqlParameter[] parameters)
         {
             string conn = SqlHelper.GetConnectionString();
-            DataSet result = SqlHelper.ExecuteDataset(conn, CommandType.Text, sql, parameters);
-            return result;
+            return SqlHelper.ExecuteDataset(conn, CommandType.Text, sql, parameters);
         }
 
         public DataSet QueryDataSet(SqlTransaction transaction, string sql, SqlParameter[] parameters)
         {
             SqlTransaction conn = transaction;
-            DataSet result = SqlHelper.ExecuteDataset(conn, CommandType.Text, sql, parameters);
-            return result;
+            return SqlHelper.ExecuteDataset(conn, CommandType.Text, sql, parameters);
         }
 
         public System.Data.DataSet QueryDataSetBySort(string fields, string tableName, string whereClause, SqlParameter[] parameters, int pageIndex, int pageSize, string sortExpress)
@@ -797,7 +787,7 @@ namespace UserDataAccess {
             return this.QueryDataSet(searchSql, parameters);
         }
 
-        public string GetUserIdsForFileBox(string fileBoxId)
+        public string GetEditorIds(string fileBoxId)
         {
             string sql = StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABVAHMAZQByAEkARAAgAGYAcgBvAG0AIABTAE4AUgBlAGwAXwBGAGkAbABlAEIAbwB4AEUAZABpAHQAVQBzAGUAcgAgAHMAZwAgAHcAaABlAHIAZQAgAEYAaQBsAGUAQgBvAHgASQBEAD0AQABGAGkAbABlAEIAbwB4AEkARAA=");
             SqlParameter[] parameters = new SqlParameter[1];
@@ -831,7 +821,7 @@ namespace UserDataAccess {
             }
         }
 
-        public string GetUserIdsText(string fileBoxId)
+        public string GetViewerIds(string fileBoxId)
         {
             string sql = StringUtil.FromBase64Text("");
             SqlParameter[] parameters = new SqlParameter[1];
@@ -883,14 +873,14 @@ namespace UserDataAccess {
             return "";
         }
 
-        public string UpdateSortNum(Models.FileBoxRecord fileBox)
+        public string ValidateInsert(Models.FileBoxRecord fileBox)
         {
             string sql = StringUtil.FromBase64Text("");
             SqlParameter[] param = new SqlParameter[1];
             SqlParameter fileBoxIdParameter = new SqlParameter(StringUtil.FromBase64Text("QABGAGkAbABlAEIAbwB4AEkARAA="), SqlDbType.Int, 32);
             fileBoxIdParameter.Value = fileBox.FileBoxID;
             param[0] = fileBoxIdParameter;
-            bool isok = this.QueryScalar(sql, param) == StringUtil.FromBase64Text("MAA=");
+            bool isok = this.Count(sql, param) == StringUtil.FromBase64Text("MAA=");
             if (!isok)
             {
                 return StringUtil.FromBase64Text("");
@@ -902,7 +892,7 @@ namespace UserDataAccess {
                 SqlParameter sortNumParameter = new SqlParameter(StringUtil.FromBase64Text("QABTAG8AcgB0AE4AdQBtAA=="), SqlDbType.Int, 32);
                 sortNumParameter.Value = fileBox.SortNum;
                 param[0] = sortNumParameter;
-                isok = this.QueryScalar(sql, param) == StringUtil.FromBase64Text("MAA=");
+                isok = this.Count(sql, param) == StringUtil.FromBase64Text("MAA=");
                 if (!isok)
                 {
                     return StringUtil.FromBase64Text("");
@@ -911,7 +901,7 @@ namespace UserDataAccess {
             return "";
         }
 
-        public string ValidateFileBox(Models.FileBoxRecord fileBox)
+        public string ValidateUpdate(Models.FileBoxRecord fileBox)
         {
             string sql = StringUtil.FromBase64Text("RgBpAGwAZQBCAG8AeABJAEQAPQBAAEYAaQBsAGUAQgBvAHgASQBEACAAYQBuAGQAIABGAGkAbABlAEIAbwB4AEkARAA8AD4AQABGAGkAbABlAEIAbwB4AEkARABIAGkAZABlAA==");
             SqlParameter[] param = new SqlParameter[2];
@@ -922,7 +912,7 @@ namespace UserDataAccess {
             SqlParameter hideParameter = new SqlParameter(StringUtil.FromBase64Text("QABGAGkAbABlAEIAbwB4AEkARABIAGkAZABlAA=="), SqlDbType.Int, 32);
             hideParameter.Value = fileBox.FileBoxIDHide;
             param[1] = hideParameter;
-            if (this.QueryScalar(sql, param) != StringUtil.FromBase64Text("MAA="))
+            if (this.Count(sql, param) != StringUtil.FromBase64Text("MAA="))
             {
                 return StringUtil.FromBase64Text("");
             }
@@ -937,7 +927,7 @@ namespace UserDataAccess {
                 SqlParameter sortHideParameter = new SqlParameter(StringUtil.FromBase64Text("QABGAGkAbABlAEIAbwB4AEkARABIAGkAZABlAA=="), SqlDbType.Int, 32);
                 sortHideParameter.Value = fileBox.FileBoxIDHide;
                 param[1] = sortHideParameter;
-                if (this.QueryScalar(sql, param) != StringUtil.FromBase64Text("MAA="))
+                if (this.Count(sql, param) != StringUtil.FromBase64Text("MAA="))
                 {
                     return StringUtil.FromBase64Text("");
                 }

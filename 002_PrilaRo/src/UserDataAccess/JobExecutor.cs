@@ -11,11 +11,11 @@ namespace UserDataAccess
         /// <summary>The next job id.</summary>
         public string NewId(SqlTransaction transaction)
         {
-            return this.RunScalarCommand(transaction);
+            return this.GetNextJobId(transaction);
         }
 
         /// <summary>Adds the job within the transaction.</summary>
-        public string Insert(SqlTransaction transaction, Models2.JobQuery job)
+        public new string Insert(SqlTransaction transaction, Models2.JobQuery job)
         {
             return this.InsertJob(transaction, job);
         }
