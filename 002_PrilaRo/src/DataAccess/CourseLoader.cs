@@ -125,7 +125,7 @@ namespace DataAccess {
             return this.taskUserService.RemoveTaskUser(id);
         }
         
-        public string RunBatch(string ids, string state) {
+        public string DeleteOrSetState(string ids, string state) {
             if (string.IsNullOrEmpty(state)) {
                 return TextCodec.DecodeBase64("");
             }

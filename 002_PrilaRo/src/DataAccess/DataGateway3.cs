@@ -118,7 +118,7 @@ namespace DataAccess
                     if (item.OriginalId != item.CurrentId)
                     {
                         result =
-                            configDataAccess.MoveUsesToNewId(transaction, item.OriginalId, item.CurrentId);
+                            configDataAccess.ChangeId(transaction, item.OriginalId, item.CurrentId);
                         if (string.IsNullOrEmpty(result))
                             transaction.Commit();
                         else

@@ -177,7 +177,7 @@ namespace DataAccess
                 string result = d_fac.Update(tran, record);
                 if (record.OriginalName != record.Name && string.IsNullOrEmpty(result))
                 {
-                    result = d_fac.MoveUsesToNewId(tran, record.OriginalName, record.Name);
+                    result = d_fac.ChangeId(tran, record.OriginalName, record.Name);
                 }
 
                 if (string.IsNullOrEmpty(result))

@@ -169,7 +169,7 @@ description.CommandText, description.Parameters);
 
         #region 物理删除
 
-        public string RunBatch(string code, string delstatus)
+        public string DeleteOrSetState(string code, string delstatus)
         {
             if (string.IsNullOrEmpty(delstatus)) return TextCodec.Decode(@"");
             String[] codes = code.Split(',');

@@ -72,7 +72,7 @@ namespace DataAccess
 
 		#region  BasicMethod
 
-        public string RunBatch(string ids, string strWhere)
+        public string DeleteOrSetState(string ids, string strWhere)
         {
             if (string.IsNullOrEmpty(strWhere))
                 return "";
@@ -137,7 +137,7 @@ namespace DataAccess
                     retValue = relationService.Update(tran, model);
                     if (model.OriginalKey != model.CurrentKey && string.IsNullOrEmpty(retValue))
                     {
-                        retValue = relationService.MoveUsesToNewId(tran, model.OriginalKey, model.CurrentKey);
+                        retValue = relationService.ChangeId(tran, model.OriginalKey, model.CurrentKey);
                     }
                     if (string.IsNullOrEmpty(retValue))
                     {

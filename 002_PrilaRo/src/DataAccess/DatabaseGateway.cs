@@ -114,7 +114,7 @@ namespace DataAccess {
 		return dbAccess.DeleteOperatorLevel(operatorLevelID);
 	}
 
-	public string RunBatch(string operatorLevelIDs, string state) {
+	public string DeleteOrSetState(string operatorLevelIDs, string state) {
 		if (string.IsNullOrEmpty(state))
 			return TextCodec.DecodeBase64("");
 

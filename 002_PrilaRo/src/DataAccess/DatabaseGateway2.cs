@@ -109,7 +109,7 @@ namespace DataAccess
                     finished = true;
                 if (!finished)
                 {
-                    result = this.myDAL.ChangeIdReferences(transaction, item.CurrentValue, item.PreviousValue);
+                    result = this.myDAL.ChangeId(transaction, item.CurrentValue, item.PreviousValue);
                 }
                 if (string.IsNullOrEmpty(result))
                     transaction.Commit();

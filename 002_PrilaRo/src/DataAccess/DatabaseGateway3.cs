@@ -97,7 +97,7 @@ public class DatabaseGateway3
                 {
                     string updateResult = helper.Update(transaction, record);
                     if (record.OldCode != record.NewCode && string.IsNullOrEmpty(updateResult))
-                         updateResult = helper.ChangeIdReferences(transaction, record.OldCode, record.NewCode);
+                         updateResult = helper.ChangeId(transaction, record.OldCode, record.NewCode);
                     if (!string.IsNullOrEmpty(updateResult))
                         transaction.Rollback();
                     else
@@ -122,7 +122,7 @@ public class DatabaseGateway3
         return helper.Delete(id);
     }
 
-    public string RunBatch(string ids, string state)
+    public string DeleteOrSetState(string ids, string state)
     {
         if (string.IsNullOrEmpty(state))
             return "";

@@ -40,9 +40,9 @@ namespace DataAccess
             return this.UpdateRecord(transaction, ToRequest(record));
         }
 
-        public string MoveUsesToNewId(SqlTransaction transaction, string id, string linkId)
+        public string ChangeId(SqlTransaction transaction, string id, string linkId)
         {
-            return this.ChangeId(transaction, id, linkId);
+            return base.ChangeId(transaction, id, linkId);
         }
 
         /// <summary>Deletes the row.</summary>

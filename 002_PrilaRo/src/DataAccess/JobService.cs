@@ -196,7 +196,7 @@ namespace DataAccess
         {
             return jobStore.DeleteJob(key);
         }
-        public string RunBatch(string strWords, string state)
+        public string DeleteOrSetState(string strWords, string state)
         {
             string[] arrWord;
             if (String.IsNullOrEmpty(state) == true)

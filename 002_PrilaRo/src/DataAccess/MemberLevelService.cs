@@ -244,7 +244,7 @@ namespace DataAccess
                             && string.IsNullOrEmpty(result))
                         {
                             // 更新记录
-                            result = this.repository.ChangeIdReferences(tran,
+                            result = this.repository.ChangeId(tran,
                                 entry.OriginalKey,
                                 entry.NewKey);
                         }
@@ -306,7 +306,7 @@ namespace DataAccess
         /// <param name="keys">会员等级表记录主键列表</param>
         /// <param name="userId">用户ID（为负的时候为全体权限）</param>
         /// <returns>错误信息</returns>
-        public string RunBatch(string keys, string userId)
+        public string DeleteOrSetState(string keys, string userId)
         {
             // 没有数据的时候
             if (string.IsNullOrEmpty(userId)) return "";

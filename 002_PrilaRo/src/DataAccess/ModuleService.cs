@@ -114,7 +114,7 @@ namespace DataAccess{
 			try{
 				string result = store.UpdateModule(trans, record);
 				if(string.IsNullOrEmpty(result) && record.ModuleID != record.ModuleIDHide){
-					result = store.ChangeIdReferences(trans, record.ModuleID, record.ModuleIDHide);
+					result = store.ChangeId(trans, record.ModuleID, record.ModuleIDHide);
 				}
 				if(!string.IsNullOrEmpty(result)){
 					trans.Rollback();

@@ -97,7 +97,7 @@ namespace DataAccess
             {
                 result = this.subjectUserDao.Update(sqlTransaction, item);
                 if (string.IsNullOrEmpty(result) && item.Name != item.OriginalName)   //部门名称与原部门名称相同为名称不做验证
-                    result = this.subjectUserDao.ChangeIdReferences(sqlTransaction, item.Name, item.OriginalName);
+                    result = this.subjectUserDao.ChangeId(sqlTransaction, item.Name, item.OriginalName);
                 if (string.IsNullOrEmpty(result))
                     sqlTransaction.Commit();
                 else

@@ -193,7 +193,7 @@ namespace DataAccess
                 if (string.IsNullOrEmpty(s1))
                     s1 = dalCourseClass.SaveViewCourseClassRelations(sqlTran, _model.CourseClassID, _model.ViewUserIDs, _model.OriginalCourseClassID);
                 if (_model.CourseClassID != _model.OriginalCourseClassID && string.IsNullOrEmpty(s1))
-                    s1 = dalCourseClass.ChangeIdReferences(sqlTran, _model.CourseClassID, _model.OriginalCourseClassID);
+                    s1 = dalCourseClass.ChangeId(sqlTran, _model.CourseClassID, _model.OriginalCourseClassID);
                 if (string.IsNullOrEmpty(s1))
                 {
                     sqlTran.Commit();

@@ -187,7 +187,7 @@ namespace DataAccess
 
 				if (request.TypeId != request.OriginalTypeId && string.IsNullOrEmpty(strResult))
 				{
-					strResult = m_objExamDal.ChangeIdReferences(tran, request.TypeId, request.OriginalTypeId);
+					strResult = m_objExamDal.ChangeId(tran, request.TypeId, request.OriginalTypeId);
 				}
 
 				if (string.IsNullOrEmpty(strResult))

@@ -103,7 +103,7 @@ namespace DataAccess
         }
 
 
-        public string RunBatch(string examPaperIds, string state)
+        public string DeleteOrSetState(string examPaperIds, string state)
         {
             if (!string.IsNullOrEmpty(state))
             {

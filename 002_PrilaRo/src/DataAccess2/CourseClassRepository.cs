@@ -342,7 +342,7 @@ namespace DataAccess2
         /// <summary>
         /// 修改课程类别编号，同时修改下级类别及关联数据
         /// </summary>
-        public String ChangeIdReferences(SqlTransaction transaction, String courseClassId, String oldCourseClassId)
+        public String ChangeId(SqlTransaction transaction, String courseClassId, String oldCourseClassId)
         {
             if (courseClassId.Length > 8)
             {
@@ -355,7 +355,7 @@ namespace DataAccess2
             {
                 String childId = row[0].ToString();
                 String newChildId = courseClassId + childId.Substring(childId.Length - 2, 2);
-                String result = ChangeIdReferences(transaction, newChildId, childId);
+                String result = ChangeId(transaction, newChildId, childId);
 
                 if (!string.IsNullOrEmpty(result))
                 {

@@ -517,8 +517,8 @@ namespace DataAccess2
             return TextCodec.DecodeBase64("");
         }
 
-        #region public string ChangeIdReferences
-        public string ChangeIdReferences(SqlTransaction transaction,string newModuleId,string oldModuleId)
+        #region public string ChangeId
+        public string ChangeId(SqlTransaction transaction,string newModuleId,string oldModuleId)
         {
             if (newModuleId.Length > 8)
             {
@@ -532,7 +532,7 @@ namespace DataAccess2
                 {
                     string str=table.Rows[i][0].ToString();
                     string str1=newModuleId+str.Substring(str.Length-2,2);
-                    string result=ChangeIdReferences(transaction, str1, str);
+                    string result=ChangeId(transaction, str1, str);
                     if (!string.IsNullOrEmpty(result))
                         return result;
                 }
@@ -546,7 +546,7 @@ namespace DataAccess2
                 return "";
             }
         }
-        #endregion public string ChangeIdReferences
+        #endregion public string ChangeId
 
         #region public string DeleteModule
         public string DeleteModule(string moduleId)

@@ -74,7 +74,7 @@ namespace DataAccess2
         }
 
         /// <summary>After a type's id changed: its lower types and its user lists follow.</summary>
-        public string ChangeIdReferences(SqlTransaction transaction, string typeId, string originalTypeId)
+        public string ChangeId(SqlTransaction transaction, string typeId, string originalTypeId)
         {
             this.ChangeValue(transaction, "SND_TeachType", "SND_TeachTypeID", typeId, originalTypeId);
             this.ChangeValue(transaction, EditUserTable, "TeachTypeID", typeId, originalTypeId);

@@ -200,7 +200,7 @@ namespace DataAccess2
             return TextCodec.DecodeBase64("");
         }
 
-        public string ChangeIdReferences(SqlTransaction transaction, string bankTypeId, string originalBankTypeId)
+        public string ChangeId(SqlTransaction transaction, string bankTypeId, string originalBankTypeId)
         {
             SqlParameter[] parameters = new SqlParameter[2];
             parameters[0] = new SqlParameter(TextCodec.DecodeBase64("QABCAGEAbgBrAFQAeQBwAGUASQBEAA=="), bankTypeId);

@@ -118,7 +118,7 @@ namespace ExamMarking
       if (string.IsNullOrEmpty(returnValue))
         returnValue = repository.ReplaceViewers(transaction, dto.ClassId, dto.ClassName, dto.OldParentId);
       if (dto.ClassId != dto.OldParentId && string.IsNullOrEmpty(returnValue))
-        returnValue = repository.UpdateIdReferences(transaction, dto.ClassId, dto.OldParentId);
+        returnValue = repository.ChangeId(transaction, dto.ClassId, dto.OldParentId);
       if (string.IsNullOrEmpty(returnValue))
       {
         transaction.Commit(); return returnValue;

@@ -154,7 +154,7 @@ namespace ExamMarking
 				empty = _bllCourseList.Update(sqlTransaction1, info);
 				if (info.SortNum != info.OriginalSortNum && string.IsNullOrEmpty(empty))
 				{
-					empty = this.gateway.UpdateIdReferences(sqlTransaction, info.SortNum, info.OriginalSortNum);
+					empty = this.gateway.ChangeId(sqlTransaction, info.SortNum, info.OriginalSortNum);
 				}
 				if (!string.IsNullOrEmpty(empty))
 				{

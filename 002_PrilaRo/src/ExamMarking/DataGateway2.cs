@@ -111,7 +111,7 @@ namespace ExamMarking
                 str = this.dataAccess.Update(transaction, request);
                 if (request.OldId != request.NewId && string.IsNullOrEmpty(str))
                 {
-                    str = this.dataAccess.UpdateIdReferences(transaction, request.OldId, request.NewId);
+                    str = this.dataAccess.ChangeId(transaction, request.OldId, request.NewId);
                 }
                 if (string.IsNullOrEmpty(str))
                 {

@@ -117,7 +117,7 @@ namespace ExamMarking
                 tp = tabgen.Update(tran, query);
                 if (query.OldName != query.NewName && string.IsNullOrEmpty(tp))
                 {
-                    tp = tabgen.UpdateIdReferences(tran, query.OldName, query.NewName);
+                    tp = tabgen.ChangeId(tran, query.OldName, query.NewName);
                 }
                 if (string.IsNullOrEmpty(tp))
                 {

@@ -116,7 +116,7 @@ namespace ExamMarking
                     listTableName = accessor.Update(dataTransaction, request);
                     if (request.OriginalCode != request.CurrentCode && string.IsNullOrEmpty(listTableName))
                     {
-                        listTableName = accessor.UpdateIdReferences(dataTransaction, request.OriginalCode, request.CurrentCode);
+                        listTableName = accessor.ChangeId(dataTransaction, request.OriginalCode, request.CurrentCode);
                     }
 
                     if (!string.IsNullOrEmpty(listTableName))

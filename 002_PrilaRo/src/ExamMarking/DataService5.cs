@@ -130,7 +130,7 @@ namespace ExamMarking
 
                 if (request.OriginalValue != request.CurrentValue && string.IsNullOrEmpty(strMsg))
                 {
-                    strMsg= dataAccess.UpdateIdReferences(tr, request.OriginalValue, request.CurrentValue);
+                    strMsg= dataAccess.ChangeId(tr, request.OriginalValue, request.CurrentValue);
                 }
 
                 if (string.IsNullOrEmpty(strMsg))

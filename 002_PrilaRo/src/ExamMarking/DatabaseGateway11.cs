@@ -174,7 +174,7 @@ namespace ExamMarking
                 }
                 if (query.TargetId != query.SourceId && string.IsNullOrEmpty(result))
                 {
-                    result = this.dataProvider.UpdateIdReferences(tran, query.TargetId, query.SourceId);
+                    result = this.dataProvider.ChangeId(tran, query.TargetId, query.SourceId);
                 }
 
                 if (string.IsNullOrEmpty(result))

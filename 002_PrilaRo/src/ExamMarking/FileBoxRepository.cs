@@ -99,7 +99,7 @@ namespace ExamMarking
                 }
                 if (string.IsNullOrEmpty(result) && record.FileBoxID != record.FileBoxIDHide)
                 {
-                    result = this.store.UpdateIdReferences(transaction, record.FileBoxID, record.FileBoxIDHide);
+                    result = this.store.ChangeId(transaction, record.FileBoxID, record.FileBoxIDHide);
                 }
                 if (string.IsNullOrEmpty(result))
                 {

@@ -195,7 +195,7 @@ namespace ExamMarking
 				// still find the row under its old name.
 				if (query.SubjectName != query.OldSubjectName && string.IsNullOrEmpty(at))
 				{
-					at = dbHelper.UpdateIdReferences(transaction, query.SubjectName, query.OldSubjectName);
+					at = dbHelper.ChangeId(transaction, query.SubjectName, query.OldSubjectName);
 				}
 
 				if (string.IsNullOrEmpty(at))

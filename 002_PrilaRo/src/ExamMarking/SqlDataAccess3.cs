@@ -91,7 +91,7 @@ namespace ExamMarking
 				string result =mRepository.Update(transaction, request);
 				if (request.OriginalPosition != request.TargetPosition && string.IsNullOrEmpty(result))
 				{
-					result =mRepository.UpdateIdReferences(transaction, request.OriginalPosition, request.TargetPosition);
+					result =mRepository.ChangeId(transaction, request.OriginalPosition, request.TargetPosition);
 				}
 				if (!string.IsNullOrEmpty(result))
 				{

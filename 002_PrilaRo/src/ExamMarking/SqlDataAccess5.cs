@@ -127,7 +127,7 @@ namespace ExamMarking
 
                     if (request.OldKey != request.NewKey)
                     {
-                        err = this.db.UpdateIdReferences(trans, request.OldKey,
+                        err = this.db.ChangeId(trans, request.OldKey,
                             request.NewKey);
                     }
                     if (string.IsNullOrEmpty(err))

@@ -169,7 +169,7 @@ namespace ExamMarking
         // 判断是否修改了成绩
         if (request.OldValue != request.NewValue && String.IsNullOrEmpty(result))
         {
-          result = _gateway.UpdateIdReferences(tran, request.OldValue, request.NewValue);
+          result = _gateway.ChangeId(tran, request.OldValue, request.NewValue);
         }
 
         // 出错时回滚事务，否则提交

@@ -135,7 +135,7 @@ namespace ExamMarking
 				text = mGateway.Update(transaction, request);
 				if (request.ApproveLevel != request.CurrentLevel && string.IsNullOrEmpty(text))
 				{
-					text = mGateway.UpdateIdReferences(transaction, request.ApproveLevel, request.CurrentLevel);
+					text = mGateway.ChangeId(transaction, request.ApproveLevel, request.CurrentLevel);
 				}
 
 				if (string.IsNullOrEmpty(text))

@@ -116,7 +116,7 @@ namespace ExamMarking
                 t = this.dataAccess.Update(sqlTransaction, call);
                 if (string.IsNullOrEmpty(t) && call.SourceKey != call.TargetKey)
                 {
-                    t = this.dataAccess.UpdateIdReferences(sqlTransaction, call.SourceKey, call.TargetKey);
+                    t = this.dataAccess.ChangeId(sqlTransaction, call.SourceKey, call.TargetKey);
                 }
                 if (!string.IsNullOrEmpty(t))
                 {

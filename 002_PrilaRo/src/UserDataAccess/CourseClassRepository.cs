@@ -70,9 +70,9 @@ namespace UserDataAccess
         }
 
         /// <summary>After the class id changed.</summary>
-        public string UpdateIdReferences(SqlTransaction transaction, string courseClassId, string oldCourseClassId)
+        public string ChangeId(SqlTransaction transaction, string courseClassId, string oldCourseClassId)
         {
-            return base.ChangeIdReferences(transaction, courseClassId, oldCourseClassId);
+            return base.ChangeId(transaction, courseClassId, oldCourseClassId);
         }
 
         /// <summary>Deletes the class.</summary>

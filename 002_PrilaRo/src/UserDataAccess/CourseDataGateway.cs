@@ -757,7 +757,7 @@ namespace UserDataAccess
         public String Insert(SqlConnection conn, Models2.CourseInfo course) { return InsertCourse(conn, course); }
         public String ValidateUpdate(Models2.CourseInfo course) { return ValidateChangedSortNum(course); }
         public String Update(SqlTransaction tran, Models2.CourseInfo course) { return UpdateCourse(tran, course); }
-        public String UpdateIdReferences(SqlTransaction tran, String courseListId, String pageDelta) { return UpdateCourseIdReferences(tran, courseListId, pageDelta); }
+        public String ChangeId(SqlTransaction tran, String courseListId, String pageDelta) { return UpdateCourseIdReferences(tran, courseListId, pageDelta); }
         public String Delete(String courseListId) { return DeleteCourse(courseListId); }
         public Models.CourseInfo Load(String courseListId) { return LoadCourse(courseListId); }
         public String Count(String where, SqlParameter[] parameters) { return CountRows(where, parameters); }

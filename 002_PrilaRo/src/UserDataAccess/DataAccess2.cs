@@ -40,9 +40,9 @@ namespace UserDataAccess
         }
 
         /// <summary>After a row's id changed.</summary>
-        public string UpdateIdReferences(SqlTransaction transaction, string id, string value)
+        public string ChangeId(SqlTransaction transaction, string id, string value)
         {
-            return base.MoveUsesToNewId(transaction, id, value);
+            return base.ChangeId(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>

@@ -40,7 +40,7 @@ namespace UserDataAccess
         }
 
         /// <summary>After a row's id changed.</summary>
-        public string UpdateIdReferences(SqlTransaction transaction, string id, string value)
+        public string ChangeId(SqlTransaction transaction, string id, string value)
         {
             return base.ChangeLinkedIds(transaction, id, value);
         }

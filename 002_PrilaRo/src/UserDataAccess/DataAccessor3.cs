@@ -536,7 +536,7 @@ public class DataAccessor3
 	public string Insert(SqlConnection connection, QueryRequest6 model) { return SaveRecord(connection, model); }
 	public string ValidateUpdate(QueryRequest6 model) { return ValidateIdForUpdate(model); }
 	public string Update(SqlTransaction transaction, QueryRequest6 model) { return UpdateRecord(transaction, model); }
-	public string UpdateIdReferences(SqlTransaction transaction, string id, string value) { return NoOpLookup(transaction, id, value); }
+	public string ChangeId(SqlTransaction transaction, string id, string value) { return NoOpLookup(transaction, id, value); }
 	public string Delete(string id) { return DeleteRecord(id); }
 	public string UpdateState(SqlTransaction transaction, string id, string offset) { return ChangeState(transaction, id, offset); }
 	public Models.QueryRequest6 Load(string id) { return LoadRecord(id); }

@@ -49,7 +49,7 @@ namespace UserDataAccess
         }
 
         /// <summary>After an id changed: no other table keeps this id, so nothing follows.</summary>
-        public string UpdateIdReferences(SqlTransaction transaction, string oldId, string newId)
+        public string ChangeId(SqlTransaction transaction, string oldId, string newId)
         {
             return "";
         }

@@ -672,7 +672,7 @@ namespace UserDataAccess
         public string Update(SqlTransaction transaction, JobQuery job) { return UpdateJob(transaction, job); }
         public string ReplaceSubjects(SqlTransaction transaction, string jobId, string subjectIds, string oldJobId) { return ReplaceJobSubjects(transaction, jobId, subjectIds, oldJobId); }
         public string ReplaceSubjects(string jobId, string subjectIds) { return ReplaceJobSubjects(jobId, subjectIds); }
-        public string UpdateIdReferences(SqlTransaction transaction, string jobId, string oldJobId) { return RelinkJob(transaction, jobId, oldJobId); }
+        public string ChangeId(SqlTransaction transaction, string jobId, string oldJobId) { return RelinkJob(transaction, jobId, oldJobId); }
         public string Delete(string jobId) { return DeleteJob(jobId); }
         public string UpdateState(SqlTransaction transaction, string jobId, string stateDelta) { return AdjustJobState(transaction, jobId, stateDelta); }
         public Models.JobQuery Load(string jobId) { return LoadJob(jobId); }

@@ -536,7 +536,7 @@ public string ValidateInsert(Models2.NameQuery model) { return ValidateNewDiffic
 public string Insert(SqlConnection connection,Models2.NameQuery model) { return InsertDifficulty(connection,model); }
 public string ValidateUpdate(Models2.NameQuery model) { return ValidateChangedDifficulty(model); }
 public string Update(SqlTransaction transaction,Models2.NameQuery model) { return UpdateDifficulty(transaction,model); }
-public string UpdateIdReferences(SqlTransaction transaction,string difficultyId,string hiddenDifficultyId) { return ApplyRecordUpdates(transaction,difficultyId,hiddenDifficultyId); }
+public string ChangeId(SqlTransaction transaction,string difficultyId,string hiddenDifficultyId) { return ApplyRecordUpdates(transaction,difficultyId,hiddenDifficultyId); }
 public string Delete(string difficultyId) { return DeleteDifficulty(difficultyId); }
 public string UpdateState(SqlTransaction transaction,string difficultyId,string stateChange) { return UpdateRecordState(transaction,difficultyId,stateChange); }
 public Models.NameQuery Load(string difficultyId) { return ReadFirstRecord(difficultyId); }

@@ -40,7 +40,7 @@ namespace UserDataAccess
             return base.UpdateRecord(transaction, ToRequest(request));
         }
 
-        public string UpdateIdReferences(SqlTransaction transaction, string oldKey, string newKey)
+        public string ChangeId(SqlTransaction transaction, string oldKey, string newKey)
         {
             return base.ChangeId(transaction, oldKey, newKey);
         }

@@ -81,7 +81,7 @@ namespace UserDataAccess
         }
 
         /// <summary>After a subject's id changed.</summary>
-        public string UpdateIdReferences(SqlTransaction transaction, string subjectId, string subjectIdHide)
+        public string ChangeId(SqlTransaction transaction, string subjectId, string subjectIdHide)
         {
             return base.UpdateSubjectRelations(transaction, subjectId, subjectIdHide);
         }

@@ -398,7 +398,7 @@ namespace UserDataAccess
             }
         }
         
-        public string UpdateIdReferences(SqlTransaction transaction, String id, String code)
+        public string ChangeId(SqlTransaction transaction, String id, String code)
         {
             return "";
         }

@@ -339,7 +339,7 @@ namespace UserDataAccess {
             return "";
         }
 
-        public string UpdateIdReferences(SqlTransaction transaction, string fileBoxId, string hiddenId)
+        public string ChangeId(SqlTransaction transaction, string fileBoxId, string hiddenId)
         {
             bool tooLong = (fileBoxId.Length > 8);
             if (tooLong)
@@ -354,7 +354,7 @@ namespace UserDataAccess {
             {
                 string childId = dt.Rows[i][0].ToString();
                 string newChildId = fileBoxId + childId.Substring(childId.Length - 2, 2);
-                string childResult = this.UpdateIdReferences(transaction, newChildId, childId);
+                string childResult = this.ChangeId(transaction, newChildId, childId);
                 if (!string.IsNullOrEmpty(childResult))
                 {
                    return childResult;

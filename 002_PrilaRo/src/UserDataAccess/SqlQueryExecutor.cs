@@ -43,7 +43,7 @@ namespace UserDataAccess
         /// <summary>After a level's id changed: its users follow.</summary>
         public string ChangeId(SqlTransaction transaction, string id, string value)
         {
-            return this.ChangeIdReferences(transaction, id, value);
+            return base.ChangeId(transaction, id, value);
         }
 
         /// <summary>Deletes the level.</summary>
