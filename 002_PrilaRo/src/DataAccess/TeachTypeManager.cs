@@ -62,14 +62,14 @@ namespace DataAccess
 
 		#endregion
 
-		public string GetConnectionString()
+		public string GetNewId()
 		{
 			return m_objExamDal.GetNextTypeId();
 		}
 		
 		#region 数据库操作
 
-		public void SaveRecord(string strTypeId, int iSortNum, string strCondition)
+		public void ChangeSortOrder(string strTypeId, int iSortNum, string strCondition)
 		{
 			if (m_levelState == LevelState.High)
 			{
@@ -81,7 +81,7 @@ namespace DataAccess
 			}
 		}
 
-		public void SaveRecord(string strTypeId, int iSortNum, RequestParts request)
+		public void ChangeSortOrder(string strTypeId, int iSortNum, RequestParts request)
 		{
 			SqlCommandContext context = BuildCondition(request);
 
@@ -95,7 +95,7 @@ namespace DataAccess
 			}
 		}
 
-		public string ExecuteWithTransaction(RequestParts request)
+		public string Insert(RequestParts request)
 		{
 			if (request.ParentId.IndexOf(request.TypeId) == 0)
 			{
@@ -150,7 +150,7 @@ namespace DataAccess
 			}
 		}
 
-		public string SaveWithTimestamp(RequestParts request)
+		public string Update(RequestParts request)
 		{
 			if (request.ParentId.IndexOf(request.TypeId) == 0)
 			{
@@ -211,10 +211,9 @@ namespace DataAccess
 			}
 		}
 
-		public string GetScalar(string strTypeId)
+		public string Delete(string strTypeId)
 		{
-			string strResult = m_objExamDal.Delete(strTypeId);
-			return strResult;
+			return m_objExamDal.Delete(strTypeId);
 		}
 
 		public string FindValue(string strTypeId, string strUserIds)
@@ -231,18 +230,18 @@ namespace DataAccess
 			return strResult;
 		}
 
-		public RequestParts FindRecord(string strTypeId)
+		public RequestParts Load(string strTypeId)
 		{
 			return m_objExamDal.GetById(strTypeId);
 		}
 
-		public string GetScalarValue(RequestParts request)
+		public string Count(RequestParts request)
 		{
 			SqlCommandContext context = BuildCondition(request);
 			return m_objExamDal.CountRecords(context.WhereClause, context.Parameters);
 		}
 
-		public DataSet LoadDataSet(RequestParts request, int beginNo, int pageSize)
+		public DataSet GetPage(RequestParts request, int beginNo, int pageSize)
 		{
 			string strFields = TextCodec.Decode("dAB0AC4AVABlAGEAYwBoAFQAeQBwAGUASQBEACwAdAB0AC4AUwBOAEQAXwBUAGUAYQBjAGgAVAB5AHAAZQBJAEQALAB0AHQALgBUAGUAYQBjAGgAVAB5AHAAZQBOAGEAbQBlACwAaQBzAG4AdQBsAGwAKAB0AHQAcAAuAFQAZQBhAGMAaABUAHkAcABlAE4AYQBtAGUALAAnAHaYp34GUnt8JwApAFMATgBEAF8AVABlAGEAYwBoAFQAeQBwAGUATgBhAG0AZQAgACwAdAB0AC4ARQBkAGkAdABUAGkAbQBlACwAdAB0AC4ASQBuAFQAaQBtAGUADQAKACwAcwBvAHIAdAA9AGkAcwBuAHUAbABsACgAKABzAGUAbABlAGMAdAAgAGMAbwBuAHYAZQByAHQAKABjAGgAYQByACgAOAApACwAUwBvAHIAdABOAHUAbQArADEAMAAwADAAMAAwADAAMAApACAAZgByAG8AbQAgAFMATgBEAF8AVABlAGEAYwBoAFQAeQBwAGUAIAB0ACAAdwBoAGUAcgBlACAAIAB0AC4AVABlAGEAYwBoAFQAeQBwAGUASQBEACAAPQBsAGUAZgB0ACgAdAB0AC4AVABlAGEAYwBoAFQAeQBwAGUASQBEACwAMgApACAAYQBuAGQAIABMAEUATgAoAHQAdAAuAFQAZQBhAGMAaABUAHkAcABlAEkARAApAD4APQAyACkALAAnACcAKQArAA0ACgBpAHMAbgB1AGwAbAAoACgAcwBlAGwAZQBjAHQAIABjAG8AbgB2AGUAcgB0ACgAYwBoAGEAcgAoADgAKQAsAFMAbwByAHQATgB1AG0AKwAxADAAMAAwADAAMAAwADAAKQAgAGYAcgBvAG0AIABTAE4ARABfAFQAZQBhAGMAaABUAHkAcABlACAAdAAgAHcAaABlAHIAZQAgACAAdAAuAFQAZQBhAGMAaABUAHkAcABlAEkARAAgAD0AbABlAGYAdAAoAHQAdAAuAFQAZQBhAGMAaABUAHkAcABlAEkARAAsADQAKQAgAGEAbgBkACAATABFAE4AKAB0AHQALgBUAGUAYQBjAGgAVAB5AHAAZQBJAEQAKQA+AD0ANAApACwAJwAnACkAKwANAAoAaQBzAG4AdQBsAGwAKAAoAHMAZQBsAGUAYwB0ACAAYwBvAG4AdgBlAHIAdAAoAGMAaABhAHIAKAA4ACkALABTAG8AcgB0AE4AdQBtACsAMQAwADAAMAAwADAAMAAwACkAIABmAHIAbwBtACAAUwBOAEQAXwBUAGUAYQBjAGgAVAB5AHAAZQAgAHQAIAB3AGgAZQByAGUAIAAgAHQALgBUAGUAYQBjAGgAVAB5AHAAZQBJAEQAIAA9AGwAZQBmAHQAKAB0AHQALgBUAGUAYQBjAGgAVAB5AHAAZQBJAEQALAA2ACkAIABhAG4AZAAgAEwARQBOACgAdAB0AC4AVABlAGEAYwBoAFQAeQBwAGUASQBEACkAPgA9ADYAKQAsACcAJwApACsADQAKAGkAcwBuAHUAbABsACgAKABzAGUAbABlAGMAdAAgAGMAbwBuAHYAZQByAHQAKABjAGgAYQByACgAOAApACwAUwBvAHIAdABOAHUAbQArADEAMAAwADAAMAAwADAAMAApACAAZgByAG8AbQAgAFMATgBEAF8AVABlAGEAYwBoAFQAeQBwAGUAIAB0ACAAdwBoAGUAcgBlACAAIAB0AC4AVABlAGEAYwBoAFQAeQBwAGUASQBEACAAPQBsAGUAZgB0ACgAdAB0AC4AVABlAGEAYwBoAFQAeQBwAGUASQBEACwAOAApACAAYQBuAGQAIABMAEUATgAoAHQAdAAuAFQAZQBhAGMAaABUAHkAcABlAEkARAApAD4APQA4ACkALAAnACcAKQAgACAADQAKAA==");
 			string strFrom = TextCodec.Decode("UwBOAEQAXwBUAGUAYQBjAGgAVAB5AHAAZQAgAHQAdAAgAGwAZQBmAHQAIABqAG8AaQBuACAAUwBOAEQAXwBUAGUAYQBjAGgAVAB5AHAAZQAgAHQAdABwACAAbwBuACAAdAB0AC4AUwBOAEQAXwBUAGUAYQBjAGgAVAB5AHAAZQBJAEQAPQB0AHQAcAAuAFQAZQBhAGMAaABUAHkAcABlAEkARAA=");
@@ -251,7 +250,7 @@ namespace DataAccess
 			return m_objExamDal.QueryDataSet(strFields, strFrom, context.WhereClause, context.Parameters, beginNo, pageSize, TextCodec.Decode("dAB0AC4AcwBvAHIAdABOAHUAbQA="), m_levelState);
 		}
 
-		public DataSet LoadDataSet(RequestParts request, int beginNo, int pageSize, string sort, LevelState level)
+		public DataSet GetPage(RequestParts request, int beginNo, int pageSize, string sort, LevelState level)
 		{
 			string strFields = TextCodec.Decode("dAB0AC4AVABlAGEAYwBoAFQAeQBwAGUASQBEACwAdAB0AC4AUwBOAEQAXwBUAGUAYQBjAGgAVAB5AHAAZQBJAEQALAB0AHQALgBUAGUAYQBjAGgAVAB5AHAAZQBOAGEAbQBlACwAdAB0AC4AVABlAGEAYwBoAFQAeQBwAGUATgBhAG0AZQAsAHQAdAAuAEUAZABpAHQAVABpAG0AZQAsAHQAdAAuAEkAbgBUAGkAbQBlAA==");
 			string strFrom = TextCodec.Decode("UwBOAEQAXwBUAGUAYQBjAGgAVAB5AHAAZQAgAHQAdAAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAFQAZQBhAGMAaABUAHkAcABlACAAdAB0AHAAIABvAG4AIAB0AHQALgBTAE4ARABfAFQAZQBhAGMAaABUAHkAcABlAEkARAA9AHQAdABwAC4AVABlAGEAYwBoAFQAeQBwAGUASQBEAA==");
@@ -260,7 +259,7 @@ namespace DataAccess
 			return m_objExamDal.QueryDataSet(strFields, strFrom, context.WhereClause, context.Parameters, beginNo, pageSize, sort, level);
 		}
 
-		public DataSet LoadDataSet(RequestParts request)
+		public DataSet GetList(RequestParts request)
 		{
 			string strFields = TextCodec.Decode("dAB0AC4AVABlAGEAYwBoAFQAeQBwAGUASQBEACwAdAB0AC4AUwBOAEQAXwBUAGUAYQBjAGgAVAB5AHAAZQBJAEQALAB0AHQALgBUAGUAYQBjAGgAVAB5AHAAZQBOAGEAbQBlACwAdAB0AC4AVABlAGEAYwBoAFQAeQBwAGUATgBhAG0AZQAsAHQAdAAuAEUAZABpAHQAVABpAG0AZQAsAHQAdAAuAEkAbgBUAGkAbQBlAA==");
 			string strFrom = TextCodec.Decode("UwBOAEQAXwBUAGUAYQBjAGgAVAB5AHAAZQAgAHQAdAAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABTAE4ARABfAFQAZQBhAGMAaABUAHkAcABlACAAdAB0AHAAIABvAG4AIAB0AHQALgBTAE4ARABfAFQAZQBhAGMAaABUAHkAcABlAEkARAA9AHQAdABwAC4AVABlAGEAYwBoAFQAeQBwAGUASQBEAA==");
@@ -278,12 +277,12 @@ namespace DataAccess
 			return m_objExamDal.QueryPagedDataSet(strFields, strFrom, context.WhereClause, context.Parameters, beginNo, pageSize, sort);
 		}
 
-		public string GetText(string strTypeId)
+		public string JoinUserIds(string strTypeId)
 		{
 			return m_objExamDal.JoinUserIds(strTypeId);
 		}
 
-		public string GetRawText(string strTypeId)
+		public string GetUserIdList(string strTypeId)
 		{
 			return m_objExamDal.GetUserIdList(strTypeId);
 		}

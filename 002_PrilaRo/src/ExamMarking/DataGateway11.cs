@@ -25,38 +25,38 @@ namespace ExamMarking
         /// <summary>Adds the type with its users.</summary>
         public string SaveRecord(ItemQuery teachType)
         {
-            return this.ExecuteWithTransaction(ToRequest(teachType));
+            return this.Insert(ToRequest(teachType));
         }
 
         /// <summary>Changes the type whose id was TeachTypeIDHide, with its users.</summary>
         public string UpdateRecord(ItemQuery teachType)
         {
-            return this.SaveWithTimestamp(ToRequest(teachType));
+            return this.Update(ToRequest(teachType));
         }
 
         public string GetTableName(string teachTypeId)
         {
-            return this.GetScalar(teachTypeId);
+            return this.Delete(teachTypeId);
         }
 
         public void ChangeSortOrder(string teachTypeId, int step, ItemQuery condition)
         {
-            this.SaveRecord(teachTypeId, step, ToRequest(condition));
+            this.ChangeSortOrder(teachTypeId, step, ToRequest(condition));
         }
 
         public string ExecuteQuery(ItemQuery condition)
         {
-            return this.GetScalarValue(ToRequest(condition));
+            return this.Count(ToRequest(condition));
         }
 
         public DataSet QueryDataSet(ItemQuery condition, int pageIndex, int pageSize)
         {
-            return this.LoadDataSet(ToRequest(condition), pageIndex, pageSize);
+            return this.GetPage(ToRequest(condition), pageIndex, pageSize);
         }
 
         public ItemQuery LoadRequest(string teachTypeId)
         {
-            global::Models2.RequestParts request = this.FindRecord(teachTypeId);
+            global::Models2.RequestParts request = this.Load(teachTypeId);
             ItemQuery teachType = new ItemQuery();
             teachType.TeachTypeID = request.TypeId;
             teachType.LocalTeachTypeID = request.TypeId != null && request.TypeId.Length >= 2
@@ -72,13 +72,13 @@ namespace ExamMarking
         /// <summary>The ids of the users who edit the type.</summary>
         public string ReadText(string teachTypeId)
         {
-            return this.GetText(teachTypeId);
+            return this.JoinUserIds(teachTypeId);
         }
 
         /// <summary>The ids of the users who see the type.</summary>
         public string ReadTextOrEmpty(string teachTypeId)
         {
-            return this.GetRawText(teachTypeId);
+            return this.GetUserIdList(teachTypeId);
         }
 
         /// <summary>Sets the users who edit the type.</summary>
