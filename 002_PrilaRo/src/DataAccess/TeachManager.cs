@@ -82,7 +82,7 @@ namespace DataAccess
         /// <param name="url">URL</param>
         /// <param name="step">步数</param>
         /// <param name="condition">条件</param>
-        public void RunCommand(string url, int step, string condition)
+        public void ChangeSortOrder(string url, int step, string condition)
         {
             if (this.orderLevel == App.Data.LevelState.High)
             {
@@ -100,7 +100,7 @@ namespace DataAccess
         /// <param name="url">URL</param>
         /// <param name="step">步数</param>
         /// <param name="record">业务实体</param>
-        public void RunRecordCommand(string url, int step, Models2.ProfileRecord2 record)
+        public void ChangeSortOrder(string url, int step, Models2.ProfileRecord2 record)
         {
             App.Data.SqlCommandContext ta = this.eSurdUxFm(record);
 
@@ -119,7 +119,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="record">业务实体</param>
         /// <returns>操作结果</returns>
-        public string QueryText(Models2.ProfileRecord2 record)
+        public string Insert(Models2.ProfileRecord2 record)
         {
             // 检查编号是否重复
             string rv = this.repository.ValidateInsert(record);
@@ -172,7 +172,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="record">业务实体</param>
         /// <returns>操作结果</returns>
-        public string SaveWithTransaction(Models2.ProfileRecord2 record)
+        public string Update(Models2.ProfileRecord2 record)
         {
             // 检查是否重复
             string rv = this.repository.ValidateUpdate(record);
@@ -248,7 +248,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="key">编号</param>
         /// <returns>操作结果</returns>
-        public string GetRecordText(string key)
+        public string Delete(string key)
         {
             return this.repository.DeleteTeachList(key);
         }
@@ -258,7 +258,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="key">编号</param>
         /// <returns>业务对象</returns>
-        public Models2.ProfileRecord2 FindRecord(string key)
+        public Models2.ProfileRecord2 Load(string key)
         {
             return this.repository.GetTeachList(key);
         }
@@ -268,7 +268,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="record">业务实体</param>
         /// <returns>统计结果</returns>
-        public string BuildQuery(Models2.ProfileRecord2 record)
+        public string Count(Models2.ProfileRecord2 record)
         {
             App.Data.SqlCommandContext t = this.eSurdUxFm(record);
 
@@ -283,7 +283,7 @@ namespace DataAccess
         /// <param name="startIndex">开始条目</param>
         /// <param name="count">取得条数</param>
         /// <returns>DataSet</returns>
-        public DataSet FetchPage(Models2.ProfileRecord2 record, int startIndex, int count)
+        public DataSet GetPage(Models2.ProfileRecord2 record, int startIndex, int count)
         {
             // 创建语句
             string selectText = TextCodec.DecodeBase64("dABsAC4AVABlAGEAYwBoAEwAaQBzAHQASQBEACwAdABsAC4AVABlAGEAYwBoAFQAeQBwAGUASQBEACwAdAB0AC4AVABlAGEAYwBoAFQAeQBwAGUATgBhAG0AZQAsAHQAbAAuAFQAZQBhAGMAaABOAGEAbQBlACwAdABsAC4AUABhAGcAZQBDAG8AdQBuAHQALAB0AGwALgBXAG8AcgBkAEMAbwB1AG4AdAAsAHQAbAAuAFYAaQBlAHcAQwBvAHUAbgB0ACwAdABsAC4AUABhAGcAZQBJAG0AYQBnAGUA");
@@ -307,7 +307,7 @@ namespace DataAccess
         /// <param name="orderField">排列字段</param>
         /// <param name="orderLevel">排列顺序</param>
         /// <returns>DataSet</returns>
-        public DataSet FetchFilteredPage(Models2.ProfileRecord2 record, int startIndex, int count, string orderField, App.Data.LevelState orderLevel)
+        public DataSet GetPage(Models2.ProfileRecord2 record, int startIndex, int count, string orderField, App.Data.LevelState orderLevel)
         {
             // 创建语句
             string selectText = TextCodec.DecodeBase64("dABsAC4AVABlAGEAYwBoAEwAaQBzAHQASQBEACwAdABsAC4AVABlAGEAYwBoAFQAeQBwAGUASQBEACwAdAB0AC4AVABlAGEAYwBoAFQAeQBwAGUATgBhAG0AZQAsAHQAbAAuAFQAZQBhAGMAaABOAGEAbQBlACwAdABsAC4AUABhAGcAZQBDAG8AdQBuAHQALAB0AGwALgBXAG8AcgBkAEMAbwB1AG4AdAA=");
@@ -327,7 +327,7 @@ namespace DataAccess
         /// </summary>
         /// <param name="record">业务实体</param>
         /// <returns>DataSet</returns>
-        public DataSet FetchAll(Models2.ProfileRecord2 record)
+        public DataSet GetList(Models2.ProfileRecord2 record)
         {
             // 创建语句
             string selectText = TextCodec.DecodeBase64("dABsAC4AVABlAGEAYwBoAEwAaQBzAHQASQBEACwAdABsAC4AVABlAGEAYwBoAFQAeQBwAGUASQBEACwAdAB0AC4AVABlAGEAYwBoAFQAeQBwAGUATgBhAG0AZQAsAHQAbAAuAFQAZQBhAGMAaABOAGEAbQBlACwAdABsAC4AUABhAGcAZQBDAG8AdQBuAHQALAB0AGwALgBXAG8AcgBkAEMAbwB1AG4AdAA=");
@@ -470,14 +470,14 @@ namespace DataAccess
         }
 
         #region The names the pages call these members by
-        public string AddRecord(Models2.ProfileRecord2 record) { return this.QueryText(record); }
-        public string UpdateRecord(Models2.ProfileRecord2 record) { return this.SaveWithTransaction(record); }
-        public string DeleteRecordByID(string id) { return this.GetRecordText(id); }
-        public Models2.ProfileRecord2 GetSingleRecord(string id) { return this.FindRecord(id); }
-        public string GetTeachList(Models2.ProfileRecord2 record) { return this.BuildQuery(record); }
-        public DataSet GetTeachList(Models2.ProfileRecord2 record, int pageIndex, int pageSize) { return this.FetchPage(record, pageIndex, pageSize); }
-        public void UpdateSortNum(string id, int step, Models2.ProfileRecord2 record) { this.RunRecordCommand(id, step, record); }
-        public string BatchExecute(string ids, string state) { return BatchRunner.Run(ids, state, this.GetRecordText, this.repository.UpdateTeachListStatus); }
+        public string AddRecord(Models2.ProfileRecord2 record) { return this.Insert(record); }
+        public string UpdateRecord(Models2.ProfileRecord2 record) { return this.Update(record); }
+        public string DeleteRecordByID(string id) { return this.Delete(id); }
+        public Models2.ProfileRecord2 GetSingleRecord(string id) { return this.Load(id); }
+        public string GetTeachList(Models2.ProfileRecord2 record) { return this.Count(record); }
+        public DataSet GetTeachList(Models2.ProfileRecord2 record, int pageIndex, int pageSize) { return this.GetPage(record, pageIndex, pageSize); }
+        public void UpdateSortNum(string id, int step, Models2.ProfileRecord2 record) { this.ChangeSortOrder(id, step, record); }
+        public string BatchExecute(string ids, string state) { return BatchRunner.Run(ids, state, this.Delete, this.repository.UpdateTeachListStatus); }
         #endregion
     }
 }
