@@ -39,7 +39,7 @@ namespace DataAccess
         }
 
         #region Default
-        public string GetConnectionString()
+        public string GetNextSortNumber()
         {
             return repository.NextSortNumber();
         }
@@ -47,7 +47,7 @@ namespace DataAccess
         #endregion
 
         #region
-        public void ExecuteProcedure(string id, int step, string condition)
+        public void ChangeSortOrder(string id, int step, string condition)
         {
             if (levelState == App.Data.LevelState.High)
             {
@@ -58,7 +58,7 @@ namespace DataAccess
                 App.Data.QueryBuilder.ChangeSortNumber(TextCodec.DecodeBase64("UwBOAFAAXwBUAHkAcABlAGQAQgBhAG4AawAgAHQAYgA="), TextCodec.DecodeBase64("VAB5AHAAZQBkAEIAYQBuAGsASQBEAA=="), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, condition);
             }
         }
-        public void ExecuteProcedure(string id, int step, AddressRecord2 record)
+        public void ChangeSortOrder(string id, int step, AddressRecord2 record)
         {
             AddressRecord2 filter = record;
             SqlCommandContext t = BuildWhereClause(filter);
@@ -72,7 +72,7 @@ namespace DataAccess
                 App.Data.QueryBuilder.ChangeSortNumber(TextCodec.DecodeBase64("UwBOAFAAXwBUAHkAcABlAGQAQgBhAG4AawAgAHQAYgA="), TextCodec.DecodeBase64("VAB5AHAAZQBkAEIAYQBuAGsASQBEAA=="), id, TextCodec.DecodeBase64("cwBvAHIAdABOAHUAbQA="), -step, t.WhereClause, t.Parameters);
             }
         }
-        public string RunCommand(AddressRecord2 record)
+        public string Insert(AddressRecord2 record)
         {
             string t = repository.ValidateInsert(record);
             if (string.IsNullOrEmpty(t))
@@ -99,7 +99,7 @@ namespace DataAccess
             return t;
         }
 
-        public string SaveWithTransaction(AddressRecord2 record)
+        public string Update(AddressRecord2 record)
         {
             string message = repository.ValidateUpdate(record);
             if (!string.IsNullOrEmpty(message))
@@ -144,16 +144,15 @@ namespace DataAccess
             }
         }
 
-        public string FormatValue(string id)
+        public string Delete(string id)
         {
-            string result = repository.Delete(id);
-            return result;
+            return repository.Delete(id);
         }
 
         #endregion
 
         #region
-        public string InsertCommaSeparated(string ids, string state)
+        public string ExecuteBatch(string ids, string state)
         {
             if (!string.IsNullOrEmpty(state))
             {
@@ -208,18 +207,18 @@ namespace DataAccess
         #endregion
 
         #region
-        public AddressRecord2 BuildRequest(string id)
+        public AddressRecord2 Load(string id)
         {
             return repository.GetRecord(id);
         }
 
-        public string ExecuteCommand(AddressRecord2 record)
+        public string Count(AddressRecord2 record)
         {
             SqlCommandContext t = BuildWhereClause(record);
             return repository.Count(t.WhereClause, t.Parameters);
         }
 
-        public DataSet GetDataSet(AddressRecord2 record, int pageIndex, int pageSize)
+        public DataSet GetPage(AddressRecord2 record, int pageIndex, int pageSize)
         {
             string t = TextCodec.DecodeBase64("dABiAC4AVAB5AHAAZQBkAEIAYQBuAGsASQBEACwAdABiAC4AQwBvAG4AdABlAG4AdAAsAHQAYgAuAFcAbwByAGQAQwBvAHUAbgB0ACwAdABiAC4AVABpAG0AZQBDAG8AdQBuAHQA");
             string tableName = TextCodec.DecodeBase64("UwBOAFAAXwBUAHkAcABlAGQAQgBhAG4AawAgAHQAYgA=");
@@ -230,7 +229,7 @@ namespace DataAccess
             return DS;
         }
 
-        public DataSet GetDataSet(AddressRecord2 record, int pageIndex, int pageSize, string orderField, App.Data.LevelState level)
+        public DataSet GetPage(AddressRecord2 record, int pageIndex, int pageSize, string orderField, App.Data.LevelState level)
         {
             string t = TextCodec.DecodeBase64("dABiAC4AVAB5AHAAZQBkAEIAYQBuAGsASQBEACwAdABiAC4AQwBvAG4AdABlAG4AdAAsAHQAYgAuAFcAbwByAGQAQwBvAHUAbgB0ACwAdABiAC4AVABpAG0AZQBDAG8AdQBuAHQA");
             string tableName = TextCodec.DecodeBase64("UwBOAFAAXwBUAHkAcABlAGQAQgBhAG4AawAgAHQAYgA=");
@@ -238,7 +237,7 @@ namespace DataAccess
             return repository.FillPagedDataSet(t, tableName, (context = BuildWhereClause(record)).WhereClause, context.Parameters, pageIndex, pageSize, orderField, level);
         }
 
-        public DataSet GetDataSet(AddressRecord2 record)
+        public DataSet GetList(AddressRecord2 record)
         {
             string t = TextCodec.DecodeBase64("dABiAC4AVAB5AHAAZQBkAEIAYQBuAGsASQBEACwAdABiAC4AQwBvAG4AdABlAG4AdAAsAHQAYgAuAFcAbwByAGQAQwBvAHUAbgB0ACwAdABiAC4AVABpAG0AZQBDAG8AdQBuAHQA");
             string tableName = TextCodec.DecodeBase64("UwBOAFAAXwBUAHkAcABlAGQAQgBhAG4AawAgAHQAYgA=");
@@ -326,14 +325,14 @@ namespace DataAccess
 
 
         #region The names the pages call these members by
-        public string TypedBank_Insert(AddressRecord2 record) { return this.RunCommand(record); }
-        public string TypedBank_Update(AddressRecord2 record) { return this.SaveWithTransaction(record); }
-        public string TypedBank_Delete(string id) { return this.FormatValue(id); }
-        public string BatchAction(string ids, string state) { return this.InsertCommaSeparated(ids, state); }
-        public AddressRecord2 GetModel(string id) { return this.BuildRequest(id); }
-        public string CommCalculate(AddressRecord2 record) { return this.ExecuteCommand(record); }
-        public DataSet DataPageList(AddressRecord2 record, int pageIndex, int pageSize) { return this.GetDataSet(record, pageIndex, pageSize); }
-        public void UpDown(string id, int step, AddressRecord2 record) { this.ExecuteProcedure(id, step, record); }
+        public string TypedBank_Insert(AddressRecord2 record) { return this.Insert(record); }
+        public string TypedBank_Update(AddressRecord2 record) { return this.Update(record); }
+        public string TypedBank_Delete(string id) { return this.Delete(id); }
+        public string BatchAction(string ids, string state) { return this.ExecuteBatch(ids, state); }
+        public AddressRecord2 GetModel(string id) { return this.Load(id); }
+        public string CommCalculate(AddressRecord2 record) { return this.Count(record); }
+        public DataSet DataPageList(AddressRecord2 record, int pageIndex, int pageSize) { return this.GetPage(record, pageIndex, pageSize); }
+        public void UpDown(string id, int step, AddressRecord2 record) { this.ChangeSortOrder(id, step, record); }
         #endregion
     }
 }
