@@ -6,7 +6,7 @@ namespace DataAccess
 {
     /// <summary>
     /// The batch step of the list pages (the same steps as DatabaseGateway.DeleteOrSetState and
-    /// ForumService.ExecuteBatch), for the services whose own batch member the pages call was missing: for each
+    /// ForumService.DeleteOrSetState), for the services whose own batch member the pages call was missing: for each
     /// of the comma separated ids, the delete state deletes the row (stopping at the first message), any other
     /// state is set on it within one transaction; returns the messages of the rows that failed.
     /// </summary>

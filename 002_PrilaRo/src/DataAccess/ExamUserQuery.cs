@@ -115,7 +115,7 @@ namespace DataAccess
         /// <param name="ids"></param>
         /// <param name="type"></param>
         /// <returns></returns>
-        public string ExecuteBatch(string ids, string type)
+        public string DeleteOrSetState(string ids, string type)
         {
             if (string.IsNullOrEmpty(type)) return TextCodec.DecodeBase64("");
             string[] idArray = ids.Split(new char[] { ',' });

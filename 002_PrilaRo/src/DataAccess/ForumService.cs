@@ -243,7 +243,7 @@ namespace DataAccess
         /// <param name="state">変更後の状態</param>
         /// <returns>エラー文</returns>
         /// <remarks>トランザクションあり</remarks>
-        public string ExecuteBatch(string forumIds, string state)
+        public string DeleteOrSetState(string forumIds, string state)
         {
             if (string.IsNullOrEmpty(state))
             {

@@ -111,9 +111,9 @@ namespace DataAccess
 
         #endregion
 
-        #region ExecuteBatch
+        #region DeleteOrSetState
 
-        public string ExecuteBatch(string idList, string value)
+        public string DeleteOrSetState(string idList, string value)
         {
             #region Validation
             if (string.IsNullOrEmpty(value))

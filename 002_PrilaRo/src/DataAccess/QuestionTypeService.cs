@@ -155,7 +155,7 @@ namespace DataAccess
             return _dac.DeleteQuestionType(sQUESTIONTYPEID);
         }
 
-        public string ExecuteBatch(string pLabID, string pSortNum)
+        public string DeleteOrSetState(string pLabID, string pSortNum)
         {
             if (string.IsNullOrEmpty(pSortNum))
             {

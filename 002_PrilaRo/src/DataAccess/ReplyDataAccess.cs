@@ -48,7 +48,7 @@ namespace DataAccess
         }
 
         /// <summary>After an id changed: no other table keeps this id, so nothing follows.</summary>
-        public string ChangeLinkedIds(SqlTransaction transaction, string id, string value)
+        public string ChangeId(SqlTransaction transaction, string id, string value)
         {
             return "";
         }

@@ -154,7 +154,7 @@ namespace DataAccess
                 ls = oDatabaseClass.UpdateUserVisitPage(obj1, null, oBLLModelOperIn);
                 if (oBLLModelOperIn.NewName != oBLLModelOperIn.OldName && string.IsNullOrEmpty(ls))
                 {
-                    ls = oDatabaseClass.ChangeLinkedIds(obj1, oBLLModelOperIn.NewName, oBLLModelOperIn.OldName);
+                    ls = oDatabaseClass.ChangeId(obj1, oBLLModelOperIn.NewName, oBLLModelOperIn.OldName);
                 }
                 if (string.IsNullOrEmpty(ls))
                 {

@@ -133,7 +133,7 @@ namespace DataAccess
                 string result = dll.UpdateReply(tran, Row);
                 if (Row.OriginalId != Row.Id && string.IsNullOrEmpty(result))
                 {
-                    result = dll.ChangeLinkedIds(tran, Row.OriginalId, Row.Id);
+                    result = dll.ChangeId(tran, Row.OriginalId, Row.Id);
                 }
                 if (!string.IsNullOrEmpty(result))
                     tran.Rollback();
@@ -160,7 +160,7 @@ namespace DataAccess
         /// <summary>
         /// 批量处理逗点分隔的编号
         /// </summary>
-        public string ExecuteBatch(string Ids, string State)
+        public string DeleteOrSetState(string Ids, string State)
         {
             if (string.IsNullOrEmpty(State))
                 return TextCodec.DecodeBase64("");

@@ -140,7 +140,7 @@ namespace DataAccess
             return this.repository.Delete(exam);
         }
 
-        public string ExecuteBatch(string exams, string p)
+        public string DeleteOrSetState(string exams, string p)
         {
             string result;
             if (string.IsNullOrEmpty(p))

@@ -161,7 +161,7 @@ namespace DataAccess
             return userDataAccess.Delete(t);
         }
 
-        public string ExecuteBatch(string szRows, string szType)
+        public string DeleteOrSetState(string szRows, string szType)
         {
             string result = string.Empty;
             if (!string.IsNullOrEmpty(szType))

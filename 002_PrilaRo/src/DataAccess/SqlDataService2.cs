@@ -119,7 +119,7 @@ namespace DataAccess
         {
             return this.subjectUserDao.Delete(id);
         }
-        public string ExecuteBatch(string ids, string newSortNumber)
+        public string DeleteOrSetState(string ids, string newSortNumber)
         {
             if (string.IsNullOrEmpty(newSortNumber)) return "新序号不为空";
             string[] idArray = ids.Split(new char[1] { ',' });

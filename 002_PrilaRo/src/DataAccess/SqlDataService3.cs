@@ -255,7 +255,7 @@ namespace DataAccess
         /// <param name="fatherid">逗号分隔的ID串.</param>
         /// <param name="id">状态.</param>
         /// <returns>返回值.</returns>
-        public string ExecuteBatch(string fatherid, string id)
+        public string DeleteOrSetState(string fatherid, string id)
         {
             if (string.IsNullOrEmpty(id))
                 return "";

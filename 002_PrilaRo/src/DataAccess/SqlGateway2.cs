@@ -130,7 +130,7 @@ namespace DataAccess
 				if (((item.OriginalKey != item.CurrentKey) 
 							&& (string.IsNullOrEmpty(text) == true)))
 				{
-					text = this.userRepository.ChangeLinkedIds(hj2, item.OriginalKey, item.CurrentKey);
+					text = this.userRepository.ChangeId(hj2, item.OriginalKey, item.CurrentKey);
 				}
 				if ((string.IsNullOrEmpty(text) == false))
 				{
@@ -158,7 +158,7 @@ namespace DataAccess
 			return this.userRepository.DeleteUserInTransaction(id);
 		}
 		
-		public string ExecuteBatch(string ids, string state)
+		public string DeleteOrSetState(string ids, string state)
 		{
 			if ((string.IsNullOrEmpty(state) == true))
 			{

@@ -131,7 +131,7 @@ namespace DataAccess
             return m.DeleteState(iptID);
         }
 
-        public string ExecuteBatch(string iptValues, string iptStatus)
+        public string DeleteOrSetState(string iptValues, string iptStatus)
         {
             if (string.IsNullOrEmpty(iptStatus))
                 return TextCodec.Decode("");

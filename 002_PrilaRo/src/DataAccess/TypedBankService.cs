@@ -152,7 +152,7 @@ namespace DataAccess
         #endregion
 
         #region
-        public string ExecuteBatch(string ids, string state)
+        public string DeleteOrSetState(string ids, string state)
         {
             if (!string.IsNullOrEmpty(state))
             {
@@ -328,7 +328,7 @@ namespace DataAccess
         public string TypedBank_Insert(AddressRecord2 record) { return this.Insert(record); }
         public string TypedBank_Update(AddressRecord2 record) { return this.Update(record); }
         public string TypedBank_Delete(string id) { return this.Delete(id); }
-        public string BatchAction(string ids, string state) { return this.ExecuteBatch(ids, state); }
+        public string BatchAction(string ids, string state) { return this.DeleteOrSetState(ids, state); }
         public AddressRecord2 GetModel(string id) { return this.Load(id); }
         public string CommCalculate(AddressRecord2 record) { return this.Count(record); }
         public DataSet DataPageList(AddressRecord2 record, int pageIndex, int pageSize) { return this.GetPage(record, pageIndex, pageSize); }

@@ -49,7 +49,7 @@ namespace ExamMarking
         /// <summary>The batch action on the chosen logins (99 deletes them), in one transaction.</summary>
         public string DeleteOrSetState(string ids, string state)
         {
-            return query.ExecuteBatch(ids, state);
+            return query.DeleteOrSetState(ids, state);
         }
 
         /// <summary>Deletes the login; returns "" when done, else the message.</summary>

@@ -67,7 +67,7 @@ namespace ExamMarking
             return this.GetDataSet(ToRecord(help), pageIndex, pageSize);
         }
 
-        public string ExecuteBatch(string ids, string state)
+        public string DeleteOrSetState(string ids, string state)
         {
             return this.BatchUpdate(ids, state);
         }

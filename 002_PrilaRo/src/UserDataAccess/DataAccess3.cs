@@ -42,7 +42,7 @@ namespace UserDataAccess
         /// <summary>After a row's id changed.</summary>
         public string ChangeId(SqlTransaction transaction, string id, string value)
         {
-            return base.ChangeLinkedIds(transaction, id, value);
+            return base.ChangeId(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>

@@ -37,7 +37,7 @@ namespace UserDataAccess
         /// <summary>After a visit's id changed.</summary>
         public string ChangeId(SqlTransaction transaction, string id, string value)
         {
-            return this.ChangeLinkedIds(transaction, id, value);
+            return base.ChangeId(transaction, id, value);
         }
 
         /// <summary>Deletes the visit.</summary>

@@ -229,7 +229,7 @@ namespace PrilaRo.Web.Info
             string[] dbParams = GetDbParams();
             UserContext ms_UserInfo = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + _sUserInfo];
             HelpDeskRepository helpDeskRepository = new HelpDeskRepository(dbParams, ms_UserInfo);
-            string errMsg = helpDeskRepository.ExecuteBatch(allKey, batchAction);
+            string errMsg = helpDeskRepository.DeleteOrSetState(allKey, batchAction);
             if (!string.IsNullOrEmpty(errMsg))
             {
                 operatorMsg.Text = FormatOperateMsg(errMsg);

@@ -336,7 +336,7 @@ namespace PrilaRo.Web.Info
             string[] rights = GetUserRights();
             ConfigurationRecord config = (ConfigurationRecord)Session[ConfigurationManager.AppSettings[TextCodec.DecodeBase64("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + TextCodec.DecodeBase64("")];
             VoteManager voteBLL = new VoteManager(rights, config);
-            var strMsg = voteBLL.ExecuteBatch(selectedItems, action);
+            var strMsg = voteBLL.DeleteOrSetState(selectedItems, action);
             if (!string.IsNullOrEmpty(strMsg)) { operatorMsg.Text = FormatMessage(strMsg); }
             List_Bind();
         }
