@@ -40,11 +40,6 @@ namespace DataAccess
             return this.UpdateRecord(transaction, ToRequest(record));
         }
 
-        public string ChangeId(SqlTransaction transaction, string id, string linkId)
-        {
-            return base.ChangeId(transaction, id, linkId);
-        }
-
         /// <summary>Deletes the row.</summary>
         public string Delete(string id)
         {

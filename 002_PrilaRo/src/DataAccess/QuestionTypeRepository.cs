@@ -45,12 +45,6 @@ namespace DataAccess
             return this.UpdateQuestionRules(transaction, questionTypeId, value);
         }
 
-        /// <summary>Deletes the type.</summary>
-        public string DeleteQuestionType(string questionTypeId)
-        {
-            return base.DeleteQuestionType(questionTypeId);
-        }
-
         public string ShiftQuestionTypeSortOrder(SqlTransaction transaction, string questionTypeId, string value)
         {
             return this.UpdateQuestionStatus(transaction, questionTypeId, value);

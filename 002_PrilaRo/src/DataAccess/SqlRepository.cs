@@ -40,17 +40,6 @@ namespace DataAccess
             return this.UpdateRecord(transaction, connection, ToInfo(info));
         }
 
-        /// <summary>Replaces the users of previousId by the comma separated userIds.</summary>
-        public string ReplaceUsers(SqlTransaction transaction, string remoteTeachingId, string userIds, string previousId)
-        {
-            return this.ExecuteNestedTransaction(transaction, remoteTeachingId, userIds, previousId);
-        }
-
-        public string ReplaceUsers(string remoteTeachingId, string userIds)
-        {
-            return this.ExecuteNestedTransaction(remoteTeachingId, userIds);
-        }
-
         /// <summary>Replaces the information items of previousId by items.</summary>
         public string SaveEntries(SqlTransaction transaction, string remoteTeachingId, TextSeptet[] items, string previousId)
         {
@@ -68,18 +57,6 @@ namespace DataAccess
         public string UpdateId(SqlTransaction transaction, string remoteTeachingId, string previousId)
         {
             return this.UpdateRecordIdentifier(transaction, remoteTeachingId, previousId);
-        }
-
-        /// <summary>Deletes the remote teaching.</summary>
-        public string Delete(string remoteTeachingId)
-        {
-            return this.RunInNewTransaction(remoteTeachingId);
-        }
-
-        /// <summary>The comma separated ids of its users.</summary>
-        public string GetUserIds(string remoteTeachingId)
-        {
-            return this.GetUserIdList(remoteTeachingId);
         }
 
         public new ServerProfile LoadRecord(SqlTransaction transaction, string remoteTeachingId)
@@ -105,11 +82,6 @@ namespace DataAccess
             info.CreditGet = record.CreditGet;
             info.TeachUsers = record.TeachUsers;
             return info;
-        }
-
-        public string Count(SqlTransaction transaction, string where, SqlParameter[] parameters)
-        {
-            return this.CountRecordsWithParameters(transaction, where, parameters);
         }
 
         public DataSet Query(SqlTransaction transaction, string fields, string tables, string where, SqlParameter[] parameters)

@@ -40,12 +40,6 @@ namespace DataAccess2
             return this.UpdateInfo(transaction, connection, ToInfo(info));
         }
 
-        /// <summary>Deletes the information.</summary>
-        public string Delete(string id)
-        {
-            return this.ExecuteInTransaction(id);
-        }
-
         public string AdjustState(SqlTransaction transaction, string id, string state)
         {
             return this.UpdateState(transaction, id, state);

@@ -22,12 +22,6 @@ namespace DataAccess2
             return this.SaveLoginInfo(connection, ToCriteria(record));
         }
 
-        /// <summary>Deletes the login.</summary>
-        public string Delete(string userLoginId)
-        {
-            return base.Delete(userLoginId);
-        }
-
         public ItemPageRecord Load(string userLoginId)
         {
             LoginCriteria login = this.GetLoginInfo(userLoginId);

@@ -46,17 +46,6 @@ namespace DataAccess2
             return this.UpdateExamUserPaperField(transaction, examUserPaperId, value);
         }
 
-        /// <summary>Deletes the paper.</summary>
-        public string Delete(string examUserPaperId)
-        {
-            return this.DeleteInOwnTransaction(examUserPaperId);
-        }
-
-        public string UpdateState(SqlTransaction transaction, string examUserPaperId, string state)
-        {
-            return this.UpdateUserPaperState(transaction, examUserPaperId, state);
-        }
-
         public SixPartRecord Load(SqlTransaction transaction, string examUserPaperId)
         {
             QueryRequest11 paper = this.GetUserPaper(transaction, examUserPaperId);
@@ -67,11 +56,6 @@ namespace DataAccess2
             record.Content = paper.Questions;
             record.Extra = paper.QuestionCorrects;
             return record;
-        }
-
-        public string Count(string where, SqlParameter[] parameters)
-        {
-            return this.CountRows(where, parameters);
         }
 
         public DataSet Query(string fields, string tables, string where, SqlParameter[] parameters)

@@ -49,12 +49,6 @@ namespace DataAccess2
             return this.UpdateCourseIdReferences(transaction, courseListId, value);
         }
 
-        /// <summary>Deletes the course.</summary>
-        public string Delete(string courseListId)
-        {
-            return this.DeleteCourse(courseListId);
-        }
-
         public OrderDetail Load(string courseListId)
         {
             CourseInfo course = this.LoadCourse(courseListId);
@@ -72,11 +66,6 @@ namespace DataAccess2
             record.SortNum = course.SortNum;
             record.PageImage = course.PageImage;
             return record;
-        }
-
-        public string Count(string where, SqlParameter[] parameters)
-        {
-            return this.CountRows(where, parameters);
         }
 
         public DataSet QueryDataSet(string fields, string tables, string where, SqlParameter[] parameters,

@@ -66,12 +66,6 @@ namespace DataAccess2
             return record;
         }
 
-        /// <summary>The count of helps the condition selects.</summary>
-        public string Count(string where, SqlParameter[] parameters)
-        {
-            return base.Count(where, parameters);
-        }
-
         public DataSet FillRecordPage(string fields, string tables, string where, SqlParameter[] parameters)
         {
             return this.FillHelpDataSet(fields, tables, where, parameters);

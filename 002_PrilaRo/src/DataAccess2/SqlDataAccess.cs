@@ -9,11 +9,6 @@ namespace DataAccess2
     /// </summary>
     public class SqlDataAccess : global::UserDataAccess.DataProvider2
     {
-        /// <summary>The next difficulty id.</summary>
-        public string GetNewId()
-        {
-            return this.GetNextDifficultyId();
-        }
 
         /// <summary>Adds the difficulty within the transaction.</summary>
         public string Insert(SqlTransaction transaction, Banner difficulty)

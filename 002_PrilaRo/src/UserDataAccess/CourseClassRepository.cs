@@ -69,18 +69,6 @@ namespace UserDataAccess
             return base.SaveViewCourseClassRelations(courseClassId, userIds);
         }
 
-        /// <summary>After the class id changed.</summary>
-        public string ChangeId(SqlTransaction transaction, string courseClassId, string oldCourseClassId)
-        {
-            return base.ChangeId(transaction, courseClassId, oldCourseClassId);
-        }
-
-        /// <summary>Deletes the class.</summary>
-        public string Delete(string courseClassId)
-        {
-            return base.Delete(courseClassId);
-        }
-
         public string UpdateState(SqlTransaction transaction, string courseClassId, string stateValue)
         {
             return base.SetCourseClassState(transaction, courseClassId, stateValue);

@@ -10,11 +10,6 @@ namespace UserDataAccess
     /// </summary>
     public class DataAccess : global::DataAccess2.DatabaseHelper
     {
-        public string GetNextSortNumber()
-        {
-            return base.GetNextSortNumber();
-        }
-
         /// <summary>Before adding.</summary>
         public string ValidateInsert(Models.RequestInfo request)
         {
@@ -39,18 +34,6 @@ namespace UserDataAccess
             return base.Update(transaction, ToRecord(request));
         }
 
-        /// <summary>After a row's code changed.</summary>
-        public string ChangeId(SqlTransaction transaction, string id, string value)
-        {
-            return base.ChangeId(transaction, id, value);
-        }
-
-        /// <summary>Deletes the row.</summary>
-        public string Delete(string id)
-        {
-            return base.Delete(id);
-        }
-
         public string UpdateState(SqlTransaction transaction, string id, string state)
         {
             return base.UpdateRecordState(transaction, id, state);
@@ -64,12 +47,6 @@ namespace UserDataAccess
             request.OldId = record.OldCode;
             request.UserId = record.ScopeCode;
             return request;
-        }
-
-        /// <summary>The count of rows that match the condition.</summary>
-        public string Count(string where, SqlParameter[] parameters)
-        {
-            return base.Count(where, parameters);
         }
 
         public DataSet Fill(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)

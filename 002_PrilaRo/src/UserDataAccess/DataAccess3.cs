@@ -10,11 +10,6 @@ namespace UserDataAccess
     /// </summary>
     public class DataAccess3 : global::DataAccess.UserRepository3
     {
-        public string GetNextSortNumber()
-        {
-            return base.GetNextSortNumber();
-        }
-
         /// <summary>Before adding.</summary>
         public string ValidateInsert(Models.ProcedureCall call)
         {
@@ -37,12 +32,6 @@ namespace UserDataAccess
         public string Update(SqlTransaction transaction, Models.ProcedureCall call)
         {
             return base.UpdateUser(transaction, ToRecord(call));
-        }
-
-        /// <summary>After a row's id changed.</summary>
-        public string ChangeId(SqlTransaction transaction, string id, string value)
-        {
-            return base.ChangeId(transaction, id, value);
         }
 
         /// <summary>Deletes the row.</summary>

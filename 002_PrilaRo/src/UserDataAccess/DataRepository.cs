@@ -11,11 +11,6 @@ namespace UserDataAccess
     /// </summary>
     public class DataRepository : global::DataAccess2.SubjectUserDao
     {
-        public string GetNextSortNumber()
-        {
-            return base.GetNextSortNumber();
-        }
-
         /// <summary>Before adding.</summary>
         public string ValidateInsert(Models.DataRequest2 request)
         {
@@ -40,23 +35,6 @@ namespace UserDataAccess
             return base.Update(transaction, ToRecord(request));
         }
 
-        /// <summary>After a row's id changed.</summary>
-        public string ChangeId(SqlTransaction transaction, string id, string value)
-        {
-            return base.ChangeId(transaction, id, value);
-        }
-
-        /// <summary>Deletes the row.</summary>
-        public string Delete(string id)
-        {
-            return base.Delete(id);
-        }
-
-        public string UpdateState(SqlTransaction transaction, string id, string state)
-        {
-            return base.UpdateState(transaction, id, state);
-        }
-
         public Models.DataRequest2 Load(string id)
         {
             Models2.AddressTriple record = base.Load(id);
@@ -65,12 +43,6 @@ namespace UserDataAccess
             request.TargetPosition = record.OriginalName;
             request.OwnerId = record.CompanyId;
             return request;
-        }
-
-        /// <summary>The count of rows that match the condition.</summary>
-        public string Count(string where, SqlParameter[] parameters)
-        {
-            return base.Count(where, parameters);
         }
 
         public DataSet GetDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)

@@ -40,11 +40,6 @@ namespace UserDataAccess
             return base.UpdateRecord(transaction, ToRequest(request));
         }
 
-        public string ChangeId(SqlTransaction transaction, string oldKey, string newKey)
-        {
-            return base.ChangeId(transaction, oldKey, newKey);
-        }
-
         /// <summary>Deletes the row.</summary>
         public string Delete(string id)
         {

@@ -8,11 +8,6 @@ namespace UserDataAccess
     /// </summary>
     public class NameExecutor : DataProvider2
     {
-        /// <summary>The next difficulty id.</summary>
-        public string GetNewId()
-        {
-            return this.GetNextDifficultyId();
-        }
 
         /// <summary>Adds the difficulty within the transaction.</summary>
         public string Insert(SqlTransaction transaction, Models2.NameQuery name)

@@ -34,12 +34,6 @@ namespace UserDataAccess
             return this.UpdateUserVisitPage(transaction, connection, ToRecord(request));
         }
 
-        /// <summary>After a visit's id changed.</summary>
-        public string ChangeId(SqlTransaction transaction, string id, string value)
-        {
-            return base.ChangeId(transaction, id, value);
-        }
-
         /// <summary>Deletes the visit.</summary>
         public string Delete(string id)
         {

@@ -10,11 +10,6 @@ namespace UserDataAccess
     /// </summary>
     public class ProcedureExecutor : global::DataAccess.QuestionRuleRepository
     {
-        public string GetNextSortNumber()
-        {
-            return base.GetNextSortNumber();
-        }
-
         /// <summary>Before adding.</summary>
         public string ValidateInsert(Models.EntityRef entity)
         {

@@ -18,11 +18,6 @@ namespace UserDataAccess
             return base.Count();
         }
 
-        public string GetNextSortNumber()
-        {
-            return base.GetNextSortNumber();
-        }
-
         /// <summary>Before adding: the code must be free.</summary>
         public string ValidateInsert(ContentQuery row)
         {
@@ -53,12 +48,6 @@ namespace UserDataAccess
             return this.SyncUnitCodes(transaction, unitCode, originalCode);
         }
 
-        /// <summary>Deletes the unit.</summary>
-        public string Delete(string unitCode)
-        {
-            return base.Delete(unitCode);
-        }
-
         /// <summary>The unit, in the fields DatabaseGateway4 reads.</summary>
         public ContentQuery Load(string unitCode)
         {
@@ -72,11 +61,6 @@ namespace UserDataAccess
             row.SortNum = unit.SortNum;
             row.StateId = unit.StateID;
             return row;
-        }
-
-        public string Count(string where, SqlParameter[] parameters)
-        {
-            return base.Count(where, parameters);
         }
 
         public DataSet FetchRecords(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)

@@ -11,21 +11,10 @@ namespace UserDataAccess
     /// </summary>
     public class ScoreContext : global::DataAccess2.ExamAnswerRepository
     {
-        public string GetNewId()
-        {
-            return base.GetNewId();
-        }
-
         /// <summary>Adds the answer row.</summary>
         public string Insert(Models.AnswerSheet answerSheet)
         {
             return base.Insert(ToCollection(answerSheet));
-        }
-
-        /// <summary>Deletes the answer row.</summary>
-        public string Delete(string id)
-        {
-            return base.Delete(id);
         }
 
         public string UpdateState(SqlTransaction transaction, string id, string state)
@@ -41,12 +30,6 @@ namespace UserDataAccess
         public Models.AnswerSheet GetModelByUserID(SqlTransaction transaction, string examUserId)
         {
             return ToSheet(base.Load(transaction, examUserId));
-        }
-
-        /// <summary>The count of answer rows that match the condition.</summary>
-        public string Count(string where, SqlParameter[] parameters)
-        {
-            return base.Count(where, parameters);
         }
 
         public DataSet QueryDataSet(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)

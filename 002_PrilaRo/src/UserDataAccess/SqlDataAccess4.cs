@@ -46,18 +46,6 @@ namespace UserDataAccess
             return this.ValidateTransaction(transaction, oldValue, newValue);
         }
 
-        /// <summary>Deletes the row in its own transaction.</summary>
-        public string Delete(string id)
-        {
-            return base.Delete(id);
-        }
-
-        /// <summary>Adds the change to the row's state flags.</summary>
-        public string UpdateState(SqlTransaction transaction, string id, string state)
-        {
-            return base.UpdateState(transaction, id, state);
-        }
-
         public Models.CreditCriteria Load(SqlTransaction transaction, string id)
         {
             Models2.ItemSummaryRecord record = this.GetCredential(transaction, id);

@@ -10,11 +10,6 @@ namespace UserDataAccess
     /// </summary>
     public class SqlDataStore : global::DataAccess.ReplyDataAccess
     {
-        public string GetNextSortNumber()
-        {
-            return base.GetNextSortNumber();
-        }
-
         /// <summary>Before adding.</summary>
         public string ValidateInsert(Models.ReplyInfo reply)
         {
@@ -37,12 +32,6 @@ namespace UserDataAccess
         public string Update(SqlTransaction transaction, Models.ReplyInfo reply)
         {
             return this.UpdateReply(transaction, ToRow(reply));
-        }
-
-        /// <summary>After a reply's id changed.</summary>
-        public string ChangeId(SqlTransaction transaction, string id, string value)
-        {
-            return base.ChangeId(transaction, id, value);
         }
 
         /// <summary>Deletes the reply.</summary>

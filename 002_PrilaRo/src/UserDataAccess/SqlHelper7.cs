@@ -11,11 +11,6 @@ namespace UserDataAccess
     /// </summary>
     public class SqlHelper7 : global::DataAccess.QuestionRuleRepository
     {
-        public string GetNextSortNumber()
-        {
-            return base.GetNextSortNumber();
-        }
-
         /// <summary>Before adding.</summary>
         public string ValidateInsert(Models.QueryRequest5 request)
         {

@@ -11,11 +11,6 @@ namespace UserDataAccess
     /// </summary>
     public class SqlQueryExecutor : global::DataAccess2.MemberLevelRepository
     {
-        public string GetNewId()
-        {
-            return base.GetNewId();
-        }
-
         /// <summary>Before adding.</summary>
         public string ValidateInsert(Models.LevelRequest request)
         {
@@ -40,21 +35,10 @@ namespace UserDataAccess
             return this.Update(transaction, ToEntry(request));
         }
 
-        /// <summary>After a level's id changed: its users follow.</summary>
-        public string ChangeId(SqlTransaction transaction, string id, string value)
-        {
-            return base.ChangeId(transaction, id, value);
-        }
-
         /// <summary>Deletes the level.</summary>
         public string DeleteLevel(string id)
         {
             return this.Delete(id);
-        }
-
-        public string UpdateState(SqlTransaction transaction, string id, string state)
-        {
-            return base.UpdateState(transaction, id, state);
         }
 
         public Models.LevelRequest Load(string id)
@@ -64,12 +48,6 @@ namespace UserDataAccess
             request.NewLevelId = entry.NewKey;
             request.OldLevelId = entry.OriginalKey;
             return request;
-        }
-
-        /// <summary>The count of levels that match the condition.</summary>
-        public string Count(string where, SqlParameter[] parameters)
-        {
-            return base.Count(where, parameters);
         }
 
         public DataSet LoadMemberLevels(string fields, string tables, string where, SqlParameter[] parameters, int pageIndex, int pageSize, string orderBy, Level level)

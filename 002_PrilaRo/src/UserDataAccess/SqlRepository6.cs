@@ -68,12 +68,6 @@ namespace UserDataAccess
             return info;
         }
 
-        /// <summary>The count of news that match the condition.</summary>
-        public string Count(string condition, SqlParameter[] parameters)
-        {
-            return base.Count(condition, parameters);
-        }
-
         public DataSet GetPage(string fields, string tableName, string condition, SqlParameter[] parameters, int startRecord, int endRecord, string keyField, Level level)
         {
             return this.FillNewsDataSet(fields, tableName, condition, parameters, startRecord, endRecord, keyField, (App.Data.LevelState)level);
