@@ -30,7 +30,7 @@ namespace ExamMarking
                     System.Text.StringBuilder links = new System.Text.StringBuilder(StringUtil.FromBase64Text("PABiAHIAIAAvAD4A"));
                     if (!string.IsNullOrEmpty(attendFile))
                     {
-                        links.Append(StringUtil.FromBase64Text("PABhACAAaAByAGUAZgA9ACIA") + attendFile + StringUtil.FromBase64Text("IgAgAHQAYQByAGcAZQB0AD0AIgBfAGIAbABhAG4AawAiAD4APABpAG0AZwAgAHMAcgBjAD0AIgAuAC4ALwBpAG0AYQBnAGUALwBhAGQAbQBpAG4ALwBiAHQAbgBWAGkAZQB3AEYAaQBsAGUALgBnAGkAZgAiACAAdwBpAGQAdABoAD0AIgA3ADIAIgAgAGgAZQBpAGcAaAB0AD0AIgAyADMAIgAgAGIAbwByAGQAZQByAD0AIgAwACIAIAAvAD4APAAvAGEAPgA="));
+                        links.Append(StringUtil.FromBase64Text("PABhACAAaAByAGUAZgA9ACIA") + HttpUtility.HtmlAttributeEncode(attendFile) + StringUtil.FromBase64Text("IgAgAHQAYQByAGcAZQB0AD0AIgBfAGIAbABhAG4AawAiAD4APABpAG0AZwAgAHMAcgBjAD0AIgAuAC4ALwBpAG0AYQBnAGUALwBhAGQAbQBpAG4ALwBiAHQAbgBWAGkAZQB3AEYAaQBsAGUALgBnAGkAZgAiACAAdwBpAGQAdABoAD0AIgA3ADIAIgAgAGgAZQBpAGcAaAB0AD0AIgAyADMAIgAgAGIAbwByAGQAZQByAD0AIgAwACIAIAAvAD4APAAvAGEAPgA="));
                     }
                     if (!string.IsNullOrEmpty(videoFile))
                     {
