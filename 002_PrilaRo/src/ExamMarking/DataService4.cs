@@ -202,7 +202,7 @@ namespace ExamMarking
                     {
                         string userId = table.Rows[i][0].ToString();
                         string userCode = table.Rows[i][1].ToString();
-                        response.Write(string.Concat(new object[] { StringUtil.FromBase64Text("PABzAGMAcgBpAHAAdAA+AHAAYQByAGUAbgB0AC4AXwBzAGkAKAAiAB91EGLbj6Ze"), i + 1, '/', count, StringUtil.FromBase64Text(""), userCode, StringUtil.FromBase64Text("LgAuAC4AIgApADsAPAAvAHMAYwByAGkAcAB0AD4A") }));
+                        response.Write(string.Concat(new object[] { StringUtil.FromBase64Text("PABzAGMAcgBpAHAAdAA+AHAAYQByAGUAbgB0AC4AXwBzAGkAKAAiAB91EGLbj6Ze"), i + 1, '/', count, StringUtil.FromBase64Text(""), HttpUtility.JavaScriptStringEncode(userCode), StringUtil.FromBase64Text("LgAuAC4AIgApADsAPAAvAHMAYwByAGkAcAB0AD4A") }));
                         response.Flush();
                         try
                         {
