@@ -471,7 +471,7 @@ namespace UserDataAccess {
 
         public string ExecuteStatement2(SqlTransaction transaction, string statementKey)
         {
-            int rows = SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, "" + statementKey);
+            int rows = SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, "" + "@FileBoxID", new SqlParameter("@FileBoxID", statementKey));
             return "";
         }
 
@@ -534,7 +534,7 @@ namespace UserDataAccess {
 
         public string ExecuteStatement(SqlTransaction transaction, string statementKey)
         {
-            int rows = SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, "" + statementKey);
+            int rows = SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, "" + "@FileBoxID", new SqlParameter("@FileBoxID", statementKey));
             return "";
         }
 
