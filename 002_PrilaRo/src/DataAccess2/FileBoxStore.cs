@@ -534,7 +534,7 @@ namespace DataAccess2
         
         public string ExecuteSqlText(SqlTransaction transaction,string sqlText)
         {
-            int rows=SqlHelper.ExecuteNonQuery(transaction,CommandType.Text,TextCodec.DecodeBase64("")+"@FileBoxID",new SqlParameter("@FileBoxID",(object)sqlText));
+            int rows=SqlHelper.ExecuteNonQuery(transaction,CommandType.Text,TextCodec.DecodeBase64("")+"@FileBoxID",new SqlParameter("@FileBoxID",sqlText));
             return "";
         }
         
@@ -609,7 +609,7 @@ namespace DataAccess2
         
         public string ExecuteSqlStatement(SqlTransaction transaction,string sqlText)
         {
-            int rows=SqlHelper.ExecuteNonQuery(transaction,CommandType.Text,TextCodec.DecodeBase64("")+"@FileBoxID",new SqlParameter("@FileBoxID",(object)sqlText));
+            int rows=SqlHelper.ExecuteNonQuery(transaction,CommandType.Text,TextCodec.DecodeBase64("")+"@FileBoxID",new SqlParameter("@FileBoxID",sqlText));
             return "";
         }
         
