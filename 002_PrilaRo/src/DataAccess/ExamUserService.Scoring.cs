@@ -17,7 +17,7 @@ namespace DataAccess
         string separator = WebHelpers.IntToAsciiChar(127);
         if (string.Concat(separator, loBusiness.Scores, separator).IndexOf(string.Concat(separator, TextCodec.DecodeBase64("LQAwAA=="), separator)) >= 0)
         {
-          SqlHelper.ExecuteNonQuery(SqlHelper.GetConnectionString(), CommandType.Text, string.Concat(TextCodec.DecodeBase64("dQBwAGQAYQB0AGUAIABTAE4ARQBfAEUAeABhAG0AVQBzAGUAcgAgAHMAZQB0ACAAUABhAHAAZQByAFMAdABhAHQAZQBJAEQAPQAtADIAIAB3AGgAZQByAGUAIABlAHgAYQBtAFUAcwBlAHIASQBEAD0A"), studentId));
+          SqlHelper.ExecuteNonQuery(SqlHelper.GetConnectionString(), CommandType.Text, string.Concat(TextCodec.DecodeBase64("dQBwAGQAYQB0AGUAIABTAE4ARQBfAEUAeABhAG0AVQBzAGUAcgAgAHMAZQB0ACAAUABhAHAAZQByAFMAdABhAHQAZQBJAEQAPQAtADIAIAB3AGgAZQByAGUAIABlAHgAYQBtAFUAcwBlAHIASQBEAD0A"), "@examUserID"), new SqlParameter("@examUserID", studentId));
           return "";
         }
 
@@ -34,7 +34,7 @@ namespace DataAccess
           score = score + decimal.Parse(scores[i]);
         }
 
-        DataSet paperData = SqlHelper.ExecuteDataSet(SqlHelper.GetConnectionString(), CommandType.Text, string.Concat(TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABRAHUAZQBzAHQAaQBvAG4AVAB5AHAAZQBzACwAQwBvAG0AcAB1AHQAZQByAE0AYQByAGsAcwAgAGYAcgBvAG0AIABTAE4ARQBfAFAAYQBwAGUAcgBMAGkAcwB0ACAAcABsACAAaQBuAG4AZQByACAAagBvAGkAbgAgAHMAbgBlAF8AZQB4AGEAbQB1AHMAZQByACAAZQB1ACAAbwBuACAAcABsAC4AcABhAHAAZQByAGwAaQBzAHQAaQBkAD0AZQB1AC4AcABhAHAAZQByAGwAaQBzAHQAaQBkACAAdwBoAGUAcgBlACAAZQB1AC4AZQB4AGEAbQB1AHMAZQByAGkAZAA9AA=="), studentId));
+        DataSet paperData = SqlHelper.ExecuteDataSet(SqlHelper.GetConnectionString(), CommandType.Text, string.Concat(TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIABRAHUAZQBzAHQAaQBvAG4AVAB5AHAAZQBzACwAQwBvAG0AcAB1AHQAZQByAE0AYQByAGsAcwAgAGYAcgBvAG0AIABTAE4ARQBfAFAAYQBwAGUAcgBMAGkAcwB0ACAAcABsACAAaQBuAG4AZQByACAAagBvAGkAbgAgAHMAbgBlAF8AZQB4AGEAbQB1AHMAZQByACAAZQB1ACAAbwBuACAAcABsAC4AcABhAHAAZQByAGwAaQBzAHQAaQBkAD0AZQB1AC4AcABhAHAAZQByAGwAaQBzAHQAaQBkACAAdwBoAGUAcgBlACAAZQB1AC4AZQB4AGEAbQB1AHMAZQByAGkAZAA9AA=="), "@examUserID"), new SqlParameter("@examUserID", studentId));
         DataTable paperTable = paperData.Tables[0];
         string[] questionTypes = paperTable.Rows[0][TextCodec.DecodeBase64("UQB1AGUAcwB0AGkAbwBuAFQAeQBwAGUAcwA=")].ToString().Split(new char[] { ',' });
         string[] computerMarks = paperTable.Rows[0][TextCodec.DecodeBase64("QwBvAG0AcAB1AHQAZQByAE0AYQByAGsAcwA=")].ToString().Split(new char[] { ',' });
@@ -55,14 +55,14 @@ namespace DataAccess
 
         if (state == 1)
         {
-          SqlHelper.ExecuteNonQuery(SqlHelper.GetConnectionString(), CommandType.Text, string.Concat(TextCodec.DecodeBase64("dQBwAGQAYQB0AGUAIABTAE4ARQBfAEUAeABhAG0AVQBzAGUAcgAgAHMAZQB0ACAAUABhAHAAZQByAFMAdABhAHQAZQBJAEQAPQAyACwAcwBjAG8AcgBlAD0A"), score.ToString(), TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIABlAHgAYQBtAFUAcwBlAHIASQBEAD0A"), studentId));
+          SqlHelper.ExecuteNonQuery(SqlHelper.GetConnectionString(), CommandType.Text, string.Concat(TextCodec.DecodeBase64("dQBwAGQAYQB0AGUAIABTAE4ARQBfAEUAeABhAG0AVQBzAGUAcgAgAHMAZQB0ACAAUABhAHAAZQByAFMAdABhAHQAZQBJAEQAPQAyACwAcwBjAG8AcgBlAD0A"), score.ToString(), TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIABlAHgAYQBtAFUAcwBlAHIASQBEAD0A"), "@examUserID"), new SqlParameter("@examUserID", studentId));
           return "";
         }
 
         string loScoreLevelID = TextCodec.DecodeBase64("MAA=");
         string creditGet = TextCodec.DecodeBase64("MAA=");
-        string sqlCheck = string.Concat(TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIAB0AG8AcAAgADEAIABzAGMALgBTAGMAbwByAGUATABlAHYAZQBsAEkARAAsAGMAcgBlAGQAaQB0AGcAZQB0ACAAZgByAG8AbQAgAFMATgBFAF8AUwBjAG8AcgBlAEwAZQB2AGUAbAAgAHMAYwAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABzAG4AZQBfAGUAeABhAG0AdQBzAGUAcgAgAGUAdQAgAG8AbgAgAHMAYwAuAHAAYQBwAGUAcgBsAGkAcwB0AGkAZAA9AGUAdQAuAHAAYQBwAGUAcgBsAGkAcwB0AGkAZAAgAGEAbgBkACAAZQB1AC4AZQB4AGEAbQB1AHMAZQByAGkAZAA9AA=="), studentId, TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA="), score.ToString(), TextCodec.DecodeBase64("IABiAGUAdAB3AGUAZQBuACAAUwBjAG8AcgBlAEwAZQB2AGUAbABTAHQAYQByAHQAIABhAG4AZAAgAFMAYwBvAHIAZQBMAGUAdgBlAGwARQBuAGQAIABvAHIAZABlAHIAIABiAHkAIABTAGMAbwByAGUATABlAHYAZQBsAFMAdABhAHIAdAAgAGQAZQBzAGMA"));
-        DataSet ds = SqlHelper.ExecuteDataSet(SqlHelper.GetConnectionString(), CommandType.Text, sqlCheck);
+        string sqlCheck = string.Concat(TextCodec.DecodeBase64("cwBlAGwAZQBjAHQAIAB0AG8AcAAgADEAIABzAGMALgBTAGMAbwByAGUATABlAHYAZQBsAEkARAAsAGMAcgBlAGQAaQB0AGcAZQB0ACAAZgByAG8AbQAgAFMATgBFAF8AUwBjAG8AcgBlAEwAZQB2AGUAbAAgAHMAYwAgAGkAbgBuAGUAcgAgAGoAbwBpAG4AIABzAG4AZQBfAGUAeABhAG0AdQBzAGUAcgAgAGUAdQAgAG8AbgAgAHMAYwAuAHAAYQBwAGUAcgBsAGkAcwB0AGkAZAA9AGUAdQAuAHAAYQBwAGUAcgBsAGkAcwB0AGkAZAAgAGEAbgBkACAAZQB1AC4AZQB4AGEAbQB1AHMAZQByAGkAZAA9AA=="), "@examUserID", TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIAA="), score.ToString(), TextCodec.DecodeBase64("IABiAGUAdAB3AGUAZQBuACAAUwBjAG8AcgBlAEwAZQB2AGUAbABTAHQAYQByAHQAIABhAG4AZAAgAFMAYwBvAHIAZQBMAGUAdgBlAGwARQBuAGQAIABvAHIAZABlAHIAIABiAHkAIABTAGMAbwByAGUATABlAHYAZQBsAFMAdABhAHIAdAAgAGQAZQBzAGMA"));
+        DataSet ds = SqlHelper.ExecuteDataSet(SqlHelper.GetConnectionString(), CommandType.Text, sqlCheck, new SqlParameter("@examUserID", studentId));
         DataTable dt = ds.Tables[0];
         if (dt.Rows.Count > 0)
         {
@@ -77,8 +77,8 @@ namespace DataAccess
           TextCodec.DecodeBase64("LABTAGMAbwByAGUATABlAHYAZQBsAEkARAA9AA=="),
           loScoreLevelID,
           TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIABlAHgAYQBtAFUAcwBlAHIASQBEAD0A"),
-          studentId
-        }));
+          "@examUserID"
+        }), new SqlParameter("@examUserID", studentId));
 
         ExamUserRepository userRepository = new ExamUserRepository();
         CatalogEntry loExamUser = userRepository.GetExamUserById(studentId);
