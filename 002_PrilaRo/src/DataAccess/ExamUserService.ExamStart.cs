@@ -186,7 +186,7 @@ namespace DataAccess
                         sqlParts[0] = TextCodec.DecodeBase64("dQBwAGQAYQB0AGUAIABTAE4ARQBfAEUAeABhAG0AVQBzAGUAcgAgAHMAZQB0ACAASQBzAFMAdABhAHIAdAA9ADEALABTAHQAYQByAHQAVABpAG0AZQA9AGcAZQB0AGQAYQB0AGUAKAApACwATABhAHMAdABTAHUAYgBtAGkAdABUAGkAbQBlAD0AZwBlAHQAZABhAHQAZQAoACkALABFAHgAYQBtAFQAaQBtAGUATABlAG4AZwB0AGgAPQAwACwAUwBjAG8AcgBlAD0AMAAsAEkAcwBSAGUAcwB0AGEAcgB0AD0AMAAsAEwAbwBnAGkAbgBJAFAAPQBAAEwAbwBnAGkAbgBJAFAALABSAGEAbgBkAG8AbQBTAHQAcgBpAG4AZwA9ACcA");
                         sqlParts[1] = randomString;
                         sqlParts[2] = TextCodec.DecodeBase64("JwAsAA==");
-                        sqlParts[3] = examUser.Message.Replace(separator, "");
+                        sqlParts[3] = countSet.Replace(separator, "");
                         sqlParts[4] = TextCodec.DecodeBase64("IAB3AGgAZQByAGUAIABFAHgAYQBtAFUAcwBlAHIASQBEAD0AQABFAHgAYQBtAFUAcwBlAHIASQBEAA==");
                     }
                     else if (examUser.IsReStart == TextCodec.DecodeBase64("MQA="))
