@@ -171,8 +171,8 @@ namespace DataAccess
                 return standardId;
             }
 
-            model.Score = model.TypedExamUserID;
-            model.TypedStandard = standardId;
+            model.TypedExamUserIDHide = model.TypedExamUserID;
+            model.TypedStandardID = standardId;
             m_data.UpdateUser(model);
             model.TypedStandard = (string)standardData.ExecuteScalarQuery(TextCodec.Decode("cwBlAGwAZQBjAHQAIABUAHkAcABlAGQAUwB0AGEAbgBkAGEAcgBkACAAZgByAG8AbQAgAFMATgBQAF8AVAB5AHAAZQBkAFMAdABhAG4AZABhAHIAZAAgAHcAaABlAHIAZQAgAFQAeQBwAGUAZABTAHQAYQBuAGQAYQByAGQASQBEAD0A") + standardId);
 
