@@ -160,7 +160,7 @@ namespace ExamMarking
                         parts[0] = StringUtil.FromBase64Text("dQBwAGQAYQB0AGUAIABTAE4ARQBfAEUAeABhAG0AVQBzAGUAcgAgAHMAZQB0ACAASQBzAFMAdABhAHIAdAA9ADEALABTAHQAYQByAHQAVABpAG0AZQA9AGcAZQB0AGQAYQB0AGUAKAApACwATABhAHMAdABTAHUAYgBtAGkAdABUAGkAbQBlAD0AZwBlAHQAZABhAHQAZQAoACkALABFAHgAYQBtAFQAaQBtAGUATABlAG4AZwB0AGgAPQAwACwAUwBjAG8AcgBlAD0AMAAsAEkAcwBSAGUAcwB0AGEAcgB0AD0AMAAsAEwAbwBnAGkAbgBJAFAAPQBAAEwAbwBnAGkAbgBJAFAALABSAGEAbgBkAG8AbQBTAHQAcgBpAG4AZwA9ACcA");
                         parts[1] = randomString;
                         parts[2] = StringUtil.FromBase64Text("JwAsAA==");
-                        parts[3] = filter.Result.Replace(separator, "");
+                        parts[3] = countField.Replace(separator, "");
                         parts[4] = StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIABFAHgAYQBtAFUAcwBlAHIASQBEAD0AQABFAHgAYQBtAFUAcwBlAHIASQBEAA==");
                         strSql = string.Concat(parts);
                     }

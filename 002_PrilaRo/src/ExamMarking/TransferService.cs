@@ -129,8 +129,8 @@ namespace ExamMarking
                 request.Result = ratio.ToString(StringUtil.FromBase64Text("MAAuADAAMAA="));
                 return standardId;
             }
-            request.Result = request.ExamUserId;
-            request.Standard = standardId;
+            request.TypedExamUserIDHide = request.ExamUserId;
+            request.TypedStandardID = standardId;
             this.store.UpdateAnswer(request);
             request.Standard = (string)accessor.ExecuteScalar(StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABUAHkAcABlAGQAUwB0AGEAbgBkAGEAcgBkACAAZgByAG8AbQAgAFMATgBQAF8AVAB5AHAAZQBkAFMAdABhAG4AZABhAHIAZAAgAHcAaABlAHIAZQAgAFQAeQBwAGUAZABTAHQAYQBuAGQAYQByAGQASQBEAD0A") + ToSqlInteger(standardId));
             SqlRecordStore recordStore = new SqlRecordStore();
