@@ -586,7 +586,7 @@ public class StudyTypedPaperTests(SiteFixture site)
         var browser = ListOf(year, List + "," + Move);
         int before = site.SqlRequests().Length;
         browser.PostBack(Page, browser.RowButtons("ibUp").Single());
-        Assert.Contains(site.RequestsSince(before), l => l.Contains("SNP_TypedPaper") && l.Contains("PQA=" + id + " "));
+        Assert.Contains(site.RequestsSince(before), l => l.Contains("SNP_TypedPaper") && l.Contains("[@matchValue=" + id + "]"));
         Assert.True(browser.Shows("plList"));
     }
 

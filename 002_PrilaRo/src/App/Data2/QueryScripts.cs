@@ -22,7 +22,7 @@ namespace App.Data2
                     condition = " and " + condition;
                 }
 
-                string currentId = SqlHelper.ExecuteScalar(connection, CommandType.Text, "select " + idField + StringUtil.FromBase64Text("IABmAHIAbwBtACAA") + tableName + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + matchField + StringUtil.FromBase64Text("PQA=") + matchValue).ToString();
+                string currentId = SqlHelper.ExecuteScalar(connection, CommandType.Text, "select " + idField + StringUtil.FromBase64Text("IABmAHIAbwBtACAA") + tableName + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + matchField + StringUtil.FromBase64Text("PQA=") + "@matchValue", new SqlParameter("@matchValue", matchValue)).ToString();
 
                 object countValue = SqlHelper.ExecuteScalar(connection, CommandType.Text,
                     "select temp1 from "
@@ -35,7 +35,7 @@ namespace App.Data2
                     SqlHelper.ExecuteNonQuery(connection, CommandType.Text, StringUtil.FromBase64Text("dQBwAGQAYQB0AGUAIAA=") + tableName
                         + StringUtil.FromBase64Text("IABzAGUAdAAgAA==") + idField + StringUtil.FromBase64Text("PQA=") + idField
                         + StringUtil.FromBase64Text("KwAxACAAdwBoAGUAcgBlACAA") + idField + StringUtil.FromBase64Text("PgA9AA==") + currentId
-                        + StringUtil.FromBase64Text("IABhAG4AZAAgAA==") + matchField + StringUtil.FromBase64Text("PAA+AA==") + matchValue);
+                        + StringUtil.FromBase64Text("IABhAG4AZAAgAA==") + matchField + StringUtil.FromBase64Text("PAA+AA==") + "@matchValue", new SqlParameter("@matchValue", matchValue));
                 }
 
                 object neighborValue;
@@ -66,7 +66,7 @@ namespace App.Data2
 
                 SqlHelper.ExecuteNonQuery(connection, CommandType.Text, StringUtil.FromBase64Text("dQBwAGQAYQB0AGUAIAA=") + tableName
                     + StringUtil.FromBase64Text("IABzAGUAdAAgAA==") + idField + StringUtil.FromBase64Text("PQAgAA==") + neighborId
-                    + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + matchField + StringUtil.FromBase64Text("PQA=") + matchValue);
+                    + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + matchField + StringUtil.FromBase64Text("PQA=") + "@matchValue", new SqlParameter("@matchValue", matchValue));
             }
             catch
             {
