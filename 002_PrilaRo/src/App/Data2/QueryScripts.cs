@@ -25,7 +25,7 @@ namespace App.Data2
                 string currentId = SqlHelper.ExecuteScalar(connection, CommandType.Text, "select " + idField + StringUtil.FromBase64Text("IABmAHIAbwBtACAA") + tableName + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + matchField + StringUtil.FromBase64Text("PQA=") + "@matchValue", new SqlParameter("@matchValue", matchValue)).ToString();
 
                 object countValue = SqlHelper.ExecuteScalar(connection, CommandType.Text,
-                    "select temp1 from "
+                    "select count(*) from "
                     + tableName
                     + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + idField + StringUtil.FromBase64Text("PQA=") + currentId);
 
