@@ -95,7 +95,7 @@ namespace PrilaRo.Web.PersonCenter
                 CatalogEntry examUser = er.GetUserInfo(examUserID);
                 Score = examUser.UserScore;
 
-                if (useConfig != "1" && !HasPermission(TextCodec.DecodeBase64("MQAxADUAMAAzAA==")))
+                if (!HasPermission(TextCodec.DecodeBase64("MQAxADUAMAAzAA==")))
                 {
                     if (examUser.UserID != userInfo.UserID)
                     {
@@ -139,7 +139,7 @@ namespace PrilaRo.Web.PersonCenter
 
             try
             {
-                if (useConfig != "1" && !HasPermission(TextCodec.DecodeBase64("NAAzADEANQA=")))
+                if (!HasPermission(TextCodec.DecodeBase64("NAAzADEANQA=")))
                 {
                     SetMsg("");
                     return;
@@ -151,7 +151,7 @@ namespace PrilaRo.Web.PersonCenter
                 result.IsUseConfig = useConfig == "1";
                 string examUserID = Request.QueryString[TextCodec.DecodeBase64("ZQB4AGEAbQBVAHMAZQByAEkARAA=")];
 
-                if (useConfig != "1" && !HasPermission(TextCodec.DecodeBase64("MQAxADUAMAA0AA==")))
+                if (!HasPermission(TextCodec.DecodeBase64("MQAxADUAMAA0AA==")))
                 {
                     SetMsg("");
                     return;
@@ -176,7 +176,7 @@ namespace PrilaRo.Web.PersonCenter
         {
             try
             {
-                if (useConfig != "1" && !HasPermission(TextCodec.DecodeBase64("NAAzADEANAA=")))
+                if (!HasPermission(TextCodec.DecodeBase64("NAAzADEANAA=")))
                 {
                     SetMsg("");
                     return;
@@ -191,7 +191,7 @@ namespace PrilaRo.Web.PersonCenter
                 CatalogEntry examUser = er.GetUserInfo(userID);
                 Score = examUser.UserScore;
 
-                if (useConfig != "1" && !HasPermission(TextCodec.DecodeBase64("MQAxADUAMAAzAA==")))
+                if (!HasPermission(TextCodec.DecodeBase64("MQAxADUAMAAzAA==")))
                 {
                     if (examUser.UserID != userInfo.UserID)
                     {
