@@ -46,6 +46,18 @@ public class SystemConfigTests(SiteFixture site)
     }
 
     [Fact]
+    public void AUserWithoutTheRightIsRefusedTheSaveAsThePageItself()
+    {
+        var browser = SystemSignIn.AtUnit(site, "");
+        browser.Get("system/Config.aspx");
+        int before = site.SqlRequests().Length;
+        string value = SiteFixture.Unique("设置-");
+        browser.Post("system/Config.aspx", new Dictionary<string, string> { ["YwA=7XwA="] = value, ["Button2"] = "保存" });
+        Assert.NotEqual<object>(value, site.Sql("select ConfigValue from SNS_Config where ConfigID = 7"));
+        Assert.DoesNotContain(site.RequestsSince(before), r => r.Contains("update SNS_Config"));
+    }
+
+    [Fact]
     public void ThePagesOwnFormOpensWithTheSettingsAndSavesExactlyTheTwoChanged()
     {
         var browser = SystemSignIn.AtUnit(site, Right);

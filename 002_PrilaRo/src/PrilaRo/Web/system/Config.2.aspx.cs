@@ -229,6 +229,8 @@ namespace PrilaRo.Web.system
 
 		protected void submit_Click(object sender, System.EventArgs e)
 		{
+			if(!HasRight(StringUtil.FromBase64Text("MgA3AA=="))) // Page_Load has shown the message
+				return;
 			RecordAccess(-902703,StringUtil.FromBase64Text(""));
 			string[] 	parameters=GetSiteParameters();
 			UserContext userContext=(UserContext)(Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")]+StringUtil.FromBase64Text("")]);
