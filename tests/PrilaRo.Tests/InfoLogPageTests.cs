@@ -240,6 +240,16 @@ public class InfoLogHelpListTests(SiteFixture site)
     }
 
     [Fact]
+    public void AHelpIsNotShownToAUserWithoutTheListRight()
+    {
+        string id = Random.Shared.Next(100000, 999999).ToString();
+        var user = site.SignIn("");
+        var requests = InfoLogPage.RequestsDuring(site, () => user.Get(Page + "?action=dgBpAGUAdwA%3D&id=" + id));
+        Assert.Equal(new[] { "没有操作权限！" }, InfoLogPage.Alerts(user.Body));
+        Assert.DoesNotContain(requests, r => r.Contains("=" + id + "]"));
+    }
+
+    [Fact]
     public void AHelpWithoutRecipientOrTitleIsRefusedWithThePagesMessages()
     {
         var user = site.SignIn(ListRight + "," + AddRight);

@@ -134,6 +134,11 @@ namespace PrilaRo.Web.Info
         /// </summary>
         private void ShowHelpView()
         {
+            if (!ValRight(StringUtil.FromBase64Text("NAA3ADAAMQA=")))
+            {
+                ShowError(MessageHelper.Instance.PromptNoAuthorityOpe);
+                return;
+            }
             string helpCode = Request.QueryString["id"];
             if (!PasswordHasher.IsNumeric(helpCode))
             {

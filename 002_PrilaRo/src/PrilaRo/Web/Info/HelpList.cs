@@ -168,6 +168,11 @@ namespace PrilaRo.Web.Info
         }
         private void LtHelpDetail()
         {
+            if (!HasPermission(TextCodec.Decode("NAA3ADAAMQA=")))
+            {
+                WriteResponseAndEnd(TextCodec.Decode(""));
+                return;
+            }
             String sID = Request.QueryString[TextCodec.Decode("")];
             if (WebHelpers.IsInteger(sID))
             {
