@@ -306,7 +306,7 @@ namespace DataAccess
 				param = new SqlParameter(TextCodec.Decode("QABUAGUAYQBjAGgAVAB5AHAAZQBOAGEAbQBlAA=="), SqlDbType.VarChar, 32);
 				param.Value = request.TypeName;
 				paramList.Add(param);
-				sbWhere.Append(TextCodec.Decode("IABhAG4AZAAgAHQAdAAuAFQAZQBhAGMAaABUAHkAcABlAE4AYQBtAGUAIABsAGkAawBlACAAJwA=") + m_sArrDBSetting[12] + TextCodec.Decode("JwArAEAAVABlAGEAYwBoAFQAeQBwAGUATgBhAG0AZQArACcAJQAnAA=="));
+				sbWhere.Append(TextCodec.Decode("IABhAG4AZAAgAHQAdAAuAFQAZQBhAGMAaABUAHkAcABlAE4AYQBtAGUAIABsAGkAawBlACAAJwA=") + (m_sArrDBSetting == null ? "" : m_sArrDBSetting[12]) + TextCodec.Decode("JwArAEAAVABlAGEAYwBoAFQAeQBwAGUATgBhAG0AZQArACcAJQAnAA=="));
 			}
 
 			if (!WebHelpers.IsNumericAtMost(request.ParentIdEquals, 0))
