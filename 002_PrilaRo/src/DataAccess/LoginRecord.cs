@@ -74,7 +74,7 @@ namespace DataAccess {
             {
                 record.StateId = this.defaultState.ToString();
             }
-            if (record.ParentCode.IndexOf(record.UnitCode) == 0)
+            if (!string.IsNullOrEmpty(record.UnitCode) && record.ParentCode.IndexOf(record.UnitCode) == 0)
             {
                 return TextCodec.Decode("");
             }
@@ -114,7 +114,7 @@ namespace DataAccess {
 
         public string UpdateUnit(Models2.FourteenSlotRecord record)
         {
-            if (record.ParentCode.IndexOf(record.UnitCode) == 0)
+            if (!string.IsNullOrEmpty(record.UnitCode) && record.ParentCode.IndexOf(record.UnitCode) == 0)
             {
                 return TextCodec.Decode("");
             }
