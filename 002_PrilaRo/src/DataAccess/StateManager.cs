@@ -350,7 +350,7 @@ namespace DataAccess
                 SqlParameter myParameter = new SqlParameter( TextCodec.DecodeBase64( "QABTAHQAYQB0AGUAQwBvAGQAZQA=" ), SqlDbType.VarChar, 32 );
                 myParameter.Value = stateInfo.StateCode;
                 arr_Parameters.Add( myParameter );
-                str_Where.Append( TextCodec.DecodeBase64( "IABhAG4AZAAgAHMAdAAuAFMAdABhAHQAZQBDAG8AZABlACAAbABpAGsAZQAgACcA" ) + myParameter.ParameterName + TextCodec.DecodeBase64( "" ) );
+                str_Where.Append( TextCodec.DecodeBase64( "IABhAG4AZAAgAHMAdAAuAFMAdABhAHQAZQBDAG8AZABlACAAbABpAGsAZQAgACcA" ) + (m_SqlString == null ? "" : m_SqlString[12]) + TextCodec.DecodeBase64( "" ) );
             }
 
             if (str_Where.Length > 1)

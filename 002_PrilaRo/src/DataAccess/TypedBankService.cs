@@ -293,7 +293,7 @@ namespace DataAccess
                 SqlParameter contentParameter = new SqlParameter(TextCodec.DecodeBase64("QABDAG8AbgB0AGUAbgB0AA=="), SqlDbType.VarChar, 32);
                 contentParameter.Value = t.Content;
                 parameters.Add(contentParameter);
-                where.Append(TextCodec.DecodeBase64("IABhAG4AZAAgAHQAYgAuAEMAbwBuAHQAZQBuAHQAIABsAGkAawBlACAAJwA=") + contentParameter.ParameterName + TextCodec.DecodeBase64(""));
+                where.Append(TextCodec.DecodeBase64("IABhAG4AZAAgAHQAYgAuAEMAbwBuAHQAZQBuAHQAIABsAGkAawBlACAAJwA=") + (settings == null ? "" : settings[12]) + TextCodec.DecodeBase64(""));
             }
             if (!string.IsNullOrEmpty(t.WordCount))
             {
