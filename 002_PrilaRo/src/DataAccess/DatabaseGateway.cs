@@ -130,7 +130,7 @@ namespace DataAccess {
 				for (int i = 0; i < strSplitLen; ++i) {
 					string checkStr;
 					if (state == TextCodec.DecodeBase64("OQA5AA==")) {
-						checkStr = dbAccess.DeleteOperatorLevel(strSplit[i]);
+						checkStr = dbAccess.DeleteOperatorLevel(myTrans, strSplit[i]);
 						if (!string.IsNullOrEmpty(checkStr)) {
 							myTrans.Rollback();
 							return checkStr;
@@ -142,8 +142,9 @@ namespace DataAccess {
 						messages.AppendLine(string.Concat(TextCodec.DecodeBase64("cGVuYw=="), strSplit[i], TextCodec.DecodeBase64(""), checkStr));
 				}
 				myTrans.Commit();
-			}catch{
+			}catch (Exception ex){
 				myTrans.Rollback();
+				return ex.Message;
 			}
 
 			if (messages.Length != 0)
