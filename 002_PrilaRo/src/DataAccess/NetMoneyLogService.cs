@@ -144,7 +144,7 @@ namespace DataAccess
                             }
                             else
                             {
-                                string message = repository.DeleteLogById(null, ids[i]);
+                                string message = repository.DeleteLogById(sqlTransaction, ids[i]);
                                 if (!string.IsNullOrEmpty(message))
                                 {
                                     sqlTransaction.Rollback();
@@ -154,9 +154,10 @@ namespace DataAccess
                         }
                         sqlTransaction.Commit();
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         sqlTransaction.Rollback();
+                        return ex.Message;
                     }
 
                     if (messages.Length != 0)
