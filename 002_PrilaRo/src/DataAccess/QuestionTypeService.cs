@@ -180,7 +180,7 @@ namespace DataAccess
                                 String strRetOne;
                                 if (pSortNum == TextCodec.DecodeBase64("OQA5AA=="))
                                 {
-                                    strRetOne = _dac.DeleteQuestionType(strLabIDs[iCntr]);
+                                    strRetOne = _dac.DeleteQuestionType(innerTrx, strLabIDs[iCntr]);
                                     if (!string.IsNullOrEmpty(strRetOne))
                                     {
                                         innerTrx.Rollback();
@@ -198,9 +198,10 @@ namespace DataAccess
                             }
                             innerTrx.Commit();
                         }
-                        catch
+                        catch (Exception ex)
                         {
                             innerTrx.Rollback();
+                            return ex.Message;
                         }
                         if (xRetMsg.Length > 0)
                         {
