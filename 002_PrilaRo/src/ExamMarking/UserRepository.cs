@@ -154,7 +154,7 @@ namespace ExamMarking
 						}
 						else
                         {
-							result = mSaver.DeleteLog( null, ids[ i ] );
+							result = mSaver.DeleteLog( transaction, ids[ i ] );
 
 							if ( !string.IsNullOrEmpty( result ) )
                             {
@@ -172,9 +172,11 @@ namespace ExamMarking
 
 					transaction.Commit();
 				}
-				catch
+				catch ( Exception ex )
                 {
 					transaction.Rollback();
+
+					return ex.Message;
 				}
 
 				if ( messages.Length > 0 )
