@@ -190,7 +190,7 @@ description.CommandText, description.Parameters);
                     {
                         if (delstatus == TextCodec.Decode(@"OQA5AA=="))
                         {
-                            string result = this._InfoDataAccess.Delete(codes[i]);
+                            string result = this._InfoDataAccess.DeleteRecord(trans, codes[i]);
                             if (!string.IsNullOrEmpty(result))
                             {
                                 trans.Rollback();
