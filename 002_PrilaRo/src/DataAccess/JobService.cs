@@ -218,7 +218,7 @@ namespace DataAccess
                         string errorMsg;
                         if (state == TextCodec.Decode("OQA5AA=="))
                         {
-                            errorMsg = jobStore.DeleteJob(arrWord[i]);
+                            errorMsg = jobStore.DeleteJob(transaction, arrWord[i]);
                             if (String.IsNullOrEmpty(errorMsg) == false)
                             {
                                 transaction.Rollback();
@@ -236,9 +236,10 @@ namespace DataAccess
                     }
                     transaction.Commit();
                 }
-                catch
+                catch (Exception ex)
                 {
                     transaction.Rollback();
+                    return ex.Message;
                 }
                 if (sbResult.Length != 0)
                 {
