@@ -270,7 +270,7 @@ namespace DataAccess
 
                         if (state == TextCodec.DecodeBase64("OQA5AA=="))
                         {
-                            result = _dao.DeleteForum(ids[i]);
+                            result = _dao.DeleteForum(trans, ids[i]);
 
                             if (!string.IsNullOrEmpty(result))
                             {
@@ -294,10 +294,11 @@ namespace DataAccess
                     trans.Commit();
                 }
 
-                catch
+                catch (Exception ex)
                 {
                     //ロールバック
                     trans.Rollback();
+                    return ex.Message;
                 }
 
                 if (errors.Length != 0)
