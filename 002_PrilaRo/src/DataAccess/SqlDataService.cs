@@ -182,7 +182,7 @@ namespace DataAccess
                         {
                             if (szType == TextCodec.DecodeBase64("OQA5AA=="))
                             {
-                                result = userDataAccess.Delete(nRowsArray[i]);
+                                result = userDataAccess.DeleteUserGroups(transaction, nRowsArray[i]);
                                 if (!string.IsNullOrEmpty(result))
                                 {
                                     transaction.Rollback();
@@ -204,9 +204,10 @@ namespace DataAccess
                         }
                         transaction.Commit();
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         transaction.Rollback();
+                        return ex.Message;
                     }
                     int Return = sBuilder.Length;
                     if (Return != 0)
