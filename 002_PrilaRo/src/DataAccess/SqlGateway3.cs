@@ -151,7 +151,7 @@ namespace DataAccess
                         string ex;
                         if (iptStatus == TextCodec.Decode("OQA5AA=="))
                         {
-                            ex = this.m.DeleteState(idList[i]);
+                            ex = this.m.DeleteState(topicTran, idList[i]);
                             if (!string.IsNullOrEmpty(ex))
                             {
                                 topicTran.Rollback();
@@ -170,9 +170,10 @@ namespace DataAccess
                     }
                     topicTran.Commit();
                 }
-                catch
+                catch (Exception e)
                 {
                     topicTran.Rollback();
+                    return e.Message;
                 }
 
                 if (sb.Length != 0)
