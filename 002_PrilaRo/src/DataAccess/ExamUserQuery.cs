@@ -132,7 +132,7 @@ namespace DataAccess
                         //开始删除IP记录
                         if (type == TextCodec.DecodeBase64("OQA5AA=="))
                         {
-                            string returnMsg = loginLogRepository.Delete(idArray[i]);
+                            string returnMsg = loginLogRepository.Delete(Trans, idArray[i]);
                             if (!string.IsNullOrEmpty(returnMsg))
                             {
                                 Trans.Rollback();
@@ -148,9 +148,10 @@ namespace DataAccess
                     }
                     Trans.Commit();
                 }
-                catch
+                catch (Exception ex)
                 {
                     Trans.Rollback();
+                    return ex.Message;
                 }
 
                 if (stringBuilder.Length != 0)
