@@ -53,9 +53,10 @@ namespace DataAccess
                     }
                     transaction.Commit();
                 }
-                catch
+                catch (Exception ex)
                 {
                     transaction.Rollback();
+                    return ex.Message;
                 }
                 return messages.ToString();
             }
