@@ -254,7 +254,7 @@ namespace DataAccess{
 		#endregion
 
 		#region The names the pages call these members by
-		public string BatchUpdate(string ids, string state) { return BatchRunner.Run(ids, state, this.Delete, this.store.UpdateState); }
+		public string BatchUpdate(string ids, string state) { return BatchRunner.Run(ids, state, (SqlTransaction transaction, string id) => this.store.DeleteModule(transaction, id), this.store.UpdateState); }
 		#endregion
 	}
 }
