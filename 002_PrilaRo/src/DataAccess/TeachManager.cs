@@ -477,7 +477,7 @@ namespace DataAccess
         public string GetTeachList(Models2.ProfileRecord2 record) { return this.Count(record); }
         public DataSet GetTeachList(Models2.ProfileRecord2 record, int pageIndex, int pageSize) { return this.GetPage(record, pageIndex, pageSize); }
         public void UpdateSortNum(string id, int step, Models2.ProfileRecord2 record) { this.ChangeSortOrder(id, step, record); }
-        public string BatchExecute(string ids, string state) { return BatchRunner.Run(ids, state, this.Delete, this.repository.UpdateTeachListStatus); }
+        public string BatchExecute(string ids, string state) { return BatchRunner.Run(ids, state, (SqlTransaction transaction, string id) => this.repository.DeleteTeachList(transaction, id), this.repository.UpdateTeachListStatus); }
         #endregion
     }
 }
