@@ -273,7 +273,7 @@ namespace DataAccess
         #endregion
 
         #region The names the pages call these members by
-        public string BatchOperate(string ids, string state) { return BatchRunner.Run(ids, state, this.Delete, this.repository.SetCourseState); }
+        public string BatchOperate(string ids, string state) { return BatchRunner.Run(ids, state, this.repository.DeleteCourseRows, this.repository.SetCourseState); }
         #endregion
     }
 }
