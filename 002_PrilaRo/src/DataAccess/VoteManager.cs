@@ -377,7 +377,7 @@ namespace DataAccess
         public void Move(string id, int step, Models2.TextBundle record) { this.ExecuteCommand(id, step, record); }
         /// <summary>The page gives the vote's id as Id and the chosen options as Answer; NormalizeQuery reads SourceId and VoteResult.</summary>
         public string SubmitVote(Models2.TextBundle record) { record.SourceId = record.Id; record.VoteResult = record.Answer; return this.NormalizeQuery(record); }
-        public string DeleteOrSetState(string ids, string state) { return BatchRunner.Run(ids, state, this.ResolveName, this.repository.UpdateStatusTo); }
+        public string DeleteOrSetState(string ids, string state) { return BatchRunner.Run(ids, state, (SqlTransaction transaction, string id) => this.repository.Delete(transaction, id), this.repository.UpdateStatusTo); }
 
         /// <summary>The page's values of the vote (Info/Vote) under the names the repository reads: Id is the id the vote had
         /// (also SourceId, which ExecuteInTransaction compares with the new VoteId).</summary>
