@@ -300,7 +300,7 @@ namespace DataAccess
         #endregion
 
         #region The names the pages call these members by
-        public string BatchUpdate(string ids, string state) { return BatchRunner.Run(ids, state, this.Delete, this.store.UpdateHelpStatus); }
+        public string BatchUpdate(string ids, string state) { return BatchRunner.Run(ids, state, this.store.DeleteHelpInTransaction, this.store.UpdateHelpStatus); }
         #endregion
     }
 }
