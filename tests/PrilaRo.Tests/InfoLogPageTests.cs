@@ -25,6 +25,14 @@ static class InfoLogPage
     public static string[] BatchDelete(SiteFixture site, Browser user, string page, string idField, string ids) =>
         RequestsDuring(site, () => user.Post(page, Browser.Fields(("btnExecute", "执行"), ("ddlBatchAction", "OQA5AA=="), (idField, ids))));
 
+    /// <summary>Each id's delete reached the stand-in within the batch's one transaction, which committed.</summary>
+    public static void DeletedInOneCommittedTransaction(string[] requests, params string[] ids)
+    {
+        foreach (var id in ids) Assert.Contains(requests, r => r.Contains("=" + id + "]"));
+        Assert.Single(requests, r => r.Contains("TM commit"));
+        Assert.DoesNotContain(requests, r => r.Contains("TM rollback"));
+    }
+
     /// <summary>Each id's delete reached the stand-in in its own committed transaction, and the batch's transaction committed.</summary>
     public static void DeletedOneByOneAndCommitted(string[] requests, params string[] ids)
     {
@@ -283,7 +291,7 @@ public class InfoLogHelpListTests(SiteFixture site)
         var user = site.SignIn(ListRight + ",MAA=");
         user.Get(Page);
         var requests = InfoLogPage.BatchDelete(site, user, Page, "allSelect", "95101,95102");
-        InfoLogPage.DeletedOneByOneAndCommitted(requests, "95101", "95102");
+        InfoLogPage.DeletedInOneCommittedTransaction(requests, "95101", "95102");
         Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
     }
 }
@@ -357,7 +365,7 @@ public class InfoLogVoteTests(SiteFixture site)
         user.Get(Page);
         // The chosen ids go under the field name the page reads: an empty one.
         var requests = InfoLogPage.BatchDelete(site, user, Page, "", "95201,95202");
-        InfoLogPage.DeletedOneByOneAndCommitted(requests, "95201", "95202");
+        InfoLogPage.DeletedInOneCommittedTransaction(requests, "95201", "95202");
         Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
     }
 }
@@ -418,7 +426,7 @@ public class InfoLogUserLoginLogTests(SiteFixture site)
         var user = site.SignIn("MgAzADAAMQA=,MgAzADAANAA=");
         user.Get(Page);
         var requests = InfoLogPage.BatchDelete(site, user, Page, "YwBoAGsAVQBzAGUAcgBMAG8AZwBpAG4ASQBEAA==", "95301,95302");
-        InfoLogPage.DeletedOneByOneAndCommitted(requests, "95301", "95302");
+        InfoLogPage.DeletedInOneCommittedTransaction(requests, "95301", "95302");
         Assert.Equal("共0条记录 第1/1页", InfoLogPage.PagerLine(user.Body));
     }
 }
