@@ -172,7 +172,7 @@ namespace DataAccess
                             string message;
                             if (state == TextCodec.DecodeBase64("OQA5AA=="))
                             {
-                                if (!string.IsNullOrEmpty(message = repository.Delete(idList[i])))
+                                if (!string.IsNullOrEmpty(message = repository.Delete(trans, idList[i])))
                                 {
                                     trans.Rollback();
                                     return message;
@@ -185,9 +185,10 @@ namespace DataAccess
                         }
                         trans.Commit();
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         trans.Rollback();
+                        return ex.Message;
                     }
                     if (result.Length != 0)
                     {
