@@ -280,7 +280,7 @@ namespace DataAccess
                         }
                         else
                         {
-                            _fatherstr = dalCourseClass.Delete(m_ary[i]);
+                            _fatherstr = dalCourseClass.DeleteCourseClass(sqlTran, m_ary[i]);
                             if (!string.IsNullOrEmpty(_fatherstr))
                             {
                                 sqlTran.Rollback();
@@ -290,9 +290,10 @@ namespace DataAccess
                     }
                     sqlTran.Commit();
                 }
-                catch
+                catch (Exception ex)
                 {
                     sqlTran.Rollback();
+                    return ex.Message;
                 }
                 if (sb.Length != 0)
                     sb.Insert(0, "");
