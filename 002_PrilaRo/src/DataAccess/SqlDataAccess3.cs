@@ -173,7 +173,7 @@ namespace DataAccess
                             }
                             else
                             {
-                                string text2 = this.repository.Delete(array[i]);
+                                string text2 = this.repository.DeleteUserPaperRecords(sqlTransaction, array[i]);
                                 str = text2;
                                 if (!string.IsNullOrEmpty(str))
                                 {
@@ -189,9 +189,10 @@ namespace DataAccess
                         }
                         sqlTransaction.Commit();
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         sqlTransaction.Rollback();
+                        return ex.Message;
                     }
                     if (stringBuilder.Length != 0)
                     {
