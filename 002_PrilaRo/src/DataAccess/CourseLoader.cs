@@ -140,7 +140,7 @@ namespace DataAccess {
                     for (int i = 0; (i < length); i++) {
                         string str;
                         if ((state == TextCodec.DecodeBase64("OQA5AA=="))) {
-                            str = this.taskUserService.RemoveTaskUser(strArray[i]);
+                            str = this.taskUserService.RemoveTaskUser(tran, strArray[i]);
                             if (!string.IsNullOrEmpty(str)) {
                                 tran.Rollback();
                                 return str;
@@ -155,8 +155,9 @@ namespace DataAccess {
                     }
                     tran.Commit();
                 }
-                catch (Exception ) {
+                catch (Exception ex) {
                     tran.Rollback();
+                    return ex.Message;
                 }
                 if ((sb.Length == 0)) {
                     return sb.ToString();
