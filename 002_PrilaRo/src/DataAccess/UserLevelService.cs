@@ -161,7 +161,7 @@ namespace DataAccess
 					{
 						if (levelId == TextCodec.Decode("OQA5AA=="))
 						{
-							string err = _repository.SaveLevelChain(idList[i]);
+							string err = _repository.RemoveUserLevel(transaction, idList[i]);
 							if( !string.IsNullOrEmpty(err) )
 							{
 								transaction.Rollback();
@@ -179,9 +179,10 @@ namespace DataAccess
 					}
 					transaction.Commit();
 				}
-				catch
+				catch (Exception ex)
 				{
 					transaction.Rollback();
+					return ex.Message;
 				}
 				finally
 				{
