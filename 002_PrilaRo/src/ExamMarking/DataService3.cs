@@ -163,7 +163,7 @@ namespace ExamMarking
                         {
                             if (type == StringUtil.FromBase64Text("OQA5AA=="))
                             {
-                                string error = accessor.Delete(peng[i]);
+                                string error = accessor.DeleteRecord(dataTransaction, peng[i]);
                                 if (!string.IsNullOrEmpty(error))
                                 {
                                     dataTransaction.Rollback();
@@ -182,9 +182,10 @@ namespace ExamMarking
                         dataTransaction.Commit();
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         dataTransaction.Rollback();
+                        return ex.Message;
                     }
                     if (userId.Length != 0) userId.Insert(0, "");
                     return userId.ToString();
