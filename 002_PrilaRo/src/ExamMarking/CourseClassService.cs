@@ -186,7 +186,7 @@ namespace ExamMarking
             string temp;
             if (regCode == StringUtil.FromBase64Text("OQA5AA=="))
             {
-              temp = repository.Delete(TestPaper[i]);
+              temp = repository.DeleteCourseClass(ts, TestPaper[i]);
               if (!string.IsNullOrEmpty(temp))
               {
                 ts.Rollback();
@@ -201,9 +201,10 @@ namespace ExamMarking
              builder.AppendLine(StringUtil.FromBase64Text("cGVuYw==") + TestPaper[i] + StringUtil.FromBase64Text("") + temp);
           }
           ts.Commit();
-        } catch
+        } catch (Exception ex)
         {
           ts.Rollback();
+          return ex.Message;
         }
         if (builder.Length != 0)
          builder.Insert(0, StringUtil.FromBase64Text(""));
