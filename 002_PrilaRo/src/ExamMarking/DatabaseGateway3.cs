@@ -271,7 +271,7 @@ namespace ExamMarking
 
                         if (code == StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            msg = _accessor.Delete(itemArray[cntInner]);
+                            msg = _accessor.DeleteRecord(sqlTran, itemArray[cntInner]);
 
                             if (!string.IsNullOrEmpty(msg))
                             {
