@@ -171,7 +171,7 @@ namespace ExamMarking
                         }
                         else
                         {
-                            errMsg = this.expDa.Delete(stuId[i]);
+                            errMsg = this.expDa.DeleteUserPaperRecords(transaction, stuId[i]);
                             if (!string.IsNullOrEmpty(errMsg))
                             {
                                 transaction.Rollback();
@@ -185,9 +185,10 @@ namespace ExamMarking
                     }
                     transaction.Commit();
                 }
-                catch
+                catch (Exception ex)
                 {
                     transaction.Rollback();
+                    return ex.Message;
                 }
                 if (errStuids.Length != 0)
                 {
