@@ -233,7 +233,7 @@ namespace ExamMarking
                         string result;
                         if (type == StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            result = this.dataProvider.Delete(idList[i]);
+                            result = this.dataProvider.DeleteJob(tran, idList[i]);
                             if (!string.IsNullOrEmpty(result))
                             {
                                 tran.Rollback();
@@ -252,9 +252,10 @@ namespace ExamMarking
                     }
                     tran.Commit();
                 }
-                catch
+                catch (Exception ex)
                 {
                     tran.Rollback();
+                    return ex.Message;
                 }
 
                 if (messages.Length != 0)
