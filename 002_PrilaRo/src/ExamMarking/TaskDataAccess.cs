@@ -192,7 +192,7 @@ namespace ExamMarking
                         string msg;
                         if (mode == StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            msg = Loader.Delete(ids[i]);
+                            msg = Loader.RemoveTaskUser(trans, ids[i]);
                             if (!string.IsNullOrEmpty(msg))
                             {
                                 trans.Rollback();
@@ -208,9 +208,10 @@ namespace ExamMarking
                     }
                     trans.Commit();
                 }
-                catch
+                catch (Exception ex)
                 {
                     trans.Rollback();
+                    return ex.Message;
                 }
                 if (sb.Length != 0)
                     sb.Insert(0, StringUtil.FromBase64Text(""));
