@@ -154,7 +154,7 @@ namespace ExamMarking
                         string sErr;
                         if (typeCode == StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            sErr = _dataAccess.Delete(sList[i]);
+                            sErr = _dataAccess.DeleteForum(sqlTran, sList[i]);
                             if (!string.IsNullOrEmpty(sErr))
                             {
                                 sqlTran.Rollback();
@@ -170,9 +170,10 @@ namespace ExamMarking
                     }
                     sqlTran.Commit();
                 }
-                catch
+                catch (Exception ex)
                 {
                     sqlTran.Rollback();
+                    return ex.Message;
                 }
                 if (sBulder.Length > 0)
                     sBulder.Insert(0, StringUtil.FromBase64Text(""));
