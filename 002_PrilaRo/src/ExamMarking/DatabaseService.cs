@@ -182,7 +182,7 @@ t.Where,
                         {
                             if (mode == StringUtil.FromBase64Text("OQA5AA=="))
                             {
-                                string error = repository.Delete(t[i]);
+                                string error = repository.DeleteOperatorLevel(sqlTransaction, t[i]);
                                 if (!string.IsNullOrEmpty(error))
                                 {
                                     sqlTransaction.Rollback();
@@ -198,9 +198,10 @@ t.Where,
                         }
                         sqlTransaction.Commit();
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         sqlTransaction.Rollback();
+                        return ex.Message;
                     }
 
                     if (sb.Length != 0)
