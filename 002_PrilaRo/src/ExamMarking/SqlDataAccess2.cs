@@ -240,7 +240,7 @@ namespace ExamMarking
 
                             if (isQuery)
                             {
-                                result = repository.Delete(items[i]);
+                                result = repository.DeleteSubjectDetail(transaction, items[i]);
                                 if (!string.IsNullOrEmpty(result))
                                 {
 
@@ -259,9 +259,10 @@ namespace ExamMarking
 
                         transaction.Commit();
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         transaction.Rollback();
+                        return ex.Message;
                     }
 
                 }
