@@ -169,7 +169,7 @@ namespace ExamMarking
                         string error;
                         if (flag == StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            error = tabgen.Delete(idArray[i]);
+                            error = tabgen.DeleteDifficulty(tran, idArray[i]);
                             if (!string.IsNullOrEmpty(error))
                             {
                                 tran.Rollback();
@@ -187,9 +187,10 @@ namespace ExamMarking
                     }
                     tran.Commit();
                 }
-                catch
+                catch (Exception ex)
                 {
                     tran.Rollback();
+                    return ex.Message;
                 }
 
                 if (sb.Length != 0)
