@@ -217,7 +217,7 @@ namespace ExamMarking
 						string message;
 						if (type == StringUtil.FromBase64Text("OQA5AA=="))
 						{
-							message = dataAccess.Delete(items[i]);
+							message = dataAccess.Delete(transaction, items[i]);
 							if (!string.IsNullOrEmpty(message))
 							{
 								transaction.Rollback();
