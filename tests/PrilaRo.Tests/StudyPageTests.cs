@@ -671,7 +671,7 @@ public class StudyLearnTaskUserTests(SiteFixture site)
     }
 
     [Fact]
-    public void BatchDeleteDeletesEachTaskUserInItsOwnCommittedTransaction()
+    public void BatchDeleteDeletesEachTaskUserInTheBatchsOneCommittedTransaction()
     {
         var browser = site.SignIn(List + "," + Remove);
         browser.Get(Page);
@@ -680,7 +680,7 @@ public class StudyLearnTaskUserTests(SiteFixture site)
         var requests = site.RequestsSince(before);
         Assert.Contains(requests, l => l.Contains("=93101]"));
         Assert.Contains(requests, l => l.Contains("=93102]"));
-        Assert.Equal(3, requests.Count(l => l.Contains("TM commit")));
+        Assert.Single(requests, l => l.Contains("TM commit"));
         Assert.DoesNotContain(requests, l => l.Contains("TM rollback"));
         Assert.Contains("共0条记录 第1/1页", browser.Body);
     }
