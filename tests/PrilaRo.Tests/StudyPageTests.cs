@@ -416,7 +416,7 @@ public class StudyTypedBankTests(SiteFixture site)
     }
 
     [Fact]
-    public void BatchDeleteChecksAndDeletesEachBankInItsOwnCommittedTransaction()
+    public void BatchDeleteChecksAndDeletesEachBankInOneCommittedTransaction()
     {
         var browser = site.SignIn(List + "," + Remove);
         browser.Get(Page);
@@ -426,7 +426,7 @@ public class StudyTypedBankTests(SiteFixture site)
         // Each bank: its use by papers is counted, then it is deleted.
         Assert.Equal(2, requests.Count(l => l.Contains("=92101]")));
         Assert.Equal(2, requests.Count(l => l.Contains("=92102]")));
-        Assert.Equal(3, requests.Count(l => l.Contains("TM commit")));
+        Assert.Single(requests, l => l.Contains("TM commit"));
         Assert.DoesNotContain(requests, l => l.Contains("TM rollback"));
         Assert.Contains("共0条记录 第1/1页", browser.Body);
     }
