@@ -8,7 +8,8 @@ namespace DataAccess
     /// The batch step of the list pages (the same steps as DatabaseGateway.DeleteOrSetState and
     /// ForumService.DeleteOrSetState), for the services whose own batch member the pages call was missing: for each
     /// of the comma separated ids, the delete state deletes the row (stopping at the first message), any other
-    /// state is set on it within one transaction; returns the messages of the rows that failed.
+    /// state is set on it within one transaction; returns the messages of the rows that failed, or the error that
+    /// rolled the whole batch back.
     /// </summary>
     internal static class BatchRunner
     {
