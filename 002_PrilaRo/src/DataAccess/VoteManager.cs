@@ -350,9 +350,9 @@ namespace DataAccess
             }
             xscjlinfo.VoteResult = App.Data.WebHelpers.JoinWithComma(yselect);
 
-            if (string.IsNullOrEmpty(scjlinfo.VotedUserId))
+            if (string.IsNullOrEmpty(scjlinfo.VotedUsers))
             {
-                xscjlinfo.VotedUserId = this.configuration.UserId;
+                xscjlinfo.VotedUsers = this.configuration.UserId;
                 xscjlinfo.VoteDetails = xscjlinfo.VoteResult;
             }
             else if (string.Concat(TextCodec.DecodeBase64("LAA="), scjlinfo.VotedUsers, TextCodec.DecodeBase64("LAA="))
@@ -361,9 +361,12 @@ namespace DataAccess
                 xscjlinfo.VotedUsers = string.Concat(scjlinfo.VotedUsers, TextCodec.DecodeBase64("LAA="), this.configuration.UserId);
                 xscjlinfo.VoteDetails = string.Concat(scjlinfo.VoteDetails, TextCodec.DecodeBase64("fAA="), xscjlinfo.VoteResult);
             }
+            else
+            {
+                return "";
+            }
 
-            exam17dao.Update(xscjlinfo);
-            return "";
+            return exam17dao.Update(xscjlinfo);
         }
 
         #region The names the pages call these members by
@@ -375,8 +378,9 @@ namespace DataAccess
         public string GetCount(Models2.TextBundle record) { record.SourceId = record.Id; return this.QueryDataSet(record).Tables[0].Rows.Count.ToString(); }
         public DataSet Search(Models2.TextBundle record, int pageIndex, int pageSize) { record.SourceId = record.Id; return this.QueryDataSet(record, pageIndex, pageSize); }
         public void Move(string id, int step, Models2.TextBundle record) { this.ExecuteCommand(id, step, record); }
-        /// <summary>The page gives the vote's id as Id and the chosen options as Answer; NormalizeQuery reads SourceId and VoteResult.</summary>
-        public string SubmitVote(Models2.TextBundle record) { record.SourceId = record.Id; record.VoteResult = record.Answer; return this.NormalizeQuery(record); }
+        /// <summary>The page gives the vote's id as Id and the chosen options as Answer; NormalizeQuery reads SourceId and VoteResult,
+        /// and the repository's update finds the vote by VoteIDHide.</summary>
+        public string SubmitVote(Models2.TextBundle record) { record.SourceId = record.Id; record.VoteIDHide = record.Id; record.VoteResult = record.Answer; return this.NormalizeQuery(record); }
         public string DeleteOrSetState(string ids, string state) { return BatchRunner.Run(ids, state, (SqlTransaction transaction, string id) => this.repository.Delete(transaction, id), this.repository.UpdateStatusTo); }
 
         /// <summary>The page's values of the vote (Info/Vote) under the names the repository reads: Id is the id the vote had

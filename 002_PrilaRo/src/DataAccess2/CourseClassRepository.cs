@@ -412,7 +412,7 @@ namespace DataAccess2
             }
             catch (Exception ex)
             {
-                transaction.Rollback();
+                if (transaction != null) transaction.Rollback();
                 return ex.Message;
             }
             finally

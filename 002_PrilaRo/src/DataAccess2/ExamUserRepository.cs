@@ -395,8 +395,8 @@ namespace DataAccess2
       if (stringBuilder.Length > 1)
         stringBuilder.Remove(0, 4);
       stringBuilder.Insert(0, TextDecoder.DecodeBase64("ZABlAGwAZQB0AGUAIABTAE4ARQBfAEUAeABhAG0AVQBzAGUAcgAgAHcAaABlAHIAZQAgAA=="));
-      SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, stringBuilder.ToString(), parameters);
       this.ApplyExamUserUpdate(transaction, examUserId, null, null);
+      SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, stringBuilder.ToString(), parameters);
       return "";
     }
 
@@ -1041,7 +1041,7 @@ namespace DataAccess2
         }
         catch (Exception exception)
         {
-          if (ownsTransaction)
+          if (ownsTransaction && transaction != null)
             transaction.Rollback();
           return string.Concat(TextDecoder.DecodeBase64(""), exception.Message);
         }

@@ -127,7 +127,7 @@ namespace DataAccess2 {
 			char[] separator = new char[1];
 			separator[0] = '/';
 			string[] parts = contentPath.Split(separator);
-			if (parts.Length == 1) {
+			if (string.IsNullOrEmpty(contentPath)) {
 				return TextCodec.DecodeBase64("MAA=");
 			}
 			string contentId = null;
