@@ -316,7 +316,7 @@ namespace ExamMarking
       SqlParameter Sqlparam = new System.Data.SqlClient.SqlParameter(StringUtil.FromBase64Text("QABDAG8AdQByAHMAZQBDAGwAYQBzAHMATgBhAG0AZQA="), SqlDbType.VarChar, 32);
       Sqlparam.Value = t.CourseClassName;
       parameters.Add(Sqlparam);
-      builder.Append(StringUtil.FromBase64Text("IABhAG4AZAAgAGMAYwAuAEMAbwB1AHIAcwBlAEMAbABhAHMAcwBOAGEAbQBlACAAbABpAGsAZQAgACcA") + (questionTypes[12] ?? "").Replace("'", "''") + StringUtil.FromBase64Text(""));
+      builder.Append(StringUtil.FromBase64Text("IABhAG4AZAAgAGMAYwAuAEMAbwB1AHIAcwBlAEMAbABhAHMAcwBOAGEAbQBlACAAbABpAGsAZQAgACcA") + (questionTypes == null ? "" : questionTypes[12] ?? "").Replace("'", "''") + StringUtil.FromBase64Text(""));
     }
     if (!App.Data2.PasswordHasher.AreEqual(t.CourseClassId, 0))
     {

@@ -336,7 +336,7 @@ namespace ExamMarking
                 {
                     result = this.gateway.SetExamUsers(transaction, record.PaperListId, record.Options, record.SourcePaperListId);
                 }
-                if (record.ResetFlag == StringUtil.FromBase64Text("MQA="))
+                if (string.IsNullOrEmpty(result) && record.ResetFlag == StringUtil.FromBase64Text("MQA="))
                 {
                     TaskRepository repository = new TaskRepository();
                     repository.Context = this.userContext;
@@ -549,7 +549,7 @@ namespace ExamMarking
                 parameter = new SqlParameter(StringUtil.FromBase64Text("QABQAGEAcABlAHIATgBhAG0AZQA="), SqlDbType.VarChar, 32);
                 parameter.Value = record.PaperName;
                 parameters.Add(parameter);
-                builder.Append(StringUtil.FromBase64Text("") + this.settings[12] + StringUtil.FromBase64Text("JwArAEAAUABhAHAAZQByAE4AYQBtAGUAKwAnACUAJwA="));
+                builder.Append(StringUtil.FromBase64Text("") + (this.settings == null ? "" : this.settings[12]) + StringUtil.FromBase64Text("JwArAEAAUABhAHAAZQByAE4AYQBtAGUAKwAnACUAJwA="));
             }
             if (!string.IsNullOrEmpty(record.ExtraFilter))
             {

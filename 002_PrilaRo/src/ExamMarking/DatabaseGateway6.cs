@@ -204,7 +204,7 @@ namespace ExamMarking
                 SqlParameter _parameter = new SqlParameter(StringUtil.FromBase64Text("QABTAHQAYQB0AGUAQwBvAGQAZQA="), SqlDbType.VarChar, 32);
                 _parameter.Value = request.StateCode;
                 _Params.Add(_parameter);
-                _where.Append(StringUtil.FromBase64Text("IABhAG4AZAAgAHMAdAAuAFMAdABhAHQAZQBDAG8AZABlACAAbABpAGsAZQAgACcA") + (queryValues[12] ?? string.Empty).Replace("'", "''") + StringUtil.FromBase64Text(""));
+                _where.Append(StringUtil.FromBase64Text("IABhAG4AZAAgAHMAdAAuAFMAdABhAHQAZQBDAG8AZABlACAAbABpAGsAZQAgACcA") + (queryValues == null ? string.Empty : queryValues[12] ?? string.Empty).Replace("'", "''") + StringUtil.FromBase64Text(""));
             }
             if (_where.Length > 1)
                 _where.Remove(0, 4);

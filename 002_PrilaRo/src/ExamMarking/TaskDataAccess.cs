@@ -286,7 +286,7 @@ namespace ExamMarking
                 parm = new SqlParameter(StringUtil.FromBase64Text("QABMAGUAYQByAG4AVABhAHMAawBOAGEAbQBlAA=="), SqlDbType.VarChar, 32);
                 parm.Value = request.LearnTaskName;
                 parms.Add(parm);
-                where.Append(StringUtil.FromBase64Text("IABhAG4AZAAgAGwAdAB1AC4ATABlAGEAcgBuAFQAYQBzAGsATgBhAG0AZQAgAGwAaQBrAGUAIAAnAA==") + sp[12] + StringUtil.FromBase64Text(""));
+                where.Append(StringUtil.FromBase64Text("IABhAG4AZAAgAGwAdAB1AC4ATABlAGEAcgBuAFQAYQBzAGsATgBhAG0AZQAgAGwAaQBrAGUAIAAnAA==") + (sp == null ? "" : sp[12]) + StringUtil.FromBase64Text(""));
             }
             if (!string.IsNullOrEmpty(request.TimeCost))
             {

@@ -301,7 +301,7 @@ namespace ExamMarking
 
 				parameters.Add( parameter );
 
-				where.Append( StringUtil.FromBase64Text("IABhAG4AZAAgAHUAbgBsAC4ATwBwAGUAcgBhAHQAbwByAFUAcwBlAHIATgBhAG0AZQAgAGwAaQBrAGUAIAAnAA==") + ( mArgs[ 12 ] ?? "" ).Replace( "'", "''" ) + StringUtil.FromBase64Text("JwArAEAATwBwAGUAcgBhAHQAbwByAFUAcwBlAHIATgBhAG0AZQArACcAJQAnAA==") );
+				where.Append( StringUtil.FromBase64Text("IABhAG4AZAAgAHUAbgBsAC4ATwBwAGUAcgBhAHQAbwByAFUAcwBlAHIATgBhAG0AZQAgAGwAaQBrAGUAIAAnAA==") + ( mArgs == null ? "" : mArgs[ 12 ] ?? "" ).Replace( "'", "''" ) + StringUtil.FromBase64Text("JwArAEAATwBwAGUAcgBhAHQAbwByAFUAcwBlAHIATgBhAG0AZQArACcAJQAnAA==") );
 			}
 
 			if ( !App.Data2.PasswordHasher.IsEmptyOrEqual( entry.UpdateType, StringUtil.FromBase64Text("MAA=") ) )
