@@ -165,14 +165,14 @@ public class DictionaryDifficultyTests(SiteFixture site)
     public void ThePagerPostsBack() => DictionaryPage.PagerPostsBack(site.SignIn(Rights), Page);
 
     [Fact]
-    public void AnEditedDifficultyWithoutANumericNumberShowsThePagesMessage()
+    public void AnAddedDifficultyWithoutANumericNumberShowsThePagesMessage()
     {
-        // The number is checked on the edit form only, which carries the id the difficulty had.
+        // The number is checked on the add form, which carries no id of a difficulty it had.
         var browser = site.SignIn(Rights);
         DictionaryPage.OpensTheAddForm(browser, AddPage);
-        browser.Post(AddPage, Browser.Fields(("hdfDifficultyIDHide", "3"), ("edtDifficultyID", ""), ("btnSubmit", "确定")));
+        browser.Post(AddPage, Browser.Fields(("edtDifficultyID", ""), ("edtDifficultyName", "x"), ("btnSubmit", "确定")));
         Assert.Contains("alert('难度序号必须输入');", browser.Body);
-        browser.Post(AddPage, Browser.Fields(("hdfDifficultyIDHide", "3"), ("edtDifficultyID", "x"), ("btnSubmit", "确定")));
+        browser.Post(AddPage, Browser.Fields(("edtDifficultyID", "x"), ("edtDifficultyName", "x"), ("btnSubmit", "确定")));
         Assert.Contains("alert('难度序号必须为数字');", browser.Body);
     }
 
@@ -622,6 +622,18 @@ public class DictionaryTeachTypeTests(SiteFixture site)
         browser.Post(AddPage, Form("03", SiteFixture.Unique("下级"), ("usSND_TeachTypeID", "77")));
         DictionaryPage.ShowsTheList(browser);
         Assert.Equal("77", site.Sql("select SND_TeachTypeID from SND_TeachType where TeachTypeID = 7703"));
+    }
+
+    [Fact]
+    public void ATwoCharacterCodeThatIsNotANumberIsRefusedUnderAnUpperTypeToo()
+    {
+        site.Sql("insert or ignore into SND_TeachType (TeachTypeID, TeachTypeName, SND_TeachTypeID, SortNum) values (76, 'upper', 'MAA=', 1)");
+        var browser = site.SignIn(Rights);
+        DictionaryPage.OpensTheAddForm(browser, AddPage);
+        string name = SiteFixture.Unique("下级");
+        browser.Post(AddPage, Form("ab", name, ("usSND_TeachTypeID", "76")));
+        Assert.Contains("alert('类型编号必须为两位数字');", browser.Body);
+        Assert.Equal(0L, site.Sql("select count(*) from SND_TeachType where TeachTypeName = $name", ("$name", name)));
     }
 
     [Fact]

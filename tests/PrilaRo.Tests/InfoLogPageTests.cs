@@ -258,6 +258,15 @@ public class InfoLogHelpListTests(SiteFixture site)
     }
 
     [Fact]
+    public void AHelpThatIsNotThereIsAnsweredWithThePagesMessage()
+    {
+        var user = site.SignIn(ListRight);
+        user.Get(Page + "?action=dgBpAGUAdwA%3D&id=" + Random.Shared.Next(100000, 999999));
+        Assert.Equal(System.Net.HttpStatusCode.OK, user.Status);
+        Assert.Equal(new[] { "请选择记录" }, InfoLogPage.Alerts(user.Body));
+    }
+
+    [Fact]
     public void AHelpWithoutRecipientOrTitleIsRefusedWithThePagesMessages()
     {
         var user = site.SignIn(ListRight + "," + AddRight);

@@ -199,6 +199,15 @@ public class SystemUnitTests(SiteFixture site)
     }
 
     [Fact]
+    public void TheAddFormChoosesTheUsersUnitAsTheUpperUnit()
+    {
+        site.Sql("insert or ignore into SNS_Unit (UnitCode, UnitName) values ('10', '总部')");
+        var browser = SystemSignIn.AtUnit(site, Rights);
+        browser.Get("system/Unit.aspx?=YQBkAGQA");
+        Assert.Contains("<option value=\"10\" selected=\"selected\">", browser.Body);
+    }
+
+    [Fact]
     public void AUnitWithoutNameIsRefusedWithThePagesMessage()
     {
         var browser = SystemSignIn.AtUnit(site, Rights);

@@ -116,9 +116,9 @@ namespace Models2
 		{
 			get
 			{
-				// Two characters or fewer return slot2 unchanged. A null slot2 throws here; past
-				// this check, a null slot5 or one longer than slot2 throws.
-				if(this.slot2.Length > 2)
+				// Two characters or fewer, or a slot5 unset or longer than slot2, return slot2
+				// unchanged. A null slot2 throws here.
+				if(this.slot2.Length > 2 && this.slot5 != null && this.slot5.Length <= this.slot2.Length)
 				{
 					return this.slot2.Substring(this.slot5.Length,(this.slot2.Length - this.slot5.Length));
 				}

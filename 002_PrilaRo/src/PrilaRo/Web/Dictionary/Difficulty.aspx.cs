@@ -89,7 +89,7 @@ namespace PrilaRo.Web.Dictionary
 
             bool isEdit = !string.IsNullOrEmpty(difficultyinfo.DifficultyIDHide);
 
-            if (!ValidateInput(isEdit))
+            if (!ValidateInput(!isEdit))
             {
                 return;
             }

@@ -398,7 +398,7 @@ namespace PrilaRo.Web.Dictionary
                     return false;
                 }
             }
-            if (this.edtTeachTypeID.Text.Trim().Length != 2)
+            if (this.edtTeachTypeID.Text.Trim().Length != 2 || !PasswordHasher.IsNonNegInt(this.edtTeachTypeID.Text))
             {
                 OperResult("类型编号必须为两位数字");
                 this.edtTeachTypeID.Focus();

@@ -151,6 +151,11 @@ namespace PrilaRo.Web.Info
             helpListInfo.HelpListID = helpCode;
             HelpDeskRepository helpDeskRepository = new HelpDeskRepository();
             DataSet dataSet = helpDeskRepository.LoadHelpData(helpListInfo);
+            if (dataSet.Tables[0].Rows.Count == 0)
+            {
+                ShowError(MessageHelper.Instance.PromptNoDataSelected);
+                return;
+            }
             UserContext ms_UserInfo = (UserContext)Session[ConfigurationManager.AppSettings[StringUtil.FromBase64Text("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + _sUserInfo];
             if (dataSet.Tables[0].Rows[0][StringUtil.FromBase64Text("SABlAGwAcABUAG8AVQBzAGUAcgA=")].ToString() == ms_UserInfo.UserCode)
             {

@@ -188,6 +188,11 @@ namespace PrilaRo.Web.Info
                 info2.HelpListID = sID;
                 DataAccessor2 manager = new DataAccessor2();
                 ds = manager.GetDataSet(info);
+                if (ds.Tables[0].Rows.Count == 0)
+                {
+                    WriteResponseAndEnd(TextCodec.Decode(""));
+                    return;
+                }
 
                 ConfigurationRecord user = (ConfigurationRecord)Session[System.Configuration.ConfigurationManager.AppSettings[TextCodec.Decode("cwBlAHMAcwBpAG8AbgBQAGEAdABoAA==")] + TextCodec.Decode("")];
                 if (ds.Tables[0].Rows[0][TextCodec.Decode("SABlAGwAcABUAG8AVQBzAGUAcgA=")].ToString() == user.UserCode)

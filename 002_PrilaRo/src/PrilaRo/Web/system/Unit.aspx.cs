@@ -379,9 +379,9 @@ namespace PrilaRo.Web.system
             }
 
             hdfUnitCodeHide.Value = "";
-            string parentCode = Request.QueryString[LoginInfo.QueryString];
+            string parentCode = Request.QueryString["pid"];
             if (!string.IsNullOrEmpty(parentCode))
-                usSNS_UnitCode.Value = Request.QueryString[LoginInfo.QueryString];
+                usSNS_UnitCode.Value = parentCode;
             else
                 usSNS_UnitCode.Value = info.UnitCode;
             edtUnitCode.Text = "";
