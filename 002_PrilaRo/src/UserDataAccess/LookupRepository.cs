@@ -123,7 +123,7 @@ namespace UserDataAccess
         public String ResolveContentPath(SqlTransaction sqlTran, String TeachListID, String ContentPath)
         {
             String[] ContentArray = ContentPath.Split('/');
-            if (ContentArray.Length == 1)
+            if (ContentArray.Length == 1 && ContentArray[0].Trim().Length == 0)
                 return StringUtil.FromBase64Text("MAA=");
             String strContentID = null;
             for (int i = 0, len = ContentArray.Length; i < len; i++)

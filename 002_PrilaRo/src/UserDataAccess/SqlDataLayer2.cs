@@ -502,14 +502,14 @@ namespace UserDataAccess
 				nParaCunt++;
 			}
 
-			if( taskInfo.CostNetMoney != null )
+			if( !string.IsNullOrEmpty(taskInfo.CostNetMoney) )
 			{
 				oTeXt.Append(StringUtil.FromBase64Text("QwBvAHMAdABOAGUAdABNAG8AbgBlAHkAPQBAAEMAbwBzAHQATgBlAHQATQBvAG4AZQB5ACwA"));
 				oParams[nParaCunt]=new SqlParameter(StringUtil.FromBase64Text("QABDAG8AcwB0AE4AZQB0AE0AbwBuAGUAeQA="),taskInfo.CostNetMoney);
 				nParaCunt++;
 			}
 
-			if( taskInfo.CreditGet != null )
+			if( !string.IsNullOrEmpty(taskInfo.CreditGet) )
 			{
 				oTeXt.Append(StringUtil.FromBase64Text("QwByAGUAZABpAHQARwBlAHQAPQBAAEMAcgBlAGQAaQB0AEcAZQB0ACwA"));
 				oParams[nParaCunt]=new SqlParameter(StringUtil.FromBase64Text("QABDAHIAZQBkAGkAdABHAGUAdAA="),taskInfo.CreditGet);
@@ -616,14 +616,14 @@ namespace UserDataAccess
 				nParaCunt++;
 			}
 
-			if( taskInfo.CostNetMoney != null )
+			if( !string.IsNullOrEmpty(taskInfo.CostNetMoney) )
 			{
 				oTeXt.Append(StringUtil.FromBase64Text("QwBvAHMAdABOAGUAdABNAG8AbgBlAHkAPQBAAEMAbwBzAHQATgBlAHQATQBvAG4AZQB5ACwA"));
 				oParams[nParaCunt]=new SqlParameter(StringUtil.FromBase64Text("QABDAG8AcwB0AE4AZQB0AE0AbwBuAGUAeQA="),taskInfo.CostNetMoney);
 				nParaCunt++;
 			}
 
-			if( taskInfo.CreditGet != null )
+			if( !string.IsNullOrEmpty(taskInfo.CreditGet) )
 			{
 				oTeXt.Append(StringUtil.FromBase64Text("QwByAGUAZABpAHQARwBlAHQAPQBAAEMAcgBlAGQAaQB0AEcAZQB0ACwA"));
 				oParams[nParaCunt]=new SqlParameter(StringUtil.FromBase64Text("QABDAHIAZQBkAGkAdABHAGUAdAA="),taskInfo.CreditGet);

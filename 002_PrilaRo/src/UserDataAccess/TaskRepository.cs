@@ -883,7 +883,7 @@ namespace UserDataAccess {
                     }
                 }
             } catch (Exception ex) {
-                if (ownTransaction) {
+                if (ownTransaction && trans != null) {
                     trans.Rollback();
                 }
                 return (StringUtil.FromBase64Text("") + ex.Message);

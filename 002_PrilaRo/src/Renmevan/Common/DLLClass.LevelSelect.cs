@@ -181,7 +181,7 @@ namespace  Renmevan.Common
                 sb.Append(appendHtml);
                 if (!skipScript)
                 {
-                    sb.Append(BuildSelectScript(controlId, controlName, rootValue, excludeList, excludeList, likeList, valueList, notLikeList, levelCount, listFrom, currentLevel, autoSelect, dataUrl));
+                    sb.Append(BuildSelectScript(controlId, controlName, rootValue, includeList, excludeList, likeList, valueList, notLikeList, levelCount, listFrom, currentLevel, autoSelect, dataUrl));
                 }
             }
             else

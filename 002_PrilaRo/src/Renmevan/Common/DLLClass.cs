@@ -179,7 +179,7 @@ namespace Renmevan.Common
 
                 if (!(skipScript))
                 {
-                    it.Append(BuildArrayScript(strID, controlName, rootValue, excludeList, excludeList, likeList, valueList, notLikeList, levelCount, listFrom, currentLevel, autoSelect, dataUrl));
+                    it.Append(BuildArrayScript(strID, controlName, rootValue, includeList, excludeList, likeList, valueList, notLikeList, levelCount, listFrom, currentLevel, autoSelect, dataUrl));
                 }
             }
             else
