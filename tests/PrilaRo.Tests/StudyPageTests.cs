@@ -677,11 +677,7 @@ public class StudyLearnTaskUserTests(SiteFixture site)
         browser.Get(Page);
         int before = site.SqlRequests().Length;
         browser.Post(Page, Study.Batch("YwBoAGsATABlAGEAcgBuAFQAYQBzAGsAVQBzAGUAcgBJAEQA", "93101,93102", Study.Delete));
-        var requests = site.RequestsSince(before);
-        Assert.Contains(requests, l => l.Contains("=93101]"));
-        Assert.Contains(requests, l => l.Contains("=93102]"));
-        Assert.Single(requests, l => l.Contains("TM commit"));
-        Assert.DoesNotContain(requests, l => l.Contains("TM rollback"));
+        InfoLogPage.DeletedInOneCommittedTransaction(site.RequestsSince(before), "93101", "93102");
         Assert.Contains("共0条记录 第1/1页", browser.Body);
     }
 
