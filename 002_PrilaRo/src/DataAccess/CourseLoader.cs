@@ -314,10 +314,11 @@ namespace DataAccess {
                 }
                 tran.Commit();
             }
-            catch (Exception ) {
+            catch (Exception exception) {
                 if ((tran != null)) {
                     tran.Rollback();
                 }
+                return exception.Message;
             }
             finally {
                 if ((connection != null)) {

@@ -345,7 +345,7 @@ namespace DataAccess
 
                 arr.Add(studyNumParam);
                 strSQL.Append(TextCodec.DecodeBase64("IABhAG4AZAAgAHUAbABsAC4ATABvAGcAaQBuAEkAUAAgAGwAaQBrAGUAIAAnAA==")
-                    + (dataItems[12] ?? string.Empty).Replace("'", "''") + TextCodec.DecodeBase64(""));
+                    + (dataItems == null ? string.Empty : dataItems[12] ?? string.Empty).Replace("'", "''") + TextCodec.DecodeBase64(""));
             }
 
             if (strSQL.Length > 1)

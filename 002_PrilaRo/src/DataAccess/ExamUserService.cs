@@ -221,8 +221,9 @@ namespace DataAccess
                         PrilaRo.DAL.UserOperatorDAL.Add(null, null, TextCodec.Decode("NAAxADEAOQA="), log.ToString());
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    return ex.Message;
                 }
             }
             finally

@@ -363,10 +363,11 @@ namespace DataAccess
                     // 数据库操作
                     tran.Commit();
                 }
-                catch
+                catch (Exception ex)
                 {
                     // 事物回滚
                     tran.Rollback();
+                    return ex.Message;
                 }
 
                 if (errors.Length > 0)
