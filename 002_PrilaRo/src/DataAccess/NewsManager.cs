@@ -155,7 +155,7 @@ namespace DataAccess {
         {
             string[] dof=new string[5];
             dof[0]=TextCodec.DecodeBase64("bgBzAC4ATgBlAHcAcwBJAEQALABuAHMALgBOAGUAdwBzAFQAaQB0AGwAZQAsAGkAcwB0AG8AcAA9AGMAYQBzAGUAIABuAHMALgBpAHMAdABvAHAAIAB3AGgAZQBuACAAMQAgAHQAaABlAG4AIAAnAG5/dpgnACAAZQBsAHMAZQAgACcAbmYakCcAZQBuAGQALAB1AHMALgB1AHMAZQByAG4AYQBtAGUALABjAGEAbgBWAGkAZQB3AD0AYwBhAHMAZQAgAHcAaABlAG4AIAAoACcA");
-            dof[1]=fragments[46];
+            dof[1]=fragments == null ? "" : fragments[46];
             dof[2]=TextCodec.DecodeBase64("");
             dof[3]=config.UserId;
             dof[4]=TextCodec.DecodeBase64("");
@@ -232,7 +232,7 @@ namespace DataAccess {
                 titleParam.Value = t.NewsTitle;
                 parameters.Add(titleParam);
 
-                where.Append(TextCodec.DecodeBase64("IABhAG4AZAAgAG4AcwAuAE4AZQB3AHMAVABpAHQAbABlACAAbABpAGsAZQAgACcA") + fragments[12] + TextCodec.DecodeBase64(""));
+                where.Append(TextCodec.DecodeBase64("IABhAG4AZAAgAG4AcwAuAE4AZQB3AHMAVABpAHQAbABlACAAbABpAGsAZQAgACcA") + (fragments == null ? "" : fragments[12]) + TextCodec.DecodeBase64(""));
             }
             if (!String.IsNullOrEmpty(t.NewsId))
             {
@@ -242,7 +242,7 @@ namespace DataAccess {
 
                 where.Append(TextCodec.DecodeBase64("IABhAG4AZAAgAG4AcwAuAE4AZQB3AHMASQBEACAAPQBAAE4AZQB3AHMASQBEAA=="));
             }
-            if (fragments[46] != TextCodec.DecodeBase64("MAA=")
+            if ((fragments == null ? "" : fragments[46]) != TextCodec.DecodeBase64("MAA=")
                 && this.config.UserLevel != TextCodec.DecodeBase64("OQA5ADkA")
                 && config.Permissions.IndexOf(TextCodec.DecodeBase64("")) < 0
                 && config.Permissions.IndexOf(TextCodec.DecodeBase64("")) < 0

@@ -180,7 +180,7 @@ namespace UserDataAccess
             }
             if (request.FileBoxId != null)
             {
-                sql.Append("CenterID=@CenterID,");
+                sql.Append("CenterID=" + StringUtil.FromBase64Text("QABGAGkAbABlAEIAbwB4AEkARAA=") + ",");
                 param[index] = new SqlParameter(StringUtil.FromBase64Text("QABGAGkAbABlAEIAbwB4AEkARAA="), request.FileBoxId);
                 index++;
             }
@@ -214,7 +214,7 @@ namespace UserDataAccess
             }
             if (request.FileBoxId != null)
             {
-                sql.Append("CenterID=@CenterID,");
+                sql.Append("CenterID=" + StringUtil.FromBase64Text("QABGAGkAbABlAEIAbwB4AEkARAA=") + ",");
                 param[index] = new SqlParameter(StringUtil.FromBase64Text("QABGAGkAbABlAEIAbwB4AEkARAA="), request.FileBoxId);
                 index++;
             }

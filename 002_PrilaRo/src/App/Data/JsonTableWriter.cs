@@ -39,6 +39,7 @@ namespace App.Data
                 sb.Append(TextCodec.DecodeBase64("IgAsAA=="));
             }
             sb.Remove(sb.Length - 1, 1);
+            sb.Append(TextCodec.DecodeBase64("fQA="));
             return sb.ToString();
         }
 
