@@ -158,7 +158,7 @@ namespace ExamMarking {
             object value = SqlHelper.ExecuteScalar(SqlHelper.GetConnString(), System.Data.CommandType.Text, StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIABNAGEAcgBrAGkAbgBnAFUAcwBlAHIAIABmAHIAbwBtACAAUwBOAEUAXwBFAHgAYQBtAFUAcwBlAHIAQQBuAHMAdwBlAHIAIAB3AGgAZQByAGUAIABlAHgAYQBtAHUAcwBlAHIAaQBkAD0A") + "@examuserid", new SqlParameter("@examuserid", where));
             char[] separators = new char[1];
             separators[0] = separator[0];
-            string[] parts = value.ToString().Split(separators);
+            string[] parts = Convert.ToString(value).Split(separators);
             string marks = PasswordHasher.JoinValues(new int[parts.Length], separator);
             SqlHelper.ExecuteNonQuery(SqlHelper.GetConnString(), System.Data.CommandType.Text,
                 StringUtil.FromBase64Text("dQBwAGQAYQB0AGUAIABTAE4ARQBfAEUAeABhAG0AVQBzAGUAcgBBAG4AcwB3AGUAcgAgAHMAZQB0ACAATQBhAHIAawBpAG4AZwBVAHMAZQByAD0AJwA=") + marks + StringUtil.FromBase64Text("JyB3aGVyZSBleGFtdXNlcmlkPQ==") + "@examuserid", new SqlParameter("@examuserid", where));

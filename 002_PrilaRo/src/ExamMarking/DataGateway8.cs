@@ -219,9 +219,10 @@ namespace ExamMarking
 					}
 					exetran.Commit();
 				}
-				catch
+				catch (Exception ex)
 				{
 					exetran.Rollback();
+					return ex.Message;
 				}
 				if (script.Length!=0) script.Insert(0,StringUtil.FromBase64Text(""));
 				return script.ToString();

@@ -102,7 +102,7 @@ namespace ExamMarking
 			if( !string.IsNullOrEmpty( message ) ){
 				return message;
 			}
-			if( string.IsNullOrEmpty( request.UserCode ) ){
+			if( string.IsNullOrEmpty( request.UserCode ) && userContext != null ){
 				request.UserCode = userContext.UserCode;
 			}
 			

@@ -78,7 +78,7 @@ namespace ExamMarking
             string error = this.Store.ValidateInsert(null, request);
             if (!string.IsNullOrEmpty(error))
                 return error;
-            if (string.IsNullOrEmpty(request.OrgId))
+            if (string.IsNullOrEmpty(request.OrgId) && this.Account != null)
                 request.OrgId = this.Account.OrgId;
             SqlConnection conn = SqlHelper.CreateConnection();
             conn.Open();
@@ -126,7 +126,7 @@ namespace ExamMarking
             string error = this.Store.ValidateUpdate(null, request);
             if (!string.IsNullOrEmpty(error))
                 return error;
-            if (string.IsNullOrEmpty(request.OrgId))
+            if (string.IsNullOrEmpty(request.OrgId) && this.Account != null)
                 request.OrgId = this.Account.OrgId;
             SqlConnection conn = SqlHelper.CreateConnection();
             conn.Open();

@@ -74,7 +74,7 @@ namespace ExamMarking
             {
                 return t;
             }
-            if (string.IsNullOrEmpty(call.UserId))
+            if (string.IsNullOrEmpty(call.UserId) && this.userContext != null)
             {
                 call.UserId = this.userContext.UserId;
             }
@@ -104,7 +104,7 @@ namespace ExamMarking
             {
                 return t;
             }
-            if (string.IsNullOrEmpty(call.UserId))
+            if (string.IsNullOrEmpty(call.UserId) && this.userContext != null)
             {
                 call.UserId = this.userContext.UserId;
             }
@@ -182,9 +182,10 @@ namespace ExamMarking
                     }
                     sqlTransaction.Commit();
                 }
-                catch
+                catch (Exception ex)
                 {
                     sqlTransaction.Rollback();
+                    return ex.Message;
                 }
                 if (stringBuilder.Length == 0)
                 {
