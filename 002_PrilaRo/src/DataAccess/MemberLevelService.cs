@@ -349,7 +349,7 @@ namespace DataAccess
 
                             // 删除的
                             if (string.IsNullOrEmpty(
-                                message = repository.Delete(keyList[i])
+                                message = repository.Delete(tran, keyList[i])
                                 ) == false)
                             {
                                 tran.Rollback();

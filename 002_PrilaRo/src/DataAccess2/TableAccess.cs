@@ -140,7 +140,7 @@ namespace DataAccess2
             return "";
         }
 
-        protected string Delete(SqlTransaction transaction, string keyValue)
+        public string Delete(SqlTransaction transaction, string keyValue)
         {
             SqlHelper.ExecuteNonQuery(transaction, CommandType.Text,
                 "delete from " + this.tableName + " where " + this.keyColumn + "=@KeyValue", Parameter("@KeyValue", keyValue));

@@ -205,7 +205,7 @@ namespace ExamMarking
 						}
 						else
 						{
-							text=_executor.Delete(items[i]);
+							text=_executor.Delete(exetran,items[i]);
 							if (!string.IsNullOrEmpty(text))
 							{
 								exetran.Rollback();

@@ -164,7 +164,7 @@ namespace ExamMarking
                         string text = action;
                         if (text == StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            text = this.dataAccess.Delete(array[i]);
+                            text = this.dataAccess.Delete(sqlTransaction, array[i]);
                             if (!string.IsNullOrEmpty(text))
                             {
                                 sqlTransaction.Rollback();
