@@ -65,6 +65,20 @@ public class ExamPersonFileBoxTests(SiteFixture site)
     }
 
     [Fact]
+    public void AnAddedSubBoxWithANumberNotOfDigitsIsRefusedWithThePagesMessage()
+    {
+        var browser = site.SignIn(List + "," + Add);
+        browser.Get(Page + "?mov=YQBkAGQA");
+        browser.Post(Page + "?mov=YQBkAGQA", new Dictionary<string, string>
+        {
+            ["edtFileBoxID"] = "ab", ["usSNE_FileBoxID"] = "12", ["edtFileBoxName"] = "box ab", ["btnSubmit"] = "提交",
+        });
+        Assert.Equal(HttpStatusCode.OK, browser.Status);
+        Assert.Contains("alert('');", browser.Body);
+        Assert.Contains("id=\"plEdit\"", browser.Body);
+    }
+
+    [Fact]
     public void AnEditOfTheBoxWhoseIdTheFormCarriesIsRefusedWithoutTheEditRightAndNothingIsSent()
     {
         // The hidden id tells an edit from an add; the edit right is checked apart from the add right.

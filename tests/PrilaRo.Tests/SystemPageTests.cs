@@ -243,6 +243,16 @@ public class SystemUnitTests(SiteFixture site)
     }
 
     [Fact]
+    public void ATopLevelCodeNotOfDigitsIsRefusedWithThePagesMessage()
+    {
+        var browser = SystemSignIn.AtUnit(site, Rights);
+        browser.Get("system/Unit.aspx?=YQBkAGQA");
+        browser.Post("system/Unit.aspx?=YQBkAGQA", UnitForm("ab", "单位ab"));
+        Assert.Contains("alert('编码长度不正确，必须为两位数字(10-99)');", browser.Body);
+        Assert.Equal(0L, site.Sql("select count(*) from SNS_Unit where UnitCode = 'ab'"));
+    }
+
+    [Fact]
     public void ExportAnswersWithASheet()
     {
         var browser = SystemSignIn.AtUnit(site, Rights);
@@ -364,6 +374,21 @@ public class SystemModuleTests(SiteFixture site)
         Assert.Contains("alert('');", browser.Body);
         Assert.Contains("id=\"plEdit\"", browser.Body);
         Assert.DoesNotContain(site.RequestsSince(before), r => r.Contains("模块一"));
+    }
+
+    [Fact]
+    public void ATopLevelModuleWithoutItsNumberIsRefusedWithThePagesMessage()
+    {
+        var browser = SystemSignIn.AtUnit(site, Rights);
+        browser.Get("system/index.aspx");
+        int before = site.SqlRequests().Length;
+        browser.Post("system/index.aspx", new Dictionary<string, string>
+        {
+            ["edtModuleID"] = "", ["chkStateID"] = "1", ["edtModuleName"] = "模块无号", ["btnSubmit"] = "提交",
+        });
+        Assert.Contains("alert('');", browser.Body);
+        Assert.Contains("id=\"plEdit\"", browser.Body);
+        Assert.DoesNotContain(site.RequestsSince(before), r => r.Contains("模块无号"));
     }
 
     [Fact]

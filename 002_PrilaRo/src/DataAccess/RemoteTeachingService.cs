@@ -330,7 +330,7 @@ namespace DataAccess
                 parameter.Value = t.Title;
                 paramsList.Add(parameter);
                 sqlWhere.Append(TextCodec.Decode("IABhAG4AZAAgAHIAdAAuAFQAaQB0AGwAZQAgAGwAaQBrAGUAIAAnAA==")
-                    + EscapeLiteral(userRoomNums[12]) + TextCodec.Decode(""));
+                    + EscapeLiteral(t.Title) + TextCodec.Decode(""));
             }
 
             if (!string.IsNullOrEmpty(t.RoomName))
@@ -339,7 +339,7 @@ namespace DataAccess
                 parameter.Value = t.RoomName;
                 paramsList.Add(parameter);
                 sqlWhere.Append(TextCodec.Decode("IABhAG4AZAAgAHIAdAAuAFIAbwBvAG0ATgBhAG0AZQAgAGwAaQBrAGUAIAAnAA==")
-                    + EscapeLiteral(userRoomNums[12]) + "'");
+                    + EscapeLiteral(t.RoomName) + "'");
             }
 
             if (!string.IsNullOrEmpty(t.TimeLength))

@@ -581,7 +581,7 @@ namespace PrilaRo.Web.ExamAdmin
             }
 
             //检查编号长度
-            if (edtFileBoxID.Text.Trim().Length != 2)
+            if (edtFileBoxID.Text.Trim().Length != 2 || !PasswordHasher.IsNumber(edtFileBoxID.Text))
             {
                 InvalidPost("");
                 edtFileBoxID.Focus();

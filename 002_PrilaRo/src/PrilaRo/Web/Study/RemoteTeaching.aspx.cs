@@ -70,9 +70,9 @@ namespace PrilaRo.Web.Study
         {
             info.CourseID = this.hdfRemoteTeachingID.Value;
             info.OriginalCourseID = this.hdfRemoteTeachingIDHide.Value;
-            string[] arInfoType = this.Request.Form[TextCodec.DecodeBase64("YwBtAGIASQBuAGYAbwBUAHkAcABlAA==")].Split(new char[] { ',' });
-            string[] arInfoTitle = this.Request.Form[TextCodec.DecodeBase64("ZQBkAHQASQBuAGYAbwBUAGkAdABsAGUA")].Split(new char[] { ',' });
-            string[] arInfoContent = this.Request.Form[TextCodec.DecodeBase64("ZQBkAHQASQBuAGYAbwBDAG8AbgB0AGUAbgB0AA==")].Split(new char[] { ',' });
+            string[] arInfoType = this.Request.Form.GetValues(TextCodec.DecodeBase64("YwBtAGIASQBuAGYAbwBUAHkAcABlAA=="));
+            string[] arInfoTitle = this.Request.Form.GetValues(TextCodec.DecodeBase64("ZQBkAHQASQBuAGYAbwBUAGkAdABsAGUA"));
+            string[] arInfoContent = this.Request.Form.GetValues(TextCodec.DecodeBase64("ZQBkAHQASQBuAGYAbwBDAG8AbgB0AGUAbgB0AA=="));
             TextSeptet[] myArray = new TextSeptet[arInfoType.Length];
             for (int i = 0; i < arInfoType.Length; i++)
             {

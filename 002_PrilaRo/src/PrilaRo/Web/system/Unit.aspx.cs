@@ -554,7 +554,7 @@ namespace PrilaRo.Web.system
             }
             if (WebHelpers.IsNumericAtMost(usSNS_UnitCode.Value, 0))
             {
-                if (int.Parse(edtUnitCode.Text) < 10 || int.Parse(edtUnitCode.Text) > 99)
+                if (!WebHelpers.IsInteger(edtUnitCode.Text) || int.Parse(edtUnitCode.Text) < 10 || int.Parse(edtUnitCode.Text) > 99)
                 {
                     ShowMessage(SQLValue.Value_LengthError1);
                     return false;

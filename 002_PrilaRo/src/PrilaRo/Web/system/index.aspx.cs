@@ -209,7 +209,7 @@ namespace PrilaRo.Web.system
 
             if (WebHelpers.IsNumericAtMost(this.usSNS_ModuleID.Value, 0))
             {
-                if ((int.Parse(this.edtModuleID.Text) < 10) || (int.Parse(this.edtModuleID.Text) > 99))
+                if (!WebHelpers.IsInteger(this.edtModuleID.Text) || (int.Parse(this.edtModuleID.Text) < 10) || (int.Parse(this.edtModuleID.Text) > 99))
                 {
                     JavaScriptRun(TextCodec.Decode(""));
                     return false;
