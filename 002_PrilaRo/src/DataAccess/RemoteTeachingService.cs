@@ -330,7 +330,7 @@ namespace DataAccess
                 parameter.Value = t.Title;
                 paramsList.Add(parameter);
                 sqlWhere.Append(TextCodec.Decode("IABhAG4AZAAgAHIAdAAuAFQAaQB0AGwAZQAgAGwAaQBrAGUAIAAnAA==")
-                    + EscapeLiteral(t.Title) + TextCodec.Decode(""));
+                    + EscapeLiteral(userRoomNums == null ? "" : userRoomNums[12]) + TextCodec.Decode(""));
             }
 
             if (!string.IsNullOrEmpty(t.RoomName))
@@ -339,7 +339,7 @@ namespace DataAccess
                 parameter.Value = t.RoomName;
                 paramsList.Add(parameter);
                 sqlWhere.Append(TextCodec.Decode("IABhAG4AZAAgAHIAdAAuAFIAbwBvAG0ATgBhAG0AZQAgAGwAaQBrAGUAIAAnAA==")
-                    + EscapeLiteral(t.RoomName) + "'");
+                    + EscapeLiteral(userRoomNums == null ? "" : userRoomNums[12]) + "'");
             }
 
             if (!string.IsNullOrEmpty(t.TimeLength))
