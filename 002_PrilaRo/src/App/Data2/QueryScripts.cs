@@ -11,8 +11,11 @@ namespace App.Data2
         public static void ApplyTableUpdate(string tableName, string matchField, string matchValue, string idField, int direction, string condition, params SqlParameter[] parameters)
         {
             SqlConnection connection = SqlHelper.CreateConnection();
+            SqlTransaction transaction = null;
             try
             {
+                connection.Open();
+                transaction = connection.BeginTransaction();
                 string leftBracket = StringUtil.FromBase64Text("WwA=");
                 string fieldName = matchField;
                 matchField = leftBracket + fieldName + StringUtil.FromBase64Text("XQA=");//包含中括号
@@ -22,9 +25,14 @@ namespace App.Data2
                     condition = " and " + condition;
                 }
 
-                string currentId = SqlHelper.ExecuteScalar(connection, CommandType.Text, "select " + idField + StringUtil.FromBase64Text("IABmAHIAbwBtACAA") + tableName + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + matchField + StringUtil.FromBase64Text("PQA=") + "@matchValue", new SqlParameter("@matchValue", matchValue)).ToString();
+                object currentValue = SqlHelper.ExecuteScalar(transaction, CommandType.Text, "select " + idField + StringUtil.FromBase64Text("IABmAHIAbwBtACAA") + tableName + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + matchField + StringUtil.FromBase64Text("PQA=") + "@matchValue", new SqlParameter("@matchValue", matchValue));
+                if (currentValue == null)
+                {
+                    return;
+                }
+                string currentId = currentValue.ToString();
 
-                object countValue = SqlHelper.ExecuteScalar(connection, CommandType.Text,
+                object countValue = SqlHelper.ExecuteScalar(transaction, CommandType.Text,
                     "select count(*) from "
                     + tableName
                     + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + idField + StringUtil.FromBase64Text("PQA=") + currentId);
@@ -32,7 +40,7 @@ namespace App.Data2
                 int recordCount = int.Parse(countValue.ToString());
                 if (recordCount > 1)
                 {
-                    SqlHelper.ExecuteNonQuery(connection, CommandType.Text, StringUtil.FromBase64Text("dQBwAGQAYQB0AGUAIAA=") + tableName
+                    SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("dQBwAGQAYQB0AGUAIAA=") + tableName
                         + StringUtil.FromBase64Text("IABzAGUAdAAgAA==") + idField + StringUtil.FromBase64Text("PQA=") + idField
                         + StringUtil.FromBase64Text("KwAxACAAdwBoAGUAcgBlACAA") + idField + StringUtil.FromBase64Text("PgA9AA==") + currentId
                         + StringUtil.FromBase64Text("IABhAG4AZAAgAA==") + matchField + StringUtil.FromBase64Text("PAA+AA==") + "@matchValue", new SqlParameter("@matchValue", matchValue));
@@ -41,14 +49,14 @@ namespace App.Data2
                 object neighborValue;
                 if (direction == 1)
                 {
-                    neighborValue = SqlHelper.ExecuteScalar(connection, CommandType.Text,
+                    neighborValue = SqlHelper.ExecuteScalar(transaction, CommandType.Text,
                         StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIAB0AG8AcAAgADEAIAA=") + idField + StringUtil.FromBase64Text("IABmAHIAbwBtACAA") + tableName
                         + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + idField + StringUtil.FromBase64Text("PAA=") + currentId + condition
                         + StringUtil.FromBase64Text("IABvAHIAZABlAHIAIABiAHkAIAA=") + idField + StringUtil.FromBase64Text("IABkAGUAcwBjAA=="), parameters);
                 }
                 else
                 {
-                    neighborValue = SqlHelper.ExecuteScalar(connection, CommandType.Text,
+                    neighborValue = SqlHelper.ExecuteScalar(transaction, CommandType.Text,
                         StringUtil.FromBase64Text("cwBlAGwAZQBjAHQAIAB0AG8AcAAgADEAIAA=") + idField + StringUtil.FromBase64Text("IABmAHIAbwBtACAA") + tableName
                         + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + idField + StringUtil.FromBase64Text("PgA=") + currentId + condition
                         + StringUtil.FromBase64Text("IABvAHIAZABlAHIAIABiAHkAIAA=") + idField + StringUtil.FromBase64Text("IAA="), parameters);
@@ -56,20 +64,25 @@ namespace App.Data2
 
                 if (neighborValue == null)
                 {
+                    transaction.Commit();
                     return;
                 }
                 string neighborId = neighborValue.ToString();
 
-                SqlHelper.ExecuteNonQuery(connection, CommandType.Text, StringUtil.FromBase64Text("dQBwAGQAYQB0AGUAIAA=") + tableName
+                SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("dQBwAGQAYQB0AGUAIAA=") + tableName
                     + StringUtil.FromBase64Text("IABzAGUAdAAgAA==") + idField + StringUtil.FromBase64Text("PQAgAA==") + currentId
                     + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + idField + StringUtil.FromBase64Text("PQA=") + neighborId);
 
-                SqlHelper.ExecuteNonQuery(connection, CommandType.Text, StringUtil.FromBase64Text("dQBwAGQAYQB0AGUAIAA=") + tableName
+                SqlHelper.ExecuteNonQuery(transaction, CommandType.Text, StringUtil.FromBase64Text("dQBwAGQAYQB0AGUAIAA=") + tableName
                     + StringUtil.FromBase64Text("IABzAGUAdAAgAA==") + idField + StringUtil.FromBase64Text("PQAgAA==") + neighborId
                     + StringUtil.FromBase64Text("IAB3AGgAZQByAGUAIAA=") + matchField + StringUtil.FromBase64Text("PQA=") + "@matchValue", new SqlParameter("@matchValue", matchValue));
+                transaction.Commit();
             }
             catch
             {
+                if (transaction != null)
+                    transaction.Rollback();
+                throw;
             }
             finally
             {
