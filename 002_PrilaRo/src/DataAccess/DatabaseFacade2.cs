@@ -91,7 +91,7 @@ namespace DataAccess
                             string ret;
                             if (strWhere == TextCodec.DecodeBase64("OQA5AA=="))
                             {
-                                ret = relationService.Delete(strWhereArr[i]);
+                                ret = relationService.Delete(tran, strWhereArr[i]);
                                 if (!string.IsNullOrEmpty(ret))
                                 {
                                     tran.Rollback();
@@ -110,9 +110,10 @@ namespace DataAccess
                         tran.Commit();
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         tran.Rollback();
+                        return ex.Message;
                     }
                 }
                 if (myRetStr.Length>0)

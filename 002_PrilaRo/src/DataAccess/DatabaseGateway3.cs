@@ -141,7 +141,7 @@ public class DatabaseGateway3
                         string result;
                         if (state == TextCodec.DecodeBase64("OQA5AA=="))
                         {
-                            result = helper.Delete(idList[i]);
+                            result = helper.Delete(transaction, idList[i]);
                             if (!string.IsNullOrEmpty(result))
                             {
                                 transaction.Rollback();
@@ -159,9 +159,10 @@ public class DatabaseGateway3
                     }
                     transaction.Commit();
                 }
-                catch
+                catch (Exception ex)
                 {
                     transaction.Rollback();
+                    return ex.Message;
                 }
             }
             if (messages.Length > 0)

@@ -125,7 +125,7 @@ namespace DataAccess
                             }
                             else
                             {
-                                str = examAnswerRepository.Delete(exam_paper_id_arr[i]);
+                                str = examAnswerRepository.Delete(tran, exam_paper_id_arr[i]);
                                 if (!string.IsNullOrEmpty(str))
                                 {
                                     tran.Rollback();
@@ -141,9 +141,10 @@ namespace DataAccess
 
                         tran.Commit();
                     }
-                    catch
+                    catch (System.Exception ex)
                     {
                         tran.Rollback();
+                        return ex.Message;
                     }
 
                     if (message.Length > 0)

@@ -1050,9 +1050,12 @@ namespace App.Data
 
         public static void FillListBoxFromQuery(ListBox list, SqlConnection connection, string query)
         {
-            for (SqlDataReader reader = SqlHelper.ExecuteReader(connection, CommandType.Text, query); reader.Read(); )
+            using (SqlDataReader reader = SqlHelper.ExecuteReader(connection, CommandType.Text, query))
             {
-                list.Items.Add(new ListItem(reader[0].ToString(), reader[1].ToString()));
+                while (reader.Read())
+                {
+                    list.Items.Add(new ListItem(reader[0].ToString(), reader[1].ToString()));
+                }
             }
         }
 
