@@ -401,7 +401,7 @@ namespace ExamMarking
                         string result;
                         if (batchType == StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            result = this.gateway.Delete(items[i]);
+                            result = this.gateway.Delete(transaction, items[i]);
                             if (!string.IsNullOrEmpty(result))
                             {
                                 transaction.Rollback();
@@ -419,9 +419,10 @@ namespace ExamMarking
                     }
                     transaction.Commit();
                 }
-                catch
+                catch (Exception exception)
                 {
                     transaction.Rollback();
+                    return exception.Message;
                 }
                 if (builder.Length != 0)
                 {
