@@ -101,7 +101,7 @@ namespace ExamMarking
                         string errorMess_;
                         if (strOrNum == StringUtil.FromBase64Text("OQA5AA=="))
                         {
-                            errorMess_ = _dbAeu.Delete(userAnswerIds[j]);
+                            errorMess_ = _dbAeu.Delete(tran, userAnswerIds[j]);
                             if (!string.IsNullOrEmpty(errorMess_))
                             {
                                 tran.Rollback();
@@ -122,9 +122,10 @@ namespace ExamMarking
 
                     tran.Commit();
                 }
-                catch
+                catch (System.Exception ex)
                 {
                     tran.Rollback();
+                    return ex.Message;
                 }
 
                 if (sbErrorMess.Length > 0)

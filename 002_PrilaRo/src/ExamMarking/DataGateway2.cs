@@ -158,7 +158,7 @@ namespace ExamMarking
                             string str;
                             if (operation == StringUtil.FromBase64Text("OQA5AA=="))
                             {
-                                str = this.Delete(separator[i]);
+                                str = this.dataAccess.Delete(tran, separator[i]);
                                 if (!string.IsNullOrEmpty(str))
                                 {
                                     tran.Rollback();
@@ -176,9 +176,10 @@ namespace ExamMarking
                         }
                         tran.Commit();
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         tran.Rollback();
+                        return ex.Message;
                     }
                     if (builder.Length != 0)
                     {

@@ -185,7 +185,7 @@ namespace ExamMarking
                                 string strMsg;
                                 if (mode == StringUtil.FromBase64Text("OQA5AA=="))
                                 {
-                                    strMsg = dataAccess.Delete(tableNames[i]);
+                                    strMsg = dataAccess.Delete(tr, tableNames[i]);
                                     if (!string.IsNullOrEmpty(strMsg))
                                     {
                                         tr.Rollback();
@@ -206,9 +206,10 @@ namespace ExamMarking
 
                             tr.Commit();
                         }
-                        catch
+                        catch (Exception ex)
                         {
                             tr.Rollback();
+                            return ex.Message;
                         }
 
                         break;

@@ -166,7 +166,7 @@ namespace ExamMarking
 						string result;
 						if(value == StringUtil.FromBase64Text("OQA5AA=="))
 						{
-							result = executor.DeleteLevel(ids[i]);
+							result = executor.Delete(sqlTrans, ids[i]);
 							if (!string.IsNullOrEmpty(result))
 							{
 								sqlTrans.Rollback();
@@ -184,9 +184,10 @@ namespace ExamMarking
 					}
 					sqlTrans.Commit();
 				}
-				catch
+				catch (Exception ex)
 				{
 					sqlTrans.Rollback();
+					return ex.Message;
 				}
 				if(messages.Length != 0)
 				{

@@ -156,7 +156,7 @@ namespace ExamMarking
 
                             if (mode == StringUtil.FromBase64Text("OQA5AA=="))
                             {
-                                error = this.dataStore.Delete(ids[j]);
+                                error = this.dataStore.Delete(transaction, ids[j]);
 
                                 if (!string.IsNullOrEmpty(error))
                                 {
@@ -175,9 +175,10 @@ namespace ExamMarking
 
                         transaction.Commit();
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         transaction.Rollback();
+                        return ex.Message;
                     }
 
                     if (messages.Length != 0)

@@ -363,10 +363,11 @@ namespace ExamMarking
                     return msg;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 if (trans != null)
                     trans.Rollback();
+                return ex.Message;
             }
             finally
             {
